@@ -1,0 +1,7 @@
+namespace ExtendedToolTipsLibrary.Base {
+    public enum DefaultBoolean {
+        True,
+        False,
+        Default
+    }
+}

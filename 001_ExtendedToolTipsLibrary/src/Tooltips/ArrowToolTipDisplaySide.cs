@@ -1,0 +1,10 @@
+namespace ExtendedToolTipsLibrary.Tooltips {
+
+    public enum ArrowToolTipDisplaySide {
+        Above,
+        Below,
+        LeftOf,
+        RightOf
+    }
+
+}

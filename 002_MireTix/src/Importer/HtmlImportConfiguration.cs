@@ -1,0 +1,7 @@
+namespace MireTix.Importer
+{
+    public class HtmlImportConfiguration
+    {
+        public string SourceFolderPath { get; set; }
+    }
+}

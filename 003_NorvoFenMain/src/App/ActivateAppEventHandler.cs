@@ -1,0 +1,9 @@
+namespace NorvoFen.Main.App
+{
+	/// <summary>
+	/// EventHandler.
+	/// </summary>
+	/// <param name="sender">sender.</param>
+	/// <param name="args">args.</param>
+	public delegate void ActivateAppEventHandler(object sender, ActivateAppEventArgs args);
+}

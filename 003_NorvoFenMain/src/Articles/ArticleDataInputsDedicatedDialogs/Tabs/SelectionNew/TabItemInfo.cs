@@ -1,0 +1,26 @@
+/*
+ * Extends the base tab entry with an HTML description, and offers a display text that uses the
+ * title first.
+ */
+using System;
+using NorvoFen.RuntimeBase.Html;
+using SolsaRel.Specialized.TabArticle.TopSelection.Configuration;
+
+namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Tabs.SelectionNew
+{
+    public class TabItemInfo : BaseTabItemInfo
+    {
+        public string Description { get; set; }
+
+        public String TitleOrDescription
+        {
+            get
+            {
+                // A null or empty title falls back to the description, converted to plain text.
+                if (!String.IsNullOrEmpty(this.Title))
+                    return this.Title;
+                else return ProducerHtmlHelper.ConvertHtmlToPlainText(this.Description);
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using NorvoFen.Main.Articles.NonVisuals;
+
+namespace NorvoFen.Main.Articles.Common.Creation
+{
+	public class CreationResult
+	{
+		#region properties
+
+		/// <summary>
+		/// Additional padding required for layouting due to the way this control behaves.
+		/// </summary>
+		public int YPaddingAddTop { get; set; }
+
+		public Control Control { get; set; }
+		public Control ControlForSizeMeasurement { get; set; }
+		public NonVisualArticleBase NonVisualPageItem { get; set; }
+		public int? OwnHeightInPixel { get; set; }
+		public int LabelAdditionalAlignTopYOffset { get; set; }
+		public int InfoTextAdditionalAlignTopYOffset { get; set; }
+		public bool ForceAlignLabelTop { get; set; }
+
+		#endregion
+	}
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace NorvoFen.Main.Articles.Common.Creation
+{
+	public static class CreationResultExtensions
+	{
+		public static Control GetControlForSizeMeasurement(this CreationResult result)
+		{
+			return result.ControlForSizeMeasurement ?? result.Control;
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+using NorvoFen.Main.Articles.ArticleDataInputs.CssBackgroundImageSelectSimple;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
+
+namespace NorvoFen.Main.Articles.Common.Creation.Impls
+{
+    public class FieldCreationImplCssBackgroundImageSelectSimple : FieldCreationImplBase
+    {
+
+        public FieldCreationImplCssBackgroundImageSelectSimple(WebStyleFieldDefinitionBase fieldDefinition) : base(fieldDefinition)
+        {
+        }
+
+        public override CreationResult CreateControl(bool create, CreationContext creationContext, Layouting.UIOptimizedFieldDefinition uiFieldDefinition)
+        {
+            Control c = create ?
+                new CssBackgroundImageSelectSimpleUserControl()
+                : creationContext.FindControl(FieldDefinition.ID);
+
+            return new CreationResult()
+            {
+                Control = c
+            };
+
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+using NorvoFen.Main.Articles.ArticleDataInputs.FontSizeSelect;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
+
+namespace NorvoFen.Main.Articles.Common.Creation.Impls
+{
+    public class FieldCreationImplFontSize : FieldCreationImplBase
+    {
+
+
+        public FieldCreationImplFontSize(WebStyleFieldDefinitionBase fieldDefinition) : base(fieldDefinition)
+        {
+        }
+
+
+        public override CreationResult CreateControl(bool create, CreationContext creationContext, Layouting.UIOptimizedFieldDefinition uiFieldDefinition)
+        {
+            Control c = create ?
+                new FontSizeSelectControl()
+                : creationContext.FindControl(FieldDefinition.ID);
+            return new CreationResult()
+            {
+                Control = c
+            };
+
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace NorvoFen.Main.Articles.Common.DataExchange
+{
+    public class ExchangeResult
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+using System.Web;
+using NorvoFen.Main.Articles.Common.DataExchange.Impls;
+using NorvoFen.RuntimeGui.ExtendedControls;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.HtmlAnnotations;
+
+namespace NorvoFen.Main.Articles.ParagraphAndColumns
+{
+    public static class ExtendedHtmlLabelExtensions
+    {
+        public static void ApplyFormatting(this ExtendedHtmlLabel label)
+        {
+            var htmlAnnotationEnvironment = new HtmlAnnotationEnvironment();
+            label.Text = HtmlAnnotationHelper.MakeFullHtmlDocument(htmlAnnotationEnvironment, label.Text);
+        }
+
+    }
+}

@@ -1,0 +1,5 @@
+namespace NorvoFen.Main.BuildPublish.Central
+{
+  public delegate void SimpleBuildPublishAction();
+
+}

@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+using SolsaRel.General.UIUpdating;
+
+namespace NorvoFen.Main.Code.CommandRouting.Core
+{
+	public interface IUICommandRoutingTarget
+	{
+		UICommandResultInformation CheckCommandEnabled(ref bool isEnabled, UICommand command, UICommandArgs args);
+
+		UICommandResultInformation ExecuteCommand(UICommand command, UICommandArgs args);
+
+		Control ObservableControl { get; }
+
+		void DoUpdateUI(UpdateUIInformation information);
+
+		void PerformUpdateUI(object userState = null);
+    }
+}

@@ -1,0 +1,8 @@
+namespace NorvoFen.Main.Code.CommandRouting.Core
+{
+	public enum UICommandResult
+	{
+		WasProcessed,
+		ContinueRouting
+	}
+}

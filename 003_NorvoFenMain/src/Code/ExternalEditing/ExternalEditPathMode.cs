@@ -1,0 +1,8 @@
+namespace NorvoFen.Main.Code.ExternalEditing
+{
+    public enum ExternalEditPathMode
+    {
+		Absolute,
+		Relative,
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MoreLinq;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs;
+
+namespace NorvoFen.Main.Main.AreaSection.Combined
+{
+	internal static class AreaSingleListItemExtensions
+	{
+		[CanBeNull]
+		public static WebArticle AsArticle([CanBeNull]this AreaSingleListItem item)
+			=> item?.Entity.Entity as WebArticle;
+		[CanBeNull]
+		public static WebParagraphColumn AsColumn([CanBeNull]this AreaSingleListItem item)
+			=> item?.Entity.Entity as WebParagraphColumn;
+		[CanBeNull]
+		public static WebParagraph AsParagraph([CanBeNull]this AreaSingleListItem item)
+			=> item?.Entity.Entity as WebParagraph;
+		[CanBeNull]
+		public static WebContainer AsContainer([CanBeNull]this AreaSingleListItem item)
+			=> item?.Entity.Entity as WebContainer;
+
+		public static bool IsOfOneTypeOnly([NotNull]this TypedSelection sel)
+		{
+			int countOfTypes = 0;
+
+			if (sel.Container.Any()) countOfTypes++;
+			if (sel.Paragraphs.Any()) countOfTypes++;
+			if (sel.Columns.Any()) countOfTypes++;
+			if (sel.Articles.Any()) countOfTypes++;
+
+			return countOfTypes <= 1;
+		}
+
+		[NotNull]
+		public static TypedSelection TypedSelection([NotNull]this IEnumerable<AreaSingleListItem> items, TypedSelectionMode mode)
+		{
+			var itemsList = items.ToList();
+
+			var container = itemsList.Select(i => i.Entity.Entity).OfType<WebContainer>().ToHashSet();
+			var paragraphs = itemsList.Select(i => i.Entity.Entity).OfType<WebParagraph>().ToHashSet();
+			var columns = itemsList.Select(i => i.Entity.Entity).OfType<WebParagraphColumn>().ToHashSet();
+			var articles = itemsList.Select(i => i.Entity.Entity).OfType<WebArticle>().ToHashSet();
+
+			if (mode == TypedSelectionMode.UnwindAll)
+			{
+				container.ForEach(e => paragraphs.UnionWith(e.Paragraphs));
+				paragraphs.ForEach(e => columns.UnionWith(e.Columns));
+				columns.ForEach(e => articles.UnionWith(e.GetArticles(ArticleActiveMode.All)));
+			}
+			else if (mode == TypedSelectionMode.RemoveExplicitChildren)
+			{
+				articles.RemoveWhere(e => columns.Contains(e.ParagraphColumn) || paragraphs.Contains(e.Paragraph) || container.Contains(e.Paragraph.Container));
+				columns.RemoveWhere(e => paragraphs.Contains(e.Paragraph) || container.Contains(e.Paragraph.Container));
+				paragraphs.RemoveWhere(e => container.Contains(e.Container));
+			}
+
+			var ret = new TypedSelection
+			{
+				Container = container.ToArray(),
+				Paragraphs = paragraphs.ToArray(),
+				Columns = columns.ToArray(),
+				Articles = articles.ToArray(),
+			};
+
+			return ret;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace NorvoFen.Main.Main.AreaSection.Combined.CoreList
+{	internal sealed class CalculateContainerDrawingValues : CalculateContainerDrawingValuesBase
+	{
+	}
+
+	internal class CalculateContainerDrawingValuesBase
+	{
+	}
+}

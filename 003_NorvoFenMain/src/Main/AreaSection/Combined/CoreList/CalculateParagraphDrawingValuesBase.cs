@@ -1,0 +1,4 @@
+namespace NorvoFen.Main.Main.AreaSection.Combined.CoreList {
+	class CalculateParagraphDrawingValuesBase {
+	}
+}

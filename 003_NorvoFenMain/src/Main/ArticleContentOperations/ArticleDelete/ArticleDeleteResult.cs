@@ -1,0 +1,7 @@
+namespace NorvoFen.Main.Main.ArticleContentOperations.ArticleDelete
+{
+    internal enum ArticleDeleteResult
+    {
+        WasDeleted, WasCanceled, WantGoto
+    }
+}

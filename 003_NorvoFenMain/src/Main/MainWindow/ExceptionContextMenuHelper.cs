@@ -1,0 +1,54 @@
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Helpers;
+using DevExpress.XtraEditors;
+using NorvoFen.Main.App;
+using NorvoFen.Main.AppHost;
+using NorvoFen.Main.ErrorHandling;
+using NorvoFen.Main.Properties;
+using SolsaRel.Skinning.CustomBar;
+using EltaTor.Logging;
+using System;
+
+namespace NorvoFen.Main.Main.MainWindow
+{
+    internal class ExceptionContextMenuHelper
+    {
+        public static void ShowMenu(int id, Control control, Point mouseLocation)
+        {
+            var ex = MainHost.Current.GetExceptionForStoredLinkID(id);
+
+            doShowExceptionDevExpress(ex, control, mouseLocation);
+        }
+
+        private static void doShowExceptionDevExpress(Exception exception, Control control, Point mouseLocation)
+        {
+            Control form = control.FindForm() ?? MainHost.GetIntelligentActiveForm(null);
+            if (form != null)
+            {
+                var barManager = new MyBarManager {Form = form};
+                var menu = new MyPopupMenu(barManager);
+
+                var details = new BarButtonItem(barManager, Resources.SR_MenuItem_Details);
+                details.ItemClick += delegate
+                                         {
+                                             using (var frm = new TextBoxForm(Logger.MakeTraceMessage(exception), Resources.SR_ErrorMessage))
+                                             {
+                                                 frm.ShowDialog(form);
+                                             }
+                                         };
+
+                menu.AddItem(details);
+
+                var report = new BarButtonItem(barManager, Resources.SR_MenuItem_Report);
+                report.ItemClick += delegate { LogFileManager.ReportExceptionToZetaSoftware(exception); };
+                menu.AddItem(report);
+
+                menu.ShowPopup(barManager, control.PointToScreen(mouseLocation));
+            }
+        }
+    }
+}

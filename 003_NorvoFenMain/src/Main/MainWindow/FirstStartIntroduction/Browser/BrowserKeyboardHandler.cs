@@ -1,0 +1,34 @@
+using CefSharp;
+using NorvoFen.Main.Html.CefSharp;
+
+namespace NorvoFen.Main.Main.MainWindow.FirstStartIntroduction.Browser
+{
+	public sealed class BrowserKeyboardHandler : IKeyboardHandler
+	{
+		private readonly FirstStartIntroductionForm _control;
+
+		public BrowserKeyboardHandler(FirstStartIntroductionForm control)
+		{
+			_control = control;
+		}
+
+		/// <summary>
+		/// Runs for every key event type, so one F12 press can trigger this more than once.
+		/// </summary>
+		bool IKeyboardHandler.OnKeyEvent(IWebBrowser browserControl, IBrowser browser, KeyType type, int windowsKeyCode, int nativeKeyCode, CefEventFlags modifiers, bool isSystemKey)
+		{
+			var key = windowsKeyCode;
+
+			if (key == 0x7B) // F12
+				DevToolsUIController.ShowDeveloperTools(_control.BrowserInfo.Browser, BrowserHelper.DevToolsKey);
+
+			// False lets the key go on to the page.
+			return false;
+		}
+
+		bool IKeyboardHandler.OnPreKeyEvent(IWebBrowser browserControl, IBrowser browser, KeyType type, int windowsKeyCode, int nativeKeyCode, CefEventFlags modifiers, bool isSystemKey, ref bool isKeyboardShortcut)
+		{
+			return false;
+		}
+	}
+}

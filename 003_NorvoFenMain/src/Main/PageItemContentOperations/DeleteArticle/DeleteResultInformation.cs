@@ -1,0 +1,19 @@
+namespace NorvoFen.Main.Main.PageItemContentOperations.DeleteArticle
+{
+    internal sealed class DeleteResultInformation
+    {
+        public DeleteResult DeleteResult { get; set; }
+
+        public int PageID
+        {
+            get;
+            set;
+        }
+
+        public int PageItemID
+        {
+            get;
+            set;
+        }
+    }
+}

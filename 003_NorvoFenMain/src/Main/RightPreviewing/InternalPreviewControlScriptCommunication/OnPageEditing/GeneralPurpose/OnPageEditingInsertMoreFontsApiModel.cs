@@ -1,0 +1,9 @@
+namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommunication.OnPageEditing.GeneralPurpose
+{
+    /// <summary>
+    /// Request for more fonts; it has no fields, so any JSON object deserializes to it.
+    /// </summary>
+    internal sealed class OnPageEditingInsertMoreFontsApiModel
+    {
+    }
+}

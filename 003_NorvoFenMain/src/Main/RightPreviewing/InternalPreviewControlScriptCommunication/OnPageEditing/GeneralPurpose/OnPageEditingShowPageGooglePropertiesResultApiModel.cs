@@ -1,0 +1,18 @@
+namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommunication.OnPageEditing.GeneralPurpose
+{
+    /// <summary>
+    /// API-Model for OnPageEditingShowPageGooglePropertiesResult event args.
+    /// </summary>
+    internal sealed class OnPageEditingShowPageGooglePropertiesResultApiModel
+    {
+        /// <summary>
+        /// True when the dialog was closed with OK.
+        /// </summary>
+        public bool ClosedWithOK { get; set; }
+
+        /// <summary>
+        /// Tells the preview whether the page has to be built again.
+        /// </summary>
+        public bool NeedBuildPage { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommunication.OnPageEditing;
+
+internal sealed class OnPageEditingInsertMoreFontsApiModel
+{
+}

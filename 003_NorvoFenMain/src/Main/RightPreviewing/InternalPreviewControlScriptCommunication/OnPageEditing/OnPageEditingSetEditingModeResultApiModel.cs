@@ -1,0 +1,6 @@
+namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommunication.OnPageEditing;
+
+internal sealed class OnPageEditingSetEditingModeResultApiModel
+{
+    public bool IsActive {get;set;}
+}

@@ -1,0 +1,46 @@
+using System.Windows.Forms;
+using JetBrains.Annotations;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TokenEdit;
+using NorvoFen.RuntimeApp.AppHost;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
+
+namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls
+{
+/// <summary>
+/// Handler for a token input field, following the same initialize-then-exchange pattern as the
+/// padding handlers.
+/// </summary>
+public class DataExchangeImplTokenEdit : DataExchangeImplBase
+{
+	public DataExchangeImplTokenEdit(WebStyleFieldDefinitionBase fieldDefinition)
+		: base(fieldDefinition)
+	{
+	}
+
+	public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues,
+		AdditionalExchangeOptions options)
+	{
+		ExchangeResult result = new ExchangeResult();
+		TokenEditUserControl theControl = (TokenEditUserControl)control;
+		// Initialization must come before SetInformation, so it sits ahead of the direction check.
+		if (!exchangeContext.ControlsInitialized) theControl.Initialize();
+		if (exchangeDirection == DataExchangeDirection.FromControlToItem)
+			theControl.GetInformation(exchangeContext.Host.ElementValues, FieldDefinition.Name);
+		else
+			theControl.SetInformation(exchangeContext.Host.ElementValues, FieldDefinition.Name, exchangeContext.Host.ArticleStyle, exchangeContext.Host.IsNew);
+		return result;
+	}
+
+        
+	/// <summary>
+	/// Always reports false and a null value.
+	/// </summary>
+	public override bool ReadControlData([CanBeNull] string key, [CanBeNull] out string value, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, AdditionalExchangeOptions options)
+	{
+		value = null;
+		return false;
+	}
+}
+}

@@ -1,0 +1,20 @@
+using NorvoFen.Main.PageItems.Common.Layouting;
+using NorvoFen.Main.PageItems.PageItemDataInputs;
+
+namespace NorvoFen.Main.PageItems.Common.Creation.Impls
+{
+	public class FieldCreationImplImageSelect : FieldCreationImplBase
+	{
+		public FieldCreationImplImageSelect(RuntimeBusinessLogic.Webbing.Styles.FieldDefinitions.WebStyleFieldDefinitionBase fieldDefinition)
+			: base(fieldDefinition)
+		{
+		}
+
+		public override CreationResult CreateControl(bool create, CreationContext creationContext, UIOptimizedFieldDefinition uiFieldDefinition)
+		{
+			System.Windows.Forms.Control PageItemDataInputsImageEnterUserControl = create ? new ImageEnterUserControl() : creationContext.FindControl(this.FieldDefinition.ID);
+
+			return new CreationResult { Control = PageItemDataInputsImageEnterUserControl };
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using NorvoFen.Main.PageItems.Common.Layouting;
+using NorvoFen.Main.PageItems.PageItemDataInputs;
+
+namespace NorvoFen.Main.PageItems.Common.Creation.Impls
+{
+	public class FieldCreationImplUserGroupSelect : FieldCreationImplBase
+	{
+		public FieldCreationImplUserGroupSelect(RuntimeBusinessLogic.Webbing.Styles.FieldDefinitions.WebStyleFieldDefinitionBase fieldDefinition)
+			: base(fieldDefinition)
+		{
+		}
+
+		public override CreationResult CreateControl(bool create, CreationContext creationContext, UIOptimizedFieldDefinition uiFieldDefinition)
+		{
+			var userUserUserGroupSelectControl = create ?
+				new UserGroupSelectControl() :
+				creationContext.FindControl(this.FieldDefinition.ID);
+
+			return new CreationResult { Control = userUserUserGroupSelectControl };
+		}
+	}
+}

@@ -1,0 +1,68 @@
+using System.Windows.Forms;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Styles.FieldDefinitions;
+using EltaTor.WinForms.Common;
+
+namespace NorvoFen.Main.PageItems.Common.DataExchange.Impls
+{
+  public class DataExchangeImplGenericGetSetValue : DataExchangeImplBase
+  {
+    public DataExchangeImplGenericGetSetValue(WebStyleFieldDefinitionBase fieldDefinition)
+      : base(fieldDefinition) {}
+
+    public override ExchangeResult ExchangeControlsData(
+                                      DataExchangeDirection exchangeDirection,
+                                      Control control,
+                                      bool onlyArticleStyle,
+                                      ExchangeContext exchangeContext,
+                                      bool wantValidate,
+                                      ISimpleLiveNameValueStorage liveOtherValues)
+    {
+      var v_Result = new ExchangeResult();
+
+      var v_GSV = control as IGetSetValue;
+
+      if (v_GSV != null)
+      {
+        if (exchangeDirection == DataExchangeDirection.ToItemFromControl)
+        {
+          if (string.IsNullOrEmpty(this.FieldDefinition.Name))
+          {
+            exchangeContext.Host.ElementValues[this.FieldDefinition.Name] = string.Empty;
+          }
+          else
+          {
+            exchangeContext.Host.ElementValues[this.FieldDefinition.Name] =
+                                                DataExchangeController.CheckValidateValue(
+                                                                        v_GSV.ControlValue,
+                                                                        exchangeContext.Host.HeadlineText,
+                                                                        this.FieldDefinition,
+                                                                        wantValidate);
+          }
+        }
+        else
+        {
+          v_GSV.ControlValue = exchangeContext.Host.ElementValues[this.FieldDefinition.Name];
+        }
+      }
+
+      return v_Result;
+    }
+
+    public override bool ReadControlData(string key,
+                                  out string value, Control control,
+                                  bool onlyArticleStyle,
+                                  ExchangeContext exchangeContext,
+                                  bool wantValidate)
+    {
+      return DataLiveReadController.GenericReadControlValue(
+                                        key,
+                                        out value,
+                                        control,
+                                        onlyArticleStyle,
+                                        exchangeContext,
+                                        wantValidate,
+                                        this.FieldDefinition);
+    }
+  }
+}

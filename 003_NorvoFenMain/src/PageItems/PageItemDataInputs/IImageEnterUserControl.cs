@@ -1,0 +1,8 @@
+namespace NorvoFen.Main.PageItems.PageItemDataInputs
+{
+  public interface IImageEnterUserControl
+  {
+    string FilterCategory { get; set; }
+    string FilterName { get; set; }
+  }
+}

@@ -1,0 +1,8 @@
+namespace NorvoFen.Main.PageItems.PageItemDataInputsDedicatedDialogs.SingleImage
+{
+  public enum Animate
+  {
+    Yes,
+    No,
+  }
+}

@@ -1,0 +1,11 @@
+using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Models;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Models.Details;
+
+namespace NorvoFen.Main.Recycler.ViewModels;
+
+/// <summary>
+/// Holds no members, so nothing in the recycler view reads or writes data through this type.
+/// </summary>
+public sealed class RecyclerArticleVersionViewModel
+{
+}

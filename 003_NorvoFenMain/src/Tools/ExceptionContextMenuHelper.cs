@@ -1,0 +1,56 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using NorvoFen.Main.App;
+using NorvoFen.Main.AppHost;
+using NorvoFen.Main.ErrorHandling;
+using SolsaRel.Skinning.CustomBar;
+using EltaTor.Logging;
+using Resources = NorvoFen.Main.Properties.Resources;
+
+namespace NorvoFen.Main.Tools
+{
+    /// <summary>
+    /// Helper for showing the exception context menu.
+    /// </summary>
+    internal static class ExceptionContextMenuHelper
+    {
+        public static void ShowMenu(int id, Control control, Point mouseLocation)
+        {
+            Exception exception = MainHost.Instance.GetExceptionForStoredLinkID(id);
+            doShowExceptionDevExpress(exception, control, mouseLocation);
+        }
+
+        private static void doShowExceptionDevExpress(Exception exception, Control control, Point mouseLocation)
+        {
+            var form = control.FindForm() ?? MainHost.GetIntelligentActiveForm();
+            if (form == null)
+            {
+                return;
+            }
+            var manager = new MyBarManager { Form = form };
+            MyPopupMenu popupMenu = new MyPopupMenu(manager);
+
+            BarButtonItem buttonDetais = new BarButtonItem(manager, Resources.SR_MenuItem_Details);
+            buttonDetais.ItemClick += delegate
+            {
+                using (var frm = new TextBoxForm(
+                    Logger.MakeTraceMessage(exception),
+                    Resources.SR_ErrorMessage))
+                {
+                    frm.ShowDialog(form);
+                }
+            };
+            popupMenu.AddItem(buttonDetais);
+            BarButtonItem buttonReport = new BarButtonItem(manager, Resources.SR_MenuItem_Report);
+            buttonReport.ItemClick += delegate
+                                          {
+                                              LogFileManager.ReportExceptionToElteVan(exception);
+                                          };
+            popupMenu.AddItem(buttonReport);
+            
+            popupMenu.ShowPopup(manager, control.PointToScreen(mouseLocation));
+        }
+    }
+}

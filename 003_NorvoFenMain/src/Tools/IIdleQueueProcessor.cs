@@ -1,0 +1,8 @@
+namespace NorvoFen.Main.Tools
+{
+	// ReSharper disable once InconsistentNaming
+	internal interface IIdleQueueProcessor
+	{
+		void Enqueue(IdleQueueAction action);
+	}
+}

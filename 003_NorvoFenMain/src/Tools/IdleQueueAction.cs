@@ -1,0 +1,5 @@
+namespace NorvoFen.Main.Tools
+{
+	// ReSharper disable once InconsistentNaming
+	internal delegate void IdleQueueAction();
+}

@@ -1,0 +1,8 @@
+namespace NorvoFen.Main.UI.Assets.Images.Main
+{
+	internal enum ImageListViewMode
+	{
+		Thumbnails,
+		Details,
+	}
+}

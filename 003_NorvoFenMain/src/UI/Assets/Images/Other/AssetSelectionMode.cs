@@ -1,0 +1,9 @@
+namespace NorvoFen.Main.UI.Assets.Images.Other
+{
+	public enum AssetSelectionMode
+	{
+		None,
+		SingleSelect,
+		MultiSelect,
+	}
+}

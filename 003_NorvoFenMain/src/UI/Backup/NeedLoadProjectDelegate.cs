@@ -1,0 +1,6 @@
+using Zeta.EnterpriseLibrary.Common.IO;
+
+namespace NorvoFen.Main.UI.Backup
+{
+	public delegate void NeedLoadProjectDelegate(FileOrDirectoryInfo filePath);
+}

@@ -1,0 +1,13 @@
+namespace NorvoFen.Main.UI.BuildPublish.Common
+{
+    internal enum BuildPublishStage
+    {
+		Inital,
+		Preparing,
+		Building,
+		FinishedBuilding,
+		Publishing,
+		FinishedPublishing,
+		Finished,
+    }
+}

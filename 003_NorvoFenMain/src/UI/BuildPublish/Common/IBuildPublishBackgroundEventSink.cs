@@ -1,0 +1,8 @@
+namespace NorvoFen.Main.UI.BuildPublish.Common
+{
+	public interface IBuildPublishBackgroundEventSink
+    {
+		void OnStartedBackgroundProcessing();
+		void OnFinishedBackgroundProcessing();
+    }
+}

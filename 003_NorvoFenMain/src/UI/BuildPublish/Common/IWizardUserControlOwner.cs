@@ -1,0 +1,17 @@
+using DevExpress.XtraEditors;
+using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
+using NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish;
+
+namespace NorvoFen.Main.UI.BuildPublish.Common
+{
+    public interface IWizardUserControlOwner
+    {
+    	SimpleButton StartButton { get; }
+
+		SimpleButton CloseButton { get; }
+
+        BuildParameterInfo BuildParameters { get; }
+
+        PublishParameterInfo PublishParameters { get; }
+    }
+}

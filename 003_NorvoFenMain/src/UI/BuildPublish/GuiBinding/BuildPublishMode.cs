@@ -1,0 +1,10 @@
+namespace NorvoFen.Main.UI.BuildPublish.GuiBinding
+{
+	public enum BuildPublishMode
+	{
+		Build,
+		Publish,
+		BuildAndPublish
+	}
+
+}

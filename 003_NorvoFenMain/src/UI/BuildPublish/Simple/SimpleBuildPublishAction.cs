@@ -1,0 +1,4 @@
+namespace NorvoFen.Main.UI.BuildPublish.Simple
+{
+    public delegate void SimpleBuildPublishAction();
+}

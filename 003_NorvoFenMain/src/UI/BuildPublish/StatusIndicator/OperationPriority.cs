@@ -1,0 +1,9 @@
+namespace NorvoFen.Main.UI.BuildPublish.StatusIndicator
+{
+	public enum OperationPriority
+	{
+		Low,
+		Normal,
+		High,
+	}
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full
+{
+    public class MyBorderColorPropertyGridControl : PropertyGrid
+    {
+        public MyBorderColorPropertyGridControl()
+        {
+            this.AutoScaleMode = AutoScaleMode.None;
+        }
+
+    }
+}

@@ -1,0 +1,4 @@
+namespace NorvoFen.Main.UI.Main.MainWindow
+{
+	internal delegate void GuiTimerAction();
+}

@@ -1,0 +1,4 @@
+namespace NorvoFen.Main.UI.Main.MainWindow
+{
+	public delegate void MainFormUserToolClickedEventHandler(object sender, MainFormUserToolClickedEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace NorvoFen.Main.UI.Main.PageSection
+{
+    public enum MoveDirection
+    {
+        Up,
+        Down
+    }
+}

@@ -1,0 +1,4 @@
+namespace NorvoFen.Main.UI.Main.PageSection
+{
+    public delegate bool OmittableNodeInsertCheckerEvent(int pageID);
+}

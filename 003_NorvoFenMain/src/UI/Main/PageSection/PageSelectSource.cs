@@ -1,0 +1,9 @@
+namespace NorvoFen.Main.UI.Main.PageSection
+{
+    public enum PageSelectSource
+    {
+        Unknown,
+        OnNavigatingHandler,
+        Dialog
+    }
+}

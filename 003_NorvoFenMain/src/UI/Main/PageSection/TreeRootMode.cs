@@ -1,0 +1,9 @@
+namespace NorvoFen.Main.UI.Main.PageSection
+{
+    internal enum TreeRootMode
+    {
+        SimplifiedOneProjectFolder,
+        SimplifiedMultipleProjectFolders,
+        Normal
+    }
+}

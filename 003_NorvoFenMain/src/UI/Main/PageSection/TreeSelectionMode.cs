@@ -1,0 +1,11 @@
+namespace NorvoFen.Main.UI.Main.PageSection
+{
+    public enum TreeSelectionMode
+    {
+        None,
+        Root,
+        ProjectFolder,
+        Page,
+        ExternalLink
+    }
+}

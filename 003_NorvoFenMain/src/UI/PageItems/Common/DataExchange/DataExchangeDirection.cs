@@ -1,0 +1,8 @@
+namespace NorvoFen.Main.UI.PageItems.Common.DataExchange
+{
+	public enum DataExchangeDirection
+	{
+		FromControlToItem,
+		ToControlFromItem,
+	}
+}

@@ -1,0 +1,7 @@
+namespace NorvoFen.Main.UI.PageItems.Common.DataExchange
+{
+    public class ExchangeResult
+    {
+
+    }
+}

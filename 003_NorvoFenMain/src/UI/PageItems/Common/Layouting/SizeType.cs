@@ -1,0 +1,8 @@
+namespace NorvoFen.Main.UI.PageItems.Common.Layouting
+{
+    public enum SizeType
+    {
+        Percentage,
+        Absolute,
+    }
+}

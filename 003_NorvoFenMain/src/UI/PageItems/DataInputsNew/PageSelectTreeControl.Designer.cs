@@ -1,0 +1,42 @@
+namespace NorvoFen.Main.UI.PageItems.DataInputsNew
+{
+	partial class PageSelectTreeControl
+	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Designer generated code
+
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.SuspendLayout();
+			// 
+			// PageSelectTreeControl
+			// 
+			this.Name = "PageSelectTreeControl";
+			this.Load += new System.EventHandler(this.PageSelectTreeControl_Load);
+			this.ResumeLayout(false);
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,4 @@
+namespace NorvoFen.Main.UI.Project.Accounting
+{
+	public delegate bool CheckPasswordValidHandler(string userName, object userState);
+}

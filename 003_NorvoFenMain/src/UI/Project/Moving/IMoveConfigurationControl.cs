@@ -1,0 +1,17 @@
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Moving;
+
+namespace NorvoFen.Main.UI.Project.Moving
+{
+	public interface IMoveConfigurationControl
+	{
+		bool IsValid(bool ignoreDatabase);
+
+		IMoveConfiguration Configuration { get; set; }
+
+		void SaveSettings();
+
+		void RestoreSettings();
+
+		bool IsSameAs(IMoveConfigurationControl other);
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace NorvoFen.Main.UI.Tools
+{
+    public static class ListViewHelper
+    {
+        private const long SbHorz = 0;
+        private const long SbVert = 1;
+        private const long SbBoth = 3;
+
+        [DllImport("user32")]
+        private static extern long ShowScrollBar(IntPtr hwnd, long wBar, long bShow);
+
+        public static void HideHorizontalScrollBar(ListView listView)
+        {
+            ShowScrollBar(listView.Handle, SbHorz, 0);
+        }
+    }
+}

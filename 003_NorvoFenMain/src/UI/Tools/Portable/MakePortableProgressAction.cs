@@ -1,0 +1,4 @@
+namespace NorvoFen.Main.UI.Tools.Portable
+{
+	public delegate void MakePortableProgressAction(string msg);
+}

@@ -1,0 +1,57 @@
+using System.Windows.Forms;
+using EltaTor.Common.IO;
+using EltaTor.WinForms.Common;
+using NorvoFen.CommonInterfaces;
+using NorvoFen.Main.AppHost;
+using NorvoFen.Main.FileSystem;
+using NorvoFen.Main.Properties;
+using NorvoFen.Main.Tools.Idle;
+using NorvoFen.Main.WebAccess;
+using NorvoFen.RuntimeBase.Configuration;
+using NorvoFen.RuntimeBase.Sys;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Zpf.Ui;
+using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+using NorvoFen.RuntimeGui.Layout.FileSystemLayout.Wizards;
+using NorvoFen.RuntimeGui.MiscTools;
+using SolsaRel.Specialized.MessageBox;
+using SolsaRel.Specialized.NotifyBar;
+
+namespace NorvoFen.Main.Upgrading
+{
+    internal sealed class ProjectSendingActionController
+    {
+        public void SendProject(WebProject webProject, bool allowReceiverChange, bool isFromManualAction)
+        {
+            SendProject(webProject.BaseFolderPath.FullName, allowReceiverChange, isFromManualAction);
+        }
+
+        private void SendProject(string projectPath, bool allowReceiverChange, bool isFromManualAction)
+        {
+            CheckInternetConnected();
+            using (var cmpForm = new SendProjectForm
+            {
+                AllowReceiverChange = allowReceiverChange,
+                IsFromManualAction = isFromManualAction
+            })
+            {
+                cmpForm.Initialize(null, getUpgradeResult(projectPath));
+                cmpForm.ShowDialog(MainHost.GetIntelligentActiveForm());
+            }
+        }
+
+        public static void CheckInternetConnected()
+        {
+            InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable(silentExceptionWhenCancelled: true, noCachedResult: false);
+        }
+
+        private WebProjectUpgradePerformResult getUpgradeResult(string projectPath)
+        {
+            return new WebProjectUpgradePerformResult
+            {
+                ProjectBasePath = projectPath,
+                OriginalSourceProjectBasePath = projectPath
+            };
+        }
+    }
+}

@@ -1,0 +1,245 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Net;
+using System.Web.Services.Protocols;
+using System.Windows.Forms;
+using ZetaLongPaths;
+using EltaTor.Logging;
+using EltaTor.Tools;
+using NorvoFen.ExtendedControls.Core;
+
+namespace NorvoFen.Main.WebAccess
+{
+  internal static class ProxyProtect
+  {
+    internal const int MaxRetryCount = 10;
+
+    private static void syncInvoke(ISynchronizeInvoke control, MethodInvoker del)
+    {
+      if (control != null && control.InvokeRequired)
+        control.Invoke((Delegate) del, null);
+      else
+        del();
+    }
+
+    public static void DoProxyProtect(
+      HttpWebClientProtocol client,
+      Control currentForm,
+      ProxyProtect.ProxyMethodToProtectDelegate d1)
+    {
+      ProxyProtect.DoProxyProtect(client, d1, (ProxyProtect.ConfigureProxyDelegate) (client1 =>
+      {
+        bool result = false;
+        // The dialog must be created and shown on the UI thread; when currentForm is null or
+        // already on that thread it runs inline. Invoke blocks, so result is set before it is
+        // returned.
+        syncInvoke(currentForm, (MethodInvoker) (() =>
+        {
+          using (ConfigureWebServiceProxyServerForm proxyServerForm = new ConfigureWebServiceProxyServerForm())
+          {
+            proxyServerForm.SetProxySettings(WebServiceManager.Current.WebProxy);
+            // Any result other than OK counts as cancel and leaves both the stored and the client
+            // proxy unchanged.
+            if (proxyServerForm.ShowDialog((IWin32Window) currentForm) == DialogResult.OK)
+            {
+              WebServiceManager.Current.SetProxySettings(proxyServerForm.WebProxy);
+              // The client's proxy is set from the manager after saving, so this client and later
+              // ones use the same stored settings.
+              client1.Proxy = WebServiceManager.Current.WebProxy;
+              result = true;
+            }
+            else
+              result = false;
+          }
+        }));
+        return result;
+      }));
+    }
+
+    public static void DoProxyProtect(WebClient client, Control currentForm, ProxyProtect.ProxyMethodToProtectDelegate d1)
+    {
+      ProxyProtect.DoProxyProtect(client, d1, (ProxyProtect.ConfigureProxyDelegate2) (client1 =>
+      {
+        bool result = false;
+        syncInvoke(currentForm, (MethodInvoker) (() =>
+        {
+          using (ConfigureWebServiceProxyServerForm proxyServerForm = new ConfigureWebServiceProxyServerForm())
+          {
+            proxyServerForm.SetProxySettings(WebServiceManager.Current.WebProxy);
+            if (proxyServerForm.ShowDialog((IWin32Window) currentForm) == DialogResult.OK)
+            {
+              WebServiceManager.Current.SetProxySettings(proxyServerForm.WebProxy);
+              client1.Proxy = WebServiceManager.Current.WebProxy;
+              result = true;
+            }
+            else
+              result = false;
+          }
+        }));
+        return result;
+      }));
+    }
+
+    /// <summary>
+    /// Calls d1 until it returns, handling only WebException; any other exception escapes on the
+    /// first throw.
+    /// </summary>
+    private static void DoProxyProtect(
+      HttpWebClientProtocol client,
+      ProxyProtect.ProxyMethodToProtectDelegate d1,
+      ProxyProtect.ConfigureProxyDelegate d2)
+    {
+      // A null d1 returns without calling anything and without an error.
+      if (d1 == null)
+        return;
+      int num = 0;
+      while (true)
+      {
+        ++num;
+        try
+        {
+          d1();
+          break;
+        }
+        catch (WebException ex)
+        {
+          LogCentral.Current.Warn("{0}. time caught web exception „{1}“ (Status {2}).", (object) num, (object) ex.Message, (object) ex.Status);
+          // num runs 1..11 here, so d1 can run up to eleven times before the exception is
+          // rethrown; MaxRetryCount is not used by this check.
+          if (num > 10)
+          {
+            LogCentral.Current.Warn("Caught 407 for the {0}th time. canceling.", (object) num);
+            throw;
+          }
+          else
+          {
+            ProxyProtect.WantShowTestResult res = ProxyProtect.WantShowProxyDialog(ex, num);
+            switch (res)
+            {
+              case ProxyProtect.WantShowTestResult.ShowProxyDialog:
+                LogCentral.Current.Warn("HTTP 407 returned. Showing proxy dialog now.");
+                // A false result from d2 (dialog cancelled) or no d2 at all rethrows the original
+                // WebException with its stack intact; true loops back to call d1 again with the
+                // new proxy.
+                if (d2 == null || !d2(client))
+                {
+                  Trace.TraceInformation("Proxy dialog canceled. Finish.");
+                  throw;
+                }
+                else
+                  break;
+              case ProxyProtect.WantShowTestResult.Throw:
+                LogCentral.Current.Info("Proxy should not be shown. Throwing.");
+                throw;
+              case ProxyProtect.WantShowTestResult.TryAgain:
+                LogCentral.Current.Info("Proxy should not be shown. Sleeping and trying again.");
+                // TryAgain adds no delay of its own; the pause before the next call is only what
+                // the forced garbage collect takes.
+                ProxyProtect.SleepAndCleanup();
+                break;
+              default:
+                // Reached only if WantShowTestResult gains a member this switch does not handle.
+                throw new ArgumentOutOfRangeException("res", (object) res, null);
+            }
+          }
+        }
+      }
+    }
+    
+    private static void DoProxyProtect(
+      WebClient client,
+      ProxyProtect.ProxyMethodToProtectDelegate d1,
+      ProxyProtect.ConfigureProxyDelegate2 d2)
+    {
+      if (d1 == null)
+        return;
+      int num = 0;
+      while (true)
+      {
+        ++num;
+        try
+        {
+          d1();
+          break;
+        }
+        catch (WebException ex)
+        {
+          LogCentral.Current.Warn("{0}. time caught web exception {1} (Status {2}).", (object) num, (object) ex.Message, (object) ex.Status);
+          if (num > 10)
+          {
+            LogCentral.Current.Warn("Caught 407 for the {0}th time. canceling.", (object) num);
+            throw;
+          }
+          else
+          {
+            ProxyProtect.WantShowTestResult res = ProxyProtect.WantShowProxyDialog(ex, num);
+            switch (res)
+            {
+              case ProxyProtect.WantShowTestResult.ShowProxyDialog:
+                LogCentral.Current.Warn("HTTP 407 returned. Showing proxy dialog now.");
+                if (d2 == null || !d2(client))
+                {
+                  Trace.TraceInformation("Proxy dialog canceled. Finish.");
+                  throw;
+                }
+                else
+                  break;
+              case ProxyProtect.WantShowTestResult.Throw:
+                LogCentral.Current.Info("Proxy should not be shown. Throwing.");
+                throw;
+              case ProxyProtect.WantShowTestResult.TryAgain:
+                LogCentral.Current.Info("Proxy should not be shown. Sleeping and trying again.");
+                ProxyProtect.SleepAndCleanup();
+                break;
+              default:
+                throw new ArgumentOutOfRangeException("res", (object) res, null);
+            }
+          }
+        }
+      }
+    }
+
+    internal static void SleepAndCleanup()
+    {
+      ZlpSimpleFileAccessProtector.DoGarbageCollect(true);
+    }
+
+    internal static ProxyProtect.WantShowTestResult WantShowProxyDialog(
+      WebException x,
+      int retryCount)
+    {
+      // ReceiveFailure and ServerProtocolViolation get exactly one retry, on the first failure
+      // only; from the second failure on they fall through to the 407 test like any other status.
+      switch (x.Status)
+      {
+        case WebExceptionStatus.ReceiveFailure:
+        case WebExceptionStatus.ServerProtocolViolation:
+          if (retryCount <= 1)
+            return ProxyProtect.WantShowTestResult.TryAgain;
+          break;
+      }
+      // Only an HTTP response with status 407 leads to the dialog; a null Response or a non-HTTP
+      // response makes the caller rethrow.
+      return x.Response is HttpWebResponse response && response.StatusCode == HttpStatusCode.ProxyAuthenticationRequired ? ProxyProtect.WantShowTestResult.ShowProxyDialog : ProxyProtect.WantShowTestResult.Throw;
+    }
+
+    /// <summary>
+    /// Decision from WantShowProxyDialog telling the retry loop how to react to one WebException.
+    /// </summary>
+    internal enum WantShowTestResult
+    {
+      ShowProxyDialog,
+      Throw,
+      TryAgain,
+    }
+
+    
+    private delegate bool ConfigureProxyDelegate(HttpWebClientProtocol client);
+
+    private delegate bool ConfigureProxyDelegate2(WebClient client);
+
+
+    public delegate void ProxyMethodToProtectDelegate();
+  }
+}

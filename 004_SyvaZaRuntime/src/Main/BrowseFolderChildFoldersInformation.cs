@@ -1,0 +1,11 @@
+namespace SyvaZa.Runtime.Main
+{
+    public class BrowseFolderChildFoldersInformation : BaseInformation
+    {
+        public BrowseFolderChildFoldersInformation()
+        {
+        }
+
+        public string RemoteFolderPath { get; set; }
+    }
+}

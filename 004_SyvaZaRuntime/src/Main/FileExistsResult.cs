@@ -1,0 +1,11 @@
+namespace SyvaZa.Runtime.Main
+{
+    public class FileExistsResult : BaseResult
+    {
+        public FileExistsResult()
+        {
+        }
+
+        public bool Exists { get; internal set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SyvaZa.Runtime.Protocols.SatelliteFileTransferProtocol
+{
+    public class SatelliteFileTransferPublishPackageCreationResult
+    {
+        public string FolderPath { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace NorvoFen.PlugInConnector
+{
+    public interface ICommandLineCommandHandler : IPlugInModule
+    {
+        bool HandleCommand(string command);
+    }
+}

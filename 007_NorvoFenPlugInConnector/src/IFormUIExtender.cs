@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace NorvoFen.PlugInConnector
+{
+    public interface IFormUIExtender : IPlugInModule
+    {
+        List<FormUIExtendInformation> BeforeExtendForm(string formKind, object context);
+    }
+}

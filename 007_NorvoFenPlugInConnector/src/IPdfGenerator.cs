@@ -1,0 +1,9 @@
+namespace NorvoFen.PlugInConnector
+{
+    public interface IPdfGenerator : IPlugInModule
+    {
+        string[] SupportedSourceFileExtensions { get; }
+
+        void GeneratePdf(string sourceFilePath, string destinationFilePath);
+    }
+}

@@ -1,0 +1,7 @@
+namespace NorvoFen.PlugInConnector
+{
+    public interface IWebProjectExtender
+    {
+        object[] GetWebProjectSimpleActionsToPerform();
+    }
+}

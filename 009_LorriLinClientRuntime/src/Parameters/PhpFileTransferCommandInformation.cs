@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace LorriLin.ClientRuntime.Parameters
+{
+    public sealed class PhpFileTransferCommandInformation
+    {
+        public string CommandName { get; set; }
+
+        public Dictionary<string, string> Parameter { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using Newtonsoft.Json;
+
+namespace LorriLin.ClientRuntime.Parameters
+{
+    public sealed class PhpFileTransferRemoveFilesResult
+    {
+    }
+}

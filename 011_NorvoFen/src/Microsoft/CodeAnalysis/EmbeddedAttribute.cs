@@ -1,0 +1,8 @@
+namespace Microsoft.CodeAnalysis
+{
+    using System;
+
+    internal sealed class EmbeddedAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,3 @@
+namespace NorvoFen.ImageEditing.UI.HeaderContainers {
+  public delegate void UIProgressDelayWorkerDelegate();
+}

@@ -1,0 +1,43 @@
+namespace NorvoFen.ImageEditing.UI.Helper.Localization
+{
+    using System;
+    using System.ComponentModel;
+    using System.Globalization;
+    using System.Reflection;
+    using System.Resources;
+
+    [AttributeUsage(AttributeTargets.All, Inherited = false, AllowMultiple = true)]
+    public sealed class LocalizableDescriptionAttribute
+        : DescriptionAttribute
+    {
+        private readonly Type _resourcesType;
+
+        private bool _isLocalized;
+
+        public LocalizableDescriptionAttribute(string description, Type resourcesType)
+            : base(description)
+        {
+            _resourcesType = resourcesType;
+        }
+
+        public override string Description
+        {
+            get
+            {
+                if (!_isLocalized)
+                {
+                    var resourceManager = _resourcesType.InvokeMember("ResourceManager", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.GetProperty, null, null, new object[] { }) as ResourceManager;
+                    var cultureInfo = _resourcesType.InvokeMember("Culture", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.GetProperty, null, null, new object[] { }) as CultureInfo;
+                    _isLocalized = true;
+
+                    if (resourceManager != null)
+                    {
+                        DescriptionValue = resourceManager.GetString(DescriptionValue, cultureInfo);
+                    }
+                }
+
+                return DescriptionValue;
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace NorvoFen.LicensingV14
+{
+    public class LicenseActivationProgressEventArgs : EventArgs
+    {
+        #region Properties
+        public string Status { get; set; }
+        #endregion
+
+        #region Ctor
+        #endregion
+    }
+}

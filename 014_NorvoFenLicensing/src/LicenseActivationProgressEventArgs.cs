@@ -1,0 +1,9 @@
+namespace NorvoFen.Licensing
+{
+  using System;
+
+  public class LicenseActivationProgressEventArgs : EventArgs
+  {
+    public string Status { get; set; }
+  }
+}

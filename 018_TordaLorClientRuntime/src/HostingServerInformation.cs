@@ -1,0 +1,7 @@
+namespace TordaLor.ClientRuntime
+{
+  public class HostingServerInformation
+  {
+    public string PublicRootUrl { get; set; }
+  }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Diagnostics;
+using Microsoft.VisualBasic;
+
+namespace NorvoFen.TaskBarBuddy.Helper
+{
+    #region P-invokers for Process activation
+    internal static class WindowHelper
+    {
+        [DllImport("user32", SetLastError = true)]
+        private static extern bool SetForegroundWindow(IntPtr hWnd);
+        [DllImport("user32", SetLastError = true)]
+        private static extern bool ShowWindow(IntPtr handle, int nCmdShow);
+        [DllImport("user32", SetLastError = true)]
+        private static extern bool IsIconic(IntPtr handle);
+        [DllImport("user32", SetLastError = true)]
+        private static extern void SwitchToThisWindow(IntPtr hWnd, bool fAltTab);
+
+        private const Int32 SW_SHOW = 5;
+        private const Int32 SW_RESTORE = 9;
+
+        public static void BringProcessToFront(Process process)
+        {
+            Interaction.AppActivate( process.Id);
+            IntPtr handle = process.MainWindowHandle;
+            ShowWindow(handle, SW_RESTORE);
+            ShowWindow(handle, SW_SHOW);
+            SetForegroundWindow(handle);
+            SwitchToThisWindow(handle, true);// true to give AppActivate a max chance.
+        }
+
+    }
+    #endregion P-invokers for Process activation
+}

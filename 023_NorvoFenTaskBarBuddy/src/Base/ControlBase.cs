@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace NorvoFen.TaskBarBuddy.Base
+{
+    public class ControlBase : Control
+    {
+    }
+}

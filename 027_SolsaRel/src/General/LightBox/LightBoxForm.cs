@@ -1,0 +1,18 @@
+/*
+ * An empty Form subclass with only a parameterless constructor.
+ */
+using System.Windows.Forms;
+
+namespace SolsaRel.General.LightBox
+{
+  internal class LightBoxForm : Form
+  {
+    #region Constructors
+
+    public LightBoxForm()
+    {
+    }
+
+    #endregion
+  }
+}

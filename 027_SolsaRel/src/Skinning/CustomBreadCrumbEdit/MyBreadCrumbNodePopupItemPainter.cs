@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors.Popup;
+
+namespace SolsaRel.Skinning.CustomBreadCrumbEdit
+{
+    public class MyBreadCrumbNodePopupItemPainter :
+        BreadCrumbNodePopupItemPainter
+    {
+    }
+}

@@ -1,0 +1,52 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Drawing;
+using DevExpress.XtraEditors.ViewInfo;
+using SolsaRel.Skinning.CustomButton.Normal;
+using SolsaRel.Skinning.CustomTextEdit;
+
+namespace SolsaRel.Skinning.CustomButton.InDialogCheck
+{
+	[Designer(typeof (MyButtonCustomerDesigner))]
+	public class MyInDialogCheckButton : CheckButton
+	{
+		public MyInDialogCheckButton()
+		{
+			if (!DesignMode)
+			{
+				AllowGlyphSkinning = DefaultBoolean.True;
+			}
+		}
+
+		// Looks like: 3,3,3,3
+		protected override Padding DefaultMargin
+		{
+			get { return MySimpleButton.ButtonDefaultMargin; }
+		}
+
+		// 27.01.2017 added
+		public bool WantDrawFocusRectangle { get; set; }
+
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			if (!DesignMode)
+			{
+				WantDrawFocusRectangle = false;
+			}
+			Appearance.Font = SkinHelper.DialogNormalControlFont;
+		}
+
+		// 29.01.2016
+		protected override BaseStyleControlViewInfo CreateViewInfo()
+		{
+			// Damit der Designer auch ordentlich funzt!
+			if (DesignModeHelper.IsDesignMode) return base.CreateViewInfo();
+
+			return new MyInDialogCheckButtonViewInfo(this);
+		}
+	}
+}

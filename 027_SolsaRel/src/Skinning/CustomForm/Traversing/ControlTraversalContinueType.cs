@@ -1,0 +1,8 @@
+namespace SolsaRel.Skinning.CustomForm.Traversing
+{
+	public enum ControlTraversalContinueType
+	{
+		Continue,
+		Abort,
+	}
+}

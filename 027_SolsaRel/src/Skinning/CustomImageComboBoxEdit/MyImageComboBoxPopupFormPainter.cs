@@ -1,0 +1,8 @@
+using DevExpress.XtraEditors.Popup;
+
+namespace SolsaRel.Skinning.CustomImageComboBoxEdit
+{
+    public class MyImageComboBoxPopupFormPainter : PopupBaseSizeableFormPainter
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace SolsaRel.Skinning.CustomLabelEdit
+{
+	public interface IMyLabelControl
+	{
+		bool IsGrayed { get; }
+	}
+}

@@ -1,0 +1,12 @@
+/*
+ * A plain picture box whose default margin is zero on every side.
+ */
+using System.Windows.Forms;
+
+namespace SolsaRel.Skinning.CustomPictureBox
+{
+    public class MyPictureBox : PictureBox
+    {
+	    protected override Padding DefaultMargin => new Padding(0,0,0,0);
+    }
+}

@@ -1,0 +1,27 @@
+namespace SolsaRel.Skinning.CustomPropertyGrid
+{
+    #region Using Directives
+
+    using DevExpress.XtraVerticalGrid;
+
+    #endregion
+
+    /// <summary>
+    /// Standard property description control.
+    /// </summary>
+    public class MyPropertyDescriptionControl : PropertyDescriptionControl
+    {
+        #region Protected Methods
+
+        /// <summary>
+        /// We need to enforce the control's font after it has been created: setting the Font property in
+        /// CreateControl won't work, because that has not been created yet either.
+        /// </summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            this.Font = SkinHelper.DialogNormalControlFont;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+
+namespace SolsaRel.Skinning.CustomRibbon
+{
+	using DevExpress.XtraBars.Ribbon;
+	using DevExpress.XtraBars.Ribbon.ViewInfo;
+
+	public class MyRibbonStatusBarViewInfo : RibbonStatusBarViewInfo
+	{
+		public MyRibbonStatusBarViewInfo(RibbonStatusBar statusBar) : base(statusBar)
+		{
+		}
+
+		protected override RibbonItemViewInfoCalculator CreateItemCalculator()
+		{
+			if (DesignModeHelper.IsDesignMode)
+				return base.CreateItemCalculator();
+			return new MyRibbonItemStatusBarViewInfoCalculator(this);
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace SolsaRel.Skinning.CustomScrollBar
+{
+	using DevExpress.XtraEditors;
+
+	public class MyHScrollBar : HScrollBar
+	{
+	}
+}

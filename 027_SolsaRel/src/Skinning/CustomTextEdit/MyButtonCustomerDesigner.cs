@@ -1,0 +1,24 @@
+using System.Collections;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using System.Windows.Forms.Design.Behavior;
+
+namespace SolsaRel.Skinning.CustomTextEdit
+{
+	public class MyButtonCustomerDesigner : ControlDesigner
+	{
+		public override IList SnapLines
+		{
+			get
+			{
+				var list = base.SnapLines ?? new ArrayList();
+
+				var lineBase = new SnapLine(SnapLineType.Baseline, 20, 
+					SnapLinePriority.Medium);
+				list.Add(lineBase);
+
+				return list;
+			}
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace SolsaRel.Skinning.CustomTreeList.Extended
+{
+	public delegate void AfterRefreshExtendedTreeDynamicChildsEventHandler (
+		object sender,
+		AfterRefreshExtendedTreeDynamicChildrenEventArgs e);
+}

@@ -1,0 +1,10 @@
+namespace SolsaRel.Skinning.CustomTreeList.Extended
+{
+	public enum ExtendedNodesCheckState
+	{
+		CheckAllChilds,
+		UncheckAllChilds,
+		UpdateStateFromChilds,
+		UpdateParentStates,
+	}
+}

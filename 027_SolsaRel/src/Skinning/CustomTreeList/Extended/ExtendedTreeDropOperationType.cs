@@ -1,0 +1,9 @@
+namespace SolsaRel.Skinning.CustomTreeList.Extended
+{
+	public enum ExtendedTreeDropOperationType
+	{
+		MoveIntoAsChild,
+		ReorderAsSiblingBefore,
+		ReorderAsSiblingAfter,
+	}
+}

@@ -1,0 +1,8 @@
+namespace SolsaRel.Skinning.CustomTreeList.Extended
+{
+	public enum ExtendedTreeTraversalContinueType
+	{
+		Continue,
+		Abort,
+	}
+}

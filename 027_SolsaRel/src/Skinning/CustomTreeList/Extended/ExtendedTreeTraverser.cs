@@ -1,0 +1,4 @@
+namespace SolsaRel.Skinning.CustomTreeList.Extended
+{
+	public delegate void ExtendedTreeTraverser (ExtendedTreeTraverseInfo traverseInfo);
+}

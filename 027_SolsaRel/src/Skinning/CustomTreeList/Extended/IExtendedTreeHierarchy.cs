@@ -1,0 +1,7 @@
+namespace SolsaRel.Skinning.CustomTreeList.Extended
+{
+	public interface IExtendedTreeHierarchy
+	{
+		void SetAndStoreNewParent (IExtendedTreeHierarchy parent);
+	}
+}

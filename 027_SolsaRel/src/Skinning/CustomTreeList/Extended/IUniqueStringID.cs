@@ -1,0 +1,7 @@
+namespace SolsaRel.Skinning.CustomTreeList.Extended
+{
+	public interface IUniqueStringID
+	{
+		string UniqueStringID { get; }
+	}
+}

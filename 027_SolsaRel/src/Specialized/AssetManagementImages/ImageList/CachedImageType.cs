@@ -1,0 +1,9 @@
+namespace SolsaRel.Specialized.AssetManagementImages.ImageList
+{
+	public enum CachedImageType
+	{
+		Thumbnail,
+		SmallIcon,
+		LargeIcon,
+	}
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace SolsaRel.Specialized.Custom
+{
+	public interface IFocusAndHoverBorderPollProvider
+	{
+		Control Control { get; }
+
+		bool HasFocus { get; }
+	}
+}

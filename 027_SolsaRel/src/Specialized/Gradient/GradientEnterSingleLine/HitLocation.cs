@@ -1,0 +1,10 @@
+namespace SolsaRel.Specialized.Gradient.GradientEnterSingleLine
+{
+	internal enum HitLocation
+	{
+		OutsideControl,
+		Inside,
+		ButtonEdit,
+		ButtonDelete
+	}
+}

@@ -1,0 +1,7 @@
+namespace SolsaRel.Specialized.Gradient.GradientSelection.BackendBase
+{
+    internal class SelectionHelper
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Declares HeaderItemInfo, a public class that holds no members.
+ */
+namespace SolsaRel.Specialized.HeaderArticle.Selection
+{
+    public class HeaderItemInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Declares HeaderSelectionControl, a plain public class with no members.
+ */
+namespace SolsaRel.Specialized.HeaderArticle.Selection
+{
+    public class HeaderSelectionControl
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
+{
+	internal enum DragIndicatorLocation
+	{
+		LeftOfItem,
+		RightOfItem,
+	}
+}

@@ -1,0 +1,8 @@
+namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
+{
+	internal enum DragIndicatorLocation
+	{
+		LeftOfItem,
+		RightOfItem,
+	}
+}

@@ -1,0 +1,18 @@
+namespace SolsaRel.Specialized.NewArticle.Infos
+{
+    public class BaseCategoryInfo
+    {
+        public int OrderPosition { get; set; }
+
+        public object Tag { get; set; }
+
+        public string Text { get; set; }
+
+        public BaseItemInfo[] Items { get; set; }
+
+        public override string ToString()
+        {
+            return this.Text;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using DevExpress.XtraBars.Ribbon;
+
+namespace SolsaRel.Specialized.NewArticle.SelectGallery
+{
+    public class MyArticleSelectGalleryItem : GalleryItem
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew.BackendDimensions
+{
+    public sealed class AppearanceInfos
+    {
+        public Color BackgroundColor { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2.Configuration
+{
+	public enum BadgeKind
+	{
+		None,
+		Express,
+		Business,
+	}
+}

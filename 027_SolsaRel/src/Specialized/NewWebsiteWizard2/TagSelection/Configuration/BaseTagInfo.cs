@@ -1,0 +1,13 @@
+using System;
+
+namespace SolsaRel.Specialized.NewWebsiteWizard2.TagSelection.Configuration
+{
+  public class BaseTagInfo
+  {
+    public virtual String Text { get; set; }
+
+    public BaseTagInfo Parent { get; set; }
+
+    public BaseTagInfo[] Children { get; set; }
+  }
+}

@@ -1,0 +1,8 @@
+namespace SolsaRel.Specialized.NotifyBar
+{
+	public enum ControlBelowBehaviour
+	{
+		Move,
+		Resize,
+	}
+}

@@ -1,0 +1,9 @@
+namespace SolsaRel.Specialized.NotifyBar
+{
+	public enum NotifyBarIcon
+	{
+		Information,
+		Success,
+		Backup
+	}
+}

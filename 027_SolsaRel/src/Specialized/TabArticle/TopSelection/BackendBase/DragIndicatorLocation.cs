@@ -1,0 +1,8 @@
+namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
+{
+	internal enum DragIndicatorLocation
+	{
+		LeftOfItem,
+		RightOfItem,
+	}
+}

@@ -1,0 +1,9 @@
+namespace SolsaRel.Specialized.TextTabs
+{
+	public enum TextTabAlignment
+	{
+		Left,
+		Center,
+		Right
+	}
+}

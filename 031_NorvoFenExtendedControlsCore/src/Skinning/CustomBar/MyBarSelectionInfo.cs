@@ -1,0 +1,22 @@
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.ViewInfo;
+
+namespace NorvoFen.ExtendedControls.Core.Skinning.CustomBar
+{
+    public class MyBarSelectionInfo
+        : BarSelectionInfo
+    {
+        protected internal MyBarSelectionInfo(BarManager barManager)
+            : base(barManager)
+        {
+        }
+
+        protected override bool CanAnimate
+        {
+            get
+            {
+                return false;
+            }
+        }
+    }
+}

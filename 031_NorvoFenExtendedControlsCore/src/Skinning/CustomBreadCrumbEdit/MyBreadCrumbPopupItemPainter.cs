@@ -1,0 +1,8 @@
+using DevExpress.XtraEditors.Popup;
+
+namespace NorvoFen.ExtendedControls.Core.Skinning.CustomBreadCrumbEdit
+{
+    public class MyBreadCrumbPopupItemPainter : BreadCrumbPopupItemPainter
+    {
+    }
+}

@@ -1,0 +1,14 @@
+/*
+ * Event data for a single click that carries no values.
+ */
+using System;
+
+namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGrid
+{
+	public class SingleClickEventArgs : EventArgs
+	{
+		public SingleClickEventArgs()
+		{
+		}
+	}
+}

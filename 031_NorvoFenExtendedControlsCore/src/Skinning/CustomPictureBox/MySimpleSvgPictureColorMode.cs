@@ -1,0 +1,15 @@
+/*
+ * Selects how an SVG picture is coloured: manually, or matched to dialogs, dialog footers or
+ * main-form side tabs.
+ */
+using System.Windows.Forms;
+
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
+
+namespace NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox
+{
+	public enum MySimpleSvgPictureColorMode
+	{
+		Manual, DialogNormal, DialogFooter, MainFormLeftSideTab
+	}
+}

@@ -1,0 +1,6 @@
+using DevExpress.XtraEditors.Drawing;
+
+namespace NorvoFen.ExtendedControls.Core.Skinning.CustomProgressBar.DarkerMarquee {
+    public class MyDarkerMarqueeProgressBarPainter : ProgressBarPainter {
+    }
+}

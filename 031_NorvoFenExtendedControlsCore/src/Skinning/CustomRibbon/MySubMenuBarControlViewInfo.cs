@@ -1,0 +1,19 @@
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Controls;
+using DevExpress.XtraBars.ViewInfo;
+
+namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon
+{
+	public class MySubMenuBarControlViewInfo : SubMenuBarControlViewInfo
+	{
+		public MySubMenuBarControlViewInfo(BarManager manager, BarDrawParameters parameters, CustomControl bar)
+			: base(manager, parameters, bar)
+		{
+		}
+		
+		 public override int CalcGlyphWidth(int glyphWidth)
+        {
+            return base.CalcGlyphWidth(glyphWidth);
+        }
+	}
+}

@@ -1,0 +1,20 @@
+/*
+ * A tree traverser returns one of these values, either to keep visiting the remaining children or
+ * to end the whole traversal at every level.
+ */
+namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
+{
+    public enum ExtendedTreeTraversalContinueType
+    {
+        /// <summary>
+        /// When this type is returned from the traverser continue with the other childs.
+        /// </summary>
+        Continue,
+
+        /// <summary>
+        /// When this type is returned from the traverser nothing more traversal should be done,
+        /// no matter on what level it was. 
+        /// </summary>
+        Abort
+    };
+}

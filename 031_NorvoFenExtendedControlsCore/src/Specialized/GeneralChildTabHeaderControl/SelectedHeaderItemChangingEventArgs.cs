@@ -1,0 +1,28 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace NorvoFen.ExtendedControls.Core.Specialized.GeneralChildTabHeaderControl
+{
+    public sealed class SelectedHeaderItemChangingEventArgs: CancelEventArgs
+    {
+        public int PreviouslyIndex { get; }
+        public BaseHeaderItemInfo? PreviouslySelectedItem { get; }
+        public int Index { get; }
+        public BaseHeaderItemInfo? NewSelectedItem { get; }
+        public MouseButtons Buttons { get; }
+        public Point? Pos { get; }
+
+        public SelectedHeaderItemChangingEventArgs(
+            int previouslyIndex, BaseHeaderItemInfo? previouslySelectedItem, int index, BaseHeaderItemInfo? newSelectedItem,
+            MouseButtons buttons, Point? pos)
+        {
+            PreviouslyIndex = previouslyIndex;
+            PreviouslySelectedItem = previouslySelectedItem;
+            Index = index;
+            NewSelectedItem = newSelectedItem;
+            Buttons = buttons;
+            Pos = pos;
+        }
+    }
+}

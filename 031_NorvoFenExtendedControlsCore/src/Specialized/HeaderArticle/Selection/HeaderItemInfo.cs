@@ -1,0 +1,9 @@
+namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.Selection
+{
+    public class HeaderItemInfo
+    {
+        public HeaderItemInfo()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.Selection
+{
+    internal class HitTestHelper
+    {
+        public HitTestHelper()
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.BackendBase
+{
+    internal enum DragIndicatorLocation
+    {
+        Front,
+        Tail
+    }
+}

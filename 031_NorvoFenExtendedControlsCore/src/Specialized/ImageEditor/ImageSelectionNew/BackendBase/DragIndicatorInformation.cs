@@ -1,0 +1,13 @@
+using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionNew.BackendInfos;
+
+namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionNew.BackendBase
+{
+    internal sealed class DragIndicatorInformation
+    {
+        public bool DragIndicatorVisible { get; set; }
+
+        public BackendHeaderItemWrapper ShowIndicatorBesideItem { get; set; }
+
+        public DragIndicatorLocation IndicatorLocation { get; set; }
+    }
+}

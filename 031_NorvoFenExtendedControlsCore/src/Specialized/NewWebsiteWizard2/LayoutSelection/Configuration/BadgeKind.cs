@@ -1,0 +1,17 @@
+/*
+ * Layout badge type: None, Express or Business, defaulting to None.
+ */
+#region Using Directives
+
+
+#endregion
+
+namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSelection.Configuration
+{
+    public enum BadgeKind
+    {
+        None,
+        Express,
+        Business
+    }
+}

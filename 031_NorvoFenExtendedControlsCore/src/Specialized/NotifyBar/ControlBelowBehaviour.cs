@@ -1,0 +1,16 @@
+/*
+ * Whether a control below the notify bar is moved or resized.
+ */
+#region Using Directives
+
+
+#endregion
+
+namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar
+{
+    public enum ControlBelowBehaviour
+    {
+        Move,
+        Resize
+    }
+}

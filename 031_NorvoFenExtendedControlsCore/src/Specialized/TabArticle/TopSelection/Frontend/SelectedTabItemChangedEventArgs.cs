@@ -1,0 +1,48 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Configuration;
+
+#nullable enable
+
+namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Frontend;
+
+/// <summary>
+/// Argumente für das Event <see cref="CombinedTopSelectionSelectionControl.SelectedHeaderItemChanged"/>.
+/// </summary>
+public class SelectedTabItemChangedEventArgs : EventArgs
+{
+    #region public constructor
+
+    /// <summary>
+    /// Initializes a new instance of the <see cref="SelectedTabItemChangedEventArgs"/> class.
+    /// </summary>
+    public SelectedTabItemChangedEventArgs(BaseTabItemInfo? previouslySelectedItem, int index, BaseTabItemInfo selectedItem, MouseButtons buttons, Point? pos)
+    {
+        PreviouslySelectedItem = previouslySelectedItem;
+        Index = index;
+        SelectedItem = selectedItem;
+        Buttons = buttons;
+        Pos = pos;
+    }
+
+    #endregion public constructor
+
+    #region public readonly property
+
+    public BaseTabItemInfo? PreviouslySelectedItem { get; private set; }
+
+    public int Index { get; private set; }
+
+    public BaseTabItemInfo SelectedItem { get; private set; }
+
+    public MouseButtons Buttons { get; private set; }
+
+    /// <summary>
+    /// Gets the position in control where the user has clicked and the selection was changed.
+    /// If <c>null</c>, then the selection has been changed from outside this Control.
+    /// </summary>
+    public Point? Pos { get; private set; }
+
+    #endregion public readonly property
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace NorvoFen.HtmlImporter.MainConsole.Shared
+{
+    public sealed class SimpleMessage
+    {
+        public Dictionary<string, string> Values { get; set; }
+    }
+}

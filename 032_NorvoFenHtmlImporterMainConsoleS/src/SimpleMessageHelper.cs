@@ -1,0 +1,41 @@
+using System;
+using System.Globalization;
+using System.IO.Pipes;
+
+namespace NorvoFen.HtmlImporter.MainConsole.Shared
+{
+    internal static class SimpleMessageHelper
+    {
+        public static string EncodeMultiLine(string text)
+        {
+            if (!string.IsNullOrEmpty(text))
+            {
+                text = text.Replace(Environment.NewLine, @"\n");
+            }
+            return text;
+        }
+
+        public static string DecodeMultiLine(string text)
+        {
+            if (!string.IsNullOrEmpty(text))
+            {
+                text = text.Replace(@"\n", Environment.NewLine);
+            }
+            return text;
+        }
+
+        public static string ReplaceRandom(string text)
+        {
+            if (!string.IsNullOrEmpty(text))
+            {
+                text = text.Replace("{rnd}", getRandomNumber().ToString(CultureInfo.InvariantCulture));
+            }
+            return text;
+        }
+
+        private static long getRandomNumber()
+        {
+            return DateTime.Now.Ticks;
+        }
+    }
+}

@@ -1,0 +1,1 @@
+namespace NorvoFen.DesktopDesigner.Code { public interface IDesktopDesignerHost { System.Windows.Forms.DialogResult EditImageAsset(ref NorvoFen.RuntimeBusinessLogic.Webbing.Assets.WebImageAsset imageAsset); System.Windows.Forms.DialogResult EditFileAsset(ref NorvoFen.RuntimeBusinessLogic.Webbing.Assets.WebFileAsset fileAsset); } }
