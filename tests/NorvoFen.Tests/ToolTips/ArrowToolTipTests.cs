@@ -1,0 +1,66 @@
+using System.Linq;
+using System.Windows.Forms;
+using ExtendedToolTipsLibrary.Tooltips;
+using Xunit;
+
+namespace NorvoFen.Tests.ToolTips
+{
+    public class ArrowToolTipTests
+    {
+        private static T Child<T>(Form form, string name) where T : Control =>
+            (T)form.Controls.Find(name, true).Single();
+
+        [Fact]
+        public void ShowsBalloonNextToControlAndCallsBackOnNext()
+        {
+            using (var owner = new Form { StartPosition = FormStartPosition.Manual, Left = 200, Top = 300, Width = 400, Height = 300 })
+            {
+                var button = new Button { Left = 50, Top = 50 };
+                owner.Controls.Add(button);
+                owner.Show();
+                object nextState = null;
+
+                ArrowToolTipController.ShowToolTip(button,
+                    new ArrowToolTipInformation { Title = "Tip", Text = " Some text ", HasNextButton = true, UserState = 7, NextButtonClicked = s => nextState = s },
+                    ArrowToolTipDisplaySide.Below);
+                Application.DoEvents();
+
+                var tip = owner.OwnedForms.OfType<ArrowToolTipForm>().Single();
+                Assert.True(tip.Visible);
+                Assert.NotNull(tip.Region);
+                Assert.Equal("Some text", Child<Label>(tip, "textLabel").Text);
+                Assert.True(tip.Top >= button.RectangleToScreen(button.DisplayRectangle).Bottom);
+
+                Child<PictureBox>(tip, "buttonNext").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(Child<PictureBox>(tip, "buttonNext"), new object[] { System.EventArgs.Empty });
+                Application.DoEvents();
+
+                Assert.Equal(7, nextState);
+                Assert.True(tip.IsDisposed || !tip.Visible);
+            }
+        }
+
+        [Fact]
+        public void WithoutTitleTheTextTakesItsPlaceAndCloseCanBeRefused()
+        {
+            using (var owner = new Form { StartPosition = FormStartPosition.Manual, Left = 200, Top = 300 })
+            {
+                owner.Show();
+                var tip = ArrowToolTipForm.Get();
+                var titleTop = Child<Label>(tip, "titleLabel").Top;
+                tip.Initialize(owner, new ArrowToolTipInformation { Text = "x", ClosingWithXClicked = s => false }, ArrowToolTipDisplaySide.RightOf);
+                tip.Show(owner);
+
+                Assert.False(Child<Label>(tip, "titleLabel").Visible);
+                Assert.Equal(titleTop, Child<Label>(tip, "textLabel").Top);
+                Assert.False(Child<LinkLabel>(tip, "linkLabel").Visible);
+
+                var close = Child<PictureBox>(tip, "closeLabel");
+                close.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(close, new object[] { System.EventArgs.Empty });
+                Assert.True(tip.Visible);
+                tip.Close();
+            }
+        }
+    }
+}
