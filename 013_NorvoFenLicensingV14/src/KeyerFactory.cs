@@ -1,6 +1,6 @@
 using System.Configuration;
 
-namespace NorvoFen.LicensingV14
+namespace NorvoFen.LicensingV16
 {
     public static class KeyerFactory
     {

@@ -1,18 +1,18 @@
 using System;
-using NorvoFen.LicensingV14.Properties;
+using NorvoFen.LicensingV16.Properties;
 
-namespace NorvoFen.LicensingV14
+namespace NorvoFen.LicensingV16
 {
     public sealed class LicenseActivationFailedException : Exception
     {
         #region Properties
         public enum LicenseActivationFailedErrorCode
         {
-            Unknown = 0,
-            InvalidKey = 1,
+            UnknownError = 0,
+            KeyInvalid = 1,
             KeyDoesNotExist = 2,
             InvalidInstallationID = 3,
-            KeyBlocked = 4,
+            LicenseKeyDeactivated = 4,
             TooManyActivations = 5,
             TooManyDifferentActivations = 6
         }

@@ -1,6 +1,6 @@
 using System;
 
-namespace NorvoFen.LicensingV14
+namespace NorvoFen.LicensingV16
 {
     public class LicenseActivationProgressEventArgs : EventArgs
     {

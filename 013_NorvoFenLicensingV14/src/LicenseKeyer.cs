@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
@@ -7,7 +8,7 @@ using System.Configuration;
 using System.Security.Cryptography;
 using System.Threading;
 
-namespace NorvoFen.LicensingV14
+namespace NorvoFen.LicensingV16
 {
     public sealed class LicenseKeyer
     {
@@ -39,6 +40,10 @@ namespace NorvoFen.LicensingV14
                 {
                     return result;
                 }
+            }
+            if (drive == UnixRoot)
+            {
+                return getUnixMachineSerial();
             }
             var vsn = 0;
 	        uint maxcl = 0;
@@ -74,9 +79,38 @@ namespace NorvoFen.LicensingV14
             ulong dSpace;
             ulong TotalNumberOfFreeBytes;
 
-            GetDiskFreeSpaceEx(Environment.SystemDirectory.Substring(0, 1) + ":\\", out FreeBytesAvailable, out dSpace, out TotalNumberOfFreeBytes);
+            if (systemDrive == UnixRoot)
+            {
+                return (ulong)new DriveInfo(UnixRoot).TotalSize;
+            }
+            GetDiskFreeSpaceEx(systemDrive + ":\\", out FreeBytesAvailable, out dSpace, out TotalNumberOfFreeBytes);
 
             return dSpace;
+        }
+
+        private const string UnixRoot = "/";
+
+        /// <summary>
+        /// The system drive letter; under mono on Unix, where there is no kernel32 and no system
+        /// directory, the root file system.
+        /// </summary>
+        private static string systemDrive => Environment.OSVersion.Platform == PlatformID.Unix ? UnixRoot : Environment.SystemDirectory.Substring(0, 1);
+
+        /// <summary>
+        /// Stands for the volume serial on Unix: the first 32 bits of the system's machine id, or 0
+        /// (as a failed GetVolumeInformation leaves it) where there is none.
+        /// </summary>
+        private static int getUnixMachineSerial()
+        {
+            foreach (var path in new[] {"/etc/machine-id", "/var/lib/dbus/machine-id"})
+            {
+                uint serial;
+                if (File.Exists(path) && uint.TryParse(safeSubstring(File.ReadAllText(path).Trim(), 0, 8), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out serial))
+                {
+                    return unchecked((int)serial);
+                }
+            }
+            return 0;
         }
         #endregion
 
@@ -184,7 +218,8 @@ namespace NorvoFen.LicensingV14
             var cfg = GetConfiguration();
 
             const char c = (char)10;
-            var stringToParse = cfg.Replace(c.ToString(CultureInfo.InvariantCulture), string.Empty);
+            // DecodeText ends lines with Environment.NewLine, "\n" alone off Windows: turn it back into the (char)13 split on below.
+            var stringToParse = cfg.Replace(Environment.NewLine, ((char)13).ToString(CultureInfo.InvariantCulture)).Replace(c.ToString(CultureInfo.InvariantCulture), string.Empty);
             _configValues.Clear();
             foreach (var p in stringToParse.Split((char)13))
             {
@@ -405,7 +440,8 @@ namespace NorvoFen.LicensingV14
             var delIndex = coreKey.IndexOf('-');
             if (delIndex >= 0)
             {
-                var subStr = safeSubstring(coreKey, delIndex + 6, coreKey.Length - (delIndex + 6) - 4);
+                // The text starts after "-", the four fixed characters, their "-" and the flag character.
+                var subStr = safeSubstring(coreKey, delIndex + 7, coreKey.Length - (delIndex + 7) - 4);
                 subStr = subStr.Replace("-", string.Empty);
                 cfgText = DecodeText(subStr);
             }
@@ -459,7 +495,7 @@ namespace NorvoFen.LicensingV14
         /// <returns></returns>
         public string GetHardwareID()
         {
-            var ds = getVolumeSerial(Environment.SystemDirectory.Substring(0, 1));// Festplattenserial
+            var ds = getVolumeSerial(systemDrive);// Festplattenserial
             var driveI = getHash(ds + getDiskSize().ToString(CultureInfo.InvariantCulture)).Substring(2, 6);
             driveI += getHash(driveI).Substring(5, 2);
             driveI = separateText(driveI, 4, "-");

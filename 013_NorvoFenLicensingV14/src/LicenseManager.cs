@@ -8,12 +8,12 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Web.Services.Protocols;
-using NorvoFen.LicensingV14.ActivationService;
-using NorvoFen.LicensingV14.Properties;
+using NorvoFen.LicensingV16.ActivationService;
+using NorvoFen.LicensingV16.Properties;
 
-namespace NorvoFen.LicensingV14
+namespace NorvoFen.LicensingV16
 {
-    public class LicenseManager
+    public partial class LicenseManager
     {
         #region Singleton
         private static readonly Lazy<LicenseManager> Singleton = new Lazy<LicenseManager>(() => new LicenseManager());
@@ -206,7 +206,7 @@ namespace NorvoFen.LicensingV14
                         CurrentCount = currentCount,
                         LicenseLimitCount = m_Value
                     };
-                    throw new LicensingException(LicensingException.LicensingExceptionTypes.LicenseLimitExceeded, //cannot add user because of license limit... 
+                    throw new LicensingException(LicensingException.LicensingExceptionTypes.LicenseLimitExeededException, //cannot add user because of license limit... 
                                                  licensingArgs);
                 }
                 result = true;
@@ -220,7 +220,7 @@ namespace NorvoFen.LicensingV14
                 if (throwIfHasNot)
                 {
                     var licensingArgs = new LicensingExceptionArgs {FeatureType = featureType, LicenseLimitCount = m_Value};
-                    throw new LicensingException(LicensingException.LicensingExceptionTypes.LicenseLimitExceeded, //cannot add user because of license limit... 
+                    throw new LicensingException(LicensingException.LicensingExceptionTypes.LicenseLimitExeededException, //cannot add user because of license limit... 
                                                  licensingArgs);
                 }
                 result = false;
@@ -356,7 +356,7 @@ namespace NorvoFen.LicensingV14
             }
             else
             {
-                throw new LicenseActivationFailedException(LicenseActivationFailedException.LicenseActivationFailedErrorCode.Unknown, Resources.LicenseManager_doActivateLicense_Invalid_activation_code_);
+                throw new LicenseActivationFailedException(LicenseActivationFailedException.LicenseActivationFailedErrorCode.UnknownError, Resources.LicenseManager_doActivateLicense_Invalid_activation_code_);
             }
         }
 
@@ -387,7 +387,7 @@ namespace NorvoFen.LicensingV14
         {
             var service = new LicensingAndActivationService
             {
-                Url = "https://backend.example/14.3/WebServices/LicensingAndActivationService.asmx"
+                Url = Settings.Default.NorvoFen_LicensingV16_ActivationService_LicensingAndActivationService // default https://backend.example/14.3/WebServices/LicensingAndActivationService.asmx
             };
             callbackHandler.LicenseActivationProgress(this, new LicenseActivationProgressEventArgs { Status = Resources.LicenseManager_doActivateLicense_Trying_to_activate_your_license___ });
             Thread.Sleep(500);

@@ -1,12 +1,13 @@
 namespace JaldeRix
 {
+    // Numbered as libtidy 5 numbers its doctype modes (0 is its HTML5 mode).
     public enum DoctypeMode
     {
-        User = 0x4,
-        Loose = 0x3,
-        Strict = 0x2,
-        Auto = 0x1,
-        Omit = 0x0
+        User = 0x5,
+        Loose = 0x4,
+        Strict = 0x3,
+        Auto = 0x2,
+        Omit = 0x1
     }
 
     public enum DupAttrMode

@@ -94,7 +94,10 @@ public sealed class HtmlImporter
 		UriResourceInformation contentUri = getEntrySourceFileUri();
 
 		// Menu not from local files?
-		processMenu(result, contentUri);
+		if (Configuration.MenuToUse == null)
+		{
+			processMenu(result, contentUri);
+		}
 
 		// Import start page (index.html).
 		Queue<ImportedPage> contentUris = new Queue<ImportedPage>();
@@ -161,7 +164,7 @@ public sealed class HtmlImporter
 		FileInfo[] indexFiles = new DirectoryInfo(Configuration.SourceFolderPath).GetFiles("index.*", SearchOption.AllDirectories);
 		if (indexFiles == null || indexFiles.Length == 0)
 		{
-			throw new Exception(Resources.Htmlmporter_NoIndexHtml);
+			throw new Exception(string.Format(Resources.Htmlmporter_NoIndexHtml, Configuration.SourceFolderPath));
 		}
 
 		string htmlContent = StringFromFileReader.ReadAllText(indexFiles[0].FullName);

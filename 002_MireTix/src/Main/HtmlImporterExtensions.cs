@@ -47,7 +47,7 @@ namespace MireTix.Main
         /// <returns>UriResourceInformation</returns>
         public static UriResourceInformation CreateRelativeUri(this HtmlImporter importer, string relativeUrl, UriResourceInformation uriInfo)
         {
-            var discrete = DiscreteFactory.CreateDiscrete(importer.Configuration);
+            var discrete = DiscreteFactory.CreateDiscrete(importer.Configuration, null);
             // A new discrete is created on every call. CreateUri returns null for a string it
             // cannot parse, and that null is passed straight into the constructor.
             var uri = new UriResourceInformation(importer.Configuration, discrete, relativeUrl, ResourceParser.CreateUri(relativeUrl, UriKind.RelativeOrAbsolute), uriInfo.BaseUriWithFolder, UriType.Content);

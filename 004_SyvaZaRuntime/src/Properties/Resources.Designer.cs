@@ -48,6 +48,15 @@ namespace SyvaZa.Runtime.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Kopieren Sie den Ordner "_zpaft-{ApiKey}" ....
+        /// </summary>
+        internal static string AspNetFileTransferInstructions {
+            get {
+                return ResourceManager.GetString("AspNetFileTransferInstructions", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Failed to login: Invalid user name or password.
         /// </summary>
         internal static string FtpEngine_DoOpen_InvalidUserNameOrPassword {

@@ -10,7 +10,6 @@ using MireTix.Parser;
 using MireTix.Parser.Html;
 using MireTix.Parser.Menu;
 using MireTix.Parser.MenuLocalFiles;
-using MireTix.Persistence;
 using MireTix.Results;
 using ObriZo.ContentDetectionShared;
 

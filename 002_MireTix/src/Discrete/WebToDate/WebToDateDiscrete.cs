@@ -10,7 +10,6 @@ using MireTix.Parser;
 using MireTix.Parser.Html;
 using MireTix.Parser.Menu;
 using MireTix.Importer.Base;
-using MireTix.Helper.Uri;
 using MireTix.Results;
 using MireTix.Parser.MenuLocalFiles;
 

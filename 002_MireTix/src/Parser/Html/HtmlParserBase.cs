@@ -14,6 +14,7 @@ using System.Text.RegularExpressions;
 using System.Xml;
 using MireTix.Helper;
 using MireTix.Helper.Xml;
+using XmlHelper = MireTix.Helper.Xml.XmlHelper;
 using MireTix.Helper.Xslt;
 
 namespace MireTix.Parser.Html

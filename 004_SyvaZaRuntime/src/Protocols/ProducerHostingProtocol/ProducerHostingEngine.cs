@@ -270,11 +270,11 @@ namespace SyvaZa.Runtime.Protocols.ProducerHostingProtocol
 
         private static void checkLocalFolderInside(string baseFolderPath, string localFolderPath)
         {
-            var baseFull = ZlpPathHelper.GetFullPath(string.IsNullOrEmpty(baseFolderPath) ? "." : baseFolderPath).TrimEnd('\\');
-            var full = ZlpPathHelper.GetFullPath(string.IsNullOrEmpty(localFolderPath) ? "." : localFolderPath).TrimEnd('\\');
+            var baseFull = ZlpPathHelper.GetFullPath(string.IsNullOrEmpty(baseFolderPath) ? "." : baseFolderPath).TrimEnd('\\', '/');
+            var full = ZlpPathHelper.GetFullPath(string.IsNullOrEmpty(localFolderPath) ? "." : localFolderPath).TrimEnd('\\', '/');
 
             if (!string.Equals(full, baseFull, StringComparison.OrdinalIgnoreCase) &&
-                !full.StartsWith(baseFull + '\\', StringComparison.OrdinalIgnoreCase))
+                !full.StartsWith(baseFull + System.IO.Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
             {
                 throw new InvalidOperationException(
                     string.Format("The remote file path resolves to '{0}', which is outside of the local folder '{1}'.", full, baseFull));

@@ -552,6 +552,11 @@ namespace SyvaZa.Runtime.Protocols.SftpProtocol
             return result;
         }
 
+        protected override ExecuteCommandResult DoExecuteCommand(ExecuteCommandInformation information)
+        {
+            throw new NotSupportedException();
+        }
+
         protected override CloseResult DoClose(CloseInformation information)
         {
             var result = new CloseResult();

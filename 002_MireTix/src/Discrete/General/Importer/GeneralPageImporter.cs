@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Xml;
+using MireTix.Helper;
 using MireTix.Importer.Base;
 using MireTix.Main;
 using MireTix.Results;

@@ -4,10 +4,8 @@ using MireTix.Results;
 
 namespace MireTix.Discrete.IWeb.Importer
 {
-    internal class IWebContentNodeDetector : GeneralContentNodeDetector
+    // The constructor stands in IWebContentNodeDetector.cs.
+    internal partial class IWebContentNodeDetector : GeneralContentNodeDetector
     {
-        public IWebContentNodeDetector(ImportedPage page, XmlDocument doc) : base(page, doc)
-        {
-        }
     }
 }

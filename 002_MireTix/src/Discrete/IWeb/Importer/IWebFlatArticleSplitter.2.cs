@@ -5,15 +5,8 @@ using MireTix.Results;
 
 namespace MireTix.Discrete.IWeb.Importer
 {
-    internal sealed class IWebFlatArticleSplitter : GeneralFlatArticleSplitter
+    // The constructor and Split stand in IWebFlatArticleSplitter.cs.
+    internal sealed partial class IWebFlatArticleSplitter : GeneralFlatArticleSplitter
     {
-        public IWebFlatArticleSplitter(ImportedPage page, XmlDocument doc) : base(page, doc)
-        {
-        }
-
-        public override XmlArticleCollection Split(XmlNode contentNode)
-        {
-            return base.Split(contentNode);
-        }
     }
 }

@@ -6,22 +6,9 @@ using MireTix.Results;
 
 namespace MireTix.Discrete.IWeb.Importer
 {
-    internal sealed class IWebPageImporter : GeneralPageImporter
+    // The constructor, GetArticleImporter and GetContentNodeDetector stand in IWebPageImporter.cs.
+    internal sealed partial class IWebPageImporter : GeneralPageImporter
     {
-        public IWebPageImporter(Func<IAdditionalUrlsProvider> additionalUrlsProvider, ImportedPage page) : base(additionalUrlsProvider, page)
-        {
-        }
-
-        protected override ArticleImporterBase GetArticleImporter()
-        {
-            return new IWebArticleImporter(AdditionalUrlsProvider, Page);
-        }
-
-        protected override ContentNodeDetectorBase GetContentNodeDetector()
-        {
-            return new IWebContentNodeDetector(Page, Doc);
-        }
-
         protected override GeneralFlatArticleSplitter GetFlatArticleSplitter()
         {
             return new IWebFlatArticleSplitter (Page, Doc);

@@ -10,7 +10,7 @@ namespace MireTix.Discrete.IWeb.Importer
 	/// IWeb specific page importer.
 	/// </summary>
 	/// <remarks>Implements <see cref="IWebDiscrete"/> abilities.</remarks>
-	internal sealed class IWebPageImporter : GeneralPageImporter
+	internal sealed partial class IWebPageImporter : GeneralPageImporter
 	{
 		public IWebPageImporter(Func<IAdditionalUrlsProvider> additionalUrlsProvider, ImportedPage page) : base(additionalUrlsProvider, page)
 		{

@@ -9,29 +9,8 @@ using MireTix.Results;
 
 namespace MireTix.Discrete.IWeb.MenuParser
 {
-    internal sealed class IWebMenuParserDetailsUlLi : GeneralMenuParserDetailsUlLi
+    // The constructor and CheckDoHandle (current container ids) stand in IWebMenuParserDetailsUlLi.cs.
+    internal sealed partial class IWebMenuParserDetailsUlLi : GeneralMenuParserDetailsUlLi
     {
-        public IWebMenuParserDetailsUlLi(Func<IAdditionalUrlsProvider> additionalUrlsProvider, HtmlImportConfiguration importConfiguration, IParserFollowChecker followChecker) : base(additionalUrlsProvider, importConfiguration, followChecker)
-        {
-        }
-
-        public override Menu CheckDoHandle(UriResourceInformation pageInformation, XmlDocument doc)
-        {
-            XmlNode bndContainerNode = doc.SelectSingleNode("//*[@id='menuzone' or @id='menuWrapper' or @class='menu']");
-            if (bndContainerNode == null)
-            {
-                return base.CheckDoHandle(pageInformation, doc);
-            }
-
-            bndContainerNode = XmlHelper.IsName(bndContainerNode, "ul") ? bndContainerNode : bndContainerNode.SelectSingleNode(".//ul");
-
-            if (bndContainerNode != null)
-            {
-                UlLiMenuParserController controller = new UlLiMenuParserController(AdditionalUrlsProvider, ImportConfiguration, FollowChecker);
-                return controller.DoParseMenu(pageInformation, bndContainerNode);
-            }
-
-            return base.CheckDoHandle(pageInformation, doc);
-        }
     }
 }

@@ -53,7 +53,7 @@ namespace MireTix.Discrete.NorvoFen.MenuParser
 
 			if (navigationNode != null)
 			{
-				MenuParserController.MenuParserController controller = new MainLinksOnlyMenuParserController(AdditionalUrlsProvider, ImportConfiguration, FollowChecker);
+				MainLinksOnlyMenuParserController controller = new MainLinksOnlyMenuParserController(AdditionalUrlsProvider, ImportConfiguration, FollowChecker);
 				return controller.DoParseMenu(pageInformation, navigationNode);
 			}
 
@@ -87,7 +87,7 @@ namespace MireTix.Discrete.NorvoFen.MenuParser
 
 			if (navigationNode != null)
 			{
-				MenuParserController.MenuParserController controller = new UlLiMenuParserController(AdditionalUrlsProvider, ImportConfiguration, FollowChecker);
+				UlLiMenuParserController controller = new UlLiMenuParserController(AdditionalUrlsProvider, ImportConfiguration, FollowChecker);
 				return controller.DoParseMenu(pageInformation, navigationNode);
 			}
 

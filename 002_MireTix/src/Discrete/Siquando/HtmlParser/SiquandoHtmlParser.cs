@@ -1,6 +1,7 @@
 using System.Xml;
 using MireTix.Helper;
 using MireTix.Helper.Xml;
+using XmlHelper = MireTix.Helper.Xml.XmlHelper;
 using MireTix.Parser.Html;
 
 namespace MireTix.Discrete.Siquando.HtmlParser

@@ -4,6 +4,7 @@ using MireTix.Discrete.Base;
 using MireTix.Discrete.General.MenuParserController;
 using MireTix.Helper;
 using MireTix.Helper.Xml;
+using XmlHelper = MireTix.Helper.Xml.XmlHelper;
 using MireTix.Main;
 using MireTix.Parser.MenuLocalFiles;
 using MireTix.Results;

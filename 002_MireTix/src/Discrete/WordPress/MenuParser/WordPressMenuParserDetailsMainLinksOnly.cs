@@ -38,7 +38,7 @@ namespace MireTix.Discrete.WordPress.MenuParser
 
 			if (navigationNode != null)
 			{
-				MenuParserController.MenuParserController controller = new UlLiMenuParserController(AdditionalUrlsProvider, ImportConfiguration, FollowChecker);
+				UlLiMenuParserController controller = new UlLiMenuParserController(AdditionalUrlsProvider, ImportConfiguration, FollowChecker);
 				return controller.DoParseMenu(pageInformation, navigationNode);
 			}
 

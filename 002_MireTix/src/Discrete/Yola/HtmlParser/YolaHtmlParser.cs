@@ -1,6 +1,5 @@
 using System.Xml;
 using MireTix.Discrete.General.HtmlParser;
-using MireTix.Logging;
 
 namespace MireTix.Discrete.Yola.HtmlParser
 {

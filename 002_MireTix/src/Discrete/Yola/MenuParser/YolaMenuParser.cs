@@ -61,7 +61,7 @@ namespace MireTix.Discrete.Yola.MenuParser
 
 			if (navigationNode != null)
 			{
-				MenuParserController.MenuParserController controller = new UlLiMenuParserController(AdditionalUrlsProvider, ImportConfiguration, FollowChecker);
+				UlLiMenuParserController controller = new UlLiMenuParserController(AdditionalUrlsProvider, ImportConfiguration, FollowChecker);
 				return controller.DoParseMenu(pageInformation, navigationNode);
 			}
 

@@ -210,7 +210,7 @@ namespace SyvaZa.Runtime.Protocols.SatelliteFileTransferProtocol.Implementations
          var basePath = string.IsNullOrEmpty(folderPath)
             ? Environment.CurrentDirectory
             : ZlpPathHelper.GetFullPath(folderPath);
-         basePath = basePath.TrimEnd('\\', '/') + "\\";
+         basePath = basePath.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
          var fullPath = ZlpPathHelper.GetFullPath(filePath);
          return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
       }

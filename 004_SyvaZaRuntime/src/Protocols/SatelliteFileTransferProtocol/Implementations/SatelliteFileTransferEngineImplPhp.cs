@@ -206,7 +206,7 @@ namespace SyvaZa.Runtime.Protocols.SatelliteFileTransferProtocol.Implementations
         private static string combineInsideFolder(string baseFolderPath, string relativeFilePath)
         {
             var combined = ZlpPathHelper.Combine(baseFolderPath, relativeFilePath.Replace('/', '\\'));
-            var fullBase = ZlpPathHelper.GetFullPath(string.IsNullOrEmpty(baseFolderPath) ? "." : baseFolderPath).TrimEnd('\\', '/') + "\\";
+            var fullBase = ZlpPathHelper.GetFullPath(string.IsNullOrEmpty(baseFolderPath) ? "." : baseFolderPath).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
             var fullCombined = ZlpPathHelper.GetFullPath(combined);
             if (!fullCombined.StartsWith(fullBase, StringComparison.OrdinalIgnoreCase))
             {

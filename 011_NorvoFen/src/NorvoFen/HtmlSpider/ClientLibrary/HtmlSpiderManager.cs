@@ -107,7 +107,8 @@ namespace NorvoFen.HtmlSpider.ClientLibrary
                         Trace.TraceError(output);
 
                         const int cancelledExitCode = -2;
-                        if (exitCode == cancelledExitCode)
+                        // Unix hands on only the low byte of an exit code (-2 arrives as 254).
+                        if (exitCode == cancelledExitCode || exitCode == (cancelledExitCode & 0xFF))
                         {
                             throw new OperationCanceledException();
                         }

@@ -34,7 +34,7 @@ namespace NorvoFen.HtmlSpider.MainConsole.Shared
                 string[] parts = line.Trim().Split(new[]
                 {
                     '='
-                }, System.StringSplitOptions.RemoveEmptyEntries);
+                }, 2, System.StringSplitOptions.RemoveEmptyEntries);
 
                 if (parts.Length == 2)
                 {

@@ -1,0 +1,9 @@
+namespace SyvaZa.Runtime.Main
+{
+    public class OpenInformation : BaseInformation
+    {
+        public OpenInformation()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SyvaZa.Runtime.Main
+{
+    public class OpenResult : BaseResult
+    {
+        public OpenResult()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SyvaZa.Runtime.Main
+{
+    public class RemoveFolderResult : BaseResult
+    {
+        public RemoveFolderResult()
+        {
+        }
+    }
+}

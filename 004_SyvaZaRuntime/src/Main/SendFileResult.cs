@@ -1,0 +1,9 @@
+namespace SyvaZa.Runtime.Main
+{
+    public class SendFileResult : BaseResult
+    {
+        public SendFileResult()
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace SyvaZa.Runtime.Protocols.Base
+{
+    public enum PassiveMode
+    {
+        Automatic,
+        Passive,
+        Active,
+        NoChange
+    }
+}

@@ -1,0 +1,7 @@
+namespace GarleVo.ClientRuntime.Parmeters
+{
+    public sealed class AspNetFileTransferDownloadFileResult
+    {
+        public string LocalFilePath { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GarleVo.ClientRuntime.Parmeters
+{
+    public sealed class AspNetFileTransferFileExistsInformation
+    {
+        public string RelativeRemoteFilePath { get; set; }
+    }
+}

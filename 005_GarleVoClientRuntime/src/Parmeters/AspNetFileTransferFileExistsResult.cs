@@ -1,0 +1,7 @@
+namespace GarleVo.ClientRuntime.Parmeters
+{
+    public sealed class AspNetFileTransferFileExistsResult
+    {
+        public bool Exists { get; set; }
+    }
+}

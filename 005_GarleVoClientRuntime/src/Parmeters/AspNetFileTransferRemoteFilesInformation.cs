@@ -1,0 +1,17 @@
+namespace GarleVo.ClientRuntime.Parmeters
+{
+    public sealed class AspNetFileTransferRemoteFilesInformation
+    {
+        public string RelativeFolderPath { get; set; }
+
+        /// <summary>
+        /// default : "*.*"
+        /// </summary>
+        public string SearchPattern { get; set; } = "*.*";
+
+        /// <summary>
+        /// default : true
+        /// </summary>
+        public bool Recursive { get; set; } = true;
+    }
+}

@@ -1,0 +1,7 @@
+namespace GarleVo.ClientRuntime.Parmeters
+{
+    public sealed class AspNetFileTransferRemoteFilesResult
+    {
+        public AspNetFileTransferRemoteFileInfo[] RemoteFileInfos { get; set; }
+    }
+}

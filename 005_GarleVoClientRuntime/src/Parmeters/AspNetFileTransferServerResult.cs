@@ -1,0 +1,6 @@
+namespace GarleVo.ClientRuntime.Parmeters
+{
+    public sealed class AspNetFileTransferServerResult
+    {
+    }
+}

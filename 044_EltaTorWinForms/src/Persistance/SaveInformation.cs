@@ -1,0 +1,10 @@
+namespace EltaTor.WinForms.Persistance
+{
+	/// <summary>
+	/// Options for saving a form's state.
+	/// </summary>
+	public class SaveInformation
+	{
+		public string AdditionalPrefix { get; set; }
+	}
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using NorvoFen.HtmlImporter.ClientLibrary;
+using NorvoFen.HtmlImporter.MainConsole.Shared;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace NorvoFen.Tests.HtmlImporter
+{
+    public class HtmlImporterManagerTests
+    {
+        private static HtmlImporterProcessInformation information(string sourceFolderPath) =>
+            new HtmlImporterProcessInformation
+            {
+                ExecutableFolderPath = AppDomain.CurrentDomain.BaseDirectory,
+                SourceFolderPath = sourceFolderPath,
+            };
+
+        private static string wordPressPage(string title, string body) => SiteFolder.Page(
+            $"<meta name=\"generator\" content=\"WordPress 6.4.2\"><title>{title} - Bakery</title>",
+            "<img src=\"images/logo.png\" alt=\"Logo\">" +
+            "<ul id=\"menu-main\"><li><a href=\"index.html\">Home</a></li>" +
+            "<li><a href=\"about.html\">About us</a><ul><li><a href=\"team.html\">Team</a></li></ul></li></ul>" +
+            $"<div id=\"content\">{body}</div>");
+
+        [Fact]
+        public void ManagerRunsTheConsoleThatImportsTheSiteAndSendsBackPagesArticlesMenuAndResources()
+        {
+            var files = new Dictionary<string, string>
+            {
+                ["index.html"] = wordPressPage("Home", "<div id=\"post-1\"><h2>Fresh bread</h2><p>Every morning. <img src=\"images/logo.png\"></p></div>" +
+                                                       "<div id=\"post-2\"><h2>Opening hours</h2><p>See <a href=\"about.html\">about us</a>.</p></div>"),
+                ["about.html"] = wordPressPage("About us", "<div id=\"post-3\"><h2>Our history</h2><p>Since 1920.</p></div>"),
+                ["team.html"] = wordPressPage("Team", "<div id=\"post-4\"><h2>The team</h2><p>Five bakers.</p></div>"),
+                ["images/logo.png"] = "PNG",
+            };
+            using (var site = new SiteFolder(files))
+            {
+                var info = information(site.Path);
+                var texts = new List<string>();
+                var logTexts = new List<string>();
+                info.FinishedImporting = texts.Add;
+                info.ProgressAction = values => logTexts.Add(values[ExchangeFileEntries.ParamLogText]);
+
+                HtmlImporterManager.Process(info);
+
+                var model = JsonConvert.DeserializeObject<ImportedModel>(texts.Single());
+                Assert.Equal("WordPress", model.SourceCmsType);
+                Assert.Contains(logTexts, text => text.Contains("about.html"));
+
+                var pages = model.AllPages.ToDictionary(page => page.FileName);
+                Assert.Equal(new[] { "about.html", "index.html", "team.html" }, pages.Keys.OrderBy(name => name));
+                Assert.Equal(new[] { pages["index.html"].UniqueImportID }, model.RootPageUniqueImportIDs);
+                Assert.Equal("About us", pages["about.html"].Title);
+
+                var articles = model.AllArticles.ToDictionary(article => article.Heading);
+                Assert.Equal(pages["index.html"].ArticleUniqueImportIDs, new[] { articles["Fresh bread"].UniqueImportID, articles["Opening hours"].UniqueImportID });
+                var logo = model.AllResources.Single();
+                Assert.Equal(("logo.png", "Image"), (logo.FileName, logo.Type));
+                Assert.Equal(new[] { logo.UniqueImportID }, articles["Fresh bread"].LinkedResourceUniqueImportIDs);
+                Assert.Equal(new[] { pages["about.html"].UniqueImportID }, articles["Opening hours"].LinkedPageUniqueImportIDs);
+
+                var menu = model.AllMenuItems.ToDictionary(item => item.LinkName);
+                Assert.Equal(new[] { menu["Home"].UniqueImportID, menu["About us"].UniqueImportID }, model.RootMenuItemUniqueImportIDs);
+                Assert.Equal(menu["About us"].UniqueImportID, menu["Team"].ParentItemUniqueImportID);
+                Assert.Equal(pages["team.html"].AbsoluteUrl, menu["Team"].AbsoluteUrl);
+            }
+        }
+
+        [Fact]
+        public void AMissingFolderEndsTheConsoleWithAnErrorAndNoResult()
+        {
+            var info = information(Path.Combine(Path.GetTempPath(), "garvarel-missing-" + Guid.NewGuid().ToString("N")));
+            var texts = new List<string>();
+            info.FinishedImporting = texts.Add;
+
+            var exception = Assert.Throws<HtmlImporterException>(() => HtmlImporterManager.Process(info));
+
+            Assert.Equal(1, exception.ExitCode);
+            Assert.Contains(info.SourceFolderPath, exception.Error);
+            Assert.Empty(texts);
+        }
+    }
+}

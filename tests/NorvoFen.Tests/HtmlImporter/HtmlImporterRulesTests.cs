@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MireTix.Main;
+using Xunit;
+
+namespace NorvoFen.Tests.HtmlImporter
+{
+    public class HtmlImporterRulesTests
+    {
+        private static HtmlImportResult import(Dictionary<string, string> files)
+        {
+            using (var site = new SiteFolder(files))
+            {
+                return new MireTix.Main.HtmlImporter(new HtmlImportConfiguration { SourceFolderPath = site.Path }).Import();
+            }
+        }
+
+        [Theory]
+        [InlineData("<meta name=\"generator\" content=\"WordPress 6.4.2\">", "WordPress")]
+        [InlineData("<meta name=\"generator\" content=\"Joomla! - Open Source Content Management\">", "Joomla")]
+        [InlineData("<link rel=\"stylesheet\" href=\"typo3conf/ext/site/style.css\">", "Typo3")]
+        [InlineData("<meta name=\"generator\" content=\"Notepad\">", "Unknown")]
+        public void DetectsTheSourceCmsFromGeneratorOrPageMarkers(string head, string expectedCmsType)
+        {
+            var result = import(new Dictionary<string, string>
+            {
+                ["index.html"] = SiteFolder.Page(head, "<div id=\"content\"><h2>Welcome</h2><p>Text.</p></div>"),
+            });
+
+            Assert.Equal(expectedCmsType, result.SourceCmsType);
+        }
+
+        [Fact]
+        public void ParsesANestedListMenuWithLinkNames()
+        {
+            string nav = "<nav><ul><li><a href=\"index.html\">Home</a></li>" +
+                         "<li><a href=\"about.html\">About</a><ul><li><a href=\"team.html\">Team</a></li></ul></li></ul></nav>";
+            var result = import(new Dictionary<string, string>
+            {
+                ["index.html"] = SiteFolder.Page("", nav + "<div id=\"content\"><p>Home text.</p></div>"),
+                ["about.html"] = SiteFolder.Page("", nav + "<div id=\"content\"><p>About text.</p></div>"),
+                ["team.html"] = SiteFolder.Page("", nav + "<div id=\"content\"><p>Team text.</p></div>"),
+            });
+
+            Assert.Equal(new[] { "Home", "About" }, result.Menu.RootItems.Select(item => item.Info.LinkName));
+            var about = result.Menu.RootItems[1];
+            Assert.Equal("team.html", about.ChildItems.Single().Info.OriginalUrl);
+            Assert.Same(about, about.ChildItems[0].ParentItem);
+            Assert.Equal(3, result.Menu.AllItems.Count);
+        }
+
+        [Fact]
+        public void ATypo3SitemapPageGivesTheMenuInsteadOfThePageNavigation()
+        {
+            string head = "<meta name=\"generator\" content=\"TYPO3 CMS\">";
+            string nav = "<div id=\"navigation\"><ul><li><a href=\"index.html\">Home</a></li><li><a href=\"news.html\">News</a></li></ul></div>";
+            var result = import(new Dictionary<string, string>
+            {
+                ["index.html"] = SiteFolder.Page(head, nav + "<div id=\"content\"><p>Home text.</p></div>"),
+                ["news.html"] = SiteFolder.Page(head, nav + "<div id=\"content\"><p>News text.</p></div>"),
+                ["sitemap.html"] = SiteFolder.Page(head, "<ul class=\"sitemap\"><li><a href=\"index.html\">Home</a><ul><li><a href=\"news.html\">News</a></li></ul></li></ul>"),
+            });
+
+            var home = result.Menu.RootItems.Single();
+            Assert.Equal("Home", home.Info.LinkName);
+            Assert.Equal("News", home.ChildItems.Single().Info.LinkName);
+        }
+
+        [Fact]
+        public void SplitsThePageIntoArticlesAtTheirHeadlines()
+        {
+            var result = import(new Dictionary<string, string>
+            {
+                ["index.html"] = SiteFolder.Page("<title>Bakery</title>",
+                    "<div id=\"content\"><div class=\"article\"><h2>Bread</h2><p>Baked daily.</p></div>" +
+                    "<div class=\"article\"><h2>Cakes</h2><p>On <b>Sundays</b>.</p></div></div>"),
+            });
+
+            var page = result.AllPages.Single();
+            Assert.Equal("Bakery", page.Title);
+            Assert.Equal(new[] { "Bread", "Cakes" }, page.Articles.Select(article => article.Heading));
+            Assert.Equal("<p>On <b>Sundays</b>.</p>", page.Articles[1].HtmlContent);
+            Assert.Equal(page.Articles, result.AllArticles);
+        }
+
+        [Fact]
+        public void AFolderWithoutIndexPageFailsNamingTheFolder()
+        {
+            using (var site = new SiteFolder(new Dictionary<string, string> { ["page.html"] = SiteFolder.Page("", "<p>x</p>") }))
+            {
+                var exception = Assert.Throws<Exception>(() => new MireTix.Main.HtmlImporter(new HtmlImportConfiguration { SourceFolderPath = site.Path }).Import());
+
+                Assert.Contains("No index.htm was found in " + site.Path, exception.Message);
+            }
+        }
+    }
+}
