@@ -62,11 +62,11 @@ namespace NorvoFen.BaseImaging {
       {
         if (_scaler == null)
         {
-          if (_scalerTypeName.EqualsNoCase("ImageScalerMagick"))
+          if (ZlpExtensions.EqualsNoCase(_scalerTypeName, "ImageScalerMagick"))
           {
             _scaler = new ImageScalerMagick();
           }
-          else if (_scalerTypeName.EqualsNoCase("ImageScalerGdiPlus"))
+          else if (ZlpExtensions.EqualsNoCase(_scalerTypeName, "ImageScalerGdiPlus"))
           {
             _scaler = new ImageScalerGdiPlus();
           }

@@ -349,7 +349,7 @@ namespace NorvoFen.BaseImaging
                         }
                     }
 
-                    zlpSourceFilePath.CopyToExact(zlpDestinationFilePath, true);
+                    zlpSourceFilePath.CopyTo(zlpDestinationFilePath, true);
                 }
             }, ImplHelper.ProtectorInfo);
         }

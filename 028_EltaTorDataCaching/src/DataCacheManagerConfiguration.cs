@@ -12,7 +12,7 @@ namespace EltaTor.Data.Caching
 			BackgroundScavengerIntervalSeconds = 60;
 			ObjectInCacheMaxLiveTimeSeconds = 5 * 60;
 			MaximumObjectsInCacheBeforeScavening = 1000;
-			ObjectsToRemoveWhenScavening = 200;
+			ObjectsToRemoveWhenScavening = 100;
 			CopyReturnedDataTables = true;
 		}
 

@@ -22,6 +22,7 @@ namespace MireTix.Helper
 			// must convert first with SgmlReader because the cleaner may crash with some HTML
 			SgmlReader sgmlReader = new SgmlReader();
 			sgmlReader.DocType = "HTML";
+			sgmlReader.Dtd = SgmlHtmlDtd.Html;
 			using (sgmlReader)
 			{
 				using (StringReader reader = new StringReader(removeScripts(inputHtml)))

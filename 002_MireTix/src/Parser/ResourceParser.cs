@@ -456,6 +456,7 @@ namespace MireTix.Parser
 
             // Doctype is HTML
             sgmlReader.DocType = "HTML";
+            sgmlReader.Dtd = Helper.SgmlHtmlDtd.Html;
 
             // Input is the static content
             sgmlReader.InputStream = new StringReader(html ?? String.Empty);

@@ -51,7 +51,7 @@ namespace RalroVik.Work
             get
             {
                 var fullName = Path.GetDirectoryName(Assembly.GetEntryAssembly()?.Location ?? string.Empty);
-                return Path.GetFullPath(fullName).TrimEnd('\\') + "\\";
+                return Path.GetFullPath(fullName).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             }
         }
 

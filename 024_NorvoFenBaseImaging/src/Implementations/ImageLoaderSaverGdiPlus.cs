@@ -1,5 +1,6 @@
 using System.Drawing;
 using EltaTor.Tools;
+using EltaTor.Tools.Imaging;
 using ZetaLongPaths;
 
 namespace NorvoFen.BaseImaging.Implementations

@@ -1,16 +1,16 @@
 namespace EltaTor.Common.IO
 {
-	using System;
-	using System.Reflection;
+   using System;
+   using System.Reflection;
 
-	public static class FileVersionHelper
-	{
-		/// <summary>
-		/// The assembly version of a .NET assembly file, without loading it.
-		/// </summary>
-		public static Version GetAssemblyVersion(string filePath)
-		{
-			return AssemblyName.GetAssemblyName(filePath).Version;
-		}
-	}
+   public static class FileVersionHelper
+   {
+      /// <summary>
+      /// The assembly version of a .NET assembly file, without loading it.
+      /// </summary>
+      public static Version GetAssemblyVersion(string filePath)
+      {
+         return AssemblyName.GetAssemblyName(filePath).Version;
+      }
+   }
 }

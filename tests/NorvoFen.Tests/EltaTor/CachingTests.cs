@@ -90,6 +90,40 @@ namespace NorvoFen.Tests.EltaTor
             }
         }
 
+        [Fact]
+        public void SqlResults_AreScavengedWhenOutdated()
+        {
+            var dbPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sqlite");
+            using (var cacheManager = new DataCacheManager())
+            {
+                cacheManager.Initialize(new DataCacheManagerConfiguration { ObjectInCacheMaxLiveTimeSeconds = 1, BackgroundScavengerIntervalSeconds = 1 });
+                var notified = new Notification();
+                cacheManager.RegisterNotification(notified);
+                var querier = new AdoNetQuerier(DbProviderFactories.GetFactory("Mono.Data.Sqlite"), "Data Source=" + dbPath, cacheManager);
+                try
+                {
+                    querier.ExecuteNonQuery("CREATE TABLE [Page] ([ID] INTEGER)");
+                    querier.ExecuteTable("SELECT * FROM [Page]");
+                    Assert.Equal(1, cacheManager.StatusInformation.ItemsInCacheCount);
+
+                    cacheManager.StartScavenge();
+                    var until = DateTime.Now.AddSeconds(10);
+                    while (cacheManager.StatusInformation.ItemsInCacheCount > 0 && DateTime.Now < until)
+                    {
+                        Thread.Sleep(100);
+                    }
+
+                    Assert.Equal(0, cacheManager.StatusInformation.ItemsInCacheCount);
+                    cacheManager.StopScavenge();
+                    Assert.True(notified.ScavengedCount > 0);
+                }
+                finally
+                {
+                    File.Delete(dbPath);
+                }
+            }
+        }
+
         private static void insertDirectly(DbProviderFactory factory, string connectionString, string sql)
         {
             using (var connection = factory.CreateConnection())
@@ -108,8 +142,11 @@ namespace NorvoFen.Tests.EltaTor
         {
             public readonly System.Collections.Generic.List<string> InvalidatedNames = new System.Collections.Generic.List<string>();
 
+            public int ScavengedCount;
+
             public void OnScavenged(object sender, EventArgs e)
             {
+                Interlocked.Increment(ref ScavengedCount);
             }
 
             public void OnInvalidatedData(object sender, InvalidatedDataEventArgs e)

@@ -54,6 +54,23 @@ namespace NorvoFen.Tests.EltaTor
             Assert.Equal(Environment.MachineName + "/${NoSuchMacro}", LogCentral.ExpandFilePathMacros("${Environment.MachineName}/${NoSuchMacro}"));
         }
 
+        [Fact]
+        public void LoggingInformation_AddsWhatTheApplicationKnows()
+        {
+            EventHandler<NeedMoreInfoEventArgs> handler = (_, args) => args.MoreInformation = "LicenseKey: FREE";
+            LoggingInformation.NeedMoreInfo += handler;
+            try
+            {
+                var all = LoggingInformation.All;
+                Assert.Contains("MachineName: " + Environment.MachineName, all);
+                Assert.Contains("LicenseKey: FREE", all);
+            }
+            finally
+            {
+                LoggingInformation.NeedMoreInfo -= handler;
+            }
+        }
+
         public sealed class LogWriter : MarshalByRefObject
         {
             public void Write(string folder)

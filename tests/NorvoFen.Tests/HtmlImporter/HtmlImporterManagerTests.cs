@@ -25,15 +25,19 @@ namespace NorvoFen.Tests.HtmlImporter
             "<li><a href=\"about.html\">About us</a><ul><li><a href=\"team.html\">Team</a></li></ul></li></ul>" +
             $"<div id=\"content\">{body}</div>");
 
+        private static string post(int id, string heading, string text) =>
+            $"<article id=\"post-{id}\" class=\"post-{id} post type-post\"><h2 class=\"entry-title\">{heading}</h2>" +
+            $"<div class=\"entry-content\"><p>{text}</p></div></article>";
+
         [Fact]
         public void ManagerRunsTheConsoleThatImportsTheSiteAndSendsBackPagesArticlesMenuAndResources()
         {
             var files = new Dictionary<string, string>
             {
-                ["index.html"] = wordPressPage("Home", "<div id=\"post-1\"><h2>Fresh bread</h2><p>Every morning. <img src=\"images/logo.png\"></p></div>" +
-                                                       "<div id=\"post-2\"><h2>Opening hours</h2><p>See <a href=\"about.html\">about us</a>.</p></div>"),
-                ["about.html"] = wordPressPage("About us", "<div id=\"post-3\"><h2>Our history</h2><p>Since 1920.</p></div>"),
-                ["team.html"] = wordPressPage("Team", "<div id=\"post-4\"><h2>The team</h2><p>Five bakers.</p></div>"),
+                ["index.html"] = wordPressPage("Home", post(1, "Fresh bread", "Every morning. <img src=\"images/logo.png\">") +
+                                                       post(2, "Opening hours", "See <a href=\"about.html\">about us</a>.")),
+                ["about.html"] = wordPressPage("About us", post(3, "Our history", "Since 1920.")),
+                ["team.html"] = wordPressPage("Team", post(4, "The team", "Five bakers.")),
                 ["images/logo.png"] = "PNG",
             };
             using (var site = new SiteFolder(files))

@@ -34,8 +34,9 @@ namespace NorvoFen.Tests.HtmlImporter
         [Fact]
         public void ParsesANestedListMenuWithLinkNames()
         {
-            string nav = "<nav><ul><li><a href=\"index.html\">Home</a></li>" +
-                         "<li><a href=\"about.html\">About</a><ul><li><a href=\"team.html\">Team</a></li></ul></li></ul></nav>";
+            // HTML leaves the li end tags out.
+            string nav = "<nav><ul><li><a href=\"index.html\">Home</a>" +
+                         "<li><a href=\"about.html\">About</a><ul><li><a href=\"team.html\">Team</a></ul></ul></nav>";
             var result = import(new Dictionary<string, string>
             {
                 ["index.html"] = SiteFolder.Page("", nav + "<div id=\"content\"><p>Home text.</p></div>"),
@@ -73,14 +74,14 @@ namespace NorvoFen.Tests.HtmlImporter
             var result = import(new Dictionary<string, string>
             {
                 ["index.html"] = SiteFolder.Page("<title>Bakery</title>",
-                    "<div id=\"content\"><div class=\"article\"><h2>Bread</h2><p>Baked daily.</p></div>" +
-                    "<div class=\"article\"><h2>Cakes</h2><p>On <b>Sundays</b>.</p></div></div>"),
+                    "<div id=\"content\"><h2>Bread</h2><p>Baked daily.</p>" +
+                    "<h2>Cakes</h2><p>On <b>Sundays</b>.<br>Until noon.</p></div>"),
             });
 
             var page = result.AllPages.Single();
             Assert.Equal("Bakery", page.Title);
             Assert.Equal(new[] { "Bread", "Cakes" }, page.Articles.Select(article => article.Heading));
-            Assert.Equal("<p>On <b>Sundays</b>.</p>", page.Articles[1].HtmlContent);
+            Assert.Equal("<p>On <b>Sundays</b>.<br />Until noon.</p>", page.Articles[1].HtmlContent);
             Assert.Equal(page.Articles, result.AllArticles);
         }
 

@@ -44,6 +44,8 @@ namespace MireTix.Importer.Base
 			ParseMetaInfos();
 
 			var articles = DetectArticles();
+			// Several selectors of the splitters can find the same node: it gives one article.
+			articles = new XmlArticleCollection(articles.GroupBy(article => article.ArticleNodes.FirstOrDefault()).Select(group => group.First()));
 			articles = articles.RemoveEmptyArticles();
 
 			// CombineHeadlineAndContent

@@ -87,6 +87,7 @@ namespace MireTix.Parser.Html
                     using (var reader = new SgmlReader
                     {
                         DocType = "HTML",
+                        Dtd = SgmlHtmlDtd.Html,
                         CaseFolding = CaseFolding.ToLower,
                         WhitespaceHandling = WhitespaceHandling.All,
                         InputStream = txtReader

@@ -79,6 +79,12 @@ namespace DevExpress.Skins
 		public SkinPaddingEdges ContentMargins { get; } = new SkinPaddingEdges();
 		public Point Offset { get; set; }
 		public SkinElement Info { get { return this; } }
+		public AppearanceDefault Apply(AppearanceDefault appearance)
+		{
+			if (!Color.ForeColor.IsEmpty) appearance.ForeColor = Color.ForeColor;
+			if (!Color.BackColor.IsEmpty) appearance.BackColor = Color.BackColor;
+			return appearance;
+		}
 		public void Apply(AppearanceObject appearance)
 		{
 			if (!Color.ForeColor.IsEmpty) appearance.ForeColor = Color.ForeColor;
@@ -176,6 +182,7 @@ namespace DevExpress.Skins
 		public SkinElement Element { get; set; }
 		public int ImageIndex { get; set; } = -1;
 		public int GlyphIndex { get; set; } = -1;
+		public System.Drawing.Imaging.ColorMatrix ColorMatrix { get; set; }
 	}
 
 	/// <summary>Paints a skin element: its colour (the image strip when the skin has one).</summary>
@@ -236,10 +243,12 @@ namespace DevExpress.Skins
 	/// <summary>Paints a group box: caption band on top, border around.</summary>
 	public class SkinGroupObjectPainter : ObjectPainter
 	{
+		readonly string groupPanelSkinElementName = CommonSkins.SkinGroupPanel;
 		public SkinGroupObjectPainter(IPanelControlOwner owner, ISkinProvider provider) { Owner = owner; Provider = provider; }
+		public SkinGroupObjectPainter(IPanelControlOwner owner, ISkinProvider provider, string groupPanelSkinElementName) : this(owner, provider) { this.groupPanelSkinElementName = groupPanelSkinElementName; }
 		public IPanelControlOwner Owner { get; }
 		public ISkinProvider Provider { get; }
-		public virtual string GroupPanelSkinElementName { get { return CommonSkins.SkinGroupPanel; } }
+		public virtual string GroupPanelSkinElementName { get { return groupPanelSkinElementName; } }
 		protected Skin GetSkin() { return CommonSkins.GetSkin(Provider); }
 		protected virtual SkinElement GetPanelCaptionSkinElement(GroupObjectInfoArgs info) { return GetSkin()[CommonSkins.SkinGroupPanelCaptionTop]; }
 		protected virtual ObjectPainter GetBorderPainter(ObjectInfoArgs e) { return new SkinGroupBorderPainter(this, Provider); }

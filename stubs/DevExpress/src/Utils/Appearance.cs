@@ -151,9 +151,11 @@ namespace DevExpress.Utils
 			return width > 0 ? g.MeasureString(text ?? string.Empty, Font, width, format) : g.MeasureString(text ?? string.Empty, Font, new PointF(0, 0), format);
 		}
 		public SizeF CalcTextSize(DevExpress.Utils.Drawing.GraphicsCache cache, string text, int width) { return CalcTextSize(cache.Graphics, text, width); }
+		public SizeF CalcTextSize(DevExpress.Utils.Drawing.GraphicsCache cache, StringFormat format, string text, int width) { return CalcTextSize(cache.Graphics, format, text, width); }
+		public void FillRectangle(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds) { cache.FillRectangle(GetBackBrush(cache), bounds); }
 		public Size CalcTextSizeInt(Graphics g, string text, int width) { return Size.Ceiling(CalcTextSize(g, text, width)); }
-		public SizeF CalcDefaultTextSize(Graphics g) { return g.MeasureString("Wg", Font); }
-		public SizeF CalcDefaultTextSize() { using (var bmp = new Bitmap(1, 1)) using (var g = Graphics.FromImage(bmp)) return CalcDefaultTextSize(g); }
+		public Size CalcDefaultTextSize(Graphics g) { return Size.Ceiling(g.MeasureString("Wg", Font)); }
+		public Size CalcDefaultTextSize() { using (var bmp = new Bitmap(1, 1)) using (var g = Graphics.FromImage(bmp)) return CalcDefaultTextSize(g); }
 
 		public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds)
 		{

@@ -36,6 +36,7 @@ namespace DevExpress.Utils.Drawing
 		public void DrawImage(Image image, Rectangle r) { if (image != null) Graphics.DrawImage(image, r); }
 		public void DrawImage(Image image, Point p) { if (image != null) Graphics.DrawImage(image, p); }
 		public void DrawImage(Image image, Rectangle dest, Rectangle src, GraphicsUnit unit) { if (image != null) Graphics.DrawImage(image, dest, src, unit); }
+		public void DrawImage(Image image, Rectangle dest, Rectangle src, ImageAttributes attributes) { if (image != null) Graphics.DrawImage(image, dest, src.X, src.Y, src.Width, src.Height, GraphicsUnit.Pixel, attributes); }
 		public void DrawImage(Image image, Rectangle dest, int x, int y, int w, int h, GraphicsUnit unit, ImageAttributes attr) { if (image != null) Graphics.DrawImage(image, dest, x, y, w, h, unit, attr); }
 		public void DrawString(string text, Font font, Brush brush, Rectangle r, StringFormat format) { Graphics.DrawString(text ?? string.Empty, font, brush, r, format); }
 		public void DrawString(string text, Font font, Brush brush, RectangleF r, StringFormat format) { Graphics.DrawString(text ?? string.Empty, font, brush, r, format); }
@@ -59,6 +60,10 @@ namespace DevExpress.Utils.Drawing
 			if (r.Width <= 0 || r.Height <= 0) return;
 			using (var pen = new Pen(foreColor.IsEmpty ? SystemColors.ControlText : foreColor) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dot })
 				g.DrawRectangle(pen, r.X, r.Y, r.Width - 1, r.Height - 1);
+		}
+		public void DrawImage(System.Drawing.Graphics g, Image image, Rectangle dest, Rectangle src, ImageAttributes attributes)
+		{
+			if (image != null) g.DrawImage(image, dest, src.X, src.Y, src.Width, src.Height, GraphicsUnit.Pixel, attributes);
 		}
 	}
 
@@ -104,6 +109,7 @@ namespace DevExpress.Utils.Drawing
 		public bool ShowCaption { get; set; } = true;
 		public Rectangle CaptionBounds { get; set; }
 		public Rectangle ControlClientBounds { get; set; }
+		public Rectangle TextBounds { get; set; }
 		public AppearanceObject AppearanceCaption { get; set; } = new AppearanceObject();
 		public Locations CaptionLocation { get; set; } = Locations.Top;
 		public BorderPainter BorderPainter { get; set; }
@@ -184,8 +190,8 @@ namespace DevExpress.Utils.Drawing
 			c.CaptionRect = cap;
 			if (!string.IsNullOrEmpty(c.Caption)) e.Cache.DrawString(c.Caption, c.Appearance.Font, c.Appearance.GetForeBrush(e.Cache), cap, c.Appearance.GetStringFormat());
 		}
-		protected virtual Rectangle CalcCaptionRect(BaseCheckObjectInfoArgs ee, Rectangle bounds, Rectangle checkRect) { return new Rectangle(checkRect.Right + 3, bounds.Y, Math.Max(0, bounds.Right - checkRect.Right - 3), bounds.Height); }
-		protected Rectangle CalcCaptionRect(BaseCheckObjectInfoArgs ee, Rectangle bounds) { return CalcCaptionRect(ee, bounds, new Rectangle(bounds.X, bounds.Y, 13, bounds.Height)); }
+		protected virtual Rectangle CalcCaptionRect(BaseCheckObjectInfoArgs ee, Rectangle bounds, Rectangle caption, Rectangle glyph) { return new Rectangle(glyph.Right + 3, bounds.Y + (bounds.Height - caption.Height) / 2, Math.Max(0, bounds.Right - glyph.Right - 3), caption.Height); }
+		protected Rectangle CalcCaptionRect(BaseCheckObjectInfoArgs ee, Rectangle bounds) { var h = ee.Appearance.Font.Height; return CalcCaptionRect(ee, bounds, new Rectangle(bounds.X, bounds.Y, bounds.Width, h), new Rectangle(bounds.X, bounds.Y, 13, bounds.Height)); }
 		public override Rectangle CalcObjectMinBounds(ObjectInfoArgs e)
 		{
 			var c = (BaseCheckObjectInfoArgs)e;

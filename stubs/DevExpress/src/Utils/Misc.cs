@@ -87,6 +87,7 @@ namespace DevExpress.Utils.Svg
 			}
 			return bmp;
 		}
+		public Image Render() { return Render((Size?)null, null); }
 		public Image Render(ISvgPaletteProvider palette, double scale) { return Render(new Size((int)(image.Width * scale), (int)(image.Height * scale)), palette); }
 	}
 	public interface ISvgPaletteProvider { }
@@ -110,10 +111,19 @@ namespace DevExpress.Utils.Text
 		{
 			cache.DrawString(text, appearance.Font, appearance.GetForeBrush(cache), bounds, appearance.GetStringFormat());
 		}
-		public Size Calculate(Graphics g, AppearanceObject appearance, string text, int maxWidth)
+		public StringInfo Calculate(Graphics g, AppearanceObject appearance, string text, int maxWidth)
 		{
-			return Size.Ceiling(appearance.CalcTextSize(g, text, maxWidth));
+			return new StringInfo(text, new Rectangle(Point.Empty, Size.Ceiling(appearance.CalcTextSize(g, text, maxWidth))));
 		}
+	}
+
+	/// <summary>Measured text and where it goes.</summary>
+	public class StringInfo
+	{
+		public StringInfo(string text, Rectangle bounds) { Text = text; Bounds = bounds; }
+		public string Text { get; }
+		public Rectangle Bounds { get; private set; }
+		public void SetLocation(int x, int y) { Bounds = new Rectangle(x, y, Bounds.Width, Bounds.Height); }
 	}
 }
 

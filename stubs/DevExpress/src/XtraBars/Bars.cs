@@ -40,7 +40,8 @@ namespace DevExpress.XtraBars
 		public int ImageIndex { get; set; } = -1;
 		public int LargeImageIndex { get; set; } = -1;
 		public DefaultBoolean AllowGlyphSkinning { get; set; }
-		public Image GetImage() { return Image ?? (SvgImage == null ? null : new DevExpress.Utils.Svg.SvgBitmap(SvgImage).Render(SvgImageSize.IsEmpty ? new Size(16, 16) : SvgImageSize, null)); }
+		public Image GetImage() { return GetImage(SvgImageSize.IsEmpty ? new Size(16, 16) : SvgImageSize, false, null); }
+		public Image GetImage(Size size, bool large, DevExpress.Utils.Svg.ISvgPaletteProvider palette) { var img = large && LargeImage != null ? LargeImage : Image; return img ?? (SvgImage == null ? null : new DevExpress.Utils.Svg.SvgBitmap(SvgImage).Render(size, palette)); }
 	}
 
 	/// <summary>Appearances of an item per link state.</summary>
@@ -290,7 +291,7 @@ namespace DevExpress.XtraBars
 		public AppearanceObject Bar { get; } = new AppearanceObject();
 		public AppearanceObject MainMenu { get; } = new AppearanceObject();
 		public AppearanceObject StatusBar { get; } = new AppearanceObject();
-		public AppearanceObject ItemsFont { get; } = new AppearanceObject();
+		public Font ItemsFont { get; set; }
 		public SubMenuAppearances SubMenu { get; } = new SubMenuAppearances();
 	}
 	public class SubMenuAppearances
@@ -327,6 +328,7 @@ namespace DevExpress.XtraBars
 		public BarAndDockingControllerPropertiesBar PropertiesBar { get; } = new BarAndDockingControllerPropertiesBar();
 		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
 		public string PaintStyleName { get; set; } = "Skin";
+		public BarManagerPaintStyleCollection PaintStyles { get; } = new BarManagerPaintStyleCollection();
 	}
 	public class DefaultBarAndDockingController : Component
 	{
@@ -371,7 +373,7 @@ namespace DevExpress.XtraBars
 		public Control Form { get { return form; } set { form = value; foreach (var b in Bars) RefreshBar(b); } }
 		public bool IsLoading { get { return initCount > 0; } }
 		public bool IsDesignMode { get { return DesignMode; } }
-		protected virtual BarManagerPaintStyle PaintStyle { get { return BarManagerPaintStyleCollection.Default.Skin; } }
+		protected virtual BarManagerPaintStyle PaintStyle { get { var c = GetController(); return c.PaintStyles[c.PaintStyleName] ?? c.PaintStyles.Skin; } }
 		internal BarManagerPaintStyle PaintStyleCore { get { return PaintStyle; } }
 		protected internal BarManagerHelpers Helpers { get { return helpers ?? (helpers = CreateHelpers()); } }
 		protected internal BarSelectionInfo SelectionInfo { get { return selectionInfo ?? (selectionInfo = CreateSelectionInfo()); } }
@@ -517,7 +519,7 @@ namespace DevExpress.XtraBars
 		public bool ShowCloseButton { get; set; }
 		public bool ShowSizeGrip { get; set; }
 		public bool CloseOnOuterMouseClick { get; set; } = true;
-		public Control SubControl { get { return Controls.Count > 0 ? Controls[0] : null; } }
+		public DevExpress.XtraBars.Controls.PopupContainerBarControl SubControl { get { return null; } }
 		public event EventHandler Popup;
 		public event EventHandler CloseUp;
 		public void ShowPopup(Point screenPoint)

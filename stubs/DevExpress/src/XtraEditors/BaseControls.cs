@@ -162,7 +162,7 @@ namespace DevExpress.XtraEditors
 		public ImageList ImageList { get { return ImageOptions.ImageList; } set { ImageOptions.ImageList = value; } }
 		public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
 		public DefaultBoolean AllowGlyphSkinning { get; set; } = DefaultBoolean.Default;
-		public bool ShowFocusRectangle { get; set; } = true;
+		public DefaultBoolean ShowFocusRectangle { get; set; } = DefaultBoolean.Default;
 		public virtual bool AllowFocus { get { return allowFocus; } set { allowFocus = value; SetStyle(ControlStyles.Selectable, value); } }
 		public DialogResult DialogResult { get; set; }
 		public bool AutoWidthInLayoutControl { get; set; }
@@ -211,7 +211,7 @@ namespace DevExpress.XtraEditors
 		public event CancelEventHandler QueryCloseUp;
 		public event EventHandler ArrowButtonClick;
 		protected override BaseStyleControlViewInfo CreateViewInfo() { return new DropDownButtonViewInfo(this); }
-		protected override BaseControlPainter CreatePainter() { return new DropDownButtonPainter(); }
+		protected override BaseControlPainter CreatePainter() { return new SimpleButtonPainter(); }
 		public new DropDownButtonViewInfo GetViewInfo() { return (DropDownButtonViewInfo)ViewInfo; }
 		protected override void OnClick(EventArgs e)
 		{

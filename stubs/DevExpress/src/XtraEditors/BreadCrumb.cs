@@ -206,8 +206,8 @@ namespace DevExpress.XtraEditors.Popup
 		protected override BaseListBoxItemPainter CreateItemPainter() { return new BreadCrumbNodePopupSkinItemPainter(LookAndFeel.ActiveLookAndFeel); }
 	}
 	public class BreadCrumbPopupItemPainter : ListBoxItemPainter { }
-	public class BreadCrumbPopupSkinItemPainter : ListBoxSkinItemPainter { public BreadCrumbPopupSkinItemPainter(DevExpress.Skins.ISkinProvider provider) : base(provider) { } }
+	public class BreadCrumbPopupSkinItemPainter : ListBoxSkinItemPainter { public BreadCrumbPopupSkinItemPainter() { } public BreadCrumbPopupSkinItemPainter(DevExpress.Skins.ISkinProvider provider) : base(provider) { } }
 	public class BreadCrumbNodePopupItemPainter : ListBoxItemPainter { }
-	public class BreadCrumbNodePopupSkinItemPainter : ListBoxSkinItemPainter { public BreadCrumbNodePopupSkinItemPainter(DevExpress.Skins.ISkinProvider provider) : base(provider) { } }
+	public class BreadCrumbNodePopupSkinItemPainter : ListBoxSkinItemPainter { public BreadCrumbNodePopupSkinItemPainter() { } public BreadCrumbNodePopupSkinItemPainter(DevExpress.Skins.ISkinProvider provider) : base(provider) { } }
 	public class BreadCrumbNodePopupListBoxPainter : BaseListBoxPainter { }
 }

@@ -24,6 +24,8 @@ namespace DevExpress.XtraEditors.Controls
 		public EditorButton() { }
 		public EditorButton(ButtonPredefines kind) { this.kind = kind; }
 		public EditorButton(ButtonPredefines kind, string caption) { this.kind = kind; this.caption = caption; }
+		public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image)
+			: this(kind, caption) { this.width = width; this.enabled = enabled; this.visible = visible; IsLeft = isLeft; ImageOptions.Location = imageLocation; this.image = image; }
 		public event EventHandler Changed;
 		public ButtonPredefines Kind { get { return kind; } set { kind = value; OnChanged(); } }
 		public bool Visible { get { return visible; } set { visible = value; OnChanged(); } }

@@ -134,6 +134,7 @@ namespace DevExpress.XtraEditors.Drawing
 			if ((e.State & ObjectState.Hot) != 0 && (e.State & ObjectState.Pressed) == 0)
 				using (var b = new SolidBrush(Color.FromArgb(30, SystemColors.Highlight))) e.Graphics.FillRectangle(b, e.Bounds);
 		}
+		internal void DrawButtonBodyCore(EditorButtonObjectInfoArgs e) { DrawButtonBody(e); }
 		protected virtual void DrawContent(EditorButtonObjectInfoArgs e)
 		{
 			var r = GetObjectClientRectangle(e);
@@ -212,7 +213,7 @@ namespace DevExpress.XtraEditors.Drawing
 			if ((state & ObjectState.Selected) != 0) return 3;
 			return 0;
 		}
-		protected virtual int CalcDropDownArrowGlyphIndex(EditorButtonObjectInfoArgs e) { return CalcImageIndexCore(e.State); }
+		protected virtual int CalcDropDownArrowGlyphIndex(ObjectState state) { return CalcImageIndexCore(state); }
 		protected virtual SkinGlyph GetDropDownArrowGlyph(EditorButtonObjectInfoArgs e) { return CommonSkins.GetSkin(Provider)[CommonSkins.SkinDropDownButton2].Glyph; }
 		protected override void DrawButtonBody(EditorButtonObjectInfoArgs e)
 		{
@@ -227,9 +228,15 @@ namespace DevExpress.XtraEditors.Drawing
 		public override AppearanceObject GetStyle(ObjectInfoArgs e) { return base.GetStyle(e); }
 	}
 
+	/// <summary>Draws a drop-down button through its inner button painter, adding the arrow.</summary>
 	public class DropDownButtonPainter : EditorButtonPainter
 	{
-		public DropDownButtonPainter() : base(null) { }
+		public DropDownButtonPainter(EditorButtonPainter buttonPainter) : base(buttonPainter) { }
+		protected override void DrawButtonBody(EditorButtonObjectInfoArgs e)
+		{
+			var inner = fButtonPainter as EditorButtonPainter;
+			if (inner != null) inner.DrawButtonBodyCore(e); else base.DrawButtonBody(e);
+		}
 	}
 	public class SkinDropDownButtonPainter : SkinEditorButtonPainter
 	{
@@ -366,6 +373,7 @@ namespace DevExpress.XtraEditors.Drawing
 	public class ListBoxItemPainter : BaseListBoxItemPainter { }
 	public class ListBoxSkinItemPainter : ListBoxItemPainter
 	{
+		public ListBoxSkinItemPainter() { }
 		public ListBoxSkinItemPainter(ISkinProvider provider) { Provider = provider; }
 		public ISkinProvider Provider { get; }
 		protected override void DrawItemBar(ListBoxItemObjectInfoArgs e) { DrawItemBarCore(e); }

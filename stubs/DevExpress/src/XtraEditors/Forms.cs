@@ -22,7 +22,7 @@ namespace DevExpress.XtraEditors
 			lookAndFeel = new DevExpress.LookAndFeel.Helpers.FormUserLookAndFeel(this);
 			Appearance.Changed += (s, e) => { if (Appearance.Options.UseBackColor) base.BackColor = Appearance.BackColor; if (Appearance.Options.UseFont) base.Font = Appearance.Font; if (Appearance.Options.UseForeColor) base.ForeColor = Appearance.ForeColor; };
 		}
-		public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
+		public DevExpress.LookAndFeel.Helpers.FormUserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public Color ActiveGlowColor { get; set; }
 		public Color InactiveGlowColor { get; set; }

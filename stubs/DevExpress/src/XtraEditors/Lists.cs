@@ -164,8 +164,8 @@ namespace DevExpress.XtraEditors
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
-			if (e.KeyCode == Keys.Down && SelectedIndex < ItemCount - 1) SelectedIndex++;
-			else if (e.KeyCode == Keys.Up && SelectedIndex > 0) SelectedIndex--;
+			if (e.KeyCode == Keys.Down) Handler.CurrentState.NavigateCore(1);
+			else if (e.KeyCode == Keys.Up) Handler.CurrentState.NavigateCore(-1);
 			else if (e.KeyCode == Keys.Home && ItemCount > 0) SelectedIndex = 0;
 			else if (e.KeyCode == Keys.End) SelectedIndex = ItemCount - 1;
 		}

@@ -101,9 +101,10 @@ namespace DevExpress.XtraEditors.Popup
 		public PopupImageComboBoxEditListBoxViewInfo(PopupImageComboBoxEditListBox listBox) : base(listBox) { }
 		protected override BaseListBoxItemPainter CreateItemPainter() { return new PopupImageListBoxSkinItemPainter(LookAndFeel.ActiveLookAndFeel); }
 	}
-	public class ImageListBoxSkinItemPainter : ListBoxSkinItemPainter { public ImageListBoxSkinItemPainter(DevExpress.Skins.ISkinProvider provider) : base(provider) { } }
+	public class ImageListBoxSkinItemPainter : ListBoxSkinItemPainter { public ImageListBoxSkinItemPainter() { } public ImageListBoxSkinItemPainter(DevExpress.Skins.ISkinProvider provider) : base(provider) { } }
 	public class PopupImageListBoxSkinItemPainter : ImageListBoxSkinItemPainter
 	{
+		public PopupImageListBoxSkinItemPainter() { }
 		public PopupImageListBoxSkinItemPainter(DevExpress.Skins.ISkinProvider provider) : base(provider) { }
 		protected virtual DevExpress.Skins.SkinElement GetSkinElement(BaseListBoxViewInfo viewInfo) { return DevExpress.Skins.EditorsSkins.GetSkin(Provider)["ListBoxItem"]; }
 		protected override void DrawItemBar(ListBoxItemObjectInfoArgs e)

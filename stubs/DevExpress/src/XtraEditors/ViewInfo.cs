@@ -76,7 +76,7 @@ namespace DevExpress.XtraEditors.ViewInfo
 	public class LabelControlViewInfo : BaseStyleControlViewInfo
 	{
 		LabelControlObjectPainter labelPainter;
-		public LabelControlViewInfo(LabelControl owner) : base(owner) { UpdatePainters(); }
+		public LabelControlViewInfo(BaseStyleControl owner) : base(owner) { UpdatePainters(); }
 		public new LabelControl OwnerControl { get { return (LabelControl)base.OwnerControl; } }
 		public LabelControlObjectPainter LabelPainter { get { return labelPainter; } }
 		protected internal override BorderStyles ActiveBorderStyle { get { return BorderStyles.NoBorder; } }
@@ -117,7 +117,7 @@ namespace DevExpress.XtraEditors.ViewInfo
 			var button = new EditorButton(ButtonPredefines.Glyph, OwnerControl.Text) { Enabled = OwnerControl.Enabled, Image = OwnerControl.Image };
 			var state = OwnerControl.Enabled ? State : ObjectState.Disabled;
 			if (OwnerControl is CheckButton && ((CheckButton)OwnerControl).Checked) state |= ObjectState.Pressed;
-			ButtonInfo = new EditorButtonObjectInfoArgs(button, PaintAppearance) { Bounds = bounds, State = state, Focused = OwnerControl.Focused && OwnerControl.ShowFocusRectangle, OwnerButtonViewInfo = this };
+			ButtonInfo = new EditorButtonObjectInfoArgs(button, PaintAppearance) { Bounds = bounds, State = state, Focused = OwnerControl.Focused && OwnerControl.ShowFocusRectangle != DefaultBoolean.False, OwnerButtonViewInfo = this };
 		}
 	}
 
@@ -135,7 +135,6 @@ namespace DevExpress.XtraEditors.ViewInfo
 
 	public class PanelControlViewInfo : GroupObjectInfoArgs { }
 
-	public enum ListBoxControlState { Normal, Hot, Focused }
 	public enum HandlerState { Normal, SelectedItem, FocusedItemMultipleSelectedItem }
 
 	public class BaseListBoxViewInfo : BaseStyleControlViewInfo
@@ -179,23 +178,35 @@ namespace DevExpress.XtraEditors.ViewInfo
 	{
 		public ListBoxControlHandler(BaseListBoxControl owner) { Owner = owner; }
 		public BaseListBoxControl Owner { get; }
-		protected virtual ListBoxControlHandler.ListBoxControlHandlerState CreateState(HandlerState state) { return new SingleSelectState(this); }
-		internal ListBoxControlHandlerState CurrentState { get { return currentState ?? (currentState = CreateState(HandlerState.Normal)); } }
-		ListBoxControlHandlerState currentState;
+		public BaseListBoxControl OwnerControl { get { return Owner; } }
+		protected virtual ListBoxControlState CreateState(HandlerState state) { return new SingleSelectState(this); }
+		internal ListBoxControlState CurrentState { get { return currentState ?? (currentState = CreateState(HandlerState.SelectedItem)); } }
+		ListBoxControlState currentState;
 
-		public abstract class ListBoxControlHandlerState
-		{
-			protected ListBoxControlHandlerState(ListBoxControlHandler handler) { Handler = handler; }
-			public ListBoxControlHandler Handler { get; }
-			public virtual void OnMouseDown(MouseEventArgs e)
-			{
-				var info = Handler.Owner.ViewInfoCore.GetItemInfoByPoint(e.Location);
-				if (info != null) Handler.Owner.SelectedIndex = info.Index;
-			}
-		}
-		public class SingleSelectState : ListBoxControlHandlerState
+		/// <summary>Single selection: a click selects the item under the mouse, arrow keys move by one.</summary>
+		public class SingleSelectState : ListBoxControlState
 		{
 			public SingleSelectState(ListBoxControlHandler handler) : base(handler) { }
+			protected override void Navigate(int delta)
+			{
+				var lb = Handler.Owner;
+				var i = Math.Max(0, Math.Min(lb.ItemCount - 1, lb.SelectedIndex + delta));
+				if (lb.ItemCount > 0) lb.SelectedIndex = i;
+			}
+		}
+	}
+
+	/// <summary>How a list box handler reacts to mouse and keys.</summary>
+	public abstract class ListBoxControlState
+	{
+		protected ListBoxControlState(ListBoxControlHandler handler) { Handler = handler; }
+		public ListBoxControlHandler Handler { get; }
+		protected virtual void Navigate(int delta) { }
+		internal void NavigateCore(int delta) { Navigate(delta); }
+		public virtual void OnMouseDown(MouseEventArgs e)
+		{
+			var info = Handler.Owner.ViewInfoCore.GetItemInfoByPoint(e.Location);
+			if (info != null) Handler.Owner.SelectedIndex = info.Index;
 		}
 	}
 

@@ -123,7 +123,7 @@ namespace MireTix.Discrete.General.Importer
             foreach (XmlNode currentHeadlineNode in headlines)
             {
                 XmlNode currentContainerDivDocumentNode = currentHeadlineNode.GetBlockParentNode();
-                if (currentContainerDivDocumentNode != null)
+                if (currentContainerDivDocumentNode != null && !result.Contains(currentContainerDivDocumentNode))
                 {
                     result.Add(currentContainerDivDocumentNode);
                 }

@@ -23,8 +23,6 @@ namespace EltaTor.Data.Base
 
 		public DataCacheManager CacheManager { get; private set; }
 
-		public AdoNetSimpleDatabaseProtectorInformation ProtectorInformation { get; set; }
-
 		public DataTable ExecuteTable(string sql, DataCacheInformation cacheInformation = null)
 		{
 			var useCache = CacheManager != null && CacheManager.CheckWantCache(cacheInformation);
@@ -105,10 +103,7 @@ namespace EltaTor.Data.Base
 
 		private AdoNetSimpleDatabaseProtectorInformation protectorInformation(string sql)
 		{
-			var info = ProtectorInformation ?? new AdoNetSimpleDatabaseProtectorInformation();
-			info.Info = sql;
-			info.DataCacheManager = CacheManager;
-			return info;
+			return new AdoNetSimpleDatabaseProtectorInformation { Info = sql, DataCacheManager = CacheManager };
 		}
 	}
 }

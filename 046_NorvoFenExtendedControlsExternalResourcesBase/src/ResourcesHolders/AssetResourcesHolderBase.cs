@@ -1,0 +1,7 @@
+namespace NorvoFen.ExtendedControls.ExternalResourcesBase.ResourcesHolders
+{
+    public abstract class AssetResourcesHolderBase
+    {
+        public abstract byte[] DefaultWidgetStyleImage { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace NorvoFen.RuntimeBase.App
+{
+	/// <summary>
+	/// Marks the main window of a program.
+	/// </summary>
+	public interface IMainForm
+	{
+	}
+}

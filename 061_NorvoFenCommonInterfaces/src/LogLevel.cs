@@ -1,0 +1,12 @@
+namespace NorvoFen.CommonInterfaces
+{
+	/// <summary>
+	/// Severity of a text sent to an <see cref="ILogTarget"/>.
+	/// </summary>
+	public enum LogLevel
+	{
+		Info,
+		Warning,
+		Error
+	}
+}

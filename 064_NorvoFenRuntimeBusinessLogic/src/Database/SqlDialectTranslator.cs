@@ -1,0 +1,79 @@
+namespace NorvoFen.RuntimeBusinessLogic.Database
+{
+	using System.Text;
+	using System.Text.RegularExpressions;
+
+	/// <summary>
+	/// Turns the program's SQL (written for SQL Server CE) into SQLite's dialect. Bracketed names
+	/// stay as they are (SQLite reads them); "SELECT TOP n" becomes a "LIMIT n" at the end of the
+	/// statement. Text inside string literals is never changed.
+	/// </summary>
+	public static class SqlDialectTranslator
+	{
+		private static readonly Regex TopRegex = new Regex(
+			@"\bSELECT(\s+DISTINCT)?\s+TOP\s*(?:\(\s*(\d+)\s*\)|(\d+))\s",
+			RegexOptions.IgnoreCase | RegexOptions.Compiled);
+
+		public static string Translate(string sql)
+		{
+			if (string.IsNullOrEmpty(sql))
+			{
+				return sql;
+			}
+
+			var masked = maskLiterals(sql);
+			var match = TopRegex.Match(masked);
+			if (!match.Success)
+			{
+				return sql;
+			}
+
+			var count = match.Groups[2].Success ? match.Groups[2].Value : match.Groups[3].Value;
+			var replacement = @"SELECT" + match.Groups[1].Value + @" ";
+
+			var result = new StringBuilder();
+			result.Append(sql, 0, match.Index);
+			result.Append(replacement);
+			var rest = sql.Substring(match.Index + match.Length);
+			var restMasked = masked.Substring(match.Index + match.Length);
+
+			// The LIMIT goes before a closing semicolon, if any.
+			var end = restMasked.TrimEnd().Length;
+			var hasSemicolon = end > 0 && restMasked[end - 1] == ';';
+			var body = rest.Substring(0, hasSemicolon ? end - 1 : end);
+
+			result.Append(body.TrimEnd());
+			result.Append(@" LIMIT ");
+			result.Append(count);
+			if (hasSemicolon)
+			{
+				result.Append(';');
+			}
+
+			return result.ToString();
+		}
+
+		/// <summary>
+		/// The SQL with the inside of each '...' literal blanked, of the same length, so that
+		/// searches for keywords find only the statement's own words.
+		/// </summary>
+		private static string maskLiterals(string sql)
+		{
+			var chars = sql.ToCharArray();
+			var inLiteral = false;
+			for (var i = 0; i < chars.Length; i++)
+			{
+				if (chars[i] == '\'')
+				{
+					inLiteral = !inLiteral;
+				}
+				else if (inLiteral)
+				{
+					chars[i] = ' ';
+				}
+			}
+
+			return new string(chars);
+		}
+	}
+}

@@ -1,0 +1,615 @@
+// Stand-in for DevExpress (XtraGrid): a grid control whose grid view shows the rows of its data source in columns, tracks the focused and selected rows, and paints through its painter.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Registrator;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Base.Handler;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.Drawing;
+using DevExpress.XtraGrid.Views.Grid.Handler;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid
+{
+	/// <summary>Hosts a view (a GridView by default) over DataSource.</summary>
+	public class GridControl : Control, ISupportInitialize
+	{
+		public const int InvalidRowHandle = int.MinValue;
+		public const int NewItemRowHandle = -2147483647;
+		public const int AutoFilterRowHandle = -2147483646;
+		BaseView mainView;
+		object dataSource;
+		InfoCollection availableViews;
+		readonly VScrollBar vscroll = new VScrollBar { Dock = DockStyle.Right, Visible = false };
+
+		public GridControl()
+		{
+			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
+			vscroll.Scroll += (s, e) => { var v = MainView as GridView; if (v != null) v.TopRowIndex = vscroll.Value; };
+			Controls.Add(vscroll);
+		}
+		public InfoCollection AvailableViews { get { if (availableViews == null) { availableViews = new InfoCollection(); RegisterAvailableViewsCore(availableViews); } return availableViews; } }
+		protected virtual void RegisterAvailableViewsCore(InfoCollection collection) { collection.Add(new GridInfoRegistrator()); }
+		public BaseView CreateView(string name)
+		{
+			var reg = AvailableViews[name];
+			if (reg == null) return null;
+			var v = reg.CreateView(this);
+			v.Registrator = reg;
+			return v;
+		}
+		protected virtual BaseView CreateDefaultView() { return CreateView("GridView"); }
+		public BaseView MainView
+		{
+			get { if (mainView == null) { mainView = CreateDefaultView(); if (mainView != null) mainView.SetGridControl(this); } return mainView; }
+			set { mainView = value; if (value != null) value.SetGridControl(this); RefreshDataSource(); }
+		}
+		public BaseView DefaultView { get { return MainView; } }
+		public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+		public bool UseEmbeddedNavigator { get; set; }
+		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
+		public object DataSource { get { return dataSource; } set { dataSource = value; RefreshDataSource(); } }
+		public string DataMember { get; set; }
+		public void RefreshDataSource() { var v = MainView; if (v != null) v.RefreshData(); }
+		public void BeginInit() { }
+		public void EndInit() { RefreshDataSource(); }
+		public void BeginUpdate() { }
+		public void EndUpdate() { Invalidate(); }
+		internal void UpdateScroll(int rows, int visible, int top)
+		{
+			vscroll.Visible = rows > visible;
+			if (vscroll.Visible) { vscroll.Maximum = rows - 1; vscroll.LargeChange = Math.Max(1, visible); vscroll.Value = Math.Max(0, Math.Min(top, rows - visible)); }
+		}
+		internal int ScrollWidth { get { return vscroll.Visible ? vscroll.Width : 0; } }
+		protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); if (MainView != null) MainView.Draw(e); }
+		protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); Focus(); if (MainView != null) MainView.HandlerCore.OnMouseDown(e); }
+		protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); if (MainView != null) MainView.HandlerCore.OnMouseUp(e); }
+		protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); if (MainView != null) MainView.HandlerCore.OnMouseMove(e); }
+		protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); if (MainView != null) MainView.HandlerCore.OnMouseLeave(e); }
+		protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); if (MainView != null) MainView.RaiseDoubleClick(e); }
+		protected override void OnMouseWheel(MouseEventArgs e) { base.OnMouseWheel(e); var v = MainView as GridView; if (v != null) v.TopRowIndex -= Math.Sign(e.Delta) * 3; }
+		protected override bool IsInputKey(Keys keyData) { return keyData == Keys.Up || keyData == Keys.Down || base.IsInputKey(keyData); }
+		protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if (MainView != null) MainView.HandlerCore.OnKeyDown(e); }
+		protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); Invalidate(); }
+	}
+}
+
+namespace DevExpress.XtraGrid.Registrator
+{
+	/// <summary>Makes the view, view info, handler and painter of one view kind.</summary>
+	public class BaseInfoRegistrator
+	{
+		public virtual string ViewName { get { return "BaseView"; } }
+		public virtual BaseView CreateView(GridControl grid) { return null; }
+		public virtual BaseViewInfo CreateViewInfo(BaseView view) { return null; }
+		public virtual BaseViewHandler CreateHandler(BaseView view) { return new BaseViewHandler(view); }
+		public virtual BaseViewPainter CreatePainter(BaseView view) { return new BaseViewPainter(view); }
+	}
+	public class GridInfoRegistrator : BaseInfoRegistrator
+	{
+		public override string ViewName { get { return "GridView"; } }
+		public override BaseView CreateView(GridControl grid) { return new GridView(grid); }
+		public override BaseViewInfo CreateViewInfo(BaseView view) { return new GridViewInfo((GridView)view); }
+		public override BaseViewHandler CreateHandler(BaseView view) { return new GridHandler((GridView)view); }
+		public override BaseViewPainter CreatePainter(BaseView view) { return new GridPainter((GridView)view); }
+	}
+	public class InfoCollection : List<BaseInfoRegistrator>
+	{
+		public BaseInfoRegistrator this[string name] { get { return this.LastOrDefault(r => r.ViewName == name); } }
+	}
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+	public class GridColumn : IDataColumnInfo
+	{
+		int visibleIndex = -1;
+		public string Caption { get; set; }
+		public string FieldName { get; set; }
+		public string Name { get; set; }
+		public Type FieldType { get { return ColumnType; } }
+		public Type ColumnType { get; internal set; }
+		public bool Visible { get { return visibleIndex >= 0; } set { if (value && visibleIndex < 0) visibleIndex = View == null ? 0 : View.Columns.Count(c => c.Visible); else if (!value) visibleIndex = -1; } }
+		public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; } }
+		public int Width { get; set; } = 75;
+		public int MinWidth { get; set; }
+		public int AbsoluteIndex { get; internal set; }
+		public ColumnView View { get; internal set; }
+		public string GetTextCaption() { return Caption ?? FieldName; }
+		public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
+		public FormatInfo DisplayFormat { get; } = new FormatInfo();
+		public AppearanceObjectEx AppearanceCell { get; } = new AppearanceObjectEx();
+		public AppearanceObjectEx AppearanceHeader { get; } = new AppearanceObjectEx();
+		public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+		public ColumnSortOrder SortOrder { get; set; }
+		public string ToolTip { get; set; }
+	}
+	public class AppearanceObjectEx : AppearanceObject { }
+	public class OptionsColumn { public bool AllowEdit { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowFocus { get; set; } = true; public bool AllowSize { get; set; } = true; public DefaultBoolean AllowSort { get; set; } public bool FixedWidth { get; set; } public bool AllowMove { get; set; } = true; }
+	public enum ColumnSortOrder { None, Ascending, Descending }
+	public class GridColumnCollection : System.Collections.ObjectModel.Collection<GridColumn>
+	{
+		readonly ColumnView view;
+		internal GridColumnCollection(ColumnView view) { this.view = view; }
+		protected override void InsertItem(int index, GridColumn item) { item.View = view; item.AbsoluteIndex = Count; base.InsertItem(index, item); }
+		public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Caption = fieldName }; Add(c); c.Visible = true; return c; }
+		public GridColumn AddVisible(string fieldName) { return AddField(fieldName); }
+		public GridColumn AddVisible(string fieldName, string caption) { var c = AddField(fieldName); c.Caption = caption; return c; }
+		public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
+		public GridColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.FieldName == fieldName); } }
+		public GridColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
+	}
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+	public class FocusedRowChangedEventArgs : EventArgs
+	{
+		public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+		public int PrevFocusedRowHandle { get; } public int FocusedRowHandle { get; }
+	}
+	public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+	public class CustomDrawEventArgs : EventArgs
+	{
+		public CustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance) { Cache = cache; Bounds = bounds; Appearance = appearance; }
+		public GraphicsCache Cache { get; } public Graphics Graphics { get { return Cache.Graphics; } } public Rectangle Bounds { get; } public AppearanceObject Appearance { get; } public bool Handled { get; set; }
+	}
+	public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
+	public class RowCellCustomDrawEventArgs : CustomDrawEventArgs
+	{
+		public RowCellCustomDrawEventArgs(GraphicsCache cache, int rowHandle, GridColumn column, object cellValue, string displayText, Rectangle bounds, AppearanceObject appearance) : base(cache, bounds, appearance) { RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText; }
+		public int RowHandle { get; } public GridColumn Column { get; } public object CellValue { get; } public string DisplayText { get; set; }
+	}
+	public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+	public class RowObjectCustomDrawEventArgs : CustomDrawEventArgs
+	{
+		public RowObjectCustomDrawEventArgs(GraphicsCache cache, int rowHandle, Rectangle bounds, AppearanceObject appearance) : base(cache, bounds, appearance) { RowHandle = rowHandle; }
+		public int RowHandle { get; }
+	}
+	public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
+
+	public class BaseViewInfo
+	{
+		public BaseViewInfo(BaseView view) { View = view; }
+		public BaseView View { get; }
+		public Rectangle Bounds { get; set; }
+	}
+	public class BaseViewPainter
+	{
+		public BaseViewPainter(BaseView view) { View = view; }
+		public BaseView View { get; }
+		public virtual void Draw(GraphicsCache cache) { }
+	}
+
+	/// <summary>A view over the grid's data source.</summary>
+	public abstract class BaseView : Component
+	{
+		BaseViewInfo viewInfo; BaseViewPainter painter; BaseViewHandler handler;
+		protected BaseView() { }
+		public GridControl GridControl { get; private set; }
+		internal DevExpress.XtraGrid.Registrator.BaseInfoRegistrator Registrator { get; set; }
+		internal void SetGridControl(GridControl grid) { GridControl = grid; }
+		protected BaseView(GridControl grid) { GridControl = grid; }
+		protected virtual string ViewName { get { return "BaseView"; } }
+		DevExpress.XtraGrid.Registrator.BaseInfoRegistrator Reg { get { return Registrator ?? (GridControl == null ? null : GridControl.AvailableViews[ViewName]); } }
+		public BaseViewInfo GetViewInfo() { return ViewInfoCore; }
+		internal BaseViewInfo ViewInfoCore { get { return viewInfo ?? (viewInfo = Reg == null ? null : Reg.CreateViewInfo(this)); } }
+		internal BaseViewPainter PainterCore { get { return painter ?? (painter = Reg == null ? new BaseViewPainter(this) : Reg.CreatePainter(this)); } }
+		internal BaseViewHandler HandlerCore { get { return handler ?? (handler = Reg == null ? new BaseViewHandler(this) : Reg.CreateHandler(this)); } }
+		public event EventHandler DoubleClick;
+		public event MouseEventHandler MouseMove;
+		public event MouseEventHandler MouseDown;
+		public event MouseEventHandler MouseUp;
+		public event EventHandler MouseLeave;
+		public event EventHandler Click;
+		internal void RaiseDoubleClick(EventArgs e) { if (DoubleClick != null) DoubleClick(this, e); }
+		internal void RaiseMouseMove(MouseEventArgs e) { if (MouseMove != null) MouseMove(this, e); }
+		internal void RaiseMouseDown(MouseEventArgs e) { if (MouseDown != null) MouseDown(this, e); if (Click != null) Click(this, e); }
+		internal void RaiseMouseUp(MouseEventArgs e) { if (MouseUp != null) MouseUp(this, e); }
+		internal void RaiseMouseLeave(EventArgs e) { if (MouseLeave != null) MouseLeave(this, e); }
+		public abstract void RefreshData();
+		internal void Draw(PaintEventArgs e) { using (var cache = new GraphicsCache(e.Graphics)) PainterCore.Draw(cache); }
+		public void Invalidate() { if (GridControl != null) GridControl.Invalidate(); }
+		public void LayoutChanged() { Invalidate(); }
+		public virtual bool PostEditor() { return true; }
+		public DevExpress.XtraEditors.BaseEdit ActiveEditor { get { return null; } }
+		protected virtual Color BackColor { get { return GridControl == null ? SystemColors.Window : GridControl.BackColor; } }
+		internal Color BackColorCore { get { return BackColor; } }
+	}
+
+	/// <summary>A view with columns over the rows of the data source (a list, a DataTable or DataView, any enumerable).</summary>
+	public abstract class ColumnView : BaseView
+	{
+		protected ColumnView() { Columns = new GridColumnCollection(this); }
+		protected ColumnView(GridControl grid) : base(grid) { Columns = new GridColumnCollection(this); }
+		public GridColumnCollection Columns { get; }
+		protected internal List<object> Rows { get; } = new List<object>();
+		protected internal PropertyDescriptorCollection RowProperties { get; private set; }
+		public override void RefreshData()
+		{
+			Rows.Clear();
+			var ds = GridControl == null ? null : GridControl.DataSource;
+			IList list = null;
+			if (ds != null) list = ListBindingHelper.GetList(ds, GridControl.DataMember) as IList;
+			if (list == null && ds is IEnumerable) list = ((IEnumerable)ds).Cast<object>().ToList();
+			if (list != null) foreach (var o in list) Rows.Add(o);
+			RowProperties = list is ITypedList ? ((ITypedList)list).GetItemProperties(null) : Rows.Count > 0 ? TypeDescriptor.GetProperties(Rows[0]) : null;
+			if (Columns.Count == 0 && RowProperties != null)
+				foreach (PropertyDescriptor p in RowProperties) { var c = Columns.AddField(p.Name); c.Caption = p.DisplayName; c.ColumnType = p.PropertyType; }
+			OnDataChanged();
+			Invalidate();
+		}
+		protected virtual void OnDataChanged() { }
+		public object GetRow(int rowHandle) { return rowHandle >= 0 && rowHandle < Rows.Count ? Rows[rowHandle] : null; }
+		public DataRow GetDataRow(int rowHandle) { var v = GetRow(rowHandle) as DataRowView; return v == null ? null : v.Row; }
+		public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
+		public object GetRowCellValue(int rowHandle, string fieldName)
+		{
+			var row = GetRow(rowHandle);
+			if (row == null || fieldName == null) return null;
+			var p = (RowProperties ?? TypeDescriptor.GetProperties(row))[fieldName];
+			return p == null ? null : p.GetValue(row);
+		}
+		public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+		{
+			var row = GetRow(rowHandle);
+			var p = row == null ? null : (RowProperties ?? TypeDescriptor.GetProperties(row))[column.FieldName];
+			if (p != null && !p.IsReadOnly) { p.SetValue(row, value); Invalidate(); }
+		}
+		public string GetRowCellDisplayText(int rowHandle, GridColumn column) { var v = GetRowCellValue(rowHandle, column); return column != null && v != null ? column.DisplayFormat.GetDisplayText(v) : Convert.ToString(v); }
+		public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns[fieldName]); }
+		public GridColumn FocusedColumn { get; set; }
+		public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+		public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
+		public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+		public GridOptionsView OptionsView { get; } = new GridOptionsView();
+		public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
+		protected virtual List<IDataColumnInfo> GetFindToColumnsCollection() { return Columns.Where(c => c.Visible).Cast<IDataColumnInfo>().ToList(); }
+		public List<IDataColumnInfo> FindToColumns() { return GetFindToColumnsCollection(); }
+	}
+
+	public class GridViewAppearances
+	{
+		public AppearanceObject Row { get; } = new AppearanceObject();
+		public AppearanceObject Empty { get; } = new AppearanceObject();
+		public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+		public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+		public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+		public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+		public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+		public AppearanceObject GroupRow { get; } = new AppearanceObject();
+		public AppearanceObject GroupPanel { get; } = new AppearanceObject();
+		public AppearanceObject EvenRow { get; } = new AppearanceObject();
+		public AppearanceObject OddRow { get; } = new AppearanceObject();
+		public AppearanceObject HorzLine { get; } = new AppearanceObject();
+		public AppearanceObject VertLine { get; } = new AppearanceObject();
+	}
+	public class ColumnViewOptionsBehavior
+	{
+		public bool Editable { get; set; } = true;
+		public bool ReadOnly { get; set; }
+		public DefaultBoolean AllowPixelScrolling { get; set; }
+		public DefaultBoolean AllowFixedGroups { get; set; }
+		public bool AutoSelectAllInEditor { get; set; } = true;
+		public bool AllowIncrementalSearch { get; set; }
+		public bool AutoPopulateColumns { get; set; } = true;
+	}
+	public class GridOptionsSelection
+	{
+		public bool MultiSelect { get; set; }
+		public bool EnableAppearanceFocusedRow { get; set; } = true;
+		public bool EnableAppearanceFocusedCell { get; set; } = true;
+		public bool EnableAppearanceHideSelection { get; set; } = true;
+		public bool InvertSelection { get; set; }
+		public GridMultiSelectMode MultiSelectMode { get; set; }
+	}
+	public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+	public class GridOptionsView
+	{
+		public bool ShowGroupPanel { get; set; } = true;
+		public bool ShowColumnHeaders { get; set; } = true;
+		public bool ShowIndicator { get; set; } = true;
+		public DefaultBoolean ShowHorizontalLines { get; set; }
+		public DefaultBoolean ShowVerticalLines { get; set; }
+		public bool EnableAppearanceEvenRow { get; set; }
+		public bool EnableAppearanceOddRow { get; set; }
+		public bool RowAutoHeight { get; set; }
+		public bool ColumnAutoWidth { get; set; } = true;
+		public bool ShowAutoFilterRow { get; set; }
+		public bool ShowFooter { get; set; }
+		public bool ShowPreview { get; set; }
+		public DrawFocusRectStyle FocusRectStyle { get; set; }
+	}
+	public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+	public class GridOptionsFind { public bool AlwaysVisible { get; set; } public bool ShowCloseButton { get; set; } = true; }
+}
+
+namespace DevExpress.XtraGrid.Views.Base.Handler
+{
+	public class BaseViewHandler
+	{
+		public BaseViewHandler(BaseView view) { View = view; }
+		public BaseView View { get; }
+		public virtual void OnMouseDown(MouseEventArgs e) { View.RaiseMouseDown(e); }
+		public virtual void OnMouseUp(MouseEventArgs e) { View.RaiseMouseUp(e); }
+		public virtual void OnMouseMove(MouseEventArgs e) { View.RaiseMouseMove(e); }
+		public virtual void OnMouseLeave(EventArgs e) { View.RaiseMouseLeave(e); }
+		public virtual void OnKeyDown(KeyEventArgs e) { }
+	}
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+	public class RowCellClickEventArgs : MouseEventArgs
+	{
+		public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; }
+		public int RowHandle { get; } public GridColumn Column { get; } public bool Handled { get; set; }
+	}
+	public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
+	public class RowCellStyleEventArgs : EventArgs
+	{
+		public RowCellStyleEventArgs(int rowHandle, GridColumn column, GridRowCellState state, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; State = state; Appearance = appearance; }
+		public int RowHandle { get; } public GridColumn Column { get; } public GridRowCellState State { get; } public AppearanceObject Appearance { get; }
+	}
+	public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+
+	/// <summary>Rows of the data source under a header of columns; focus and selection follow clicks and arrow keys.</summary>
+	public class GridView : ColumnView
+	{
+		int focusedRowHandle = GridControl.InvalidRowHandle;
+		int topRowIndex, updateCount;
+		readonly List<int> selected = new List<int>();
+		public GridView() { }
+		public GridView(GridControl grid) : base(grid) { }
+		protected override string ViewName { get { return "GridView"; } }
+		public event FocusedRowChangedEventHandler FocusedRowChanged;
+		public event EventHandler SelectionChanged;
+		public event RowCellClickEventHandler RowCellClick;
+		public event RowCellCustomDrawEventHandler CustomDrawCell;
+		public event CustomDrawEventHandler CustomDrawEmptyForeground;
+		public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
+		public event RowCellStyleEventHandler RowCellStyle;
+		public Padding UserCellPadding { get; set; }
+		public int RowHeight { get; set; } = -1;
+		public string ViewCaption { get; set; }
+		public int RowCount { get { return Rows.Count; } }
+		public int DataRowCount { get { return Rows.Count; } }
+		public int SelectedRowsCount { get { return selected.Count; } }
+		public bool IsDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < Rows.Count; }
+		public bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle); }
+		public int GetVisibleIndex(int rowHandle) { return IsDataRow(rowHandle) ? rowHandle : -1; }
+		public int GetVisibleRowHandle(int visibleIndex) { return visibleIndex >= 0 && visibleIndex < Rows.Count ? visibleIndex : GridControl.InvalidRowHandle; }
+		public int GetRowHandle(int dataSourceIndex) { return GetVisibleRowHandle(dataSourceIndex); }
+		public object GetFocusedRow() { return GetRow(focusedRowHandle); }
+		public DataRow GetFocusedDataRow() { return GetDataRow(focusedRowHandle); }
+		public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focusedRowHandle, column); }
+		public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focusedRowHandle, fieldName); }
+		public int FocusedRowHandle
+		{
+			get { return focusedRowHandle; }
+			set
+			{
+				if (focusedRowHandle == value) return;
+				var prev = focusedRowHandle;
+				focusedRowHandle = value;
+				if (!OptionsSelection.MultiSelect || (Control.ModifierKeys & (Keys.Control | Keys.Shift)) == 0) { selected.Clear(); if (IsDataRow(value)) selected.Add(value); RaiseSelectionChanged(); }
+				MakeRowVisible(value);
+				Invalidate();
+				if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, value));
+			}
+		}
+		public int TopRowIndex { get { return topRowIndex; } set { topRowIndex = Math.Max(0, Math.Min(value, Math.Max(0, Rows.Count - VisibleRowCount))); Invalidate(); } }
+		internal int VisibleRowCount { get { var vi = (GridViewInfo)ViewInfoCore; return GridControl == null || vi == null ? 1 : Math.Max(1, (GridControl.ClientSize.Height - vi.HeaderHeight) / Math.Max(1, vi.RowHeightCore)); } }
+		public void MakeRowVisible(int rowHandle)
+		{
+			if (!IsDataRow(rowHandle)) return;
+			if (rowHandle < topRowIndex) topRowIndex = rowHandle;
+			else if (rowHandle >= topRowIndex + VisibleRowCount) topRowIndex = rowHandle - VisibleRowCount + 1;
+		}
+		public int[] GetSelectedRows() { return selected.ToArray(); }
+		public void SelectRow(int rowHandle) { if (IsDataRow(rowHandle) && !selected.Contains(rowHandle)) { selected.Add(rowHandle); RaiseSelectionChanged(); Invalidate(); } }
+		public void UnselectRow(int rowHandle) { if (selected.Remove(rowHandle)) { RaiseSelectionChanged(); Invalidate(); } }
+		public void ClearSelection() { if (selected.Count == 0) return; selected.Clear(); RaiseSelectionChanged(); Invalidate(); }
+		public void SelectAll() { selected.Clear(); for (int i = 0; i < Rows.Count; i++) selected.Add(i); RaiseSelectionChanged(); Invalidate(); }
+		public bool IsRowSelected(int rowHandle) { return selected.Contains(rowHandle); }
+		void RaiseSelectionChanged() { if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty); }
+		public void BeginDataUpdate() { updateCount++; }
+		public void EndDataUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshData(); }
+		public void BeginUpdate() { updateCount++; }
+		public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) Invalidate(); }
+		public void BeginSelection() { }
+		public void EndSelection() { }
+		public void RefreshRow(int rowHandle) { Invalidate(); }
+		public void PopulateColumns() { Columns.Clear(); RefreshData(); }
+		public void ExpandAllGroups() { }
+		public void CollapseAllGroups() { }
+		protected override void OnDataChanged()
+		{
+			selected.RemoveAll(r => !IsDataRow(r));
+			if (!IsDataRow(focusedRowHandle)) FocusedRowHandle = Rows.Count > 0 ? 0 : GridControl.InvalidRowHandle;
+		}
+		public new GridViewInfo GetViewInfo() { return (GridViewInfo)ViewInfoCore; }
+		public GridHitInfo CalcHitInfo(Point pt) { return GetViewInfo().CalcHitInfo(pt); }
+		public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
+
+		protected virtual void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e) { if (CustomDrawCell != null) CustomDrawCell(this, e); }
+		protected virtual void RaiseCustomDrawEmptyForeground(CustomDrawEventArgs e) { if (CustomDrawEmptyForeground != null) CustomDrawEmptyForeground(this, e); }
+		protected virtual void RaiseCustomDrawGroupRow(RowObjectCustomDrawEventArgs e) { if (CustomDrawGroupRow != null) CustomDrawGroupRow(this, e); }
+		protected virtual void RaiseRowCellClick(RowCellClickEventArgs e) { if (RowCellClick != null) RowCellClick(this, e); }
+		protected virtual AppearanceObject RaiseGetRowCellStyle(int rowHandle, GridColumn column, GridRowCellState state, AppearanceObject appearance)
+		{
+			var e = new RowCellStyleEventArgs(rowHandle, column, state, appearance);
+			if (RowCellStyle != null) RowCellStyle(this, e);
+			return e.Appearance;
+		}
+		internal void RaiseCustomDrawCellCore(RowCellCustomDrawEventArgs e) { RaiseCustomDrawCell(e); }
+		internal void RaiseCustomDrawEmptyForegroundCore(CustomDrawEventArgs e) { RaiseCustomDrawEmptyForeground(e); }
+		internal void RaiseRowCellClickCore(RowCellClickEventArgs e) { RaiseRowCellClick(e); }
+		internal AppearanceObject GetRowCellStyleCore(int rowHandle, GridColumn column, GridRowCellState state, AppearanceObject a) { return RaiseGetRowCellStyle(rowHandle, column, state, a); }
+	}
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+	[Flags] public enum GridRowCellState { Default = 0, Focused = 1, Selected = 2, FocusedCell = 4, GridFocused = 8, Even = 16, Odd = 32, Dirty = 64, FocusedAndGridFocused = 9 }
+
+	public class GridCellInfo
+	{
+		public int RowHandle { get; internal set; }
+		public GridColumn Column { get; internal set; }
+		public Rectangle Bounds { get; internal set; }
+		public GridRowCellState State { get; internal set; }
+		public object CellValue { get; internal set; }
+		public string DisplayText { get; internal set; }
+		public AppearanceObject Appearance { get; internal set; }
+	}
+	public class GridColumnsInfo : List<GridColumnInfoArgs> { }
+	public class GridColumnInfoArgs { public GridColumn Column { get; internal set; } public Rectangle Bounds { get; internal set; } }
+
+	public class GridHitInfo
+	{
+		public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
+		public GridColumn Column { get; internal set; }
+		public Point HitPoint { get; internal set; }
+		public bool InRow { get { return RowHandle != GridControl.InvalidRowHandle; } }
+		public bool InRowCell { get { return InRow && Column != null; } }
+		public bool InColumnPanel { get; internal set; }
+		public bool InColumn { get { return InColumnPanel && Column != null; } }
+	}
+
+	/// <summary>Layout of the grid: header cells and the visible rows' cells.</summary>
+	public class GridViewInfo : BaseViewInfo
+	{
+		public GridViewInfo(GridView gridView) : base(gridView) { }
+		public new GridView View { get { return (GridView)base.View; } }
+		public GridColumnsInfo ColumnsInfo { get; } = new GridColumnsInfo();
+		public List<GridCellInfo> Cells { get; } = new List<GridCellInfo>();
+		public List<Rectangle> RowBounds { get; } = new List<Rectangle>();
+		internal int HeaderHeight { get { return View.OptionsView.ShowColumnHeaders ? View.Appearance.HeaderPanel.Font.Height + 8 : 0; } }
+		internal int RowHeightCore { get { return View.RowHeight > 0 ? View.RowHeight : Math.Max(CalcMinColumnRowHeight(), CalcRowHeight(null, 0, 0, -1, 0, 0)); } }
+		public virtual int CalcMinColumnRowHeight() { return View.Appearance.Row.Font.Height + 4; }
+		public virtual int CalcRowHeight(Graphics graphics, int rowHandle, int rowVisibleIndex, int min, int level, bool useCache, bool isGroup) { return CalcRowHeight(graphics, rowHandle, min, level, 0, 0); }
+		public virtual int CalcRowHeight(Graphics graphics, int rowHandle, int min, int level, int indentWidth, int dummy) { return View.Appearance.Row.Font.Height + 4 + View.UserCellPadding.Vertical; }
+		internal void Calc(Rectangle bounds)
+		{
+			Bounds = bounds; ColumnsInfo.Clear(); Cells.Clear(); RowBounds.Clear();
+			var v = View;
+			var cols = v.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+			var total = cols.Sum(c => c.Width);
+			int x = bounds.X;
+			var widths = cols.Select(c => v.OptionsView.ColumnAutoWidth && total > 0 ? c.Width * bounds.Width / total : c.Width).ToList();
+			for (int i = 0; i < cols.Count; i++) { ColumnsInfo.Add(new GridColumnInfoArgs { Column = cols[i], Bounds = new Rectangle(x, bounds.Y, widths[i], HeaderHeight) }); x += widths[i]; }
+			var h = RowHeightCore; var y = bounds.Y + HeaderHeight;
+			for (int r = v.TopRowIndex; r < v.RowCount && y < bounds.Bottom; r++, y += h)
+			{
+				RowBounds.Add(new Rectangle(bounds.X, y, bounds.Width, h));
+				foreach (var ci in ColumnsInfo)
+				{
+					var state = GridRowCellState.Default;
+					if (r == v.FocusedRowHandle) state |= GridRowCellState.Focused | (v.GridControl.Focused ? GridRowCellState.GridFocused : 0);
+					if (v.IsRowSelected(r)) state |= GridRowCellState.Selected;
+					state |= r % 2 == 0 ? GridRowCellState.Even : GridRowCellState.Odd;
+					Cells.Add(new GridCellInfo { RowHandle = r, Column = ci.Column, Bounds = new Rectangle(ci.Bounds.X, y, ci.Bounds.Width, h), State = state, CellValue = v.GetRowCellValue(r, ci.Column), DisplayText = v.GetRowCellDisplayText(r, ci.Column) });
+				}
+			}
+		}
+		public GridHitInfo CalcHitInfo(Point pt)
+		{
+			var hi = new GridHitInfo { HitPoint = pt };
+			var ci = ColumnsInfo.FirstOrDefault(c => c.Bounds.Contains(pt));
+			if (ci != null) { hi.InColumnPanel = true; hi.Column = ci.Column; return hi; }
+			var cell = Cells.FirstOrDefault(c => c.Bounds.Contains(pt));
+			if (cell != null) { hi.RowHandle = cell.RowHandle; hi.Column = cell.Column; }
+			return hi;
+		}
+	}
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.Drawing
+{
+	public class GridViewDrawArgs : GraphicsInfoArgs
+	{
+		public GridViewDrawArgs(GraphicsCache cache, GridViewInfo viewInfo, Rectangle bounds) : base(cache, bounds) { ViewInfo = viewInfo; }
+		public GridViewInfo ViewInfo { get; }
+	}
+
+	/// <summary>Draws header, cells (custom draw first), and the empty-area text.</summary>
+	public class GridPainter : BaseViewPainter
+	{
+		public GridPainter(GridView view) : base(view) { }
+		public new GridView View { get { return (GridView)base.View; } }
+		public override void Draw(GraphicsCache cache)
+		{
+			var v = View; var grid = v.GridControl;
+			var vi = v.GetViewInfo();
+			var bounds = new Rectangle(0, 0, grid.ClientSize.Width - grid.ScrollWidth, grid.ClientSize.Height);
+			vi.Calc(bounds);
+			grid.UpdateScroll(v.RowCount, v.VisibleRowCount, v.TopRowIndex);
+			vi.Calc(new Rectangle(0, 0, grid.ClientSize.Width - grid.ScrollWidth, grid.ClientSize.Height));
+			cache.FillRectangle(v.Appearance.Empty.Options.UseBackColor ? v.Appearance.Empty.BackColor : v.BackColorCore, bounds);
+			var e = new GridViewDrawArgs(cache, vi, bounds);
+			foreach (var c in vi.ColumnsInfo)
+			{
+				cache.FillRectangle(SystemColors.Control, c.Bounds);
+				cache.DrawRectangle(cache.GetPen(SystemColors.ControlDark), new Rectangle(c.Bounds.X, c.Bounds.Y, c.Bounds.Width - 1, c.Bounds.Height - 1));
+				var ha = v.Appearance.HeaderPanel;
+				cache.DrawString(c.Column.GetTextCaption(), ha.Font, ha.GetForeBrush(cache), Rectangle.Inflate(c.Bounds, -3, 0), new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap });
+			}
+			foreach (var cell in vi.Cells) DrawRowCell(e, cell);
+			if (v.OptionsView.ShowHorizontalLines != DevExpress.Utils.DefaultBoolean.False) foreach (var r in vi.RowBounds) cache.DrawLine(cache.GetPen(SystemColors.ControlLight), new Point(r.X, r.Bottom - 1), new Point(r.Right, r.Bottom - 1));
+			if (v.RowCount == 0) v.RaiseCustomDrawEmptyForegroundCore(new CustomDrawEventArgs(cache, bounds, v.Appearance.Empty));
+		}
+		protected virtual void DrawRowCell(GridViewDrawArgs e, GridCellInfo cell)
+		{
+			var v = View;
+			var a = new AppearanceObject(v.Appearance.Row);
+			if ((cell.State & GridRowCellState.Focused) != 0 && v.OptionsSelection.EnableAppearanceFocusedRow) { a.BackColor = v.Appearance.FocusedRow.Options.UseBackColor ? v.Appearance.FocusedRow.BackColor : SystemColors.Highlight; a.ForeColor = v.Appearance.FocusedRow.Options.UseForeColor ? v.Appearance.FocusedRow.ForeColor : SystemColors.HighlightText; }
+			else if ((cell.State & GridRowCellState.Selected) != 0) { a.BackColor = v.Appearance.SelectedRow.Options.UseBackColor ? v.Appearance.SelectedRow.BackColor : Color.FromArgb(100, SystemColors.Highlight); }
+			a = v.GetRowCellStyleCore(cell.RowHandle, cell.Column, cell.State, a) ?? a;
+			cell.Appearance = a;
+			var ce = new RowCellCustomDrawEventArgs(e.Cache, cell.RowHandle, cell.Column, cell.CellValue, cell.DisplayText, cell.Bounds, a);
+			v.RaiseCustomDrawCellCore(ce);
+			if (ce.Handled) return;
+			if (!a.BackColor.IsEmpty) e.Cache.FillRectangle(a.BackColor, cell.Bounds);
+			var p = v.UserCellPadding;
+			var r = Rectangle.FromLTRB(cell.Bounds.Left + p.Left + 2, cell.Bounds.Top + p.Top, cell.Bounds.Right - p.Right - 2, cell.Bounds.Bottom - p.Bottom);
+			e.Cache.DrawString(ce.DisplayText, a.Font, a.GetForeBrush(e.Cache), r, new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap });
+		}
+	}
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.Handler
+{
+	/// <summary>Clicks focus a row (Ctrl adds to the selection) and raise RowCellClick; arrow keys move the focus.</summary>
+	public class GridHandler : BaseViewHandler
+	{
+		public GridHandler(GridView view) : base(view) { }
+		public new GridView View { get { return (GridView)base.View; } }
+		public override void OnMouseDown(MouseEventArgs e)
+		{
+			var hi = View.CalcHitInfo(e.Location);
+			if (hi.InRow)
+			{
+				if (View.OptionsSelection.MultiSelect && (Control.ModifierKeys & Keys.Control) != 0) { if (View.IsRowSelected(hi.RowHandle)) View.UnselectRow(hi.RowHandle); else View.SelectRow(hi.RowHandle); }
+				View.FocusedRowHandle = hi.RowHandle;
+				if (hi.InRowCell) View.RaiseRowCellClickCore(new RowCellClickEventArgs(e, hi.RowHandle, hi.Column));
+			}
+			base.OnMouseDown(e);
+		}
+		public override void OnKeyDown(KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Down && View.FocusedRowHandle < View.RowCount - 1) View.FocusedRowHandle = View.FocusedRowHandle < 0 ? 0 : View.FocusedRowHandle + 1;
+			else if (e.KeyCode == Keys.Up && View.FocusedRowHandle > 0) View.FocusedRowHandle--;
+		}
+	}
+}
