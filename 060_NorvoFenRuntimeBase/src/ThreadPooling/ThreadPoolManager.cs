@@ -129,11 +129,18 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 		/// </summary>
 		public bool WaitForIdle(TimeSpan timeout)
 		{
-			var end = DateTime.UtcNow + timeout;
+			var infinite = timeout == Timeout.InfiniteTimeSpan;
+			var end = infinite ? DateTime.MaxValue : DateTime.UtcNow + timeout;
 			lock (_lock)
 			{
 				while (_queue.Count > 0 || _running > 0)
 				{
+					if (infinite)
+					{
+						Monitor.Wait(_lock);
+						continue;
+					}
+
 					var left = end - DateTime.UtcNow;
 					if (left <= TimeSpan.Zero) return false;
 					Monitor.Wait(_lock, left);

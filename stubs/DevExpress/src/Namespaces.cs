@@ -10,7 +10,6 @@ namespace DevExpress.XtraEditors.VisualEffects { internal static class Namespace
 namespace DevExpress.XtraGrid.Drawing { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.Skins { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Painting { internal static class NamespaceMarker { } }
-namespace DevExpress.Utils.Design { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Base.ViewInfo { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Grid.Native { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraPrinting { internal static class NamespaceMarker { } }

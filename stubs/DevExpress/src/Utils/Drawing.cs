@@ -123,6 +123,7 @@ namespace DevExpress.Utils.Drawing
 		public string Caption { get; set; }
 		public Rectangle CaptionRect { get; set; }
 		public Rectangle GlyphRect { get; set; }
+		public int TextGlyphIndent { get; set; } = 3;
 	}
 
 	/// <summary>Draws one kind of object into ObjectInfoArgs.Bounds; the stand-in default fills with the appearance and outlines.</summary>

@@ -48,6 +48,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Svg
 {
+	using DevExpress.Utils.Design;
 	/// <summary>An SVG document; rendering hands on to the Svg package.</summary>
 	public class SvgImage
 	{
@@ -66,7 +67,7 @@ namespace DevExpress.Utils.Svg
 		public double Height { get { return document.ViewBox.Height > 0 ? document.ViewBox.Height : document.Height.Value; } }
 		public byte[] ToByteArray() { return (byte[])data.Clone(); }
 		internal global::Svg.SvgDocument Document { get { return document; } }
-		public static explicit operator SvgImage(byte[] bytes) { return bytes == null ? null : new SvgImage(bytes); }
+		public static implicit operator SvgImage(byte[] bytes) { return bytes == null ? null : new SvgImage(bytes); }
 	}
 
 	public class SvgBitmap
@@ -90,6 +91,10 @@ namespace DevExpress.Utils.Svg
 		public Image Render() { return Render((Size?)null, null); }
 		public Image Render(ISvgPaletteProvider palette, double scale) { return Render(new Size((int)(image.Width * scale), (int)(image.Height * scale)), palette); }
 	}
+}
+
+namespace DevExpress.Utils.Design
+{
 	public interface ISvgPaletteProvider { }
 }
 

@@ -41,7 +41,7 @@ namespace DevExpress.XtraBars
 		public int LargeImageIndex { get; set; } = -1;
 		public DefaultBoolean AllowGlyphSkinning { get; set; }
 		public Image GetImage() { return GetImage(SvgImageSize.IsEmpty ? new Size(16, 16) : SvgImageSize, false, null); }
-		public Image GetImage(Size size, bool large, DevExpress.Utils.Svg.ISvgPaletteProvider palette) { var img = large && LargeImage != null ? LargeImage : Image; return img ?? (SvgImage == null ? null : new DevExpress.Utils.Svg.SvgBitmap(SvgImage).Render(size, palette)); }
+		public Image GetImage(Size size, bool large, DevExpress.Utils.Design.ISvgPaletteProvider palette) { var img = large && LargeImage != null ? LargeImage : Image; return img ?? (SvgImage == null ? null : new DevExpress.Utils.Svg.SvgBitmap(SvgImage).Render(size, palette)); }
 	}
 
 	/// <summary>Appearances of an item per link state.</summary>
@@ -75,6 +75,7 @@ namespace DevExpress.XtraBars
 		public Keys ItemShortcut { get; set; }
 		public BarShortcut ItemShortcut2 { get; set; }
 		public RibbonItemStyles RibbonStyle { get; set; }
+		public DefaultBoolean AllowGlyphSkinning { get; set; }
 		public BarItemPaintStyle PaintStyle { get; set; }
 		public SuperToolTip SuperTip { get; set; }
 		public BarItemAppearances ItemAppearance { get { return appearance ?? (appearance = new BarItemAppearances(this)); } }

@@ -101,13 +101,6 @@ namespace DevExpress.XtraBars.ViewInfo
 		public Rectangle this[BarLinkParts part] { get { Rectangle r; return rects.TryGetValue(part, out r) ? r : Rectangle.Empty; } set { rects[part] = value; } }
 	}
 	public class BarBaseButtonLinkViewInfo : BarLinkViewInfo { public BarBaseButtonLinkViewInfo(BarManager manager, BarDrawParameters parameters, BarItemLink link) : base(manager, parameters, link) { } }
-	public class BarControlInfo
-	{
-		public BarControlInfo(string name, Type barControlType, Type viewInfoType, object painter) : this(name, null, barControlType, viewInfoType, painter) { }
-		public BarControlInfo(string name, Type formType, Type barControlType, Type viewInfoType, object painter) { Name = name; FormType = formType; BarControlType = barControlType; ViewInfoType = viewInfoType; Painter = painter; }
-		public string Name { get; } public Type FormType { get; } public Type BarControlType { get; } public Type ViewInfoType { get; } public object Painter { get; }
-	}
-
 	/// <summary>Which link is hot or pressed.</summary>
 	public class BarSelectionInfo
 	{
@@ -116,6 +109,17 @@ namespace DevExpress.XtraBars.ViewInfo
 		protected virtual bool CanAnimate { get { return false; } }
 		public BarItemLink HighlightedLink { get; set; }
 	}
+}
+
+namespace DevExpress.XtraBars
+{
+	public class BarControlInfo
+	{
+		public BarControlInfo(string name, Type barControlType, Type viewInfoType, object painter) : this(name, null, barControlType, viewInfoType, painter) { }
+		public BarControlInfo(string name, Type formType, Type barControlType, Type viewInfoType, object painter) { Name = name; FormType = formType; BarControlType = barControlType; ViewInfoType = viewInfoType; Painter = painter; }
+		public string Name { get; } public Type FormType { get; } public Type BarControlType { get; } public Type ViewInfoType { get; } public object Painter { get; }
+	}
+
 }
 
 namespace DevExpress.XtraBars.Styles
@@ -207,6 +211,13 @@ namespace DevExpress.XtraBars.Painters
 		}
 	}
 
+	/// <summary>Text drawing for bar painters.</summary>
+	public class BarPaintHelper
+	{
+		public static readonly BarPaintHelper Default = new BarPaintHelper();
+		public void DrawString(GraphicsCache cache, string text, Font font, Brush brush, Rectangle bounds, StringFormat format) { cache.DrawString(text, font, brush, bounds, format); }
+	}
+
 	public class CustomPainter
 	{
 		public CustomPainter(BarManagerPaintStyle paintStyle) { PaintStyle = paintStyle; }
@@ -218,6 +229,7 @@ namespace DevExpress.XtraBars.Painters
 	{
 		public BarLinkPainter(BarManagerPaintStyle paintStyle) : base(paintStyle) { }
 		public SkinPrimitivesPainter PPainter { get { return PaintStyle.PrimitivesPainter; } }
+		protected BarPaintHelper PaintHelper { get { return BarPaintHelper.Default; } }
 		public virtual void DrawLinkNormalGlyph(BarLinkPaintArgs e, bool isSelected)
 		{
 			var img = e.LinkInfo.Link.Item.ImageOptions.GetImage();

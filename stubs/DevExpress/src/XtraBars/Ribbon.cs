@@ -27,6 +27,7 @@ namespace DevExpress.XtraBars.Ribbon
 		public RibbonPageGroup(string text) : this() { Text = text; }
 		public string Text { get; set; }
 		public string Name { get; set; }
+		public object Tag { get; set; }
 		public bool Visible { get; set; } = true;
 		public bool AllowTextClipping { get; set; }
 		public bool ShowCaptionButton { get; set; }

@@ -148,7 +148,7 @@ namespace DevExpress.XtraEditors
 		public ImageList ImageList { get; set; }
 		public int ImageIndex { get; set; } = -1;
 		public Padding ImageToTextIndent { get; set; }
-		public bool AllowGlyphSkinning { get; set; }
+		public DefaultBoolean AllowGlyphSkinning { get; set; }
 	}
 
 	/// <summary>A push button: painted by its view info and painter, raises Click on mouse up inside or on Space/Enter.</summary>
@@ -205,6 +205,7 @@ namespace DevExpress.XtraEditors
 		public DropDownButton() { }
 		public Component DropDownControl { get; set; }
 		public DropDownArrowStyle DropDownArrowStyle { get; set; } = DropDownArrowStyle.Default;
+		public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
 		public bool ActAsDropDown { get; set; }
 		public bool IsOpened { get; private set; }
 		public event EventHandler ShowDropDownControl;

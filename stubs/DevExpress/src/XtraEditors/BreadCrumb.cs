@@ -26,6 +26,7 @@ namespace DevExpress.XtraEditors
 		public bool PopulateOnDemand { get; set; }
 		public bool Persistent { get; set; }
 		public BreadCrumbNode ParentNode { get; internal set; }
+		public string Path { get { var parts = new List<string>(); for (var n = this; n != null && n.ParentNode != null; n = n.ParentNode) parts.Insert(0, n.Caption); return string.Join("\\", parts); } }
 		public BreadCrumbNodeCollection ChildNodes { get; }
 		public override string ToString() { return Caption; }
 	}
@@ -189,7 +190,7 @@ namespace DevExpress.XtraEditors.Popup
 		public BreadCrumbPopupListBox(BreadCrumbPopupFormBase ownerForm) : base(ownerForm) { }
 		protected override BaseStyleControlViewInfo CreateViewInfo() { return new BreadCrumbPopupListBoxViewInfo(this); }
 	}
-	public class BreadCrumbNodePopupListBox : PopupListBox
+	public class BreadCrumbNodePopupListBox : BreadCrumbPopupListBox
 	{
 		public BreadCrumbNodePopupListBox(BreadCrumbNodePopupForm popupForm) : base(popupForm) { }
 		protected override BaseStyleControlViewInfo CreateViewInfo() { return new BreadCrumbNodePopupListBoxViewInfo(this); }
@@ -202,7 +203,7 @@ namespace DevExpress.XtraEditors.Popup
 	}
 	public class BreadCrumbNodePopupListBoxViewInfo : PopupListBoxViewInfo
 	{
-		public BreadCrumbNodePopupListBoxViewInfo(BreadCrumbNodePopupListBox owner) : base(owner) { }
+		public BreadCrumbNodePopupListBoxViewInfo(BreadCrumbPopupListBox owner) : base(owner) { }
 		protected override BaseListBoxItemPainter CreateItemPainter() { return new BreadCrumbNodePopupSkinItemPainter(LookAndFeel.ActiveLookAndFeel); }
 	}
 	public class BreadCrumbPopupItemPainter : ListBoxItemPainter { }

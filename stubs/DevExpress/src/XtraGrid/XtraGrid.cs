@@ -523,6 +523,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 				}
 			}
 		}
+		public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column) { return Cells.FirstOrDefault(c => c.RowHandle == rowHandle && c.Column == column); }
 		public GridHitInfo CalcHitInfo(Point pt)
 		{
 			var hi = new GridHitInfo { HitPoint = pt };

@@ -74,22 +74,21 @@ namespace DevExpress.XtraTreeList
 	{
 		public CustomDrawNodeIndicatorEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node, ObjectInfoArgs args, ObjectPainter painter) : base(cache, bounds, appearance, node, args, painter) { }
 	}
-	public class CustomDrawNodeCellEventArgs : CustomDrawEventArgs
+	public class CustomDrawNodeCellEventArgs : CustomDrawNodeEventArgs<StyleObjectInfoArgs>
 	{
-		public CustomDrawNodeCellEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node, TreeListColumn column, string cellText) : base(cache, bounds, appearance) { Node = node; Column = column; CellText = cellText; }
-		public TreeListNode Node { get; } public TreeListColumn Column { get; } public string CellText { get; set; }
+		public CustomDrawNodeCellEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node, TreeListColumn column, string cellText) : base(cache, bounds, appearance, node, new StyleObjectInfoArgs(cache, bounds, appearance), null) { Column = column; CellText = cellText; }
+		public TreeListColumn Column { get; } public string CellText { get; set; }
 		public bool Focused { get; set; } public bool Selected { get; set; }
 	}
-	public class CustomDrawNodeImagesEventArgs : CustomDrawEventArgs
+	public class CustomDrawNodeImagesEventArgs : CustomDrawNodeEventArgs<StyleObjectInfoArgs>
 	{
-		public CustomDrawNodeImagesEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node) : base(cache, bounds, appearance) { Node = node; SelectImageIndex = node.SelectImageIndex; StateImageIndex = node.StateImageIndex; }
-		public TreeListNode Node { get; } public int SelectImageIndex { get; set; } public int StateImageIndex { get; set; }
+		public CustomDrawNodeImagesEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node) : base(cache, bounds, appearance, node, new StyleObjectInfoArgs(cache, bounds, appearance), null) { SelectImageIndex = node.SelectImageIndex; StateImageIndex = node.StateImageIndex; }
+		public int SelectImageIndex { get; set; } public int StateImageIndex { get; set; }
 		public Rectangle SelectRect { get; set; } public Rectangle StateRect { get; set; }
 	}
-	public class CustomDrawNodeIndentEventArgs : CustomDrawEventArgs
+	public class CustomDrawNodeIndentEventArgs : CustomDrawNodeEventArgs<StyleObjectInfoArgs>
 	{
-		public CustomDrawNodeIndentEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node) : base(cache, bounds, appearance) { Node = node; }
-		public TreeListNode Node { get; }
+		public CustomDrawNodeIndentEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node) : base(cache, bounds, appearance, node, new StyleObjectInfoArgs(cache, bounds, appearance), null) { }
 	}
 	public class CustomDrawEmptyAreaEventArgs : CustomDrawEventArgs { public CustomDrawEmptyAreaEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance) : base(cache, bounds, appearance) { } }
 	public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
@@ -178,6 +177,7 @@ namespace DevExpress.XtraTreeList
 		public int Count { get { return nodes.Count; } }
 		public TreeListNode this[int index] { get { return nodes[index]; } }
 		public void Add(TreeListNode node) { if (node != null && !nodes.Contains(node)) { nodes.Add(node); owner.OnSelectionChangedCore(); } }
+		public void Add(IEnumerable<TreeListNode> nodes) { foreach (var n in nodes) if (n != null && !this.nodes.Contains(n)) this.nodes.Add(n); owner.OnSelectionChangedCore(); }
 		public void AddRemove(TreeListNode node) { if (node == null) return; if (!nodes.Remove(node)) nodes.Add(node); owner.OnSelectionChangedCore(); }
 		public void Remove(TreeListNode node) { if (nodes.Remove(node)) owner.OnSelectionChangedCore(); }
 		public void Clear() { if (nodes.Count == 0) return; nodes.Clear(); owner.OnSelectionChangedCore(); }
@@ -581,6 +581,11 @@ namespace DevExpress.XtraTreeList.ViewInfo
 		public Rectangle CellBounds { get; internal set; }
 	}
 
+	public class RowsInfo : List<RowInfo>
+	{
+		public RowInfo this[TreeListNode node] { get { return Find(r => r.Node == node); } }
+	}
+
 	/// <summary>Layout of the visible rows (indent, button, image, cell).</summary>
 	public class TreeListViewInfo
 	{
@@ -588,8 +593,9 @@ namespace DevExpress.XtraTreeList.ViewInfo
 		public TreeList TreeList { get; }
 		public Rectangle ClientRect { get; private set; }
 		public Rectangle HeaderRect { get; private set; }
-		public List<RowInfo> RowsInfo { get; } = new List<RowInfo>();
-		public AppearanceObject PaintAppearanceRow { get { return TreeList.Appearance.Row; } }
+		public RowsInfo RowsInfo { get; } = new RowsInfo();
+		public TreeListAppearanceCollection PaintAppearance { get { return TreeList.Appearance; } }
+		public TreeListHitInfo GetHitTest(Point pt) { return TreeList.CalcHitInfo(pt); }
 		internal void Calc(Rectangle client, int top)
 		{
 			ClientRect = client; RowsInfo.Clear();
@@ -654,6 +660,7 @@ namespace DevExpress.XtraTreeList.Painter
 	{
 		ITreeListPaintHelper helper;
 		public bool UseNodeDragSvgImages { get; set; }
+		public Dictionary<string, DevExpress.Utils.Svg.SvgImage> NodeDragSvgImages { get; } = new Dictionary<string, DevExpress.Utils.Svg.SvgImage>();
 		public ITreeListPaintHelper PaintHelper { get { return helper ?? (helper = CreatePaintHelper()); } }
 		public virtual ITreeListPaintHelper CreatePaintHelper() { return new TreeListPaintHelper(); }
 		public virtual void Draw(GraphicsCache cache, DevExpress.XtraTreeList.ViewInfo.TreeListViewInfo vi)

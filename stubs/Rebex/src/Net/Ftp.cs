@@ -113,7 +113,8 @@ namespace Rebex.Net
             var credentials = new NetworkCredential(userName, password);
             _client = createClient(credentials, config);
             _client.Encoding = Encoding;
-            _client.LegacyLogger = (level, message) => Log(LogLevel.Debug, "FTP", message);
+            _client.LegacyLogger = (level, message) => Log(level == FtpTraceLevel.Verbose ? LogLevel.Debug
+                : level == FtpTraceLevel.Error ? LogLevel.Error : LogLevel.Info, "FTP", message);
             _client.ValidateCertificate += (control, e) =>
             {
                 if (config.ValidateAnyCertificate)

@@ -1,0 +1,25 @@
+namespace NorvoFen.RuntimeBusinessLogic.Webbing.ProjectStorage
+{
+	using NorvoFen.RuntimeBusinessLogic.Database;
+
+	/// <summary>A project database kept as a SQLite file in the project folder.</summary>
+	public sealed class SqliteProjectDatabaseInformation : ProjectDatabaseInformationBase
+	{
+		private readonly ProjectDataQuerier _querier;
+
+		public SqliteProjectDatabaseInformation(ProjectDataQuerier querier)
+		{
+			_querier = querier;
+			ConfigurationFileSettings = new ProjectDatabaseConfigurationFileSettings { ConfigFilePath = querier.DatabaseFilePath };
+		}
+
+		public override WebDatabaseType DatabaseType => WebDatabaseType.Sqlite;
+
+		public string DatabaseFilePath => _querier.DatabaseFilePath;
+
+		public override void CompactDatabase()
+		{
+			_querier.ExecuteNonQuery(@"VACUUM", null, null);
+		}
+	}
+}
