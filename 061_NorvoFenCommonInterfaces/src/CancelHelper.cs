@@ -14,6 +14,11 @@ namespace NorvoFen.CommonInterfaces
 		/// (a <see cref="Cancelable"/> or a <see cref="BackgroundWorker"/>) asks to stop.
 		/// Nothing happens for null.
 		/// </summary>
+		public static void CheckThrowCancel(this BackgroundWorker worker)
+		{
+			CheckThrowCancel((object)worker, null);
+		}
+
 		public static void CheckThrowCancel(object cancelable)
 		{
 			CheckThrowCancel(cancelable, null);
@@ -38,7 +43,7 @@ namespace NorvoFen.CommonInterfaces
 		/// <summary>
 		/// True when the exception, or one it wraps, tells that the user cancelled.
 		/// </summary>
-		public static bool IsOperationCanceledException(Exception exception)
+		public static bool IsOperationCanceledException(this Exception exception)
 		{
 			while (exception != null)
 			{

@@ -5,6 +5,8 @@ namespace NorvoFen.CommonInterfaces
 	/// </summary>
 	public enum LogLevel
 	{
+		/// <summary>A text sent without a level.</summary>
+		Default,
 		Info,
 		Warning,
 		Error

@@ -27,6 +27,18 @@ namespace SyvaZa.Runtime.Main
             Other
         }
 
+        public LoggingEventArgs()
+        {
+        }
+
+        public LoggingEventArgs(LoggingLevel level, DirectionType direction, string area, string message)
+        {
+            Level = level;
+            Direction = direction;
+            Area = area;
+            Message = message;
+        }
+
         public string Message { get; set; }
 
         public string Area { get; set; }

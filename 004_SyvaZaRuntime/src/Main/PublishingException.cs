@@ -8,6 +8,11 @@ namespace SyvaZa.Runtime.Main
     [Serializable]
     public class PublishingException : Exception
     {
+        public PublishingException(string message)
+            : base(message)
+        {
+        }
+
         public PublishingException(string message, Exception innerException)
             : base(message, innerException)
         {

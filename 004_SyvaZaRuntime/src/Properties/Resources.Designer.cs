@@ -133,6 +133,33 @@ namespace SyvaZa.Runtime.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Executing commands is not supported by the external program protocol..
+        /// </summary>
+        internal static string SR_ExternalEngine_DoExecuteCommand_NotSupported {
+            get {
+                return ResourceManager.GetString("SR_ExternalEngine_DoExecuteCommand_NotSupported", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error removing file "{0}"..
+        /// </summary>
+        internal static string SR_ExternalEngine_DoRemoveFile_Error_removing {
+            get {
+                return ResourceManager.GetString("SR_ExternalEngine_DoRemoveFile_Error_removing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error removing folder "{0}"..
+        /// </summary>
+        internal static string SR_ExternalEngine_DoRemoveFolder_Error_removing {
+            get {
+                return ResourceManager.GetString("SR_ExternalEngine_DoRemoveFolder_Error_removing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Allow all cipher suites.
         /// </summary>
         internal static string SR_TlsCipherSuite_All {

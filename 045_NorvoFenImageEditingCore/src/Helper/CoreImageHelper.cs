@@ -29,7 +29,7 @@ namespace NorvoFen.ImageEditing.Core.Helper
         public static Image CloneEnsurePixelFormat(Image image, PixelFormat pixelFormat)
         {
             var result = new Bitmap(image.Width, image.Height, pixelFormat);
-            result.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            CopyResolution(result, image);
 
             using (var g = Graphics.FromImage(result))
             {
@@ -37,6 +37,15 @@ namespace NorvoFen.ImageEditing.Core.Helper
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Gives the target the source's resolution; an in-memory bitmap under mono has none (0 dpi), and is left so.
+        /// </summary>
+        internal static void CopyResolution(Bitmap target, Image source)
+        {
+            if (source.HorizontalResolution > 0 && source.VerticalResolution > 0)
+                target.SetResolution(source.HorizontalResolution, source.VerticalResolution);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Globalization;
+using NorvoFen.ImageEditing.Core.Helper;
 using NorvoFen.ImageEditing.Core.Store;
 
 namespace NorvoFen.ImageEditing.Core.ImageOperations
@@ -66,7 +67,7 @@ namespace NorvoFen.ImageEditing.Core.ImageOperations
                 return (Image)image.Clone();
 
             var cropped = new Bitmap(bounds.Width, bounds.Height, PixelFormat.Format32bppArgb);
-            cropped.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            CoreImageHelper.CopyResolution(cropped, image);
 
             using (var g = Graphics.FromImage(cropped))
             {
@@ -79,7 +80,7 @@ namespace NorvoFen.ImageEditing.Core.ImageOperations
             using (cropped)
             {
                 var circle = new Bitmap(bounds.Width, bounds.Height, PixelFormat.Format32bppArgb);
-                circle.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+                CoreImageHelper.CopyResolution(circle, image);
 
                 using (var g = Graphics.FromImage(circle))
                 using (var brush = new TextureBrush(cropped))

@@ -45,17 +45,17 @@ namespace NorvoFen.ImageEditing.Core.ImageOperations
             {
                 new[] { 1f, 0f, 0f, 0f, 0f },
                 new[] { 0f, 1f, 0f, 0f, 0f },
-                new[] { 0f, 0f, 1f, 0f, 0f },
+                new[] { 0f, 0f, 0.85f, 0f, 0f },
                 new[] { 0f, 0f, 0f, 1f, 0f },
-                new[] { 0.1f, 0.03f, -0.1f, 0f, 1f }
+                new[] { 0.08f, 0.03f, 0f, 0f, 1f }
             })),
             new FilterInformation("cold", "Kalt", new ColorMatrix(new[]
             {
-                new[] { 1f, 0f, 0f, 0f, 0f },
+                new[] { 0.85f, 0f, 0f, 0f, 0f },
                 new[] { 0f, 1f, 0f, 0f, 0f },
                 new[] { 0f, 0f, 1f, 0f, 0f },
                 new[] { 0f, 0f, 0f, 1f, 0f },
-                new[] { -0.1f, 0.03f, 0.1f, 0f, 1f }
+                new[] { 0f, 0.03f, 0.08f, 0f, 1f }
             }))
         };
 
@@ -65,7 +65,7 @@ namespace NorvoFen.ImageEditing.Core.ImageOperations
                 return CoreImageHelper.CloneEnsurePixelFormat(image, PixelFormat.Format32bppArgb);
 
             var result = new Bitmap(image.Width, image.Height, PixelFormat.Format32bppArgb);
-            result.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            CoreImageHelper.CopyResolution(result, image);
 
             using (var g = Graphics.FromImage(result))
             using (var attributes = new ImageAttributes())

@@ -66,7 +66,7 @@ namespace NorvoFen.ImageEditing.Core.ImageOperations
                 using (result)
                 {
                     var rounded = new Bitmap(result.Width, result.Height, PixelFormat.Format32bppArgb);
-                    rounded.SetResolution(result.HorizontalResolution, result.VerticalResolution);
+                    CoreImageHelper.CopyResolution(rounded, result);
 
                     using (var g = Graphics.FromImage(rounded))
                     using (var brush = new TextureBrush(result))

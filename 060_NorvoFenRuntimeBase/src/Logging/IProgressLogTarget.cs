@@ -20,7 +20,7 @@ namespace NorvoFen.RuntimeBase.Logging
 		/// <summary>
 		/// Who started the job, null when no user did.
 		/// </summary>
-		IProgressLogTargetUser User { get; }
+		IProgressLogTargetUser User { get; set; }
 	}
 
 	public interface IProgressLogTargetUser

@@ -55,7 +55,7 @@ namespace NorvoFen.RuntimeBase.Sys
 			return makeValid(name, parameters ?? new ValidFileOrFolderNameParameters(), '.');
 		}
 
-		public static string MakeValidFolderName(string name)
+		public static string MakeValidFolderName(this string name)
 		{
 			return MakeValidFolderName(name, null);
 		}

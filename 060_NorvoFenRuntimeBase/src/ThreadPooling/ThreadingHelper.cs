@@ -9,6 +9,20 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 		/// Waits for the handle like <see cref="WaitHandle.WaitOne(int)"/>, but returns false instead of
 		/// throwing when the handle got closed, and true when a mutex was abandoned by its owner.
 		/// </summary>
+		public static bool SafeWaitOne(this ManualResetEventSlim handle, int millisecondsTimeout)
+		{
+			if (handle == null) return false;
+
+			try
+			{
+				return handle.Wait(millisecondsTimeout);
+			}
+			catch (ObjectDisposedException)
+			{
+				return false;
+			}
+		}
+
 		public static bool SafeWaitOne(this WaitHandle handle, int millisecondsTimeout)
 		{
 			if (handle == null) return false;

@@ -11,7 +11,6 @@ CREATE TABLE [Page] (
 	[ObjectID] TEXT,
 	[ParentID] INTEGER,
 	[ProjectFolderID] INTEGER,
-	[IsProjectFolder] INTEGER NOT NULL DEFAULT 0,
 	[Type] INTEGER NOT NULL DEFAULT 0,
 	[Name] TEXT,
 	[Title] TEXT,

@@ -32,6 +32,7 @@ namespace GraphicsMagick
     {
       add
       {
+        MagickNativeLoader.EnsureLoaded();
         if (_log == null)
           MagickNET.Log += onMagickLog;
         _log += value;
@@ -46,6 +47,7 @@ namespace GraphicsMagick
 
     public static void SetLogEvents(ExceptionTypes events)
     {
+      MagickNativeLoader.EnsureLoaded();
       MagickNET.SetLogEvents(events == ExceptionTypes.None ? LogEventTypes.None : LogEventTypes.All);
     }
 

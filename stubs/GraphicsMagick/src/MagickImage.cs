@@ -10,6 +10,7 @@ namespace GraphicsMagick
   {
     public MagickGeometry(string value)
     {
+      MagickNativeLoader.EnsureLoaded();
       Value = new ImageMagick.MagickGeometry(value);
     }
 
@@ -24,6 +25,8 @@ namespace GraphicsMagick
 
     public MagickImage(Bitmap bitmap)
     {
+      MagickNativeLoader.EnsureLoaded();
+
       _horizontalResolution = bitmap.HorizontalResolution;
       _verticalResolution = bitmap.VerticalResolution;
 
@@ -50,7 +53,8 @@ namespace GraphicsMagick
         using (var decoded = new Bitmap(stream))
         {
           var result = new Bitmap(decoded);
-          result.SetResolution(_horizontalResolution, _verticalResolution);
+          if (_horizontalResolution > 0 && _verticalResolution > 0)
+            result.SetResolution(_horizontalResolution, _verticalResolution);
           return result;
         }
       }

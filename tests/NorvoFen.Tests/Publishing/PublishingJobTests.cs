@@ -5,11 +5,13 @@ using GarleVo.ClientRuntime.Helper;
 using NorvoFen.SatelliteServers;
 using SyvaZa.Runtime.Main;
 using SyvaZa.Runtime.Protocols.Base;
+using SyvaZa.Runtime.Protocols.ExternalProtocol;
 using SyvaZa.Runtime.Protocols.FileProtocol;
 using SyvaZa.Runtime.Protocols.FtpProtocol;
 using SyvaZa.Runtime.Protocols.ProducerHostingProtocol;
 using SyvaZa.Runtime.Protocols.SatelliteFileTransferProtocol;
 using SyvaZa.Runtime.Protocols.SatelliteFileTransferProtocol.Implementations;
+using SyvaZa.Runtime.Protocols.ScpProtocol;
 using SyvaZa.Runtime.Protocols.SftpProtocol;
 using Xunit;
 
@@ -100,6 +102,30 @@ namespace NorvoFen.Tests.Publishing
         }
 
         [Fact]
+        public void Ftps_publishes_over_explicit_tls()
+        {
+            using (var site = new SiteFolder())
+            {
+                Func<bool, FtpEngine> engineWith = ignoreCertificateErrors =>
+                {
+                    var configuration = ftpConfiguration();
+                    configuration.TlsSettings = new FtpTlsSettings { SecurityType = FtpSecurity.Explicit, IgnoreCertificateErrors = ignoreCertificateErrors };
+                    var result = new FtpEngine(null);
+                    result.Configure(configuration);
+                    return result;
+                };
+                var engine = engineWith(true);
+                var remoteRoot = LocalServers.HomeFolder + "/ftps-" + Guid.NewGuid().ToString("N");
+
+                sendDownloadRemove(engine, site, remoteRoot, () => assertBrowsesImages(engine, remoteRoot));
+                removeFolder(engine, remoteRoot);
+
+                // The server's certificate is self-signed: without IgnoreCertificateErrors it is refused.
+                Assert.ThrowsAny<Exception>(() => engineWith(false).Open(new OpenInformation()));
+            }
+        }
+
+        [Fact]
         public void Sftp_publishes_lists_downloads_and_removes()
         {
             using (var site = new SiteFolder())
@@ -126,6 +152,68 @@ namespace NorvoFen.Tests.Publishing
                 var wrong = new SftpEngine(null);
                 wrong.Configure(configuration("wrong-password"));
                 Assert.Throws<Rebex.Net.SftpException>(() => wrong.Open(new OpenInformation()));
+            }
+        }
+
+        [Fact]
+        public void Scp_publishes_a_site()
+        {
+            using (var site = new SiteFolder())
+            {
+                Func<string, ScpEngine> engineWith = password =>
+                {
+                    var result = new ScpEngine();
+                    result.Configure(new ScpConfiguration
+                    {
+                        ServerName = LocalServers.Host,
+                        Port = LocalServers.SftpPort,
+                        UserName = LocalServers.UserName,
+                        Password = password
+                    });
+                    return result;
+                };
+                var engine = engineWith(LocalServers.Password);
+                var remoteRoot = LocalServers.HomeFolder + "/scp-" + Guid.NewGuid().ToString("N");
+
+                engine.Open(new OpenInformation());
+                engine.SendFile(site.SendAllTo(remoteRoot));
+                engine.Close(new CloseInformation());
+
+                Assert.Equal(site.Bytes("images/logo.bin"), File.ReadAllBytes(Path.Combine(remoteRoot, "images", "logo.bin")));
+                Assert.Equal(site.Bytes("index.html"), File.ReadAllBytes(Path.Combine(remoteRoot, "index.html")));
+                Directory.Delete(remoteRoot, true);
+
+                Assert.Throws<Rebex.Net.ScpException>(() => engineWith("wrong-password").Open(new OpenInformation()));
+            }
+        }
+
+        [Fact]
+        public void External_program_publishes_and_removes_files()
+        {
+            using (var site = new SiteFolder())
+            {
+                var configuration = new ExternalConfiguration();
+                configuration.SendFileCommand.ProgramFilePath = "/bin/sh";
+                configuration.SendFileCommand.ProgramArguments = "-c \"mkdir -p '{DestinationFolderName}' && cp '{SourceFilePath}' '{DestinationFilePath}'\"";
+                configuration.RemoveFileCommand.ProgramFilePath = "/bin/rm";
+                configuration.RemoveFileCommand.ProgramArguments = "'{DestinationFilePath}'";
+                configuration.RemoveFileCommand.SuccessResult.End = 1;
+                var engine = new ExternalEngine(new RecordingSink());
+                engine.Configure(configuration);
+                var remoteRoot = Path.Combine(site.Root, "server", "www");
+
+                engine.Open(new OpenInformation());
+                engine.SendFile(site.SendAllTo(remoteRoot));
+                Assert.Equal(site.Bytes("images/logo.bin"), File.ReadAllBytes(Path.Combine(remoteRoot, "images", "logo.bin")));
+
+                var remove = new RemoveFileInformation();
+                remove.RemoteFilePaths.Add(Path.Combine(remoteRoot, "style.css"));
+                engine.RemoveFile(remove);
+                Assert.False(File.Exists(Path.Combine(remoteRoot, "style.css")));
+
+                var error = Assert.Throws<PublishingException>(() => engine.RemoveFile(remove));
+                Assert.Equal("Error removing file \"" + Path.Combine(remoteRoot, "style.css") + "\".", error.Message);
+                engine.Close(new CloseInformation());
             }
         }
 

@@ -194,7 +194,8 @@ namespace NorvoFen.Tests.Publishing
             engine.LoggingUserState = "state";
 
             engine.Open(new OpenInformation());
-            Assert.Contains(lines, l => l.Direction == LoggingEventArgs.DirectionType.ToServer && l.Message.Contains("USER " + LocalServers.UserName));
+            Assert.Contains(lines, l => l.Direction == LoggingEventArgs.DirectionType.ToServer && l.Message.Contains("PWD"));
+            Assert.Contains(lines, l => l.Direction == LoggingEventArgs.DirectionType.FromServer && l.Message.Contains("230"));
             Assert.All(lines, l => Assert.Equal("state", l.UserState));
 
             lines.Clear();

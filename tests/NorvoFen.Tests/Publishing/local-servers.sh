@@ -3,7 +3,8 @@
 # only, with a test user. Needs root and Debian's vsftpd and openssh-server packages.
 #   local-servers.sh start   - creates the user and the configuration, starts what is not running
 #   local-servers.sh stop    - stops what this script started (by its pid files)
-# Ports: FTP 2121 (passive data ports 40000-40049), SFTP 2222. User norvoftp / norvo-pass.
+# Ports: FTP 2121 (also explicit FTPS, self-signed; passive data ports 40000-40049), SFTP 2222.
+# User norvoftp / norvo-pass.
 set -e
 DIR=/tmp/norvofen-servers
 FTP_PORT=2121
@@ -21,6 +22,8 @@ start() {
     echo "$TEST_USER:$TEST_PASSWORD" | chpasswd
 
     if ! answers $FTP_PORT; then
+        [ -f "$DIR/vsftpd.pem" ] || openssl req -x509 -nodes -newkey rsa:2048 -days 3650 -subj /CN=127.0.0.1 \
+            -keyout "$DIR/vsftpd.pem" -out "$DIR/vsftpd.pem" 2>/dev/null
         cat > "$DIR/vsftpd.conf" <<CONF
 listen=YES
 listen_ipv6=NO
@@ -43,6 +46,11 @@ secure_chroot_dir=/var/run/vsftpd/empty
 pam_service_name=vsftpd
 xferlog_enable=NO
 delay_failed_login=0
+ssl_enable=YES
+rsa_cert_file=$DIR/vsftpd.pem
+force_local_logins_ssl=NO
+force_local_data_ssl=NO
+require_ssl_reuse=NO
 CONF
         setsid /usr/sbin/vsftpd "$DIR/vsftpd.conf" >"$DIR/vsftpd.log" 2>&1 < /dev/null &
         echo $! > "$DIR/vsftpd.pid"

@@ -42,6 +42,13 @@ namespace NorvoFen.Tests.RuntimeBase
         }
 
         [Fact]
+        public void QueryString_SetsAndReplacesParameters()
+        {
+            Assert.Equal("http://127.0.0.1/editor/?a=1&theme=dark+blue&page-id=7#top",
+                new QueryString("http://127.0.0.1/editor/?a=1&THEME=light#top").SetParameter("theme", "dark blue").SetParameter("page-id", 7).AllUrl);
+        }
+
+        [Fact]
         public void SoapFaultMessage_IsReducedToTheServersMessage()
         {
             var x = new Exception("System.Web.Services.Protocols.SoapException: Server was unable to process request. ---> System.ArgumentException: Der Schlüssel ist ungültig.\n   at Server.Check()");

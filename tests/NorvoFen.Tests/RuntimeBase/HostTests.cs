@@ -16,6 +16,10 @@ namespace NorvoFen.Tests.RuntimeBase
             var saved = new[] { "XDG_CONFIG_HOME", "XDG_DATA_HOME" };
             var old = Array.ConvertAll(saved, Environment.GetEnvironmentVariable);
             var previousStorage = PersistanceHelper.Storage;
+            // The machine-wide settings go to the common application data folder, which no
+            // variable moves; the test removes them again unless they were there before.
+            var globalFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "NorvoFen");
+            var globalExisted = Directory.Exists(globalFolder);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, "config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, "data"));
             try
@@ -43,6 +47,7 @@ namespace NorvoFen.Tests.RuntimeBase
                 PersistanceHelper.Storage = previousStorage;
                 System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.InvariantCulture;
                 if (Directory.Exists(home)) Directory.Delete(home, true);
+                if (!globalExisted && Directory.Exists(globalFolder)) Directory.Delete(globalFolder, true);
             }
         }
 

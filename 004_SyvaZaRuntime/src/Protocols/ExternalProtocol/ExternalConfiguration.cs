@@ -96,6 +96,14 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
             get { return true; }
         }
 
+        public override string Identifier => "External program";
+
+        public override bool SupportsChmodExecution => false;
+
+        public override bool SupportsFolderBrowsing => false;
+
+        public override bool SupportsDownloadingFromServer => false;
+
         #endregion
     }
 }

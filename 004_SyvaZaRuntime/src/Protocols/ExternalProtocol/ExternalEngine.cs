@@ -86,7 +86,7 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
         /// <summary>
         /// Always returns null, so callers get no underlying client object from this engine.
         /// </summary>
-        public override object GetImplementation()
+        protected override object DoGetImplementation()
         {
             return null;
         }
@@ -100,7 +100,7 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
         /// starts its own process. Configuration is read without a null check, so Configure must
         /// already have been called.
         /// </summary>
-        protected override OpenResult DoOpen(OpenInformation information, AsyncOperation asyncOperation)
+        private OpenResult DoOpen(OpenInformation information, AsyncOperation asyncOperation)
         {
             OpenResult result = new OpenResult();
 
@@ -121,7 +121,7 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
         /// throwing, so later files are not sent. It returns early with the current result when
         /// cancellation is noticed, and an empty file list returns a fresh result at once.
         /// </summary>
-        protected override SendFileResult DoSendFile(SendFileInformation information, AsyncOperation asyncOperation)
+        private SendFileResult DoSendFile(SendFileInformation information, AsyncOperation asyncOperation)
         {
             SendFileResult result = new SendFileResult();
             foreach (SingleSendFileInformation file in information.Files)
@@ -208,7 +208,7 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
         /// file placeholders get String.Empty, so {SourceFilePath}, {SourceFileName},
         /// {DestinationFilePath} and {DestinationFileName} vanish from the command.
         /// </summary>
-        protected override SendFolderResult DoSendFolder(SendFolderInformation information,
+        private SendFolderResult DoSendFolder(SendFolderInformation information,
                                                          AsyncOperation asyncOperation)
         {
             SendFolderResult result = new SendFolderResult();
@@ -275,7 +275,7 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
         /// the command names the remote file through {DestinationFilePath}, {DestinationFolderName}
         /// and {DestinationFileName}.
         /// </summary>
-        protected override RemoveFileResult DoRemoveFile(RemoveFileInformation information,
+        private RemoveFileResult DoRemoveFile(RemoveFileInformation information,
                                                          AsyncOperation asyncOperation)
         {
             RemoveFileResult result = new RemoveFileResult();
@@ -340,7 +340,7 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
         /// $(WebOutputBaseFolder...) tokens get values; every other path placeholder is removed,
         /// because null is passed for it.
         /// </summary>
-        protected override RemoveFolderResult DoRemoveFolder(RemoveFolderInformation information,
+        private RemoveFolderResult DoRemoveFolder(RemoveFolderInformation information,
                                                              AsyncOperation asyncOperation)
         {
             RemoveFolderResult result = new RemoveFolderResult();
@@ -400,7 +400,7 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
         /// Always throws NotImplementedException with a resource message; this engine runs only its
         /// four configured commands.
         /// </summary>
-        protected override ExecuteCommandResult DoExecuteCommand(ExecuteCommandInformation information,
+        private ExecuteCommandResult DoExecuteCommand(ExecuteCommandInformation information,
                                                                  AsyncOperation asyncOperation)
         {
             throw new NotImplementedException(Resources.SR_ExternalEngine_DoExecuteCommand_NotSupported);
@@ -410,7 +410,7 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
         /// Configuration is checked for null, so closing an engine that was never configured does
         /// nothing instead of throwing.
         /// </summary>
-        protected override CloseResult DoClose(CloseInformation information, AsyncOperation asyncOperation)
+        private CloseResult DoClose(CloseInformation information, AsyncOperation asyncOperation)
         {
             CloseResult result = new CloseResult();
 
@@ -441,6 +441,57 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
                     _imp.Undo();
                 }
             }
+        }
+
+        #endregion
+
+        #region Current Base Members
+
+        // The current base runs each job synchronously and hands no AsyncOperation, so every
+        // program runs to its end and nothing cancels it.
+        private static bool DoSendFileCheckCancel(AsyncOperation asyncOperation, BaseResult result) => false;
+
+        private static bool DoRemoveFileCheckCancel(AsyncOperation asyncOperation, BaseResult result) => false;
+
+        private static bool DoRemoveFolderCheckCancel(AsyncOperation asyncOperation, BaseResult result) => false;
+
+        protected override OpenResult DoOpen(OpenInformation information) => DoOpen(information, null);
+
+        protected override SendFileResult DoSendFile(SendFileInformation information) => DoSendFile(information, null);
+
+        protected override SendFolderResult DoSendFolder(SendFolderInformation information) => DoSendFolder(information, null);
+
+        protected override RemoveFileResult DoRemoveFile(RemoveFileInformation information) => DoRemoveFile(information, null);
+
+        protected override RemoveFolderResult DoRemoveFolder(RemoveFolderInformation information) => DoRemoveFolder(information, null);
+
+        protected override ExecuteCommandResult DoExecuteCommand(ExecuteCommandInformation information) => DoExecuteCommand(information, null);
+
+        protected override CloseResult DoClose(CloseInformation information) => DoClose(information, null);
+
+        protected override DownloadFolderResult DoDownloadFolder(DownloadFolderInformation information)
+        {
+            throw new NotSupportedException();
+        }
+
+        protected override DownloadFileResult DoDownloadFile(DownloadFileInformation information)
+        {
+            throw new NotSupportedException();
+        }
+
+        protected override BrowseFolderChildFoldersResult DoBrowseFolderChildFolders(BrowseFolderChildFoldersInformation information)
+        {
+            throw new NotSupportedException();
+        }
+
+        protected override FileExistsResult DoFileExists(FileExistsInformation information)
+        {
+            throw new NotSupportedException();
+        }
+
+        protected override ChmodResult DoChmod(ChmodInformation information)
+        {
+            throw new NotSupportedException();
         }
 
         #endregion

@@ -41,5 +41,11 @@ namespace SyvaZa.Runtime.Protocols.ScpProtocol
             }
         }
 
+        public override string Identifier => "SCP";
+
+        public override bool SupportsFolderBrowsing => false;
+
+        public override bool SupportsDownloadingFromServer => false;
+
     }
 }

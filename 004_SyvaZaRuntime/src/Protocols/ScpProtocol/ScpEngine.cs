@@ -97,12 +97,12 @@ namespace SyvaZa.Runtime.Protocols.ScpProtocol
         /// <summary>
         /// Hands out the live client, so callers share its connection state with this engine.
         /// </summary>
-        public override object GetImplementation()
+        protected override object DoGetImplementation()
         {
             return _scp;
         }
 
-        protected override OpenResult DoOpen(OpenInformation information, AsyncOperation asyncOperation)
+        private OpenResult DoOpen(OpenInformation information, AsyncOperation asyncOperation)
         {
             var result = new OpenResult();
             // The empty callback means completion is found only by polling IsCompleted or by
@@ -169,7 +169,7 @@ namespace SyvaZa.Runtime.Protocols.ScpProtocol
         /// file is copied. A cancel stops the loop before the next file, and files already sent
         /// stay on the server.
         /// </summary>
-        protected override SendFileResult DoSendFile(SendFileInformation information, AsyncOperation asyncOperation)
+        private SendFileResult DoSendFile(SendFileInformation information, AsyncOperation asyncOperation)
         {
             var result = new SendFileResult();
 
@@ -218,7 +218,7 @@ namespace SyvaZa.Runtime.Protocols.ScpProtocol
             return result;
         }
 
-        protected override SendFolderResult DoSendFolder(SendFolderInformation information, AsyncOperation asyncOperation)
+        private SendFolderResult DoSendFolder(SendFolderInformation information, AsyncOperation asyncOperation)
         {
             throw new NotImplementedException();
         }
@@ -252,22 +252,22 @@ namespace SyvaZa.Runtime.Protocols.ScpProtocol
             return true;
         }
 
-        protected override RemoveFileResult DoRemoveFile(RemoveFileInformation information, AsyncOperation asyncOperation)
+        private RemoveFileResult DoRemoveFile(RemoveFileInformation information, AsyncOperation asyncOperation)
         {
             throw new NotImplementedException("File removal is not supported by the SCP protocol.");
         }
 
-        protected override RemoveFolderResult DoRemoveFolder(RemoveFolderInformation information, AsyncOperation asyncOperation)
+        private RemoveFolderResult DoRemoveFolder(RemoveFolderInformation information, AsyncOperation asyncOperation)
         {
             throw new NotImplementedException("Folder removal is not supported by the SCP protocol.");
         }
 
-        protected override ExecuteCommandResult DoExecuteCommand(ExecuteCommandInformation information, AsyncOperation asyncOperation)
+        private ExecuteCommandResult DoExecuteCommand(ExecuteCommandInformation information, AsyncOperation asyncOperation)
         {
             throw new NotImplementedException("Command execution is not supported by the SCP protocol.");
         }
 
-        protected override CloseResult DoClose(CloseInformation information, AsyncOperation asyncOperation)
+        private CloseResult DoClose(CloseInformation information, AsyncOperation asyncOperation)
         {
             var result = new CloseResult();
 
@@ -299,6 +299,59 @@ namespace SyvaZa.Runtime.Protocols.ScpProtocol
             }
 
             return result;
+        }
+
+        #endregion
+
+        #region Current Base Members
+
+        // The current base runs each job synchronously and hands no AsyncOperation, so the
+        // asynchronous steps above always wait on their handle and nothing cancels them.
+        private const int AsyncPollInterval = 100;
+
+        private static bool DoOpenCheckCancel(AsyncOperation asyncOperation, OpenResult result) => false;
+
+        private static bool DoSendFileCheckCancel(AsyncOperation asyncOperation, SendFileResult result) => false;
+
+        private static bool DoCloseCheckCancel(AsyncOperation asyncOperation, CloseResult result) => false;
+
+        protected override OpenResult DoOpen(OpenInformation information) => DoOpen(information, null);
+
+        protected override SendFileResult DoSendFile(SendFileInformation information) => DoSendFile(information, null);
+
+        protected override SendFolderResult DoSendFolder(SendFolderInformation information) => DoSendFolder(information, null);
+
+        protected override RemoveFileResult DoRemoveFile(RemoveFileInformation information) => DoRemoveFile(information, null);
+
+        protected override RemoveFolderResult DoRemoveFolder(RemoveFolderInformation information) => DoRemoveFolder(information, null);
+
+        protected override ExecuteCommandResult DoExecuteCommand(ExecuteCommandInformation information) => DoExecuteCommand(information, null);
+
+        protected override CloseResult DoClose(CloseInformation information) => DoClose(information, null);
+
+        protected override DownloadFolderResult DoDownloadFolder(DownloadFolderInformation information)
+        {
+            throw new NotSupportedException("Downloading is not supported by the SCP protocol.");
+        }
+
+        protected override DownloadFileResult DoDownloadFile(DownloadFileInformation information)
+        {
+            throw new NotSupportedException("Downloading is not supported by the SCP protocol.");
+        }
+
+        protected override BrowseFolderChildFoldersResult DoBrowseFolderChildFolders(BrowseFolderChildFoldersInformation information)
+        {
+            throw new NotSupportedException("Folder browsing is not supported by the SCP protocol.");
+        }
+
+        protected override FileExistsResult DoFileExists(FileExistsInformation information)
+        {
+            throw new NotSupportedException("Checking files is not supported by the SCP protocol.");
+        }
+
+        protected override ChmodResult DoChmod(ChmodInformation information)
+        {
+            throw new NotSupportedException("Chmod is not supported by the SCP protocol.");
         }
 
         #endregion

@@ -136,6 +136,7 @@ namespace DevExpress.XtraEditors.Mask
 		public bool SaveLiteral { get; set; } = true;
 		public bool ShowPlaceHolders { get; set; } = true;
 		public bool UseMaskAsDisplayFormat { get; set; }
+		public bool BeepOnError { get; set; }
 		bool AllowNullInput { get; set; } = true;
 		public void Assign(MaskProperties data)
 		{

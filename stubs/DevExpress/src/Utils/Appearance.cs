@@ -207,11 +207,12 @@ namespace DevExpress.Utils
 	{
 		public string FormatString { get; set; } = string.Empty;
 		public FormatType FormatType { get; set; }
+		public IFormatProvider Format { get; set; }
 		public string GetDisplayText(object value)
 		{
 			if (value == null) return string.Empty;
 			var f = value as IFormattable;
-			return f != null && !string.IsNullOrEmpty(FormatString) ? f.ToString(FormatString, null) : value.ToString();
+			return f != null && !string.IsNullOrEmpty(FormatString) ? f.ToString(FormatString, Format) : value.ToString();
 		}
 	}
 	public enum FormatType { None, Numeric, DateTime, Custom }

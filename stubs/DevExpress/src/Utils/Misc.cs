@@ -15,6 +15,7 @@ namespace DevExpress.Utils
 		public ImageCollection(IContainer container) { if (container != null) container.Add(this); }
 		public List<Image> Images { get; } = new List<Image>();
 		public Size ImageSize { get; set; } = new Size(16, 16);
+		public ImageCollectionStreamer ImageStream { get { return new ImageCollectionStreamer(this); } set { Images.Clear(); if (value != null) Images.AddRange(value.Images); } }
 
 		public static bool IsImageListImageExists(object images, int index)
 		{

@@ -14,7 +14,7 @@ namespace DevExpress.Utils
 	public enum ToolTipLocation { Default, BottomRight, BottomLeft, TopRight, TopLeft }
 	public enum ToolTipIconType { None, Information, Warning, Error, Question, Application, Exclamation, Asterisk, Hand, WindLogo }
 
-	public class ToolTipItem { public string Text { get; set; } }
+	public class ToolTipItem { public string Text { get; set; } public bool AllowHtmlText { get; set; } }
 	public class ToolTipTitleItem : ToolTipItem { }
 	public class ToolTipSeparatorItem : ToolTipItem { }
 
@@ -23,6 +23,7 @@ namespace DevExpress.Utils
 	{
 		public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
 		public int MaxWidth { get; set; }
+		public bool AllowHtmlText { get; set; }
 		public bool IsEmpty { get { return Items.Count == 0; } }
 		public string GetText() { return string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text)); }
 	}

@@ -106,6 +106,7 @@ namespace DevExpress.XtraBars
 		public PopupMenu DropDownControl { get; set; }
 		public bool ActAsDropDown { get; set; }
 		public bool Down { get; set; }
+		public string ShortcutKeyDisplayString { get; set; }
 		protected internal override BarItemLink CreateLink() { return new BarButtonItemLink(this); }
 	}
 	public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
@@ -136,7 +137,7 @@ namespace DevExpress.XtraBars
 	}
 	public enum CheckBoxVisibility { None, BeforeText, AfterText }
 
-	public class BarStaticItem : BarItem { public bool AutoSize { get; set; } public int Width { get; set; } public StringAlignment TextAlignment { get; set; } }
+	public class BarStaticItem : BarItem { public BarItemLinkAlignment Alignment { get; set; } public bool AutoSize { get; set; } public int Width { get; set; } public StringAlignment TextAlignment { get; set; } }
 	public class BarHeaderItem : BarItem { }
 
 	/// <summary>An item that holds links (a submenu or a list shown inline).</summary>
@@ -157,6 +158,7 @@ namespace DevExpress.XtraBars
 	}
 	public class BarSubItem : BarCustomContainerItem
 	{
+		public string MenuCaption { get; set; }
 		public BarSubItem() { }
 		public BarSubItem(BarManager manager, string caption) { Manager = manager; Caption = caption; if (manager != null) manager.Items.Add(this); }
 		protected internal override BarItemLink CreateLink() { return new BarSubItemLink(this); }
@@ -224,6 +226,7 @@ namespace DevExpress.XtraBars
 		public void Remove(BarItemLink link) { if (links.Remove(link)) { link.Item.Links.Remove(link); Raise(CollectionChangeAction.Remove, link); } }
 		public void Remove(BarItem item) { foreach (var l in links.Where(x => x.Item == item).ToList()) Remove(l); }
 		public void Clear() { foreach (var l in links) l.Item.Links.Remove(l); links.Clear(); Raise(CollectionChangeAction.Refresh, null); }
+		public void RemoveAt(int index) { Remove(links[index]); }
 		public int IndexOf(BarItemLink link) { return links.IndexOf(link); }
 		public IEnumerator<BarItemLink> GetEnumerator() { return links.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return links.GetEnumerator(); }
@@ -349,7 +352,8 @@ namespace DevExpress.XtraBars
 		BarManagerHelpers helpers;
 		BarSelectionInfo selectionInfo;
 		readonly Dictionary<Control, PopupMenuBase> contextMenus = new Dictionary<Control, PopupMenuBase>();
-		public BarManager() { Items = new BarItems(this); Bars = new Bars(this); }
+		public BarManager() { Items = new BarItems(this); Bars = new Bars(this); DockControls = new BarDockControls(this); }
+		public BarDockControls DockControls { get; }
 		public BarManager(IContainer container) : this() { if (container != null) container.Add(this); }
 
 		public event ItemClickEventHandler ItemClick;
@@ -472,6 +476,7 @@ namespace DevExpress.XtraBars
 		public PopupMenuBase(BarManager manager) : this() { Manager = manager; }
 		public PopupMenuBase(IContainer container) : this() { if (container != null) container.Add(this); }
 		public BarManager Manager { get; set; }
+		public string Name { get; set; }
 		public BarItemLinkCollection ItemLinks { get; }
 		public LinksInfo LinksPersistInfo { get { return ItemLinks.PersistInfo; } }
 		public event CancelEventHandler BeforePopup;

@@ -30,6 +30,9 @@ namespace DevExpress.XtraBars.Ribbon
 		public object Tag { get; set; }
 		public bool Visible { get; set; } = true;
 		public bool AllowTextClipping { get; set; }
+		public RibbonPageGroupState State { get; set; }
+		public bool AllowMinimize { get; set; } = true;
+		public DefaultBoolean CaptionButtonVisible { get; set; }
 		public bool ShowCaptionButton { get; set; }
 		public RibbonPage Page { get; internal set; }
 		public BarItemLinkCollection ItemLinks { get; }

@@ -100,6 +100,8 @@ namespace DevExpress.XtraEditors
 		public LabelAutoSizeMode AutoSizeMode { get { return autoSizeMode; } set { autoSizeMode = value; AdjustSize(); } }
 		public bool AutoEllipsis { get; set; }
 		public bool AllowHtmlString { get; set; }
+		public event DevExpress.Utils.HyperlinkClickEventHandler HyperlinkClick;
+		protected void RaiseHyperlinkClick(DevExpress.Utils.HyperlinkClickEventArgs e) { if (HyperlinkClick != null) HyperlinkClick(this, e); }
 		public Image ImageAlignToText { get; set; }
 		public LabelControlAppearanceObject AppearanceLabel { get { return null; } }
 		public ImageAlignToText ImageAlignToTextMode { get; set; }

@@ -24,6 +24,18 @@ namespace DevExpress.XtraEditors.Controls
 		public EditorButton() { }
 		public EditorButton(ButtonPredefines kind) { this.kind = kind; }
 		public EditorButton(ButtonPredefines kind, string caption) { this.kind = kind; this.caption = caption; }
+		public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance, AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
+			: this(kind, caption)
+		{
+			this.width = width; this.enabled = enabled; this.visible = visible; IsLeft = isLeft; ToolTip = toolTip; Tag = tag; Shortcut = shortcut;
+			if (imageOptions != null) { ImageOptions.Image = imageOptions.Image; ImageOptions.SvgImage = imageOptions.SvgImage; ImageOptions.Location = imageOptions.Location; image = imageOptions.Image; }
+			if (appearance != null) Appearance.Assign(appearance);
+			if (appearanceHovered != null) AppearanceHovered.Assign(appearanceHovered);
+			if (appearancePressed != null) AppearancePressed.Assign(appearancePressed);
+		}
+		public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
+			: this(kind, caption, width, enabled, visible, isLeft, imageLocation, image) { Shortcut = shortcut; ToolTip = toolTip; Tag = tag; if (appearance != null) Appearance.Assign(appearance); }
+		public KeyShortcut Shortcut { get; set; }
 		public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image)
 			: this(kind, caption) { this.width = width; this.enabled = enabled; this.visible = visible; IsLeft = isLeft; ImageOptions.Location = imageLocation; this.image = image; }
 		public event EventHandler Changed;
@@ -223,5 +235,6 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Controls
 {
-	public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2 }
+	public enum CheckStyles { Default, Standard, Radio, UserDefined, Style1, Style2, Undefined, UltraFlat }
+	public enum EditValueChangedFiringMode { Default, Buffered }
 }

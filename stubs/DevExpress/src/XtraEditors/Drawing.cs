@@ -281,7 +281,19 @@ namespace DevExpress.XtraEditors.Drawing
 		}
 		protected virtual void DrawButton(ButtonEditViewInfo viewInfo, EditorButtonObjectInfoArgs info) { viewInfo.GetButtonPainter(info).DrawObject(info); }
 	}
-	public class HyperLinkEditPainter : ButtonEditPainter { }
+	/// <summary>Draws the link image (when set) and the link text.</summary>
+	public class HyperLinkEditPainter : ButtonEditPainter
+	{
+		protected override void DrawText(ControlGraphicsInfoArgs info)
+		{
+			var vi = (HyperLinkEditViewInfo)info.ViewInfo;
+			var r = vi.ContentRect;
+			var img = vi.Item.Image;
+			if (img != null) { info.Cache.DrawImage(img, new Point(r.X + vi.HorzImageIndent, r.Y + vi.VertImageIndent + (r.Height - img.Height) / 2)); r = Rectangle.FromLTRB(r.X + img.Width + 2 * vi.HorzImageIndent, r.Y, r.Right, r.Bottom); }
+			var a = vi.PaintAppearance;
+			info.Cache.DrawString(vi.DisplayText, a.Font, a.GetForeBrush(info.Cache), r, a.GetStringFormat());
+		}
+	}
 	public class ImageComboBoxEditPainter : ButtonEditPainter { }
 	public class TokenEditPainter : BaseEditPainter { }
 	public class CheckEditPainter : BaseEditPainter

@@ -36,6 +36,7 @@ namespace DevExpress.XtraEditors
 		}
 
 		internal virtual RepositoryItem CreateDefaultProperties() { return new RepositoryItem(); }
+		protected override Size DefaultSize { get { return new Size(100, 20); } }
 		public virtual string EditorTypeName { get { return "BaseEdit"; } }
 		public RepositoryItem Properties { get { return fProperties; } }
 		public BaseEditViewInfo ViewInfo { get { return _viewInfo ?? (_viewInfo = fProperties.CreateViewInfo()); } }
@@ -423,8 +424,10 @@ namespace DevExpress.XtraEditors
 		protected override void OnClick(EventArgs e) { base.OnClick(e); if (!IsPopupOpen) ShowPopup(); }
 	}
 
+	public class PopupContainerProperties { public bool CloseOnLostFocus { get; set; } = true; public bool CloseOnOuterMouseClick { get; set; } = true; public bool ShowSizeGrip { get; set; } }
 	public class PopupContainerControl : PanelControl
 	{
+		public PopupContainerProperties PopupContainerProperties { get; } = new PopupContainerProperties();
 		public PopupContainerControl() { Visible = false; }
 		public PopupContainerEdit OwnerEdit { get; internal set; }
 	}
@@ -528,24 +531,13 @@ namespace DevExpress.XtraEditors
 		}
 		protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); }
 		protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); }
-		protected override void OnPaint(PaintEventArgs e)
-		{
-			base.OnPaint(e);
-			var vi = ViewInfo;
-			var text = string.IsNullOrEmpty(Properties.Caption) ? vi.DisplayText : Properties.Caption;
-			using (var cache = new GraphicsCache(e.Graphics))
-			{
-				var r = vi.ContentRect;
-				if (Properties.Image != null) { cache.DrawImage(Properties.Image, new Point(r.X + vi.HorzImageIndent, r.Y + vi.VertImageIndent + (r.Height - Properties.Image.Height) / 2)); r = Rectangle.FromLTRB(r.X + Properties.Image.Width + 2 * vi.HorzImageIndent, r.Y, r.Right, r.Bottom); }
-				cache.DrawString(text, vi.PaintAppearance.Font, vi.PaintAppearance.GetForeBrush(cache), r, vi.PaintAppearance.GetStringFormat());
-			}
-		}
 	}
 
 	/// <summary>A check box editor: EditValue is ValueChecked/ValueUnchecked; a click toggles it.</summary>
 	public class CheckEdit : BaseEdit
 	{
 		public CheckEdit() { base.EditValue = Properties.ValueUnchecked; }
+		protected override Size DefaultSize { get { return new Size(75, 19); } }
 		internal override RepositoryItem CreateDefaultProperties() { return new RepositoryItemCheckEdit(); }
 		public override string EditorTypeName { get { return "CheckEdit"; } }
 		public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }

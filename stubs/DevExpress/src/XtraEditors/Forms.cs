@@ -83,7 +83,14 @@ namespace DevExpress.XtraEditors
 		protected virtual void InitScrollsRects() { }
 		protected virtual void SyncScrollbars() { AdjustFormScrollbars(AutoScroll); }
 		protected virtual void PerformNCAreaLayout() { PerformLayout(); }
-		protected virtual object CreateVScrollBar() { return new VScrollBar(); }
+		VScrollBarViewInfoWithHandler vscrollInfo;
+		protected virtual VScrollBarViewInfoWithHandler CreateVScrollBar() { return new VScrollBarViewInfoWithHandler(this); }
+		protected override void OnLayout(LayoutEventArgs levent)
+		{
+			base.OnLayout(levent);
+			if (vscrollInfo == null) vscrollInfo = CreateVScrollBar();
+			vscrollInfo.OnOwnerLayout(VerticalScroll.Visible);
+		}
 		public virtual void ImmediatelyScrollToTop() { AutoScrollPosition = Point.Empty; }
 		protected Rectangle GetDisplayRectInternal() { return DisplayRectangle; }
 		protected void UpdateScrollsVisibility() { AdjustFormScrollbars(AutoScroll); }

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ItemCheckEventHandler = DevExpress.XtraEditors.Controls.ItemCheckEventHandler;
 using ItemCheckEventArgs = DevExpress.XtraEditors.Controls.ItemCheckEventArgs;
@@ -181,6 +182,9 @@ namespace DevExpress.XtraEditors
 		object dataSource;
 		public object DataSource { get { return dataSource; } set { dataSource = value; items.Clear(); var e = value as IEnumerable; if (e != null) foreach (var o in e) items.Add(o); } }
 		public virtual bool WantHideFocusRectangle { get { return false; } }
+		public SortOrder SortOrder { get; set; }
+		public void BeginUpdate() { }
+		public void EndUpdate() { if (SortOrder != SortOrder.None) { var sorted = Items.OrderBy(i => Convert.ToString(i)).ToList(); if (SortOrder == SortOrder.Descending) sorted.Reverse(); Items.Clear(); Items.AddRange(sorted); } OnItemsChanged(); }
 		public override string ToString() { return base.ToString(); }
 	}
 

@@ -9,6 +9,7 @@ using ItemCheckEventArgs = DevExpress.XtraEditors.Controls.ItemCheckEventArgs;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
+using EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.ViewInfo;
@@ -66,7 +67,6 @@ namespace DevExpress.XtraEditors.Repository
 {
 	using DevExpress.XtraEditors.Registrator;
 
-	public enum EditValueChangedFiringMode { Default, Buffered }
 
 	/// <summary>The settings of one editor; changes raise PropertiesChanged, which the owning editor relays.</summary>
 	public class RepositoryItem : Component
@@ -101,6 +101,9 @@ namespace DevExpress.XtraEditors.Repository
 		public int EditValueChangedDelay { get; set; }
 		public bool IsLoading { get { return updateCount > 0; } }
 		public object Tag { get; set; }
+		public string Name { get; set; }
+		public string AccessibleName { get; set; }
+		public string AccessibleDescription { get; set; }
 
 		public virtual BaseEditViewInfo CreateViewInfo() { return new BaseEditViewInfo(this); }
 		public virtual BaseEditPainter CreatePainter() { return new BaseEditPainter(); }
@@ -128,6 +131,7 @@ namespace DevExpress.XtraEditors.Repository
 		public CharacterCasing CharacterCasing { get { return casing; } set { casing = value; OnPropertiesChanged(); } }
 		public string NullValuePrompt { get { return nullValuePrompt; } set { nullValuePrompt = value; OnPropertiesChanged(); } }
 		public bool NullValuePromptShowForEmptyValue { get; set; }
+		public ShowNullValuePromptOptions ShowNullValuePrompt { get; set; }
 		public bool ShowNullValuePromptWhenFocused { get; set; }
 		public bool HideSelection { get; set; } = true;
 		public bool ValidateOnEnterKey { get; set; }
@@ -284,6 +288,7 @@ namespace DevExpress.XtraEditors.Repository
 		public Image Image { get; set; }
 		public HorzAlignment ImageAlignment { get; set; }
 		public event OpenLinkEventHandler OpenLink;
+		public override string GetDisplayText(FormatInfo format, object editValue) { return string.IsNullOrEmpty(Caption) ? base.GetDisplayText(format, editValue) : Caption; }
 		protected internal bool RaiseOpenLink(OpenLinkEventArgs e) { if (OpenLink != null) OpenLink(OwnerEdit, e); return e.Handled; }
 		public override BaseEditViewInfo CreateViewInfo() { return new HyperLinkEditViewInfo(this); }
 		public override BaseEditPainter CreatePainter() { return new HyperLinkEditPainter(); }
@@ -323,6 +328,9 @@ namespace DevExpress.XtraEditors.Repository
 		public object ValueChecked { get; set; } = true;
 		public object ValueUnchecked { get; set; } = false;
 		public object ValueGrayed { get; set; }
+		public string DisplayValueChecked { get; set; }
+		public string DisplayValueUnchecked { get; set; }
+		public string DisplayValueGrayed { get; set; }
 		public bool AutoWidth { get; set; }
 		public event EventHandler CheckedChanged;
 		public event EventHandler CheckStateChanged;
@@ -381,6 +389,9 @@ namespace DevExpress.XtraEditors.Repository
 		public Orientation Orientation { get; set; }
 		public DefaultBoolean ShowValueToolTip { get; set; }
 		public bool ShowLabels { get; set; }
+		public bool AutoSize { get; set; } = true;
+		public bool UseParentBackground { get; set; }
+		public bool HighlightSelectedRange { get; set; }
 		public override BaseEditViewInfo CreateViewInfo() { return new TrackBarViewInfo(this); }
 	}
 	public class RepositoryItemZoomTrackBar : RepositoryItemTrackBar

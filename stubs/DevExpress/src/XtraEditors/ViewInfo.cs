@@ -448,6 +448,15 @@ namespace DevExpress.XtraEditors.ViewInfo
 
 namespace DevExpress.XtraEditors
 {
-	/// <summary>A vertical scroll bar view info that forwards to its handler (used by scrollable controls' custom scroll bars).</summary>
-	public class VScrollBarViewInfoWithHandler { public VScrollBarViewInfoWithHandler() { } }
+	/// <summary>The vertical scroll bar of a scrollable control: its visibility follows the owner's layout.</summary>
+	public class VScrollBarViewInfoWithHandler
+	{
+		public VScrollBarViewInfoWithHandler(XtraScrollableControl owner) { Owner = owner; }
+		public XtraScrollableControl Owner { get; }
+		public bool Visible { get { return Owner.VerticalScroll.Visible; } set { if (Owner.VerticalScroll.Visible != value) Owner.VerticalScroll.Visible = value; } }
+		protected virtual void LayoutChanged() { }
+		protected virtual void LayoutChanged(bool allowDelayed) { LayoutChanged(); }
+		public virtual void SetVisibility(bool visible) { Visible = visible; }
+		internal void OnOwnerLayout(bool needed) { LayoutChanged(false); SetVisibility(needed); }
+	}
 }

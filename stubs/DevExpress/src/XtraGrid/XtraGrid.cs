@@ -57,6 +57,7 @@ namespace DevExpress.XtraGrid
 		public BaseView DefaultView { get { return MainView; } }
 		public List<BaseView> ViewCollection { get; } = new List<BaseView>();
 		public bool UseEmbeddedNavigator { get; set; }
+		public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
 		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
 		public object DataSource { get { return dataSource; } set { dataSource = value; RefreshDataSource(); } }
 		public string DataMember { get; set; }
@@ -82,6 +83,11 @@ namespace DevExpress.XtraGrid
 		protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if (MainView != null) MainView.HandlerCore.OnKeyDown(e); }
 		protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); Invalidate(); }
 	}
+}
+
+namespace DevExpress.XtraGrid
+{
+	public class ControlNavigator { public string AccessibleName { get; set; } public string AccessibleDescription { get; set; } public bool Visible { get; set; } }
 }
 
 namespace DevExpress.XtraGrid.Registrator
@@ -131,12 +137,16 @@ namespace DevExpress.XtraGrid.Columns
 		public AppearanceObjectEx AppearanceCell { get; } = new AppearanceObjectEx();
 		public AppearanceObjectEx AppearanceHeader { get; } = new AppearanceObjectEx();
 		public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
-		public ColumnSortOrder SortOrder { get; set; }
+		public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+		public ColumnSortMode SortMode { get; set; }
+		public int SortIndex { get; set; } = -1;
+		public int GroupIndex { get; set; } = -1;
+		public int MaxWidth { get; set; }
+		public object Tag { get; set; }
 		public string ToolTip { get; set; }
 	}
 	public class AppearanceObjectEx : AppearanceObject { }
-	public class OptionsColumn { public bool AllowEdit { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowFocus { get; set; } = true; public bool AllowSize { get; set; } = true; public DefaultBoolean AllowSort { get; set; } public bool FixedWidth { get; set; } public bool AllowMove { get; set; } = true; }
-	public enum ColumnSortOrder { None, Ascending, Descending }
+	public class OptionsColumn { public bool AllowShowHide { get; set; } = true; public bool ShowInCustomizationForm { get; set; } = true; public bool AllowEdit { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowFocus { get; set; } = true; public bool AllowSize { get; set; } = true; public DefaultBoolean AllowSort { get; set; } public bool FixedWidth { get; set; } public bool AllowMove { get; set; } = true; }
 	public class GridColumnCollection : System.Collections.ObjectModel.Collection<GridColumn>
 	{
 		readonly ColumnView view;
@@ -223,7 +233,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public void LayoutChanged() { Invalidate(); }
 		public virtual bool PostEditor() { return true; }
 		public DevExpress.XtraEditors.BaseEdit ActiveEditor { get { return null; } }
-		protected virtual Color BackColor { get { return GridControl == null ? SystemColors.Window : GridControl.BackColor; } }
+		protected virtual Color BackColor { get { return SystemColors.Window; } }
 		internal Color BackColorCore { get { return BackColor; } }
 	}
 
@@ -244,12 +254,39 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (list == null && ds is IEnumerable) list = ((IEnumerable)ds).Cast<object>().ToList();
 			if (list != null) foreach (var o in list) Rows.Add(o);
 			RowProperties = list is ITypedList ? ((ITypedList)list).GetItemProperties(null) : Rows.Count > 0 ? TypeDescriptor.GetProperties(Rows[0]) : null;
+			SortRows();
 			if (Columns.Count == 0 && RowProperties != null)
 				foreach (PropertyDescriptor p in RowProperties) { var c = Columns.AddField(p.Name); c.Caption = p.DisplayName; c.ColumnType = p.PropertyType; }
 			OnDataChanged();
 			Invalidate();
 		}
 		protected virtual void OnDataChanged() { }
+
+		/// <summary>Orders the rows by SortInfo; a column with SortMode Custom asks CustomColumnSort.</summary>
+		void SortRows()
+		{
+			if (sortInfo == null || sortInfo.Count == 0 || Rows.Count < 2) return;
+			var indexed = Rows.Select((r, i) => new KeyValuePair<int, object>(i, r)).ToList();
+			indexed.Sort((a, b) =>
+			{
+				foreach (var si in sortInfo)
+				{
+					if (si.SortOrder == DevExpress.Data.ColumnSortOrder.None) continue;
+					var v1 = ValueOf(a.Value, si.Column.FieldName); var v2 = ValueOf(b.Value, si.Column.FieldName);
+					int r;
+					var custom = si.Column.SortMode == DevExpress.XtraGrid.ColumnSortMode.Custom && CustomColumnSort != null ? new CustomColumnSortEventArgs(si.Column, v1, v2, a.Value, b.Value, a.Key, b.Key, si.SortOrder) : null;
+					if (custom != null) CustomColumnSort(this, custom);
+					if (custom != null && custom.Handled) r = custom.Result;
+					else { r = Comparer.Default.Compare(v1, v2); }
+					if (si.SortOrder == DevExpress.Data.ColumnSortOrder.Descending && (custom == null || !custom.Handled)) r = -r;
+					if (r != 0) return r;
+				}
+				return a.Key.CompareTo(b.Key);
+			});
+			Rows.Clear();
+			Rows.AddRange(indexed.Select(p => p.Value));
+		}
+		object ValueOf(object row, string field) { var p = (RowProperties ?? TypeDescriptor.GetProperties(row))[field]; return p == null ? null : p.GetValue(row); }
 		public object GetRow(int rowHandle) { return rowHandle >= 0 && rowHandle < Rows.Count ? Rows[rowHandle] : null; }
 		public DataRow GetDataRow(int rowHandle) { var v = GetRow(rowHandle) as DataRowView; return v == null ? null : v.Row; }
 		public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
@@ -266,7 +303,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			var p = row == null ? null : (RowProperties ?? TypeDescriptor.GetProperties(row))[column.FieldName];
 			if (p != null && !p.IsReadOnly) { p.SetValue(row, value); Invalidate(); }
 		}
-		public string GetRowCellDisplayText(int rowHandle, GridColumn column) { var v = GetRowCellValue(rowHandle, column); return column != null && v != null ? column.DisplayFormat.GetDisplayText(v) : Convert.ToString(v); }
+		public string GetRowCellDisplayText(int rowHandle, GridColumn column) { var v = GetRowCellValue(rowHandle, column); return ColumnDisplayText(column, v, column != null && v != null ? column.DisplayFormat.GetDisplayText(v) : Convert.ToString(v), rowHandle); }
 		public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns[fieldName]); }
 		public GridColumn FocusedColumn { get; set; }
 		public GridViewAppearances Appearance { get; } = new GridViewAppearances();
@@ -274,6 +311,13 @@ namespace DevExpress.XtraGrid.Views.Base
 		public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
 		public GridOptionsView OptionsView { get; } = new GridOptionsView();
 		public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
+		public ColumnViewOptionsCustomization OptionsCustomization { get; } = new ColumnViewOptionsCustomization();
+		public object DataSource { get { return GridControl == null ? null : GridControl.DataSource; } }
+		public DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get { if (sortInfo == null) { sortInfo = new DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection(); sortInfo.Changed += (s, e) => RefreshData(); } return sortInfo; } }
+		DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection sortInfo;
+		public event CustomColumnSortEventHandler CustomColumnSort;
+		public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+		internal string ColumnDisplayText(GridColumn column, object value, string text, int row) { if (CustomColumnDisplayText == null) return text; var e = new CustomColumnDisplayTextEventArgs(column, value, text, row); CustomColumnDisplayText(this, e); return e.DisplayText; }
 		protected virtual List<IDataColumnInfo> GetFindToColumnsCollection() { return Columns.Where(c => c.Visible).Cast<IDataColumnInfo>().ToList(); }
 		public List<IDataColumnInfo> FindToColumns() { return GetFindToColumnsCollection(); }
 	}
@@ -303,6 +347,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public bool AutoSelectAllInEditor { get; set; } = true;
 		public bool AllowIncrementalSearch { get; set; }
 		public bool AutoPopulateColumns { get; set; } = true;
+		public bool AutoExpandAllGroups { get; set; }
 	}
 	public class GridOptionsSelection
 	{
@@ -312,6 +357,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		public bool EnableAppearanceHideSelection { get; set; } = true;
 		public bool InvertSelection { get; set; }
 		public GridMultiSelectMode MultiSelectMode { get; set; }
+		public bool UseIndicatorForSelection { get; set; } = true;
+		public bool ShowCheckBoxSelectorInGroupRow { get; set; }
 	}
 	public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
 	public class GridOptionsView
@@ -329,6 +376,9 @@ namespace DevExpress.XtraGrid.Views.Base
 		public bool ShowFooter { get; set; }
 		public bool ShowPreview { get; set; }
 		public DrawFocusRectStyle FocusRectStyle { get; set; }
+		public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+		public DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
+		public DevExpress.XtraGrid.Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
 	}
 	public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
 	public class GridOptionsFind { public bool AlwaysVisible { get; set; } public bool ShowCloseButton { get; set; } = true; }
@@ -373,12 +423,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public GridView(GridControl grid) : base(grid) { }
 		protected override string ViewName { get { return "GridView"; } }
 		public event FocusedRowChangedEventHandler FocusedRowChanged;
-		public event EventHandler SelectionChanged;
 		public event RowCellClickEventHandler RowCellClick;
 		public event RowCellCustomDrawEventHandler CustomDrawCell;
 		public event CustomDrawEventHandler CustomDrawEmptyForeground;
 		public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
 		public event RowCellStyleEventHandler RowCellStyle;
+		public event PopupMenuShowingEventHandler PopupMenuShowing;
+		public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+		internal void RaisePopupMenuShowing(Point p) { if (PopupMenuShowing != null) PopupMenuShowing(this, new PopupMenuShowingEventArgs(GridMenuType.Row, p, CalcHitInfo(p))); }
 		public Padding UserCellPadding { get; set; }
 		public int RowHeight { get; set; } = -1;
 		public string ViewCaption { get; set; }
@@ -422,7 +474,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public void ClearSelection() { if (selected.Count == 0) return; selected.Clear(); RaiseSelectionChanged(); Invalidate(); }
 		public void SelectAll() { selected.Clear(); for (int i = 0; i < Rows.Count; i++) selected.Add(i); RaiseSelectionChanged(); Invalidate(); }
 		public bool IsRowSelected(int rowHandle) { return selected.Contains(rowHandle); }
-		void RaiseSelectionChanged() { if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty); }
+		void RaiseSelectionChanged() { if (SelectionChanged != null) SelectionChanged(this, new DevExpress.Data.SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1)); }
+		public void DeleteRow(int rowHandle) { var row = GetRow(rowHandle); var list = GridControl == null ? null : ListBindingHelper.GetList(GridControl.DataSource, GridControl.DataMember) as IList; if (row != null && list != null && !list.IsReadOnly && !list.IsFixedSize) { list.Remove(row); RefreshData(); } }
+		public void SelectRange(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) if (IsDataRow(i) && !selected.Contains(i)) selected.Add(i); RaiseSelectionChanged(); Invalidate(); }
 		public void BeginDataUpdate() { updateCount++; }
 		public void EndDataUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshData(); }
 		public void BeginUpdate() { updateCount++; }
@@ -474,6 +528,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 		public AppearanceObject Appearance { get; internal set; }
 	}
 	public class GridColumnsInfo : List<GridColumnInfoArgs> { }
+	public class GridRowInfo { public int RowHandle { get; internal set; } public Rectangle Bounds { get; internal set; } }
 	public class GridColumnInfoArgs { public GridColumn Column { get; internal set; } public Rectangle Bounds { get; internal set; } }
 
 	public class GridHitInfo
@@ -523,6 +578,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 				}
 			}
 		}
+		public GridRowInfo GetGridRowInfo(int rowHandle) { var i = rowHandle - View.TopRowIndex; return i >= 0 && i < RowBounds.Count ? new GridRowInfo { RowHandle = rowHandle, Bounds = RowBounds[i] } : null; }
 		public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column) { return Cells.FirstOrDefault(c => c.RowHandle == rowHandle && c.Column == column); }
 		public GridHitInfo CalcHitInfo(Point pt)
 		{
@@ -604,6 +660,7 @@ namespace DevExpress.XtraGrid.Views.Grid.Handler
 				if (View.OptionsSelection.MultiSelect && (Control.ModifierKeys & Keys.Control) != 0) { if (View.IsRowSelected(hi.RowHandle)) View.UnselectRow(hi.RowHandle); else View.SelectRow(hi.RowHandle); }
 				View.FocusedRowHandle = hi.RowHandle;
 				if (hi.InRowCell) View.RaiseRowCellClickCore(new RowCellClickEventArgs(e, hi.RowHandle, hi.Column));
+				if (e.Button == MouseButtons.Right) View.RaisePopupMenuShowing(e.Location);
 			}
 			base.OnMouseDown(e);
 		}

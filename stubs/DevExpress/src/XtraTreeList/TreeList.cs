@@ -20,7 +20,7 @@ namespace DevExpress.XtraTreeList
 {
 	public enum AsynchronousMode { Synchronous, Asynchronous }
 	public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
-	public enum HitInfoType { None, Cell, Button, StateImage, SelectImage, Indent, Empty, Column, RowIndicator, CheckBox }
+	public enum HitInfoType { None, Cell, Row, RowIndent, Button, StateImage, SelectImage, Indent, Empty, Column, RowIndicator, CheckBox }
 	public enum TreeListMultiSelectMode { RowSelect, CellSelect }
 
 	public class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; } }
@@ -139,6 +139,7 @@ namespace DevExpress.XtraTreeList
 		public bool AllowRecursiveNodeChecking { get; set; }
 		public bool ReadOnly { get; set; }
 		public bool EnableFiltering { get; set; }
+		public TreeListEditorShowMode EditorShowMode { get; set; }
 	}
 	public class TreeListOptionsSelection
 	{
@@ -150,7 +151,7 @@ namespace DevExpress.XtraTreeList
 		public bool InvertSelection { get; set; }
 	}
 	public class TreeListOptionsMenu { public bool EnableNodeMenu { get; set; } = true; public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; }
-	public class TreeListOptionsDragAndDrop { public DragNodesMode DragNodesMode { get; set; } }
+	public class TreeListOptionsDragAndDrop { public DragNodesMode DragNodesMode { get; set; } public DropNodesMode DropNodesMode { get; set; } }
 	public enum DragNodesMode { None, Single, Multiple }
 
 	public class TreeListAppearanceCollection
@@ -247,6 +248,7 @@ namespace DevExpress.XtraTreeList
 		public int RowHeight { get; set; } = -1;
 		public int TreeLevelWidth { get; set; } = 18;
 		public string KeyFieldName { get; set; }
+		public TreeListState State { get; private set; }
 		public string ParentFieldName { get; set; }
 		public object DataSource { get; set; }
 		public BaseEdit ActiveEditor { get { return null; } }
@@ -467,7 +469,7 @@ namespace DevExpress.XtraTreeList.Columns
 		public TreeListColumnOptions OptionsColumn { get; } = new TreeListColumnOptions();
 		public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
 	}
-	public class TreeListColumnOptions { public bool AllowEdit { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowSort { get; set; } = true; public bool AllowFocus { get; set; } = true; }
+	public class TreeListColumnOptions { public bool AllowMove { get; set; } = true; public bool FixedWidth { get; set; } public bool AllowSize { get; set; } = true; public bool AllowMoveToCustomizationForm { get; set; } = true; public bool AllowEdit { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowSort { get; set; } = true; public bool AllowFocus { get; set; } = true; }
 	public class TreeListColumnCollection : System.Collections.ObjectModel.Collection<TreeListColumn>
 	{
 		readonly TreeList owner;

@@ -9,7 +9,8 @@ namespace NorvoFen.ImageEditing.Core.Special.ZoomPanBusinessLogic
         public static Image CropImageAndSize(Image image, Rectangle sourceCropRectangle, Size destinationSize)
         {
             Bitmap cropped = new Bitmap(destinationSize.Width, destinationSize.Height);
-            cropped.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)
+                cropped.SetResolution(image.HorizontalResolution, image.VerticalResolution);
             Rectangle destinationRectangle = new Rectangle(0, 0, cropped.Width, cropped.Height);
 
             using (var g = Graphics.FromImage(cropped))

@@ -9,8 +9,8 @@ namespace NorvoFen.ImageEditing.Core.Special.ZoomPanBusinessLogic
     internal static class ImageZoomHelper
     {
         /// <summary>
-        /// Vergrößert bzw. verkleinert ein Bild um den Zoomfaktor; der Zielbereich (destinationSize) wird danach
-        /// aus dem gezoomten Bild geschnitten.
+        /// Vergrößert bzw. verkleinert ein Bild um den Zoomfaktor. Der Aufrufer schneidet danach den Zielbereich
+        /// (destinationSize) aus dem gezoomten Bild; für das Zoomen selbst zählt er nicht.
         /// </summary>
         public static Image ZoomImage(Image image, float zoomFactor, ZetaImagingZoomBorderProtection borderProtection, Size destinationSize)
         {
@@ -18,7 +18,8 @@ namespace NorvoFen.ImageEditing.Core.Special.ZoomPanBusinessLogic
             int height = Math.Max(1, (int)Math.Round(image.Height * zoomFactor));
 
             Bitmap zoomed = new Bitmap(width, height, PixelFormat.Format32bppArgb);
-            zoomed.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)
+                zoomed.SetResolution(image.HorizontalResolution, image.VerticalResolution);
 
             using (var g = Graphics.FromImage(zoomed))
             using (var imageAttributes = new ImageAttributes())

@@ -1,4 +1,4 @@
-namespace NorvoFen.RuntimeBase.Sys
+namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 {
 	/// <summary>
 	/// How a web project is opened.

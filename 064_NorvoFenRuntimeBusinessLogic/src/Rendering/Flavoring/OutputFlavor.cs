@@ -1,0 +1,15 @@
+namespace NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring
+{
+	/// <summary>For which output a page is rendered and stored.</summary>
+	public enum OutputFlavor
+	{
+		/// <summary>The preview inside the program.</summary>
+		Preview,
+
+		/// <summary>The website that is published.</summary>
+		Output,
+
+		/// <summary>A temporary rendering.</summary>
+		Temp
+	}
+}

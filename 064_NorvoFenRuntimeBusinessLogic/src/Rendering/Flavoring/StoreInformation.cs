@@ -1,0 +1,29 @@
+namespace NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring
+{
+	/// <summary>
+	/// For which outputs a stored change counts: <see cref="All"/> (every output) or one
+	/// <see cref="OutputFlavor"/>.
+	/// </summary>
+	public sealed class StoreInformation
+	{
+		private StoreInformation()
+		{
+		}
+
+		public StoreInformation(OutputFlavor outputFlavor)
+		{
+			OutputFlavor = outputFlavor;
+		}
+
+		/// <summary>A change that counts for every output.</summary>
+		public static StoreInformation All => new StoreInformation();
+
+		/// <summary>The one output the change counts for; null for all.</summary>
+		public OutputFlavor? OutputFlavor { get; private set; }
+
+		public StoreInformation Clone()
+		{
+			return (StoreInformation) MemberwiseClone();
+		}
+	}
+}

@@ -1,0 +1,84 @@
+namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Data;
+	using System.Linq;
+	using NorvoFen.Data;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+
+	/// <summary>
+	/// The articles of a project: reads them from the [PageItem] table.
+	/// </summary>
+	public class WebArticleManager
+	{
+		public WebArticleManager(WebProject webProject)
+		{
+			WebProject = webProject;
+		}
+
+		public WebProject WebProject { get; }
+
+		/// <summary>Whether an article is shown now: active, and today within its begin and end.</summary>
+		public static bool IsItemActive(WebArticle article)
+		{
+			if (article == null || !article.IsActive)
+			{
+				return false;
+			}
+
+			var now = DateTime.Now;
+			return (article.ActiveBegin == null || article.ActiveBegin <= now) &&
+			       (article.ActiveEnd == null || now <= article.ActiveEnd);
+		}
+
+		public WebArticle GetArticleByID(int articleID)
+		{
+			return readArticles(@"SELECT * FROM [PageItem] WHERE [ID]=@ID",
+				new Dictionary<string, object> { { @"@ID", articleID } }).FirstOrDefault();
+		}
+
+		public WebArticle GetArticleByObjectID(string objectID)
+		{
+			return readArticles(@"SELECT * FROM [PageItem] WHERE [ObjectID]=@ObjectID",
+				new Dictionary<string, object> { { @"@ObjectID", objectID } }).FirstOrDefault();
+		}
+
+		/// <summary>The articles with the IDs, in the order of the IDs; missing ones are left out.</summary>
+		public List<WebArticle> GetArticlesByIDs(IEnumerable<int> articleIDs)
+		{
+			return articleIDs.Select(GetArticleByID).Where(a => a != null).ToList();
+		}
+
+		/// <summary>The articles of a page by area and position; only the active ones with <paramref name="onlyActive"/>.</summary>
+		public List<WebArticle> GetArticles(WebPage page, bool onlyActive)
+		{
+			return readArticles(
+					@"SELECT * FROM [PageItem] WHERE [PageID]=@PageID" + (onlyActive ? @" AND [Active]<>0" : string.Empty) +
+					@" ORDER BY [AreaName], [OrderPosition], [ID]",
+					new Dictionary<string, object> { { @"@PageID", page.ID } })
+				.ToList();
+		}
+
+		/// <summary>The highest position of the articles in an area of a page; 0 when it has none.</summary>
+		public int GetHighestArticlePosition(WebPage page, string areaName)
+		{
+			return DBHelper.ReadFieldInteger(WebProject.Querier.ExecuteScalar(
+				@"SELECT MAX([OrderPosition]) FROM [PageItem] WHERE [PageID]=@PageID AND [AreaName]=@AreaName",
+				new Dictionary<string, object> { { @"@PageID", page.ID }, { @"@AreaName", areaName } }));
+		}
+
+		private IEnumerable<WebArticle> readArticles(string sql, Dictionary<string, object> parameters)
+		{
+			var table = WebProject.Querier.ExecuteTable(sql, parameters);
+			foreach (DataRow row in table.Rows)
+			{
+				var article = new WebArticle(WebProject);
+				article.Read(row);
+				yield return article;
+			}
+		}
+	}
+}

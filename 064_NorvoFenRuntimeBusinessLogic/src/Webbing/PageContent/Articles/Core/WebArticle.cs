@@ -1,0 +1,265 @@
+namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Data;
+	using System.Globalization;
+	using System.Linq;
+	using System.Xml.Linq;
+	using EltaTor.Data.Caching;
+	using NorvoFen.CommonInterfaces;
+	using NorvoFen.Data;
+	using NorvoFen.RuntimeBase.Model;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+
+	/// <summary>
+	/// An article (a content element) on a page, a row of the [PageItem] table. Its field values
+	/// (<see cref="Values"/>) are kept together in [FieldValues]. A new article (ID 0) gets its row
+	/// on the first <see cref="Store()"/>.
+	/// </summary>
+	public class WebArticle : IEmpty
+	{
+		private WebPage _page;
+
+		public WebArticle(WebProject webProject)
+		{
+			WebProject = webProject;
+			IsActive = true;
+		}
+
+		/// <summary>A new article on a page.</summary>
+		public WebArticle(WebPage page)
+			: this(page.WebProject)
+		{
+			Page = page;
+		}
+
+		public WebProject WebProject { get; set; }
+
+		public int ID { get; private set; }
+
+		/// <summary>The ID of the article that stays the same when it moves to another project.</summary>
+		public string ObjectID { get; set; }
+
+		public int PageID { get; set; }
+
+		public WebPage Page
+		{
+			get
+			{
+				if (_page == null && PageID > 0)
+				{
+					_page = WebProject.PageManager.GetPageByID(PageID);
+				}
+
+				return _page;
+			}
+			set
+			{
+				_page = value;
+				PageID = value?.ID ?? 0;
+			}
+		}
+
+		public int ParagraphID { get; set; }
+
+		public int ParagraphColumnID { get; set; }
+
+		public int ContainerID { get; set; }
+
+		/// <summary>The area of the page's layout the article stands in.</summary>
+		public string AreaName { get; set; }
+
+		public string Name { get; set; }
+
+		public bool IsActive { get; set; }
+
+		/// <summary>The text the search looks through ([PageItem].[Index]).</summary>
+		public string Index { get; set; }
+
+		/// <summary>The name of the article style that says which fields the article has.</summary>
+		public string StyleName { get; set; }
+
+		public string ItemTemplateName { get; set; }
+
+		public int OrderPosition { get; set; }
+
+		/// <summary>From when on the article is shown; null for always.</summary>
+		public DateTime? ActiveBegin { get; set; }
+
+		/// <summary>Until when the article is shown; null for always.</summary>
+		public DateTime? ActiveEnd { get; set; }
+
+		public string CssClass { get; set; }
+
+		public string InlineCss { get; set; }
+
+		/// <summary>The article's fields by name.</summary>
+		public StringObjectDictionary Values { get; private set; } = new StringObjectDictionary();
+
+		public bool IsEmpty => ID <= 0 && Values.Count == 0 && string.IsNullOrEmpty(Name);
+
+		public void Store()
+		{
+			Store(StoreInformation.All);
+		}
+
+		/// <summary>Writes the article to the database; a new article gets its ID.</summary>
+		public void Store(StoreInformation storeInformation)
+		{
+			if (string.IsNullOrEmpty(ObjectID))
+			{
+				ObjectID = Guid.NewGuid().ToString(@"N");
+			}
+
+			var parameters = new Dictionary<string, object>
+			{
+				{ @"@ObjectID", ObjectID },
+				{ @"@PageID", PageID > 0 ? (object) PageID : null },
+				{ @"@ParagraphID", ParagraphID > 0 ? (object) ParagraphID : null },
+				{ @"@ParagraphColumnID", ParagraphColumnID > 0 ? (object) ParagraphColumnID : null },
+				{ @"@ContainerID", ContainerID > 0 ? (object) ContainerID : null },
+				{ @"@AreaName", AreaName },
+				{ @"@Name", Name },
+				{ @"@Active", IsActive ? 1 : 0 },
+				{ @"@Index", Index },
+				{ @"@StyleName", StyleName },
+				{ @"@ItemTemplateName", ItemTemplateName },
+				{ @"@OrderPosition", OrderPosition },
+				{ @"@ActiveBegin", ActiveBegin?.ToString(@"o", CultureInfo.InvariantCulture) },
+				{ @"@ActiveEnd", ActiveEnd?.ToString(@"o", CultureInfo.InvariantCulture) },
+				{ @"@CssClass", CssClass },
+				{ @"@InlineCss", InlineCss },
+				{ @"@FieldValues", SerializeValues(Values) }
+			};
+
+			var querier = WebProject.Querier;
+			var cacheInformation = new DataCacheInformation(@"PageItem");
+			if (ID <= 0)
+			{
+				ID = (int) querier.ExecuteInsert(
+					@"INSERT INTO [PageItem] ([ObjectID], [PageID], [ParagraphID], [ParagraphColumnID], [ContainerID],
+						[AreaName], [Name], [Active], [Index], [StyleName], [ItemTemplateName], [OrderPosition],
+						[ActiveBegin], [ActiveEnd], [CssClass], [InlineCss], [FieldValues])
+					VALUES (@ObjectID, @PageID, @ParagraphID, @ParagraphColumnID, @ContainerID,
+						@AreaName, @Name, @Active, @Index, @StyleName, @ItemTemplateName, @OrderPosition,
+						@ActiveBegin, @ActiveEnd, @CssClass, @InlineCss, @FieldValues)",
+					cacheInformation, parameters);
+			}
+			else
+			{
+				parameters[@"@ID"] = ID;
+				querier.ExecuteNonQuery(
+					@"UPDATE [PageItem] SET [ObjectID]=@ObjectID, [PageID]=@PageID, [ParagraphID]=@ParagraphID,
+						[ParagraphColumnID]=@ParagraphColumnID, [ContainerID]=@ContainerID, [AreaName]=@AreaName,
+						[Name]=@Name, [Active]=@Active, [Index]=@Index, [StyleName]=@StyleName,
+						[ItemTemplateName]=@ItemTemplateName, [OrderPosition]=@OrderPosition,
+						[ActiveBegin]=@ActiveBegin, [ActiveEnd]=@ActiveEnd, [CssClass]=@CssClass,
+						[InlineCss]=@InlineCss, [FieldValues]=@FieldValues
+					WHERE [ID]=@ID",
+					cacheInformation, parameters);
+			}
+		}
+
+		/// <summary>Writes only the position in the area.</summary>
+		public void StoreOrderPosition()
+		{
+			WebProject.Querier.ExecuteNonQuery(
+				@"UPDATE [PageItem] SET [OrderPosition]=@OrderPosition WHERE [ID]=@ID",
+				new DataCacheInformation(@"PageItem"),
+				new Dictionary<string, object> { { @"@OrderPosition", OrderPosition }, { @"@ID", ID } });
+		}
+
+		public void Delete()
+		{
+			if (ID <= 0)
+			{
+				return;
+			}
+
+			WebProject.Querier.ExecuteNonQuery(
+				@"DELETE FROM [PageItem] WHERE [ID]=@ID",
+				new DataCacheInformation(@"PageItem"),
+				new Dictionary<string, object> { { @"@ID", ID } });
+			ID = 0;
+		}
+
+		/// <summary>A copy that is not stored yet (ID 0, a new ObjectID on storing).</summary>
+		public WebArticle Clone()
+		{
+			var clone = (WebArticle) MemberwiseClone();
+			clone.ID = 0;
+			clone.ObjectID = null;
+			clone.Values = (StringObjectDictionary) Values.Clone();
+			return clone;
+		}
+
+		internal void Read(DataRow row)
+		{
+			ID = DBHelper.ReadFieldInteger(row[@"ID"]);
+			ObjectID = DBHelper.ReadFieldString(row[@"ObjectID"]);
+			PageID = DBHelper.ReadFieldInteger(row[@"PageID"]);
+			_page = null;
+			ParagraphID = DBHelper.ReadFieldInteger(row[@"ParagraphID"]);
+			ParagraphColumnID = DBHelper.ReadFieldInteger(row[@"ParagraphColumnID"]);
+			ContainerID = DBHelper.ReadFieldInteger(row[@"ContainerID"]);
+			AreaName = DBHelper.ReadFieldString(row[@"AreaName"]);
+			Name = DBHelper.ReadFieldString(row[@"Name"]);
+			IsActive = DBHelper.ReadFieldBoolean(row[@"Active"]);
+			Index = DBHelper.ReadFieldString(row[@"Index"]);
+			StyleName = DBHelper.ReadFieldString(row[@"StyleName"]);
+			ItemTemplateName = DBHelper.ReadFieldString(row[@"ItemTemplateName"]);
+			OrderPosition = DBHelper.ReadFieldInteger(row[@"OrderPosition"]);
+			ActiveBegin = readDate(row[@"ActiveBegin"]);
+			ActiveEnd = readDate(row[@"ActiveEnd"]);
+			CssClass = DBHelper.ReadFieldString(row[@"CssClass"]);
+			InlineCss = DBHelper.ReadFieldString(row[@"InlineCss"]);
+			Values = DeserializeValues(DBHelper.ReadFieldString(row[@"FieldValues"]));
+		}
+
+		/// <summary>
+		/// The field values as kept in [FieldValues]: &lt;values&gt;&lt;value name="..."&gt;text&lt;/value&gt;...
+		/// Each value is kept as its invariant text.
+		/// </summary>
+		public static string SerializeValues(StringObjectDictionary values)
+		{
+			return new XElement(@"values",
+				values.Where(p => p.Value != null).Select(p => new XElement(@"value",
+					new XAttribute(@"name", p.Key),
+					p.Value is DateTime d
+						? d.ToString(@"o", CultureInfo.InvariantCulture)
+						: Convert.ToString(p.Value, CultureInfo.InvariantCulture)))).ToString(SaveOptions.DisableFormatting);
+		}
+
+		public static StringObjectDictionary DeserializeValues(string text)
+		{
+			var values = new StringObjectDictionary();
+			if (string.IsNullOrEmpty(text))
+			{
+				return values;
+			}
+
+			foreach (var element in XElement.Parse(text).Elements(@"value"))
+			{
+				values[(string) element.Attribute(@"name")] = element.Value;
+			}
+
+			return values;
+		}
+
+		private static DateTime? readDate(object field)
+		{
+			var text = DBHelper.ReadFieldString(field);
+			return text.Length == 0
+				? (DateTime?) null
+				: DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
+		}
+
+		public override string ToString()
+		{
+			return Name;
+		}
+	}
+}

@@ -1,0 +1,82 @@
+namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
+{
+	using System.IO;
+	using System.Linq;
+	using NorvoFen.RuntimeBusinessLogic.Database;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
+	using ZetaLongPaths;
+
+	/// <summary>
+	/// Creates a new project: a folder in the projects folder, named after the website, with a new
+	/// database that holds the title and a first project folder.
+	/// </summary>
+	public class WebProjectCreationController
+	{
+		private readonly WebProjectCreateContext _context;
+
+		public WebProjectCreationController(WebProjectCreateContext context)
+		{
+			_context = context;
+		}
+
+		public WebProjectCreateResult CreateProject(WebProjectCreateInformation2 information)
+		{
+			var projectsFolder = information.GlobalFolderEnvironment.FolderStorageManager.ProjectsFolder;
+			var folder = CreateProjectFolder(projectsFolder, information.WebName);
+
+			report(@"Creating the project database...");
+			ProjectDataQuerier.CreateDatabase(WebProject.GetDatabaseFilePath(folder).FullName);
+
+			var project = new WebProject(_context.Context ?? new WebProjectContext(), ReadOnlyMode.IgnoreReadOnly);
+			project.Events.CheckOpen.Add((s, e) => e.Success = true, true);
+			project.Load(new ZlpFileOrDirectoryInfo(folder));
+			try
+			{
+				report(@"Writing the settings...");
+				project.SettingsGeneral.Title = information.WebName;
+				project.SettingsGeneral.Store();
+
+				var projectFolder = project.PageManager.FactorNewProjectFolder();
+				projectFolder.Name = information.WebName;
+				projectFolder.OrderPosition = project.PageManager.GetMaxChildPosition(null) + 1;
+				projectFolder.Store();
+
+				information.FinishAction?.Invoke(project);
+			}
+			finally
+			{
+				project.Close();
+			}
+
+			return new WebProjectCreateResult { ProjectFileOrFolderPath = new ZlpFileOrDirectoryInfo(folder) };
+		}
+
+		/// <summary>
+		/// A new, empty folder for a project: the website's name without the characters a file
+		/// name must not have, with " (2)", " (3)" ... when a folder of that name exists.
+		/// </summary>
+		public static ZlpDirectoryInfo CreateProjectFolder(ZlpDirectoryInfo projectsFolder, string webName)
+		{
+			var invalid = Path.GetInvalidFileNameChars().Concat(new[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' }).ToArray();
+			var name = new string((webName ?? string.Empty).Trim().Select(c => invalid.Contains(c) ? '_' : c).ToArray());
+			if (name.Length == 0)
+			{
+				name = @"Website";
+			}
+
+			var folder = projectsFolder.CombineDirectory(name);
+			for (var i = 2; folder.Exists; i++)
+			{
+				folder = projectsFolder.CombineDirectory(string.Format(@"{0} ({1})", name, i));
+			}
+
+			folder.Create();
+			return folder;
+		}
+
+		private void report(string message)
+		{
+			_context.ProgressAction?.Invoke(message);
+		}
+	}
+}

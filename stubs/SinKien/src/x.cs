@@ -1,0 +1,1 @@
+namespace SinKien.IBAN4Net { }
