@@ -16,8 +16,8 @@ namespace IxdeRix {
             QuickLogger.Log("Starting to terminate Taskbar Buddy.");
             try {
                 var tbbProcesses = new System.Collections.Generic.List<System.Diagnostics.Process>();
-                foreach (var process in System.Diagnostics.Process.GetProcesses()) {
-                    if (string.Equals(process.ProcessName, ProcessName, StringComparison.OrdinalIgnoreCase) && !process.HasExited) {
+                foreach (var process in System.Diagnostics.Process.GetProcessesByName(ProcessName)) {
+                    if (!process.HasExited) {
                         tbbProcesses.Add(process);
                     }
                 }

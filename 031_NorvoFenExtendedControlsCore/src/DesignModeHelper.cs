@@ -28,7 +28,7 @@ namespace NorvoFen.ExtendedControls.Core
         {
             using (var testFont = new Font(fontName, 8))
             {
-                return fontName.EqualsNoCase(testFont.Name);
+                return ZlpExtensions.EqualsNoCase(fontName, testFont.Name);
             }
         }
     }

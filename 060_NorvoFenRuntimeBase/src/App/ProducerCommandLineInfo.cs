@@ -3,22 +3,32 @@ namespace NorvoFen.RuntimeBase.App
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
+	using RalroVik.Helper;
 	using ZetaLongPaths;
 
 	/// <summary>
 	/// The program's command line: <c>[-name [value]]... ["web project file or folder"]</c>, e.g.
 	/// <c>-command "upgradeproject" -dbversion 3 "C:\Sites\My site"</c> or <c>-rebuild -publish -quit "..."</c>.
 	/// A name is given with a leading '-'; the argument after it is its value unless it is a name
-	/// itself. Names are case insensitive. The first argument that is no name and no value is the
-	/// web project to open.
+	/// itself or the name is a switch (the jobs, "-quit", "-nonblockinggui"), which takes none.
+	/// Names are case insensitive. The first argument that is no name and no value is the web
+	/// project to open, or, when it is a link of the program's URL scheme ("NorvoFen16://...",
+	/// passed on by the link handler), that link.
 	/// </summary>
 	public sealed class ProducerCommandLineInfo
 	{
+		private static readonly HashSet<string> Switches = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+		{
+			"build", "rebuild", "publish", "republish", "compactdatabase", "createdatabaseviews", "upgradeproject",
+			"quit", "nonblockinggui"
+		};
+
 		private static ProducerCommandLineInfo _current;
 
 		private readonly Dictionary<string, string> _values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 		private readonly List<string> _names = new List<string>();
 		private readonly string _webFileOrFolderPath;
+		private string _url;
 
 		public ProducerCommandLineInfo(string[] args)
 		{
@@ -29,13 +39,17 @@ namespace NorvoFen.RuntimeBase.App
 				{
 					var name = arg.TrimStart('-');
 					string value = null;
-					if (i + 1 < args.Length && !isName(args[i + 1]))
+					if (!Switches.Contains(name) && i + 1 < args.Length && !isName(args[i + 1]))
 					{
 						value = args[++i];
 					}
 
 					_names.Add(name);
 					_values[name] = value;
+				}
+				else if (arg.StartsWith(UrlScheme.Scheme, StringComparison.OrdinalIgnoreCase))
+				{
+					if (_url == null) _url = arg;
 				}
 				else if (_webFileOrFolderPath == null)
 				{
@@ -63,6 +77,22 @@ namespace NorvoFen.RuntimeBase.App
 		/// The web project given on the command line; one that does not exist when none was given.
 		/// </summary>
 		public ZlpFileOrDirectoryInfo WebFileOrFolderPath => new ZlpFileOrDirectoryInfo(_webFileOrFolderPath ?? string.Empty);
+
+		/// <summary>
+		/// The link given on the command line, taken apart; null when none was given (or it was cleared).
+		/// </summary>
+		public UriSchemaActionObjectInfo GetObjectViaUrlInfo()
+		{
+			return UrlSchemeParserRaw.Parse(_url);
+		}
+
+		/// <summary>
+		/// Forgets the link, so that it is acted on once only.
+		/// </summary>
+		public void ClearUrl()
+		{
+			_url = null;
+		}
 
 		/// <summary>
 		/// The value given for the name, an empty string for a name given without value, null for

@@ -4,6 +4,7 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Threading;
+	using System.Windows.Forms;
 	using EltaTor.Logging;
 	using NorvoFen.CommonInterfaces;
 	using NorvoFen.RuntimeBase.AppHost;
@@ -78,6 +79,39 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 		public void QueueWorkItem(string description, ThreadQueueWorkItemCallback callback, ThreadQueueWorkItemPriority priority)
 		{
 			QueueWorkItem(description, callback, priority, null);
+		}
+
+		/// <summary>
+		/// Runs the work as the mode says: at once on the calling thread, on the pool, or
+		/// queued to the GUI thread (when there is none, on the pool).
+		/// </summary>
+		public void QueueWorkItem(string description, ZetaAsync.AsynchronousMode mode, ThreadQueueWorkItemCallback callback)
+		{
+			switch (mode)
+			{
+				case ZetaAsync.AsynchronousMode.Synchronous:
+					callback(new ThreadQueueWorkItemCallbackParameters { Description = description });
+					break;
+				case ZetaAsync.AsynchronousMode.AsynchronousOnMainThread:
+					var parameters = new ThreadQueueWorkItemCallbackParameters { Description = description };
+					var context = SynchronizationContext.Current;
+					if (context != null)
+					{
+						context.Post(state => callback(parameters), null);
+					}
+					else if (Application.OpenForms.Count > 0)
+					{
+						Application.OpenForms[0].BeginInvoke(callback, parameters);
+					}
+					else
+					{
+						QueueWorkItem(description, callback);
+					}
+					break;
+				default:
+					QueueWorkItem(description, callback);
+					break;
+			}
 		}
 
 		/// <param name="postExecute">Runs after the work, with the exception it threw, if any.</param>

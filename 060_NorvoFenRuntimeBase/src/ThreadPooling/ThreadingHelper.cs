@@ -9,6 +9,21 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 		/// Waits for the handle like <see cref="WaitHandle.WaitOne(int)"/>, but returns false instead of
 		/// throwing when the handle got closed, and true when a mutex was abandoned by its owner.
 		/// </summary>
+		/// <summary>
+		/// True when the event is set; false for a closed one.
+		/// </summary>
+		public static bool IsSignaled(this ManualResetEventSlim handle)
+		{
+			try
+			{
+				return handle != null && handle.IsSet;
+			}
+			catch (ObjectDisposedException)
+			{
+				return false;
+			}
+		}
+
 		public static bool SafeWaitOne(this ManualResetEventSlim handle, int millisecondsTimeout)
 		{
 			if (handle == null) return false;

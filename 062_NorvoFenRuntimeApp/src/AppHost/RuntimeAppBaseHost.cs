@@ -12,6 +12,8 @@ namespace NorvoFen.RuntimeApp.AppHost
 	using NorvoFen.RuntimeBase.App;
 	using NorvoFen.RuntimeBase.AppHost;
 	using NorvoFen.RuntimeBase.Configuration;
+	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
+	using ZetaLongPaths;
 
 	/// <summary>
 	/// The base of the hosts of the programs (main program, tray companion, scheduler): the
@@ -23,14 +25,18 @@ namespace NorvoFen.RuntimeApp.AppHost
 	/// <see cref="ExitInstance"/> when it ends. The settings live in
 	/// "&lt;common application data&gt;/&lt;title&gt;/global-settings.xml" (for all users of the machine) and
 	/// "&lt;application data&gt;/&lt;title&gt;/user-settings.xml"; they are written when the program ends.
+	/// The folders of the user's things (<see cref="IGlobalFolderEnvironment.FolderStorageManager"/>)
+	/// are below "&lt;application data&gt;/&lt;title&gt;", unless the host names another folder for a kind
+	/// (<see cref="GetAlternativeFolderPath"/>).
 	/// </remarks>
-	public abstract class RuntimeAppBaseHost : RuntimeBaseHost
+	public abstract class RuntimeAppBaseHost : RuntimeBaseHost, IGlobalFolderEnvironment
 	{
 		private const string UILanguageKey = "UILanguage";
 		private const string DefaultUILanguage = "de";
 
 		private readonly Dictionary<int, Exception> _storedExceptions = new Dictionary<int, Exception>();
 		private int _lastStoredExceptionID;
+		private FolderStorageManager _folderStorageManager;
 
 		protected RuntimeAppBaseHost()
 		{
@@ -51,6 +57,24 @@ namespace NorvoFen.RuntimeApp.AppHost
 		/// The settings of the user; also <see cref="PersistanceHelper.Storage"/>.
 		/// </summary>
 		public PersistentXmlFilePairStorage UserPersistentStorage { get; private set; }
+
+		FolderStorageManager IGlobalFolderEnvironment.FolderStorageManager
+		{
+			get
+			{
+				if (_folderStorageManager == null)
+				{
+					var folder = getSettingsFolderPath(Environment.SpecialFolder.ApplicationData, RuntimeBaseConfiguration.ApplicationTitle);
+					_folderStorageManager = new FolderStorageManager(new ZlpDirectoryInfo(folder), GetAlternativeFolderPath);
+				}
+				return _folderStorageManager;
+			}
+		}
+
+		/// <summary>
+		/// The folder the host wants for a kind of the user's folders; null for the usual one.
+		/// </summary>
+		public abstract ZlpDirectoryInfo GetAlternativeFolderPath(FolderStorageKind kind);
 
 		/// <summary>
 		/// True once <see cref="InitializeInstance"/> is done.
@@ -167,7 +191,7 @@ namespace NorvoFen.RuntimeApp.AppHost
 		{
 			var title = RuntimeBaseConfiguration.ApplicationTitle;
 			GlobalPersistentStorage = new PersistentXmlFilePairStorage(Path.Combine(getSettingsFolderPath(Environment.SpecialFolder.CommonApplicationData, title), "global-settings.xml"));
-			UserPersistentStorage = new PersistentXmlFilePairStorage(Path.Combine(getSettingsFolderPath(Environment.SpecialFolder.ApplicationData, title), "user-settings.xml"));
+			UserPersistentStorage = new PersistentXmlFilePairStorage(Path.Combine(((IGlobalFolderEnvironment)this).FolderStorageManager.CurrentUserStorageBaseFolderPath.FullName, "user-settings.xml"));
 			PersistanceHelper.Storage = UserPersistentStorage;
 
 			ApplyCulture();

@@ -26,7 +26,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Database
 
 		public static string MakeConnectionString(string databaseFilePath)
 		{
-			return new SqliteConnectionStringBuilder { DataSource = databaseFilePath, Version = 3 }.ConnectionString;
+			// The program reads and writes from several threads; a busy file is waited for.
+			return new SqliteConnectionStringBuilder { DataSource = databaseFilePath, Version = 3, DefaultTimeout = 30 }.ConnectionString;
 		}
 
 		/// <summary>Creates a new database file with the project's tables.</summary>

@@ -56,3 +56,36 @@ CREATE TABLE [RenderFileOperationJob] (
 	[SourcePath] TEXT,
 	[DestinationPath] TEXT
 );
+
+CREATE TABLE [Container] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[PageID] INTEGER,
+	[AreaName] TEXT,
+	[OrderPosition] INTEGER NOT NULL DEFAULT 0,
+	[CssClass] TEXT,
+	[InlineCss] TEXT,
+	[FieldValues] TEXT
+);
+
+CREATE TABLE [Paragraph] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[PageID] INTEGER,
+	[ContainerID] INTEGER,
+	[AreaName] TEXT,
+	[OrderPosition] INTEGER NOT NULL DEFAULT 0,
+	[CssClass] TEXT,
+	[InlineCss] TEXT,
+	[FieldValues] TEXT
+);
+
+CREATE TABLE [ParagraphColumn] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[PageID] INTEGER,
+	[ContainerID] INTEGER,
+	[ParagraphID] INTEGER,
+	[AreaName] TEXT,
+	[OrderPosition] INTEGER NOT NULL DEFAULT 0,
+	[CssClass] TEXT,
+	[InlineCss] TEXT,
+	[FieldValues] TEXT
+);

@@ -11,7 +11,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Database
 	public static class SqlDialectTranslator
 	{
 		private static readonly Regex TopRegex = new Regex(
-			@"\bSELECT(\s+DISTINCT)?\s+TOP\s*(?:\(\s*(\d+)\s*\)|(\d+))\s",
+			@"\b(SELECT(?:\s+DISTINCT)?)\s+TOP\s*(?:\(\s*(\d+)\s*\)|(\d+))\s",
 			RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
 		public static string Translate(string sql)
@@ -29,7 +29,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Database
 			}
 
 			var count = match.Groups[2].Success ? match.Groups[2].Value : match.Groups[3].Value;
-			var replacement = @"SELECT" + match.Groups[1].Value + @" ";
+			var replacement = sql.Substring(match.Groups[1].Index, match.Groups[1].Length) + @" ";
 
 			var result = new StringBuilder();
 			result.Append(sql, 0, match.Index);

@@ -11,6 +11,26 @@ using System.Windows.Forms;
 namespace DevExpress.Utils
 {
 	public class SerializableAppearanceObject : AppearanceObject { }
+
+	/// <summary>The image settings of an element: a bitmap, or an SVG image rendered at SvgImageSize.</summary>
+	public class ImageOptions
+	{
+		public virtual Image Image { get; set; }
+		public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+		public Size SvgImageSize { get; set; }
+		public object Images { get; set; }
+		public int ImageIndex { get; set; } = -1;
+	}
+
+	/// <summary>A component that shows the tips set on controls through the shared default controller.</summary>
+	public class DefaultToolTipController : Component
+	{
+		public DefaultToolTipController() { }
+		public DefaultToolTipController(IContainer container) { if (container != null) container.Add(this); }
+		public ToolTipController DefaultController { get { return ToolTipController.DefaultController; } }
+		public void SetToolTip(Control control, string text) { DefaultController.SetToolTip(control, text); }
+		public void SetAllowHtmlText(Control control, DefaultBoolean value) { }
+	}
 	public class KeyShortcut
 	{
 		public static readonly KeyShortcut Empty = new KeyShortcut(Keys.None);
@@ -167,6 +187,7 @@ namespace DevExpress.XtraGrid.Views.Base
 namespace DevExpress.XtraGrid.Views.Grid
 {
 	public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
+	public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
 	public enum NewItemRowPosition { None, Top, Bottom }
 	public enum GridMenuType { Column, Group, Summary, User, Row, AutoFilter }
 	public class PopupMenuShowingEventArgs : EventArgs
@@ -188,3 +209,32 @@ namespace DevExpress.XtraTreeList
 	public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
 	public enum DropNodesMode { Default, Standard, Advanced }
 }
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+	public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+	/// <summary>Shows an error icon beside controls (the WinForms ErrorProvider).</summary>
+	public class DXErrorProvider : System.ComponentModel.Component
+	{
+		readonly System.Windows.Forms.ErrorProvider provider = new System.Windows.Forms.ErrorProvider();
+		public DXErrorProvider() { }
+		public DXErrorProvider(System.ComponentModel.IContainer container) { if (container != null) container.Add(this); }
+		public System.Windows.Forms.ContainerControl ContainerControl { get { return provider.ContainerControl; } set { provider.ContainerControl = value; } }
+		public void SetError(System.Windows.Forms.Control control, string errorText) { provider.SetError(control, errorText); }
+		public void SetError(System.Windows.Forms.Control control, string errorText, ErrorType errorType) { provider.SetError(control, errorText); }
+		public string GetError(System.Windows.Forms.Control control) { return provider.GetError(control); }
+		public void ClearErrors() { provider.Clear(); }
+	}
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+	public class RepositoryItemPictureEdit : RepositoryItem
+	{
+		public override string EditorTypeName { get { return "PictureEdit"; } }
+		public DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
+		public bool ShowMenu { get; set; } = true;
+		public Color NullTextColor { get; set; }
+	}
+}
+

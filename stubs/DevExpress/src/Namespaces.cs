@@ -1,10 +1,8 @@
 // Stand-in for DevExpress: namespaces the project imports without using a type from them; each holds an empty marker so the imports resolve.
-namespace DevExpress.XtraBars.Ribbon.Gallery { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Internal { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraTreeList.ViewInfo.Internal { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.ButtonPanel { internal static class NamespaceMarker { } }
 namespace DevExpress.Drawing { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraTreeList.Scrolling { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.Customization { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.VisualEffects { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Drawing { internal static class NamespaceMarker { } }
@@ -17,3 +15,8 @@ namespace DevExpress.XtraGrid.Repository { internal static class NamespaceMarker
 namespace DevExpress.XtraGrid.Views.Layout { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.Calendar { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraScrollableControl { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Menu { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.Container { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraLayout.Utils { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.DragDrop { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Extensions { internal static class NamespaceMarker { } }

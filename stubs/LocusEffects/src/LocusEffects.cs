@@ -1,5 +1,5 @@
 // Stand-in for BigMansStuff.LocusEffects: draws attention to a point on the screen. A beacon is
-// a ring in a small borderless top-most window that beats (shrinks and grows MovementCycles
+// a ring in a small borderless top-most window (showing the screen beneath it) that beats (shrinks and grows MovementCycles
 // times by up to MovementAmplitude pixels) while its colour goes from AnimationStartColor to
 // AnimationEndColor, then fades out over LeadOutTime.
 namespace BigMansStuff.LocusEffects
@@ -54,9 +54,7 @@ namespace BigMansStuff.LocusEffects
         // elapsed: milliseconds since the effect started, lead-in included.
         internal override void Paint(Graphics graphics, Rectangle bounds, double elapsed)
         {
-            var t = Math.Max(0, Math.Min(1, (elapsed - LeadInTime) / Math.Max(1, AnimationTime)));
-            var shrink = MovementAmplitude * Math.Abs(Math.Sin(Math.PI * MovementCycles * t));
-
+            var t = progress(elapsed);
             var color = blend(AnimationStartColor, AnimationEndColor, t);
             if (BodyFadeOut)
             {
@@ -64,12 +62,7 @@ namespace BigMansStuff.LocusEffects
             }
 
             var outer = OuterRingWidth + RingWidth;
-            var diameter = Math.Max(RingWidth, (float)(Math.Min(bounds.Width, bounds.Height) - outer - shrink));
-            var rect = new RectangleF(
-                bounds.X + (bounds.Width - diameter) / 2f,
-                bounds.Y + (bounds.Height - diameter) / 2f,
-                diameter,
-                diameter);
+            var rect = ring(bounds, t);
 
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
             using (var pen = new Pen(AnimationOuterColor, outer))
@@ -81,6 +74,22 @@ namespace BigMansStuff.LocusEffects
             {
                 graphics.DrawEllipse(pen, rect);
             }
+        }
+
+        private double progress(double elapsed) =>
+            Math.Max(0, Math.Min(1, (elapsed - LeadInTime) / Math.Max(1, AnimationTime)));
+
+        // The ring's centre line: it beats MovementCycles times by up to MovementAmplitude.
+        private RectangleF ring(Rectangle bounds, double t)
+        {
+            var shrink = MovementAmplitude * Math.Abs(Math.Sin(Math.PI * MovementCycles * t));
+            var outer = OuterRingWidth + RingWidth;
+            var diameter = Math.Max(RingWidth, (float)(Math.Min(bounds.Width, bounds.Height) - outer - shrink));
+            return new RectangleF(
+                bounds.X + (bounds.Width - diameter) / 2f,
+                bounds.Y + (bounds.Height - diameter) / 2f,
+                diameter,
+                diameter);
         }
 
         private static Color blend(Color from, Color to, double t) =>
@@ -135,6 +144,7 @@ namespace BigMansStuff.LocusEffects
             private readonly BaseLocusEffect _effect;
             private readonly Timer _timer = new Timer { Interval = TickMilliseconds };
             private readonly DateTime _start = DateTime.UtcNow;
+            private readonly Bitmap _background;
 
             public EffectWindow(BaseLocusEffect effect, Point center)
             {
@@ -144,13 +154,18 @@ namespace BigMansStuff.LocusEffects
                 ShowInTaskbar = false;
                 TopMost = true;
                 StartPosition = FormStartPosition.Manual;
-                BackColor = Color.Magenta;
-                TransparencyKey = Color.Magenta;
                 Bounds = new Rectangle(
                     center.X - effect.InitialSize.Width / 2,
                     center.Y - effect.InitialSize.Height / 2,
                     effect.InitialSize.Width,
                     effect.InitialSize.Height);
+
+                // The window shows what was on the screen beneath it, so only the ring stands out.
+                _background = new Bitmap(Width, Height);
+                using (var g = Graphics.FromImage(_background))
+                {
+                    g.CopyFromScreen(Location, Point.Empty, Size);
+                }
                 SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint, true);
 
                 _timer.Tick += (s, e) => tick();
@@ -162,6 +177,11 @@ namespace BigMansStuff.LocusEffects
             {
                 base.OnShown(e);
                 _timer.Start();
+            }
+
+            protected override void OnPaintBackground(PaintEventArgs e)
+            {
+                e.Graphics.DrawImageUnscaled(_background, 0, 0);
             }
 
             protected override void OnPaint(PaintEventArgs e)
@@ -194,6 +214,7 @@ namespace BigMansStuff.LocusEffects
                 if (disposing)
                 {
                     _timer.Dispose();
+                    _background.Dispose();
                 }
 
                 base.Dispose(disposing);

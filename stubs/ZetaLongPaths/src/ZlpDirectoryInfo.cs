@@ -29,8 +29,6 @@ namespace ZetaLongPaths
 
         public string FullName { get; }
 
-        public string OriginalPath => FullName;
-
         public string Name => ZlpPathHelper.GetFileNameFromFilePath(FullName.Length > 1 ? FullName.TrimEnd('\\', '/') : FullName);
 
         public bool Exists => ZlpIOHelper.DirectoryExists(FullName);
@@ -48,8 +46,8 @@ namespace ZetaLongPaths
 
         public Native.FileAttributes Attributes
         {
-            get => ZlpIOHelper.GetFileAttributes(FullName);
-            set => ZlpIOHelper.SetFileAttributes(FullName, value);
+            get => (Native.FileAttributes)(uint)File.GetAttributes(FullName);
+            set => File.SetAttributes(FullName, (System.IO.FileAttributes)(uint)value);
         }
 
         public DateTime LastWriteTime => Directory.GetLastWriteTime(FullName);
@@ -66,7 +64,7 @@ namespace ZetaLongPaths
 
         public void DeleteContents(bool recursive = true) => ZlpIOHelper.DeleteDirectoryContents(FullName, recursive);
 
-        public void MoveTo(string destinationFolderPath) => ZlpIOHelper.MoveDirectory(FullName, destinationFolderPath);
+        public void MoveTo(string destinationFolderPath) => Directory.Move(FullName, destinationFolderPath);
 
         public void MoveTo(ZlpDirectoryInfo destinationFolder) => MoveTo(destinationFolder.FullName);
 
@@ -88,8 +86,6 @@ namespace ZetaLongPaths
 
         public ZlpDirectoryInfo[] GetDirectories(string pattern, SearchOption searchOption)
             => ZlpIOHelper.GetDirectories(FullName, pattern, searchOption);
-
-        public DirectoryInfo ToOrdinaryDirectoryInfo() => new DirectoryInfo(FullName);
 
         public override string ToString() => FullName;
 

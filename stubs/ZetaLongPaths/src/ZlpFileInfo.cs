@@ -26,8 +26,6 @@ namespace ZetaLongPaths
 
         public string FullName { get; }
 
-        public string OriginalPath => FullName;
-
         public string Name => ZlpPathHelper.GetFileNameFromFilePath(FullName);
 
         public string NameWithoutExtension => ZlpPathHelper.GetFileNameWithoutExtension(FullName);
@@ -42,41 +40,21 @@ namespace ZetaLongPaths
 
         public ZlpDirectoryInfo Directory => new ZlpDirectoryInfo(DirectoryName);
 
-        public bool IsReadOnly
-        {
-            get => (Attributes & Native.FileAttributes.Readonly) != 0;
-            set => Attributes = value
-                ? Attributes | Native.FileAttributes.Readonly
-                : Attributes & ~Native.FileAttributes.Readonly;
-        }
-
         public Native.FileAttributes Attributes
         {
-            get => ZlpIOHelper.GetFileAttributes(FullName);
-            set => ZlpIOHelper.SetFileAttributes(FullName, value);
+            get => (Native.FileAttributes)(uint)File.GetAttributes(FullName);
+            set => File.SetAttributes(FullName, (System.IO.FileAttributes)(uint)value);
         }
 
         public DateTime LastWriteTime
         {
             get => ZlpIOHelper.GetFileLastWriteTime(FullName);
-            set => ZlpIOHelper.SetFileLastWriteTime(FullName, value);
+            set => File.SetLastWriteTime(FullName, value);
         }
 
-        public DateTime CreationTime
-        {
-            get => ZlpIOHelper.GetFileCreationTime(FullName);
-            set => ZlpIOHelper.SetFileCreationTime(FullName, value);
-        }
+        public DateTime CreationTime => File.GetCreationTime(FullName);
 
-        public DateTime LastAccessTime
-        {
-            get => ZlpIOHelper.GetFileLastAccessTime(FullName);
-            set => ZlpIOHelper.SetFileLastAccessTime(FullName, value);
-        }
-
-        public DateTime LastWriteTimeUtc => LastWriteTime.ToUniversalTime();
-
-        public DateTime CreationTimeUtc => CreationTime.ToUniversalTime();
+        public DateTime LastAccessTime => File.GetLastAccessTime(FullName);
 
         public ZlpFileInfo ChangeExtension(string extension)
             => new ZlpFileInfo(ZlpPathHelper.ChangeExtension(FullName, extension));
@@ -120,12 +98,6 @@ namespace ZetaLongPaths
         public void AppendText(string text, Encoding encoding = null) => ZlpIOHelper.AppendText(FullName, text, encoding);
 
         public FileStream OpenRead() => new FileStream(FullName, FileMode.Open, FileAccess.Read, FileShare.Read);
-
-        public FileStream OpenWrite() => new FileStream(FullName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None);
-
-        public FileStream OpenCreate() => new FileStream(FullName, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
-
-        public FileInfo ToOrdinaryFileInfo() => new FileInfo(FullName);
 
         public override string ToString() => FullName;
 

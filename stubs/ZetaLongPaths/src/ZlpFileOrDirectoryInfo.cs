@@ -27,8 +27,6 @@ namespace ZetaLongPaths
 
         public string FullName { get; }
 
-        public string OriginalPath => FullName;
-
         public string Name => ZlpPathHelper.GetFileNameFromFilePath(FullName?.TrimEnd('\\', '/'));
 
         /// <summary>True when the path is an existing file, or was given as a file.</summary>

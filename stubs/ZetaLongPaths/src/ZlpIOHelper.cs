@@ -42,28 +42,9 @@ namespace ZetaLongPaths
         public static void MoveFile(string sourceFilePath, string destinationFilePath)
             => File.Move(sourceFilePath, destinationFilePath);
 
-        public static void MoveDirectory(string sourceFolderPath, string destinationFolderPath)
-            => Directory.Move(sourceFolderPath, destinationFolderPath);
-
         public static long GetFileLength(string filePath) => new FileInfo(filePath).Length;
 
         public static DateTime GetFileLastWriteTime(string filePath) => File.GetLastWriteTime(filePath);
-
-        public static DateTime GetFileCreationTime(string filePath) => File.GetCreationTime(filePath);
-
-        public static DateTime GetFileLastAccessTime(string filePath) => File.GetLastAccessTime(filePath);
-
-        public static void SetFileLastWriteTime(string filePath, DateTime date) => File.SetLastWriteTime(filePath, date);
-
-        public static void SetFileCreationTime(string filePath, DateTime date) => File.SetCreationTime(filePath, date);
-
-        public static void SetFileLastAccessTime(string filePath, DateTime date) => File.SetLastAccessTime(filePath, date);
-
-        public static Native.FileAttributes GetFileAttributes(string path) =>
-            (Native.FileAttributes)(uint)File.GetAttributes(path);
-
-        public static void SetFileAttributes(string path, Native.FileAttributes attributes) =>
-            File.SetAttributes(path, (System.IO.FileAttributes)(uint)attributes);
 
         public static string ReadAllText(string filePath) => File.ReadAllText(filePath);
 

@@ -165,13 +165,6 @@ namespace ZetaLongPaths
             return path.TrimStart('/');
         }
 
-        public static string SetForwardSlashEnd(string path, bool setSlash = true)
-        {
-            if (path == null) return null;
-            if (setSlash) return path.EndsWith("/") ? path : path + "/";
-            return path.TrimEnd('/');
-        }
-
         public static string ConvertBackSlashsToForwardSlashs(string path) => path?.Replace('\\', '/');
 
         public static string ConvertForwardSlashsToBackSlashs(string path) => path?.Replace('/', '\\');

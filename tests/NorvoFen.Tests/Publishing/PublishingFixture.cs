@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using SyvaZa.Runtime.Main;
 using SyvaZa.Runtime.Protocols.Base;
 using Xunit;
@@ -22,6 +23,7 @@ namespace NorvoFen.Tests.Publishing
         public const string UserName = "norvoftp";
         public const string Password = "norvo-pass";
         public const string HomeFolder = "/home/norvoftp";
+        public const string ClientKeyFilePath = "/tmp/norvofen-servers/client_ed25519";
 
         private readonly bool _started;
 
@@ -62,15 +64,10 @@ namespace NorvoFen.Tests.Publishing
             }
         }
 
-        private static string findScript()
+        /// <summary>The script beside this source file.</summary>
+        private static string findScript([CallerFilePath] string sourceFilePath = null)
         {
-            for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                var path = Path.Combine(dir.FullName, "tests", "NorvoFen.Tests", "Publishing", "local-servers.sh");
-                if (File.Exists(path))
-                    return path;
-            }
-            throw new FileNotFoundException("local-servers.sh not found above " + AppDomain.CurrentDomain.BaseDirectory);
+            return Path.Combine(Path.GetDirectoryName(sourceFilePath), "local-servers.sh");
         }
 
         public void Dispose()

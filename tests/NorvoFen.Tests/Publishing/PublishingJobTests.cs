@@ -143,7 +143,14 @@ namespace NorvoFen.Tests.Publishing
                 engine.Configure(configuration(LocalServers.Password));
                 var remoteRoot = LocalServers.HomeFolder + "/sftp-" + Guid.NewGuid().ToString("N");
 
-                sendDownloadRemove(engine, site, remoteRoot, () => assertBrowsesImages(engine, remoteRoot));
+                sendDownloadRemove(engine, site, remoteRoot, () =>
+                {
+                    assertBrowsesImages(engine, remoteRoot);
+                    var folder = new DownloadFolderInformation();
+                    folder.Folders.Add(new SingleDownloadFolderInformation { RemoteFolderPath = remoteRoot, LocalFolderPath = Path.Combine(site.Root, "listed") });
+                    engine.DownloadFolder(folder);
+                    Assert.Equal(site.Bytes("images/logo.bin"), File.ReadAllBytes(Path.Combine(site.Root, "listed", "images", "logo.bin")));
+                });
 
                 Assert.Equal(3, sink.EndUploads.Count);
                 removeFolder(engine, remoteRoot);

@@ -128,6 +128,29 @@ namespace NorvoFen.Tests.Publishing
         }
 
         [Fact]
+        public void Php_satellite_packs_small_files_into_one_zip_when_asked()
+        {
+            using (var site = new SiteFolder())
+            using (var server = new PhpSatelliteServer(Path.Combine(site.Root, "php"), "k1", "k2"))
+            {
+                var engine = new SyvaZa.Runtime.Protocols.SatelliteFileTransferProtocol.SatelliteFileTransferEngine(null);
+                engine.Configure(new SyvaZa.Runtime.Protocols.SatelliteFileTransferProtocol.SatelliteFileTransferConfiguration
+                    { ApiKey1 = "k1", ApiKey2 = "k2", ServerWebServiceUri = server.BaseUri.ToString() });
+                engine.Open(new OpenInformation());
+                var information = site.SendAllTo("www");
+                information.CompressFilesIfAvailable = true;
+
+                engine.SendFile(information);
+
+                Assert.Equal(new[] { "www/images/logo.bin", "www/index.html", "www/style.css" },
+                    server.Store.ListFiles("", "*", true).Select(f => f.RelativeFilePathToRoot).ToArray());
+                Assert.Equal(site.Bytes("images/logo.bin"), File.ReadAllBytes(Path.Combine(server.Store.RootFolderPath, "www", "images", "logo.bin")));
+                // One zip of about 100 KB: initialize plus three 48 KiB chunks, not three separate uploads.
+                Assert.Equal(4, server.RequestCount);
+            }
+        }
+
+        [Fact]
         public void Ftp_maps_an_unreachable_server_and_ignores_a_refused_chmod()
         {
             var unreachable = new FtpEngine(null);
@@ -181,6 +204,32 @@ namespace NorvoFen.Tests.Publishing
                 Assert.Equal(new[] { Path.Combine(site.Site, "index.html") }, error.AlreadySentFilePaths);
                 Assert.IsType<FileNotFoundException>(error.InnerException);
                 Assert.False(File.Exists(Path.Combine(server, "style.css")));
+            }
+        }
+
+        [Fact]
+        public void Sftp_logs_in_with_a_private_key_instead_of_the_password()
+        {
+            using (var site = new SiteFolder())
+            {
+                var engine = new SyvaZa.Runtime.Protocols.SftpProtocol.SftpEngine(null);
+                engine.Configure(new SyvaZa.Runtime.Protocols.SftpProtocol.SftpConfiguration
+                {
+                    ServerName = LocalServers.Host,
+                    Port = LocalServers.SftpPort,
+                    UserName = LocalServers.UserName,
+                    Password = "not-used",
+                    SftpSshSettings = new SyvaZa.Runtime.Protocols.SftpProtocol.SftpSshSettings(),
+                    SshPrivateKey = new SyvaZa.Runtime.Configuration.FenneTraPrivateKey(File.ReadAllBytes(LocalServers.ClientKeyFilePath), null)
+                });
+                var remoteRoot = newRemoteRoot();
+                engine.Open(new OpenInformation());
+                sendOne(engine, Path.Combine(site.Site, "index.html"), remoteRoot);
+                engine.Chmod(new ChmodInformation { Mode = "640", RemotePath = remoteRoot + "/index.html" });
+                engine.Close(new CloseInformation());
+                Assert.Equal(site.Bytes("index.html"), File.ReadAllBytes(Path.Combine(remoteRoot, "index.html")));
+                Assert.Equal("640", stat(Path.Combine(remoteRoot, "index.html")));
+                Directory.Delete(remoteRoot, true);
             }
         }
 

@@ -4,7 +4,7 @@
 #   local-servers.sh start   - creates the user and the configuration, starts what is not running
 #   local-servers.sh stop    - stops what this script started (by its pid files)
 # Ports: FTP 2121 (also explicit FTPS, self-signed; passive data ports 40000-40049), SFTP 2222.
-# User norvoftp / norvo-pass.
+# User norvoftp / norvo-pass, or the private key /tmp/norvofen-servers/client_ed25519.
 set -e
 DIR=/tmp/norvofen-servers
 FTP_PORT=2121
@@ -20,6 +20,15 @@ start() {
         useradd -m -s /bin/bash "$TEST_USER"
     fi
     echo "$TEST_USER:$TEST_PASSWORD" | chpasswd
+    # A key pair for SFTP logins by private key (the tests read $DIR/client_ed25519).
+    [ -f "$DIR/client_ed25519" ] || ssh-keygen -q -t ed25519 -N '' -f "$DIR/client_ed25519"
+    chmod 644 "$DIR/client_ed25519"
+    HOME_DIR=$(getent passwd "$TEST_USER" | cut -d: -f6)
+    mkdir -p "$HOME_DIR/.ssh"
+    grep -qF "$(cat "$DIR/client_ed25519.pub")" "$HOME_DIR/.ssh/authorized_keys" 2>/dev/null || cat "$DIR/client_ed25519.pub" >> "$HOME_DIR/.ssh/authorized_keys"
+    chown -R "$TEST_USER:" "$HOME_DIR/.ssh"
+    chmod 700 "$HOME_DIR/.ssh"
+    chmod 600 "$HOME_DIR/.ssh/authorized_keys"
 
     if ! answers $FTP_PORT; then
         [ -f "$DIR/vsftpd.pem" ] || openssl req -x509 -nodes -newkey rsa:2048 -days 3650 -subj /CN=127.0.0.1 \
@@ -51,6 +60,7 @@ rsa_cert_file=$DIR/vsftpd.pem
 force_local_logins_ssl=NO
 force_local_data_ssl=NO
 require_ssl_reuse=NO
+strict_ssl_read_eof=NO
 CONF
         setsid /usr/sbin/vsftpd "$DIR/vsftpd.conf" >"$DIR/vsftpd.log" 2>&1 < /dev/null &
         echo $! > "$DIR/vsftpd.pid"

@@ -16,7 +16,7 @@ namespace NorvoFen.Tests.RuntimeBase
         [Fact]
         public void CommandLine_NamesValuesFlagsAndProjectPath()
         {
-            var info = new ProducerCommandLineInfo(new[] { "-rebuild", "-Command", "upgradeproject", "-dbversion", "-3", "/sites/my site", "-quit", "-publish", "second" });
+            var info = new ProducerCommandLineInfo(new[] { "-rebuild", "/sites/my site", "-Command", "upgradeproject", "-dbversion", "-3", "-quit", "-publish", "second" });
 
             Assert.Equal("/sites/my site", info.WebFileOrFolderPath.FullName);
             Assert.Equal("upgradeproject", info.CommandToExecute);
@@ -27,6 +27,12 @@ namespace NorvoFen.Tests.RuntimeBase
             Assert.False(info.IsNonblockingGui);
             Assert.Equal(new[] { CommandLineCommands.Rebuild, CommandLineCommands.ExecuteCommand, CommandLineCommands.Publish }, info.CommandsToPerform);
             Assert.False(new ProducerCommandLineInfo(new string[0]).WebFileOrFolderPath.Exists);
+
+            var link = new ProducerCommandLineInfo(new[] { "NorvoFen16://openproject/7?x=1" });
+            Assert.Equal(string.Empty, link.WebFileOrFolderPath.FullName);
+            Assert.Equal(new[] { "openproject", "7" }, link.GetObjectViaUrlInfo().Parts);
+            link.ClearUrl();
+            Assert.Null(link.GetObjectViaUrlInfo());
         }
 
         [Fact]

@@ -40,6 +40,8 @@ namespace NorvoFen.Tests.RuntimeBase
                 Assert.Equal(42, PersistanceHelper.RestoreValue(second.GlobalPersistentStorage, "licence.value", null));
                 Assert.Equal("en", System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName);
                 Assert.Same(second, RuntimeAppBaseHost.Current);
+                var projects = ((NorvoFen.RuntimeBusinessLogic.FolderStorages.IGlobalFolderEnvironment)second).FolderStorageManager.ProjectsFolder;
+                Assert.StartsWith(Path.Combine(home, "config"), projects.FullName);
             }
             finally
             {
@@ -67,6 +69,8 @@ namespace NorvoFen.Tests.RuntimeBase
             public override string HighLevelExpandParameters(string url) => url;
 
             public override void NotifyAboutException(Exception x) => throw x;
+
+            public override ZetaLongPaths.ZlpDirectoryInfo GetAlternativeFolderPath(NorvoFen.RuntimeBusinessLogic.FolderStorages.FolderStorageKind kind) => null;
 
             protected override void InitializeLicensing() => LicensingInitialized++;
 

@@ -23,12 +23,12 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomAdorner
                                      {
                                          if (_info.AutoShowOnFirstAppearance)
                                          {
-                                             int restoredShowCount = (_info.UniqueKey + ".ShowCount").RestoreValue().ToInt32();
+                                             int restoredShowCount = PersistanceHelper.RestoreValue(_info.UniqueKey + ".ShowCount").ToInt32();
                                              if (_info.AlwayShow
                                                  ||
                                                  restoredShowCount <= _info.FirstShowCount)
                                              {
-                                                 (_info.UniqueKey + ".ShowCount").SaveValue(restoredShowCount + 1);
+                                                 PersistanceHelper.SaveValue(_info.UniqueKey + ".ShowCount", restoredShowCount + 1);
                                                  _info.OwnerForm.AsyncInvoke(ShowFirstGuide);
                                              }
                                          }

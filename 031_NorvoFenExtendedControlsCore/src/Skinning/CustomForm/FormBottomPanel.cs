@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
-using NorvoFen.ExtendedControls.Core.Utilities;
 using NorvoFen.ExtendedControls.Core.Specialized.Custom;
 
 namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm

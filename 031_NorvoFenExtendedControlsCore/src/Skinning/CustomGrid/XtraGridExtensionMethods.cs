@@ -20,7 +20,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGrid
 		/// </summary>
 		/// <param name="gridView"></param>
 		/// <param name="rowHandle"></param>
-		public static void SafeSelectSingleRow(GridView gridView, int rowHandle)
+		public static void SafeSelectSingleRow(this GridView gridView, int rowHandle)
 		{
 			Contract.Requires(gridView != null);
 

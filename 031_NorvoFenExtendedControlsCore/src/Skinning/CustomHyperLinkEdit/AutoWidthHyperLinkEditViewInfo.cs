@@ -17,7 +17,9 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
   {
     internal const int MyTextSideIndent = 0;
 
-    public override int HorzImageIndent { get { return 4; } }
+    internal const int ImageIndent = 4;
+
+    public override int HorzImageIndent { get { return ImageIndent; } }
 
     public AutoWidthHyperLinkEditViewInfo(RepositoryItem item)
       : base(item)

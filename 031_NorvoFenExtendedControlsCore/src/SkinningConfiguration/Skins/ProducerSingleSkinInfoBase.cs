@@ -10,6 +10,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal;
 using NorvoFen.ExtendedControls.Core.Specialized.AngleSelection;
+using NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.BackendBase;
 using NorvoFen.ExtendedControls.Core.Specialized.GeneralChildTabHeaderControl;
 using NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.BackendDimensions;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.BackendDimensions;

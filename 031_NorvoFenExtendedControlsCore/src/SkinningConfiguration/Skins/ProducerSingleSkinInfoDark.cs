@@ -12,6 +12,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 using NorvoFen.ExtendedControls.Core.Specialized.AngleSelection;
+using NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.BackendBase;
 using NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages;
 using NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.AlbumList;
 using NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.ImageList;

@@ -9,6 +9,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 using NorvoFen.ExtendedControls.Core.Specialized.AngleSelection;
+using NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.BackendBase;
 using NorvoFen.ExtendedControls.Core.Specialized.Custom;
 using NorvoFen.ExtendedControls.Core.Specialized.DialogInfoBar;
 using NorvoFen.ExtendedControls.Core.Specialized.GeneralChildTabHeaderControl;

@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Diagnostics.CodeAnalysis;
 using ZetaLongPaths;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomBreadCrumbEdit.MyBreadCrumbEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomBreadCrumbEdit;
 
 namespace NorvoFen.ExtendedControls.Core.Specialized.FolderPathBreadCrumb
 {
@@ -67,12 +67,12 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.FolderPathBreadCrumb
         private void breadCrumbEdit1_Properties_QueryChildNodes(object? sender,
             BreadCrumbQueryChildNodesEventArgs e)
         {
-            if (e.Node.Caption.EqualsNoCase("Start"))
+            if (ZlpExtensions.EqualsNoCase(e.Node.Caption, "Start"))
             {
                 initBreadCrumbRootNode(e.Node);
                 return;
             }
-            if (e.Node.Caption.EqualsNoCase("Computer"))
+            if (ZlpExtensions.EqualsNoCase(e.Node.Caption, "Computer"))
             {
                 initBreadCrumbComputerNode(e.Node);
                 return;

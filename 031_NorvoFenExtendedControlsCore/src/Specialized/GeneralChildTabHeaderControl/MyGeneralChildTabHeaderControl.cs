@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using MoreLinq;
 using NorvoFen.ExtendedControls.Core.General;
-using NorvoFen.ExtendedControls.Core.General.SizeableControl;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
 namespace NorvoFen.ExtendedControls.Core.Specialized.GeneralChildTabHeaderControl

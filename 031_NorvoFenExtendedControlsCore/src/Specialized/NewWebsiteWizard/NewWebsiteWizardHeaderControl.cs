@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing.Text;
 
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
-using NorvoFen.ExtendedControls.Core.Extensions.System.Drawing;
 
 namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard
 {

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using NorvoFen.ExtendedControls.Core.Specialized.Custom;
+using NorvoFen.ExtendedControls.Core.Specialized.NotifyBar.Internals;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 
 namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar

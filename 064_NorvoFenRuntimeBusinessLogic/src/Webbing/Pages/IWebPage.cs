@@ -19,10 +19,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 
 		int ProjectFolderID { get; }
 
+		bool IsActive { get; }
+
 		bool IsVisible { get; }
 
-		bool IsEmpty { get; }
+		/// <summary>Whether the page leads to an address of its own (a forwarding page).</summary>
+		bool HasUrl { get; }
 
-		bool IsRootPage();
+		bool IsEmpty { get; }
 	}
 }

@@ -74,3 +74,38 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 		ForwarderPage
 	}
 }
+
+namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
+{
+	/// <summary>How the page tree shows its root: the project folders, or their pages right away.</summary>
+	public enum TreeRootMode
+	{
+		Normal,
+
+		/// <summary>The pages of the one project folder at the root.</summary>
+		Simplified,
+
+		/// <summary>Each project folder at the root with its pages.</summary>
+		SimplifiedMultipleProjectFolders
+	}
+
+	/// <summary>Which pages a query returns by their build state.</summary>
+	public enum PageDirtyMode
+	{
+		All = 0,
+		Any = All,
+
+		/// <summary>Only pages that must be rendered again.</summary>
+		Dirty = 1,
+
+		/// <summary>Only pages that are up to date.</summary>
+		Original = 2
+	}
+
+	/// <summary>Where a page was selected.</summary>
+	public enum PageSelectSource
+	{
+		Dialog,
+		OnNavigatingHandler
+	}
+}

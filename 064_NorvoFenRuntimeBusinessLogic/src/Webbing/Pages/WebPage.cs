@@ -7,6 +7,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 	using NorvoFen.Data;
 	using NorvoFen.RuntimeBase.Model;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 	/// <summary>
@@ -35,7 +39,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 
 		public bool IsProjectFolder => Type == PageType.ProjectFolder;
 
-		/// <summary>The parent page; 0 for a page right below its project folder.</summary>
+		/// <summary>The parent page, or the project folder for a page right below it; 0 for a project folder.</summary>
 		public int ParentID { get; private set; }
 
 		public int ProjectFolderID { get; private set; }
@@ -72,36 +76,54 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 
 		public bool IsEmpty => ID <= 0 && string.IsNullOrEmpty(Name);
 
+		/// <summary>The parent page, or the project folder for a page right below it.</summary>
 		public WebPage ParentPage
 		{
 			get => ParentID > 0 ? PageManager.GetPageByID(ParentID) : null;
 			set
 			{
-				if (value == null || value.IsProjectFolder)
-				{
-					ParentID = 0;
-					if (value != null)
-					{
-						ProjectFolderID = value.ID;
-					}
-				}
-				else
-				{
-					ParentID = value.ID;
-					ProjectFolderID = value.ProjectFolderID;
-				}
+				ParentID = value?.ID ?? 0;
+				ProjectFolderID = value == null ? 0 : value.IsProjectFolder ? value.ID : value.ProjectFolderID;
 			}
 		}
 
+		/// <summary>The project folder of the page; setting it makes a page without a parent page a page right below it.</summary>
 		public WebProjectFolder ProjectFolder
 		{
 			get => ProjectFolderID > 0 ? PageManager.GetProjectFolderByID(ProjectFolderID) : null;
-			set => ProjectFolderID = value?.ID ?? 0;
+			set
+			{
+				if (ParentID <= 0 || ParentID == ProjectFolderID)
+				{
+					ParentID = value?.ID ?? 0;
+				}
+
+				ProjectFolderID = value?.ID ?? 0;
+			}
 		}
 
-		public bool IsRootPage()
+		/// <summary>Whether the page leads to an address of its own (a forwarding page).</summary>
+		public bool HasUrl => !string.IsNullOrEmpty(TargetUrl);
+
+		/// <summary>The names from the project folder down to the page ("Site / Products / Shoes").</summary>
+		public string TreePath
 		{
-			return !IsProjectFolder && ParentID <= 0;
+			get
+			{
+				var names = new List<string>();
+				for (var page = this; page != null; page = page.ParentPage)
+				{
+					names.Insert(0, page.Name);
+				}
+
+				return string.Join(@" / ", names);
+			}
+		}
+
+		/// <summary>Whether the page's output is a PHP file (its preview then needs the PHP web server).</summary>
+		public bool WantPhp()
+		{
+			return string.Equals(FileType, @".php", StringComparison.OrdinalIgnoreCase);
 		}
 
 		public void Store()
@@ -185,11 +207,112 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			}
 
 			var parameters = new Dictionary<string, object> { { @"@ID", ID } };
-			WebProject.Querier.ExecuteNonQuery(
-				@"DELETE FROM [PageItem] WHERE [PageID]=@ID", new DataCacheInformation(@"PageItem"), parameters);
+			foreach (var table in new[] { @"PageItem", @"ParagraphColumn", @"Paragraph", @"Container" })
+			{
+				WebProject.Querier.ExecuteNonQuery(
+					@"DELETE FROM [" + table + @"] WHERE [PageID]=@ID", new DataCacheInformation(table), parameters);
+			}
+
 			WebProject.Querier.ExecuteNonQuery(
 				@"DELETE FROM [Page] WHERE [ID]=@ID", new DataCacheInformation(@"Page"), parameters);
 			ID = 0;
+		}
+
+		/// <summary>
+		/// Takes the settings of another page (of any project): names, texts, flags, file and
+		/// target; not its ID, position or place in the tree.
+		/// </summary>
+		public void CopyFrom(WebPage source)
+		{
+			Type = source.Type;
+			Name = source.Name;
+			Title = source.Title;
+			Description = source.Description;
+			IsActive = source.IsActive;
+			IsVisible = source.IsVisible;
+			FileName = source.FileName;
+			FileType = source.FileType;
+			FolderName = source.FolderName;
+			TargetUrl = source.TargetUrl;
+		}
+
+		/// <summary>
+		/// Makes this (new) page a copy of another page (of any project) below a new parent page or
+		/// project folder, with the source's content and child pages, and stores it all.
+		/// </summary>
+		public void CopyAndStoreDeepFrom(WebPage source, WebPage newParentPage, StoreInformation storeInformation)
+		{
+			// Read before storing, so that a copy into the source's own subtree is not copied again.
+			var sourceChildren = source.PageManager.GetPageChildPages(source);
+
+			CopyFrom(source);
+			ParentPage = newParentPage;
+			Store(storeInformation);
+
+			copyContentFrom(source, storeInformation);
+
+			foreach (var sourceChild in sourceChildren)
+			{
+				var child = new WebPage(PageManager) { OrderPosition = sourceChild.OrderPosition };
+				child.CopyAndStoreDeepFrom(sourceChild, this, storeInformation);
+			}
+		}
+
+		private void copyContentFrom(WebPage source, StoreInformation storeInformation)
+		{
+			var pageCondition = new Dictionary<string, object> { { @"@PageID", source.ID } };
+			var containerIDs = new Dictionary<int, int> { { 0, 0 } };
+			var paragraphIDs = new Dictionary<int, int> { { 0, 0 } };
+			var columnIDs = new Dictionary<int, int> { { 0, 0 } };
+
+			foreach (var container in WebPageContentEntity.ReadWhere(source.WebProject, @"Container", @"[PageID]=@PageID",
+				         pageCondition, () => new WebContainer(source.WebProject)))
+			{
+				var copy = new WebContainer(WebProject) { Page = this };
+				copy.CopyFrom(container);
+				copy.Store();
+				containerIDs[container.ID] = copy.ID;
+			}
+
+			foreach (var paragraph in WebPageContentEntity.ReadWhere(source.WebProject, @"Paragraph", @"[PageID]=@PageID",
+				         pageCondition, () => new WebParagraph(source.WebProject)))
+			{
+				var copy = new WebParagraph(WebProject) { Page = this, ContainerID = containerIDs[paragraph.ContainerID] };
+				copy.CopyFrom(paragraph);
+				copy.Store();
+				paragraphIDs[paragraph.ID] = copy.ID;
+			}
+
+			foreach (var column in WebPageContentEntity.ReadWhere(source.WebProject, @"ParagraphColumn", @"[PageID]=@PageID",
+				         pageCondition, () => new WebParagraphColumn(source.WebProject)))
+			{
+				var copy = new WebParagraphColumn(WebProject)
+				{
+					Page = this,
+					ContainerID = containerIDs[column.ContainerID],
+					ParagraphID = paragraphIDs[column.ParagraphID]
+				};
+				copy.CopyFrom(column);
+				copy.Store();
+				columnIDs[column.ID] = copy.ID;
+			}
+
+			foreach (var article in source.WebProject.ArticleManager.GetArticles(source, false))
+			{
+				var copy = article.Clone();
+				copy.WebProject = WebProject;
+				copy.Page = this;
+				copy.ContainerID = containerIDs[article.ContainerID];
+				copy.ParagraphID = paragraphIDs[article.ParagraphID];
+				copy.ParagraphColumnID = columnIDs[article.ParagraphColumnID];
+				copy.Store(storeInformation);
+			}
+		}
+
+		/// <summary>The containers of an area of the page, by their position.</summary>
+		public WebContainerCollection GetContainers(string areaName)
+		{
+			return WebProject.ContainerManager.GetContainersForPageAndArea(ID, areaName);
 		}
 
 		/// <summary>Reads the page's row again.</summary>

@@ -6,9 +6,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 	using EltaTor.Data.Caching;
 	using NorvoFen.Data;
 	using NorvoFen.RuntimeBase.Model;
+	using NorvoFen.RuntimeBase.ThreadPooling;
 	using NorvoFen.RuntimeBusinessLogic.Database;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.ProjectLocking;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.ProjectStorage;
 	using ZetaLongPaths;
 
@@ -34,6 +39,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			SettingsDynamic = new WebProjectSettingsDynamic(this);
 			PageManager = new WebPageManager(this);
 			ArticleManager = new WebArticleManager(this);
+			ContainerManager = new WebContainerManager(this);
+			ParagraphManager = new WebParagraphManager(this);
+			ParagraphColumnManager = new WebParagraphColumnManager(this);
+			ProjectLockManager = new ProjectLockManager(this, null);
 		}
 
 		public WebProjectContext Context { get; }
@@ -56,6 +65,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 		public WebPageManager PageManager { get; }
 
 		public WebArticleManager ArticleManager { get; }
+
+		public WebContainerManager ContainerManager { get; }
+
+		public WebParagraphManager ParagraphManager { get; }
+
+		public WebParagraphColumnManager ParagraphColumnManager { get; }
+
+		public ProjectLockManager ProjectLockManager { get; }
 
 		/// <summary>Runs the program's SQL against the project's database; null while nothing is loaded.</summary>
 		public IAdoNetQuerier DataQuerier => _querier;
@@ -90,7 +107,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 
 		/// <summary>
 		/// Opens the project of a folder (or of a file in it, such as its database file). The
-		/// handlers of <see cref="WebProjectEvents.CheckOpen"/> may forbid it.
+		/// handlers of <see cref="WebProjectEvents.CheckOpen"/> run on the open project (e.g. to log
+		/// the user on); when one throws or forbids it, the project is closed again.
 		/// </summary>
 		public void Load(ZlpFileOrDirectoryInfo fileOrFolderPath)
 		{
@@ -107,14 +125,6 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 					string.Format(@"The folder „{0}“ holds no web project (no „{1}“).", folder.FullName, DatabaseFileName));
 			}
 
-			var args = new WebProjectCheckOpenEventArgs(folder.FullName);
-			Events.CheckOpen.Raise(this, args);
-			if (!args.Success)
-			{
-				throw new ProjectLoadForbiddenException(
-					string.Format(@"The web project „{0}“ may not be opened now.", folder.FullName));
-			}
-
 			_ownCacheManager = new DataCacheManager();
 			_ownCacheManager.Initialize(new DataCacheManagerConfiguration());
 			_querier = new ProjectDataQuerier(databaseFile.FullName, _ownCacheManager);
@@ -122,7 +132,25 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			BaseFolderPath = folder;
 			IsLoaded = true;
 
-			SettingsGeneral.Load();
+			try
+			{
+				SettingsGeneral.Load();
+
+				var args = new WebProjectCheckOpenEventArgs(folder.FullName);
+				Events.CheckOpen.Raise(this, args);
+				if (!args.Success)
+				{
+					throw new ProjectLoadForbiddenException(
+						string.Format(@"The web project „{0}“ may not be opened now.", folder.FullName));
+				}
+			}
+			catch
+			{
+				closeStore();
+				throw;
+			}
+
+			Events.Loaded.Raise(this, EventArgs.Empty);
 		}
 
 		/// <summary>Opens a project for a short task (e.g. right after creating it).</summary>
@@ -134,6 +162,30 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 		/// <summary>Lets the project go; what was stored stays in its folder.</summary>
 		public void Close()
 		{
+			Close(WaitFinishedInfo.None);
+		}
+
+		/// <summary>
+		/// Lets the project go after the background work (<see cref="ThreadPoolManager"/>) is done
+		/// as far as <paramref name="waitFinished"/> says. The closing itself is done at once.
+		/// </summary>
+		public void Close(WaitFinishedInfo waitFinished, bool sync = true)
+		{
+			if (!IsLoaded)
+			{
+				return;
+			}
+
+			ThreadPoolManager.Instance.WaitForFinished(waitFinished);
+
+			Events.Closing.Raise(this, EventArgs.Empty);
+			SettingsDynamic.Persist();
+			closeStore();
+			Events.Closed.Raise(this, EventArgs.Empty);
+		}
+
+		private void closeStore()
+		{
 			IsLoaded = false;
 			_querier = null;
 			DatabaseInformation = null;
@@ -142,6 +194,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			_ownCacheManager = null;
 			SettingsGeneral.Title = null;
 			SettingsGeneral.WwwAddress = null;
+			SettingsDynamic.Reload();
 		}
 
 		/// <summary>Closes the project, so that this object is empty again.</summary>

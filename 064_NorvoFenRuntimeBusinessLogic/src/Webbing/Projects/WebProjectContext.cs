@@ -1,11 +1,15 @@
 namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 {
+	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
+
 	/// <summary>
-	/// What a host hands to the projects it opens: the services of the program around them
-	/// (caching, folders, persistance, preview server, layouts, fonts). The hosts set them by
-	/// initializer; they come here as the libraries that define their types are written.
+	/// What a host hands to the projects it opens: the services of the program around them.
+	/// The hosts also set caching, persistance, preview server, layouts and fonts here; those come
+	/// as the libraries that define their types are written.
 	/// </summary>
 	public class WebProjectContext
 	{
+		/// <summary>Where the program keeps its folders.</summary>
+		public IGlobalFolderEnvironment GlobalFolderEnvironment { get; set; }
 	}
 }

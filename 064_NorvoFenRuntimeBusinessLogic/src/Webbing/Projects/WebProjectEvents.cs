@@ -9,8 +9,20 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 	/// </summary>
 	public sealed class WebProjectEvents
 	{
-		/// <summary>Asked before a project opens; a handler forbids it by setting Success to false.</summary>
+		/// <summary>
+		/// Asked when a project opens, on the open project; a handler forbids it by throwing or by
+		/// setting Success to false.
+		/// </summary>
 		public WebProjectEvent<WebProjectCheckOpenEventArgs> CheckOpen { get; } = new WebProjectEvent<WebProjectCheckOpenEventArgs>();
+
+		/// <summary>After a project has opened.</summary>
+		public WebProjectEvent<EventArgs> Loaded { get; } = new WebProjectEvent<EventArgs>();
+
+		/// <summary>Before an open project closes.</summary>
+		public WebProjectEvent<EventArgs> Closing { get; } = new WebProjectEvent<EventArgs>();
+
+		/// <summary>After a project has closed.</summary>
+		public WebProjectEvent<EventArgs> Closed { get; } = new WebProjectEvent<EventArgs>();
 
 		/// <summary>Takes over the handlers of another project's events.</summary>
 		public void Assign(WebProjectEvents events)
@@ -21,6 +33,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			}
 
 			CheckOpen.Assign(events.CheckOpen);
+			Loaded.Assign(events.Loaded);
+			Closing.Assign(events.Closing);
+			Closed.Assign(events.Closed);
 		}
 	}
 

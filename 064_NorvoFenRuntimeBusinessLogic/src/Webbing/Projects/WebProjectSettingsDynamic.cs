@@ -3,16 +3,20 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 	using System;
 	using System.Collections.Generic;
 	using System.Globalization;
+	using NorvoFen.CommonInterfaces;
 
 	/// <summary>
 	/// Free named values of a project (what dialogs remember per project), kept in the project's
-	/// database. A value is written at once.
+	/// database. <see cref="PersistValue"/> writes a value at once; a value set through the indexer
+	/// is written by <see cref="Persist"/> (or <see cref="Flush"/>); <see cref="Reload"/> forgets
+	/// what is not written.
 	/// </summary>
 	public sealed class WebProjectSettingsDynamic
 	{
 		private const string Prefix = @"Dynamic.";
 
 		private readonly WebProject _project;
+		private readonly Dictionary<string, string> _unwritten = new Dictionary<string, string>();
 
 		internal WebProjectSettingsDynamic(WebProject project)
 		{
@@ -23,16 +27,35 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 		public object this[string name]
 		{
 			get => RetrieveValue(name);
-			set => PersistValue(name, value);
+			set
+			{
+				lock (_unwritten)
+				{
+					_unwritten[name] = toText(value);
+				}
+			}
 		}
 
 		public string RetrieveValue(string name)
 		{
+			lock (_unwritten)
+			{
+				if (_unwritten.TryGetValue(name, out var value))
+				{
+					return value;
+				}
+			}
+
 			return _project.ReadSetting(Prefix + name);
 		}
 
 		public void PersistValue(string name, object value)
 		{
+			lock (_unwritten)
+			{
+				_unwritten.Remove(name);
+			}
+
 			_project.WriteSetting(Prefix + name, toText(value));
 		}
 
@@ -45,12 +68,52 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 				result[pair.Key.Substring(Prefix.Length)] = pair.Value;
 			}
 
+			lock (_unwritten)
+			{
+				foreach (var pair in _unwritten)
+				{
+					if (pair.Value == null)
+					{
+						result.Remove(pair.Key);
+					}
+					else
+					{
+						result[pair.Key] = pair.Value;
+					}
+				}
+			}
+
 			return result;
 		}
 
-		/// <summary>Values are written at once; nothing is left to write.</summary>
+		/// <summary>Writes the values set through the indexer.</summary>
+		public void Persist()
+		{
+			KeyValuePair<string, string>[] unwritten;
+			lock (_unwritten)
+			{
+				unwritten = new List<KeyValuePair<string, string>>(_unwritten).ToArray();
+				_unwritten.Clear();
+			}
+
+			foreach (var pair in unwritten)
+			{
+				_project.WriteSetting(Prefix + pair.Key, pair.Value);
+			}
+		}
+
 		public void Flush()
 		{
+			Persist();
+		}
+
+		/// <summary>Forgets the values not written yet, so that the stored ones are read again.</summary>
+		public void Reload()
+		{
+			lock (_unwritten)
+			{
+				_unwritten.Clear();
+			}
 		}
 
 		private static string toText(object value)
@@ -64,6 +127,21 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 				default:
 					return Convert.ToString(value, CultureInfo.InvariantCulture);
 			}
+		}
+	}
+
+	public static class WebProjectSettingsDynamicExtensions
+	{
+		/// <summary>The values (e.g. of <see cref="WebProjectSettingsDynamic.GetAll"/>) as a <see cref="StringStringDictionary"/>.</summary>
+		public static StringStringDictionary ToStringStringDictionary(this IDictionary<string, string> values)
+		{
+			var result = new StringStringDictionary();
+			foreach (var pair in values)
+			{
+				result[pair.Key] = pair.Value;
+			}
+
+			return result;
 		}
 	}
 }

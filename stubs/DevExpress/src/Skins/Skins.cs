@@ -67,6 +67,9 @@ namespace DevExpress.Skins
 	}
 	public class SkinGlyph : SkinImage { }
 
+	/// <summary>Where a skin element is drawn relative to its bounds.</summary>
+	public class SkinOffset { public Point Offset { get; set; } }
+
 	public class SkinElement
 	{
 		public SkinElement(Skin owner, string name) { Owner = owner; ElementName = name; }
@@ -77,7 +80,7 @@ namespace DevExpress.Skins
 		public SkinColor Color { get; } = new SkinColor();
 		public SkinProperties Properties { get; } = new SkinProperties();
 		public SkinPaddingEdges ContentMargins { get; } = new SkinPaddingEdges();
-		public Point Offset { get; set; }
+		public SkinOffset Offset { get; } = new SkinOffset();
 		public SkinElement Info { get { return this; } }
 		public AppearanceDefault Apply(AppearanceDefault appearance)
 		{

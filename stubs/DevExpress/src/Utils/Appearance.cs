@@ -10,7 +10,6 @@ namespace DevExpress.Utils
 	public enum VertAlignment { Default, Top, Center, Bottom }
 	public enum WordWrap { Default, Wrap, NoWrap }
 	public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-	public enum HKeyPrefix { Default, None, Show, Hide }
 	public enum Locations { Default, Top, Bottom, Left, Right }
 
 	public interface IAppearanceOwner { bool IsLoading { get; } }
@@ -22,17 +21,16 @@ namespace DevExpress.Utils
 		public VertAlignment VAlignment { get; set; }
 		public WordWrap WordWrap { get; set; }
 		public Trimming Trimming { get; set; }
-		public HKeyPrefix HotkeyPrefix { get; set; }
 
 		public void Assign(TextOptions source)
 		{
-			HAlignment = source.HAlignment; VAlignment = source.VAlignment; WordWrap = source.WordWrap;
-			Trimming = source.Trimming; HotkeyPrefix = source.HotkeyPrefix;
+			HAlignment = source.HAlignment; VAlignment = source.VAlignment; WordWrap = source.WordWrap; Trimming = source.Trimming;
 		}
 
 		public StringFormat GetStringFormat()
 		{
 			var f = new StringFormat();
+			f.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
 			f.Alignment = HAlignment == HorzAlignment.Center ? StringAlignment.Center : HAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
 			f.LineAlignment = VAlignment == VertAlignment.Top ? StringAlignment.Near : VAlignment == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center;
 			if (WordWrap != WordWrap.Wrap) f.FormatFlags |= StringFormatFlags.NoWrap;
@@ -45,7 +43,6 @@ namespace DevExpress.Utils
 				case Trimming.EllipsisPath: f.Trimming = StringTrimming.EllipsisPath; break;
 				default: f.Trimming = StringTrimming.Character; break;
 			}
-			f.HotkeyPrefix = HotkeyPrefix == HKeyPrefix.Show ? System.Drawing.Text.HotkeyPrefix.Show : System.Drawing.Text.HotkeyPrefix.None;
 			return f;
 		}
 	}
@@ -153,7 +150,6 @@ namespace DevExpress.Utils
 		public SizeF CalcTextSize(DevExpress.Utils.Drawing.GraphicsCache cache, string text, int width) { return CalcTextSize(cache.Graphics, text, width); }
 		public SizeF CalcTextSize(DevExpress.Utils.Drawing.GraphicsCache cache, StringFormat format, string text, int width) { return CalcTextSize(cache.Graphics, format, text, width); }
 		public void FillRectangle(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds) { cache.FillRectangle(GetBackBrush(cache), bounds); }
-		public Size CalcTextSizeInt(Graphics g, string text, int width) { return Size.Ceiling(CalcTextSize(g, text, width)); }
 		public Size CalcDefaultTextSize(Graphics g) { return Size.Ceiling(g.MeasureString("Wg", Font)); }
 		public Size CalcDefaultTextSize() { using (var bmp = new Bitmap(1, 1)) using (var g = Graphics.FromImage(bmp)) return CalcDefaultTextSize(g); }
 

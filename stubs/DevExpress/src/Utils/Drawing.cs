@@ -42,7 +42,14 @@ namespace DevExpress.Utils.Drawing
 		public void DrawString(string text, Font font, Brush brush, RectangleF r, StringFormat format) { Graphics.DrawString(text ?? string.Empty, font, brush, r, format); }
 		public void DrawString(string text, Font font, Color color, Rectangle r, StringFormat format) { DrawString(text, font, GetSolidBrush(color), r, format); }
 		public SizeF CalcTextSize(string text, Font font, StringFormat format, int maxWidth) { return maxWidth > 0 ? Graphics.MeasureString(text ?? string.Empty, font, maxWidth, format) : Graphics.MeasureString(text ?? string.Empty, font, PointF.Empty, format); }
-		public SizeF CalcTextSize(string text, Font font, StringFormat format, int maxWidth, int maxHeight) { return CalcTextSize(text, font, format, maxWidth); }
+		public SizeF CalcTextSize(string text, Font font, StringFormat format, int maxWidth, int maxHeight) { bool cropped; return CalcTextSize(text, font, format, maxWidth, maxHeight, out cropped); }
+		/// <summary>The text's size within maxWidth; when it is taller than maxHeight, the height is cut there and isCropped is set.</summary>
+		public SizeF CalcTextSize(string text, Font font, StringFormat format, int maxWidth, int maxHeight, out bool isCropped)
+		{
+			var size = CalcTextSize(text, font, format, maxWidth);
+			isCropped = maxHeight > 0 && size.Height > maxHeight;
+			return isCropped ? new SizeF(size.Width, maxHeight) : size;
+		}
 		public void Dispose()
 		{
 			foreach (var b in brushes.Values) b.Dispose();
@@ -208,7 +215,8 @@ namespace DevExpress.Utils.Drawing
 
 	public class SkinGroupEmptyBorderPainter : EmptyBorderPainter
 	{
-		public SkinGroupEmptyBorderPainter(DevExpress.Skins.ISkinProvider provider) { }
+		readonly DevExpress.Skins.ISkinProvider provider;
+		public SkinGroupEmptyBorderPainter(DevExpress.Skins.ISkinProvider provider) { this.provider = provider; }
 	}
 
 	public interface IPanelControlOwner
@@ -251,9 +259,19 @@ namespace DevExpress.Utils.ViewInfo
 	public class GraphicsInfo
 	{
 		public static readonly GraphicsInfo Default = new GraphicsInfo();
-		Bitmap bmp; int refs;
-		public GraphicsCache Cache { get; private set; }
-		public Graphics Graphics { get { return Cache == null ? null : Cache.Graphics; } }
+		Bitmap bmp, idleBmp; int refs; GraphicsCache cache, idleCache;
+		/// <summary>Outside AddGraphics/ReleaseGraphics a cache on a 1x1 bitmap, enough for brushes, pens and measuring.</summary>
+		public GraphicsCache Cache
+		{
+			get
+			{
+				if (cache != null) return cache;
+				if (idleCache == null) { idleBmp = new Bitmap(1, 1); idleCache = new GraphicsCache(Graphics.FromImage(idleBmp)); }
+				return idleCache;
+			}
+			private set { cache = value; }
+		}
+		public Graphics Graphics { get { return cache == null ? null : cache.Graphics; } }
 		public Graphics AddGraphics(Graphics g)
 		{
 			if (refs++ == 0)
@@ -266,9 +284,9 @@ namespace DevExpress.Utils.ViewInfo
 		public void ReleaseGraphics()
 		{
 			if (refs == 0 || --refs > 0) return;
-			Cache.Dispose();
-			if (bmp != null) { Cache.Graphics.Dispose(); bmp.Dispose(); bmp = null; }
-			Cache = null;
+			cache.Dispose();
+			if (bmp != null) { cache.Graphics.Dispose(); bmp.Dispose(); bmp = null; }
+			cache = null;
 		}
 	}
 }

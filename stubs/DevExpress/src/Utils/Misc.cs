@@ -15,6 +15,8 @@ namespace DevExpress.Utils
 		public ImageCollection(IContainer container) { if (container != null) container.Add(this); }
 		public List<Image> Images { get; } = new List<Image>();
 		public Size ImageSize { get; set; } = new Size(16, 16);
+		public void Clear() { Images.Clear(); }
+		public void AddImage(Image image) { Images.Add(image); }
 		public ImageCollectionStreamer ImageStream { get { return new ImageCollectionStreamer(this); } set { Images.Clear(); if (value != null) Images.AddRange(value.Images); } }
 
 		public static bool IsImageListImageExists(object images, int index)
@@ -39,6 +41,12 @@ namespace DevExpress.Utils
 		{
 			var img = GetImageListImage(images, index);
 			if (img != null) cache.DrawImage(img, bounds);
+		}
+		public static void DrawImageListImage(DevExpress.Utils.Drawing.GraphicsCache cache, object images, int index, Rectangle bounds, System.Drawing.Imaging.ImageAttributes attributes)
+		{
+			var img = GetImageListImage(images, index);
+			if (img == null) return;
+			if (attributes == null) cache.DrawImage(img, bounds); else cache.DrawImage(img, bounds, new Rectangle(Point.Empty, img.Size), attributes);
 		}
 		public static void DrawImageListImage(DevExpress.Utils.Drawing.GraphicsCache cache, object images, int index, Rectangle bounds, bool enabled)
 		{
@@ -77,6 +85,7 @@ namespace DevExpress.Utils.Svg
 		public SvgBitmap(SvgImage image) { this.image = image; }
 		public SvgImage SvgImage { get { return image; } }
 		/// <summary>Renders the SVG at the given size (its own size when empty).</summary>
+		public Image Render(ISvgPaletteProvider palette) { return Render(null, palette); }
 		public Image Render(Size? size, ISvgPaletteProvider palette, DevExpress.Utils.Drawing.ObjectState state = DevExpress.Utils.Drawing.ObjectState.Normal)
 		{
 			var s = size.HasValue && !size.Value.IsEmpty ? size.Value : new Size((int)Math.Ceiling(image.Width), (int)Math.Ceiling(image.Height));
@@ -106,6 +115,12 @@ namespace DevExpress.Utils.Text
 		public static Size GetStringSize(Graphics g, string text, Font font) { return Size.Ceiling(g.MeasureString(text ?? string.Empty, font)); }
 		public static Size GetStringSize(Graphics g, string text, Font font, StringFormat format) { return Size.Ceiling(g.MeasureString(text ?? string.Empty, font, PointF.Empty, format)); }
 		public static Size GetStringSize(Graphics g, string text, Font font, StringFormat format, int maxWidth) { return Size.Ceiling(g.MeasureString(text ?? string.Empty, font, maxWidth, format)); }
+		/// <summary>The text's size within maxWidth, its height cut at maxHeight.</summary>
+		public static Size GetStringSize(Graphics g, string text, Font font, StringFormat format, int maxWidth, int maxHeight)
+		{
+			var size = GetStringSize(g, text, font, format, maxWidth);
+			return maxHeight > 0 && size.Height > maxHeight ? new Size(size.Width, maxHeight) : size;
+		}
 		public static int GetFontAscentHeight(Font font) { return (int)Math.Ceiling(font.Size * font.FontFamily.GetCellAscent(font.Style) / font.FontFamily.GetEmHeight(font.Style)); }
 	}
 

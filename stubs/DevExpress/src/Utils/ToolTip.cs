@@ -11,7 +11,7 @@ namespace DevExpress.Utils
 {
 	public enum ToolTipType { Default, Standard, SuperTip, Flyout }
 	public enum ToolTipStyle { Default, Windows7, WindowsXP, Windows }
-	public enum ToolTipLocation { Default, BottomRight, BottomLeft, TopRight, TopLeft }
+	public enum ToolTipLocation { Default, BottomRight, BottomLeft, TopRight, TopLeft, RightCenter, LeftCenter, TopCenter, BottomCenter, RightTop, RightBottom, LeftTop, LeftBottom }
 	public enum ToolTipIconType { None, Information, Warning, Error, Question, Application, Exclamation, Asterisk, Hand, WindLogo }
 
 	public class ToolTipItem { public string Text { get; set; } public bool AllowHtmlText { get; set; } }

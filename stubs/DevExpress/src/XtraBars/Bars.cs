@@ -13,6 +13,7 @@ using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars.Styles;
 using DevExpress.XtraBars.Utils;
 using DevExpress.XtraBars.ViewInfo;
+using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars
 {
@@ -20,7 +21,6 @@ namespace DevExpress.XtraBars
 	public enum MenuAnimationType { None, Fade, Slide, Unfold, System, Random }
 	public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
 	public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-	[Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
 	public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
 
 	public class ItemClickEventArgs : EventArgs
@@ -31,13 +31,9 @@ namespace DevExpress.XtraBars
 	}
 	public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-	public class BarItemImageOptions
+	public class BarItemImageOptions : DevExpress.Utils.ImageOptions
 	{
-		public Image Image { get; set; }
 		public Image LargeImage { get; set; }
-		public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-		public Size SvgImageSize { get; set; }
-		public int ImageIndex { get; set; } = -1;
 		public int LargeImageIndex { get; set; } = -1;
 		public DefaultBoolean AllowGlyphSkinning { get; set; }
 		public Image GetImage() { return GetImage(SvgImageSize.IsEmpty ? new Size(16, 16) : SvgImageSize, false, null); }
@@ -107,6 +103,8 @@ namespace DevExpress.XtraBars
 		public bool ActAsDropDown { get; set; }
 		public bool Down { get; set; }
 		public string ShortcutKeyDisplayString { get; set; }
+		public DefaultBoolean ShowItemShortcut { get; set; }
+		public bool AllowHtmlText { get; set; }
 		protected internal override BarItemLink CreateLink() { return new BarButtonItemLink(this); }
 	}
 	public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
@@ -138,7 +136,6 @@ namespace DevExpress.XtraBars
 	public enum CheckBoxVisibility { None, BeforeText, AfterText }
 
 	public class BarStaticItem : BarItem { public BarItemLinkAlignment Alignment { get; set; } public bool AutoSize { get; set; } public int Width { get; set; } public StringAlignment TextAlignment { get; set; } }
-	public class BarHeaderItem : BarItem { }
 
 	/// <summary>An item that holds links (a submenu or a list shown inline).</summary>
 	public class BarCustomContainerItem : BarItem
@@ -164,8 +161,6 @@ namespace DevExpress.XtraBars
 		protected internal override BarItemLink CreateLink() { return new BarSubItemLink(this); }
 	}
 	public class BarLinkContainerItem : BarCustomContainerItem { }
-	public class BarLinkContainerExItem : BarLinkContainerItem { }
-	public class BarListItem : BarLinkContainerItem { public List<string> Strings { get; } = new List<string>(); public int ItemIndex { get; set; } = -1; }
 
 	/// <summary>One appearance of an item in a bar, menu or container.</summary>
 	public class BarItemLink
@@ -448,7 +443,7 @@ namespace DevExpress.XtraBars
 					dd.DropDownClosed += (s, e) => container.RaiseCloseUp();
 					ti = dd;
 				}
-				else if (item is BarStaticItem || item is BarHeaderItem) ti = toolBar ? (ToolStripItem)new ToolStripLabel(item.Caption) : new ToolStripMenuItem(item.Caption) { Enabled = false };
+				else if (item is BarStaticItem) ti = toolBar ? (ToolStripItem)new ToolStripLabel(item.Caption) : new ToolStripMenuItem(item.Caption) { Enabled = false };
 				else
 				{
 					ti = toolBar ? (ToolStripItem)new ToolStripButton(item.Caption) : new ToolStripMenuItem(item.Caption);
@@ -511,9 +506,7 @@ namespace DevExpress.XtraBars
 		public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
 		public bool ShowCaption { get; set; }
 		public string MenuCaption { get; set; }
-		public MenuDrawMode MenuDrawMode { get; set; }
 	}
-	public enum MenuDrawMode { Default, LargeImagesText, SmallImagesText, LargeImagesTextDescription }
 
 	/// <summary>A panel shown as a drop-down (ShowPopup) under a control.</summary>
 	public class PopupControlContainer : DevExpress.XtraEditors.PanelControl

@@ -22,7 +22,7 @@ namespace DevExpress.XtraBars.ViewInfo
 	[Flags]
 	public enum BarLinkParts { None = 0, Glyph = 1, Caption = 2, Image = 4, ShortCut = 8, Shortcut = 16, OpenArrow = 32, Checkbox = 64 }
 
-	public class BarIndent { public int Left { get; set; } public int Right { get; set; } public int Top { get; set; } public int Bottom { get; set; } }
+	public enum BarIndent { Left, Right, Top, Bottom }
 
 	public class BarDrawConstants
 	{
@@ -229,7 +229,7 @@ namespace DevExpress.XtraBars.Painters
 	{
 		public BarLinkPainter(BarManagerPaintStyle paintStyle) : base(paintStyle) { }
 		public SkinPrimitivesPainter PPainter { get { return PaintStyle.PrimitivesPainter; } }
-		protected BarPaintHelper PaintHelper { get { return BarPaintHelper.Default; } }
+		protected static BarPaintHelper PaintHelper { get { return BarPaintHelper.Default; } }
 		public virtual void DrawLinkNormalGlyph(BarLinkPaintArgs e, bool isSelected)
 		{
 			var img = e.LinkInfo.Link.Item.ImageOptions.GetImage();

@@ -17,6 +17,8 @@ using DevExpress.XtraEditors.ViewInfo;
 
 namespace DevExpress.XtraBars.Ribbon
 {
+	using DevExpress.XtraBars.Ribbon.Gallery;
+	[Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
 	public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, Office2019, TabletOffice, OfficeUniversal }
 	public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
 	public enum RibbonItemsVertAlign { Top, Center, Bottom }
@@ -248,7 +250,6 @@ namespace DevExpress.XtraBars.Ribbon
 		public ImageLayoutMode ImageLayoutMode { get; set; }
 		public GalleryItemCheckMode ItemCheckMode { get; set; }
 		public Orientation Orientation { get; set; } = Orientation.Vertical;
-		public bool ShowGroupCaption { get; set; } = true;
 		public event GalleryItemClickEventHandler ItemClick;
 		public event GalleryItemClickEventHandler ItemDoubleClick;
 		public event GalleryItemCustomDrawEventHandler CustomDrawItemImage;
@@ -261,16 +262,6 @@ namespace DevExpress.XtraBars.Ribbon
 		}
 		internal void RaiseItemDoubleClick(GalleryItem item) { if (ItemDoubleClick != null) ItemDoubleClick(this, new GalleryItemClickEventArgs(item)); }
 		internal bool RaiseCustomDrawItemImage(GalleryItemCustomDrawEventArgs e) { if (CustomDrawItemImage != null) CustomDrawItemImage(this, e); return e.Handled; }
-	}
-	public class GalleryControlGallery : BaseGallery
-	{
-		BaseGalleryViewInfo viewInfo; GalleryControlPainter painter;
-		public GalleryControlGallery(GalleryControl galleryControl) { GalleryControl = galleryControl; }
-		public GalleryControl GalleryControl { get; }
-		public BaseGalleryViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
-		public GalleryControlPainter Painter { get { return painter ?? (painter = CreatePainter()); } }
-		protected virtual BaseGalleryViewInfo CreateViewInfo() { return new GalleryControlGalleryViewInfo(this); }
-		protected virtual GalleryControlPainter CreatePainter() { return new GalleryControlGalleryPainter(); }
 	}
 	public class GalleryControlClient : Control { }
 
@@ -312,11 +303,26 @@ namespace DevExpress.XtraBars.Ribbon
 	}
 }
 
-namespace DevExpress.XtraBars.Ribbon.Gallery { }
+namespace DevExpress.XtraBars.Ribbon.Gallery
+{
+	using DevExpress.XtraBars.Ribbon.Drawing;
+	using DevExpress.XtraBars.Ribbon.ViewInfo;
+	public class GalleryControlGallery : BaseGallery
+	{
+		BaseGalleryViewInfo viewInfo; GalleryControlPainter painter;
+		public GalleryControlGallery(GalleryControl galleryControl) { GalleryControl = galleryControl; }
+		public GalleryControl GalleryControl { get; }
+		public BaseGalleryViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
+		public GalleryControlPainter Painter { get { return painter ?? (painter = CreatePainter()); } }
+		protected virtual BaseGalleryViewInfo CreateViewInfo() { return new GalleryControlGalleryViewInfo(this); }
+		protected virtual GalleryControlPainter CreatePainter() { return new GalleryControlGalleryPainter(); }
+	}
+}
 
 namespace DevExpress.XtraBars.Ribbon.ViewInfo
 {
 	using DevExpress.XtraBars.Ribbon;
+	using DevExpress.XtraBars.Ribbon.Gallery;
 
 	public class GlyphInfo
 	{
@@ -495,7 +501,7 @@ namespace DevExpress.XtraBars.Ribbon.ViewInfo
 			{
 				var gi = CreateGroupInfo(g);
 				Groups.Add(gi);
-				if (Gallery.ShowGroupCaption && !string.IsNullOrEmpty(g.Caption)) { gi.CaptionBounds = new Rectangle(bounds.X, y, bounds.Width, 20); y += 20; }
+				if (!string.IsNullOrEmpty(g.Caption)) { gi.CaptionBounds = new Rectangle(bounds.X, y, bounds.Width, 20); y += 20; }
 				foreach (var item in g.Items.Where(i => i.Visible))
 				{
 					if (x + cell.Width > bounds.Right && x > bounds.X + ind) { x = bounds.X + ind; y += cell.Height; }

@@ -102,13 +102,7 @@ namespace DevExpress.XtraEditors
 		public bool AllowHtmlString { get; set; }
 		public event DevExpress.Utils.HyperlinkClickEventHandler HyperlinkClick;
 		protected void RaiseHyperlinkClick(DevExpress.Utils.HyperlinkClickEventArgs e) { if (HyperlinkClick != null) HyperlinkClick(this, e); }
-		public Image ImageAlignToText { get; set; }
-		public LabelControlAppearanceObject AppearanceLabel { get { return null; } }
-		public ImageAlignToText ImageAlignToTextMode { get; set; }
 		public Image Image { get { return Appearance.Image; } set { Appearance.Image = value; } }
-		public LineStyle LineStyle { get; set; }
-		public LabelLineOrientation LineOrientation { get; set; }
-		public bool LineVisible { get; set; }
 		protected override BaseStyleControlViewInfo CreateViewInfo() { return new LabelControlViewInfo(this); }
 		protected override BaseControlPainter CreatePainter() { return new LabelControlPainter(); }
 		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); AdjustSize(); }
@@ -130,26 +124,21 @@ namespace DevExpress.XtraEditors
 		}
 		protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); AdjustSize(); }
 	}
-	public class LabelControlAppearanceObject : AppearanceObject { }
 	public enum ImageAlignToText { None, LeftCenter, RightCenter, TopCenter, BottomCenter }
-	public enum LineStyle { Solid, Dash, Dot }
-	public enum LabelLineOrientation { Default, Horizontal, Vertical }
 
-	public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+	public enum ImageLocation { Default, BeforeText, AfterText, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 	public enum DropDownArrowStyle { Default, SplitButton, Show, Hide }
 
-	public class SimpleButtonImageOptions
+	public class SimpleButtonImageOptions : DevExpress.Utils.ImageOptions
 	{
 		readonly Control owner;
 		Image image; ImageLocation location;
 		internal SimpleButtonImageOptions(Control owner) { this.owner = owner; }
-		public Image Image { get { return image; } set { image = value; owner.Invalidate(); } }
+		public override Image Image { get { return image ?? (SvgImage == null ? null : new DevExpress.Utils.Svg.SvgBitmap(SvgImage).Render(SvgImageSize.IsEmpty ? (Size?)null : SvgImageSize, null)); } set { image = value; owner.Invalidate(); } }
 		public ImageLocation Location { get { return location; } set { location = value; owner.Invalidate(); } }
-		public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-		public Size SvgImageSize { get; set; }
 		public ImageList ImageList { get; set; }
-		public int ImageIndex { get; set; } = -1;
 		public Padding ImageToTextIndent { get; set; }
+		public ImageAlignToText ImageToTextAlignment { get; set; }
 		public DefaultBoolean AllowGlyphSkinning { get; set; }
 	}
 
@@ -226,6 +215,7 @@ namespace DevExpress.XtraEditors
 			}
 			base.OnClick(e);
 		}
+		public Size CalcBestSize() { return GetPreferredSize(Size.Empty) + new Size(DropDownControl != null ? 18 : 0, 0); }
 		public void ShowDropDown()
 		{
 			if (ShowDropDownControl != null) ShowDropDownControl(this, EventArgs.Empty);

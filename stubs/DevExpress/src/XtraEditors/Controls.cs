@@ -57,11 +57,8 @@ namespace DevExpress.XtraEditors.Controls
 		internal EditorButtonCollection Collection { get; set; }
 		void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
 	}
-	public class EditorButtonImageOptions
+	public class EditorButtonImageOptions : DevExpress.Utils.ImageOptions
 	{
-		public Image Image { get; set; }
-		public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-		public Size SvgImageSize { get; set; }
 		public ImageLocation Location { get; set; }
 	}
 
@@ -117,13 +114,6 @@ namespace DevExpress.XtraEditors.Controls
 	}
 	public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
 
-	public class ItemCheckingEventArgs : CancelEventArgs
-	{
-		public ItemCheckingEventArgs(int index, CheckState newValue, CheckState oldValue) { Index = index; NewValue = newValue; OldValue = oldValue; }
-		public int Index { get; }
-		public CheckState NewValue { get; set; }
-		public CheckState OldValue { get; }
-	}
 
 	public class CloseUpEventArgs : EventArgs
 	{
@@ -235,6 +225,10 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Controls
 {
+	public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
+	public class ClosedEventArgs : EventArgs { public ClosedEventArgs(PopupCloseMode closeMode) { CloseMode = closeMode; } public PopupCloseMode CloseMode { get; } }
+	public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
+	public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
 	public enum CheckStyles { Default, Standard, Radio, UserDefined, Style1, Style2, Undefined, UltraFlat }
 	public enum EditValueChangedFiringMode { Default, Buffered }
 }

@@ -425,6 +425,7 @@ namespace DevExpress.XtraEditors.Drawing
 	}
 	public class SkinBreadCrumbNodePainter : BaseBreadCrumbNodePainter
 	{
+		public SkinBreadCrumbNodePainter() { }
 		public SkinBreadCrumbNodePainter(ISkinProvider provider) { Provider = provider; }
 		public ISkinProvider Provider { get; }
 		protected virtual SkinElementInfo GetDropDownButtonArrowInfo(BreadCrumbNodeObjectInfoArgs arg) { return new SkinElementInfo(CommonSkins.GetSkin(Provider)[CommonSkins.SkinDropDownButton2], arg.Bounds); }

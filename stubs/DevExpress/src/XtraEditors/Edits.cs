@@ -304,7 +304,7 @@ namespace DevExpress.XtraEditors
 		public PopupBaseForm PopupForm { get { return popupForm; } }
 		public event EventHandler Popup { add { Properties.Popup += value; } remove { Properties.Popup -= value; } }
 		public event CloseUpEventHandler CloseUp { add { Properties.CloseUp += value; } remove { Properties.CloseUp -= value; } }
-		public event EventHandler Closed { add { Properties.Closed += value; } remove { Properties.Closed -= value; } }
+		public event ClosedEventHandler Closed { add { Properties.Closed += value; } remove { Properties.Closed -= value; } }
 		public event CancelEventHandler QueryPopUp { add { Properties.QueryPopUp += value; } remove { Properties.QueryPopUp -= value; } }
 		protected virtual PopupBaseForm CreatePopupForm() { return null; }
 		protected override void OnClickButton(EditorButtonObjectInfoArgs buttonInfo)
@@ -336,7 +336,7 @@ namespace DevExpress.XtraEditors
 			var e = new CloseUpEventArgs(value, accept);
 			Properties.RaiseCloseUp(e);
 			if (e.AcceptValue) AcceptPopupValue(e.Value);
-			Properties.RaiseClosed();
+			Properties.RaiseClosed(accept ? PopupCloseMode.Normal : PopupCloseMode.Cancel);
 		}
 		protected virtual void AcceptPopupValue(object value) { EditValue = value; }
 	}

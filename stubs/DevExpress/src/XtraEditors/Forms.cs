@@ -27,9 +27,6 @@ namespace DevExpress.XtraEditors
 		public Color ActiveGlowColor { get; set; }
 		public Color InactiveGlowColor { get; set; }
 		public FormBorderEffect FormBorderEffect { get; set; }
-		public bool AllowFormSkin { get; set; } = true;
-		public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; }
-		public Image IconOptionsImage { get; set; }
 		protected DevExpress.Skins.XtraForm.FormPainter FormPainter { get { return formPainter ?? (formPainter = CreateFormBorderPainter()); } }
 		protected virtual DevExpress.Skins.XtraForm.FormPainter CreateFormBorderPainter() { return new DevExpress.Skins.XtraForm.FormPainter(this, LookAndFeel); }
 		protected virtual FormBorderEffect GetFormBorderEffect() { return FormBorderEffect; }
@@ -64,11 +61,8 @@ namespace DevExpress.XtraEditors
 		public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
 		public static int DefaultVScrollBarWidth { get { return SystemInformation.VerticalScrollBarWidth; } }
 		public static int DefaultHScrollBarHeight { get { return SystemInformation.HorizontalScrollBarHeight; } }
-		public bool HScrollVisible { get { return HScroll; } }
-		public bool VScrollVisible { get { return VScroll; } }
-		public bool FireScrollEventOnMouseWheel { get; set; }
-		public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
-		public bool InvertTouchScroll { get; set; }
+		public bool HScrollVisible { get { return HScroll; } protected set { HScroll = value; } }
+		public bool VScrollVisible { get { return VScroll; } protected set { VScroll = value; } }
 		public override Color BackColor { get { return base.BackColor; } set { Appearance.BackColor = value; base.BackColor = value; } }
 
 		protected virtual bool ApplyScrollbarChanges(Rectangle display) { displayRect = display; return SetDisplayRectangleSize(display.Width, display.Height); }
@@ -92,10 +86,8 @@ namespace DevExpress.XtraEditors
 			vscrollInfo.OnOwnerLayout(VerticalScroll.Visible);
 		}
 		public virtual void ImmediatelyScrollToTop() { AutoScrollPosition = Point.Empty; }
-		protected Rectangle GetDisplayRectInternal() { return DisplayRectangle; }
-		protected void UpdateScrollsVisibility() { AdjustFormScrollbars(AutoScroll); }
-		protected void CalcScrollMargin() { scrollMargin = requestedScrollMargin; }
-		protected void UpdateDisplayRectangleBounds() { displayRect = DisplayRectangle; }
+		internal bool ScrollOnMouseWheel { get; set; } = true;
+		protected override void OnMouseWheel(MouseEventArgs e) { if (ScrollOnMouseWheel) base.OnMouseWheel(e); }
 	}
 
 	public static class WindowsFormsSettings
@@ -106,18 +98,12 @@ namespace DevExpress.XtraEditors
 		public static void EnableFormSkins() { SkinManager.EnableFormSkins(); }
 	}
 
-	public static class ScrollHelper
+	/// <summary>Turns the mouse-wheel scrolling of one scrollable control off or on.</summary>
+	public class ScrollHelper
 	{
-		public static bool EnableScrollOnMouseWheel { get; set; } = true;
-	}
-
-	public static class XtraMessageBox
-	{
-		public static DialogResult Show(string text) { return MessageBox.Show(text); }
-		public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
-		public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-		public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
-		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
+		readonly XtraScrollableControl control;
+		public ScrollHelper(Control control) { this.control = control as XtraScrollableControl; }
+		public void EnableScrollOnMouseWheel(bool enable) { if (control != null) control.ScrollOnMouseWheel = enable; }
 	}
 }
 

@@ -70,12 +70,10 @@ namespace DevExpress.XtraEditors
 		public virtual string GetItemText(int index) { var o = GetItem(index); return DisplayMember == null || o == null ? Convert.ToString(o) : Convert.ToString(TypeDescriptor.GetProperties(o)[DisplayMember]?.GetValue(o)); }
 		public object GetItemValue(int index) { return GetItem(index); }
 		public string DisplayMember { get; set; }
-		public string ValueMember { get; set; }
 		public SelectionMode SelectionMode { get; set; } = SelectionMode.One;
 		public bool HotTrackItems { get; set; }
 		public bool HotTrackSelectMode { get; set; }
 		public virtual int ColumnWidth { get; set; }
-		public bool MultiColumn { get; set; }
 		public virtual int ItemHeight { get { return itemHeight; } set { itemHeight = value; LayoutChanged(); } }
 		internal int ItemHeightCore { get { var h = ItemHeight; return h > 0 ? h : Appearance.Font.Height + 4; } }
 		public int TopIndex { get { return topIndex; } set { topIndex = Math.Max(0, Math.Min(value, Math.Max(0, ItemCount - VisibleCount))); UpdateScroll(); Invalidate(); } }
@@ -219,7 +217,6 @@ namespace DevExpress.XtraEditors
 		protected override IList ItemsCore { get { return items; } }
 		public bool CheckOnClick { get; set; } = true;
 		public event ItemCheckEventHandler ItemCheck;
-		public event EventHandler<ItemCheckingEventArgs> ItemChecking;
 		protected override BaseStyleControlViewInfo CreateViewInfo() { return new CheckedListBoxViewInfo(this); }
 		protected override BaseControlPainter CreatePainter() { return new PainterCheckedListBox(); }
 		public CheckState GetItemCheckState(int index) { return items[index].CheckState; }
@@ -228,10 +225,8 @@ namespace DevExpress.XtraEditors
 		public void SetItemCheckState(int index, CheckState state)
 		{
 			var item = items[index];
-			var e = new ItemCheckingEventArgs(index, state, item.CheckState);
-			if (ItemChecking != null) ItemChecking(this, e);
-			if (e.Cancel || item.CheckState == e.NewValue) return;
-			item.CheckState = e.NewValue;
+			if (item.CheckState == state) return;
+			item.CheckState = state;
 			Invalidate();
 			if (ItemCheck != null) ItemCheck(this, new ItemCheckEventArgs(index, item.CheckState));
 		}

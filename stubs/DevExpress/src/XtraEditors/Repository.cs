@@ -69,7 +69,7 @@ namespace DevExpress.XtraEditors.Repository
 
 
 	/// <summary>The settings of one editor; changes raise PropertiesChanged, which the owning editor relays.</summary>
-	public class RepositoryItem : Component
+	public class RepositoryItem : Component, ISupportInitialize
 	{
 		int updateCount;
 		UserLookAndFeel lookAndFeel;
@@ -113,6 +113,8 @@ namespace DevExpress.XtraEditors.Repository
 		public void BeginUpdate() { updateCount++; }
 		public void EndUpdate() { if (--updateCount <= 0) { updateCount = 0; OnPropertiesChanged(); } }
 		public void CancelUpdate() { if (updateCount > 0) updateCount--; }
+		public virtual void BeginInit() { BeginUpdate(); }
+		public virtual void EndInit() { EndUpdate(); }
 		protected internal virtual void OnPropertiesChanged() { if (updateCount == 0 && PropertiesChanged != null) PropertiesChanged(this, EventArgs.Empty); }
 		protected internal void RaiseEditValueChanged(EventArgs e) { if (EditValueChanged != null) EditValueChanged(OwnerEdit, e); }
 		protected internal void RaiseEditValueChanging(ChangingEventArgs e) { if (EditValueChanging != null) EditValueChanging(OwnerEdit, e); }
@@ -149,8 +151,9 @@ namespace DevExpress.XtraEditors.Repository
 		public RepositoryItemButtonEdit()
 		{
 			Buttons.CollectionChanged += OnButtons_CollectionChanged;
-			Buttons.Add(new EditorButton());
+			CreateDefaultButton();
 		}
+		public virtual void CreateDefaultButton() { Buttons.Add(new EditorButton()); }
 		public override string EditorTypeName { get { return "ButtonEdit"; } }
 		public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
 		public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
@@ -172,7 +175,7 @@ namespace DevExpress.XtraEditors.Repository
 		public event EventHandler Popup;
 		public event CancelEventHandler QueryPopUp;
 		public event CloseUpEventHandler CloseUp;
-		public event EventHandler Closed;
+		public event ClosedEventHandler Closed;
 		public bool ShowDropDown { get; set; } = true;
 		public bool PopupSizeable { get; set; }
 		public Size PopupFormMinSize { get; set; }
@@ -181,7 +184,7 @@ namespace DevExpress.XtraEditors.Repository
 		protected internal bool RaiseQueryPopUp() { var e = new CancelEventArgs(); if (QueryPopUp != null) QueryPopUp(OwnerEdit, e); return !e.Cancel; }
 		protected internal void RaisePopup() { if (Popup != null) Popup(OwnerEdit, EventArgs.Empty); }
 		protected internal void RaiseCloseUp(CloseUpEventArgs e) { if (CloseUp != null) CloseUp(OwnerEdit, e); }
-		protected internal void RaiseClosed() { if (Closed != null) Closed(OwnerEdit, EventArgs.Empty); }
+		protected internal void RaiseClosed(PopupCloseMode mode) { if (Closed != null) Closed(OwnerEdit, new ClosedEventArgs(mode)); }
 	}
 
 	public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -271,12 +274,9 @@ namespace DevExpress.XtraEditors.Repository
 		public override string EditorTypeName { get { return "DateEdit"; } }
 		public DateTime MinValue { get; set; } = DateTime.MinValue;
 		public DateTime MaxValue { get; set; } = DateTime.MaxValue;
-		public DevExpress.XtraEditors.Repository.CalendarView CalendarView { get; set; }
-		public DefaultBoolean ShowClear { get; set; }
 		protected override MaskProperties CreateMaskProperties() { return new MaskProperties { MaskType = MaskType.DateTime, EditMask = "d" }; }
 		public override BaseEditViewInfo CreateViewInfo() { return new DateEditViewInfo(this); }
 	}
-	public enum CalendarView { Default, Classic, Vista, TouchUI }
 
 	public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
 	{
@@ -345,7 +345,6 @@ namespace DevExpress.XtraEditors.Repository
 		public TokenEditTokenCollection Tokens { get; } = new TokenEditTokenCollection();
 		public List<string> Separators { get; } = new List<string> { "," };
 		public TokenEditMode EditMode { get; set; }
-		public int MaxTokenCount { get; set; }
 		public override BaseEditViewInfo CreateViewInfo() { return new TokenEditViewInfo(this); }
 		public override BaseEditPainter CreatePainter() { return new TokenEditPainter(); }
 	}
@@ -365,7 +364,6 @@ namespace DevExpress.XtraEditors.Repository
 		public int Minimum { get; set; }
 		public int Maximum { get; set; } = 100;
 		public int Step { get; set; } = 10;
-		public bool PercentView { get; set; } = true;
 		public override BaseEditViewInfo CreateViewInfo() { return new ProgressBarViewInfo(this); }
 	}
 	public class RepositoryItemMarqueeProgressBar : RepositoryItemBaseProgressBar
@@ -407,10 +405,7 @@ namespace DevExpress.XtraEditors.Repository
 		public override string EditorTypeName { get { return "ColorEdit"; } }
 		public bool ShowSystemColors { get; set; } = true;
 		public bool ShowWebColors { get; set; } = true;
-		public bool StoreColorAsInteger { get; set; }
-		public ColorText ColorText { get; set; }
 	}
-	public enum ColorText { Native, Integer }
 
 	public class RepositoryItemBreadCrumbEdit : RepositoryItemComboBox
 	{

@@ -22,6 +22,7 @@ namespace DevExpress.XtraEditors.ViewInfo
 		public ObjectState State { get; set; }
 		public AppearanceObject PaintAppearance { get; } = new AppearanceObject();
 		public abstract UserLookAndFeel LookAndFeel { get; }
+		public abstract AppearanceObject Appearance { get; }
 		public BorderPainter BorderPainter { get; protected set; }
 		public bool IsReady { get; protected set; }
 		public DevExpress.Utils.ViewInfo.GraphicsInfo GInfo { get { return DevExpress.Utils.ViewInfo.GraphicsInfo.Default; } }
@@ -61,7 +62,7 @@ namespace DevExpress.XtraEditors.ViewInfo
 	{
 		public BaseStyleControlViewInfo(BaseStyleControl owner) { OwnerControl = owner; }
 		public BaseStyleControl OwnerControl { get; }
-		public AppearanceObject Appearance { get { return OwnerControl.Appearance; } }
+		public override AppearanceObject Appearance { get { return OwnerControl.Appearance; } }
 		public override UserLookAndFeel LookAndFeel { get { return OwnerControl.LookAndFeel; } }
 		protected internal override BorderStyles ActiveBorderStyle { get { return OwnerControl.BorderStyle; } }
 		protected internal override AppearanceObject SourceAppearance { get { return OwnerControl.Appearance; } }
@@ -232,7 +233,7 @@ namespace DevExpress.XtraEditors.ViewInfo
 		public RepositoryItem Item { get; }
 		public BaseEdit OwnerEdit { get { return Item.OwnerEdit; } }
 		public override UserLookAndFeel LookAndFeel { get { return Item.LookAndFeel; } }
-		public AppearanceObject Appearance { get { return Item.Appearance; } }
+		public override AppearanceObject Appearance { get { return Item.Appearance; } }
 		public AppearanceObject AppearanceDisabled { get { return Item.AppearanceDisabled; } }
 		protected internal override BorderStyles ActiveBorderStyle { get { return OwnerEdit != null ? OwnerEdit.BorderStyle : Item.BorderStyle; } }
 		protected internal override AppearanceObject SourceAppearance { get { return OwnerEdit != null && !OwnerEdit.Enabled && AppearanceDisabled.Options.UseForeColor ? AppearanceDisabled : Item.Appearance; } }

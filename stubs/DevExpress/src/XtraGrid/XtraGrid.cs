@@ -90,6 +90,39 @@ namespace DevExpress.XtraGrid
 	public class ControlNavigator { public string AccessibleName { get; set; } public string AccessibleDescription { get; set; } public bool Visible { get; set; } }
 }
 
+namespace DevExpress.XtraGrid
+{
+	public enum FormatConditionEnum { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, Expression }
+	/// <summary>An appearance applied to the cells (or rows) whose column value meets the condition.</summary>
+	public class StyleFormatCondition
+	{
+		public AppearanceObject Appearance { get; } = new AppearanceObject();
+		public bool ApplyToRow { get; set; }
+		public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
+		public FormatConditionEnum Condition { get; set; }
+		public object Value1 { get; set; }
+		public object Value2 { get; set; }
+		public bool Enabled { get; set; } = true;
+		internal bool Matches(object value)
+		{
+			if (!Enabled) return false;
+			int c;
+			switch (Condition)
+			{
+				case FormatConditionEnum.Equal: return Equals(value, Value1) || value != null && Value1 != null && Equals(Convert.ChangeType(Value1, value.GetType()), value);
+				case FormatConditionEnum.NotEqual: return !Equals(value, Value1);
+				case FormatConditionEnum.Less: c = Comparer.Default.Compare(value, Value1); return c < 0;
+				case FormatConditionEnum.LessOrEqual: c = Comparer.Default.Compare(value, Value1); return c <= 0;
+				case FormatConditionEnum.Greater: c = Comparer.Default.Compare(value, Value1); return c > 0;
+				case FormatConditionEnum.GreaterOrEqual: c = Comparer.Default.Compare(value, Value1); return c >= 0;
+				case FormatConditionEnum.Between: return Comparer.Default.Compare(value, Value1) >= 0 && Comparer.Default.Compare(value, Value2) <= 0;
+				case FormatConditionEnum.NotBetween: return Comparer.Default.Compare(value, Value1) < 0 || Comparer.Default.Compare(value, Value2) > 0;
+				default: return false;
+			}
+		}
+	}
+}
+
 namespace DevExpress.XtraGrid.Registrator
 {
 	/// <summary>Makes the view, view info, handler and painter of one view kind.</summary>
@@ -206,6 +239,7 @@ namespace DevExpress.XtraGrid.Views.Base
 	{
 		BaseViewInfo viewInfo; BaseViewPainter painter; BaseViewHandler handler;
 		protected BaseView() { }
+		public string Name { get; set; }
 		public GridControl GridControl { get; private set; }
 		internal DevExpress.XtraGrid.Registrator.BaseInfoRegistrator Registrator { get; set; }
 		internal void SetGridControl(GridControl grid) { GridControl = grid; }
@@ -359,6 +393,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public GridMultiSelectMode MultiSelectMode { get; set; }
 		public bool UseIndicatorForSelection { get; set; } = true;
 		public bool ShowCheckBoxSelectorInGroupRow { get; set; }
+		public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
 	}
 	public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
 	public class GridOptionsView
@@ -375,12 +410,13 @@ namespace DevExpress.XtraGrid.Views.Base
 		public bool ShowAutoFilterRow { get; set; }
 		public bool ShowFooter { get; set; }
 		public bool ShowPreview { get; set; }
-		public DrawFocusRectStyle FocusRectStyle { get; set; }
+		public DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
+		public bool ShowGroupExpandCollapseButtons { get; set; } = true;
+		public bool AllowHtmlDrawGroups { get; set; }
 		public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
 		public DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
 		public DevExpress.XtraGrid.Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
 	}
-	public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
 	public class GridOptionsFind { public bool AlwaysVisible { get; set; } public bool ShowCloseButton { get; set; } = true; }
 }
 
@@ -428,12 +464,21 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public event CustomDrawEventHandler CustomDrawEmptyForeground;
 		public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
 		public event RowCellStyleEventHandler RowCellStyle;
+		public List<DevExpress.XtraGrid.StyleFormatCondition> FormatConditions { get; } = new List<DevExpress.XtraGrid.StyleFormatCondition>();
+		internal AppearanceObject ApplyFormatConditions(int rowHandle, GridColumn column, AppearanceObject a)
+		{
+			foreach (var c in FormatConditions)
+			{
+				if (c.Column == null || (!c.ApplyToRow && c.Column != column)) continue;
+				if (c.Matches(GetRowCellValue(rowHandle, c.Column))) { a = new AppearanceObject(a); if (c.Appearance.Options.UseForeColor) a.ForeColor = c.Appearance.ForeColor; if (c.Appearance.Options.UseBackColor) a.BackColor = c.Appearance.BackColor; if (c.Appearance.Options.UseFont) a.Font = c.Appearance.Font; }
+			}
+			return a;
+		}
 		public event PopupMenuShowingEventHandler PopupMenuShowing;
 		public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
 		internal void RaisePopupMenuShowing(Point p) { if (PopupMenuShowing != null) PopupMenuShowing(this, new PopupMenuShowingEventArgs(GridMenuType.Row, p, CalcHitInfo(p))); }
 		public Padding UserCellPadding { get; set; }
 		public int RowHeight { get; set; } = -1;
-		public string ViewCaption { get; set; }
 		public int RowCount { get { return Rows.Count; } }
 		public int DataRowCount { get { return Rows.Count; } }
 		public int SelectedRowsCount { get { return selected.Count; } }
@@ -484,7 +529,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public void BeginSelection() { }
 		public void EndSelection() { }
 		public void RefreshRow(int rowHandle) { Invalidate(); }
-		public void PopulateColumns() { Columns.Clear(); RefreshData(); }
 		public void ExpandAllGroups() { }
 		public void CollapseAllGroups() { }
 		protected override void OnDataChanged()
@@ -527,6 +571,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 		public string DisplayText { get; internal set; }
 		public AppearanceObject Appearance { get; internal set; }
 	}
+	public enum GridHitTest { None, Column, ColumnPanel, Row, RowCell, EmptyRow, RowIndicator, GroupPanel }
 	public class GridColumnsInfo : List<GridColumnInfoArgs> { }
 	public class GridRowInfo { public int RowHandle { get; internal set; } public Rectangle Bounds { get; internal set; } }
 	public class GridColumnInfoArgs { public GridColumn Column { get; internal set; } public Rectangle Bounds { get; internal set; } }
@@ -539,6 +584,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 		public bool InRow { get { return RowHandle != GridControl.InvalidRowHandle; } }
 		public bool InRowCell { get { return InRow && Column != null; } }
 		public bool InColumnPanel { get; internal set; }
+		public GridHitTest HitTest { get { return InColumnPanel ? (Column != null ? GridHitTest.Column : GridHitTest.ColumnPanel) : InRowCell ? GridHitTest.RowCell : InRow ? GridHitTest.Row : GridHitTest.EmptyRow; } }
 		public bool InColumn { get { return InColumnPanel && Column != null; } }
 	}
 
@@ -632,6 +678,7 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
 			var a = new AppearanceObject(v.Appearance.Row);
 			if ((cell.State & GridRowCellState.Focused) != 0 && v.OptionsSelection.EnableAppearanceFocusedRow) { a.BackColor = v.Appearance.FocusedRow.Options.UseBackColor ? v.Appearance.FocusedRow.BackColor : SystemColors.Highlight; a.ForeColor = v.Appearance.FocusedRow.Options.UseForeColor ? v.Appearance.FocusedRow.ForeColor : SystemColors.HighlightText; }
 			else if ((cell.State & GridRowCellState.Selected) != 0) { a.BackColor = v.Appearance.SelectedRow.Options.UseBackColor ? v.Appearance.SelectedRow.BackColor : Color.FromArgb(100, SystemColors.Highlight); }
+			a = v.ApplyFormatConditions(cell.RowHandle, cell.Column, a);
 			a = v.GetRowCellStyleCore(cell.RowHandle, cell.Column, cell.State, a) ?? a;
 			cell.Appearance = a;
 			var ce = new RowCellCustomDrawEventArgs(e.Cache, cell.RowHandle, cell.Column, cell.CellValue, cell.DisplayText, cell.Bounds, a);

@@ -45,7 +45,7 @@ namespace DevExpress.XtraTab
 		public XtraTabControl TabControl { get { return Parent as XtraTabControl; } }
 		public bool PageVisible { get { return pageVisible; } set { pageVisible = value; if (TabControl != null) TabControl.LayoutPages(); } }
 		public bool PageEnabled { get; set; } = true;
-		public Image Image { get; set; }
+		public DevExpress.Utils.ImageOptions ImageOptions { get; } = new DevExpress.Utils.ImageOptions();
 		public string Tooltip { get; set; }
 		public override string Text { get { return base.Text; } set { base.Text = value; if (TabControl != null) TabControl.Invalidate(); } }
 		public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value; } }
@@ -104,12 +104,9 @@ namespace DevExpress.XtraTab
 		public virtual DefaultBoolean ShowTabHeader { get { return showTabHeader; } set { showTabHeader = value; LayoutPages(); } }
 		public virtual BorderStyles BorderStyle { get { return borderStyle; } set { borderStyle = value; Invalidate(); } }
 		public virtual BorderStyles BorderStylePage { get { return borderStylePage; } set { borderStylePage = value; LayoutPages(); } }
-		public TabHeaderLocation HeaderLocation { get; set; }
-		public DefaultBoolean ShowHeaderFocus { get; set; }
 		public DefaultBoolean MultiLine { get; set; }
 		public event TabPageChangedEventHandler SelectedPageChanged;
 		public event TabPageChangingEventHandler SelectedPageChanging;
-		public event EventHandler CloseButtonClick;
 
 		public XtraTabPage SelectedTabPage
 		{
@@ -130,7 +127,6 @@ namespace DevExpress.XtraTab
 		protected virtual void OnSelectedPageChanging(object sender, ViewInfoTabPageChangingEventArgs e) { if (SelectedPageChanging != null) SelectedPageChanging(this, e); }
 		public void BeginInit() { initCount++; }
 		public void EndInit() { if (initCount > 0 && --initCount == 0) LayoutPages(); }
-		public void MakePageVisible(XtraTabPage page) { }
 
 		int HeaderHeight { get { return ShowTabHeader == DefaultBoolean.False ? 0 : Font.Height + 10; } }
 		internal void OnPageRemoved(XtraTabPage page) { if (selected == page) selected = null; LayoutPages(); }
@@ -184,7 +180,6 @@ namespace DevExpress.XtraTab
 			if (e.Control && e.KeyCode == Keys.Tab && TabPages.Count > 0) SelectedTabPageIndex = (SelectedTabPageIndex + (e.Shift ? TabPages.Count - 1 : 1)) % TabPages.Count;
 		}
 	}
-	public enum TabHeaderLocation { Top, Bottom, Left, Right }
 }
 
 namespace DevExpress.XtraTab.ViewInfo

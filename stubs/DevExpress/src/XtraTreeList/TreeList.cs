@@ -18,12 +18,36 @@ using DevExpress.XtraTreeList.ViewInfo;
 
 namespace DevExpress.XtraTreeList
 {
-	public enum AsynchronousMode { Synchronous, Asynchronous }
 	public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
-	public enum HitInfoType { None, Cell, Row, RowIndent, Button, StateImage, SelectImage, Indent, Empty, Column, RowIndicator, CheckBox }
+	public enum HitInfoType { None, Cell, Row, RowIndent, DataCell, EmptyRow, PreviewButton, Button, StateImage, SelectImage, Indent, Empty, Column, RowIndicator, CheckBox }
 	public enum TreeListMultiSelectMode { RowSelect, CellSelect }
+	public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+	public enum FilterMode { Default, Standard, Smart, Extended, ParentBranch, EntireBranch, Matches }
+	public enum DefaultNodeCheckBoxStyle { Default, Check, Radio }
+	public class TreeListOptionsFilter { public FilterMode FilterMode { get; set; } }
+
+	public class CustomRowFilterEventArgs : NodeEventArgs { public CustomRowFilterEventArgs(TreeListNode node) : base(node) { Visible = true; } public bool Visible { get; set; } public bool Handled { get; set; } }
+	public delegate void CustomRowFilterEventHandler(object sender, CustomRowFilterEventArgs e);
+	public class PopupMenuShowingEventArgs : EventArgs
+	{
+		public PopupMenuShowingEventArgs(Point point, TreeListHitInfo hitInfo) { Point = point; HitInfo = hitInfo; }
+		public Point Point { get; } public TreeListHitInfo HitInfo { get; } public bool Allow { get; set; } = true;
+	}
+	public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+
+	public class VirtualTreeGetChildNodesInfo { internal VirtualTreeGetChildNodesInfo(object node) { Node = node; } public object Node { get; } public IList Children { get; set; } }
+	public class VirtualTreeGetCellValueInfo { internal VirtualTreeGetCellValueInfo(object node, TreeListColumn column, bool isCheckState) { Node = node; Column = column; IsCheckState = isCheckState; } public object Node { get; } public TreeListColumn Column { get; } public bool IsCheckState { get; } public object CellData { get; set; } }
+	public class VirtualTreeSetCellValueInfo { internal VirtualTreeSetCellValueInfo(object node, TreeListColumn column, object oldData, object newData, bool isCheckState) { Node = node; Column = column; OldCellData = oldData; NewCellData = newData; IsCheckState = isCheckState; } public object Node { get; } public TreeListColumn Column { get; } public object OldCellData { get; } public object NewCellData { get; } public bool IsCheckState { get; } public bool Cancel { get; set; } }
 
 	public class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; } }
+	public class CalcNodeDragImageIndexEventArgs : NodeEventArgs
+	{
+		public CalcNodeDragImageIndexEventArgs(TreeListNode node, Point ptClient, DragEventArgs dragArgs) : base(node) { PtClient = ptClient; DragArgs = dragArgs; }
+		public Point PtClient { get; }
+		public DragEventArgs DragArgs { get; }
+		public int ImageIndex { get; set; } = -1;
+	}
+	public delegate void CalcNodeDragImageIndexEventHandler(object sender, CalcNodeDragImageIndexEventArgs e);
 	public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 	public class BeforeExpandEventArgs : NodeEventArgs { public BeforeExpandEventArgs(TreeListNode node) : base(node) { } public bool CanExpand { get; set; } = true; }
 	public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
@@ -60,7 +84,13 @@ namespace DevExpress.XtraTreeList
 		public T ObjectArgs { get; }
 		public ObjectPainter Painter { get; }
 	}
-	public class OpenCloseButtonInfoArgs : ObjectInfoArgs { public bool Expanded { get; set; } }
+	public class OpenCloseButtonInfoArgs : ObjectInfoArgs { public bool Expanded { get; set; } public bool Opened { get { return Expanded; } } public AppearanceObject BackAppearance { get; set; } = new AppearanceObject(); }
+	/// <summary>Paints a node's expand button; the skin it paints with comes from Provider.</summary>
+	public class OpenCloseButtonObjectPainter : ObjectPainter
+	{
+		public OpenCloseButtonObjectPainter(DevExpress.Skins.ISkinProvider provider) { Provider = provider; }
+		public DevExpress.Skins.ISkinProvider Provider { get; }
+	}
 	public class CustomDrawNodeButtonEventArgs : CustomDrawNodeEventArgs<OpenCloseButtonInfoArgs>
 	{
 		public CustomDrawNodeButtonEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node, OpenCloseButtonInfoArgs args, ObjectPainter painter) : base(cache, bounds, appearance, node, args, painter) { }
@@ -79,6 +109,7 @@ namespace DevExpress.XtraTreeList
 		public CustomDrawNodeCellEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node, TreeListColumn column, string cellText) : base(cache, bounds, appearance, node, new StyleObjectInfoArgs(cache, bounds, appearance), null) { Column = column; CellText = cellText; }
 		public TreeListColumn Column { get; } public string CellText { get; set; }
 		public bool Focused { get; set; } public bool Selected { get; set; }
+		internal bool FillBackground { get { return true; } }
 	}
 	public class CustomDrawNodeImagesEventArgs : CustomDrawNodeEventArgs<StyleObjectInfoArgs>
 	{
@@ -125,6 +156,8 @@ namespace DevExpress.XtraTreeList
 		public bool EnableTransparentBackColor { get; set; }
 		public bool ShowCheckBoxes { get; set; }
 		public bool AutoWidth { get; set; } = true;
+		public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
+		public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
 		public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
 	}
 	public class TreeListOptionsBehavior
@@ -140,6 +173,9 @@ namespace DevExpress.XtraTreeList
 		public bool ReadOnly { get; set; }
 		public bool EnableFiltering { get; set; }
 		public TreeListEditorShowMode EditorShowMode { get; set; }
+		public bool ResizeNodes { get; set; } = true;
+		public bool AutoNodeHeight { get; set; } = true;
+		public bool AllowIncrementalSearch { get; set; }
 	}
 	public class TreeListOptionsSelection
 	{
@@ -149,6 +185,7 @@ namespace DevExpress.XtraTreeList
 		public bool EnableAppearanceFocusedCell { get; set; } = true;
 		public bool EnableAppearanceHideSelection { get; set; } = true;
 		public bool InvertSelection { get; set; }
+		public bool SelectNodesOnRightClick { get; set; }
 	}
 	public class TreeListOptionsMenu { public bool EnableNodeMenu { get; set; } = true; public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; }
 	public class TreeListOptionsDragAndDrop { public DragNodesMode DragNodesMode { get; set; } public DropNodesMode DropNodesMode { get; set; } }
@@ -221,6 +258,7 @@ namespace DevExpress.XtraTreeList
 		TreeListNode focusedNode;
 		int topVisibleNodeIndex, updateCount, nextId;
 		readonly VScrollBar vscroll = new VScrollBar { Dock = DockStyle.Right, Visible = false };
+		readonly DevExpress.XtraTreeList.Scrolling.ScrollInfo scrollInfo = new DevExpress.XtraTreeList.Scrolling.ScrollInfo();
 
 		public TreeList()
 		{
@@ -250,9 +288,58 @@ namespace DevExpress.XtraTreeList
 		public string KeyFieldName { get; set; }
 		public TreeListState State { get; private set; }
 		public string ParentFieldName { get; set; }
-		public object DataSource { get; set; }
+		object dataSource;
+		/// <summary>With a data source that implements IVirtualTreeListData the nodes and cell values come from it.</summary>
+		public object DataSource { get { return dataSource; } set { dataSource = value; LoadVirtualData(); } }
+		public TreeListOptionsFilter OptionsFilter { get; } = new TreeListOptionsFilter();
+		public event CustomRowFilterEventHandler CustomRowFilter;
+		public event PopupMenuShowingEventHandler PopupMenuShowing;
+
+		public interface IVirtualTreeListData
+		{
+			void VirtualTreeGetChildNodes(VirtualTreeGetChildNodesInfo info);
+			void VirtualTreeGetCellValue(VirtualTreeGetCellValueInfo info);
+			void VirtualTreeSetCellValue(VirtualTreeSetCellValueInfo info);
+		}
+		internal IVirtualTreeListData VirtualData { get { return dataSource as IVirtualTreeListData; } }
+		void LoadVirtualData()
+		{
+			var v = VirtualData;
+			if (v == null) return;
+			BeginUpdate();
+			try { Nodes.Clear(); AddVirtualChildren(v, dataSource, null, 0); }
+			finally { EndUpdate(); }
+		}
+		void AddVirtualChildren(IVirtualTreeListData v, object record, TreeListNode parent, int depth)
+		{
+			var info = new VirtualTreeGetChildNodesInfo(record);
+			v.VirtualTreeGetChildNodes(info);
+			if (info.Children == null || depth > 64) return;
+			foreach (var child in info.Children)
+			{
+				var node = AppendNode(null, parent, child);
+				AddVirtualChildren(v, child, node, depth + 1);
+			}
+		}
+		internal object GetVirtualValue(TreeListNode node, TreeListColumn column)
+		{
+			var info = new VirtualTreeGetCellValueInfo(node.Tag, column, false);
+			VirtualData.VirtualTreeGetCellValue(info);
+			return info.CellData;
+		}
+		internal void SetVirtualValue(TreeListNode node, TreeListColumn column, object value)
+		{
+			var info = new VirtualTreeSetCellValueInfo(node.Tag, column, GetVirtualValue(node, column), value, false);
+			VirtualData.VirtualTreeSetCellValue(info);
+		}
+		bool IsNodeVisibleByFilter(TreeListNode node)
+		{
+			if (CustomRowFilter == null) return true;
+			var e = new CustomRowFilterEventArgs(node);
+			CustomRowFilter(this, e);
+			return !e.Handled || e.Visible;
+		}
 		public BaseEdit ActiveEditor { get { return null; } }
-		public UserLookAndFeelHolder ElementsLookAndFeelHolder { get { return null; } }
 		protected DevExpress.LookAndFeel.UserLookAndFeel ElementsLookAndFeel { get { return LookAndFeel.ActiveLookAndFeel; } }
 		public TreeListViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
 		public TreeListPainter Painter { get { return painter ?? (painter = CreatePainter()); } }
@@ -302,8 +389,6 @@ namespace DevExpress.XtraTreeList
 			LayoutChangedCore();
 			return node;
 		}
-		public TreeListNode AppendNode(object nodeData, int parentNodeId) { return AppendNode(nodeData, FindNodeByID(parentNodeId)); }
-		public TreeListNode FindNodeByID(int id) { TreeListNode found = null; NodesIterator.DoOperation(n => { if (n.Id == id) found = n; }); return found; }
 		public void DeleteNode(TreeListNode node) { if (node == null) return; node.Owner.RemoveCore(node); if (focusedNode == node || IsDescendant(focusedNode, node)) FocusedNode = null; Selection.Remove(node); LayoutChangedCore(); }
 		public void ClearNodes() { Nodes.Clear(); }
 		static bool IsDescendant(TreeListNode n, TreeListNode ancestor) { for (var p = n == null ? null : n.ParentNode; p != null; p = p.ParentNode) if (p == ancestor) return true; return false; }
@@ -319,11 +404,10 @@ namespace DevExpress.XtraTreeList
 			LayoutChangedCore();
 			return true;
 		}
-		public virtual int CalcNodeDragImageIndex(TreeListNode node, Point pt) { return -1; }
+		/// <summary>Asks for the drag image of a node; the stand-in draws no drag images, so nothing raises it.</summary>
+		public event CalcNodeDragImageIndexEventHandler CalcNodeDragImageIndex;
 		public void BeginUpdate() { updateCount++; }
 		public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) LayoutChangedCore(); }
-		public void BeginUnboundLoad() { BeginUpdate(); }
-		public void EndUnboundLoad() { EndUpdate(); }
 		public void BeginSort() { BeginUpdate(); }
 		public void EndSort() { EndUpdate(); }
 		public void RefreshNode(TreeListNode node) { Invalidate(); }
@@ -352,7 +436,7 @@ namespace DevExpress.XtraTreeList
 			{
 				var l = new List<TreeListNode>();
 				Action<TreeListNodes> walk = null;
-				walk = ns => { foreach (var n in ns) { if (!n.Visible) continue; l.Add(n); if (n.Expanded) walk(n.Nodes); } };
+				walk = ns => { foreach (var n in ns) { if (!n.Visible || !IsNodeVisibleByFilter(n)) continue; l.Add(n); if (n.Expanded) walk(n.Nodes); } };
 				walk(Nodes);
 				return l;
 			}
@@ -402,6 +486,7 @@ namespace DevExpress.XtraTreeList
 		{
 			var count = VisibleNodes.Count;
 			vscroll.Visible = count > VisibleRowCount;
+			scrollInfo.VScrollVisible = vscroll.Visible;
 			if (vscroll.Visible) { vscroll.Maximum = count - 1; vscroll.LargeChange = VisibleRowCount; vscroll.Value = Math.Max(0, Math.Min(topVisibleNodeIndex, count - VisibleRowCount)); }
 			else topVisibleNodeIndex = 0;
 		}
@@ -423,6 +508,7 @@ namespace DevExpress.XtraTreeList
 			var hi = CalcHitInfo(e.Location);
 			if (hi.Node == null) return;
 			if (hi.HitInfoType == HitInfoType.Button) { hi.Node.Expanded = !hi.Node.Expanded; return; }
+			if (e.Button == MouseButtons.Right && PopupMenuShowing != null) PopupMenuShowing(this, new PopupMenuShowingEventArgs(e.Location, hi));
 			if (OptionsSelection.MultiSelect && (ModifierKeys & Keys.Control) != 0) { Selection.AddRemove(hi.Node); focusedNode = hi.Node; Invalidate(); }
 			else FocusedNode = hi.Node;
 		}
@@ -448,7 +534,6 @@ namespace DevExpress.XtraTreeList
 		}
 		protected override void WndProc(ref Message m) { base.WndProc(ref m); }
 	}
-	public class UserLookAndFeelHolder { }
 }
 
 namespace DevExpress.XtraTreeList.Columns
@@ -517,6 +602,7 @@ namespace DevExpress.XtraTreeList.Nodes
 		public TreeListNode RootNode { get { var n = this; while (n.ParentNode != null) n = n.ParentNode; return n; } }
 		public object GetValue(object column)
 		{
+			if (TreeList.VirtualData != null) return TreeList.GetVirtualValue(this, column as DevExpress.XtraTreeList.Columns.TreeListColumn ?? (column is int && (int)column < TreeList.Columns.Count ? TreeList.Columns[(int)column] : null));
 			var arr = Data as object[];
 			var col = column as DevExpress.XtraTreeList.Columns.TreeListColumn;
 			var i = col != null ? col.AbsoluteIndex : column is int ? (int)column : 0;
@@ -525,6 +611,7 @@ namespace DevExpress.XtraTreeList.Nodes
 		}
 		public void SetValue(object column, object value)
 		{
+			if (TreeList.VirtualData != null) { TreeList.SetVirtualValue(this, column as DevExpress.XtraTreeList.Columns.TreeListColumn ?? TreeList.Columns[(int)column], value); TreeList.Invalidate(); return; }
 			var arr = Data as object[];
 			var col = column as DevExpress.XtraTreeList.Columns.TreeListColumn;
 			var i = col != null ? col.AbsoluteIndex : column is int ? (int)column : 0;
@@ -581,7 +668,9 @@ namespace DevExpress.XtraTreeList.ViewInfo
 		public Rectangle ButtonBounds { get; internal set; }
 		public Rectangle ImageBounds { get; internal set; }
 		public Rectangle CellBounds { get; internal set; }
+		public List<CellInfo> Cells { get; } = new List<CellInfo>();
 	}
+	public class CellInfo { public TreeListColumn Column { get; internal set; } public Rectangle Bounds { get; internal set; } }
 
 	public class RowsInfo : List<RowInfo>
 	{
@@ -616,6 +705,8 @@ namespace DevExpress.XtraTreeList.ViewInfo
 				var ix = client.X + indent;
 				r.ImageBounds = imgSize.IsEmpty ? new Rectangle(ix, y, 0, h) : new Rectangle(ix, y + (h - imgSize.Height) / 2, imgSize.Width, imgSize.Height);
 				r.CellBounds = Rectangle.FromLTRB(r.ImageBounds.Right + 2, y, client.Right, y + h);
+				var cols = tl.Columns.GetDisplayedColumns(); var cx = client.X;
+				for (int c = 0; c < cols.Count; c++) { var right = c == cols.Count - 1 ? client.Right : cx + cols[c].Width; r.Cells.Add(new CellInfo { Column = cols[c], Bounds = Rectangle.FromLTRB(c == 0 ? r.CellBounds.Left : cx, y, right, y + h) }); cx = right; }
 				RowsInfo.Add(r);
 			}
 		}
@@ -661,7 +752,7 @@ namespace DevExpress.XtraTreeList.Painter
 	public class TreeListPainter
 	{
 		ITreeListPaintHelper helper;
-		public bool UseNodeDragSvgImages { get; set; }
+		public static DefaultBoolean UseNodeDragSvgImages { get; set; }
 		public Dictionary<string, DevExpress.Utils.Svg.SvgImage> NodeDragSvgImages { get; } = new Dictionary<string, DevExpress.Utils.Svg.SvgImage>();
 		public ITreeListPaintHelper PaintHelper { get { return helper ?? (helper = CreatePaintHelper()); } }
 		public virtual ITreeListPaintHelper CreatePaintHelper() { return new TreeListPaintHelper(); }
@@ -691,7 +782,7 @@ namespace DevExpress.XtraTreeList.Painter
 				tl.RaiseCustomDrawNodeIndent(indent);
 				if (!r.ButtonBounds.IsEmpty && n.HasChildren && tl.OptionsView.ShowButtons)
 				{
-					var be = new CustomDrawNodeButtonEventArgs(cache, r.ButtonBounds, appearance, n, new OpenCloseButtonInfoArgs { Cache = cache, Bounds = r.ButtonBounds, Expanded = n.Expanded }, null);
+					var be = new CustomDrawNodeButtonEventArgs(cache, r.ButtonBounds, appearance, n, new OpenCloseButtonInfoArgs { Cache = cache, Bounds = r.ButtonBounds, Expanded = n.Expanded }, new OpenCloseButtonObjectPainter(tl.LookAndFeel.ActiveLookAndFeel));
 					tl.RaiseCustomDrawNodeButton(be);
 					if (!be.Handled) PaintHelper.DrawOpenCloseButton(be);
 				}
@@ -711,5 +802,15 @@ namespace DevExpress.XtraTreeList.Painter
 			var last = vi.RowsInfo.Count == 0 ? vi.HeaderRect.Bottom : vi.RowsInfo[vi.RowsInfo.Count - 1].Bounds.Bottom;
 			if (last < vi.ClientRect.Bottom) tl.RaiseCustomDrawEmptyArea(new CustomDrawEmptyAreaEventArgs(cache, Rectangle.FromLTRB(vi.ClientRect.Left, last, vi.ClientRect.Right, vi.ClientRect.Bottom), tl.Appearance.Empty));
 		}
+	}
+}
+
+namespace DevExpress.XtraTreeList.Scrolling
+{
+	/// <summary>Which scroll bars of a tree list show.</summary>
+	public class ScrollInfo
+	{
+		public bool VScrollVisible { get; internal set; }
+		public bool HScrollVisible { get; internal set; }
 	}
 }

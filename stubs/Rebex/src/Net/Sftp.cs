@@ -474,7 +474,15 @@ namespace Rebex.Net
 
         protected override void PutStream(Stream source, string remoteFilePath) => PutFile(source, remoteFilePath);
 
-        protected override void GetStream(string remoteFilePath, Stream target) => call(() => connected.DownloadFile(remoteFilePath, target));
+        /// <summary>Reads the file in plain sequence (SSH.NET's DownloadFile reads ahead on pool threads, slow to start under mono).</summary>
+        protected override void GetStream(string remoteFilePath, Stream target)
+        {
+            call(() =>
+            {
+                using (var source = connected.OpenRead(remoteFilePath))
+                    source.CopyTo(target);
+            });
+        }
 
         protected override void RemoveRemoteFile(string remoteFilePath)
         {

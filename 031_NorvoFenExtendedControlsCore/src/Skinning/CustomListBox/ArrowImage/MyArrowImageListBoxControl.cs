@@ -10,7 +10,6 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraTab;
 using NorvoFen.ExtendedControls.Core.General;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
-using NorvoFen.ExtendedControls.Core.Themes;
 using DialogResult = System.Windows.Forms.DialogResult;
 
 namespace NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage

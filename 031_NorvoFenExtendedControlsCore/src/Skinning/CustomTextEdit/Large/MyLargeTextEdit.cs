@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.ViewInfo;
-using NorvoFen.ExtendedControls.Core.ClassExtensions;
 using NorvoFen.ExtendedControls.Core.General;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.BorderSkinning;
 using System.ComponentModel;

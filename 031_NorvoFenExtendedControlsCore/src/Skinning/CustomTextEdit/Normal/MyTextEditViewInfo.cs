@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.VisualEffects;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.BorderSkinning;
 using System.Windows.Forms.Design;
-using NorvoFen.ExtendedControls.Core.ClassExtensions;
 using NorvoFen.ExtendedControls.Core.General;
 
 

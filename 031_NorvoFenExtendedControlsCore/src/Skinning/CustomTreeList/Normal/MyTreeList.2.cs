@@ -22,11 +22,6 @@ using System.Linq;
 using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
-using NorvoFen.ExtendedControls.Core.TreeViews.src.datenanbindung;
-using NorvoFen.ExtendedControls.Core.TreeViews.src.DevExpressHelper;
-using NorvoFen.ExtendedControls.Core.TreeViews.src.Ereignisse;
-using NorvoFen.ExtendedControls.Core.Tools;
-using NorvoFen.ExtendedControls.ExternalResourcesBase.ResourcenLoader;
 
 namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal
 {

@@ -12,7 +12,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.ViewInfo;
-using NorvoFen.ExtendedControls.Core.Controls;
 using NorvoFen.ExtendedControls.Core.Specialized.Custom;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using EltaTor.Logging;

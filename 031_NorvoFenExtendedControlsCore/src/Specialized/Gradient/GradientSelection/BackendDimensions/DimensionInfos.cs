@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Resources;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
-using NorvoFen.ExtendedControls.Core.ResourceHolders;
 
 namespace NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.BackendDimensions
 {

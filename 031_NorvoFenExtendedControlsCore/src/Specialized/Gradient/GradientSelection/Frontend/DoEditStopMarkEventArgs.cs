@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using NorvoFen.ExtendedControls.Core.Skinning;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
-using NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.Backend;
 using NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.Configuration;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.BackendBase;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.BackendViewInfos;

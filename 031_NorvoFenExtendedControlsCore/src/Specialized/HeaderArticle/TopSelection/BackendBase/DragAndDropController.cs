@@ -167,7 +167,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.
 
         public void NotifyDragLeave()
         {
-            _draggingItem.DragState = _draggingItem.DragState == DragState.OverMyself ? DragState.Outside : DragState.OverAllowedInvalidDrop;
+            _draggingItem.DragState = _draggingItem.DragState == DragState.OverMyself ? DragState.AwayFromMyself : DragState.Untouched;
             DragIndicatorInformation.DragIndicatorVisible = false;
         }
     }

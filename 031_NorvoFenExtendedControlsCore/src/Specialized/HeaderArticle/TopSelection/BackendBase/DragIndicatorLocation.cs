@@ -3,6 +3,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.
     internal enum DragIndicatorLocation
     {
         Front,
-        Tail
+        Tail,
+
+        // The names of DragIndicatorLocation.2.cs: the left side of an item is its front.
+        LeftOfItem = Front,
+        RightOfItem = Tail
     }
 }

@@ -347,7 +347,7 @@ public class TopSelectionRootControl : Control
             {
                 int xPos = HitTestHelper.GetCombinedItemStartX(_dragAndDropController.DragIndicatorInformation.ShowIndicatorBesideItem.Index);
 
-                if (_dragAndDropController.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.Left)
+                if (_dragAndDropController.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.Front)
                 {
                     xPos -= 2;
                 }

@@ -4,15 +4,12 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using NorvoFen.ExtendedControls.Core.GenericForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomScrollable;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.BackendBase;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.BackendDimensions;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.BackendInfos;
-using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.BackendKeyboardBase;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Configuration;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
-using NorvoFen.ExtendedControls.Core.Util.Controls.CustomScrollable.Interface;
 
 namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Frontend
 {

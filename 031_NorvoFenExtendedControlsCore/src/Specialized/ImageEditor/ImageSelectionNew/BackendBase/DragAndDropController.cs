@@ -91,7 +91,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
                         int xWeight = (cPos.X - rect.Left);
                         int yWeight = (rect.Right - cPos.X);
 
-                        DragIndicatorInformation.IndicatorLocation = (xWeight < yWeight) ? DragIndicatorLocation.InFrontOf : DragIndicatorLocation.AfterItem;
+                        DragIndicatorInformation.IndicatorLocation = (xWeight < yWeight) ? DragIndicatorLocation.LeftOfItem : DragIndicatorLocation.RightOfItem;
 
                         var list = infos.ToList();
 
@@ -100,7 +100,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
                         BackendHeaderItemWrapper draggedItem = list[_draggingItem.Index];
                         list.Remove(draggedItem);
 
-                        int putBeforeIndex = (DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.InFrontOf)
+                        int putBeforeIndex = (DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.LeftOfItem)
                             ? (dif + hitInfo.Layout.Index)
                             : (dif + hitInfo.Layout.Index + 1);
 
@@ -163,7 +163,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
                     int xWeight = (cPos.X - rect.Left);
                     int yWeight = (rect.Right - cPos.X);
 
-                    DragIndicatorInformation.IndicatorLocation = (xWeight < yWeight) ? DragIndicatorLocation.InFrontOf : DragIndicatorLocation.AfterItem;
+                    DragIndicatorInformation.IndicatorLocation = (xWeight < yWeight) ? DragIndicatorLocation.LeftOfItem : DragIndicatorLocation.RightOfItem;
 
                     _owner.Refresh();
                 }
@@ -183,7 +183,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
         {
             if (_owner.AllowDragAndDrop)
             {
-                _draggingItem.DragState = (_draggingItem.DragState == DragState.OverMyself) ? DragState.OverAllowedDropMyself : DragState.None;
+                _draggingItem.DragState = (_draggingItem.DragState == DragState.OverMyself) ? DragState.AwayFromMyself : DragState.Untouched;
 
                 DragIndicatorInformation.DragIndicatorVisible = false;
             }

@@ -16,6 +16,7 @@ using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionNew.B
 using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionNew.BackendViewInfos;
 using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionNew.Configuration;
 using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionNew.Frontend;
+using BaseImageSelectionInfo = NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionNew.Configuration.BaseImageSelectionInfo;
 
 namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionNew.BackendBase
 {
@@ -198,7 +199,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
 	    {
 	        if (index >= 0 && index < ItemCount)
 	        {
-	            using (new ControlRedrawPauser(this, repaintOnResume: true))
+	            using (new ControlRedrawPauser(this))
 	            {
 	                List<BackendHeaderItemWrapper> items = _infos.ToList();
 	                items.RemoveAt(index);
@@ -339,7 +340,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
 		            if (_dragAndDropController.DragIndicatorInformation.DragIndicatorVisible)
 		            {
 		                var x = HitTestHelper.GetCombinedItemStartX(_dragAndDropController.DragIndicatorInformation.ShowIndicatorBesideItem.Index) 
-                            - (_dragAndDropController.DragIndicatorInformation.IndicatorLocation == NorvoFen.ExtendedControls.Core.Controls.Table.ImageEditor.ImageXTable.DragIndicatorController.DragIndicatorLocation.Left ? 2 : -(DimensionInfos.OneLayoutBlockWidth-1));
+                            - (_dragAndDropController.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.LeftOfItem ? 2 : -(DimensionInfos.OneLayoutBlockWidth-1));
 		                DragIndicatorPainter.Paint(e.Graphics, x, Height);
 		            }
 		        }
@@ -419,7 +420,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
         {
             base.OnMouseMove(e);
             var hitTestResult = OneCombinedItemViewInfo.HitTest(e.Location, _infos, ClientSize, ShowPlus);
-            _plusState = hitTestResult.OverPlus ? ItemState.Hovered : ItemState.None;
+            _plusState = hitTestResult.OverPlus ? ItemState.Hover : ItemState.None;
             if (hitTestResult.OverPlus && !_hoverAdd && !string.IsNullOrEmpty(AddIconToolTipText))
             {
                 _toolTip.ShowHint(AddIconToolTipText, calcToolTipLocation(e.Location));

@@ -47,7 +47,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
         {
             get
             {
-                var res = Tags.FirstOrDefault(l => l.State.HasFlag(BackendViewInfos.ItemState.Selected));
+                var res = Tags.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
                 if (res != null)
                 {
                     return buildFullTagPath(res);
@@ -58,7 +58,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 
             private set
             {
-                Tags?.ForEach(t => t.State = t.TagName.EqualsNoCase(value) ? BackendViewInfos.ItemState.Selected : BackendViewInfos.ItemState.None);
+                Tags?.ForEach(t => t.State = ZlpExtensions.EqualsNoCase(t.TagName, value) ? ItemState.Selected : ItemState.None);
                 var tag = GetSelectedTag();
                 notifyTagSelected(new TagSelectedEventArgs(buildFullTagPath(tag), tag.UnderlyingTag.DirectChildCount));
             }
@@ -86,7 +86,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 
         internal TagItemWrapper GetSelectedTag()
         {
-            return Tags.FirstOrDefault(l => l.State.HasFlag(BackendViewInfos.ItemState.Selected));
+            return Tags.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
         }
 
         public void SelectTagByIndex(int index)
@@ -133,7 +133,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
             Tags = tags?.Select(tag => new TagItemWrapper
                                            {
                                                Index = index++,
-                                               State = BackendViewInfos.ItemState.None,
+                                               State = ItemState.None,
                                                Tag = null,
                                                TagName = tag.Data,
                                                UnderlyingTag = tag
@@ -155,11 +155,11 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
                              {
                                  if (tag == hit)
                                  {
-                                     tag.State |= BackendViewInfos.ItemState.Hover;
+                                     tag.State |= ItemState.Hover;
                                  }
                                  else
                                  {
-                                     tag.State &= ~BackendViewInfos.ItemState.Hover;
+                                     tag.State &= ~ItemState.Hover;
                                  }
                              });
 
@@ -167,7 +167,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
             }
             else
             {
-                Tags?.ForEach(tag => tag.State &= ~BackendViewInfos.ItemState.Hover);
+                Tags?.ForEach(tag => tag.State &= ~ItemState.Hover);
                 Cursor = Cursors.Default;
             }
 
@@ -179,7 +179,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
         {
             base.OnMouseLeave(e);
 
-            Tags?.ForEach(tag => tag.State &= ~BackendViewInfos.ItemState.Hover);
+            Tags?.ForEach(tag => tag.State &= ~ItemState.Hover);
             Cursor = Cursors.Default;
 
             Invalidate();
@@ -199,17 +199,17 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
                              {
                                  if (tag == hit)
                                  {
-                                     tag.State |= BackendViewInfos.ItemState.Selected;
+                                     tag.State |= ItemState.Selected;
                                  }
                                  else
                                  {
-                                     tag.State &= ~BackendViewInfos.ItemState.Selected;
+                                     tag.State &= ~ItemState.Selected;
                                  }
                              });
 
                 var t = SelectedTag;
 
-                if (!f.EqualsNoCase(t))
+                if (!ZlpExtensions.EqualsNoCase(f, t))
                 {
                     Invalidate();
                     Update();

@@ -83,7 +83,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
                     int initalRightDistance = rectangle.Right - pointToClient.X;
 
                     this.DragIndicatorInformation.IndicatorLocation = initalLeftDistance < initalRightDistance ?
-                        DragIndicatorLocation.BeforeAsLeftIndicator : DragIndicatorLocation.AfterAsRightIndicator;
+                        DragIndicatorLocation.LeftOfItem : DragIndicatorLocation.RightOfItem;
 
                     var newItems = infos.ToList();
 
@@ -94,7 +94,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
                     newItems.Remove(draggedItem);
 
                     int targetIndex;
-                    if (this.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.BeforeAsLeftIndicator)
+                    if (this.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.LeftOfItem)
                     {
                         targetIndex = correctiveOffset + hitInfo.Layout.Index;
                     }
@@ -164,7 +164,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
                     int initalRightDistance = rectangle.Right - pointToClient.X;
 
                     this.DragIndicatorInformation.IndicatorLocation = initalLeftDistance < initalRightDistance ?
-                        DragIndicatorLocation.BeforeAsLeftIndicator : DragIndicatorLocation.AfterAsRightIndicator;
+                        DragIndicatorLocation.LeftOfItem : DragIndicatorLocation.RightOfItem;
 
                     this._owner.Refresh();
                 }
@@ -180,7 +180,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
 
         public void NotifyDragLeave()
         {
-            this._draggingItem.DragState = this._draggingItem.DragState == DragState.OverMyself ? DragState.NotOverAnyDraggable : DragState.NotDragging;
+            this._draggingItem.DragState = this._draggingItem.DragState == DragState.OverMyself ? DragState.AwayFromMyself : DragState.Untouched;
 
             this.DragIndicatorInformation.DragIndicatorVisible = false;
         }

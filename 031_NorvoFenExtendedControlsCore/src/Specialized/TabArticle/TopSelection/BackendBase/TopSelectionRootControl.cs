@@ -363,7 +363,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
 
                     if (_dragAndDropController.DragIndicatorInformation
                                               .IndicatorLocation ==
-                        TabArticleHitSpot.Left)
+                        DragIndicatorLocation.LeftOfItem)
                     {
                         startX -= 2;
                     }
@@ -476,7 +476,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
                 OneCombinedItemViewInfo.HitTest(
                                                 e.Location, _infos, ClientSize);
             _plusState = hitTestResult.OverPlus
-                             ? ItemState.HotTrack
+                             ? ItemState.Hover
                              : ItemState.None;
 
             _hitTestController.NotifyMouseMove(

@@ -34,6 +34,20 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 			       (article.ActiveEnd == null || now <= article.ActiveEnd);
 		}
 
+		/// <summary>Puts the given values (e.g. of a new article) into the article's fields; null adds none.</summary>
+		public static void FillInitialValues(WebArticle article, IDictionary<string, object> values)
+		{
+			if (values == null)
+			{
+				return;
+			}
+
+			foreach (var pair in values)
+			{
+				article.Values[pair.Key] = pair.Value;
+			}
+		}
+
 		public WebArticle GetArticleByID(int articleID)
 		{
 			return readArticles(@"SELECT * FROM [PageItem] WHERE [ID]=@ID",
@@ -44,6 +58,21 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 		{
 			return readArticles(@"SELECT * FROM [PageItem] WHERE [ObjectID]=@ObjectID",
 				new Dictionary<string, object> { { @"@ObjectID", objectID } }).FirstOrDefault();
+		}
+
+		/// <summary>The articles of an article style, in all pages.</summary>
+		public List<WebArticle> GetArticlesByArticleStyleName(string styleName)
+		{
+			return readArticles(@"SELECT * FROM [PageItem] WHERE [StyleName]=@StyleName ORDER BY [PageID], [OrderPosition], [ID]",
+				new Dictionary<string, object> { { @"@StyleName", styleName } }).ToList();
+		}
+
+		/// <summary>Whether another article than <paramref name="exceptArticleID"/> has the object ID.</summary>
+		public bool IsArticleObjectIDInUse(string objectID, int exceptArticleID)
+		{
+			return DBHelper.ReadFieldInteger(WebProject.Querier.ExecuteScalar(
+				@"SELECT COUNT(*) FROM [PageItem] WHERE [ObjectID]=@ObjectID AND [ID]<>@ID",
+				new Dictionary<string, object> { { @"@ObjectID", objectID }, { @"@ID", exceptArticleID } })) > 0;
 		}
 
 		/// <summary>The articles with the IDs, in the order of the IDs; missing ones are left out.</summary>
@@ -68,6 +97,16 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 			return DBHelper.ReadFieldInteger(WebProject.Querier.ExecuteScalar(
 				@"SELECT MAX([OrderPosition]) FROM [PageItem] WHERE [PageID]=@PageID AND [AreaName]=@AreaName",
 				new Dictionary<string, object> { { @"@PageID", page.ID }, { @"@AreaName", areaName } }));
+		}
+
+		/// <summary>The articles of a container, paragraph or column (by its ID column), by their position.</summary>
+		internal List<WebArticle> GetArticlesWhere(string idColumnName, int id, bool onlyActive)
+		{
+			return readArticles(
+					@"SELECT * FROM [PageItem] WHERE [" + idColumnName + @"]=@ID" + (onlyActive ? @" AND [Active]<>0" : string.Empty) +
+					@" ORDER BY [OrderPosition], [ID]",
+					new Dictionary<string, object> { { @"@ID", id } })
+				.ToList();
 		}
 
 		private IEnumerable<WebArticle> readArticles(string sql, Dictionary<string, object> parameters)

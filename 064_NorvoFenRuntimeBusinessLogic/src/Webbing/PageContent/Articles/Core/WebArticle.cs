@@ -11,6 +11,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 	using NorvoFen.Data;
 	using NorvoFen.RuntimeBase.Model;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
@@ -68,6 +71,55 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 		public int ParagraphColumnID { get; set; }
 
 		public int ContainerID { get; set; }
+
+		public WebContainer Container
+		{
+			get => ContainerID > 0 ? WebProject.ContainerManager.GetContainerByID(ContainerID) : null;
+			set => ContainerID = value?.ID ?? 0;
+		}
+
+		public WebParagraph Paragraph
+		{
+			get => ParagraphID > 0 ? WebProject.ParagraphManager.GetParagraphByID(ParagraphID) : null;
+			set => ParagraphID = value?.ID ?? 0;
+		}
+
+		public WebParagraphColumn ParagraphColumn
+		{
+			get => ParagraphColumnID > 0 ? WebProject.ParagraphColumnManager.GetParagraphColumnByID(ParagraphColumnID) : null;
+			set => ParagraphColumnID = value?.ID ?? 0;
+		}
+
+		/// <summary>The article's headline: its name, and the headline fields of its values.</summary>
+		public HeadlineInformation HeadlineInformation
+		{
+			get => new HeadlineInformation { Text = Name, Align = NameAlign, Level = NameLevel, Color = NameColor };
+			set
+			{
+				Name = value?.Text;
+				NameAlign = value?.Align;
+				NameLevel = value?.Level;
+				NameColor = value?.Color;
+			}
+		}
+
+		public string NameAlign
+		{
+			get => getValue(@"headline_align");
+			set => Values[@"headline_align"] = value;
+		}
+
+		public string NameLevel
+		{
+			get => getValue(@"headline_level");
+			set => Values[@"headline_level"] = value;
+		}
+
+		public string NameColor
+		{
+			get => getValue(@"headline_color");
+			set => Values[@"headline_color"] = value;
+		}
 
 		/// <summary>The area of the page's layout the article stands in.</summary>
 		public string AreaName { get; set; }
@@ -247,6 +299,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 			}
 
 			return values;
+		}
+
+		private string getValue(string name)
+		{
+			return Values.TryGetValue(name, out var value) ? Convert.ToString(value, CultureInfo.InvariantCulture) : null;
 		}
 
 		private static DateTime? readDate(object field)

@@ -40,7 +40,7 @@ namespace NorvoFen.Tests.Publishing
                 };
                 var engine = engineWith("key2");
 
-                sendDownloadRemove(engine, site, "www", () =>
+                PublishingJobTests.sendDownloadRemove(engine, site, "www", () =>
                 {
                     var listed = new DownloadFolderInformation();
                     listed.Folders.Add(new SingleDownloadFolderInformation { RemoteFolderPath = "www", LocalFolderPath = Path.Combine(site.Root, "listed") });

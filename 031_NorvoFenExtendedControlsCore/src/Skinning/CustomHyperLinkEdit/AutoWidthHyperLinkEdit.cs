@@ -1,0 +1,106 @@
+/*
+ * A link editor that, with AllowAutoWidth, sizes its width to its caption: text width plus the
+ * image with its indent, plus what GetAddToWidth adds. The width follows changes of text, font,
+ * image and creation. CalcMinHeight gives the height that shows one line of its caption.
+ */
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
+{
+  public class AutoWidthHyperLinkEdit : HyperLinkEdit
+  {
+    static AutoWidthHyperLinkEdit()
+    {
+      RepositoryItemAutoWidthHyperLinkEdit.Register();
+    }
+
+    public override string EditorTypeName => RepositoryItemAutoWidthHyperLinkEdit.EditorName;
+
+    public new RepositoryItemAutoWidthHyperLinkEdit Properties => base.Properties as RepositoryItemAutoWidthHyperLinkEdit ?? new RepositoryItemAutoWidthHyperLinkEdit();
+
+    private bool _allowAutoWidth;
+
+    [DefaultValue(false)]
+    public bool AllowAutoWidth
+    {
+      get { return _allowAutoWidth; }
+      set
+      {
+        _allowAutoWidth = value;
+        updateWidth();
+      }
+    }
+
+    /// <summary>
+    /// One line of the caption's font, or of the image when that is taller, plus the border.
+    /// </summary>
+    public int CalcMinHeight()
+    {
+      var font = base.Properties.Appearance.Font ?? Font;
+      int height = TextRenderer.MeasureText(@"Ag", font).Height;
+      var image = base.Properties.Image;
+      if (image != null)
+      {
+        height = Math.Max(height, image.Height);
+      }
+
+      return height + 4;
+    }
+
+    /// <summary>
+    /// Extra pixels on top of the measured width; none here.
+    /// </summary>
+    protected virtual int GetAddToWidth(int currentWidth)
+    {
+      return 0;
+    }
+
+    protected override void OnCreateControl()
+    {
+      base.OnCreateControl();
+      updateWidth();
+    }
+
+    protected override void OnTextChanged(EventArgs e)
+    {
+      base.OnTextChanged(e);
+      updateWidth();
+    }
+
+    protected override void OnFontChanged(EventArgs e)
+    {
+      base.OnFontChanged(e);
+      updateWidth();
+    }
+
+    protected override void OnPropertiesChanged()
+    {
+      base.OnPropertiesChanged();
+      updateWidth();
+    }
+
+    private void updateWidth()
+    {
+      if (!AllowAutoWidth) return;
+
+      var font = base.Properties.Appearance.Font ?? Font;
+      int width = TextRenderer.MeasureText(Text ?? string.Empty, font).Width;
+
+      var image = base.Properties.Image;
+      if (image != null)
+      {
+        width += image.Width + AutoWidthHyperLinkEditViewInfo.ImageIndent;
+      }
+
+      width += GetAddToWidth(width);
+      if (Width != width)
+      {
+        Width = width;
+      }
+    }
+  }
+}

@@ -1,0 +1,155 @@
+// Stand-in for CefSharp.WinForms: the browser control. It renders no HTML: it is a plain
+// control that paints the address it shows on the engine's background colour. It becomes
+// initialized when its window is made, loads by asking the request handler, then taking the
+// new address and raising the address and loading events, keeps the objects bound for scripts, and answers script calls
+// with a failed response, as it has no JavaScript engine.
+namespace CefSharp.WinForms
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class ChromiumWebBrowser : Control, IWebBrowser
+    {
+        private readonly BrowserStandIn _browser;
+        private bool _isLoading;
+
+        public ChromiumWebBrowser(string address, IRequestContext requestContext = null)
+        {
+            Address = address;
+            RequestContext = requestContext;
+            _browser = new BrowserStandIn(this);
+            JavascriptObjectRepository = new JavascriptObjectRepository();
+
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            var argb = Cef.Settings?.BackgroundColor ?? 0xFFFFFFFF;
+            BackColor = Color.FromArgb(unchecked((int)(argb | 0xFF000000)));
+        }
+
+        public string Address { get; private set; }
+
+        public IRequestContext RequestContext { get; }
+
+        public bool IsBrowserInitialized { get; private set; }
+
+        public bool IsLoading => _isLoading;
+
+        public bool CanExecuteJavascriptInMainFrame => false;
+
+        public IJavascriptObjectRepository JavascriptObjectRepository { get; }
+
+        public IKeyboardHandler KeyboardHandler { get; set; }
+
+        public IContextMenuHandler MenuHandler { get; set; }
+
+        public IRequestHandler RequestHandler { get; set; }
+
+        public ILifeSpanHandler LifeSpanHandler { get; set; }
+
+        public IRenderProcessMessageHandler RenderProcessMessageHandler { get; set; }
+
+        public event EventHandler<LoadingStateChangedEventArgs> LoadingStateChanged;
+
+        public event EventHandler<ConsoleMessageEventArgs> ConsoleMessage;
+
+        public event EventHandler<StatusMessageEventArgs> StatusMessage;
+
+        public event EventHandler<TitleChangedEventArgs> TitleChanged;
+
+        public event EventHandler<AddressChangedEventArgs> AddressChanged;
+
+        public event EventHandler<LoadErrorEventArgs> LoadError;
+
+        public event EventHandler IsBrowserInitializedChanged;
+
+        public IBrowser GetBrowser() => _browser;
+
+        /// <summary>
+        /// Asks the request handler, which may cancel, then shows the address; the loading
+        /// events follow once the message loop runs again. Before the control is initialized
+        /// the address is only stored and loaded then.
+        /// </summary>
+        public void Load(string url)
+        {
+            if (!IsBrowserInitialized)
+            {
+                Address = url;
+                return;
+            }
+
+            if (RequestHandler?.OnBeforeBrowse(this, _browser, _browser.MainFrame, new RequestStandIn(url), false, false) == true)
+            {
+                return;
+            }
+
+            Address = url;
+
+            setLoading(true);
+            AddressChanged?.Invoke(this, new AddressChangedEventArgs(_browser, url));
+            Invalidate();
+            BeginInvoke((Action)(() =>
+            {
+                TitleChanged?.Invoke(this, new TitleChangedEventArgs(url));
+                setLoading(false);
+            }));
+        }
+
+        internal void StopLoading()
+        {
+            if (_isLoading)
+            {
+                setLoading(false);
+            }
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            BeginInvoke((Action)(() =>
+            {
+                if (IsDisposed || IsBrowserInitialized)
+                {
+                    return;
+                }
+
+                IsBrowserInitialized = true;
+                IsBrowserInitializedChanged?.Invoke(this, EventArgs.Empty);
+                if (!string.IsNullOrEmpty(Address))
+                {
+                    Load(Address);
+                }
+            }));
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var text = string.IsNullOrEmpty(Address) || Address == "about:blank" ? string.Empty : Address;
+            TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle,
+                BackColor.GetBrightness() < 0.5 ? Color.Gainsboro : Color.DimGray,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis);
+        }
+
+        private void setLoading(bool isLoading)
+        {
+            _isLoading = isLoading;
+            LoadingStateChanged?.Invoke(this, new LoadingStateChangedEventArgs(_browser, false, false, isLoading));
+        }
+    }
+
+    internal sealed class RequestStandIn : IRequest
+    {
+        public RequestStandIn(string url)
+        {
+            Url = url;
+        }
+
+        public string Url { get; }
+
+        public string Method => "GET";
+    }
+
+    public class CefSettings : CefSettingsBase
+    {
+    }
+}

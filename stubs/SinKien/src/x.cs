@@ -1,1 +1,0 @@
-namespace SinKien.IBAN4Net { }

@@ -1,0 +1,198 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraTab;
+using EltaTor.Tools.Storage;
+using NorvoFen.ExtendedControls.Core;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomSplitContainer;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using Xunit;
+
+namespace NorvoFen.Tests.Controls
+{
+	// The skin manager is one per process: the tests share it and run one after another.
+	[CollectionDefinition("Skin", DisableParallelization = true)]
+	public class SkinCollection
+	{
+	}
+
+	[Collection("Skin")]
+	public class ControlsTests
+	{
+		private static readonly PersistentInMemoryPairStorage Storage = new PersistentInMemoryPairStorage();
+		private static bool _initialized;
+
+		public ControlsTests()
+		{
+			// As the program's host does: outside the designer, then the skin.
+			DesignModeHelper.TurnOffDesignMode();
+			if (!_initialized)
+			{
+				_initialized = true;
+				ProducerSkinManager.Instance.Initialize(Storage, ProducerSkinType.Light);
+			}
+		}
+
+		private class CountingControl : DevExpressXtraUserControlBase
+		{
+			public int Updates;
+			public int Processed;
+
+			public override void DoUpdateUI(UpdateUIInformation information)
+			{
+				Updates++;
+				if (UuiController.ShouldProcess(information)) Processed++;
+				// The same request handed on again (as to a child) is not processed twice.
+				if (UuiController.ShouldProcess(information)) Processed++;
+				// A refresh asked for inside a refresh is dropped.
+				PerformUpdateUI();
+			}
+		}
+
+		[Fact]
+		public void UpdateUiRunsOncePerRequestAndTellsTheOwner()
+		{
+			using (var control = new CountingControl())
+			{
+				var needUpdate = 0;
+				control.NeedUpdateUI += (s, e) => needUpdate++;
+
+				control.PerformUpdateUI();
+				control.PerformUpdateUI();
+
+				Assert.Equal(2, control.Updates);
+				Assert.Equal(2, control.Processed);
+				// Every PerformUpdateUI tells the owner, the dropped nested one too.
+				Assert.Equal(4, needUpdate);
+			}
+		}
+
+		[Fact]
+		public void MessageBoxAnswersWithItsButtons()
+		{
+			using (var form = new MyMessageBoxTemplateForm())
+			{
+				form.Initialize(new MyMessageBoxInformation { Text = "?", Buttons = MessageBoxButtons.YesNo, DefaultButton = MessageBoxDefaultButton.Button2 });
+				Assert.Equal(DialogResult.No, form.DefaultResult);
+				Assert.Equal(DialogResult.No, form.EscapeResult);
+			}
+
+			using (var form = new MyMessageBoxTemplateForm())
+			{
+				form.Initialize(new MyMessageBoxInformation { Text = "?", Buttons = MessageBoxButtons.AbortRetryIgnore, DefaultButton = MessageBoxDefaultButton.Button3 });
+				Assert.Equal(DialogResult.Ignore, form.DefaultResult);
+				Assert.Equal(DialogResult.None, form.EscapeResult);
+			}
+
+			// Shown for real: the count-down closes it with the default answer.
+			var result = MyMessageBox.MessageBoxShow(new MyMessageBoxInformation
+			{
+				Text = "Speichern?", Buttons = MessageBoxButtons.OKCancel, DefaultButton = MessageBoxDefaultButton.Button2,
+				CloseCountDown = TimeSpan.FromMilliseconds(300)
+			});
+			Assert.Equal(DialogResult.Cancel, result);
+		}
+
+		[Fact]
+		public void WizardPagesFollowNextAndPrevious()
+		{
+			using (var form = new Form())
+			{
+				var wizard = new MyWizardTabControl { Dock = DockStyle.Fill };
+				var footer = new MyWizardFooterPanelControl { Dock = DockStyle.Bottom };
+				form.Controls.Add(footer);
+				form.Controls.Add(wizard);
+				wizard.TabPages.Add("Willkommen");
+				wizard.TabPages.Add("Daten");
+				wizard.TabPages.Add("Fertig");
+				var blockLastPage = true;
+				wizard.SelectedPageChanging += (s, e) => e.Cancel = blockLastPage && e.Page == wizard.TabPages[2];
+				form.Show();
+				Application.DoEvents();
+
+				Assert.Equal(0, wizard.SelectedTabPageIndex);
+				wizard.PreviousButton.PerformClick();
+				Assert.Equal(0, wizard.SelectedTabPageIndex);
+
+				wizard.NextButton.PerformClick();
+				Assert.Equal(1, wizard.SelectedTabPageIndex);
+				// A page that refuses the change keeps the wizard where it is.
+				wizard.NextButton.PerformClick();
+				Assert.Equal(1, wizard.SelectedTabPageIndex);
+
+				blockLastPage = false;
+				wizard.NextButton.PerformClick();
+				wizard.NextButton.PerformClick();
+				Assert.Equal(2, wizard.SelectedTabPageIndex);
+
+				// A handler that moves the wizard itself wins over the default step.
+				wizard.PreviousButtonClick += (s, e) => wizard.SelectedTabPageIndex = 0;
+				wizard.PreviousButton.PerformClick();
+				Assert.Equal(0, wizard.SelectedTabPageIndex);
+			}
+		}
+
+		[Fact]
+		public void SkinSwitchesBetweenLightAndDarkImageSetsAndIsRemembered()
+		{
+			var manager = ProducerSkinManager.Instance;
+			try
+			{
+				manager.SwitchSkin(ProducerSkinType.Dark, true);
+				Assert.Equal(ProducerSkinType.Dark, manager.WhichSkin());
+				Assert.Equal("NorvoFen.ExtendedControls.ExternalResourcesDark", manager.CurrentSkin.ExternalResources.GetType().Assembly.GetName().Name);
+				var darkBackground = manager.CurrentSkin.DialogElementAppearanceInfos.DialogBackgroundColor;
+				Assert.Equal("Dark", Storage.RetrieveValue("skinType", null));
+
+				manager.SwitchSkin(ProducerSkinType.Light, true);
+				Assert.Equal("NorvoFen.ExtendedControls.ExternalResourcesLight", manager.CurrentSkin.ExternalResources.GetType().Assembly.GetName().Name);
+				Assert.NotEqual(darkBackground, manager.CurrentSkin.DialogElementAppearanceInfos.DialogBackgroundColor);
+				Assert.NotNull(manager.CurrentSkin.ExternalResources.SkinningResourcesHolder.LoadingSpinner24Px);
+
+				// Not applied now: only the choice is stored for the next start.
+				manager.SwitchSkin(ProducerSkinType.Dark, false);
+				Assert.Equal(ProducerSkinType.Light, manager.WhichSkin());
+				Assert.Equal("Dark", Storage.RetrieveValue("skinType", null));
+			}
+			finally
+			{
+				manager.SwitchSkin(ProducerSkinType.Light, true);
+			}
+		}
+
+		private class StateForm : DevExpressXtraFormBase
+		{
+		}
+
+		[Fact]
+		public void FormKeepsControlStateInTheStorage()
+		{
+			PersistanceHelper.Storage = Storage;
+			using (var form = new StateForm())
+			{
+				var check = new DevExpress.XtraEditors.CheckEdit { Name = "wholeWordsCheckBox", Checked = true };
+				form.SaveState(check);
+				var split = new MyMainFormSplitContainerControl { Name = "mainFormMainSplitContainer", SplitterPosition = 234 };
+				form.SaveState(split);
+			}
+
+			using (var form = new StateForm())
+			{
+				var check = new DevExpress.XtraEditors.CheckEdit { Name = "wholeWordsCheckBox" };
+				var other = new DevExpress.XtraEditors.CheckEdit { Name = "caseSensitiveCheckBox" };
+				form.RestoreState(check);
+				form.RestoreState(other);
+				Assert.True(check.Checked);
+				Assert.False(other.Checked);
+
+				var split = new MyMainFormSplitContainerControl { Name = "mainFormMainSplitContainer" };
+				form.RestoreState(split);
+				Assert.Equal(234, split.SplitterPosition);
+			}
+		}
+	}
+}

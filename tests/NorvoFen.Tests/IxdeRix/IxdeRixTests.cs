@@ -1,0 +1,57 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace NorvoFen.Tests.IxdeRix
+{
+    /// <summary>
+    /// The setup helper run as a user would, while a process named like the tray companion runs.
+    /// </summary>
+    public class IxdeRixTests
+    {
+        private static readonly string[] ProgramFiles =
+        {
+            "IxdeRix.exe", "System.Resources.Extensions.dll", "System.Memory.dll", "System.Buffers.dll",
+            "System.Runtime.CompilerServices.Unsafe.dll", "System.Numerics.Vectors.dll",
+        };
+
+        [Fact]
+        public void AsksTheRunningTrayCompanionToQuitByItsTerminateFileAndEndsIt()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "ixderix-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (string name in ProgramFiles)
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(folder, name));
+            }
+
+            // A native program under the companion's process name, which does not react to the terminate file.
+            string companionPath = Path.Combine(folder, "producer-tbb");
+            File.Copy("/bin/sleep", companionPath);
+            Process.Start("chmod", $"+x \"{companionPath}\"").WaitForExit();
+            using (var companion = Process.Start(new ProcessStartInfo(companionPath, "120") { UseShellExecute = false }))
+            {
+                try
+                {
+                    var info = new ProcessStartInfo("mono", "IxdeRix.exe") { WorkingDirectory = folder, UseShellExecute = false };
+                    using (var quitter = Process.Start(info))
+                    {
+                        Assert.True(quitter.WaitForExit(60000), "IxdeRix did not end.");
+                        Assert.Equal(0, quitter.ExitCode);
+                    }
+
+                    Assert.True(companion.WaitForExit(10000), "The companion still runs.");
+                    string terminateFilePath = Path.Combine(folder, $"producer-tbb.{companion.Id}.terminate");
+                    Assert.Matches(new Regex("^[0-9a-f]{32}$"), File.ReadAllText(terminateFilePath));
+                    Assert.Contains("Found 1 Taskbar Buddy processes.", File.ReadAllText(Path.Combine(folder, "IxdeRix.log")));
+                }
+                finally
+                {
+                    if (!companion.HasExited) companion.Kill();
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace NorvoFen.Tests.RalroVik
+{
+    /// <summary>
+    /// The link-scheme handler run as a user would: RalroVik.exe with a link on its command line, a recording
+    /// "producer.exe" (the main program) beside it.
+    /// </summary>
+    public class RalroVikTests
+    {
+        private static readonly string[] ProgramFiles =
+        {
+            "RalroVik.exe", "NorvoFen.AppVersion.dll", "ZetaLongPaths.dll", "ZetaIpc.dll", "Newtonsoft.Json.dll",
+            "System.Resources.Extensions.dll", "System.Memory.dll", "System.Buffers.dll",
+            "System.Runtime.CompilerServices.Unsafe.dll", "System.Numerics.Vectors.dll",
+        };
+
+        private static string programFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "ralrovik-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (string name in ProgramFiles)
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(folder, name));
+            }
+
+            string mainProgram = Path.Combine(folder, "producer.exe");
+            File.WriteAllText(mainProgram, "#!/bin/sh\nprintf '%s\\n' \"$@\" > \"$0.args\"\n");
+            Process.Start("chmod", $"+x \"{mainProgram}\"").WaitForExit();
+            return folder;
+        }
+
+        private static (int exitCode, string log) run(string folder, string argument)
+        {
+            var info = new ProcessStartInfo("mono", $"RalroVik.exe \"{argument}\"")
+            {
+                WorkingDirectory = folder,
+                UseShellExecute = false,
+            };
+            info.EnvironmentVariables["HOME"] = folder;
+
+            using (var process = Process.Start(info))
+            {
+                Assert.True(process.WaitForExit(60000), "RalroVik did not end.");
+                return (process.ExitCode, File.ReadAllText(Path.Combine(folder, "RalroVik.log")));
+            }
+        }
+
+        private static string argumentsReceived(string folder)
+        {
+            string path = Path.Combine(folder, "producer.exe.args");
+            for (int i = 0; i < 100 && !File.Exists(path); i++) Thread.Sleep(100);
+            Thread.Sleep(200);
+            return File.Exists(path) ? File.ReadAllText(path) : null;
+        }
+
+        [Fact]
+        public void HandsTheLinkToTheMainProgramInItsFolder()
+        {
+            string folder = programFolder();
+
+            var (exitCode, log) = run(folder, "NorvoFen16://enterlicensenumber/abc?x=1");
+
+            Assert.Equal(0, exitCode);
+            Assert.Equal("NorvoFen16://enterlicensenumber/abc?x=1\n", argumentsReceived(folder));
+            Assert.Contains($"Starting process „{Path.Combine(folder, "producer.exe")}“.", log);
+        }
+
+        [Theory]
+        [InlineData("https://www.product-site.example/")]
+        [InlineData("norvofen16://aboutform")]
+        public void StartsNothingForALinkOfAnotherScheme(string link)
+        {
+            string folder = programFolder();
+
+            var (exitCode, log) = run(folder, link);
+
+            Assert.Equal(0, exitCode);
+            Assert.Contains("Found no URL scheme in command line.", log);
+            Thread.Sleep(500);
+            Assert.False(File.Exists(Path.Combine(folder, "producer.exe.args")));
+        }
+    }
+}
