@@ -79,7 +79,7 @@ namespace NorvoFen.LicensingV16
             var licenseKey = _appHostConnector.RestoreLicenseValue("LicenseKey") as string;
             var licenseEnterDate = _appHostConnector.RestoreLicenseValue("LicenseEnterDate");
             var activationKey = _appHostConnector.RestoreLicenseValue("LicenseActivationCode");
-            DateTime.TryParse((string) licenseEnterDate, out _currentLicenseEnterDate);
+            DateTime.TryParse(Convert.ToString(licenseEnterDate), out _currentLicenseEnterDate);
             _currentActivationKey = (string) activationKey;
 
             if (!string.IsNullOrEmpty(licenseKey))

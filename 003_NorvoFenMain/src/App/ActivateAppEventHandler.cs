@@ -1,3 +1,5 @@
+using NorvoFen.CommonInterfaces;
+
 namespace NorvoFen.Main.App
 {
 	/// <summary>

@@ -108,7 +108,7 @@ namespace NorvoFen.Main.App
 					return;
 				} // if
 
-				var messageBoxInformation = new SolsaRel.Specialized.MessageBox.MyMessageBoxInformation
+				var messageBoxInformation = new NorvoFen.ExtendedControls.Core.Specialized.MessageBox.MyMessageBoxInformation
 				{
 					Owner = MainHost.GetIntelligentActiveForm(),
 					Text = Resources.Str_LogFileManager_DoYouReallyWantToDeleteAllLogfiles,

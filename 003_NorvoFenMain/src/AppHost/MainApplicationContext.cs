@@ -6,7 +6,6 @@ using ZetaLongPaths;
 using NorvoFen.Main.Project.Creation;
 using NorvoFen.RuntimeBase.Configuration;
 using EltaTor.Common;
-using NorvoFen.Main.Startup;
 using NorvoFen.RuntimeBase;
 using NorvoFen.Main.Tools.Licensing;
 using System.Linq;

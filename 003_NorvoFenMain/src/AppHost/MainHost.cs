@@ -23,7 +23,7 @@ using ZetaIpc.Runtime.Server;
 using ZetaIpc.Runtime.Helper;
 using NorvoFen.BackendRuntime.Code;
 using NorvoFen.CommonInterfaces;
-using NorvoFen.Data.Caching;
+using EltaTor.Data.Caching;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
@@ -59,7 +59,6 @@ using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBase.App.AdditionalClientSettings;
 using NorvoFen.RuntimeBase.App.CommandLineClientSettings;
 using NorvoFen.RuntimeBase.Caching;
-using NorvoFen.RuntimeBase.Components;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBase.Sys;
 using NorvoFen.RuntimeBase.ThreadPooling;
@@ -82,7 +81,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Locking;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Cloud;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Loading;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.ProjectLocking;
 using NorvoFen.RuntimeGui.MiscTools;
 using NorvoFen.SuperSlimScriptingEngineProfiler.Helper;
@@ -1644,7 +1642,7 @@ namespace NorvoFen.Main.AppHost
 				value = text;
 				return true;
 			}
-			else if (_commandLineClientSettingsController.GetValue(key, ref text))
+			else if (_commandLineClientSettingsController.GetValue(key, out text))
 			{
 				value = text;
 				return true;
@@ -1973,6 +1971,8 @@ namespace NorvoFen.Main.AppHost
 				return _project;
 			}
 		}
+
+		public WebProject WebProject => Project;
 
 		public ShopContext ShopContext { get; private set; }
 

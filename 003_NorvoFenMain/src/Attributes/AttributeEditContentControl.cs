@@ -8,32 +8,17 @@ using System.Windows.Forms;
 using ZetaLongPaths;
 using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Attributes;
-using NorvoFen.RuntimeBusinessLogic.Webbing.DataExchanging;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Database;
-using NorvoFen.Main.PageContent.Articles.Common.Configuration.Units;
-using NorvoFen.CommonInterfaces.Definitions.Forms;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
-using NorvoFen.RuntimeBusinessLogic.Cultures;
-using NorvoFen.RuntimeBusinessLogic.Language;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Articles;
-using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.CoreContainer;
 using NorvoFen.RuntimeBusinessLogic.Layouts;
 using NorvoFen.Main.PageContent.Articles.Common.Main;
-using NorvoFen.Main.PageContent.Articles.Common.AppearanceEdit;
-using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Input;
-using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Calculation;
-using NorvoFen.Main.PageContent.Articles.Fields.Input.ExternalResource;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
-using NorvoFen.Main.MainForm.SubForm.SiteCompilation;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit.Normal;
 using DevExpress.XtraEditors;
 using NorvoFen.Main.Properties;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Actions;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl.DevExpressXtraUserControl;
 
 namespace NorvoFen.Main.Attributes
 {

@@ -26,7 +26,6 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
-using NorvoFen.ExtendedControls.Core.Skinning.SkinningConfiguration;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.Main.App;
 using NorvoFen.Main.AppHost;

@@ -6,6 +6,7 @@ using System.Linq;
 using EltaTor.Common.IO;
 
 using RalvenorLongPaths;
+using ZetaLongPaths;
 
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 

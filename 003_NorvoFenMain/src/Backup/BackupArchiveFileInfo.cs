@@ -6,6 +6,7 @@ using NorvoFen.RuntimeBase.Annotations;
 using NorvoFen.RuntimeBase.Sys;
 using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
 using EltaTor.Tools;
+using EltaTor.Tools.Text;
 
 namespace NorvoFen.Main.Backup
 {

@@ -12,18 +12,18 @@ using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
 using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Cloud;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeGui.MiscTools;
-using SolsaRel.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using EltaTor.Common;
 using EltaTor.Tools.Storage;
 
 namespace NorvoFen.Main.Backup
 {
-    public partial class BackupConfigurationForm : SolsaRel.Skinning.CustomForm.DevExpressXtraFormBase
+    public partial class BackupConfigurationForm : NorvoFen.ExtendedControls.Core.Skinning.CustomForm.DevExpressXtraFormBase
     {
         
         private sealed class CloudCheckBoxInfo
         {
-            public SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit CheckBox
+            public NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit CheckBox
             {
                 get;
                 set;

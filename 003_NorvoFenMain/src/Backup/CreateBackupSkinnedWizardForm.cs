@@ -31,14 +31,14 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 using NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement;
 using NorvoFen.RuntimeGui.MiscControls;
 using NorvoFen.RuntimeGui.MiscTools;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomButton.Normal;
-using SolsaRel.Skinning.CustomButtonEdit;
-using SolsaRel.Skinning.CustomCheckEdit;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomHyperLinkEdit;
-using SolsaRel.Skinning.CustomMemoEdit;
-using SolsaRel.Skinning.CustomWizardHandMade;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 
 namespace NorvoFen.Main.Backup
 {

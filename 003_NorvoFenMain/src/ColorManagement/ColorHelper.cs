@@ -5,7 +5,6 @@ using System.Globalization;
 using EltaTor.Common;
 using NorvoFen.ImageEditing.Core.Helper;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.Common.RuntimeHost.UIHelpers;
 using NorvoFen.RuntimeBase;
 using NorvoFen.RuntimeBase.AppHost;
 

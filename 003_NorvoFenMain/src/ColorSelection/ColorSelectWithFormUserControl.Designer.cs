@@ -1,6 +1,4 @@
 using DevExpress.XtraEditors.Repository;
-using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.MiscSupport;
-using ZetaColorTools.Controls;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomToolTip;
 

@@ -3,12 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Data.Async;
 using DevExpress.XtraEditors.Controls;
 using EltaTor.Common;
 using EltaTor.WinForms.Common;
 using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.Frontend;
-using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.MiscSupport;
 using ZetaColorTools;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
@@ -18,7 +16,6 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.Main.ColorSelection.Environment;
 using NorvoFen.RuntimeGui.MiscControls;
 using ColorHelper = ZetaColorTools.ColorHelper;
-using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.ColorSchemes;
 
 namespace NorvoFen.Main.ColorSelection
 {

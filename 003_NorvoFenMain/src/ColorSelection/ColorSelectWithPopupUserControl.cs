@@ -19,6 +19,8 @@ namespace NorvoFen.Main.ColorSelection
     using System.Linq;
 
     using EltaTor.WinForms.Common;
+    using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
+    using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 
     using IGetSetValue = EltaTor.WinForms.Common.IGetSetValue;
 

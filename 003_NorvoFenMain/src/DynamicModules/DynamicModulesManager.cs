@@ -14,6 +14,7 @@ using System.Configuration;
 using EltaTor.Logging;
 using System.Globalization;
 using NorvoFen.RuntimeBusinessLogic.FolderStorages;
+using NorvoFen.Main.CumulatedComponentsUpgrader;
 
 namespace NorvoFen.Main.DynamicModules;
 

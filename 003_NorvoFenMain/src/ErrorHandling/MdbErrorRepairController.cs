@@ -7,7 +7,7 @@ using NorvoFen.RuntimeBase.Caching;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeGui.Progress;
 using NorvoFen.RuntimeApp.ErrorHandling;
-using SolsaRel.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 
 namespace NorvoFen.Main.ErrorHandling {
 	internal sealed class MdbErrorRepairController : MdbErrorRepairControllerBase {

@@ -20,8 +20,6 @@ using NorvoFen.Main.BuildPublish.UserInformation;
 using JetBrains.Annotations;
 using EltaTor.WinForms.Common;
 using EltaTor.WinForms.Persistance;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomForm.Config;
-using NorvoFen.Main.Utility;
 
 namespace NorvoFen.Main.ErrorHandling
 {

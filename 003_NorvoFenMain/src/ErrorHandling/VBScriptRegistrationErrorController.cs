@@ -5,7 +5,7 @@ using NorvoFen.RuntimeBase;
 using NorvoFen.RuntimeBase.ThreadPooling;
 using NorvoFen.RuntimeBusinessLogic.Scripting.Engine;
 using NorvoFen.RuntimeGui.Progress;
-using SolsaRel.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using EltaTor.Logging;
 using EltaTor.WinForms.Common;
 using System.Reflection;

@@ -1,5 +1,4 @@
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Locking;
 using ZetaLongPaths;
 

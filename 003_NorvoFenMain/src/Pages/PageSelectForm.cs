@@ -10,16 +10,15 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.Articles.ArticleDataInputs.PageSelect;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.Main.PageSection;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomButton.Normal;
-using SolsaRel.Skinning.CustomCheckEdit;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomPanel;
-using SolsaRel.Skinning.CustomTreeList.Extended;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
 
 namespace NorvoFen.Main.Pages
 {

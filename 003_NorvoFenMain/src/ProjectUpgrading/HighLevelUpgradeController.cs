@@ -38,8 +38,6 @@ using NorvoFen.RuntimeBase.Caching;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBase.Sys;
 using NorvoFen.RuntimeBase.ThreadPooling;
-using NorvoFen.Upgrading.ClientLibrary.Converter.Core;
-using NorvoFen.Upgrading.ClientLibrary.Converter.Information;
 using EltaTor.Common.IO;
 using EltaTor.Logging;
 using EltaTor.WinForms.Common;

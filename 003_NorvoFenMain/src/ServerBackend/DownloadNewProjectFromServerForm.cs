@@ -7,7 +7,6 @@ namespace NorvoFen.Main.ServerBackend
     using NorvoFen.ExtendedControls.Core.General.UIUpdating;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
-    using NorvoFen.ExtendedControls.Core.Skinning.CustomForm.Panel;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;

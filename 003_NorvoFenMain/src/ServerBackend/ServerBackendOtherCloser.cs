@@ -11,8 +11,6 @@ using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.Main.App;
 using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBase.Configuration;
-using NorvoFen.RuntimeBase.Paths;
-using NorvoFen.RuntimeBase.Platform;
 using NorvoFen.RuntimeBusinessLogic.ServerBackend.Controllers;
 using NorvoFen.RuntimeBusinessLogic.ServerBackend.Helper;
 using NorvoFen.RuntimeBusinessLogic.ServerBackend.Models;

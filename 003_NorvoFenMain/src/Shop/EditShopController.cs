@@ -21,7 +21,6 @@ using NorvoFen.Main.Shop.Dashboard;
 using NorvoFen.Main.Shop.Export;
 using NorvoFen.Main.Shop.Settings;
 using NorvoFen.Main.Shop.Validation;
-using NorvoFen.Main.Shop.Webshop;
 
 namespace NorvoFen.Main.Shop
 {

@@ -10,33 +10,20 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Main;
-using NorvoFen.Main.Main.Integration;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBase.Configuration;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Articles.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Codes;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files.Usages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images.Usages;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.ImageSets;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Medias;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Medias.Usages;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Misc;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Misc;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Site.DataSources;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Site.Icons;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Sites.Managers;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using EltaTor.Data;
 using EltaTor.Data.Caching;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Settings;
 
 namespace NorvoFen.Main.Tools
 {
@@ -429,16 +416,16 @@ namespace NorvoFen.Main.Tools
 		#region Designer
 
 		private System.ComponentModel.IContainer components;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl infoLabel;
-		private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonGoto;
-		private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonCancel;
-		private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
-		private SolsaRel.Skinning.CustomPanel.MyPanelControl panelControl1;
-		private SolsaRel.Skinning.CustomGrid.MyGridControl elementsGridControl;
-		private SolsaRel.Skinning.CustomGrid.MyGridView elementsGridView;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl infoLabel;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonGoto;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonCancel;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panelControl1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl elementsGridControl;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView elementsGridView;
 		private DevExpress.XtraGrid.Columns.GridColumn pageGridColumn;
 		private DevExpress.XtraGrid.Columns.GridColumn elementGridColumn;
-		private SolsaRel.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -452,16 +439,16 @@ namespace NorvoFen.Main.Tools
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DeleteUsedElementForm));
-			this.infoLabel = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.buttonGoto = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			this.buttonCancel = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			this.buttonOK = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			this.panelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-			this.elementsGridControl = new SolsaRel.Skinning.CustomGrid.MyGridControl();
-			this.elementsGridView = new SolsaRel.Skinning.CustomGrid.MyGridView();
+			this.infoLabel = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.buttonGoto = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.buttonCancel = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.buttonOK = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+			this.elementsGridControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl();
+			this.elementsGridView = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView();
 			this.pageGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.elementGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
+			this.formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
 			((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
 			this.panelControl1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.elementsGridControl)).BeginInit();

@@ -5,7 +5,7 @@ using DevExpress.XtraBars;
 using NorvoFen.Main.App;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.ErrorHandling;
-using SolsaRel.Skinning.CustomBar;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 using EltaTor.Logging;
 using Resources = NorvoFen.Main.Properties.Resources;
 

@@ -15,8 +15,8 @@ using NorvoFen.RuntimeBase.Collections;
 using NorvoFen.RuntimeBase.Sys;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
-using SolsaRel.Skinning;
-using SolsaRel.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using EltaTor.Common;
 using EltaTor.Common.Collections;
 using EltaTor.Data;
@@ -27,7 +27,7 @@ using EltaTor.WinForms.Persistance;
 
 namespace NorvoFen.Main.Tools
 {
-	public class SearchForm : SolsaRel.Skinning.CustomForm.DevExpressXtraFormBase
+	public class SearchForm : NorvoFen.ExtendedControls.Core.Skinning.CustomForm.DevExpressXtraFormBase
 	{
 		#region Consts
 
@@ -315,7 +315,7 @@ namespace NorvoFen.Main.Tools
 			}
 		}
 
-		public override void DoUpdateUI(SolsaRel.General.UIUpdating.UpdateUIInformation information)
+		public override void DoUpdateUI(NorvoFen.ExtendedControls.Core.General.UIUpdating.UpdateUIInformation information)
 		{
 			if (this.DesignMode == false && MainHost.Instance.IsExiting == false)
 			{
@@ -1685,30 +1685,30 @@ namespace NorvoFen.Main.Tools
 
 		private System.ComponentModel.IContainer components;
 		private System.ComponentModel.BackgroundWorker scanningBackgroundWorker;
-		private SolsaRel.Skinning.CustomPanel.MyPanelControl panelControl1;
-		private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonSearch;
-		private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonGoto;
-		private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonClose;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label1;
-		private SolsaRel.Skinning.CustomComboBoxEdit.HistoryComboBox searchForComboBox;
-		private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit searchMoreFieldsCheckBox;
-		private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit wholeWordsCheckBox;
-		private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit caseSensitiveCheckBox;
-		private SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchWithComboBox;
-		private SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchWhatComboBox;
-		private SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchInComboBox;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label4;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label3;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label2;
-		private SolsaRel.Skinning.CustomTreeList.Normal.MyTreeList resultListView;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panelControl1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonSearch;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonGoto;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonClose;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.HistoryComboBox searchForComboBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit searchMoreFieldsCheckBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit wholeWordsCheckBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit caseSensitiveCheckBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchWithComboBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchWhatComboBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchInComboBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label4;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label3;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label2;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal.MyTreeList resultListView;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn projectFolderTreeListColumn;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn pageTreeListColumn;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn elementTreeListColumn;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn pathTreeListColumn;
-		private SolsaRel.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
-		private SolsaRel.General.LineUserControl lineUserControl2;
-		private SolsaRel.Skinning.CustomPictureBox.MyLoadingLightSmallPictureBox myLoadingDarkSmallPictureBox1;
-		protected SolsaRel.Skinning.CustomDropDownButton.Footer.MyFormFooterDropDownButton buttonExpandCollapse;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
+		private NorvoFen.ExtendedControls.Core.General.LineUserControl lineUserControl2;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MyLoadingLightSmallPictureBox myLoadingDarkSmallPictureBox1;
+		protected NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Footer.MyFormFooterDropDownButton buttonExpandCollapse;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -1721,30 +1721,30 @@ namespace NorvoFen.Main.Tools
 		{
 			var resources = new System.ComponentModel.ComponentResourceManager(typeof(SearchForm));
 			this.scanningBackgroundWorker = new System.ComponentModel.BackgroundWorker();
-			this.panelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-			this.buttonExpandCollapse = new SolsaRel.Skinning.CustomDropDownButton.Footer.MyFormFooterDropDownButton();
-			this.searchMoreFieldsCheckBox = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.lineUserControl2 = new SolsaRel.General.LineUserControl();
-			this.wholeWordsCheckBox = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.caseSensitiveCheckBox = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.resultListView = new SolsaRel.Skinning.CustomTreeList.Normal.MyTreeList();
+			this.panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+			this.buttonExpandCollapse = new NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Footer.MyFormFooterDropDownButton();
+			this.searchMoreFieldsCheckBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.lineUserControl2 = new NorvoFen.ExtendedControls.Core.General.LineUserControl();
+			this.wholeWordsCheckBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.caseSensitiveCheckBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.resultListView = new NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal.MyTreeList();
 			this.projectFolderTreeListColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.pageTreeListColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.elementTreeListColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.pathTreeListColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-			this.searchWithComboBox = new SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
-			this.searchWhatComboBox = new SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
-			this.label1 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.searchInComboBox = new SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
-			this.searchForComboBox = new SolsaRel.Skinning.CustomComboBoxEdit.HistoryComboBox();
-			this.label4 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.buttonSearch = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			this.label3 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.label2 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.buttonGoto = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			this.buttonClose = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			this.formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
-			this.myLoadingDarkSmallPictureBox1 = new SolsaRel.Skinning.CustomPictureBox.MyLoadingLightSmallPictureBox();
+			this.searchWithComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
+			this.searchWhatComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
+			this.label1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.searchInComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
+			this.searchForComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.HistoryComboBox();
+			this.label4 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.buttonSearch = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.label3 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.label2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.buttonGoto = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.buttonClose = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
+			this.myLoadingDarkSmallPictureBox1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MyLoadingLightSmallPictureBox();
 			((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
 			this.panelControl1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.searchMoreFieldsCheckBox.Properties)).BeginInit();

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
-using NorvoFen.LicensingV125;
 using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBase.Configuration;

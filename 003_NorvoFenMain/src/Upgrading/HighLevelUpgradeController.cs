@@ -27,8 +27,8 @@ using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeGui.MiscTools;
 using NorvoFen.RuntimeGui.Progress;
-using SolsaRel.Specialized.MessageBox;
-using SolsaRel.Specialized.NotifyBar;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.Specialized.NotifyBar;
 using ZetaLongPaths;
 using System.ComponentModel;
 

@@ -3,19 +3,16 @@ using EltaTor.Common.IO;
 using EltaTor.WinForms.Common;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.FileSystem;
 using NorvoFen.Main.Properties;
 using NorvoFen.Main.Tools.Idle;
 using NorvoFen.Main.WebAccess;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBase.Sys;
-using NorvoFen.RuntimeBusinessLogic.Layouts.Zpf.Ui;
 using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
-using NorvoFen.RuntimeGui.Layout.FileSystemLayout.Wizards;
 using NorvoFen.RuntimeGui.MiscTools;
-using SolsaRel.Specialized.MessageBox;
-using SolsaRel.Specialized.NotifyBar;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.Specialized.NotifyBar;
 
 namespace NorvoFen.Main.Upgrading
 {

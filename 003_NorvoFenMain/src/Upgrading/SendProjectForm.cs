@@ -9,16 +9,16 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
 using NorvoFen.RuntimeGui.Progress;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomDropDownButton.InDialog;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomMemoEdit;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
-using SolsaRel.Skinning.CustomButton.Normal;
-using SolsaRel.Skinning.CustomPanel;
-using SolsaRel.Skinning.CustomBar;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.InDialog;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 using DevExpress.XtraBars;
-using SolsaRel.Skinning.CustomPopupContainer;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPopupContainer;
 
 namespace NorvoFen.Main.Upgrading
 {

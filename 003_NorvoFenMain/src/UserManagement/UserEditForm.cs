@@ -20,17 +20,17 @@ using RuntimeBase.App;
 using RuntimeBusinessLogic.Webbing.Base;
 using RuntimeBusinessLogic.Webbing.UserManagement;
 using RuntimeGui.ExtendedGrid;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomCheckEdit;
-using SolsaRel.Skinning.CustomComboBoxEdit;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomGrid;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomListBox.ArrowImage;
-using SolsaRel.Skinning.CustomTabControl;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
-using SolsaRel.Skinning.CustomButton.Normal;
-using SolsaRel.Skinning.CustomGroup;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomGroup;
 
 /// <summary>
 ///     View/Add/Edit User

@@ -23,18 +23,18 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Settings;
 using NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement;
 using NorvoFen.RuntimeGui.Progress;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomButton.Normal;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomGrid;
-using SolsaRel.Skinning.CustomGroup;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomListBox.ArrowImage;
-using SolsaRel.Skinning.CustomListBox.Normal;
-using SolsaRel.Skinning.CustomPanel;
-using SolsaRel.Skinning.CustomTabControl;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
-using SolsaRel.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomGroup;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 
 namespace NorvoFen.Main.UserManagement
 {

@@ -10,6 +10,8 @@ using ZetaLongPaths;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBase.Sys;
+using NorvoFen.RuntimeBase;
+using EltaTor.Common.IO.Compression;
 
 namespace NorvoFen.TaskBarBuddy.App
 {

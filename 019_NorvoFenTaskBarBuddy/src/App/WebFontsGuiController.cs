@@ -11,7 +11,6 @@ using NorvoFen.TaskBarBuddy.Web_References.MiscHelper;
 using NorvoFen.TaskBarBuddy.WebAccess;
 
 using EltaTor.Common;
-using EltaTor.Data.Support;
 using EltaTor.Logging;
 
 namespace NorvoFen.TaskBarBuddy.App

@@ -14,7 +14,7 @@ using EltaTor.Logging;
 using EltaTor.Tools.Storage;
 using ZetaLongPaths;
 using NorvoFen.CommonInterfaces;
-using NorvoFen.LicensingV14;
+using NorvoFen.LicensingV16;
 using NorvoFen.RuntimeApp.AppHost;
 using NorvoFen.RuntimeBase;
 using NorvoFen.RuntimeBase.App;
@@ -24,7 +24,6 @@ using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBase.ThreadPooling;
 using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
 using NorvoFen.RuntimeBusinessLogic.FolderStorages;
-using NorvoFen.RuntimeBusinessLogic.Generator;
 using NorvoFen.RuntimeBusinessLogic.Gui;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
@@ -54,7 +53,7 @@ namespace NorvoFen.TaskBarBuddy.AppHost
 /// <summary>
 /// Represents the host for the Task Bar Buddy.
 /// </summary>
-public sealed class TaskBarBuddyHost : RuntimeAppBaseHost, IMessageBoxProvider, IGuiServices, ILogTarget, IExceptionHandler, ICachingEnvironment, IWebEnvironment, IPreviewOutputWebServerEnvironment,
+public sealed partial class TaskBarBuddyHost : RuntimeAppBaseHost, IMessageBoxProvider, IGuiServices, ILogTarget, IExceptionHandler, ICachingEnvironment, IWebEnvironment, IPreviewOutputWebServerEnvironment,
     ILicensingAppHostConnector, IBackupEnvironment, IFreewareVersionNoticeFetcher
 {
 
@@ -93,7 +92,7 @@ public sealed class TaskBarBuddyHost : RuntimeAppBaseHost, IMessageBoxProvider, 
     {
         get 
         {
-            return new FolderScopeSearchContext(this, this, WebProject.IsLoaded ? WebProject : null, WebProject.GetLayout(false), WebProject.GetVariant(true));
+            return new FolderScopeSearchContext(this, this, null, WebProject.IsLoaded ? WebProject : null, WebProject.GetLayout(false), WebProject.GetVariant(true));
         }
     }
 
@@ -390,7 +389,7 @@ public sealed class TaskBarBuddyHost : RuntimeAppBaseHost, IMessageBoxProvider, 
     public WebProject NewWebProject(ReadOnlyMode mode = ReadOnlyMode.NormalMetatagAction)
     {
         var webProject = new WebProject(NewWebProjectContext(), mode);
-        webProject.Context.LayoutAndVariantLocator.WebProject = webProject;
+        webProject.Context.LayoutAndVariantLocator.Project = webProject;
         return webProject;
     }
 
@@ -471,7 +470,7 @@ public sealed class TaskBarBuddyHost : RuntimeAppBaseHost, IMessageBoxProvider, 
     private static bool checkIsAlreadyRunning()
     {
         var process = Process.GetCurrentProcess();
-        return Process.GetProcesses().Where(q => q.ProcessName.EqualsNoCase(process.ProcessName) && q.Id != process.Id).Any();
+        return Process.GetProcesses().Where(q => safeGetProcessName(q).EqualsNoCase(process.ProcessName) && q.Id != process.Id).Any();
     }
 
     private const int SuccessExitCode = 0;

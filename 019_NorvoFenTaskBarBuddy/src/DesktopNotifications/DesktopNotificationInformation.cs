@@ -14,5 +14,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications
         public bool ShowImage { get; set; }
         public bool ShowCloseButton { get; set; }
         public int Timer { get; set; }
+        public System.Drawing.Image TeaserImage { get; set; }
+        public bool ShowNorvoFenLogoImage { get; set; }
     }
 }

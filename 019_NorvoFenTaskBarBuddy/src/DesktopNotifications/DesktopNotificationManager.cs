@@ -33,6 +33,11 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications
                     n => n.EqualsNoCase(info.UniqueID));
         }
 
+        public int GetOpenNotificationCount()
+        {
+            return Notification.GetAllShowingUniqueIDs().Length;
+        }
+
         public void ShowNotification(
             DesktopNotificationInformation info)
         {

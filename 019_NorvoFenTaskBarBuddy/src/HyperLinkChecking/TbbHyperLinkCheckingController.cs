@@ -22,7 +22,7 @@ using NorvoFen.CommonInterfaces;
 
 namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
 {
-    public sealed class TbbHyperLinkCheckingController : ILinkCheckerEnvironment
+    public sealed partial class TbbHyperLinkCheckingController : ILinkCheckerEnvironment
     {
         #region members
 
@@ -71,7 +71,7 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
             get
             {
                 if (_cancelable != null
-                    && _cancelable(null) == CancelMode.Cancel)
+                    && isCanceled(_cancelable))
                 {
                     return new Cancelable(c => CancelMode.Cancel);
                 }

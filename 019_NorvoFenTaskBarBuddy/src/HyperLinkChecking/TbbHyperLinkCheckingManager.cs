@@ -29,6 +29,7 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
         private static bool _wantStop;
         private static DateTime _lastScanFinished = System.DateTime.Now;
         private static int? _pollIntervalSeconds;
+        private static bool _pollIntervalRequested;
 
         private const int DefaultLinkCheckIntervalSeconds =  (15 * 60);
 
@@ -176,8 +177,10 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
 
         private static void checkGetPollIntervalFromServer()
         {
-            if (_pollIntervalSeconds == null)
+            // Asked once: under mono the idle event comes many times a second, before the answer.
+            if (_pollIntervalSeconds == null && !_pollIntervalRequested)
             {
+                _pollIntervalRequested = true;
                 // Call the server asynchronously
                 ThreadPool.QueueUserWorkItem(c =>
                 {
@@ -197,7 +200,7 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
                                 },
                                 EnvironmentInfo = SafeEnviornmentHelper.GetSafeApplicationEnvironmentInformation()
                             });
-                        var newPollIntervalSeconds = (response.Data.GetValue("LinkCheckIntervalSeconds")).ToInt32(defaultValue: DefaultLinkCheckIntervalSeconds);
+                        var newPollIntervalSeconds = (response.Data.GetValue("LinkCheckIntervalSeconds")).ToInt32(DefaultLinkCheckIntervalSeconds);
 
                         // Out of pure paranoid safety:
                         if (newPollIntervalSeconds <= 0)

@@ -7,7 +7,7 @@ using NorvoFen.TaskBarBuddy.Web_References.BackendCommunication;
 
 namespace NorvoFen.TaskBarBuddy.WebAccess
 {
-    public static class NorvoFenBuddyPairExtensions
+    public static partial class NorvoFenBuddyPairExtensions
     {
         public static string Dump(this ICollection<NorvoFenBuddyPair> values)
         {

@@ -5,7 +5,7 @@ using System.Reflection;
 using ZetaLongPaths;
 using EltaTor.Common;
 using EltaTor.Tools.Storage;
-using NorvoFen.LicensingV14;
+using NorvoFen.LicensingV16;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeTaskBarBuddy;
 using NorvoFen.TaskBarBuddy.Web_References.BackendCommunication;

@@ -12,6 +12,7 @@ using System.Web;
 using System.Web.Services.Protocols;
 using EltaTor.Common.IO;
 using EltaTor.Tools;
+using EltaTor.Tools.Text;
 using NorvoFen.BackendRuntime.Code;
 using NorvoFen.RuntimeApp.Code;
 using NorvoFen.RuntimeBase.Http;

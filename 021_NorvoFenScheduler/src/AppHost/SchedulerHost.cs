@@ -11,7 +11,7 @@ using EltaTor.Logging;
 using EltaTor.Tools.Storage;
 using ZetaLongPaths;
 using NorvoFen.CommonInterfaces;
-using NorvoFen.Data.Caching;
+using EltaTor.Data.Caching;
 using NorvoFen.LicensingV16;
 using NorvoFen.RuntimeApp.AppHost;
 using NorvoFen.RuntimeBase;

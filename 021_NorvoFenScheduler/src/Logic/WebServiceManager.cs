@@ -8,6 +8,7 @@ using EltaTor.Logging;
 using EltaTor.Tools.Storage;
 using EltaTor.Tools.Text;
 using NorvoFen.BackendRuntime.Code;
+using NorvoFen.RuntimeApp.Code;
 using NorvoFen.RuntimeBase.Http;
 using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 using NorvoFen.Scheduler.DynamicCodeLoader;
@@ -193,9 +194,9 @@ namespace NorvoFen.Scheduler.Logic
 
 		#endregion
 
-		public VeldeLia DownloadTemporaryFile(string url, Cancelable cancelable = null)
+		public ZetaTemporaryFileCreator DownloadTemporaryFile(string url, Cancelable cancelable = null)
 		{
-			var result = new VeldeLia();
+			var result = new ZetaTemporaryFileCreator();
 			try
 			{
 				FromUrlDownloader.DownloadToFile(url, result.FilePath, cancelable, WebProxy);

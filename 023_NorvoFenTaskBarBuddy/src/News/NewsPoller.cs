@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using EltaTor.Common;
 using EltaTor.Logging;
 using NorvoFen.TaskBarBuddy.AppHost;
-using NorvoFen.TaskBarBuddy.BackendCommunication;
+using NorvoFen.TaskBarBuddy.Web_References.BackendCommunication;
 using NorvoFen.TaskBarBuddy.DesktopNotifications;
 using NorvoFen.TaskBarBuddy.WebAccess;
 
@@ -17,6 +17,7 @@ namespace NorvoFen.TaskBarBuddy.News
 		private static bool _started;
 		private static DateTime _lastPollFinished = DateTime.Now;
 		private static int? _pollIntervalSeconds;
+		private static bool _pollIntervalRequested;
 		private const int DefaultPollIntervalSeconds = 900;
 		private static readonly ImageConverter _imageConverter = new ImageConverter();
 		#endregion private members
@@ -86,11 +87,13 @@ namespace NorvoFen.TaskBarBuddy.News
 
 		private static void checkGetPollIntervalFromServer()
 		{
-			if ( _pollIntervalSeconds != null )
+			// Asked once: under mono the idle event comes many times a second, before the answer.
+			if ( _pollIntervalSeconds != null || _pollIntervalRequested )
 			{
 				return;
 			}
 
+			_pollIntervalRequested = true;
 			ThreadPool.QueueUserWorkItem( c =>
 			{
 				try
@@ -178,7 +181,7 @@ namespace NorvoFen.TaskBarBuddy.News
 																		Footer = result.Data.GetValue( "Footer" ),
 																		Url = result.Data.GetValue( "Url" ),
 																		Timer = ConvertHelper.ToInt32( result.Data.GetValue( "Timer" ) ),
-																		CloseAction = ( _, closeReason ) =>
+																		CloseAction = ( __, closeReason ) =>
 																		{
 																// ReSharper disable once LoopCanBePartlyConvertedToQuery
 																foreach ( DesktopNotificationCloseReason deleteReason in new[]

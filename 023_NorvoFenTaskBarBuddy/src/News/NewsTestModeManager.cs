@@ -13,7 +13,7 @@ using NorvoFen.TaskBarBuddy.DesktopNotifications;
 using ZetaLongPaths;
 using Newtonsoft.Json;
 using NorvoFen.RuntimeBase.Collections;
-using NorvoFen.TaskBarBuddy.BackendCommunication;
+using NorvoFen.TaskBarBuddy.Web_References.BackendCommunication;
 using NorvoFen.TaskBarBuddy.WebAccess;
 
 namespace NorvoFen.TaskBarBuddy.News

@@ -16,7 +16,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.UserNotify;
 using NorvoFen.RuntimeTaskBarBuddy;
 using NorvoFen.TaskBarBuddy.App;
 using NorvoFen.TaskBarBuddy.AppHost;
-using NorvoFen.TaskBarBuddy.BackendCommunication;
+using NorvoFen.TaskBarBuddy.Web_References.BackendCommunication;
 using NorvoFen.TaskBarBuddy.DesktopNotifications;
 using NorvoFen.TaskBarBuddy.WebAccess;
 using Image = System.Drawing.Image;
@@ -41,6 +41,7 @@ namespace NorvoFen.TaskBarBuddy.TimePlanning
 		private static bool _wantStop;
 		private static DateTime _lastScanFinished = DateTime.Now;
 		private static int? _pollIntervalSeconds;
+		private static bool _pollIntervalRequested;
 		private const int DefaultTimePlanningCheckIntervalSeconds = 900;
 		#endregion private members
 
@@ -238,11 +239,13 @@ namespace NorvoFen.TaskBarBuddy.TimePlanning
 
 		private static void checkGetPollIntervalFromServer()
 		{
-			if ( _pollIntervalSeconds != null )
+			// Asked once: under mono the idle event comes many times a second, before the answer.
+			if ( _pollIntervalSeconds != null || _pollIntervalRequested )
 			{
 				return;
 			}
 
+			_pollIntervalRequested = true;
 			ThreadPool.QueueUserWorkItem( c =>
 			{
 				try

@@ -29,7 +29,7 @@ namespace NorvoFen.RuntimeApp.AppHost
 	/// are below "&lt;application data&gt;/&lt;title&gt;", unless the host names another folder for a kind
 	/// (<see cref="GetAlternativeFolderPath"/>).
 	/// </remarks>
-	public abstract class RuntimeAppBaseHost : RuntimeBaseHost, IGlobalFolderEnvironment
+	public abstract partial class RuntimeAppBaseHost : RuntimeBaseHost, IGlobalFolderEnvironment
 	{
 		private const string UILanguageKey = "UILanguage";
 		private const string DefaultUILanguage = "de";

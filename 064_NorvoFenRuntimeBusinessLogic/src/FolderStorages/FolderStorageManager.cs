@@ -7,7 +7,7 @@ namespace NorvoFen.RuntimeBusinessLogic.FolderStorages
 	/// The folders where the program keeps the user's things: a fixed sub folder of the user's
 	/// storage folder each, unless the host names another folder for its kind.
 	/// </summary>
-	public class FolderStorageManager
+	public partial class FolderStorageManager
 	{
 		private readonly Func<FolderStorageKind, ZlpDirectoryInfo> _getAlternativeFolderPath;
 

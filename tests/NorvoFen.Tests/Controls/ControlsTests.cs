@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
 using EltaTor.Tools.Storage;
@@ -88,13 +89,24 @@ namespace NorvoFen.Tests.Controls
 				Assert.Equal(DialogResult.None, form.EscapeResult);
 			}
 
-			// Shown for real: the count-down closes it with the default answer.
-			var result = MyMessageBox.MessageBoxShow(new MyMessageBoxInformation
+			// Shown for real (and painted): the count-down closes it with the default answer.
+			Exception paintFault = null;
+			ThreadExceptionEventHandler onFault = (s, e) => paintFault = e.Exception;
+			Application.ThreadException += onFault;
+			try
 			{
-				Text = "Speichern?", Buttons = MessageBoxButtons.OKCancel, DefaultButton = MessageBoxDefaultButton.Button2,
-				CloseCountDown = TimeSpan.FromMilliseconds(300)
-			});
-			Assert.Equal(DialogResult.Cancel, result);
+				var result = MyMessageBox.MessageBoxShow(new MyMessageBoxInformation
+				{
+					Text = "Speichern?", Buttons = MessageBoxButtons.OKCancel, DefaultButton = MessageBoxDefaultButton.Button2,
+					CloseCountDown = TimeSpan.FromMilliseconds(600)
+				});
+				Assert.Equal(DialogResult.Cancel, result);
+				Assert.Null(paintFault);
+			}
+			finally
+			{
+				Application.ThreadException -= onFault;
+			}
 		}
 
 		[Fact]

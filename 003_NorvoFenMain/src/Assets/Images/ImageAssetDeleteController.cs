@@ -1,20 +1,15 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using NorvoFen.Main.AppHost.MainHost;
-using NorvoFen.Main.Html.Helper.CkEditor.Images.Browser;
+using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Main;
 using NorvoFen.Main.Main.RightAreaSection.Combined;
 using NorvoFen.Main.Project.Deletion;
-using NorvoFen.RuntimeApp.Api.Webapi.Methods.Server.Cms;
-using NorvoFen.RuntimeBusinessLogic.Rendering.Core;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
-using NorvoFen.RuntimeBusinessLogic.Webbing.ContentBuilder;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Objects.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing;
 using NorvoFen.RuntimeGui.Progress;
 

@@ -10,7 +10,6 @@ using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 using NorvoFen.Main.App;
-using NorvoFen.Main.AppBusiness;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBase.Caching;

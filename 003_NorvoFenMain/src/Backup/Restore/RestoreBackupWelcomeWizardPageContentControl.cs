@@ -8,7 +8,6 @@ using ZetaLongPaths;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
-using NorvoFen.Lib;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Properties;
 using NorvoFen.Main.ServerBackend;

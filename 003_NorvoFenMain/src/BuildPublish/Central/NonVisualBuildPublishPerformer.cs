@@ -12,8 +12,6 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.Main.BuildPublish.Common;
 using NorvoFen.Main.BuildPublish.GuiBinding;
 using NorvoFen.Main.Shop.Validation;
-using NorvoFen.Main.Support.Gui.Forms;
-using NorvoFen.Main.Support.Gui.UserControls;
 
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBase.Caching;

@@ -173,7 +173,7 @@ namespace NorvoFen.Main.BuildPublish.Extended
                                 AND ([Type]={1} 
                                 OR [Type]={2})", allDirtyJobIDs, (int) FileOperationType.CopyFileNonVersioned,
                             (int) FileOperationType.WriteFile),
-                        new NorvoFen.Data.Caching.DataCacheInformation(new[] { "RenderFileOperationJob" }));
+                        new EltaTor.Data.Caching.DataCacheInformation(new[] { "RenderFileOperationJob" }));
                 }
                 else
                 {

@@ -113,7 +113,7 @@ namespace NorvoFen.Main.BuildPublish.Extended
                     MainHost.Instance.Project.DataQuerier?.ExecuteNonQuery(
                         $@"UPDATE [Page] 
                             SET [BuildState]={0}, [PreviewBuildState]={0}",
-                        new NorvoFen.Data.Caching.DataCacheInformation(
+                        new EltaTor.Data.Caching.DataCacheInformation(
                             new[] { "Page" }));
 
                     LogCentral.Current["WebDep"].Info(
@@ -138,7 +138,7 @@ namespace NorvoFen.Main.BuildPublish.Extended
                         $@"UPDATE [Page] 
                             SET [BuildState]={(int) PageBuildState.BuildRequired}, [PreviewBuildState]={(int) PageBuildState.BuildRequired} 
                             WHERE [ID] IN ({allDirtyPageIDs})",
-                        new NorvoFen.Data.Caching.DataCacheInformation(
+                        new EltaTor.Data.Caching.DataCacheInformation(
                             new[] { "Page" }));
 
                     LogCentral.Current["WebDep"].Info(
@@ -152,7 +152,7 @@ namespace NorvoFen.Main.BuildPublish.Extended
                         $@"UPDATE [Page] 
                             SET [BuildState]={(int) PageBuildState.NoBuildRequired}, [PreviewBuildState]={(int) PageBuildState.NoBuildRequired} 
                             WHERE ([ID] NOT IN ({allDirtyPageIDs}))",
-                        new NorvoFen.Data.Caching.DataCacheInformation(
+                        new EltaTor.Data.Caching.DataCacheInformation(
                             new[] { "Page" }));
 
                     LogCentral.Current["WebDep"].Info(

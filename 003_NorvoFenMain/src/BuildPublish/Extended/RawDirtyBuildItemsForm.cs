@@ -27,8 +27,9 @@ namespace NorvoFen.Main.BuildPublish.Extended {
     using NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations;
     using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 
-    using SolsaRel.General.UIUpdating;
-    using SolsaRel.Skinning.CustomForm;
+    using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+    using EltaTor.Tools.Text;
 
     #endregion
 

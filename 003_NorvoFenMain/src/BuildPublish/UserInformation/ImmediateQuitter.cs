@@ -2,7 +2,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.Main.MainWindow.Ribbon;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBase.Logging;
 

@@ -1,14 +1,14 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolsaRel.Skinning;
-using SolsaRel.Specialized.Custom;
+using NorvoFen.ExtendedControls.Core.Skinning;
+using NorvoFen.ExtendedControls.Core.Specialized.Custom;
 using DevExpress.XtraEditors;
 
 namespace NorvoFen.Main.Html.Advanced
 {
     public class AdvancedAdvancedHtmlEditorUserControl :
-        SolsaRel.Skinning.CustomUserControl.DevExpressXtraUserControlBase, EltaTor.WinForms.Common.IGetSetValue,
+        NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl.DevExpressXtraUserControlBase, EltaTor.WinForms.Common.IGetSetValue,
         NorvoFen.RuntimeGui.MiscControls.IModifyAware
     {
         private IContainer components;

@@ -17,7 +17,7 @@ using NorvoFen.Main.Html.Helper.ImageLinkAdjustment;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeGui.MiscTools;
-using SolsaRel.Skinning.CustomBar;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 // ReSharper disable LocalizableElement
 
 namespace NorvoFen.Main.Html.Advanced

@@ -31,8 +31,8 @@ namespace NorvoFen.Main.Html.Advanced {
       DevExpress.Utils.ToolTipTitleItem toolTipTitleItem21 = new DevExpress.Utils.ToolTipTitleItem();
       DevExpress.Utils.SuperToolTip superToolTip23 = new DevExpress.Utils.SuperToolTip();
       DevExpress.Utils.ToolTipTitleItem toolTipTitleItem22 = new DevExpress.Utils.ToolTipTitleItem();
-      this.barManager1 = new SolsaRel.Skinning.CustomBar.MyBarManager(this.components);
-      this.mainToolBar = new SolsaRel.Skinning.CustomBar.MyBar();
+      this.barManager1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBarManager(this.components);
+      this.mainToolBar = new NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBar();
       this.undoButton = new DevExpress.XtraBars.BarButtonItem();
       this.boldButton = new DevExpress.XtraBars.BarCheckItem();
       this.italicButton = new DevExpress.XtraBars.BarCheckItem();
@@ -50,7 +50,7 @@ namespace NorvoFen.Main.Html.Advanced {
       this.insertTableButton = new DevExpress.XtraBars.BarButtonItem();
       this.showHideSourceButton = new DevExpress.XtraBars.BarCheckItem();
       this.kitchenSinkButton = new DevExpress.XtraBars.BarButtonItem();
-      this.extendedToolBar = new SolsaRel.Skinning.CustomBar.MyBar();
+      this.extendedToolBar = new NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBar();
       this.editDropDownButton = new DevExpress.XtraBars.BarSubItem();
       this.removeAllFormattingButton = new DevExpress.XtraBars.BarButtonItem();
       this.superscriptButton = new DevExpress.XtraBars.BarCheckItem();
@@ -74,7 +74,7 @@ namespace NorvoFen.Main.Html.Advanced {
       this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
       this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
       this.webBrowserEditor = new AdvancedExtendedWebBrowserEditorControlBase();
-      this.panelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
+      this.panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
       ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
       this.SuspendLayout();
@@ -552,8 +552,8 @@ namespace NorvoFen.Main.Html.Advanced {
 		}
 
 		#endregion
-		private SolsaRel.Skinning.CustomBar.MyBarManager barManager1;
-    private SolsaRel.Skinning.CustomBar.MyBar mainToolBar;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBarManager barManager1;
+    private NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBar mainToolBar;
     private DevExpress.XtraBars.BarDockControl barDockControlTop;
     private DevExpress.XtraBars.BarDockControl barDockControlBottom;
     private DevExpress.XtraBars.BarDockControl barDockControlLeft;
@@ -589,11 +589,11 @@ namespace NorvoFen.Main.Html.Advanced {
     private AdvancedExtendedWebBrowserEditorControlBase webBrowserEditor;
     private DevExpress.XtraBars.BarButtonItem newLineButton;
     private DevExpress.XtraBars.BarButtonItem kitchenSinkButton;
-    private SolsaRel.Skinning.CustomBar.MyBar extendedToolBar;
+    private NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBar extendedToolBar;
     private DevExpress.XtraBars.BarSubItem htmlStyleButton;
     private DevExpress.XtraBars.BarSubItem fontFamilyButton;
     private DevExpress.XtraBars.BarSubItem fontSizeButton;
-    private SolsaRel.Skinning.CustomPanel.MyPanelControl panelControl1;
+    private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panelControl1;
     private DevExpress.XtraBars.BarButtonItem cutomBackgroundColorButton;
     private DevExpress.XtraBars.BarButtonItem buttonInsertImage;
   }

@@ -17,11 +17,9 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Html.Common;
 using NorvoFen.Main.Layout.Fonts.Selection;
 using NorvoFen.Main.Properties;
-using NorvoFen.Main.Validating.DocumentController;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Google;
-using NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.GWFA.Dtos;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Usage;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.HtmlEditorToolbarButtons;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
@@ -29,9 +27,9 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.HtmlFragments;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeGui.ExtendedWebBrowser;
 using NorvoFen.RuntimeGui.MiscControls;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 
 #endregion
 

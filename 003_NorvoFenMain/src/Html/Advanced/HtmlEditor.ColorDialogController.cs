@@ -4,7 +4,7 @@
  */
 using System.Drawing;
 using System.Windows.Forms;
-using RalvenorColorTools;
+using ZetaColorTools;
 using NorvoFen.Main.ColorSelection;
 
 namespace NorvoFen.Main.Html.Advanced

@@ -8,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.XtraBars;
-using SolsaRel.Skinning;
+using NorvoFen.ExtendedControls.Core.Skinning;
 
 namespace NorvoFen.Main.Html.Advanced
 {

@@ -9,7 +9,8 @@ using EltaTor.WinForms.Common;
 using ZetaLongPaths;
 using NorvoFen.ImageEditing.Core.MemoryLeaks;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.HtmlEditorToolbarButtons;
-using SolsaRel.Skinning.CustomBar;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
+using EltaTor.Tools.Imaging;
 
 namespace NorvoFen.Main.Html.Common {
     public sealed class AdditionalToolBarButtonsController {

@@ -7,7 +7,7 @@ using ConvertHelper = EltaTor.Common.ConvertHelper;
 
 namespace NorvoFen.Main.Html.Common
 {
-	public class HtmlEditorEditTableForm : SolsaRel.Skinning.CustomForm.DevExpressXtraFormBase
+	public class HtmlEditorEditTableForm : NorvoFen.ExtendedControls.Core.Skinning.CustomForm.DevExpressXtraFormBase
 	{
 		#region "Constructor"
 
@@ -32,27 +32,27 @@ namespace NorvoFen.Main.Html.Common
 
 			this.horizontalAlignmentComboBox.Properties.Items.Clear();
 			this.horizontalAlignmentComboBox.Properties.Items.Add(
-				new MyTuple(EltaTor.Tools.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Standard, true), HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Standard));
+				new MyTuple(EltaTor.Tools.Text.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Standard, true), HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Standard));
 			this.horizontalAlignmentComboBox.Properties.Items.Add(
-				new MyTuple(EltaTor.Tools.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Left, true), HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Left));
+				new MyTuple(EltaTor.Tools.Text.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Left, true), HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Left));
 			this.horizontalAlignmentComboBox.Properties.Items.Add(
-				new MyTuple(EltaTor.Tools.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Right, true), HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Right));
+				new MyTuple(EltaTor.Tools.Text.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Right, true), HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Right));
 			this.horizontalAlignmentComboBox.Properties.Items.Add(
-				new MyTuple(EltaTor.Tools.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Center, true), HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Center));
+				new MyTuple(EltaTor.Tools.Text.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Center, true), HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Center));
 			this.horizontalAlignmentComboBox.Properties.Items.Add(
-				new MyTuple(EltaTor.Tools.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Justify, true), HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Justify));
+				new MyTuple(EltaTor.Tools.Text.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Justify, true), HtmlEditorCellPropertiesForm.HorizontalAlignmentType.Justify));
 
 			this.verticalAlignmentComboBox.Properties.Items.Clear();
 			this.verticalAlignmentComboBox.Properties.Items.Add(
-				new MyTupleVert(EltaTor.Tools.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.VerticalAlignmentType.Standard, true), HtmlEditorCellPropertiesForm.VerticalAlignmentType.Standard));
+				new MyTupleVert(EltaTor.Tools.Text.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.VerticalAlignmentType.Standard, true), HtmlEditorCellPropertiesForm.VerticalAlignmentType.Standard));
 			this.verticalAlignmentComboBox.Properties.Items.Add(
-				new MyTupleVert(EltaTor.Tools.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.VerticalAlignmentType.Top, true), HtmlEditorCellPropertiesForm.VerticalAlignmentType.Top));
+				new MyTupleVert(EltaTor.Tools.Text.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.VerticalAlignmentType.Top, true), HtmlEditorCellPropertiesForm.VerticalAlignmentType.Top));
 			this.verticalAlignmentComboBox.Properties.Items.Add(
-				new MyTupleVert(EltaTor.Tools.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.VerticalAlignmentType.Middle, true), HtmlEditorCellPropertiesForm.VerticalAlignmentType.Middle));
+				new MyTupleVert(EltaTor.Tools.Text.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.VerticalAlignmentType.Middle, true), HtmlEditorCellPropertiesForm.VerticalAlignmentType.Middle));
 			this.verticalAlignmentComboBox.Properties.Items.Add(
-				new MyTupleVert(EltaTor.Tools.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.VerticalAlignmentType.BaseLine, true), HtmlEditorCellPropertiesForm.VerticalAlignmentType.BaseLine));
+				new MyTupleVert(EltaTor.Tools.Text.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.VerticalAlignmentType.BaseLine, true), HtmlEditorCellPropertiesForm.VerticalAlignmentType.BaseLine));
 			this.verticalAlignmentComboBox.Properties.Items.Add(
-				new MyTupleVert(EltaTor.Tools.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.VerticalAlignmentType.Bottom, true), HtmlEditorCellPropertiesForm.VerticalAlignmentType.Bottom));
+				new MyTupleVert(EltaTor.Tools.Text.StringHelper.GetEnumDescription(HtmlEditorCellPropertiesForm.VerticalAlignmentType.Bottom, true), HtmlEditorCellPropertiesForm.VerticalAlignmentType.Bottom));
 
 			this.rowsUpDown.Properties.MinValue = this.rowsUpDown.Value = Table.rows.length;
 			this.columnsUpDown.Properties.MinValue = this.columnsUpDown.Value = HtmlTableHelper.CountTableColumns(Table);
@@ -137,26 +137,26 @@ namespace NorvoFen.Main.Html.Common
 		/// </summary>
 		private void InitializeComponent()
 		{
-			buttonOK = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			buttonCancel = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			columnsUpDown = new SolsaRel.Skinning.CustomSpinEdit.MySpinEdit();
-			label2 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			rowsUpDown = new SolsaRel.Skinning.CustomSpinEdit.MySpinEdit();
-			label1 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			cellSpacingUpDown = new SolsaRel.Skinning.CustomSpinEdit.MySpinEdit();
-			cellPaddingUpDown = new SolsaRel.Skinning.CustomSpinEdit.MySpinEdit();
-			borderUpDown = new SolsaRel.Skinning.CustomSpinEdit.MySpinEdit();
-			label5 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			label4 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			label3 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			verticalAlignmentComboBox = new SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
-			horizontalAlignmentComboBox = new SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
-			label6 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			label7 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			panelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-			lineUserControl2 = new SolsaRel.General.LineUserControl();
-			lineUserControl1 = new SolsaRel.General.LineUserControl();
-			formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
+			buttonOK = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			buttonCancel = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			columnsUpDown = new NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit();
+			label2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			rowsUpDown = new NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit();
+			label1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			cellSpacingUpDown = new NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit();
+			cellPaddingUpDown = new NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit();
+			borderUpDown = new NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit();
+			label5 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			label4 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			label3 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			verticalAlignmentComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
+			horizontalAlignmentComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
+			label6 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			label7 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+			lineUserControl2 = new NorvoFen.ExtendedControls.Core.General.LineUserControl();
+			lineUserControl1 = new NorvoFen.ExtendedControls.Core.General.LineUserControl();
+			formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
 			((System.ComponentModel.ISupportInitialize)columnsUpDown.Properties).BeginInit();
 			((System.ComponentModel.ISupportInitialize)rowsUpDown.Properties).BeginInit();
 			((System.ComponentModel.ISupportInitialize)cellSpacingUpDown.Properties).BeginInit();
@@ -479,26 +479,26 @@ namespace NorvoFen.Main.Html.Common
 			ResumeLayout(false);
 		}
 		private System.ComponentModel.IContainer components;
-		private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
-		private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonCancel;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label2;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label1;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label5;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label4;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label3;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label6;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label7;
-		private SolsaRel.Skinning.CustomPanel.MyPanelControl panelControl1;
-		private SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit verticalAlignmentComboBox;
-		private SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit horizontalAlignmentComboBox;
-		private SolsaRel.Skinning.CustomSpinEdit.MySpinEdit columnsUpDown;
-		private SolsaRel.Skinning.CustomSpinEdit.MySpinEdit rowsUpDown;
-		private SolsaRel.Skinning.CustomSpinEdit.MySpinEdit cellSpacingUpDown;
-		private SolsaRel.Skinning.CustomSpinEdit.MySpinEdit cellPaddingUpDown;
-		private SolsaRel.Skinning.CustomSpinEdit.MySpinEdit borderUpDown;
-		private SolsaRel.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
-        private SolsaRel.General.LineUserControl lineUserControl2;
-        private SolsaRel.General.LineUserControl lineUserControl1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonCancel;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label2;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label5;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label4;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label3;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label6;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label7;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panelControl1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit verticalAlignmentComboBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit horizontalAlignmentComboBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit columnsUpDown;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit rowsUpDown;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit cellSpacingUpDown;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit cellPaddingUpDown;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit borderUpDown;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
+        private NorvoFen.ExtendedControls.Core.General.LineUserControl lineUserControl2;
+        private NorvoFen.ExtendedControls.Core.General.LineUserControl lineUserControl1;
 
 		#endregion
 

@@ -3,7 +3,7 @@ using System.Windows;
 using EltaTor.Logging;
 using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeGui.ExtendedWebBrowser;
-using SolsaRel.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 
 namespace NorvoFen.Main.Html.InternetExplorer
 {

@@ -9,9 +9,9 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.HtmlEditorToolbarButtons;
 using NorvoFen.RuntimeGui.ExtendedWebBrowser;
 using NorvoFen.RuntimeGui.MiscControls;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomBar;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.Main.Html.Common;
 using NorvoFen.Main.Html.Advanced;
 

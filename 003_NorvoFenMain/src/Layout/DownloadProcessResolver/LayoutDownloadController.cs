@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Linq;
 using ZetaLongPaths;
 using NorvoFen.CommonInterfaces;
-using NorvoFen.LicensingV125;
 using NorvoFen.Main.OnlineLayoutLibrary;
 using NorvoFen.Main.WebAccess;
 using NorvoFen.RuntimeBase;
@@ -14,6 +13,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using EltaTor.Common;
 using EltaTor.Common.IO;
 using EltaTor.Common.IO.Compression;
+using NorvoFen.Main.CumulatedComponentsUpgrader;
 
 namespace NorvoFen.Main.Layout.DownloadProcessResolver
 {

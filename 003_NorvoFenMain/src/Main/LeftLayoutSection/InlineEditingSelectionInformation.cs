@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json.Linq;
 using NorvoFen.CommonInterfaces;
-using NorvoFen.RuntimeBase.Sys.Json;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;

@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json.Linq;
-using NorvoFen.RuntimeBase.Sys.Json;
 using NorvoFen.Main.AppHost;
 
 namespace NorvoFen.Main.Main.LeftLayoutSection

@@ -18,7 +18,6 @@ using NorvoFen.Main.Main.LeftLayoutSection.BaseEdit;
 using NorvoFen.Main.Main.LeftLayoutSection.EditArticle;
 using NorvoFen.Main.Main.LeftLayoutSection.EditColumn;
 using NorvoFen.Main.Main.LeftLayoutSection.EditContainer;
-using NorvoFen.Main.Main.LeftLayoutSection.EditEmpty;
 using NorvoFen.Main.Main.LeftLayoutSection.EditParagraph;
 using NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp.JavaScriptCommunication;
 using NorvoFen.RuntimeBase.ThreadPooling;

@@ -6,7 +6,6 @@ using ZetaAsync;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal;
 using NorvoFen.Main.Main.LeftPageSection.Operations.Import;
-using NorvoFen.Main.Main.LeftPageSection.Operations.MoveInOrOut;
 using NorvoFen.Main.Main.LeftPageSection.Operations.MoveUpDown;
 using NorvoFen.Main.Main.LeftPageSection.Operations.Paste;
 using NorvoFen.RuntimeBusinessLogic.Hierarchy;

@@ -9,8 +9,6 @@ using DevExpress.XtraTreeList.Nodes;
 using NorvoFen.Main.App;
 using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
-using NorvoFen.RuntimeGui.Controls.TreeLists.WebPages;
-using NorvoFen.RuntimeGui.Controls.TreeLists.WebPages.EventArgs;
 
 namespace NorvoFen.Main.Main.LeftPageSection
 {

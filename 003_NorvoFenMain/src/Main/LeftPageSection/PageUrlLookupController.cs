@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using EltaTor.Common.Text;
 using EltaTor.Logging;
 using ZetaLongPaths;
 using NorvoFen.RuntimeBase.Collections;

@@ -13,7 +13,6 @@ using EltaTor.Tools.Text;
 using EltaTor.WinForms.Common;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.BuildPublish.Central;
-using NorvoFen.Main.Main.AreaTabControls;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.Main.RightAreaSection.Combined;
 using NorvoFen.Main.Main.RightPreviewing.Operations.Article;

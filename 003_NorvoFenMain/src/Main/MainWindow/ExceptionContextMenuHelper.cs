@@ -3,13 +3,12 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraEditors;
 using NorvoFen.Main.App;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.ErrorHandling;
 using NorvoFen.Main.Properties;
-using SolsaRel.Skinning.CustomBar;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 using EltaTor.Logging;
 using System;
 

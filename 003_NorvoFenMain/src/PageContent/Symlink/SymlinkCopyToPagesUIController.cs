@@ -14,7 +14,6 @@ using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Symlinks;
 using NorvoFen.RuntimeGui.Progress;
-using NorvoFen.RuntimeGui.Progress.Backround;
 using NorvoFen.CommonInterfaces;
 using static System.Environment;
 

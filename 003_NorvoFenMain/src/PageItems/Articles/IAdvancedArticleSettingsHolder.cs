@@ -1,19 +1,19 @@
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageItems.Articles;
-using NorvoFen.Main.PageItems.Helper;
-using SolsaRel.Skinning.CustomCheckEdit;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
-using SolsaRel.Skinning.CustomHyperLinkEdit;
-using SolsaRel.Skinning.CustomButton.FooterCheck;
+using System.Windows.Forms;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+using NorvoFen.Main.PageContent.Articles.Helper;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Files;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.FooterCheck;
 
-namespace NorvoFen.Main.PageItems.Articles
+namespace NorvoFen.Main.PageContent.Articles.Core
 {
   internal interface IAdvancedArticleSettingsHolder
   {
     WebArticle Article { get; }
     MyFormFooterCheckButton ButtonShowHideMore { get; }
-    PageItemArticleEditFormBase Form { get; }
-    WebPageAreaInfo AreaInfo { get; }
-    MyCheckEdit InheritCheckEdit { get; }
+    ArticleEditFormBase Form { get; }
+    PageTemplateAreaInfo AreaInfo { get; }
     MyCheckEdit RssCheckEdit { get; }
     MyHyperLinkEdit MoreLinkEdit { get; }
 
@@ -21,6 +21,6 @@ namespace NorvoFen.Main.PageItems.Articles
     void InitiallyCollapse(bool hasRssCheckEdit);
     void Collapse();
 
-    void ShowMoreDialog();
+    DialogResult ShowMoreDialog();
   }
 }

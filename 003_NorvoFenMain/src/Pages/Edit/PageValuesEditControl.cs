@@ -15,7 +15,6 @@ using NorvoFen.Main.Articles.Common;
 using NorvoFen.Main.Articles.Common.DataExchange;
 using NorvoFen.Main.Articles.Common.LiveChanging;
 using NorvoFen.Main.Articles.Common.Main;
-using NorvoFen.Main.Articles.Common.TableHelp;
 using NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.QuickTempGeneration;
 using NorvoFen.RuntimeBase.Sys;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
@@ -25,7 +24,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 
 namespace NorvoFen.Main.Pages.Edit
 {

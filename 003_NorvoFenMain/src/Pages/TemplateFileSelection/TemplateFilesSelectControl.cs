@@ -6,9 +6,10 @@ using DevExpress.Utils;
 using NorvoFen.RuntimeBusinessLogic.Template;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Pages.Edit;
-using SolsaRel.Specialized.PageTemplateSelection;
+using NorvoFen.ExtendedControls.Core.Specialized.PageTemplateSelection;
 using EltaTor.Tools;
 using System.Drawing;
+using EltaTor.Tools.Imaging;
 
 namespace NorvoFen.Main.Pages.TemplateFileSelection
 {

@@ -29,56 +29,56 @@ namespace NorvoFen.Main.Project.Configuration
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ConfigureWebProjectForm));
-			this.projectConfigurationTabPageSelectorControl = new SolsaRel.Skinning.CustomListBox.ArrowImage.MyArrowImageListBoxWithPaddingControl();
-			this.tabControl = new SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabControl();
-			this.nameTabPage = new SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage();
-			this.groupControl1 = new SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
-			this.norvoFenFooterLinkPictureBox = new SolsaRel.Skinning.CustomPictureBox.MyInfoSmallPictureBox();
-			this.checkBoxSearchFieldVisible = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.showCopyrightCheckEdit = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.checkBoxLogoVisible = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.showNorvoFenFooterLinkCheckEdit = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.webNameSloganTextBox = new SolsaRel.Skinning.CustomTextEdit.Normal.MyTextEdit();
-			this.checkBoxWebsiteNameVisible = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.WebsiteNameTextBox = new SolsaRel.Skinning.CustomTextEdit.Normal.MyTextEdit();
-			this.extraMenuTabPage = new SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage();
-			this.groupControl5 = new SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
+			this.projectConfigurationTabPageSelectorControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage.MyArrowImageListBoxWithPaddingControl();
+			this.tabControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabControl();
+			this.nameTabPage = new NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage();
+			this.groupControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
+			this.norvoFenFooterLinkPictureBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MyInfoSmallPictureBox();
+			this.checkBoxSearchFieldVisible = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.showCopyrightCheckEdit = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.checkBoxLogoVisible = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.showNorvoFenFooterLinkCheckEdit = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.webNameSloganTextBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal.MyTextEdit();
+			this.checkBoxWebsiteNameVisible = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.WebsiteNameTextBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal.MyTextEdit();
+			this.extraMenuTabPage = new NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage();
+			this.groupControl5 = new NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
 			this.name6TextBox = new ExtraMenuLinkSelectButtonEdit();
 			this.name5TextBox = new ExtraMenuLinkSelectButtonEdit();
 			this.name3TextBox = new ExtraMenuLinkSelectButtonEdit();
 			this.name4TextBox = new ExtraMenuLinkSelectButtonEdit();
-			this.myLabelControl4 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
+			this.myLabelControl4 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
 			this.name2TextBox = new ExtraMenuLinkSelectButtonEdit();
-			this.myLabelControl3 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
+			this.myLabelControl3 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
 			this.name1TextBox = new ExtraMenuLinkSelectButtonEdit();
-			this.myLabelControl2 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.labelControl20 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.labelControl18 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.labelControl6 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.checkBoxExtraMenuVisible = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.checkBoxBreadcrumbsVisible = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.seoTabPage = new SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage();
-			this.groupControl7 = new SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
-			this.myInfoSmallPictureBox2 = new SolsaRel.Skinning.CustomPictureBox.MyInfoSmallPictureBox();
-			this.myInfoSmallPictureBox3 = new SolsaRel.Skinning.CustomPictureBox.MyInfoSmallPictureBox();
-			this.myInfoSmallPictureBox1 = new SolsaRel.Skinning.CustomPictureBox.MyInfoSmallPictureBox();
-			this.myLabelControl1 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.analyticsTrackingCodeMemoEdit = new SolsaRel.Skinning.CustomMemoEdit.MyMemoEdit();
-			this.generateGoogleSitemapCheckEdit = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.robotsTxtContentMemoEdit = new SolsaRel.Skinning.CustomMemoEdit.MyMemoEdit();
-			this.wantRobotsTxtCheckEdit = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.cssTabPage = new SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage();
-			this.myGroupControlForArrowDialogs1 = new SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
+			this.myLabelControl2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.labelControl20 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.labelControl18 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.labelControl6 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.checkBoxExtraMenuVisible = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.checkBoxBreadcrumbsVisible = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.seoTabPage = new NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage();
+			this.groupControl7 = new NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
+			this.myInfoSmallPictureBox2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MyInfoSmallPictureBox();
+			this.myInfoSmallPictureBox3 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MyInfoSmallPictureBox();
+			this.myInfoSmallPictureBox1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MyInfoSmallPictureBox();
+			this.myLabelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.analyticsTrackingCodeMemoEdit = new NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit.MyMemoEdit();
+			this.generateGoogleSitemapCheckEdit = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.robotsTxtContentMemoEdit = new NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit.MyMemoEdit();
+			this.wantRobotsTxtCheckEdit = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.cssTabPage = new NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage();
+			this.myGroupControlForArrowDialogs1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
 			this.extendedHtmlLabel1 = new NorvoFen.RuntimeGui.ExtendedControls.ExtendedHtmlLabel();
 			this.globalCssEditor = new NorvoFen.RuntimeGui.MiscControls.ScintillaSyntaxColoringEditorControl();
-			this.serverTabPage = new SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage();
-			this.myGroupControlForArrowDialogs2 = new SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
-			this.buttonServerBackup = new SolsaRel.Skinning.CustomButton.InDialog.MyInDialogButton();
+			this.serverTabPage = new NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage();
+			this.myGroupControlForArrowDialogs2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
+			this.buttonServerBackup = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.InDialog.MyInDialogButton();
 			this.extendedHtmlLabel2 = new NorvoFen.RuntimeGui.ExtendedControls.ExtendedHtmlLabel();
-			this.buttonCancel = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			this.buttonOK = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			this.formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
-			this.buttonQuickPreview = new SolsaRel.Skinning.CustomButton.Footer.MyFormFooterSimpleButton();
+			this.buttonCancel = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.buttonOK = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
+			this.buttonQuickPreview = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer.MyFormFooterSimpleButton();
 			((System.ComponentModel.ISupportInitialize)(this.projectConfigurationTabPageSelectorControl)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
 			this.tabControl.SuspendLayout();
@@ -968,54 +968,54 @@ namespace NorvoFen.Main.Project.Configuration
 
 		#endregion
 
-	    private SolsaRel.Skinning.CustomListBox.ArrowImage.MyArrowImageListBoxWithPaddingControl
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage.MyArrowImageListBoxWithPaddingControl
 	        projectConfigurationTabPageSelectorControl;
 
-	    private SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabControl tabControl;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabControl tabControl;
 
-	    private SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage nameTabPage;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage nameTabPage;
 
-	    private SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs groupControl1;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs groupControl1;
 
-	    private SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage extraMenuTabPage;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage extraMenuTabPage;
 
-	    private SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs
 	        groupControl5;
 
-	    private SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage seoTabPage;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage seoTabPage;
 
-	    private SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs
 	        groupControl7;
 
-	    private SolsaRel.Skinning.CustomTextEdit.Normal.MyTextEdit WebsiteNameTextBox;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal.MyTextEdit WebsiteNameTextBox;
 
-	    private SolsaRel.Skinning.CustomTextEdit.Normal.MyTextEdit webNameSloganTextBox;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal.MyTextEdit webNameSloganTextBox;
 
-	    private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit checkBoxSearchFieldVisible;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit checkBoxSearchFieldVisible;
 
-	    private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit checkBoxBreadcrumbsVisible;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit checkBoxBreadcrumbsVisible;
 
-	    private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit checkBoxWebsiteNameVisible;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit checkBoxWebsiteNameVisible;
 
-	    private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonCancel;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonCancel;
 
-	    private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
 
-	    private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit showNorvoFenFooterLinkCheckEdit;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit showNorvoFenFooterLinkCheckEdit;
 
-	    private SolsaRel.Skinning.CustomMemoEdit.MyMemoEdit robotsTxtContentMemoEdit;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit.MyMemoEdit robotsTxtContentMemoEdit;
 
-	    private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit wantRobotsTxtCheckEdit;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit wantRobotsTxtCheckEdit;
 
-	    private SolsaRel.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
 
-	    private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit generateGoogleSitemapCheckEdit;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit generateGoogleSitemapCheckEdit;
 
-	    private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit checkBoxExtraMenuVisible;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit checkBoxExtraMenuVisible;
 
-	    private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit showCopyrightCheckEdit;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit showCopyrightCheckEdit;
 
-	    private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit checkBoxLogoVisible;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit checkBoxLogoVisible;
 
 	    private ExtraMenuLinkSelectButtonEdit name3TextBox;
 
@@ -1023,38 +1023,38 @@ namespace NorvoFen.Main.Project.Configuration
 
 	    private ExtraMenuLinkSelectButtonEdit name1TextBox;
 
-	    private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl labelControl20;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl labelControl20;
 
-	    private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl labelControl18;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl labelControl18;
 
-	    private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl labelControl6;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl labelControl6;
 
-	    private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl myLabelControl1;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl myLabelControl1;
 
-	    private SolsaRel.Skinning.CustomMemoEdit.MyMemoEdit analyticsTrackingCodeMemoEdit;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit.MyMemoEdit analyticsTrackingCodeMemoEdit;
 
-	    private SolsaRel.Skinning.CustomPictureBox.MyInfoSmallPictureBox
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MyInfoSmallPictureBox
 	        myInfoSmallPictureBox1;
 
-	    private SolsaRel.Skinning.CustomPictureBox.MyInfoSmallPictureBox
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MyInfoSmallPictureBox
 	        myInfoSmallPictureBox2;
 
-	    private SolsaRel.Skinning.CustomPictureBox.MyInfoSmallPictureBox
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MyInfoSmallPictureBox
 	        myInfoSmallPictureBox3;
 
-	    private SolsaRel.Skinning.CustomPictureBox.MyInfoSmallPictureBox
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MyInfoSmallPictureBox
 	        norvoFenFooterLinkPictureBox;
 
-	    private SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage cssTabPage;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage cssTabPage;
 
-	    private SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs
 	        myGroupControlForArrowDialogs1;
 
 	    private NorvoFen.RuntimeGui.MiscControls.ScintillaSyntaxColoringEditorControl globalCssEditor;
 
 	    private NorvoFen.RuntimeGui.ExtendedControls.ExtendedHtmlLabel extendedHtmlLabel1;
 
-	    private SolsaRel.Skinning.CustomButton.Footer.MyFormFooterSimpleButton
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer.MyFormFooterSimpleButton
 	        buttonQuickPreview;
 
 	    private ExtraMenuLinkSelectButtonEdit name6TextBox;
@@ -1063,17 +1063,17 @@ namespace NorvoFen.Main.Project.Configuration
 
 	    private ExtraMenuLinkSelectButtonEdit name4TextBox;
 
-	    private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl myLabelControl4;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl myLabelControl4;
 
-	    private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl myLabelControl3;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl myLabelControl3;
 
-	    private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl myLabelControl2;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl myLabelControl2;
 
-	    private SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage serverTabPage;
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage serverTabPage;
 
-	    private SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs
+	    private NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs
 	        myGroupControlForArrowDialogs2;
 		private NorvoFen.RuntimeGui.ExtendedControls.ExtendedHtmlLabel extendedHtmlLabel2;
-		private SolsaRel.Skinning.CustomButton.InDialog.MyInDialogButton buttonServerBackup;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.InDialog.MyInDialogButton buttonServerBackup;
 	}
 }

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraTab;
 using EltaTor.Common;
 using EltaTor.WinForms.Common;
-using NorvoFen.LicensingV14;
 using NorvoFen.Main.Articles.ParagraphAndColumns;
 using NorvoFen.RuntimeBase.Sys;
 using NorvoFen.RuntimeBusinessLogic.Rendering.RobotsTxt;
@@ -15,8 +14,8 @@ using NorvoFen.RuntimeBusinessLogic.Rendering.Sitemaps;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Attributes;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 
 namespace NorvoFen.Main.Project.Configuration
 {

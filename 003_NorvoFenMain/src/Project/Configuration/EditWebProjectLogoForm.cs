@@ -20,7 +20,6 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
-using NorvoFen.RuntimeBusinessLogic.Layouts.Logo;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Stocks;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;

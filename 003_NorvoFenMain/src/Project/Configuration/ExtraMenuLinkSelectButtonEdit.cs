@@ -10,7 +10,6 @@ using DevExpress.Utils.Svg;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Drawing;
-using EltaTor.WinForms.Parts;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit;

@@ -44,7 +44,6 @@ using NorvoFen.Main.Main;
 using NorvoFen.Main.MiscHelper;
 using NorvoFen.Main.Project.Import;
 using NorvoFen.Main.ProjectUpgrading;
-using NorvoFen.Main.Startup;
 using NorvoFen.Main.Updating.Layout;
 using NorvoFen.Main.Updating.ProjectTemplate;
 using NorvoFen.Main.Updating.Widget;

@@ -8,16 +8,16 @@ using DevExpress.XtraEditors.Controls;
 
 using NorvoFen.Main.AppHost;
 
-using SolsaRel.Skinning.CustomButton.Normal;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomHyperLinkEdit;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomPanel;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
 
 namespace NorvoFen.Main.Project.Creation
 {
 	public class CustomLayoutInfoForm
-		: SolsaRel.Skinning.CustomForm.DevExpressXtraFormBase
+		: NorvoFen.ExtendedControls.Core.Skinning.CustomForm.DevExpressXtraFormBase
 	{
 		private System.ComponentModel.IContainer components;
 		private FormBottomPanel formBottomPanel1;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using NorvoFen.Main.Files.Main;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 
 namespace NorvoFen.Main.Project.Creation;

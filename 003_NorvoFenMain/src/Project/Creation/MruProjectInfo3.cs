@@ -3,15 +3,11 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Linq;
 using System.Windows.Forms;
-using EltaTor.Common.Forensics;
-using EltaTor.Common.Io;
 using ZetaLongPaths;
 using NorvoFen.BaseImaging;
 using NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSelection;
 using NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSelection.Configuration;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
-using NorvoFen.ExtendedControls.Core.SkinningConfiguration.Elements;
-using NorvoFen.ExtendedControls.ExternalResources.Images;
 
 namespace NorvoFen.Main.Project.Creation;
 

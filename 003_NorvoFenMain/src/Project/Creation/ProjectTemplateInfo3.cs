@@ -16,6 +16,7 @@ using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.LicensingV16;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
+using ZetaLongPaths;
 
 namespace NorvoFen.Main.Project.Creation
 {

@@ -6,9 +6,10 @@ using EltaTor.Tools;
 
 using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
 
-using SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelection.Configuration;
+using NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelection.Configuration;
 
-using SolsaRel.Specialized.NewWebsiteWizard.OwnLayoutSelection.Configuration;
+using NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.OwnLayoutSelection.Configuration;
+using EltaTor.Tools.Imaging;
 
 namespace NorvoFen.Main.Project.Creation
 {

@@ -16,6 +16,7 @@ using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeGui.Progress;
 using EltaTor.Tools.Storage;
 using EltaTor.WinForms.Common;
+using NorvoFen.Main.CumulatedComponentsUpgrader;
 
 namespace NorvoFen.Main.Project.Import
 {

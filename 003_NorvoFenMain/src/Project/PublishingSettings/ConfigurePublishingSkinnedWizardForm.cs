@@ -31,7 +31,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.UrlRewriting.Rendering;
 using NorvoFen.RuntimeGui.MiscControls;
 using Logger = EltaTor.Logging.Logger;
 using EltaTor.Common;
-using EltaTor.WinForms.Gui.Implementation;
 using EltaTor.WinForms.Gui.Basic;
 
 namespace NorvoFen.Main.Project.PublishingSettings
@@ -350,7 +349,7 @@ namespace NorvoFen.Main.Project.PublishingSettings
 			webProject.SettingsPublishing.Store();
 
 			// ホスティングサーバーの情報を非同期で取得します。
-			new ProducerHostingServerInformationFetcher(webProject).FetchAsynchronously(RalvenorAsync.AsynchronousMode.ThreadPool, webProject.SettingsPublishing.PublishingServer.ProducerHostingSettings.DesiredSubdomain);
+			new ProducerHostingServerInformationFetcher(webProject).FetchAsynchronously(ZetaAsync.AsynchronousMode.ThreadPool, webProject.SettingsPublishing.PublishingServer.ProducerHostingSettings.DesiredSubdomain);
 
 			DialogResult = DialogResult.OK;
 			Close();

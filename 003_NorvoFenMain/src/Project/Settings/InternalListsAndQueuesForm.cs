@@ -14,57 +14,57 @@ using NorvoFen.RuntimeBusinessLogic.Publishing;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
-using SolsaRel.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 
 namespace NorvoFen.Main.Project.Settings
 {
-    public class InternalListsAndQueuesForm : SolsaRel.Skinning.CustomForm.DevExpressXtraFormBase
+    public class InternalListsAndQueuesForm : NorvoFen.ExtendedControls.Core.Skinning.CustomForm.DevExpressXtraFormBase
     {
         private System.ComponentModel.IContainer components;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton CmdOK;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton CmdRemoveRenderQueueItem;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton CmdRemoveAllRenderQueueItems;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton CmdRemovePublishItem;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton CmdRemovePublishItemsAll;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton CmdOK;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton CmdRemoveRenderQueueItem;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton CmdRemoveAllRenderQueueItems;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton CmdRemovePublishItem;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton CmdRemovePublishItemsAll;
 
-        private SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabControl tabControl;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabControl tabControl;
 
-        private SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage publishingTabPage;
-        private SolsaRel.Skinning.CustomListBox.ArrowImage.MyArrowImageListBoxWithPaddingControl
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage publishingTabPage;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage.MyArrowImageListBoxWithPaddingControl
             webSettingsTabPageSelectorControl;
-        private SolsaRel.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
 
-        private SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs renderingGroupControl;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs renderingGroupControl;
 
-        private SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs publishingGroupControl;
-        private SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage renderingTabPage;
-        private SolsaRel.Skinning.CustomGrid.MyGridControl renderingGridControl;
-        private SolsaRel.Skinning.CustomGrid.MyGridView renderingGridView;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs publishingGroupControl;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage renderingTabPage;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl renderingGridControl;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView renderingGridView;
         private DevExpress.XtraGrid.Columns.GridColumn renderingIDGridColumn;
         private DevExpress.XtraGrid.Columns.GridColumn renderingTypeGridColumn;
         private DevExpress.XtraGrid.Columns.GridColumn renderingDateGridColumn;
         private DevExpress.XtraGrid.Columns.GridColumn renderingSourcePathGridColumn;
         private DevExpress.XtraGrid.Columns.GridColumn renderingDestinationPathGridColumn;
-        private SolsaRel.Skinning.CustomGrid.MyGridControl publishingGridControl;
-        private SolsaRel.Skinning.CustomGrid.MyGridView publishingGridView;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl publishingGridControl;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView publishingGridView;
         private DevExpress.XtraGrid.Columns.GridColumn publishingIDGridColumn;
         private DevExpress.XtraGrid.Columns.GridColumn publishingTypeGridColumn;
         private DevExpress.XtraGrid.Columns.GridColumn publishingDateGridColumn;
         private DevExpress.XtraGrid.Columns.GridColumn publishingPathGridColumn;
-        private SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage pagesTabPage;
-        private SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs myGroupControlForArrowDialogs1;
-        private SolsaRel.Skinning.CustomGrid.MyGridControl pagesGridControl;
-        private SolsaRel.Skinning.CustomGrid.MyGridView pagesGridView;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage pagesTabPage;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs myGroupControlForArrowDialogs1;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl pagesGridControl;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView pagesGridView;
         private DevExpress.XtraGrid.Columns.GridColumn pageIDColumn;
         private DevExpress.XtraGrid.Columns.GridColumn pageOutputColumn;
         private DevExpress.XtraGrid.Columns.GridColumn pageDateColumn;
         private DevExpress.XtraGrid.Columns.GridColumn pagePathColumn;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton CmdRemovePage;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton CmdRemoveAllPages;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton CmdRemovePage;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton CmdRemoveAllPages;
         private DevExpress.XtraGrid.Columns.GridColumn pageGridColumn;
-        private SolsaRel.Skinning.CustomPanel.MyPanelControl panelControl1;
-        private SolsaRel.Skinning.CustomPanel.MyPanelControl myPanelControl1;
-        private SolsaRel.Skinning.CustomPanel.MyPanelControl myPanelControl2;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panelControl1;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl myPanelControl1;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl myPanelControl2;
 
         public InternalListsAndQueuesForm()
         {
@@ -333,45 +333,45 @@ namespace NorvoFen.Main.Project.Settings
 
         private void InitializeComponent()
         {
-            this.CmdOK = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            this.CmdRemoveRenderQueueItem = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            this.CmdRemoveAllRenderQueueItems = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            this.CmdRemovePublishItem = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            this.CmdRemovePublishItemsAll = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            this.webSettingsTabPageSelectorControl = new SolsaRel.Skinning.CustomListBox.ArrowImage.MyArrowImageListBoxWithPaddingControl();
-            this.tabControl = new SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabControl();
-            this.renderingTabPage = new SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage();
-            this.renderingGroupControl = new SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
-            this.myPanelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-            this.renderingGridControl = new SolsaRel.Skinning.CustomGrid.MyGridControl();
-            this.renderingGridView = new SolsaRel.Skinning.CustomGrid.MyGridView();
+            this.CmdOK = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            this.CmdRemoveRenderQueueItem = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            this.CmdRemoveAllRenderQueueItems = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            this.CmdRemovePublishItem = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            this.CmdRemovePublishItemsAll = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            this.webSettingsTabPageSelectorControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage.MyArrowImageListBoxWithPaddingControl();
+            this.tabControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabControl();
+            this.renderingTabPage = new NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage();
+            this.renderingGroupControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
+            this.myPanelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+            this.renderingGridControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl();
+            this.renderingGridView = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView();
             this.renderingIDGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.renderingTypeGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.renderingDateGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.renderingSourcePathGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.renderingDestinationPathGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.publishingTabPage = new SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage();
-            this.publishingGroupControl = new SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
-            this.panelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-            this.publishingGridControl = new SolsaRel.Skinning.CustomGrid.MyGridControl();
-            this.publishingGridView = new SolsaRel.Skinning.CustomGrid.MyGridView();
+            this.publishingTabPage = new NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage();
+            this.publishingGroupControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
+            this.panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+            this.publishingGridControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl();
+            this.publishingGridView = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView();
             this.publishingIDGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.publishingTypeGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.publishingDateGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.publishingPathGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.pagesTabPage = new SolsaRel.Skinning.CustomTabControl.MyHelperXtraTabPage();
-            this.myGroupControlForArrowDialogs1 = new SolsaRel.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
-            this.myPanelControl2 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-            this.pagesGridControl = new SolsaRel.Skinning.CustomGrid.MyGridControl();
-            this.pagesGridView = new SolsaRel.Skinning.CustomGrid.MyGridView();
+            this.pagesTabPage = new NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyHelperXtraTabPage();
+            this.myGroupControlForArrowDialogs1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.MyGroupControlForArrowDialogs();
+            this.myPanelControl2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+            this.pagesGridControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl();
+            this.pagesGridView = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView();
             this.pageIDColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pageDateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pageOutputColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pageGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pagePathColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.CmdRemovePage = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            this.CmdRemoveAllPages = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            this.formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
+            this.CmdRemovePage = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            this.CmdRemoveAllPages = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            this.formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
             ((System.ComponentModel.ISupportInitialize)(this.webSettingsTabPageSelectorControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
             this.tabControl.SuspendLayout();

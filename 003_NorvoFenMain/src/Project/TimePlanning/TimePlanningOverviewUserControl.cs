@@ -19,7 +19,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.General;
 using DevExpress.XtraGrid.Columns;
 using NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.Reminders;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
-using NorvoFen.Main.GeneralMainProgram.Cross;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.Main.Properties;
 using System;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using NorvoFen.RuntimeBusinessLogic.LanguagesExt;
 using NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport;
 using Resources = NorvoFen.Main.Properties.Resources;
 

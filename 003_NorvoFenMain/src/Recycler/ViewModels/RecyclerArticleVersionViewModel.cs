@@ -1,5 +1,4 @@
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Models;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Models.Details;
 
 namespace NorvoFen.Main.Recycler.ViewModels;
 

@@ -1,6 +1,5 @@
 using NorvoFen.ExtendedControls;
 using System.Windows.Forms;
-using NorvoFen.Web.ContentExchange;
 
 namespace NorvoFen.Main.Shop.ArticleVariants
 {

@@ -15,11 +15,11 @@ using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models;
 using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
 using NorvoFen.RuntimeBusinessLogic.Shop.ViewModels;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning;
-using SolsaRel.Skinning.CustomGrid;
-using SolsaRel.Skinning.CustomUserControl;
-using SolsaRel.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Shop.Helper;
 
@@ -72,14 +72,14 @@ namespace NorvoFen.Main.Shop.Articles
         #endregion
 
         private System.ComponentModel.IContainer components;
-        private SolsaRel.Skinning.CustomBar.MyBarManager barManager;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBarManager barManager;
 		private DevExpress.XtraBars.BarDockControl barDockControlTop;
 		private DevExpress.XtraBars.BarDockControl barDockControlBottom;
 		private DevExpress.XtraBars.BarDockControl barDockControlLeft;
 		private DevExpress.XtraBars.BarDockControl barDockControlRight;
-		private SolsaRel.Skinning.CustomButtonEdit.MyButtonEdit filterTextBox;
-		private SolsaRel.Skinning.CustomGrid.MyGridControl articlesGridControl;
-		private SolsaRel.Skinning.CustomGrid.MyGridView articlesGridView;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit.MyButtonEdit filterTextBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl articlesGridControl;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView articlesGridView;
 		private DevExpress.XtraGrid.Columns.GridColumn nameGridColumn;
 		private DevExpress.XtraGrid.Columns.GridColumn valueGridColumn;
 
@@ -91,7 +91,7 @@ namespace NorvoFen.Main.Shop.Articles
         
         private void fillGrid()
 		{
-			using (new SolsaRel.Skinning.CustomGrid.GridViewSelectionPreserver(articlesGridView))
+			using (new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.GridViewSelectionPreserver(articlesGridView))
 			{
                 articlesGridControl.DataSource = new ShopArticleViewModelCollection(new ShopArticleController(MainHost.Instance.ShopContext).GetAll().Select(m => m.ToViewModel(MainHost.Instance.ShopContext)).ToList());
 			}
@@ -326,9 +326,9 @@ namespace NorvoFen.Main.Shop.Articles
 
 		private DevExpress.XtraGrid.Columns.GridColumn priceGridColumn;
 		private DevExpress.XtraGrid.Columns.GridColumn activeGridColumn;
-		private SolsaRel.Skinning.CustomBar.MyPopupMenu contextPopupMenu;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyPopupMenu contextPopupMenu;
 		private System.Windows.Forms.Timer filterTimer;
-		private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonNew2;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonNew2;
 		private DevExpress.XtraGrid.Columns.GridColumn imageGridColumn;
 
 		private void buttonDuplicateArticle_ItemClick(object sender, ItemClickEventArgs e)
@@ -394,24 +394,24 @@ namespace NorvoFen.Main.Shop.Articles
             this.buttonEdit = new DevExpress.XtraBars.BarButtonItem();
             this.buttonDelete = new DevExpress.XtraBars.BarButtonItem();
             this.buttonSetActiveInactive = new DevExpress.XtraBars.BarButtonItem();
-            this.barManager = new SolsaRel.Skinning.CustomBar.MyBarManager(this.components);
+            this.barManager = new NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
             this.buttonDuplicateArticle = new DevExpress.XtraBars.BarButtonItem();
-            this.contextPopupMenu = new SolsaRel.Skinning.CustomBar.MyPopupMenu(this.components);
+            this.contextPopupMenu = new NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyPopupMenu(this.components);
             this.filterTimer = new System.Windows.Forms.Timer(this.components);
-            this.filterTextBox = new SolsaRel.Skinning.CustomButtonEdit.MyButtonEdit();
-            this.articlesGridControl = new SolsaRel.Skinning.CustomGrid.MyGridControl();
-            this.articlesGridView = new SolsaRel.Skinning.CustomGrid.MyGridView();
+            this.filterTextBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit.MyButtonEdit();
+            this.articlesGridControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl();
+            this.articlesGridView = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView();
             this.imageGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.imageRepositoryItemEdit = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
             this.nameGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.valueGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.priceGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.activeGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.buttonNew2 = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
+            this.buttonNew2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.contextPopupMenu)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.filterTextBox)).BeginInit();
@@ -603,8 +603,8 @@ namespace NorvoFen.Main.Shop.Articles
             this.articlesGridView.OptionsView.ShowVerticalLines = DevExpress.Utils.DefaultBoolean.False;
             this.articlesGridView.WantHotTrack = true;
             this.articlesGridView.WantHoverMenuIcon = true;
-            this.articlesGridView.NeedShowHoverMenu += new System.EventHandler<SolsaRel.Skinning.CustomGrid.NeedShowHoverMenuEventArgs>(this.articlesGridView_NeedShowHoverMenu);
-            this.articlesGridView.SingleClick += new System.EventHandler<SolsaRel.Skinning.CustomGrid.SingleClickEventArgs>(this.articlesGridView_SingleClick);
+            this.articlesGridView.NeedShowHoverMenu += new System.EventHandler<NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.NeedShowHoverMenuEventArgs>(this.articlesGridView_NeedShowHoverMenu);
+            this.articlesGridView.SingleClick += new System.EventHandler<NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.SingleClickEventArgs>(this.articlesGridView_SingleClick);
             this.articlesGridView.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.articlesGridView_RowCellStyle);
             this.articlesGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.articlesGridView_PopupMenuShowing);
             this.articlesGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.articlesGridView_SelectionChanged);

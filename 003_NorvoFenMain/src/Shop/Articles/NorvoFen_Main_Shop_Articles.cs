@@ -8,11 +8,11 @@ namespace NorvoFen.Main.Shop.Articles
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraEditors.Controls;
-    using SolsaRel.General.UIUpdating;
-    using SolsaRel.Skinning;
-    using SolsaRel.Skinning.CustomButtonEdit;
-    using SolsaRel.Skinning.CustomGrid;
-    using SolsaRel.Skinning.CustomUserControl;
+    using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+    using NorvoFen.ExtendedControls.Core.Skinning;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
     using System.Collections.Generic;
     using System.Linq;
     using NorvoFen.Main.AppHost;
@@ -20,12 +20,13 @@ namespace NorvoFen.Main.Shop.Articles
     using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
     using NorvoFen.RuntimeBusinessLogic.Shop.ViewModels;
     using NorvoFen.RuntimeGui.ExtendedGrid;
+    using NorvoFen.Main.Shop.CategoriesAndArticles.Main;
     
     
     /// <summary>
     /// Stellt Ansichten für ShopArticle-Objekte zur Auswahl dar.
     ///</summary>
-    public class MainShopArticlesReadOnlySelectControl : SolsaRel.Skinning.CustomUserControl.DevExpressXtraUserControlBase
+    public class MainShopArticlesReadOnlySelectControl : NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl.DevExpressXtraUserControlBase
     {
         private bool _everAttachedChecks;
         private readonly Color _grayForeColor;
@@ -276,9 +277,9 @@ namespace NorvoFen.Main.Shop.Articles
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject3 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject4 = new DevExpress.Utils.SerializableAppearanceObject();
             this.filterTimer = new System.Windows.Forms.Timer(this.components);
-            this.filterTextBox = new SolsaRel.Skinning.CustomButtonEdit.MyButtonEdit();
-            this.articlesGridControl = new SolsaRel.Skinning.CustomGrid.MyGridControl();
-            this.articlesGridView = new SolsaRel.Skinning.CustomGrid.MyGridView();
+            this.filterTextBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit.MyButtonEdit();
+            this.articlesGridControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl();
+            this.articlesGridView = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView();
             this.nameGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.numberGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.priceGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -379,8 +380,8 @@ namespace NorvoFen.Main.Shop.Articles
             this.articlesGridView.OptionsView.ShowHorizontalLines = DevExpress.Utils.DefaultBoolean.False;
             this.articlesGridView.OptionsView.ShowIndicator = false;
             this.articlesGridView.OptionsView.ShowVerticalLines = DevExpress.Utils.DefaultBoolean.False;
-            this.articlesGridView.NeedShowHoverMenu += new System.EventHandler<SolsaRel.Skinning.CustomGrid.NeedShowHoverMenuEventArgs>(this.articlesGridView_NeedShowHoverMenu);
-            this.articlesGridView.SingleClick += new System.EventHandler<SolsaRel.Skinning.CustomGrid.SingleClickEventArgs>(this.articlesGridView_SingleClick);
+            this.articlesGridView.NeedShowHoverMenu += new System.EventHandler<NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.NeedShowHoverMenuEventArgs>(this.articlesGridView_NeedShowHoverMenu);
+            this.articlesGridView.SingleClick += new System.EventHandler<NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.SingleClickEventArgs>(this.articlesGridView_SingleClick);
             this.articlesGridView.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.articlesGridView_RowCellStyle);
             this.articlesGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.articlesGridView_PopupMenuShowing);
             this.articlesGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.articlesGridView_SelectionChanged);

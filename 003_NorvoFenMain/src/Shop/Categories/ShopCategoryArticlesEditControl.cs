@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using EltaTor.WinForms.Common;
-using RalvenorAsync;
+using ZetaAsync;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MoreLinq;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomNumericUpDown;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomDateEdit;

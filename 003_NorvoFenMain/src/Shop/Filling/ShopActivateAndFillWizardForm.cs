@@ -12,8 +12,6 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Backup;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBase.Configuration;
-using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Filling;
-using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Filling.FillingContext;
 using NorvoFen.RuntimeGui.MiscControls;
 using NorvoFen.CommonInterfaces;
 using DevExpress.XtraLayout.Utils;

@@ -31,7 +31,6 @@ using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Shop.Helper;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBase.Configuration;
-using NorvoFen.RuntimeBusinessLogic.Shop.Connection;
 using NorvoFen.RuntimeBusinessLogic.Shop.ViewModels;
 using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;

@@ -15,7 +15,6 @@ using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBase.Collections;
 using NorvoFen.RuntimeBase.Configuration;
-using NorvoFen.RuntimeBase.Message;
 using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Helper;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;

@@ -21,7 +21,6 @@ using NorvoFen.Main.Shop.Helper;
 using NorvoFen.Main.Shop.LegalEntities;
 using NorvoFen.Main.Shop.OptionValues;
 using NorvoFen.RuntimeBase.App;
-using NorvoFen.RuntimeBusinessLogic.Layouts.Bundling.RenderingHighLevel;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Usage;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Files;

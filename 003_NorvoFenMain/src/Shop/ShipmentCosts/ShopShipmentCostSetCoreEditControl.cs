@@ -13,12 +13,9 @@ using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.Yes;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 using NorvoFen.ExtendedControls.Core.General;
-using NorvoFen.RuntimeBase.Numbers;
 using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
 using NorvoFen.Main.Shop.Articles;
 

@@ -14,7 +14,6 @@ using NorvoFen.Main.Shop.Filling;
 using NorvoFen.RuntimeBase.Collections;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
-using NorvoFen.RuntimeBusinessLogic.ProjectConnector;
 using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Helper;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;

@@ -2,7 +2,6 @@ using System;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
-using NorvoFen.ExtendedControls.Core.Forms.ControlWizard;
 using NorvoFen.Main.PageContent.ParagraphColumns;
 
 namespace NorvoFen.Main.Snapshots.Create {

@@ -9,9 +9,6 @@ using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomToolTip;
 using NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.ImageList;
 using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelection;
-using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ThumbnailsGallery;
-using NorvoFen.ExtendedControls.Core.Specialized.Log;
-using NorvoFen.ExtendedControls.Core.Strings;
 using NorvoFen.Main.Tools.ImagesListViewing;
 
 namespace NorvoFen.Main.Snapshots.ListViewing {

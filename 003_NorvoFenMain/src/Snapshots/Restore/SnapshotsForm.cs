@@ -10,7 +10,6 @@ using NorvoFen.ExtendedControls.Core.Skinning;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
-using NorvoFen.RuntimeBase.Pages;
 
 namespace NorvoFen.Main.Snapshots.Restore {
     /// <summary>

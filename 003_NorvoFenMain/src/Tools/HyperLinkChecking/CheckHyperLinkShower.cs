@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using NorvoFen.Main.Shop.EditForms.SeoCheckerHelp;
 using NorvoFen.Main;
 using DevExpress.XtraBars;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;

@@ -14,7 +14,6 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 using NorvoFen.Main.App;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Backup;
-using NorvoFen.Main.HistoryHandling;
 using NorvoFen.Main.Properties;
 using NorvoFen.Main.WebAccess;
 using NorvoFen.RuntimeBase.Configuration;

@@ -4,7 +4,6 @@ using System.Net;
 using System.Windows.Forms;
 using NorvoFen.BackendRuntime.Code;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
-using NorvoFen.ExtendedControls.Core.WinForms;
 using NorvoFen.LicensingV16;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Properties;

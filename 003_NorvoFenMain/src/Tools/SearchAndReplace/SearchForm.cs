@@ -1014,7 +1014,7 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			}
 			// DataQuerier may be null, in which case table is null and fillTableToResultList
 			// reports nothing. The cache information names the two tables the query reads.
-			table = MainHost.Instance.Project.DataQuerier?.ExecuteTable(prepareSql(sql), new NorvoFen.Data.Caching.DataCacheInformation("Page", "PageItem"));
+			table = MainHost.Instance.Project.DataQuerier?.ExecuteTable(prepareSql(sql), new EltaTor.Data.Caching.DataCacheInformation("Page", "PageItem"));
 			fillTableToResultList(bw, table, searchFor, searchInfo);
 		}
 
@@ -1095,7 +1095,7 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			{
 				throw new ZpMainException();
 			}
-			table = MainHost.Instance.Project.DataQuerier?.ExecuteTable(prepareSql(sql), new NorvoFen.Data.Caching.DataCacheInformation("Page", "PageItem"));
+			table = MainHost.Instance.Project.DataQuerier?.ExecuteTable(prepareSql(sql), new EltaTor.Data.Caching.DataCacheInformation("Page", "PageItem"));
 			fillTableToResultList(bw, table, searchFor, searchInfo);
 		}
 

@@ -1,6 +1,6 @@
-using Zeta.EnterpriseLibrary.Common.IO;
+using ZetaLongPaths;
 
-namespace NorvoFen.Main.UI.Backup
+namespace NorvoFen.Main.Backup
 {
-	public delegate void NeedLoadProjectDelegate(FileOrDirectoryInfo filePath);
+	public delegate void NeedLoadProjectDelegate(ZlpFileOrDirectoryInfo filePath, bool wantRebuild);
 }

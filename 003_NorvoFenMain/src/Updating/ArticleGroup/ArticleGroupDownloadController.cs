@@ -20,8 +20,8 @@ using NorvoFen.Main.WebAccess;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBase.ThreadPooling;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping.Downloading;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+using NorvoFen.Main.CumulatedComponentsUpgrader;
 
 namespace NorvoFen.Main.Updating.ArticleGroup
 {

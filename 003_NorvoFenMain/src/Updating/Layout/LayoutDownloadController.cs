@@ -24,6 +24,7 @@ using EltaTor.Common;
 using EltaTor.Common.IO;
 using EltaTor.Common.IO.Compression;
 using EltaTor.Logging;
+using NorvoFen.Main.CumulatedComponentsUpgrader;
 
 namespace NorvoFen.Main.Updating.Layout
 {

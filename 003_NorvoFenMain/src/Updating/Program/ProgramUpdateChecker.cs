@@ -25,6 +25,7 @@ using static NorvoFen.Main.WebAccess.WebServiceManager;
 using System.Web.Services.Protocols;
 using static NorvoFen.Main.WebAccess.ProxyProtect;
 using ZetaLongPaths;
+using NorvoFen.Main.CumulatedComponentsUpgrader;
 
 namespace NorvoFen.Main.Updating.Program;
 

@@ -21,6 +21,7 @@ using EltaTor.Common.IO;
 using EltaTor.Common;
 using System.Globalization;
 using NorvoFen.LicensingV16;
+using NorvoFen.Main.CumulatedComponentsUpgrader;
 
 namespace NorvoFen.Main.Updating.ProjectTemplate
 {

@@ -10,7 +10,6 @@
 using System;
 using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core;
-using NorvoFen.ExtendedControls.Core.General.HelpInformation;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.Main.App;
 using NorvoFen.Main.AppHost;

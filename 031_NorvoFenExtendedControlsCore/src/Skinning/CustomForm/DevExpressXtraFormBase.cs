@@ -56,19 +56,19 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
 
         protected virtual void FillControlsToItem() { }
 
-        private string stateKey(System.ComponentModel.Component control, string name, string part)
+        private string stateKey(string name, string part)
         {
             return string.Format(CultureInfo.InvariantCulture, @"{0}.{1}.{2}", GetType().FullName, name, part);
         }
 
         public void SaveState(CheckEdit control)
         {
-            PersistanceHelper.SaveValue(stateKey(control, control.Name, @"Checked"), control.Checked);
+            PersistanceHelper.SaveValue(stateKey(control.Name, @"Checked"), control.Checked);
         }
 
         public void RestoreState(CheckEdit control)
         {
-            control.Checked = PersistanceHelper.RestoreValue(stateKey(control, control.Name, @"Checked"), control.Checked);
+            control.Checked = PersistanceHelper.RestoreValue(stateKey(control.Name, @"Checked"), control.Checked);
         }
 
         /// <summary>
@@ -76,41 +76,41 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
         /// </summary>
         public void SaveState(ComboBoxEdit control)
         {
-            PersistanceHelper.SaveValue(stateKey(control, control.Name, @"SelectedIndex"), control.SelectedIndex);
-            PersistanceHelper.SaveValue(stateKey(control, control.Name, @"Text"), control.Text);
+            PersistanceHelper.SaveValue(stateKey(control.Name, @"SelectedIndex"), control.SelectedIndex);
+            PersistanceHelper.SaveValue(stateKey(control.Name, @"Text"), control.Text);
         }
 
         public void RestoreState(ComboBoxEdit control)
         {
-            var index = PersistanceHelper.RestoreValue(stateKey(control, control.Name, @"SelectedIndex"), -1);
+            var index = PersistanceHelper.RestoreValue(stateKey(control.Name, @"SelectedIndex"), -1);
             if (index >= 0 && index < control.Properties.Items.Count)
             {
                 control.SelectedIndex = index;
             }
             else if (control.Properties.TextEditStyle != DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor)
             {
-                control.Text = PersistanceHelper.RestoreValue(stateKey(control, control.Name, @"Text"), control.Text);
+                control.Text = PersistanceHelper.RestoreValue(stateKey(control.Name, @"Text"), control.Text);
             }
         }
 
         public void SaveState(TextEdit control)
         {
-            PersistanceHelper.SaveValue(stateKey(control, control.Name, @"Text"), control.Text);
+            PersistanceHelper.SaveValue(stateKey(control.Name, @"Text"), control.Text);
         }
 
         public void RestoreState(TextEdit control)
         {
-            control.Text = PersistanceHelper.RestoreValue(stateKey(control, control.Name, @"Text"), control.Text);
+            control.Text = PersistanceHelper.RestoreValue(stateKey(control.Name, @"Text"), control.Text);
         }
 
         public void SaveState(SplitContainerControl control)
         {
-            PersistanceHelper.SaveValue(stateKey(control, control.Name, @"SplitterPosition"), control.SplitterPosition);
+            PersistanceHelper.SaveValue(stateKey(control.Name, @"SplitterPosition"), control.SplitterPosition);
         }
 
         public void RestoreState(SplitContainerControl control)
         {
-            control.SplitterPosition = PersistanceHelper.RestoreValue(stateKey(control, control.Name, @"SplitterPosition"), control.SplitterPosition);
+            control.SplitterPosition = PersistanceHelper.RestoreValue(stateKey(control.Name, @"SplitterPosition"), control.SplitterPosition);
         }
 
         /// <summary>
@@ -120,8 +120,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
         {
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in view.Columns)
             {
-                PersistanceHelper.SaveValue(stateKey(view, view.Name, column.FieldName + @".Width"), column.Width);
-                PersistanceHelper.SaveValue(stateKey(view, view.Name, column.FieldName + @".VisibleIndex"), column.VisibleIndex);
+                PersistanceHelper.SaveValue(stateKey(view.Name, column.FieldName + @".Width"), column.Width);
+                PersistanceHelper.SaveValue(stateKey(view.Name, column.FieldName + @".VisibleIndex"), column.VisibleIndex);
             }
         }
 
@@ -132,8 +132,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
             {
                 foreach (DevExpress.XtraGrid.Columns.GridColumn column in view.Columns)
                 {
-                    column.Width = PersistanceHelper.RestoreValue(stateKey(view, view.Name, column.FieldName + @".Width"), column.Width);
-                    column.VisibleIndex = PersistanceHelper.RestoreValue(stateKey(view, view.Name, column.FieldName + @".VisibleIndex"), column.VisibleIndex);
+                    column.Width = PersistanceHelper.RestoreValue(stateKey(view.Name, column.FieldName + @".Width"), column.Width);
+                    column.VisibleIndex = PersistanceHelper.RestoreValue(stateKey(view.Name, column.FieldName + @".VisibleIndex"), column.VisibleIndex);
                 }
             }
             finally

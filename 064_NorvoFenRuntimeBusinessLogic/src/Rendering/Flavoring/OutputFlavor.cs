@@ -10,6 +10,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring
 		Output,
 
 		/// <summary>A temporary rendering.</summary>
-		Temp
+		Temp,
+
+		/// <summary>The website as the build writes it to the project's output folder.</summary>
+		Website,
+
+		/// <summary>The website as it is sent to the web server.</summary>
+		Webserver
 	}
 }

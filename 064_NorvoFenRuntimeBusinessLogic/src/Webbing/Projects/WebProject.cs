@@ -22,7 +22,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 	/// (<see cref="DatabaseFileName"/>) and its files. A new object is empty until
 	/// <see cref="Load"/> opens a project folder; <see cref="Close"/> lets it go again.
 	/// </summary>
-	public class WebProject : IDisposable, IEmpty
+	public partial class WebProject : IDisposable, IEmpty
 	{
 		/// <summary>The project's database in its folder.</summary>
 		public const string DatabaseFileName = @"project.db";
@@ -135,6 +135,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			try
 			{
 				SettingsGeneral.Load();
+				SettingsLayout.Load();
 
 				var args = new WebProjectCheckOpenEventArgs(folder.FullName);
 				Events.CheckOpen.Raise(this, args);
@@ -193,6 +194,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			_ownCacheManager?.Dispose();
 			_ownCacheManager = null;
 			SettingsGeneral.Title = null;
+			_settingsLayout = null;
+			_widgetSelectionCacheManager = null;
 			SettingsGeneral.WwwAddress = null;
 			SettingsDynamic.Reload();
 		}

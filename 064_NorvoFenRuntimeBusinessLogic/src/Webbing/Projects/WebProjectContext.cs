@@ -7,7 +7,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 	/// The hosts also set caching, persistance, preview server, layouts and fonts here; those come
 	/// as the libraries that define their types are written.
 	/// </summary>
-	public class WebProjectContext
+	public partial class WebProjectContext
 	{
 		/// <summary>Where the program keeps its folders.</summary>
 		public IGlobalFolderEnvironment GlobalFolderEnvironment { get; set; }

@@ -77,9 +77,10 @@ namespace DevExpress.XtraEditors.ViewInfo
 	public class LabelControlViewInfo : BaseStyleControlViewInfo
 	{
 		LabelControlObjectPainter labelPainter;
-		public LabelControlViewInfo(BaseStyleControl owner) : base(owner) { UpdatePainters(); }
+		public LabelControlViewInfo(BaseStyleControl owner) : base(owner) { }
 		public new LabelControl OwnerControl { get { return (LabelControl)base.OwnerControl; } }
-		public LabelControlObjectPainter LabelPainter { get { return labelPainter; } }
+		/// <summary>Created on first use, so that a derived view info has set its own fields before UpdatePainters runs.</summary>
+		public LabelControlObjectPainter LabelPainter { get { if (labelPainter == null) UpdatePainters(); return labelPainter; } }
 		protected internal override BorderStyles ActiveBorderStyle { get { return BorderStyles.NoBorder; } }
 		protected virtual void UpdatePainters() { labelPainter = new LabelControlSkinObjectPainter(LookAndFeel.ActiveLookAndFeel); }
 		public Rectangle TextRect { get; protected set; }

@@ -1,12 +1,13 @@
 using System.Windows.Forms;
-using NorvoFen.Main.Articles.Common.Layouting;
-using NorvoFen.Main.Articles.Common.Main;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox;
+using NorvoFen.Main.PageContent.Articles.Common.Layouting;
+using NorvoFen.Main.PageContent.Articles.Common.Main;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
-namespace NorvoFen.Main.Articles.Common.Creation
+namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 {
 	public class CreationContext
 	{
@@ -20,6 +21,7 @@ namespace NorvoFen.Main.Articles.Common.Creation
 		public IPseudoLayoutEngineHost LayoutEngineHost { get; set; }
 		public IDynamicDialogPartOwner Owner { get; set; }
 		public IDynamicDialogPartProvider Provider { get; set; }
+		public MySimpleSvgPictureColorMode? InfoTextColorMode { get; set; }
 
 		#endregion
 	}

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
-using NorvoFen.Main.Articles.NonVisuals;
+using NorvoFen.Main.PageContent.Articles.NonVisuals;
 
-namespace NorvoFen.Main.Articles.Common.Creation
+namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 {
 	public class CreationResult
 	{

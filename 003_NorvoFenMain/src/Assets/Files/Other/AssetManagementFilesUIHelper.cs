@@ -6,12 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using ZetaLongPaths;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.Assets.Helpers;
-using NorvoFen.Main.Base;
-using NorvoFen.Main.ExternalToolsStuff.Scripting.Permission;
 using NorvoFen.Main.HL.Assets;
 using NorvoFen.Main.HL.Assets.Files;
-using NorvoFen.Main.PersistentCache;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
@@ -20,9 +16,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeGui.Progress;
-using EltaTor.Tools.Guis;
 using EltaTor.Tools.Storage;
-using EltaTor.Tools.System;
 
 #endregion
 

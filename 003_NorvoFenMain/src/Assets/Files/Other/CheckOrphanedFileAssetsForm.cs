@@ -10,13 +10,12 @@ using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeGui.Progress;
-using NorvoFen.Upgrading.NewConverterRuntime.Helper;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomButton.Normal;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomGrid;
-using SolsaRel.Skinning.CustomPanel;
-using SolsaRel.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 
 namespace NorvoFen.Main.Assets.Files.Other
 {

@@ -17,10 +17,10 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Forms;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBase;
 using NorvoFen.RuntimeBase.AppHost;
-using SolsaRel.General;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomUserControl;
-using SolsaRel.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.General;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 
 #endregion
 

@@ -17,12 +17,11 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection
     using EltaTor.Common;
     using EltaTor.Tools.Storage;
     using ZetaLongPaths;
-    using NorvoFen.LicensingV14;
     using NorvoFen.Main.AppHost;
-    using SolsaRel.Skinning.CustomButton.Normal;
-    using SolsaRel.Skinning.CustomForm;
-    using SolsaRel.Skinning.CustomLabelEdit;
-    using SolsaRel.Skinning.CustomPanel;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
 
     public class LicenseLimitExeededMessageBoxForm : DevExpressXtraFormBase
     {

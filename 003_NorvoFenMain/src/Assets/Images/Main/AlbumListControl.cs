@@ -30,11 +30,11 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Deserializing;
 using NorvoFen.RuntimeGui.MiscTools;
-using SolsaRel.Specialized.MessageBox;
-using SolsaRel.Specialized.AssetManagementImages.AlbumList;
-using SolsaRel.Skinning.CustomUserControl;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomBar;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.AlbumList;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 namespace NorvoFen.Main.Assets.Images.Main
 {
     /// <summary>
@@ -45,13 +45,13 @@ namespace NorvoFen.Main.Assets.Images.Main
     {
         public const string CategoryPersistanceKey = @"LastSelectedFileAssetAlbumID";
         private IContainer components;
-        private SolsaRel.Skinning.CustomBar.MyBarManager barManager1;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBarManager barManager1;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private DevExpress.XtraBars.BarDockControl barDockControlRight;
-        private SolsaRel.Specialized.AssetManagementImages.AlbumList.MyAlbumListBoxWithPaddingControl categoriesListBox;
-        private SolsaRel.Skinning.CustomBar.MyPopupMenu popupMenu1;
+        private NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.AlbumList.MyAlbumListBoxWithPaddingControl categoriesListBox;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyPopupMenu popupMenu1;
         private DevExpress.XtraBars.BarButtonItem buttonNew;
         private DevExpress.XtraBars.BarButtonItem buttonRename;
         private DevExpress.XtraBars.BarButtonItem buttonDelete;
@@ -626,7 +626,7 @@ namespace NorvoFen.Main.Assets.Images.Main
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.barManager1 = new SolsaRel.Skinning.CustomBar.MyBarManager(this.components);
+            this.barManager1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -634,8 +634,8 @@ namespace NorvoFen.Main.Assets.Images.Main
             this.buttonNew = new DevExpress.XtraBars.BarButtonItem();
             this.buttonRename = new DevExpress.XtraBars.BarButtonItem();
             this.buttonDelete = new DevExpress.XtraBars.BarButtonItem();
-            this.categoriesListBox = new SolsaRel.Specialized.AssetManagementImages.AlbumList.MyAlbumListBoxWithPaddingControl();
-            this.popupMenu1 = new SolsaRel.Skinning.CustomBar.MyPopupMenu(this.components);
+            this.categoriesListBox = new NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.AlbumList.MyAlbumListBoxWithPaddingControl();
+            this.popupMenu1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyPopupMenu(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.categoriesListBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).BeginInit();

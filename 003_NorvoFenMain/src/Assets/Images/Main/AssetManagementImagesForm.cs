@@ -19,6 +19,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
+using NorvoFen.CommonInterfaces;
 
 namespace NorvoFen.Main.Assets.Images.Main
 {

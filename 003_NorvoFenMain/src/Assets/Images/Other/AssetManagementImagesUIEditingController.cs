@@ -6,7 +6,7 @@ using ZetaLongPaths;
 using NorvoFen.ImageEditing.Core.Store;
 using NorvoFen.ImageEditing.UIFull;
 using NorvoFen.ImageEditing.UIFull.Parameters;
-using NorvoFen.Main.AppHost.MainHost;
+using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;

@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using NorvoFen.ExtendedControls.Core.Parameter;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
-using NorvoFen.Main.AppHost.MainHost;
+using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
-using NorvoFen.RuntimeBusinessLogic.Webbing.AssetSelection;
 
 namespace NorvoFen.Main.Assets.Images.Other
 {

@@ -14,20 +14,20 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeGui.Progress;
-using SolsaRel.Skinning.CustomGrid;
-using SolsaRel.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 
 namespace NorvoFen.Main.Assets.Images.Other
 {
-    public class CheckOrphanedImageAssetsForm : SolsaRel.Skinning.CustomForm.DevExpressXtraFormBase
+    public class CheckOrphanedImageAssetsForm : NorvoFen.ExtendedControls.Core.Skinning.CustomForm.DevExpressXtraFormBase
     {
         private System.ComponentModel.IContainer components;
-        private SolsaRel.Skinning.CustomPanel.MyPanelControl panelControl1;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panelControl1;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
         private NorvoFen.RuntimeGui.MiscControls.ImagePreviewUserControl previewControl;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonOpen;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonRescan;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonDelete;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOpen;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonRescan;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonDelete;
         private MyGridControl imagesGridControl;
         private MyGridView imagesGridView;
         private GridColumn folderGridColumn;
@@ -37,14 +37,14 @@ namespace NorvoFen.Main.Assets.Images.Other
         private GridColumn nonVisibleFileExists;
         private GridColumn nonVisibleSizeNumeric;
         private GridColumn nonVisibleFileChangeDate;
-        private SolsaRel.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
 
         public CheckOrphanedImageAssetsForm()
         {
             InitializeComponent();
         }
 
-        public override void DoUpdateUI(SolsaRel.General.UIUpdating.UpdateUIInformation information)
+        public override void DoUpdateUI(NorvoFen.ExtendedControls.Core.General.UIUpdating.UpdateUIInformation information)
         {
             if (!DesignMode && !MainHost.Current.IsExiting)
             {
@@ -371,13 +371,13 @@ namespace NorvoFen.Main.Assets.Images.Other
             nonVisibleFileExists = new GridColumn();
             nonVisibleSizeNumeric = new GridColumn();
             nonVisibleFileChangeDate = new GridColumn();
-            buttonRescan = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            buttonOK = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            buttonDelete = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            buttonOpen = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
+            buttonRescan = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            buttonOK = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            buttonDelete = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            buttonOpen = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
             previewControl = new NorvoFen.RuntimeGui.MiscControls.ImagePreviewUserControl();
-            panelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-            formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
+            panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+            formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
             ((ISupportInitialize)imagesGridControl).BeginInit();
             ((ISupportInitialize)imagesGridView).BeginInit();
             ((ISupportInitialize)panelControl1).BeginInit();

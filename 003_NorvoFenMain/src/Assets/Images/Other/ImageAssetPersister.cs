@@ -1,12 +1,11 @@
 using System;
 using System.Linq;
 using ZetaLongPaths;
-using NorvoFen.Main.AppHost.MainHost;
+using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Html.Helper;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
-using NorvoFen.RuntimeBusinessLogic.Webbing.AutoTransfer.Controllers.EditingHelper.CkEditor;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 

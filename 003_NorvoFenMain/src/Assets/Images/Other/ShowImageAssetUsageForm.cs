@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.BusinessLogic.Utils.Url;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBase;
 using NorvoFen.RuntimeBase.AppHost;
@@ -13,19 +12,19 @@ using NorvoFen.RuntimeGui.Progress;
 
 namespace NorvoFen.Main.Assets.Images.Other
 {
-    public class ShowImageAssetUsageForm : SolsaRel.Skinning.CustomForm.DevExpressXtraFormBase
+    public class ShowImageAssetUsageForm : NorvoFen.ExtendedControls.Core.Skinning.CustomForm.DevExpressXtraFormBase
     {
         private WebImageAsset _imageAsset;
 
         private System.ComponentModel.IContainer components = null;
-        private SolsaRel.Skinning.CustomPanel.MyPanelControl panelControl1;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
-        private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonGoto;
-        private SolsaRel.Skinning.CustomGrid.MyGridControl elementsGridControl;
-        private SolsaRel.Skinning.CustomGrid.MyGridView elementsGridView;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panelControl1;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonGoto;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl elementsGridControl;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView elementsGridView;
         private DevExpress.XtraGrid.Columns.GridColumn pageGridColumn;
         private DevExpress.XtraGrid.Columns.GridColumn elementGridColumn;
-        private SolsaRel.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
 
         public ShowImageAssetUsageForm()
         {
@@ -49,7 +48,7 @@ namespace NorvoFen.Main.Assets.Images.Other
             _imageAsset = imageAsset;
         }
 
-        public override void DoUpdateUI(SolsaRel.General.UIUpdating.UpdateUIInformation information)
+        public override void DoUpdateUI(NorvoFen.ExtendedControls.Core.General.UIUpdating.UpdateUIInformation information)
         {
             if (DesignMode || ((RuntimeBaseHost)MainHost.Current).IsExiting || !UuiController.ShouldProcess(information))
             {
@@ -198,14 +197,14 @@ namespace NorvoFen.Main.Assets.Images.Other
 
         private void InitializeComponent()
         {
-            this.panelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-            this.elementsGridControl = new SolsaRel.Skinning.CustomGrid.MyGridControl();
-            this.elementsGridView = new SolsaRel.Skinning.CustomGrid.MyGridView();
+            this.panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+            this.elementsGridControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl();
+            this.elementsGridView = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridView();
             this.pageGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.elementGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.buttonGoto = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            this.buttonOK = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-            this.formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
+            this.buttonGoto = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            this.buttonOK = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            this.formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.elementsGridControl)).BeginInit();

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
-using SolsaRel.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 
-namespace NorvoFen.Main.Code.CommandRouting.Core
+namespace NorvoFen.Main.CommandRouting.Core
 {
 	public interface IUICommandRoutingTarget
 	{

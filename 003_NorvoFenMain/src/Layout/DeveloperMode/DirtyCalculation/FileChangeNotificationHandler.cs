@@ -4,7 +4,6 @@ using NorvoFen.Main.BuildPublish.Central;
 using NorvoFen.Main.BuildPublish.Central.BackgroundImplementations;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Caching.Environment;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 

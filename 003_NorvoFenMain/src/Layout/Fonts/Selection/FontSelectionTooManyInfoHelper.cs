@@ -5,9 +5,6 @@ using EltaTor.Common;
 using EltaTor.Logging;
 using EltaTor.Tools.Storage;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.Layout.Design;
-using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Font;
-using NorvoFen.Main.Project.Layouts;
 using NorvoFen.RuntimeBusinessLogic.Layouts;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Usage;
 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomSplitContainer;
 using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner;
-using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Frontend;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.Form;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.FormPreviewBrowser;

@@ -1,30 +1,22 @@
-using System.Windows.Forms;
-using NorvoFen.RuntimeBusinessLogic.Template.Layouts;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
 
 #region Using
 
 
 #endregion
 
-namespace NorvoFen.Main.LayoutDesigner.Main.Editors
+namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors
 {
-  public interface ILayoutEditor
+  internal interface ILayoutEditor
   {
-    bool IsModified
-    {
-      get;
-    }
-
-    void Initialize(Layout layout, LayoutDesignerMainForm owningForm);
+    void Initialize(LayoutEditorInformation information, AllowMarkAsUnmodified allowMarkAsUnmodified);
     void Refresh();
     void NotifyLoaded();
-    void NotifyLayoutChanged(Layout layout);
-    void NotifyClosing(bool wantStore);
+    void NotifyLayoutChanged(LayoutEditorInformation information);
+    void NotifyVariantChanged();
     void NotifyBeforeSwitchAwayFrom(bool wantStore);
     void NotifyAfterSwitchTo();
-    void MarkAsUnmodified();
-    void ApplyFilter(string filter, bool immediately);
-    void SelectCategory(string category, bool immediately);
+    void SelectCategory(string category);
 
   }
 }

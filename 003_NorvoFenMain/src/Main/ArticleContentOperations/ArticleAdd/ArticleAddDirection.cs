@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.Main.ArticleContentOperations.ArticleAdd
+namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 {
     internal enum ArticleAddDirection
     {

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.Main.ArticleContentOperations.ArticleDelete
+namespace NorvoFen.Main.Main.ContentOperations.Article.Delete
 {
     internal enum ArticleDeleteResult
     {

@@ -11,13 +11,11 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Main.LeftLayoutSection.BaseEdit;
 using NorvoFen.Main.PageContent.Articles.Common.Main;
 using NorvoFen.Main.PageContent.Articles.Styles.Css;
-using NorvoFen.Main.PageContent.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Styles.PageContent.Articles.Core;
 using EltaTor.Common;
 
 namespace NorvoFen.Main.Main.LeftLayoutSection.EditArticle

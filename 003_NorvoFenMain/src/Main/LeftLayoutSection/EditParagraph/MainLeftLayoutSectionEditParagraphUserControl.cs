@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MoreLinq;
 using ZetaLongPaths;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.Extensions;
 using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 using NorvoFen.Main.PageContent.Articles.Common.Main;
 using NorvoFen.Main.PageContent.Articles.Styles.Css;
@@ -23,16 +22,13 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBase.Collections;
 using DevExpress.XtraEditors;
-using NorvoFen.Main.ManualSaving;
 using ZetaAsync;
 
 namespace NorvoFen.Main.Main.LeftLayoutSection.EditParagraph

@@ -15,8 +15,6 @@ using NorvoFen.Main.BuildPublish.StatusIndicator;
 using NorvoFen.Main.CommandRouting;
 using NorvoFen.Main.CommandRouting.Core;
 using NorvoFen.Main.ErrorHandling;
-using NorvoFen.Main.Layout.Copy;
-using NorvoFen.Main.Layout.Create;
 using NorvoFen.Main.Layout.DeveloperMode;
 using NorvoFen.Main.Layout.DeveloperMode.Helper;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers;

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using CefSharp;
-using CefSharp.WinForms.Host;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using EltaTor.Common;

@@ -18,8 +18,6 @@ namespace NorvoFen.Main.Main.RightPreviewing.Helper {
     using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
     using NorvoFen.Main.AppHost;
     using NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp;
-    using NorvoFen.Main.WebbingUtils;
-    using NorvoFen.RuntimeBusinessLogic.Webbing.PageAssets;
     using NorvoFen.RuntimeBase.Sys;
 
     #endregion

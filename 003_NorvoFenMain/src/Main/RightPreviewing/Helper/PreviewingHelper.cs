@@ -18,7 +18,6 @@ namespace NorvoFen.Main.Main.RightPreviewing.Helper {
     using NorvoFen.Main.App;
     using NorvoFen.Main.Main.LeftPageSection;
     using NorvoFen.Main.Main.MainWindow.Core;
-    using NorvoFen.Main.Main.MainWindow.General;
     using NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp.JavaScriptCommunication;
     using NorvoFen.Main.Tools;
     using NorvoFen.Main.Tools.Idle;

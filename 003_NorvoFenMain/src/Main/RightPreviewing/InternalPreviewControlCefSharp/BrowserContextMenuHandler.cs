@@ -2,7 +2,6 @@ using CefSharp;
 using EltaTor.WinForms.Common;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Main.MainWindow.Core;
-using NorvoFen.Main.Main.TaskBarBuddy;
 using EltaTor.Logging;
 
 namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp;

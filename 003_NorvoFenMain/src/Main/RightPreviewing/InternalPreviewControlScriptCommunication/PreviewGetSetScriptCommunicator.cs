@@ -34,7 +34,6 @@ using NorvoFen.Main.Main.RightPreviewing.Operations.Article;
 using NorvoFen.Main.Updating.Cumulated;
 using NorvoFen.RuntimeBase.Caching;
 using NorvoFen.RuntimeBase.Sys;
-using NorvoFen.RuntimeBase.Sys.Json;
 using NorvoFen.RuntimeBase.ThreadPooling;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;

@@ -15,7 +15,6 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.LicensingV16;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.Wizards.CommonTypes;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Attributes;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping.ExportImport;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;

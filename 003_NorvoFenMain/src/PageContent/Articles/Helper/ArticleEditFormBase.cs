@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.WindowsAPICodePack.Shell;
 using Newtonsoft.Json;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
-using NorvoFen.RuntimeBusinessLogic.Layouts.ArticleLayouts;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;

@@ -1,11 +1,13 @@
-using NorvoFen.Main.PageItems.NonVisuals;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox;
+using NorvoFen.Main.PageContent.Articles.NonVisuals;
 
-namespace NorvoFen.Main.PageItems.Common.Creation
+namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 {
   public interface IControlsCreationHost
   {
     bool WantHideLabels { get; }
-    void RememberNonVisualPageItem(NonVisualPageItemBase item);
+    MySimpleSvgPictureColorMode? InfoTextColorMode { get; }
+    void RememberNonVisualArticle(NonVisualArticleBase item);
     void ShowInfoText(string infoText);
   }
 }

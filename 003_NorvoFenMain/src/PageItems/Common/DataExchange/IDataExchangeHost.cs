@@ -1,8 +1,10 @@
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageItems.Common;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.CommonInterfaces;
 
-namespace NorvoFen.Main.PageItems.Common.DataExchange
+namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange
 {
   public enum DataExchangeDirection
   {
@@ -13,9 +15,13 @@ namespace NorvoFen.Main.PageItems.Common.DataExchange
   public interface IDataExchangeHost
   {
     StringObjectDictionary ElementValues { get; }
+    WebProject Project { get; }
     WebPage Page { get; }
-    WebPageItem PageItem { get; }
+    WebArticle Article { get; }
+    IArticleStyleLike ArticleStyle { get; }
+    bool IsNew { get; }
     string HeadlineText { get; }
+    bool FontsChanged { get; set; }
   }
 
 }

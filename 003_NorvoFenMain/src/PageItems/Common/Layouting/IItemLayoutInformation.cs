@@ -1,10 +1,12 @@
 using System.Windows.Forms;
 
-namespace NorvoFen.Main.PageItems.Common.Layouting
+namespace NorvoFen.Main.PageContent.Articles.Common.Layouting
 {
   public interface IItemLayoutInformation
   {
     int YPaddingAddTop { get; }
+    int LabelAdditionalAlignTopYOffset { get; }
+    int InfoTextAdditionalAlignTopYOffset { get; }
     bool UseLabelSpaceForControl { get; }
     bool AlignLabelTop { get; }
     Control Label { get;}

@@ -1,13 +1,11 @@
 using System.Windows.Forms;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Styles;
 
-namespace NorvoFen.Main.PageItems.Common.Layouting
+namespace NorvoFen.Main.PageContent.Articles.Common.Layouting
 {
   public interface IPseudoLayoutEngineHost
   {
     int WidestLabelWidth { get; set; }
     ScrollableControl OwningControl { get; }
-    WebStyleBase Style { get; }
     bool NoLabels { get; }
     string DebugName { get; }
 

@@ -1,15 +1,16 @@
 using System;
 using System.Windows.Forms;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageItems.Common;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 
-namespace NorvoFen.Main.PageItems.Common.Main
+namespace NorvoFen.Main.PageContent.Articles.Common.Main
 {
   public interface IDynamicDialogPartOwner
   {
-    IDynamicDialogPartOwnerForm OwnerForm { get;  }
+    IDynamicDialogPartOwnerForm OwningForm { get;  }
 
     Control OwningControl { get; }
 
@@ -19,20 +20,23 @@ namespace NorvoFen.Main.PageItems.Common.Main
 
     WebProject WebProject { get; }
     WebPage Page { get; }
-    WebPageItem PageItemToEdit { get; }
+    WebArticle ArticleToEdit { get; }
     bool NoLabels { get; }
     int AdditionalHeightDeltaAdd { get; }
+    bool AllowChangeHeightOfHostControl { get; }
+    DynamicDialogPartConfigurationInformation AdditionalConfigurationInformation { get; }
     ISimpleLiveNameValueStorage LiveStorage { get; }
 
+    void NotifyControlValueChanged(WebStyleFieldDefinitionBase fieldDefinition, object control, object newControlValue, bool isLive);
   }
 
   public interface IDynamicDialogPartOwnerForm
   {
-    Form OwnerForm { get; }
-    bool CanAdjustFormHeight { get;  }
+    Control OwnerControl { get; }
+    bool CanAdjustControlHeight { get;  }
     String HeadlineText { get; }
+    bool FontsChanged { get; set; }
 
-    
-      
+    void NotifyNeedUpdatePreview();
   }
 }

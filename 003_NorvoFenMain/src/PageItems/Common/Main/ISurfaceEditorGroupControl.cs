@@ -1,13 +1,12 @@
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageItems.Common;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Styles.FieldDefinitions;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
-using NorvoFen.Main.PageItems.Common.Layouting;
+using NorvoFen.Main.PageContent.Articles.Common.Layouting;
 
-namespace NorvoFen.Main.PageItems.Common.Main
+namespace NorvoFen.Main.PageContent.Articles.Common.Main
 {
   public interface ISurfaceEditorGroupControl
   {
-    PageItemSurfaceEditorUserControl SurfaceControl { get; }
+    ArticleSurfaceEditorUserControl SurfaceControl { get; }
     void Initialize(IDynamicDialogPartOwner owner, IDynamicDialogPartProvider provider, IPseudoLayoutEngineHost layoutEngineHost, WebStyleFieldDefinitionBase fieldDefinition, UIOptimizedFieldDefinition uiFieldDefinition);
     void UpdateTitle();
   }

@@ -4,24 +4,16 @@ using System.Globalization;
 using System.Windows.Forms;
 using JetBrains.Annotations;
 using NorvoFen.ExtendedControls.Core;
-using NorvoFen.ExtendedControls.Core.General.FontsAndSizes;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
-using NorvoFen.ExtendedControls.Core.Tools;
 using NorvoFen.LicensingV16;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.Project.Configuration.Logging;
-using NorvoFen.Main.Project.Configuration.Publishing;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Texturizing;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Attributes;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Naming;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Output;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Publishing;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Publishing.Utilities;
 using EltaTor.Common;
 
 namespace NorvoFen.Main.Project.Configuration.Configure {

@@ -15,7 +15,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
-using NorvoFen.RuntimeGui.Controls.GridControls.Impl;
 using NorvoFen.RuntimeGui.MiscTools;
 using SyvaZa.Runtime.Protocols.FtpProtocol;
 

@@ -8,9 +8,7 @@ using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
-using NorvoFen.ExtendedControls.Core.WindowApp;
 using NorvoFen.RuntimeBusinessLogic;
-using NorvoFen.RuntimeBusinessLogic.Configuration;
 
 namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs
 {

@@ -1,12 +1,12 @@
 using System;
-using SolsaRel.Skinning.CustomButton.Normal;
-using SolsaRel.Skinning.CustomCheckEdit;
-using SolsaRel.Skinning.CustomComboBoxEdit;
-using SolsaRel.Skinning.CustomHyperLinkEdit;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomTabControl;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 
 namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs
 {

@@ -9,8 +9,8 @@ using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 using NorvoFen.RuntimeGui.MiscTools;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using WindowState=SyvaZa.Runtime.Protocols.ExternalProtocol.WindowState;
 
 namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs

@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using EltaTor.WinForms.General;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;

@@ -11,7 +11,6 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.LicensingV16;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.AppHost.Helpers;
 using NorvoFen.Main.Project.TimePlanning;
 using NorvoFen.RuntimeBase.Model;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Rss;

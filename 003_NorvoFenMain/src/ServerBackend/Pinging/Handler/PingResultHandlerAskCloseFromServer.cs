@@ -11,7 +11,6 @@ using NorvoFen.RuntimeBusinessLogic.ServerBackend.RemoteWebApi;
 using NorvoFen.RuntimeBusinessLogic.ServerBackend.Helper;
 using NorvoFen.RuntimeBusinessLogic.ServerBackend.Models;
 using NorvoFen.Main.Properties;
-using EltaTor.Common.Helper;
 using EltaTor.Logging;
 using EltaTor.WinForms.Common;
 

@@ -41,11 +41,9 @@ using NorvoFen.RuntimeBusinessLogic.Common;
 using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Optimized;
 using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
-using NorvoFen.RuntimeBusinessLogic.Shop.Models.ManyToMany;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Optimized;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
-using NorvoFen.RuntimeBusinessLogic.Shop.Preparation.All;
 
 namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomTextBox;
 
 namespace NorvoFen.Main.Shop.MultiLanguageOrCurrencyEditor.UsageBinding;
 

@@ -10,7 +10,6 @@ using EltaTor.Common.Collections;
 using EltaTor.Tools.Text;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
-using NorvoFen.ExtendedControls.Core.Utils.Validating;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Shop.Articles;
 using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;

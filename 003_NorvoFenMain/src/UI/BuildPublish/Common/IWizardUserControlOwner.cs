@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
 using NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish;
 
-namespace NorvoFen.Main.UI.BuildPublish.Common
+namespace NorvoFen.Main.BuildPublish.Common
 {
     public interface IWizardUserControlOwner
     {

@@ -14,7 +14,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using EltaTor.Common.GdiPlus.ThirdParty;
 using EltaTor.Logging;
 
 namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 
-namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
+namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls
 {
 	public abstract class DataExchangeImplBase
 	{
@@ -19,11 +19,12 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
 
 		public abstract ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control,
 			bool onlyArticleStyle,
-			ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues);
+			ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues,
+			AdditionalExchangeOptions options);
 
 		public abstract bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle,
 			ExchangeContext exchangeContext,
-			bool wantValidate);
+			bool wantValidate, AdditionalExchangeOptions options);
 
 		#endregion
 

@@ -9,6 +9,7 @@ using NorvoFen.Main.OnlineImageLibrary;
 using NorvoFen.Main.WebAccess;
 using NorvoFen.RuntimeBase.App;
 using EltaTor.Common;
+using NorvoFen.Main.CumulatedComponentsUpgrader;
 
 namespace NorvoFen.Main.Assets.Images.GenericSelection.FromOnline
 {

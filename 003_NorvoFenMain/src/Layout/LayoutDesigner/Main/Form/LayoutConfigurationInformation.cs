@@ -1,5 +1,3 @@
-using NorvoFen.RuntimeBusinessLogic.Refreshing;
-using NorvoFen.Main.DataShortcutsAndHelpers;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Form
 {

@@ -1,8 +1,6 @@
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using System.Collections.Generic;
-using NorvoFen.RuntimeBase.IO;
 using NorvoFen.RuntimeBase;
-using NorvoFen.RuntimeBase.Envs;
 using ZetaLongPaths;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Form

@@ -7,15 +7,12 @@ using DevExpress.XtraEditors;
 using RalvenorLongPaths;
 using NorvoFen.BaseImaging;
 using NorvoFen.ExtendedControls.Core.General;
-using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Configuration;
-using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Frontend;
 using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.VariantSelectionBase;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.LicensingV16;
 using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
-using NorvoFen.RuntimeBusinessLogic.Layouts.Preview;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
 using NorvoFen.RuntimeBusinessLogic.Persistance;
@@ -32,16 +29,15 @@ using NorvoFen.Main.Layout.LayoutDesigner.Main.Helper;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.StateMachine;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.Main.Project.Creation;
-using NorvoFen.ExtendedControls.Core.SkinningConfiguration.SkinHolders;
 using NorvoFen.Main.Properties;
 using EltaTor.Logging;
 using EltaTor.Tools.Imaging;
 using EltaTor.WinForms.Common;
 using NorvoFen.Main.Updating.Layout;
-using RalvenorAsync;
-using RalvenorLongPaths.Native;
+using ZetaAsync;
+using ZetaLongPaths.Native;
 using NorvoFen.ExtendedControls.Core.Specialized.NotifyBar;
-using NorvoFen.RuntimeBase.FomerlyRalvenor;
+using ZetaLongPaths;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 {

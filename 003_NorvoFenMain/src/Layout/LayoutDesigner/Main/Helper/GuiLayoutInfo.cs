@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
-using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Configuration;
 using NorvoFen.LicensingV16;
 using NorvoFen.Main.App;
 using NorvoFen.Main.Layout.LayoutDesigner.Helper;

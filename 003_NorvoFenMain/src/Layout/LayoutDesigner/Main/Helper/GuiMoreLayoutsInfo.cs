@@ -1,5 +1,4 @@
 using System.Drawing;
-using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Configuration;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Helper
 {

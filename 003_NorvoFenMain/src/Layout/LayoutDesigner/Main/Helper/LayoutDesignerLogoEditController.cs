@@ -4,7 +4,6 @@ using ZetaLongPaths;
 using NorvoFen.Main.CommandRouting.Core;
 using NorvoFen.Main.Layout.DeveloperMode.Helper;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers;
-using NorvoFen.Main.CommandRouting.Helper;
 using NorvoFen.Main.Project;
 using NorvoFen.Main.Project.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;

@@ -4,7 +4,6 @@ using ZetaLongPaths;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer;
 using NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer.ApacheWebserver;
-using NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer.Generators;
 using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;

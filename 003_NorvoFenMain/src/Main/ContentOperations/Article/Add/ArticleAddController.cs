@@ -17,7 +17,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Validation;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Symlinks;
 using NorvoFen.RuntimeGui.MiscTools;
 

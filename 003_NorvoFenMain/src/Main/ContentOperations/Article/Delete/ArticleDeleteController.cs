@@ -7,11 +7,9 @@ using NorvoFen.Main.Project.Deletion;
 using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Deletion;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Symlinks.Helper;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Deletion;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing;
 

@@ -9,7 +9,6 @@ using NorvoFen.RuntimeBase.Collections;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 

@@ -12,7 +12,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Symlinks.Helper;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing;
-using NorvoFen.RuntimeGui.Forms;
 using NorvoFen.RuntimeGui.Progress;
 
 namespace NorvoFen.Main.Main.ContentOperations.Page.Delete

@@ -6,7 +6,6 @@ using NorvoFen.Main.Pages.EditValues;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
-using NorvoFen.RuntimeGui.Forms;
 
 namespace NorvoFen.Main.Main.ContentOperations.Page.Edit
 {

@@ -11,14 +11,12 @@ using NorvoFen.Main.Main.ContentOperations.Symlink.Delete;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Properties;
 
-using NorvoFen.ExtendedControls.Core.Enums;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 
 using System.ComponentModel;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Symlinks.Helper;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Deletion;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing;
 
 namespace NorvoFen.Main.Main.ContentOperations.Paragraph.Delete

@@ -10,7 +10,6 @@ namespace NorvoFen.Main.Main.ContentOperations.Paragraph.Paste {
   using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
   using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
   using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
-  using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Common;
   using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 
   /// <summary>

@@ -3,6 +3,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Paragraph.Paste {
   using System.Linq;
   using System.Windows.Forms;
   using RalvenorLongPaths;
+  using ZetaLongPaths;
   using NorvoFen.ExtendedControls.Core.General.UIUpdating;
   using NorvoFen.Main.AppHost;
   using NorvoFen.Main.Clipboard;
@@ -18,7 +19,6 @@ namespace NorvoFen.Main.Main.ContentOperations.Paragraph.Paste {
   using NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.ReadWrite.ReadModels;
   using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
   using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
-  using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Deletion;
   using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Symlinks;
   using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Symlinks.Core;
   using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;

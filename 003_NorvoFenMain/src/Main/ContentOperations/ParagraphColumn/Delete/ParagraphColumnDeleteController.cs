@@ -10,10 +10,8 @@ using NorvoFen.Main.Main.ContentOperations.Symlink.Delete;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Deletion;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Symlinks.Helper;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Deletion;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing;
 
 namespace NorvoFen.Main.Main.ContentOperations.ParagraphColumn.Delete

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Dynamics;
 
 using EltaTor.Logging;
 

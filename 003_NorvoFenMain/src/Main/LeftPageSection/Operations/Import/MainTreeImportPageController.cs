@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
 using NorvoFen.Main.CommandRouting;
 using NorvoFen.Main.CommandRouting.Core;
-using NorvoFen.Main.Main.LeftPageSection.Operations.Helper;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;

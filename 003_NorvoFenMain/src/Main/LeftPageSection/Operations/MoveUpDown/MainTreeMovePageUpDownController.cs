@@ -3,7 +3,6 @@ using DevExpress.XtraTreeList.Nodes;
 using ZetaLongPaths;
 using NorvoFen.Main.CommandRouting;
 using NorvoFen.Main.CommandRouting.Core;
-using NorvoFen.Main.Main.LeftPageSection.Operations.Helper;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.Properties;

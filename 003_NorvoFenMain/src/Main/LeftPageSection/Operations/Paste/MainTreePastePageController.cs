@@ -7,7 +7,6 @@ using ZetaLongPaths;
 using NorvoFen.Main.CommandRouting;
 using NorvoFen.Main.CommandRouting.Core;
 using NorvoFen.Main.Clipboard;
-using NorvoFen.Main.Main.LeftPageSection.Operations.Helper;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Clipboard.Ipc;
 using NorvoFen.Main.Clipboard.Models;

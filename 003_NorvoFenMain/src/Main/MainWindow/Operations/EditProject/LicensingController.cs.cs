@@ -2,26 +2,16 @@ using System.ComponentModel;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using NorvoFen.ExtendedControls.Core.Skinning.MessageBox;
 using NorvoFen.LicensingV16;
 using NorvoFen.Main;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.CommandRouting;
 using NorvoFen.Main.CommandRouting.Core;
-using NorvoFen.Main.Controls.eWriter;
-using NorvoFen.Main.LocalTasks.Definitions;
-using NorvoFen.Main.Main.LeftPageSection.Operations.Page;
 using NorvoFen.Main.Main.MainWindow.Core;
-using NorvoFen.Main.Main.MainWindow.Operations.Findings;
 using NorvoFen.Main.Main.RightPreviewing.Operations.Symlink;
-using NorvoFen.Main.OldStatus.Common.Mode;
-using NorvoFen.Main.PageContent.Preview;
-using NorvoFen.Main.Profiling;
 using NorvoFen.Main.Properties;
 using NorvoFen.Main.Tools;
 using NorvoFen.Main.Tools.Licensing;
-using NorvoFen.Main.Tools.Locking;
-using NorvoFen.Main.Tools.PageCoding;
 using NorvoFen.RuntimeBase.Configuration;
 
 namespace NorvoFen.Main.Main.MainWindow.Operations.EditProject

@@ -1,7 +1,7 @@
 using EltaTor.Tools;
 using NorvoFen.Main.App;
 using NorvoFen.Main.AppHost;
-using SolsaRel.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using ZetaLongPaths;
 using NorvoFen.RuntimeBase.ThreadPooling;
 

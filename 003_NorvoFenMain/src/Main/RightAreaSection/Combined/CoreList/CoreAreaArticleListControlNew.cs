@@ -14,7 +14,6 @@ using EltaTor.Logging;
 using EltaTor.WinForms.Common;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General;
-using NorvoFen.ExtendedControls.Core.Rss;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal;
 using NorvoFen.Main.CommandRouting.Core;
@@ -25,12 +24,8 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Deletion;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Deletion;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Deletion;
 
 namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
 {

@@ -38,7 +38,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp.AppC
 
             // Runs asynchronously on the active form's UI thread, so the caller returns before the
             // handlers run.
-            FormHelper.SyncOrAsyncInvoke(formToUse, AsyncMode.@async, new Action(() =>
+            FormHelper.SyncOrAsyncInvoke(formToUse, AsyncMode.Async, new Action(() =>
             {
                 var args = new AppCommandEventArgs(url);
 

@@ -2,7 +2,6 @@ using CefSharp.WinForms;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using NorvoFen.RuntimeBase.Sys.Json;
 using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.Main.Main.MainWindow.Core;

@@ -4,8 +4,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Project.TimePlanning;
-using NorvoFen.Main.Utils;
-using NorvoFen.RuntimeBase.Sys.Json;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.Reminders;
 

@@ -15,8 +15,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
 using EltaTor.Common;
 using EltaTor.Tools.Storage;
-using NorvoFen.RuntimeApp.LicensingV16;
-using NorvoFen.Main.Main.ContentOperations.Undo;
 using ZetaLongPaths;
 
 namespace NorvoFen.Main.Main.RightPreviewing.Operations.Article

@@ -5,16 +5,10 @@ using EltaTor.WinForms.Common;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.CommandRouting;
 using NorvoFen.Main.CommandRouting.Core;
-using NorvoFen.Main.Main.MessageDisplay;
 using NorvoFen.Main.Main.RightPreviewing.Operations.Article.FastUpdateInsertDelete;
-using NorvoFen.Main.Main.TaskBarBuddy;
-using NorvoFen.Main.UI.Common;
-using NorvoFen.RuntimeBase.L10n;
 using NorvoFen.Main.Main.ContentOperations.Article.Delete;
 using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Main.RightAreaSection.Combined;
-using NorvoFen.Main.Main.RightPreviewing.Selection.Algorithms;
-using NorvoFen.Main.Undo;
 using NorvoFen.RuntimeBase.ThreadPooling;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 

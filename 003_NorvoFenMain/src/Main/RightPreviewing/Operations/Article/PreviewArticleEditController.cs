@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using EltaTor.WinForms.Common;
-using NorvoFen.CommonInterfaces.Undo;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.CommandRouting;
@@ -9,12 +8,8 @@ using NorvoFen.Main.Main.ContentOperations.Article.Edit;
 using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Main.RightAreaSection.Combined;
 using NorvoFen.Main.Main.RightPreviewing.Operations.Article.FastUpdateInsertDelete;
-using NorvoFen.Main.Undo;
 using NorvoFen.RuntimeBase.ThreadPooling;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
-using NorvoFen.Main.Main.MessageDisplay;
-using NorvoFen.Main.UI.Common;
-using NorvoFen.RuntimeBase.L10n;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 namespace NorvoFen.Main.Main.RightPreviewing.Operations.Article

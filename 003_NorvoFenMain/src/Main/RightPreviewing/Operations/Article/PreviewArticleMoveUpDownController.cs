@@ -6,13 +6,8 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.Main.CommandRouting;
 using NorvoFen.Main.CommandRouting.Core;
 using NorvoFen.Main.Main.ContentOperations.Article.MoveUpDown;
-using NorvoFen.RuntimeBase.L10n;
 using NorvoFen.RuntimeBase.ThreadPooling;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
-using NorvoFen.Main.Main.Selection.Core;
-using NorvoFen.Main.Main.TaskBarBuddy;
-using NorvoFen.Main.Undo;
-using NorvoFen.Main.UI.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 namespace NorvoFen.Main.Main.RightPreviewing.Operations.Article

@@ -12,8 +12,6 @@ using NorvoFen.Main.Main.ContentOperations.ParagraphColumn.Paste;
 using NorvoFen.Main.Main.RightPreviewing.Operations.Container;
 using NorvoFen.Main.Main.RightPreviewing.Operations.Paragraph;
 using NorvoFen.Main.Main.RightPreviewing.Operations.ParagraphColumn;
-using NorvoFen.Main.Undo;
-using NorvoFen.Main.UI.Common;
 using NorvoFen.RuntimeBase.ThreadPooling;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;

@@ -12,8 +12,6 @@ using NorvoFen.RuntimeBase.ThreadPooling;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using EltaTor.Common;
 using EltaTor.Tools.Storage;
-using NorvoFen.RuntimeApp.LicensingV16;
-using NorvoFen.Main.Main.ContentOperations.Undo;
 
 namespace NorvoFen.Main.Main.RightPreviewing.Operations.Container
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using DevExpress.Data.Helpers;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using MoreLinq;

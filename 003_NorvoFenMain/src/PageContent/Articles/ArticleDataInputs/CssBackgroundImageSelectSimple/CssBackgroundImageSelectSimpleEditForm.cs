@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors; 
 
 using NorvoFen.ExtendedControls;
-using NorvoFen.ExtendedControls.Core.Diagnostics.UIUpdateProvider;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
@@ -23,7 +22,6 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
 using NorvoFen.Main.AppHost;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
-using NorvoFen.ExtendedControls.Core.Diagnostics;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 
 using NorvoFen.CommonInterfaces;

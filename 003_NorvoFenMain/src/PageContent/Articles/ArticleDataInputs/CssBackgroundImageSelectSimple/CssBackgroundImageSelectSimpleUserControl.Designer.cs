@@ -1,4 +1,3 @@
-using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Common;
 using DevExpress.Utils;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,10 +10,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 
 
-using DevExpress.Data.Utils;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Registrator;
-using DevExpress.Utils.Win;
 using DevExpress.XtraEditors.Drawing;
 
 namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImageSelectSimple

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.Utils;
 using DevExpress.Data;
 
@@ -32,19 +31,12 @@ using NorvoFen.RuntimeGui.MiscControls;
 
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 
-using NorvoFen.ExtendedControls.Core.Skinning.CustomEditDropdown;
-using NorvoFen.RuntimeBusinessLogic.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.CommandDependencies;
-using NorvoFen.RuntimeBusinessLogic.Data.Easy;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.BaseEditControls;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles;
 using NorvoFen.BaseImaging;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
-using NorvoFen.ExtendedControls.BaseControls.Common;
-using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssColor;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomPopupContainer;
 

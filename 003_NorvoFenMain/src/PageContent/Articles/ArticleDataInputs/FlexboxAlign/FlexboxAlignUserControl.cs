@@ -16,7 +16,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.Fle
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding4;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
-using NorvoFen.ExtendedControls.Core.DrawingX;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton;

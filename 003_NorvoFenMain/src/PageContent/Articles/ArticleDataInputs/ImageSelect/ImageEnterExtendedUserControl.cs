@@ -9,7 +9,6 @@ using EltaTor.Common;
 using EltaTor.WinForms.Common;
 using ZetaLongPaths;
 using NorvoFen.BaseImaging;
-using NorvoFen.CommonInterfaces.Main;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;

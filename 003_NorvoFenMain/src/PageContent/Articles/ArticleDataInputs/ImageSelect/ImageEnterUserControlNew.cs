@@ -25,7 +25,6 @@ using NorvoFen.Main.Tools.ImagesListViewingForShop;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Standards.ImageSelect;
 using NorvoFen.RuntimeGui.MiscControls;
 using EltaTor.Common;
 using EltaTor.WinForms.Common;

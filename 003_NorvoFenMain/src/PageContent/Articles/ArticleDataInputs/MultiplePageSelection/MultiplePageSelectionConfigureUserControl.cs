@@ -10,7 +10,6 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.DropDown;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
 using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;

@@ -19,7 +19,7 @@ using EltaTor.Common.Collections;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview.WebArticleOverviewForm;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview;
 using NorvoFen.Main.Pages.Select;
 using NorvoFen.RuntimeBase.Model;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;

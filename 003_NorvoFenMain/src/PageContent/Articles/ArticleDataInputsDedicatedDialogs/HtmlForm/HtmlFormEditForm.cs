@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.FooterCheck;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Helper;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.GenericListArticleEditor.BusinessLogic;
 using NorvoFen.Main.PageContent.Articles.Common;
@@ -13,18 +12,14 @@ using NorvoFen.Main.PageContent.Articles.Common.LiveChanging;
 using NorvoFen.Main.PageContent.Articles.Common.Main;
 using NorvoFen.Main.PageContent.Articles.Core;
 using NorvoFen.Main.PageContent.Articles.Helper;
-using NorvoFen.RuntimeBusinessLogic.Layouts.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Files;
-using NorvoFen.RuntimeBusinessLogic.Md5Logic;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Model;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
-using NorvoFen.RuntimeGui.Skinning;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 
 namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.HtmlForm {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using EltaTor.Common;
-using EltaTor.Tools.Utility;
 using EltaTor.WinForms.Common;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;

@@ -13,7 +13,6 @@ using DevExpress.XtraEditors.Controls;
 using ZetaLongPaths;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
-using NorvoFen.ExtendedControls.Core.MyPictureTools;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;

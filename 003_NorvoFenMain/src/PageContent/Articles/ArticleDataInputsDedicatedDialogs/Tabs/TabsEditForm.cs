@@ -28,7 +28,6 @@ using NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Fronten
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link;
-using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.Tabs.SelectionNew;
 using NorvoFen.Main.PageContent.Articles.Core;
 using NorvoFen.Main.PageContent.Articles.Helper;
 using NorvoFen.Main.PageContent.Symlink;

@@ -7,7 +7,6 @@ using ZetaLongPaths;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.Main.App;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.Miscellaneous;
 using NorvoFen.Main.PageContent.Articles.Common.Creation;
 using NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls;
 using NorvoFen.RuntimeBusinessLogic;

@@ -1,6 +1,4 @@
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Templates.Controls;
-using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Editing.Base;
 using System;
 
 namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange {

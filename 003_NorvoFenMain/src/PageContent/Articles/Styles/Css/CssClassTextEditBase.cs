@@ -1,16 +1,9 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit.ArrowImage;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
-using NorvoFen.Main.Assets.EffectiveClassAndCss.CssDialog;
-using NorvoFen.ResourcesExtern;
-using NorvoFen.ResourcesExtern.Images;
-using NorvoFen.RuntimeBusinessLogic.Layouts.CascadingStyleSheets;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Storage;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Storage.Impl;
 using EltaTor.Common;
 using EltaTor.Logging;
 

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.Assets.Images.Other
+namespace NorvoFen.Main.Assets.Images.Other
 {
 	public enum AssetSelectionMode
 	{

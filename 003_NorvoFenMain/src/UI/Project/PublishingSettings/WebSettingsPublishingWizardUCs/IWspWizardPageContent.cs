@@ -1,6 +1,6 @@
 using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 
-namespace NorvoFen.Main.UI.Project.PublishingSettings.WebSettingsPublishingWizardUCs
+namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs
 {
 	internal interface IWspWizardPageContent
 	{

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.Project.PublishingSettings.WebSettingsPublishingWizardUCs
+namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs
 {
 	public interface IWwwAddressHolder
 	{

@@ -22,7 +22,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 	/// (<see cref="Values"/>) are kept together in [FieldValues]. A new article (ID 0) gets its row
 	/// on the first <see cref="Store()"/>.
 	/// </summary>
-	public class WebArticle : IEmpty
+	public partial class WebArticle : IEmpty
 	{
 		private WebPage _page;
 

@@ -1,8 +1,6 @@
 using System;
 using Newtonsoft.Json.Linq;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.Quotas;
-using NorvoFen.RuntimeBase.Sys.Json;
 using EltaTor.WinForms.Common;
 
 namespace NorvoFen.Main.Assets.Images.GenericSelection.FromUnsplash.SelectBrowserScriptCommunication

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using SolsaRel.Skinning.CustomButtonEdit;
-using SolsaRel.Skinning.CustomListBox.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Normal;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full {
 
@@ -42,11 +42,11 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full {
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
 			DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
-			this.categoriesListView = new SolsaRel.Skinning.CustomListBox.Normal.MyListBoxControl();
+			this.categoriesListView = new NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Normal.MyListBoxControl();
 			this.borderColorPanel = new System.Windows.Forms.Panel();
 			this.clippingPanel = new System.Windows.Forms.Panel();
 			this.categoryContentPropertyGridControl = new NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.MyBorderColorPropertyGridControl();
-			this.filterTextBox = new SolsaRel.Skinning.CustomButtonEdit.MyButtonEdit();
+			this.filterTextBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit.MyButtonEdit();
 			this.filterTimer = new System.Windows.Forms.Timer(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.categoriesListView)).BeginInit();
 			this.borderColorPanel.SuspendLayout();

@@ -20,15 +20,16 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning;
-using SolsaRel.Skinning.CustomButtonEdit;
-using SolsaRel.Skinning.CustomListBox.Normal;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using EltaTor.Common;
 using EltaTor.Tools.Storage;
 using EltaTor.WinForms.Common;
 using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.Frontend;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full {
 	public partial class FullEditor : DevExpressXtraUserControlBase, ILayoutEditor, ISimpleEditControlOwner {

@@ -21,14 +21,15 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeGui.MiscControls;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomPanel;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 using EltaTor.Tools;
 using EltaTor.WinForms.Common;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
-    public class SimpleEditor : SolsaRel.Skinning.CustomUserControl.DevExpressXtraUserControlBase, ILayoutEditor, ISimpleEditControlOwner {
+    public class SimpleEditor : NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl.DevExpressXtraUserControlBase, ILayoutEditor, ISimpleEditControlOwner {
         #region Constants
 
         private const int OneLineHeightAdditional = 2;

@@ -1,4 +1,5 @@
 using System;using System.Data;using System.Windows.Forms;using System.Drawing;using DevExpress.XtraEditors.Controls;using ZetaLongPaths;using NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit;using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer;using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;using NorvoFen.Main.AppHost;using NorvoFen.RuntimeBase.Sys;using NorvoFen.RuntimeBusinessLogic.Layouts.Core;using NorvoFen.RuntimeBusinessLogic.Layouts.Stocks;using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;using NorvoFen.RuntimeGui.MiscControls;using EltaTor.Tools.Text;using NorvoFen.ExtendedControls.Core.General.UIUpdating;using NorvoFen.Main.Assets.Images.GenericSelection;
+using NorvoFen.Main.Assets.Images.Main;
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 {
 	/// <summary>

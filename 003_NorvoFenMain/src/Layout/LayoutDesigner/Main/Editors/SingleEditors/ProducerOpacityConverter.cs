@@ -7,7 +7,6 @@ using EltaTor.Common;
 using NorvoFen.RuntimeBusinessLogic;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;
-using EltaTor.Tools.Exceptions;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 {

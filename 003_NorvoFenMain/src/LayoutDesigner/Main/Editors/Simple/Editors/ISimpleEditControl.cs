@@ -1,22 +1,21 @@
 using System;
 using System.Drawing;
-using NorvoFen.RuntimeBusinessLogic.Template.Layouts.Configuration;
+using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.Frontend;
+using NorvoFen.Main.Layout.LayoutDesigner.Main.Helper;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
+using NorvoFen.RuntimeBase.Sys;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
-namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls
 {
   public interface ISimpleEditControl
   {
-    bool IsModified
-    {
-      get;
-    }
-
     event EventHandler<EditControlValueChangedEventArgs> EditControlValueChanged;
 
     void SetOwner(ISimpleEditControlOwner owner);
     void SetItem(LayoutConfigurationItem item);
-
-    void MarkAsUnmodified();
   }
 
   public interface ISimpleEditControlOwner
@@ -26,8 +25,23 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
       get;
     }
 
-    TellaRa.ColorSchemes.IColorScheme GetUsedColors();
+    WebProject WebProject
+    {
+      get;
+    }
+
+    ModificationController ModificationController
+    {
+      get;
+    }
+
+    Ref<LayoutVariant> Variant
+    {
+      get;
+    }
+
+    IColorScheme GetUsedColors();
     void AddColorToUsedColors(Color color, int maxColors);
-    void AddWebProjectActionToDoOnOK(Action<RuntimeBusinessLogic.Webbing.Projects.WebProject> action);
+    void EnsureEditableVariantWorkingCopyAndSelected();
   }
 }

@@ -16,8 +16,6 @@ using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.RuntimeBase.Collections;
 using NorvoFen.RuntimeBase.Sys;
-using NorvoFen.RuntimeBusinessLogic.General;
-using NorvoFen.RuntimeBusinessLogic.Globalisation.Languages.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Files;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
@@ -26,12 +24,9 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Settings.Ui;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommunication.OnPageEditing.LayoutEditing

@@ -6,7 +6,6 @@ using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
-using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Customizing.Css;
 using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomPopupContainer;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor;
-using NorvoFen.RuntimeBase.Html;
 
 namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Editors
 {

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Registrator;
-using NorvoFen.RuntimeBase.Html;
 
 namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Editors
 {

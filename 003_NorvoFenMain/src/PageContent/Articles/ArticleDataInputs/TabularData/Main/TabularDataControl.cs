@@ -28,7 +28,6 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomDateEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl.Embedded;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.Main.App;
 using NorvoFen.Main.AppHost;
@@ -36,7 +35,6 @@ using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Customizi
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Editors;
 using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 using EltaTor.WinForms.Common;
-using NorvoFen.RuntimeBase.Html;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;

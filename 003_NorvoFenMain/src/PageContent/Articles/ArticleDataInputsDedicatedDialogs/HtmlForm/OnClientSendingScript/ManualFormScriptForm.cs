@@ -1,5 +1,4 @@
 using System;
-using DevExpress.Utils.Controls;
 using System.ComponentModel;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;

@@ -2,11 +2,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using NorvoFen.Data.Entity;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Configuration;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Frontend;
 using NorvoFen.ImageEditing.Core.MemoryLeaks;
-using NorvoFen.RuntimeBase.Html;
 using NorvoFen.RuntimeBase.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 

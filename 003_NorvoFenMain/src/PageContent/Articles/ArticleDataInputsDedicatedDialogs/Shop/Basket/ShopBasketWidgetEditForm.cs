@@ -21,7 +21,6 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
 using NorvoFen.Main.PageContent.Symlink;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Bench;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;

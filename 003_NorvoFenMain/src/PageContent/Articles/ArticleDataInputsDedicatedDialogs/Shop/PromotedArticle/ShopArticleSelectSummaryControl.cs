@@ -10,7 +10,6 @@ using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ImageEditing.Core.MemoryLeaks;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.SingleImage;
-using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.VisualEffectsEditing.VisualEffectCarouselAnimations;
 using NorvoFen.Main.Project.Configuration;
 using NorvoFen.Main.Shop.CategoriesAndArticles.Select;
 using NorvoFen.RuntimeBase.Images;

@@ -5,7 +5,6 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
 using NorvoFen.Main.PageContent.Articles.Common.Layouting;
 using NorvoFen.RuntimeBase.Sys;
-using NorvoFen.RuntimeBase.Sys.Json;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 

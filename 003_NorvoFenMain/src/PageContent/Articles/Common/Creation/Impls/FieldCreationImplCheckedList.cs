@@ -1,9 +1,7 @@
 using ZetaLongPaths;
-using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CheckedList;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
-using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Tools;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

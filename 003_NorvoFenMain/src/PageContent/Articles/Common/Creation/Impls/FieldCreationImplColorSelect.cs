@@ -6,8 +6,6 @@ using NorvoFen.Main.ColorSelection;
 using NorvoFen.Main.ColorSelection.Environment;
 using NorvoFen.Main.PageContent.Articles.Common.Layouting;
 using NorvoFen.RuntimeBase.Sys;
-using NorvoFen.RuntimeBase.Sys.Json;
-using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Defaults;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 using StyleDefault = NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.StyleDefault;

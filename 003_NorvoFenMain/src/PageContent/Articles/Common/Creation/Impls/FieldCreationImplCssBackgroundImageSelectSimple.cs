@@ -1,4 +1,3 @@
-using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImageSelect.Impls;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImageSelectSimple;
 using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 using NorvoFen.Main.PageContent.Articles.Common.Layouting;
@@ -6,7 +5,6 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.CssBackgroundImageSimple;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Configurations;
 
 
 

@@ -7,12 +7,10 @@ using NorvoFen.CommonInterfaces;
 using NorvoFen.ExtendedControls.ExternalResourcesBase;
 using NorvoFen.Main.Html.CefSharp;
 using NorvoFen.Main.PageContent.ParagraphColumns;
-using NorvoFen.Main.PageContent.Relations;
 using NorvoFen.RuntimeBusinessLogic.Webbing;
 using CefSharp;
 using Newtonsoft.Json.Linq;
 using NorvoFen.Main.Html;
-using NorvoFen.Main.Localization;
 using NorvoFen.RuntimeBase.Sys;
 using EltaTor.Logging;
 

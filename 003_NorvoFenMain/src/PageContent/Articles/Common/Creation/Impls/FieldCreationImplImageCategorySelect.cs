@@ -1,6 +1,5 @@
 using JetBrains.Annotations;
 
-using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageAlbumSelect;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
 using NorvoFen.Main.PageContent.Articles.Common.Layouting;

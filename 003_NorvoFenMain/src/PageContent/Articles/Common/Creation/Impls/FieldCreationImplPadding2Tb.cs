@@ -1,7 +1,6 @@
 using System.Linq;
 using ZetaLongPaths;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding2Tb;
-using NorvoFen.RuntimeBase.Sys.Json;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 

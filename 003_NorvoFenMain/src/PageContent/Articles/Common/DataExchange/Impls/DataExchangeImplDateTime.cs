@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using JetBrains.Annotations;
 using NorvoFen.RuntimeBase.Sys;
 using NorvoFen.RuntimeApp.AppHost;
-using NorvoFen.RuntimeApp.Misc;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 

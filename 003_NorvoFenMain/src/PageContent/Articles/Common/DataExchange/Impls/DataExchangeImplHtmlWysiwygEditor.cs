@@ -4,7 +4,6 @@ using EltaTor.Logging;
 using EltaTor.WinForms.Common;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor;
 using NorvoFen.RuntimeApp.AppHost;
-using NorvoFen.RuntimeApp.Misc;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using JetBrains.Annotations;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Main;
 using NorvoFen.RuntimeApp.AppHost;
-using NorvoFen.RuntimeApp.Misc;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;

@@ -1,7 +1,6 @@
 using System.Drawing;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.RuntimeApp.AppHost;
-using NorvoFen.RuntimeApp.Misc;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.HtmlAnnotations;
 
 namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls

@@ -1,6 +1,6 @@
-using SolsaRel.Skinning.CustomComboBoxEdit;
-using SolsaRel.Skinning.CustomSpinEdit;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using System.Windows.Forms;
 using System.Drawing;
 

@@ -1,7 +1,7 @@
 using System;
 using EltaTor.Common;
 using System.Globalization;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
 {

@@ -23,7 +23,6 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Layout;
-    using DevExpress.XtraVerticalGrid.Editors.Navigator;
 
     using Designer.Categories;
     using Dialogs;
@@ -55,20 +54,17 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
     using Skinning.Ribbon;
     using Skinning.VerticalGrid;
 
-    using EltaTor.Common.CommonImage;
-    using EltaTor.Common.Validation;
 
     using ZetaLongPaths;
 
-    using NorvoFen.RuntimeBase.Scripting.ZetaExpressions;
 
-    using SolsaRel.General;
-    using SolsaRel.General.UIUpdating;
-    using SolsaRel.Skinning.CustomButton.Footer;
-    using SolsaRel.Skinning.CustomButton.Normal;
-    using SolsaRel.Skinning.CustomForm;
-    using SolsaRel.Skinning.CustomPanel;
-    using SolsaRel.Skinning.CustomTextEdit.Normal;
+    using NorvoFen.ExtendedControls.Core.General;
+    using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 
     using Forms;
     #region Converter

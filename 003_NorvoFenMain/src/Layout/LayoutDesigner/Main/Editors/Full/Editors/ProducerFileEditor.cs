@@ -9,7 +9,8 @@ using ZetaLongPaths;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
-using SolsaRel.Skinning;
+using NorvoFen.ExtendedControls.Core.Skinning;
+using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
 {

@@ -4,6 +4,7 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
+using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using EltaTor.Common;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
+using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
 {

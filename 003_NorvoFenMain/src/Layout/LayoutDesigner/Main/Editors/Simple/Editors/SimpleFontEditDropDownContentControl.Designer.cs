@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using SolsaRel.Skinning.CustomListBox.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Normal;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
 {

@@ -9,9 +9,11 @@ using NorvoFen.CommonInterfaces;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeGui.MiscControls;
 
-using SolsaRel.Skinning.BaseControls;
-using SolsaRel.Skinning.CustomListBox;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Skinning.BaseControls;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
 {

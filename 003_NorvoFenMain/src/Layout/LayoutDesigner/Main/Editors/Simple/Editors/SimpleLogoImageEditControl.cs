@@ -21,7 +21,10 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Stocks;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
-using DevExpressXtraUserControlBase = SolsaRel.Skinning.CustomUserControl.DevExpressXtraUserControlBase;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
+using EltaTor.Tools.Imaging;
+using DevExpressXtraUserControlBase = NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl.DevExpressXtraUserControlBase;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
 {
@@ -38,13 +41,13 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
 
         private System.ComponentModel.IContainer components;
         private PictureEdit pictureEdit1;
-        private SolsaRel.Skinning.CustomBar.MyBarManager barManager;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBarManager barManager;
         private BarDockControl barDockControlTop;
         private BarDockControl barDockControlBottom;
         private BarDockControl barDockControlLeft;
         private BarDockControl barDockControlRight;
         private BarButtonItem buttonNoImage;
-        private SolsaRel.Skinning.CustomBar.MyPopupMenu imagePopupMenu;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyPopupMenu imagePopupMenu;
         private BarButtonItem buttonEditImage;
         private BarButtonItem buttonImportImage;
 
@@ -380,8 +383,8 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
             components = new System.ComponentModel.Container();
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(SimpleLogoImageEditControl));
             pictureEdit1 = new PictureEdit();
-            barManager = new SolsaRel.Skinning.CustomBar.MyBarManager(components);
-            imagePopupMenu = new SolsaRel.Skinning.CustomBar.MyPopupMenu(components);
+            barManager = new NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBarManager(components);
+            imagePopupMenu = new NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyPopupMenu(components);
             buttonEditImage = new BarButtonItem();
             buttonImportImage = new BarButtonItem();
             buttonNoImage = new BarButtonItem();

@@ -1,12 +1,14 @@
 using EltaTor.WinForms.Common;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
 {
-    public class SimpleNotSupportedControl : SolsaRel.Skinning.CustomUserControl.DevExpressXtraUserControlBase, IGetSetValue, ISimpleEditControl
+    public class SimpleNotSupportedControl : NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl.DevExpressXtraUserControlBase, IGetSetValue, ISimpleEditControl
     {
         private System.ComponentModel.IContainer components;
-        private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl myLabelControl1;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl myLabelControl1;
 
         public SimpleNotSupportedControl()
         {
@@ -58,7 +60,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
 
         private void InitializeComponent()
         {
-            myLabelControl1 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
+            myLabelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
             SuspendLayout();
             // 
             // myLabelControl1

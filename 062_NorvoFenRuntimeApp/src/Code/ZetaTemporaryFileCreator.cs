@@ -1,0 +1,26 @@
+namespace NorvoFen.RuntimeApp.Code
+{
+	using System;
+	using System.IO;
+
+	/// <summary>
+	/// A new file name in the temporary folder; the file (if one was written) is deleted on dispose.
+	/// </summary>
+	public sealed class ZetaTemporaryFileCreator : IDisposable
+	{
+		public ZetaTemporaryFileCreator()
+		{
+			FilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".tmp");
+		}
+
+		public string FilePath { get; }
+
+		public void Dispose()
+		{
+			if (File.Exists(FilePath))
+			{
+				File.Delete(FilePath);
+			}
+		}
+	}
+}

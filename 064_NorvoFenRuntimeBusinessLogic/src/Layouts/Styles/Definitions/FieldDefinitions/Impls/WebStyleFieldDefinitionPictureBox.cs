@@ -1,0 +1,29 @@
+namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls
+{
+	using System.Windows.Forms;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
+
+	/// <summary>A picture shown between the inputs; it keeps no value.</summary>
+	public class WebStyleFieldDefinitionPictureBox : WebStyleFieldDefinitionBase
+	{
+		public WebStyleFieldDefinitionPictureBox()
+		{
+			FieldType = StyleFieldType.PictureBox;
+		}
+
+		public WebStyleFieldDefinitionPictureBox(IArticleStyleLike style)
+			: base(style)
+		{
+			FieldType = StyleFieldType.PictureBox;
+		}
+
+		public PictureBoxSizeMode SizeMode { get; set; } = PictureBoxSizeMode.Zoom;
+
+		/// <summary>The folder of the picture, relative to the style's folder.</summary>
+		public string FolderPath { get; set; }
+
+		public string ImageFileName { get; set; }
+	}
+}

@@ -1,0 +1,26 @@
+namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls
+{
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
+
+	/// <summary>A line of text.</summary>
+	public class WebStyleFieldDefinitionTextBoxSingleLine : WebStyleFieldDefinitionBase
+	{
+		public WebStyleFieldDefinitionTextBoxSingleLine()
+		{
+			FieldType = StyleFieldType.TextBoxSingleLine;
+		}
+
+		public WebStyleFieldDefinitionTextBoxSingleLine(IArticleStyleLike style)
+			: base(style)
+		{
+			FieldType = StyleFieldType.TextBoxSingleLine;
+		}
+
+		/// <summary>The most characters allowed; 0 for any number.</summary>
+		public int MaxCharacters { get; set; }
+
+		public bool IsPassword { get; set; }
+	}
+}

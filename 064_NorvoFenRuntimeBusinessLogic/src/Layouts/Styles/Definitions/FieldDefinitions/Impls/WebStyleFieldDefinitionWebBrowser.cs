@@ -1,0 +1,32 @@
+namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls
+{
+	using System;
+	using System.Collections.Generic;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
+
+	/// <summary>A web page shown in the editor (an online module).</summary>
+	public class WebStyleFieldDefinitionWebBrowser : WebStyleFieldDefinitionBase
+	{
+		public WebStyleFieldDefinitionWebBrowser()
+		{
+			FieldType = StyleFieldType.WebBrowser;
+		}
+
+		public WebStyleFieldDefinitionWebBrowser(IArticleStyleLike style)
+			: base(style)
+		{
+			FieldType = StyleFieldType.WebBrowser;
+		}
+
+		public string InitialUri { get; set; }
+
+		public bool SendOnlineModuleEvents { get; set; }
+
+		public Uri GetInitialUri()
+		{
+			return string.IsNullOrEmpty(InitialUri) ? null : new Uri(InitialUri);
+		}
+	}
+}

@@ -1,0 +1,111 @@
+namespace NorvoFen.RuntimeBusinessLogic.Layouts.Variants
+{
+	using System;
+	using System.Collections.Generic;
+	using Newtonsoft.Json;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
+	using ZetaLongPaths;
+
+	/// <summary>
+	/// A variant of a layout: a sub folder of the layout's "Variants" folder that holds
+	/// <see cref="ValuesFileName"/> (its name, colour and values of the layout's items, by their
+	/// unique ID), its "Assets" and its "preview.png".
+	/// </summary>
+	public partial class LayoutVariant
+	{
+		public const string ValuesFileName = @"values.json";
+
+		private VariantValues _values;
+
+		public LayoutVariant(ZlpDirectoryInfo baseFolderPath)
+		{
+			BaseFolderPath = baseFolderPath;
+		}
+
+		public ZlpDirectoryInfo BaseFolderPath { get; }
+
+		public FolderScope Scope { get; set; }
+
+		public string FolderName => BaseFolderPath.Name;
+
+		public string AlternativeFolderName { get; set; }
+
+		/// <summary>The folder name the project keeps to find the variant again.</summary>
+		public string FolderNameIntelligent => string.IsNullOrEmpty(AlternativeFolderName) ? FolderName : AlternativeFolderName;
+
+		public string VariantFileName => ValuesFilePath.FullName;
+
+		public ZlpFileInfo ValuesFilePath => BaseFolderPath.CombineFile(ValuesFileName);
+
+		public string Name => string.IsNullOrEmpty(values.Name) ? FolderNameIntelligent : values.Name;
+
+		/// <summary>The colour the variant is shown with in the selection (a CSS colour).</summary>
+		public string GuiColor => values.GuiColor;
+
+		public DateTime Date => ValuesFilePath.Exists ? ValuesFilePath.LastWriteTime : DateTime.MinValue;
+
+		/// <summary>Whether the program made the variant while a layout was edited.</summary>
+		public bool IsAutomatic => Scope == FolderScope.Automatic || Scope == FolderScope.Project;
+
+		public ZlpDirectoryInfo AssetsFolderPath => BaseFolderPath.CombineDirectory(@"Assets");
+
+		/// <summary>The variant's values of the layout's items, by their unique ID.</summary>
+		public Dictionary<string, string> Values => values.Values;
+
+		public ZlpFileInfo GetPreviewLargeImageFilePath()
+		{
+			return BaseFolderPath.CombineFile(@"preview.png");
+		}
+
+		/// <summary>Only variants that the user keeps (not the program's own) may be edited by a user.</summary>
+		public bool CanNormalUserEdit()
+		{
+			return Scope == FolderScope.Local || Scope == FolderScope.Global;
+		}
+
+		/// <summary>Sets the variant's name and writes its values file.</summary>
+		public void Store(string name = null)
+		{
+			if (name != null)
+			{
+				values.Name = name;
+			}
+
+			if (!BaseFolderPath.Exists)
+			{
+				BaseFolderPath.Create();
+			}
+
+			ValuesFilePath.WriteAllText(JsonConvert.SerializeObject(values, Formatting.Indented));
+		}
+
+		private VariantValues values
+		{
+			get
+			{
+				if (_values == null)
+				{
+					_values = ValuesFilePath.Exists
+						? JsonConvert.DeserializeObject<VariantValues>(ValuesFilePath.ReadAllText()) ?? new VariantValues()
+						: new VariantValues();
+				}
+
+				return _values;
+			}
+		}
+
+		public override string ToString()
+		{
+			return Name;
+		}
+
+		private sealed class VariantValues
+		{
+			public string Name { get; set; }
+
+			public string GuiColor { get; set; }
+
+			public Dictionary<string, string> Values { get; set; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+		}
+	}
+}

@@ -1,0 +1,183 @@
+namespace NorvoFen.RuntimeBusinessLogic.Publishing
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Diagnostics;
+	using System.Linq;
+	using EltaTor.Logging;
+	using NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish;
+	using NorvoFen.RuntimeBusinessLogic.Gui;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
+	using SyvaZa.Runtime.Main;
+	using SyvaZa.Runtime.Protocols.Base;
+	using SyvaZa.Runtime.Protocols.FileProtocol;
+	using SyvaZa.Runtime.Protocols.FtpProtocol;
+	using SyvaZa.Runtime.Protocols.SftpProtocol;
+	using SyvaZa.Runtime.Proxy;
+
+	/// <summary>
+	/// Publishes the built website: picks the publishing engine for the project's publishing server
+	/// (<see cref="WebProject.SettingsPublishing"/>) and sends the files of a <see cref="PublishParameterInfo"/>
+	/// into the server's folder.
+	/// </summary>
+	public sealed class PublishEngineManager : IDisposable, IPublishingEventSink
+	{
+		private readonly WebProject _project;
+		private readonly IRenderGui _gui;
+		private readonly IPublishEvents _events;
+		private readonly PublishingProxy _proxy;
+		private readonly Stopwatch _uploadWatch = new Stopwatch();
+		private BasePublishingEngine _engine;
+
+		public PublishEngineManager(WebProject project, IRenderGui gui, IPublishEvents events, PublishingProxy proxy)
+		{
+			_project = project;
+			_gui = gui;
+			_events = events;
+			_proxy = proxy;
+		}
+
+		/// <summary>The engine for the server's protocol, configured with the server's settings.</summary>
+		public BasePublishingEngine CreateEngine(WebPublishingServer server)
+		{
+			switch (server.Protocol)
+			{
+				case WebPublishingProtocolType.FileCopy:
+				{
+					var engine = new FileEngine(this);
+					engine.Configure(new FileConfiguration { ServerFolder = server.ServerFolder, UserName = server.UserName, Password = server.Password });
+					return engine;
+				}
+				case WebPublishingProtocolType.Ftp:
+				case WebPublishingProtocolType.FtpOverSsl:
+				{
+					var engine = new FtpEngine(this);
+					engine.Configure(new FtpConfiguration
+					{
+						ServerName = server.ServerName,
+						Port = server.Port > 0 ? server.Port : 21,
+						UserName = server.UserName,
+						Password = server.Password,
+						PassiveMode = server.PassiveMode,
+						Proxy = _proxy,
+						TlsSettings = server.Protocol == WebPublishingProtocolType.FtpOverSsl ? new FtpTlsSettings() : null
+					});
+					return engine;
+				}
+				case WebPublishingProtocolType.Sftp:
+				{
+					var engine = new SftpEngine(this);
+					engine.Configure(new SftpConfiguration
+					{
+						ServerName = server.ServerName,
+						Port = server.Port > 0 ? server.Port : 22,
+						UserName = server.UserName,
+						Password = server.Password,
+						Proxy = _proxy
+					});
+					return engine;
+				}
+				default:
+					throw new PublishingException($"The publishing protocol '{server.Protocol}' is not supported.");
+			}
+		}
+
+		/// <summary>Sends the files; afterwards the project knows them as published.</summary>
+		public void Process(PublishParameterInfo parameters)
+		{
+			var server = _project.SettingsPublishing.PublishingServer;
+			if (server == null)
+			{
+				throw new PublishingException("No publishing server is set up for the project.");
+			}
+
+			var files = parameters.FilesToPublish.ToArray();
+			_events?.OnPublishing(new PublishingEventArgs { LocalFilePaths = files.Select(parameters.GetLocalFilePath).ToArray() });
+
+			var information = new SendFileInformation();
+			foreach (var file in files)
+			{
+				var slash = file.LastIndexOf('/');
+				information.Files.Add(new SingleSendFileInformation
+				{
+					LocalFilePath = parameters.GetLocalFilePath(file),
+					RemoteFolderPath = combineRemote(server.ServerFolder, slash < 0 ? string.Empty : file.Substring(0, slash))
+				});
+			}
+
+			_gui?.SetProgressText($"Publishing {files.Length} file(s) to '{server.ServerName ?? server.ServerFolder}'...");
+			((IDisposable) _engine)?.Dispose();
+			_engine = CreateEngine(server);
+			if (files.Length > 0)
+			{
+				_engine.Open(new OpenInformation());
+				try
+				{
+					_uploadWatch.Restart();
+					_engine.SendFile(information);
+				}
+				finally
+				{
+					_engine.Close(new CloseInformation());
+				}
+			}
+
+			foreach (var file in files)
+			{
+				parameters.MarkPublished(file);
+			}
+
+			_gui?.SetCompleteProgressText($"{files.Length} file(s) published.");
+			_events?.OnPublished(new PublishedEventArgs
+			{
+				RemoteFilePaths = information.Files.Select((f, i) => combineRemote(f.RemoteFolderPath, System.IO.Path.GetFileName(files[i]))).ToArray()
+			});
+		}
+
+		private static string combineRemote(string folder, string relative)
+		{
+			if (string.IsNullOrEmpty(relative)) return folder ?? string.Empty;
+			if (string.IsNullOrEmpty(folder)) return relative;
+			return folder.TrimEnd('/', '\\') + @"/" + relative;
+		}
+
+		void IPublishingEventSink.OnStartUpload(object sender, EventArgs args)
+		{
+			_uploadWatch.Restart();
+		}
+
+		void IPublishingEventSink.OnUploadProgress(object sender, EventArgs args)
+		{
+			_gui?.CheckAsyncStopProcessing();
+		}
+
+		void IPublishingEventSink.OnBatchUploadProgress(object sender, EventArgs args)
+		{
+			_gui?.CheckAsyncStopProcessing();
+		}
+
+		void IPublishingEventSink.OnEndUpload(object sender, PublishingEventSinkEndUploadArgs args)
+		{
+			var duration = _uploadWatch.Elapsed;
+			foreach (var file in args.Files ?? new PublishingEventSinkEndUploadArgs.OneFile[0])
+			{
+				_gui?.Log($"Sent '{file.RemoteFilePath}'.");
+				_gui?.NotifyUploaded(file.FileSize, duration);
+				_events?.NotifyUploaded(file.FileSize, duration);
+			}
+			_uploadWatch.Restart();
+		}
+
+		void IPublishingEventSink.OnLog(object sender, PublishingEventSinkLogArgs args)
+		{
+			LogCentral.Current.Info(args.Message);
+		}
+
+		public void Dispose()
+		{
+			((IDisposable) _engine)?.Dispose();
+			_engine = null;
+		}
+	}
+}

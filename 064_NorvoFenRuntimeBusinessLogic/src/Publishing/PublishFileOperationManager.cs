@@ -1,0 +1,51 @@
+namespace NorvoFen.RuntimeBusinessLogic.Publishing
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Linq;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+
+	/// <summary>
+	/// The project's internal list of the files sent to the web server, each with the size and time of
+	/// change it had when sent (kept in the project's database). A publishing sends the files that are
+	/// not on it as they are now; <see cref="DeleteAll"/> empties it, so that the next publishing sends everything.
+	/// </summary>
+	public sealed class PublishFileOperationManager : IDisposable
+	{
+		private const string Prefix = @"PublishedFile.";
+
+		private readonly WebProject _project;
+
+		public PublishFileOperationManager(WebProject project, StoreInformation storeInformation)
+		{
+			_project = project;
+			StoreInformation = storeInformation;
+		}
+
+		public StoreInformation StoreInformation { get; }
+
+		/// <summary>The files on the list (relative to the output folder, '/' between folders) and how each was when sent.</summary>
+		public Dictionary<string, string> GetPublishedFiles()
+		{
+			return _project.ReadSettings(Prefix).ToDictionary(p => p.Key.Substring(Prefix.Length), p => p.Value);
+		}
+
+		public void MarkPublished(string relativeFilePath, string stamp)
+		{
+			_project.WriteSetting(Prefix + relativeFilePath, stamp);
+		}
+
+		public void DeleteAll()
+		{
+			foreach (var file in GetPublishedFiles().Keys)
+			{
+				_project.WriteSetting(Prefix + file, null);
+			}
+		}
+
+		public void Dispose()
+		{
+		}
+	}
+}

@@ -1,0 +1,24 @@
+namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
+{
+	using System.Linq;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
+
+	public static class IncompleteLayoutHelper
+	{
+		/// <summary>
+		/// Whether a layout lacks what it needs to generate pages (its layout.json or any page
+		/// template), e.g. after a download broke off; such a layout is fetched again.
+		/// </summary>
+		public static bool IsLayoutIncomplete(Layout layout)
+		{
+			if (layout == null)
+			{
+				return false;
+			}
+
+			return !layout.ConfigurationFilePath.Exists ||
+			       !layout.TemplatesFolderPath.Exists ||
+			       !layout.TemplatesFolderPath.GetFiles(@"*.html").Any();
+		}
+	}
+}

@@ -1,0 +1,64 @@
+namespace NorvoFen.Tests.Scheduler
+{
+	using System.IO;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
+	using SyvaZa.Runtime.Main;
+	using Xunit;
+	using static SchedulerJobTests;
+
+	/// <summary>What a build and a publishing take, and how they fail.</summary>
+	public class SchedulerRulesTests
+	{
+		[Fact]
+		public void PublishSendsOnlyWhatChangedAndRepublishSendsAll()
+		{
+			using (var site = new SchedulerProject())
+			{
+				setServer(site, new WebPublishingServer { Protocol = WebPublishingProtocolType.FileCopy, ServerFolder = Path.Combine(site.Folder, "server") });
+				build(site, false);
+				publish(site, false);
+				Assert.Single(site.Published);
+
+				site.Published.Clear();
+				site.AddPage(site.Project.PageManager.FactorNewPage(), "News", "Fresh");
+				build(site, false);
+				publish(site, false);
+				Assert.Single(site.Published);
+				Assert.EndsWith(".html", site.Published[0]);
+				Assert.DoesNotContain("index.html", site.Published[0]);
+
+				site.Published.Clear();
+				publish(site, true);
+				Assert.Equal(2, site.Published.Count);
+			}
+		}
+
+		[Fact]
+		public void APageBelowAnInactivePageIsNotBuilt()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var about = site.AddPage(WebPageManager.FactorNewPage(site.Home), "About", "Below home");
+				site.Home.IsActive = false;
+				site.Home.Store();
+
+				build(site, true);
+
+				var output = RenderEngine.GetOutputFolderPath(site.Project).FullName;
+				Assert.False(File.Exists(Path.Combine(output, RenderEngine.GetPageFileRelativePath(about))));
+			}
+		}
+
+		[Fact]
+		public void PublishWithoutServerFails()
+		{
+			using (var site = new SchedulerProject())
+			{
+				build(site, false);
+				Assert.Throws<PublishingException>(() => publish(site, false));
+			}
+		}
+	}
+}
