@@ -5,9 +5,9 @@ namespace NorvoFen.Main.ColorSelection
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
-    using Main.PageContent.Articles.ArticleDataInputs.MiscControls;
-    using Main.PageContent.Articles.Common.DataExchange;
-    using Main.AppHost;
+    using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
+    using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
+    using NorvoFen.Main.AppHost;
     using RuntimeBusinessLogic.Layouts.Configuration;
     using ExtendedControls.Core;
     using ExtendedControls.Core.SkinningConfiguration;
@@ -19,8 +19,6 @@ namespace NorvoFen.Main.ColorSelection
     using System.Linq;
 
     using EltaTor.WinForms.Common;
-    using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
-    using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 
     using IGetSetValue = EltaTor.WinForms.Common.IGetSetValue;
 

@@ -20,7 +20,7 @@ namespace NorvoFen.Main.ColorSelection
     /// Popup content wrapping the full color editor; exposes its color as HTML text through
     /// IGetSetValue and raises OKClicked both for the editor's OK button and for the preset button.
     /// </summary>
-    public class ColorSelectWithPopupUserControlContentControl : DevExpressXtraUserControlBase, IGetSetValue, ISimpleEditControl
+    public partial class ColorSelectWithPopupUserControlContentControl : DevExpressXtraUserControlBase, IGetSetValue, ISimpleEditControl
     {
         #region Public Properties
 

@@ -14,7 +14,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using NorvoFen.Environment.Diverse;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton;
 using NorvoFen.ExtendedControls.Core.Specialized.GeneralChildTabHeaderControl;
 using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor;

@@ -7,12 +7,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using NorvoFen.Environment.Diverse;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
-using NorvoFen.ExtendedControls.Core.Skinning.SkinShortUse;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
 namespace NorvoFen.ImageEditing.UI.HeaderContainers

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using EltaTor.Tools;
-using NorvoFen.ExtendedControls.Core.Imaging.ImageLoader;
-using NorvoFen.ExtendedControls.Core.XtraThings;
 using NorvoFen.ImageEditing.UI.UIImageOperations;
 
 namespace NorvoFen.ImageEditing.UI.HeaderContainers

@@ -1,3 +1,3 @@
 namespace NorvoFen.ImageEditing.UI.HeaderContainers {
-  public delegate void UIProgressDelayFinishedDelegate();
+  public delegate void UIProgressDelayFinishedInForegroundThreadDelegate();
 }

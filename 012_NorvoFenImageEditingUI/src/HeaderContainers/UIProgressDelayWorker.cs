@@ -1,3 +1,3 @@
 namespace NorvoFen.ImageEditing.UI.HeaderContainers {
-  public delegate void UIProgressDelayWorkerDelegate();
+  public delegate void UIProgressDelayWorkerInBackgroundThreadDelegate();
 }

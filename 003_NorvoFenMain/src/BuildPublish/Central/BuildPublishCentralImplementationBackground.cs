@@ -5,7 +5,7 @@ using EltaTor.WinForms.Common;
 using NorvoFen.Main.BuildPublish.Extended;
 using NorvoFen.Main.BuildPublish.GuiBinding;
 using NorvoFen.Main.BuildPublish.StatusIndicator;
-using NorvoFen.Main.Main.MainWindow;
+using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.BuildPublish.Central.BackgroundImplementations;
 using NorvoFen.RuntimeBusinessLogic.BuildPublish;

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.PageItems.PageItemDataInputs
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect
 {
   public interface IImageEnterExtendedUserControl
   {

@@ -1,8 +1,6 @@
-namespace NorvoFen.Main.PageItems.PageItemDataInputs
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect
 {
   public interface IImageEnterUserControl
   {
-    string FilterCategory { get; set; }
-    string FilterName { get; set; }
   }
 }

@@ -10,6 +10,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomToolTip;
 using NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.ImageList;
 using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelection;
 using NorvoFen.Main.Tools.ImagesListViewing;
+using MyThumbnailsRenderer = NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.ImageList.MyThumbnailsRenderer;
 
 namespace NorvoFen.Main.Snapshots.ListViewing {
     /// <summary>

@@ -18,6 +18,7 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBase.Sys;
+using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
 
 namespace NorvoFen.Main.Tools.Licensing
 {

@@ -10,6 +10,7 @@ using NorvoFen.ImageEditing.Core.ImageOperations;
 using NorvoFen.ImageEditing.Core.MemoryLeaks;
 using NorvoFen.ImageEditing.UI.Canvas;
 using NorvoFen.ImageEditing.UI.UIImageOperations;
+using NorvoFen.ImageEditing.UI.UIImageOperations.ReferencedGraphics.Handling;
 
 namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
 {

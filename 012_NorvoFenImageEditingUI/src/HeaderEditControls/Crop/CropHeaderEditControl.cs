@@ -15,6 +15,7 @@ using NorvoFen.ImageEditing.UI.HeaderEditControls.Crop;
 using NorvoFen.ImageEditing.UI.HeaderContainers;
 using NorvoFen.ImageEditing.UI.Helper;
 using NorvoFen.ImageEditing.UI.UIImageOperations;
+using NorvoFen.ImageEditing.UI.UIImageOperations.ReferencedGraphics.Handling;
 using EltaTor.Tools.Text;
 
 namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
@@ -92,7 +93,7 @@ namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
             Image newWorkingCopyImage = null;
             var originalImage = InitialInformation.UIController.CanvasControl.GetOriginalImage();
 
-            using (InitialInformation.UIController.HeaderControl.GetUIProgressDelay(backgroundAction: () =>
+            using (InitialInformation.UIController.HeaderControl.GetUIProgressDelay(worker: () =>
             {
                 var op = (CropImageOperation) InitialInformation.UIImageOperation.UnderlyingImageOperation;
 
@@ -102,9 +103,9 @@ namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
                     useEmbeddedColorManagement,
                     additional: null,
                     wantReplay: i => !i.Operation.IsSameType(op));
-            }, foregroundFinishedAction: () =>
+            }, finished: () =>
             {
-                if (newWorkingCopyImage.IsNotNull())
+                if (newWorkingCopyImage != null)
                     using (InitialInformation.UIController.CanvasControl.GetUISuspender())
                     {
                         InitialInformation.UIController.SetImages(newWorkingCopyImage, null, true, false);
@@ -139,7 +140,7 @@ namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
 
             var originalImage = InitialInformation.UIController.CanvasControl.GetOriginalImage();
 
-            using (InitialInformation.UIController.HeaderControl.GetUIProgressDelay(backgroundAction: () =>
+            using (InitialInformation.UIController.HeaderControl.GetUIProgressDelay(worker: () =>
             {
                 var op = (CropImageOperation) InitialInformation.UIImageOperation.UnderlyingImageOperation;
                 newWorkingCopyImage = InitialInformation.UIController.StoreController.ReplayStoredImageOperations(
@@ -150,9 +151,9 @@ namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
                         Operation = op,
                         Action = image => op.Crop(image, r.ToRectangle(), c, storeOperation)
                     });
-            }, foregroundFinishedAction: () =>
+            }, finished: () =>
             {
-                if (newWorkingCopyImage.IsNotNull())
+                if (newWorkingCopyImage != null)
                     using (InitialInformation.UIController.CanvasControl.GetUISuspender())
                     {
                         InitialInformation.UIController.SetImages(newWorkingCopyImage, null, true, false);
@@ -170,7 +171,7 @@ namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
                 .OfType<TextTabsImageEditingControl>()
                 .FirstOrDefault();
 
-            if (control.IsNotNull())
+            if (control != null)
                 for (var i = 0; i < control.ElementCount; ++i)
                 {
                     var r = (CropRatio) control.GetElementAt(i).Tag;
@@ -232,7 +233,7 @@ namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
                         Text = e.GetEnumDescription(true)
                     });
 
-            lcontrol.Initialize(elements.ToArray(), size: 0);
+            lcontrol.Initialize(elements.ToArray(), initialIndex: 0);
 
             _ignoreChecked = false;
         }
@@ -276,7 +277,7 @@ namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
                 var headerSizeInput =
                     Controls.OfType<CropHeaderSizeInputControl>().FirstOrDefault();
 
-                if (headerSizeInput.IsNotNull())
+                if (headerSizeInput != null)
                     headerSizeInput.EnteredSize = e.Size;
 
                 _ignoreChecked = false;

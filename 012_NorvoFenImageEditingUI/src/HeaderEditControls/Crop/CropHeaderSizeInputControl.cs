@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
-using NorvoFen.ImageEditing.UI.Properties;
 using NorvoFen.ImageEditing.UI.UIImageOperations;
 using NorvoFen.ImageEditing.UI.UIImageOperations.ReferencedGraphics.Handling;
 

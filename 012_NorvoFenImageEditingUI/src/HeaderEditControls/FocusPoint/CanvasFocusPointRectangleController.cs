@@ -249,7 +249,7 @@ namespace NorvoFen.ImageEditing.UI.HeaderEditControls.FocusPoint
                         graphics.DrawLine(pen2, fp.X, 0, fp.X, _canvasControl.CanvasPictureBox.Height);
 
                         var img = UIImageEditingResourcesHolder.Bullet;
-                        graphics.DrawImageUnscaled(img, fp.X - img.Width / 2f, fp.Y - img.Height / 2f);
+                        graphics.DrawImageUnscaled(img, (int)(fp.X - img.Width / 2f), (int)(fp.Y - img.Height / 2f));
                     }
                 }
 

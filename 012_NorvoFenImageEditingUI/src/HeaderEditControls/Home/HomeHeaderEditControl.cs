@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZetaLongPaths;
-using NorvoFen.ExtendedControls.Core.Appearance.CommonLanguageRessources;
-using NorvoFen.ExtendedControls.Core.Skinning.Backcolors;
 using NorvoFen.ImageEditing.UI.HeaderEditControls.Base;
 
 namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Home

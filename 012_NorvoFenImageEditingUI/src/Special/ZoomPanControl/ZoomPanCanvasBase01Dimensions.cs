@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace NorvoFen.ImageEditing.UI.Special.ZoomPanControl
 {
-    public class ZoomPanCanvasBase01Dimensions : Control, INotifyPropertyChanged
+    public partial class ZoomPanCanvasBase01Dimensions : Control, INotifyPropertyChanged
     {
         private Image _inMemoryContentImage;
         private Size _inMemoryCropSize;
@@ -59,8 +59,10 @@ namespace NorvoFen.ImageEditing.UI.Special.ZoomPanControl
             get => _inMemoryCropSize;
             set
             {
+                var previousValue = _inMemoryCropSize;
                 _inMemoryCropSize = value;
                 OnPropertyChanged(nameof(InMemoryCropSize));
+                if (previousValue != value) OnInMemoryCropSizeChanged(new SizeChangedEventArgs(previousValue, value));
             }
         }
 
@@ -88,8 +90,10 @@ namespace NorvoFen.ImageEditing.UI.Special.ZoomPanControl
             get => _onScreenZoomFactor;
             set
             {
+                var changed = _onScreenZoomFactor != value;
                 _onScreenZoomFactor = value;
                 OnPropertyChanged(nameof(OnScreenZoomFactor));
+                if (changed) OnOnScreenZoomFactorChanged(EventArgs.Empty);
             }
         }
 

@@ -8,7 +8,7 @@ using TellaRa.ColorSelectionNewControlsWithAlpha.ColorIndicator;
 using TellaRa.ColorSelectionNewControlsWithAlpha.FullFeaturedColorSelectControl.Backend;
 using TellaRa.ColorSelectionNewControlsWithAlpha.FullFeaturedColorSelectControl.ColorPicker;
 using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.Frontend;
-using EldaFen;
+using ZetaColorTools;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;

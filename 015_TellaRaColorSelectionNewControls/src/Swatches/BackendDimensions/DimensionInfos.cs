@@ -8,12 +8,12 @@ namespace TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.BackendDimensions
         public const int SquareSize = 18;
         public const int SquareDistance = 4;
 
-        public static Color AreasNormalBorderColor => Color.FromArgb(128, SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.FormElementThinBorderColor);
+        public static Color AreasNormalBorderColor => Color.FromArgb(128, ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.FormElementThinBorderColor);
 
-        public static Color AreasHoverBorderColor => Color.FromArgb(128, SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.DialogTextBoxHoverBorderColor);
-        public static Color BackgroundColor => SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogBackgroundColor;
+        public static Color AreasHoverBorderColor => Color.FromArgb(128, ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.DialogTextBoxHoverBorderColor);
+        public static Color BackgroundColor => ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogBackgroundColor;
         
-        public static Image CheckerBoardImage => SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.ExternalResources.SkinningResourcesHolder.Checkerboard2Skinned;
+        public static Image CheckerBoardImage => ProducerSkinManager.Instance.CurrentSkin.ExternalResources.SkinningResourcesHolder.Checkerboard2Skinned;
 
         public static int MaxColorItems => -1;
     }

@@ -17,9 +17,9 @@ namespace TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.BackendPainters
                 {
                     graphics.FillRectangle(tb, renderRectangle);
                 }
-                graphics.FillRectangle(SkinningConfiguration.ProducerSkinManager.Instance.GetUntranslatedBrush(color), renderRectangle);
+                graphics.FillRectangle(ProducerSkinManager.Instance.GetUntranslatedBrush(color), renderRectangle);
                 Rectangle selectionRectangle = new Rectangle(pos.X, pos.Y, 17, 17);
-                graphics.DrawRectangle(SkinningConfiguration.ProducerSkinManager.Instance.GetUntranslatedPen(hit.HitLocation == HitLocation.Swatch && index == hit.Index ? DimensionInfos.AreasHoverBorderColor : DimensionInfos.AreasNormalBorderColor), selectionRectangle);
+                graphics.DrawRectangle(ProducerSkinManager.Instance.GetUntranslatedPen(hit.HitLocation == HitLocation.Swatch && index == hit.Index ? DimensionInfos.AreasHoverBorderColor : DimensionInfos.AreasNormalBorderColor), selectionRectangle);
             }
         }
     }

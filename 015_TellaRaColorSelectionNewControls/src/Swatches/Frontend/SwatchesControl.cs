@@ -10,7 +10,7 @@ using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.BackendBase;
 using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.BackendDimensions;
 using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.BackendPainters;
 using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.BackendViewInfos;
-using RalvenorColorTools;
+using ZetaColorTools;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
@@ -53,7 +53,7 @@ namespace TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.Frontend
                 _userInteractionController = new UserInteractionController(this);
                 initiToolTipStuff();
             }
-            BackColor = SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogBackgroundColor;
+            BackColor = ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogBackgroundColor;
         }
 
         protected override Padding DefaultMargin => new Padding(0, 0, 0, 0);
@@ -155,7 +155,7 @@ namespace TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.Frontend
         protected override void OnPaintBackground(PaintEventArgs args)
         {
             base.OnPaintBackground(args);
-            args.Graphics.FillRectangle(SkinningConfiguration.ProducerSkinManager.Instance.GetUntranslatedBrush(DimensionInfos.BackgroundColor), args.ClipRectangle);
+            args.Graphics.FillRectangle(ProducerSkinManager.Instance.GetUntranslatedBrush(DimensionInfos.BackgroundColor), args.ClipRectangle);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -342,7 +342,7 @@ namespace TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.Frontend
         private void mouseMoveTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
             _mouseMoveTimer.Stop();
-            FormHelper.SyncOrAsyncInvoke(this, AsyncMode.SyncWhenInvokeRequired, () =>
+            FormHelper.SyncOrAsyncInvoke(this, AsyncMode.Synchronous, () =>
             {
                 HitTestResult hit = doHitTest();
                 if (hit.HitLocation == _showToolTipHit)

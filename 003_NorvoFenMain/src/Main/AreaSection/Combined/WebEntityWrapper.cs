@@ -1,6 +1,6 @@
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 
-namespace NorvoFen.Main.Main.AreaSection.Combined
+namespace NorvoFen.Main.Main.RightAreaSection.Combined
 {
 	public sealed class WebEntityWrapper
 	{

@@ -1,6 +1,6 @@
 using System;
 
-namespace NorvoFen.Main.UI.BuildPublish.Central
+namespace NorvoFen.Main.BuildPublish.Central
 {
     public interface INonVisualBuildPublishPerformerClient
     {
@@ -8,6 +8,10 @@ namespace NorvoFen.Main.UI.BuildPublish.Central
 
 		void Run();
 
-		void CancelProcessing(TimeSpan waitTime);
+		void CancelProcessing(TimeSpan waitTime, string reason);
+
+		string GetUniqueContentID();
+
+		bool AllowDuplicatesInQueue { get; }
     }
 }

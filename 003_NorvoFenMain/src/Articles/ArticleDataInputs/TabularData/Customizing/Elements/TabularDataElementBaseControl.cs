@@ -1,10 +1,10 @@
 using System;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.TabularData;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 // ReSharper disable ConvertPropertyToExpressionBody
 #pragma warning disable 1591
 
-namespace NorvoFen.Main.Articles.ArticleDataInputs.TabularData.Customizing.Elements {
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Customizing.Elements {
     public class TabularDataElementBaseControl : DevExpressXtraUserControlBase {
         private bool _isDuringFill;
 

@@ -10,7 +10,6 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
 
     using AppHost;
 
-    using Controls.GridEditors;
 
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
@@ -24,15 +23,8 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Layout;
 
-    using Designer.Categories;
-    using Dialogs;
-    using General;
-    using General.UIUpdating;
-    using General.Validation;
 
-    using Localization;
 
-    using Main.RichTextBoxes;
 
     using RuntimeBusinessLogic.Layouts.Configuration;
     using RuntimeBusinessLogic.Layouts.Core;
@@ -44,15 +36,6 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
 
     using RuntimeGui.Dialogs;
 
-    using Skinning.CustomGrid.Layout;
-    using Skinning.CustomGrid.Main;
-    using Skinning.CustomPanel;
-    using Skinning.CustomRibbon;
-    using Skinning.CustomStatus;
-    using Skinning.CustomTab;
-    using Skinning.CustomTextEdit.RichTextBox;
-    using Skinning.Ribbon;
-    using Skinning.VerticalGrid;
 
 
     using ZetaLongPaths;
@@ -66,7 +49,6 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
     using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 
-    using Forms;
     #region Converter
     public class ProducerFontFamilyConverter : StringConverter
     {

@@ -1,0 +1,4 @@
+namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Base
+{
+    public delegate void DelayedFunctionDelegate();
+}

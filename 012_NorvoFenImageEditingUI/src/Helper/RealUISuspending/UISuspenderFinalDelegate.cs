@@ -1,0 +1,4 @@
+namespace NorvoFen.ImageEditing.UI.Helper.RealUISuspending
+{
+    public delegate void UISuspenderFinalDelegate();
+}

@@ -1,0 +1,8 @@
+namespace NorvoFen.ImageEditing.UI
+{
+    public enum InitialTabPage
+    {
+        Home,
+        CropZoom
+    }
+}

@@ -1,0 +1,11 @@
+namespace TellaRa.ColorSelectionNewControlsWithAlpha.FullFeaturedColorSelectControl.Backend
+{
+    internal enum ChangeComingFrom
+    {
+        Swatch,
+        Graphical,
+        Transparent,
+        Picker,
+        Html
+    }
+}

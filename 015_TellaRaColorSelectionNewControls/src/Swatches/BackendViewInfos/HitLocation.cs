@@ -1,0 +1,8 @@
+namespace TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.BackendViewInfos
+{
+    internal enum HitLocation
+    {
+        None,
+        Swatch
+    }
+}
