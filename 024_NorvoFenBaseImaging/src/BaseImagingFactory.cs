@@ -62,11 +62,11 @@ namespace NorvoFen.BaseImaging {
       {
         if (_scaler == null)
         {
-          if (ZlpExtensions.EqualsNoCase(_scalerTypeName, "ImageScalerMagick"))
+          if (_scalerTypeName.EqualsNoCase("ImageScalerMagick"))
           {
             _scaler = new ImageScalerMagick();
           }
-          else if (ZlpExtensions.EqualsNoCase(_scalerTypeName, "ImageScalerGdiPlus"))
+          else if (_scalerTypeName.EqualsNoCase("ImageScalerGdiPlus"))
           {
             _scaler = new ImageScalerGdiPlus();
           }

@@ -28,7 +28,7 @@ namespace NorvoFen.ExtendedControls.Core
         {
             using (var testFont = new Font(fontName, 8))
             {
-                return ZlpExtensions.EqualsNoCase(fontName, testFont.Name);
+                return fontName.EqualsNoCase(testFont.Name);
             }
         }
     }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using NorvoFen.TaskBarBuddy.Web_References.BackendCommunication;
+using ZetaLongPaths;
 
 namespace NorvoFen.TaskBarBuddy.WebAccess
 {

@@ -17,14 +17,16 @@ namespace ZetaLongPaths
             return folder;
         }
 
-        // Plain static (not extension) methods, so that they never clash with other libraries' string extensions.
-        public static bool EqualsNoCase(string one, string two)
+        public static bool EqualsNoCase(this string one, string two)
             => string.Equals(one, two, StringComparison.OrdinalIgnoreCase);
 
-        public static int CompareNoCase(string one, string two)
+        public static bool EqualsNoCase(this ZlpFileInfo one, string two)
+            => one != null && EqualsNoCase(one.FullName, two);
+
+        public static int CompareNoCase(this string one, string two)
             => string.Compare(one, two, StringComparison.OrdinalIgnoreCase);
 
-        public static bool ContainsNoCase(string text, string part)
+        public static bool ContainsNoCase(this string text, string part)
             => text != null && part != null && text.IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
 
         private static string[] Prepend(string first, string[] rest)

@@ -67,12 +67,12 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.FolderPathBreadCrumb
         private void breadCrumbEdit1_Properties_QueryChildNodes(object? sender,
             BreadCrumbQueryChildNodesEventArgs e)
         {
-            if (ZlpExtensions.EqualsNoCase(e.Node.Caption, "Start"))
+            if (e.Node.Caption.EqualsNoCase("Start"))
             {
                 initBreadCrumbRootNode(e.Node);
                 return;
             }
-            if (ZlpExtensions.EqualsNoCase(e.Node.Caption, "Computer"))
+            if (e.Node.Caption.EqualsNoCase("Computer"))
             {
                 initBreadCrumbComputerNode(e.Node);
                 return;

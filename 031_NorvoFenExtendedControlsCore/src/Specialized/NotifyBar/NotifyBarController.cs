@@ -70,7 +70,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar {
 			}
 		}
 		static bool doHideBar(Control control, string uniqueBarID) {
-			if (control is GeneralNotifyBar bar && ZlpExtensions.EqualsNoCase(bar.UniqueID, uniqueBarID)) {
+			if (control is GeneralNotifyBar bar && bar.UniqueID.EqualsNoCase(uniqueBarID)) {
 				CloseNotifyBar(bar);
 				return true;
 			}

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Xml;
-using MireTix.Helper;
 using MireTix.Importer.Base;
 using MireTix.Main;
 using MireTix.Results;

@@ -58,7 +58,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 
             private set
             {
-                Tags?.ForEach(t => t.State = ZlpExtensions.EqualsNoCase(t.TagName, value) ? ItemState.Selected : ItemState.None);
+                Tags?.ForEach(t => t.State = t.TagName.EqualsNoCase(value) ? ItemState.Selected : ItemState.None);
                 var tag = GetSelectedTag();
                 notifyTagSelected(new TagSelectedEventArgs(buildFullTagPath(tag), tag.UnderlyingTag.DirectChildCount));
             }
@@ -209,7 +209,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 
                 var t = SelectedTag;
 
-                if (!ZlpExtensions.EqualsNoCase(f, t))
+                if (!f.EqualsNoCase(t))
                 {
                     Invalidate();
                     Update();
