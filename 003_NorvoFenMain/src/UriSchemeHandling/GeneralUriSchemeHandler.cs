@@ -64,7 +64,7 @@ namespace NorvoFen.Main.UriSchemeHandling
                         form.SyncOrAsyncInvoke(() =>
                         {
                             var x = new SupportInformationCollector(MainHost.Instance).GetText();
-                            using (TextBoxForm frm = new TextBoxForm(x, "Support-Informationen", TextBoxForm.TextFormatMode.PlainText, null))
+                            using (TextBoxForm frm = new TextBoxForm(x, "Support-Informationen"))
                             {
                                 frm.ShowDialog(form);
                             }

@@ -18,7 +18,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.Scheduler.AppHost;
 using NorvoFen.Scheduler.CommandLineTasks.Base;
 using NorvoFen.Scheduler.DynamicModules;
-using NorvoFen.Scheduler.FolderStorage;
+using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using NorvoFen.Scheduler.Updating;
 
 namespace NorvoFen.Scheduler.CommandLineTasks
@@ -47,7 +47,7 @@ namespace NorvoFen.Scheduler.CommandLineTasks
             project.Load(new ZlpFileOrDirectoryInfo(folderPath));
         }
 
-        public static void DoUpdateProject(WebProject project, ZlpDirectoryInfo folderPath, WebProjectContext ctx, bool force, int forceDbVersion)
+        public static void DoUpdateProject(WebProject project, ZlpDirectoryInfo folderPath, WebProjectContext ctx, bool force, int forceDbVersion = 0)
         {
             WebProjectUpgradeController.ForceDbVersion(project, forceDbVersion);
 

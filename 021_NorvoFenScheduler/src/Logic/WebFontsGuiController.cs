@@ -10,7 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using NorvoFen.Scheduler.App;
-using NorvoFen.RuntimeBase.Environment;
+using NorvoFen.RuntimeBase.App.AdditionalClientSettings;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Core;

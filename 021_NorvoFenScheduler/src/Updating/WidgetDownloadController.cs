@@ -26,7 +26,7 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.StylesReading;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Pages.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using EltaTor.Common;
 using EltaTor.Common.IO;

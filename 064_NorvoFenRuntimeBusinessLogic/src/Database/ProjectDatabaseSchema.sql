@@ -89,3 +89,104 @@ CREATE TABLE [ParagraphColumn] (
 	[InlineCss] TEXT,
 	[FieldValues] TEXT
 );
+
+-- User management and access control (Webbing/UserManagement, Webbing/AccessControl).
+CREATE TABLE [WebUser] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[SamName] TEXT,
+	[Password] TEXT,
+	[DomainName] TEXT,
+	[Name] TEXT,
+	[EMail] TEXT,
+	[CategoryName] TEXT,
+	[Role] INTEGER NOT NULL DEFAULT 0,
+	[IsShopMaster] INTEGER NOT NULL DEFAULT 0,
+	[Active] INTEGER NOT NULL DEFAULT 1,
+	[IsActiveDirectoryUser] INTEGER NOT NULL DEFAULT 0,
+	[ImportSourceGuid] TEXT
+);
+
+CREATE TABLE [WebUserGroup] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Name] TEXT,
+	[Description] TEXT,
+	[Active] INTEGER NOT NULL DEFAULT 1
+);
+
+CREATE TABLE [WebUserGroupMember] (
+	[UserID] INTEGER NOT NULL,
+	[GroupID] INTEGER NOT NULL,
+	PRIMARY KEY ([UserID], [GroupID])
+);
+
+CREATE TABLE [WebUserSetting] (
+	[UserID] INTEGER NOT NULL,
+	[Name] TEXT NOT NULL,
+	[Value] TEXT,
+	PRIMARY KEY ([UserID], [Name])
+);
+
+CREATE TABLE [PagePermission] (
+	[PageID] INTEGER NOT NULL,
+	[UserID] INTEGER NOT NULL DEFAULT 0,
+	[GroupID] INTEGER NOT NULL DEFAULT 0,
+	[Permission] INTEGER NOT NULL DEFAULT 0
+);
+
+CREATE INDEX [IX_PagePermission_PageID] ON [PagePermission] ([PageID]);
+
+CREATE TABLE [AssetCategory] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[ObjectID] TEXT,
+	[ParentID] INTEGER,
+	[Type] INTEGER NOT NULL DEFAULT 0,
+	[Name] TEXT,
+	[UIName] TEXT
+);
+
+CREATE TABLE [Asset] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[ObjectID] TEXT,
+	[Type] INTEGER NOT NULL DEFAULT 0,
+	[CategoryID] INTEGER,
+	[Name] TEXT,
+	[Description] TEXT,
+	[FileName] TEXT,
+	[OrderPosition] INTEGER NOT NULL DEFAULT 0,
+	[NotDeletable] INTEGER NOT NULL DEFAULT 0,
+	[Compression] INTEGER NOT NULL DEFAULT 0,
+	[TransformationsXml] TEXT,
+	[UICategoryName] TEXT
+);
+
+-- Attributes of the project (global, PageID 0) and of pages (Webbing/Attributes).
+CREATE TABLE [Attribute] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[UniqueID] TEXT,
+	[PageID] INTEGER NOT NULL DEFAULT 0,
+	[Name] TEXT NOT NULL,
+	[Value] TEXT,
+	[UIName] TEXT,
+	[CategoryName] TEXT,
+	[Entail] INTEGER NOT NULL DEFAULT 1,
+	[FieldStyle] TEXT
+);
+
+CREATE INDEX [IX_Attribute_PageID] ON [Attribute] ([PageID]);
+
+CREATE TABLE [FormAsset] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[ObjectID] TEXT,
+	[Name] TEXT,
+	[EMailAddress] TEXT,
+	[EMailSubject] TEXT
+);
+
+CREATE TABLE [FormAssetElement] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[FormAssetID] INTEGER,
+	[ElementType] INTEGER NOT NULL DEFAULT 0,
+	[IsMultiLine] INTEGER NOT NULL DEFAULT 0,
+	[Name] TEXT,
+	[OrderPosition] INTEGER NOT NULL DEFAULT 0
+);

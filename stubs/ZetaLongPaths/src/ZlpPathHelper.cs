@@ -31,9 +31,9 @@ namespace ZetaLongPaths
             return result;
         }
 
-        public static string CombineDirectory(params string[] paths) => Combine(paths);
+        public static ZlpDirectoryInfo CombineDirectory(params string[] paths) => new ZlpDirectoryInfo(Combine(paths));
 
-        public static string CombineFile(params string[] paths) => Combine(paths);
+        public static ZlpFileInfo CombineFile(params string[] paths) => new ZlpFileInfo(Combine(paths));
 
         /// <summary>Joins URL/virtual path parts with forward slashes.</summary>
         public static string CombineVirtual(params string[] paths)

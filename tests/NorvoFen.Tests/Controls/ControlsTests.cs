@@ -187,22 +187,26 @@ namespace NorvoFen.Tests.Controls
 			using (var form = new StateForm())
 			{
 				var check = new DevExpress.XtraEditors.CheckEdit { Name = "wholeWordsCheckBox", Checked = true };
-				form.SaveState(check);
 				var split = new MyMainFormSplitContainerControl { Name = "mainFormMainSplitContainer", SplitterPosition = 234 };
-				form.SaveState(split);
+				// Kept under the type of the form the controls stand on.
+				form.Controls.AddRange(new Control[] { check, split });
+				DevExpressXtraFormBase.SaveState(check);
+				DevExpressXtraFormBase.SaveState(split);
 			}
 
 			using (var form = new StateForm())
 			{
 				var check = new DevExpress.XtraEditors.CheckEdit { Name = "wholeWordsCheckBox" };
 				var other = new DevExpress.XtraEditors.CheckEdit { Name = "caseSensitiveCheckBox" };
-				form.RestoreState(check);
-				form.RestoreState(other);
+				form.Controls.AddRange(new Control[] { check, other });
+				DevExpressXtraFormBase.RestoreState(check);
+				DevExpressXtraFormBase.RestoreState(other);
 				Assert.True(check.Checked);
 				Assert.False(other.Checked);
 
 				var split = new MyMainFormSplitContainerControl { Name = "mainFormMainSplitContainer" };
-				form.RestoreState(split);
+				form.Controls.Add(split);
+				DevExpressXtraFormBase.RestoreState(split);
 				Assert.Equal(234, split.SplitterPosition);
 			}
 		}

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.Articles.Core
+namespace NorvoFen.Main.PageContent.Articles.Core
 {
 	partial class AdvancedArticleSettingsUserControl
 	{
@@ -28,9 +28,9 @@ namespace NorvoFen.Main.Articles.Core
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.entailCheckBox = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.rssFlagCheckBox = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.buttonMoreOptions = new SolsaRel.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit();
+			this.entailCheckBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.rssFlagCheckBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.buttonMoreOptions = new NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit();
 			((System.ComponentModel.ISupportInitialize)(this.entailCheckBox.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.rssFlagCheckBox.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.buttonMoreOptions.Properties)).BeginInit();
@@ -105,8 +105,8 @@ namespace NorvoFen.Main.Articles.Core
 
 		#endregion
 
-		private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit entailCheckBox;
-		private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit rssFlagCheckBox;
-		private SolsaRel.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit buttonMoreOptions;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit entailCheckBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit rssFlagCheckBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit buttonMoreOptions;
 	}
 }

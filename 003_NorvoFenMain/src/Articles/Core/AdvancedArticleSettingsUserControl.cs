@@ -1,10 +1,10 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using SolsaRel.Skinning;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
-namespace NorvoFen.Main.Articles.Core
+namespace NorvoFen.Main.PageContent.Articles.Core
 {
-	public partial class AdvancedArticleSettingsUserControl : SolsaRel.Skinning.CustomUserControl.DevExpressXtraUserControlBase
+	public partial class AdvancedArticleSettingsUserControl : NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl.DevExpressXtraUserControlBase
 	{
 		protected override Padding DefaultMargin
 		{
@@ -19,14 +19,14 @@ namespace NorvoFen.Main.Articles.Core
 			InitializeComponent();
 			if (!DesignMode)
 			{
-				MoreLinkEdit.ForeColor = SkinHelper.DialogElementTextColor;
+				MoreLinkEdit.ForeColor = ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogElementTextColor;
 			}
 		}
 
 		[Browsable(false)]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit InheritCheckEdit
+		public NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit InheritCheckEdit
 		{
 			get
 			{
@@ -37,7 +37,7 @@ namespace NorvoFen.Main.Articles.Core
 		[Browsable(false)]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit RssCheckEdit
+		public NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit RssCheckEdit
 		{
 			get
 			{
@@ -48,7 +48,7 @@ namespace NorvoFen.Main.Articles.Core
 		[Browsable(false)]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public SolsaRel.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit MoreLinkEdit
+		public NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit MoreLinkEdit
 		{
 			get
 			{

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Rss;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Pages;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs;
 using Keys = System.Windows.Forms.Keys;
 using EltaTor.Common;
@@ -14,7 +14,7 @@ using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 
-namespace NorvoFen.Main.Articles.Core
+namespace NorvoFen.Main.PageContent.Articles.Core
 {
 	internal sealed class InlineAdvancedArticleSettingsController
 	{

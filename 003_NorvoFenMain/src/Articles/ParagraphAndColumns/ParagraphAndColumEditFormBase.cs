@@ -1,15 +1,14 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using EltaTor.WinForms.Persistance;
 using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
-using SolsaRel.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 
-namespace NorvoFen.Main.Articles.ParagraphAndColumns
+namespace NorvoFen.Main.PageContent.ParagraphColumns
 {
     internal static class ParagraphAndColumnDialogWindowSizePersistanceController
     {
@@ -173,4 +172,4 @@ namespace NorvoFen.Main.Articles.ParagraphAndColumns
         }
 
     } // class ParagraphAndColumEditFormBase
-} // namespace NorvoFen.Main.Articles.ParagraphAndColumns
+} // namespace NorvoFen.Main.PageContent.ParagraphColumns

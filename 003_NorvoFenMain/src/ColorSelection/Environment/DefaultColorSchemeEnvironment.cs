@@ -7,6 +7,8 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 namespace NorvoFen.Main.ColorSelection.Environment;
 
+using Layout = NorvoFen.RuntimeBusinessLogic.Layouts.Core.Layout;
+
 /// <summary>
 /// Takes the project, layout and variant from the main host at construction time. Later project
 /// changes are not reflected.

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using NorvoFen.Main.Main.PageSection;
+using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Shop.Controllers;
 using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;

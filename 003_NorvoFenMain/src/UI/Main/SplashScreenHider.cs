@@ -1,7 +1,7 @@
-namespace NorvoFen.Main.UI.Main {
+namespace NorvoFen.Main.Main {
 	using System;
 	using System.Windows.Forms;
-	using Zeta.EnterpriseLibrary.Common.IO;
+	using ZetaLongPaths;
 	using NorvoFen.RuntimeBase.App;
 	
 	internal static class SplashScreenHider {
@@ -12,10 +12,10 @@ namespace NorvoFen.Main.UI.Main {
 				string id = ProducerCommandLineInfo.Current.SplashID;
 				if (!String.IsNullOrEmpty(id)) {
 					string dp = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-					string fp = PathHelper.Combine(dp, id + ".tmp");
-					SafeFileOperations.SafeDeleteFile(fp);
+					string fp = ZlpPathHelper.Combine(dp, id + ".tmp");
+					ZlpSafeFileOperations.SafeDeleteFile(fp);
 				};
 			};
 		} // HideSplashScreen
 	} // SplashScreenHider
-} // NorvoFen.Main.UI.Main
+} // NorvoFen.Main.Main

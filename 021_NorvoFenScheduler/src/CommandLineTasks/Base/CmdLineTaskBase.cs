@@ -8,7 +8,7 @@ using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.Scheduler.AppHost;
 using NorvoFen.Scheduler.CommandLineTasks.Base;
-using NorvoFen.Scheduler.FolderStorage;
+using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 
 namespace NorvoFen.Scheduler.CommandLineTasks.Base
 {

@@ -2,7 +2,8 @@
  * Runs the UI refresh of one control. PerformUpdateUI hands a new UpdateUIInformation to the
  * target's DoUpdateUI, on the owner's UI thread; a refresh started inside a refresh is dropped.
  * ShouldProcess lets DoUpdateUI skip a request whose token this controller has already handled,
- * so a request passed on through parent and child controls runs once per control.
+ * so a request passed on through parent and child controls runs once per control. The host can
+ * stop all processing through WantShouldProcess (the main program does while it exits).
  */
 using System;
 using System.Windows.Forms;
@@ -14,6 +15,11 @@ namespace NorvoFen.ExtendedControls.Core.General.UIUpdating
         private readonly Control _owner;
         private bool _insidePerform;
         private Guid _lastToken = Guid.Empty;
+
+        /// <summary>
+        /// When set and answering false, ShouldProcess answers false for every request.
+        /// </summary>
+        public static Func<bool> WantShouldProcess { get; set; }
 
         public UpdateUIController(Control owner)
         {
@@ -46,6 +52,7 @@ namespace NorvoFen.ExtendedControls.Core.General.UIUpdating
         /// </summary>
         public bool ShouldProcess(UpdateUIInformation information)
         {
+            if (WantShouldProcess != null && !WantShouldProcess()) return false;
             if (information == null) return true;
             if (information.Token == _lastToken) return false;
 

@@ -2,7 +2,9 @@
  * Base of the product's skinned dialog forms. Like DevExpressXtraUserControlBase it carries the UI
  * refresh and the fill hooks the derived forms call; in addition SaveState/RestoreState keep the
  * state of single controls (check box, combo box, text box, split position, grid columns) in the
- * persistent storage, under the form's type and the control's name.
+ * persistent storage, under the type of the control's form and the control's name. They are
+ * static, so user controls and other forms call them too. InitializeTabPage tells the form the
+ * first time each page of its tab controls is shown, so a page can fill itself late.
  */
 using System;
 using System.Globalization;
@@ -50,90 +52,137 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
 
         public event EventHandler NeedUpdateUI;
 
+        /// <summary>
+        /// The list box's InitializeTabPageEventArgs under the name the forms use.
+        /// </summary>
+        public class InitializeTabPageEventArgs : NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage.InitializeTabPageEventArgs
+        {
+            public InitializeTabPageEventArgs(DevExpress.XtraTab.XtraTabPage tabPage)
+                : base(tabPage)
+            {
+            }
+        }
+
+        public event EventHandler<InitializeTabPageEventArgs> InitializeTabPage;
+
+        private readonly System.Collections.Generic.HashSet<DevExpress.XtraTab.XtraTabPage> _initializedTabPages = new System.Collections.Generic.HashSet<DevExpress.XtraTab.XtraTabPage>();
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+
+            if (!DesignModeHelper.IsDesignMode)
+            {
+                hookTabControls(this);
+            }
+        }
+
+        private void hookTabControls(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control control in parent.Controls)
+            {
+                if (control is DevExpress.XtraTab.XtraTabControl tabControl)
+                {
+                    tabControl.SelectedPageChanged += (s, a) => initializeTabPage(tabControl.SelectedTabPage);
+                    initializeTabPage(tabControl.SelectedTabPage);
+                }
+
+                hookTabControls(control);
+            }
+        }
+
+        private void initializeTabPage(DevExpress.XtraTab.XtraTabPage page)
+        {
+            if (page != null && _initializedTabPages.Add(page))
+            {
+                InitializeTabPage?.Invoke(this, new InitializeTabPageEventArgs(page));
+            }
+        }
+
         protected virtual void InitiallyFillLists() { }
 
         protected virtual void FillItemToControls() { }
 
         protected virtual void FillControlsToItem() { }
 
-        private string stateKey(string name, string part)
+        private static string stateKey(System.Windows.Forms.Control control, string name, string part)
         {
-            return string.Format(CultureInfo.InvariantCulture, @"{0}.{1}.{2}", GetType().FullName, name, part);
+            return string.Format(CultureInfo.InvariantCulture, @"{0}.{1}.{2}", control?.FindForm()?.GetType().FullName, name, part);
         }
 
-        public void SaveState(CheckEdit control)
+        public static void SaveState(CheckEdit control)
         {
-            PersistanceHelper.SaveValue(stateKey(control.Name, @"Checked"), control.Checked);
+            PersistanceHelper.SaveValue(stateKey(control, control.Name, @"Checked"), control.Checked);
         }
 
-        public void RestoreState(CheckEdit control)
+        public static void RestoreState(CheckEdit control)
         {
-            control.Checked = PersistanceHelper.RestoreValue(stateKey(control.Name, @"Checked"), control.Checked);
+            control.Checked = PersistanceHelper.RestoreValue(stateKey(control, control.Name, @"Checked"), control.Checked);
         }
 
         /// <summary>
         /// A drop-down list keeps its selected index, an editable combo box its text.
         /// </summary>
-        public void SaveState(ComboBoxEdit control)
+        public static void SaveState(ComboBoxEdit control)
         {
-            PersistanceHelper.SaveValue(stateKey(control.Name, @"SelectedIndex"), control.SelectedIndex);
-            PersistanceHelper.SaveValue(stateKey(control.Name, @"Text"), control.Text);
+            PersistanceHelper.SaveValue(stateKey(control, control.Name, @"SelectedIndex"), control.SelectedIndex);
+            PersistanceHelper.SaveValue(stateKey(control, control.Name, @"Text"), control.Text);
         }
 
-        public void RestoreState(ComboBoxEdit control)
+        public static void RestoreState(ComboBoxEdit control)
         {
-            var index = PersistanceHelper.RestoreValue(stateKey(control.Name, @"SelectedIndex"), -1);
+            var index = PersistanceHelper.RestoreValue(stateKey(control, control.Name, @"SelectedIndex"), -1);
             if (index >= 0 && index < control.Properties.Items.Count)
             {
                 control.SelectedIndex = index;
             }
             else if (control.Properties.TextEditStyle != DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor)
             {
-                control.Text = PersistanceHelper.RestoreValue(stateKey(control.Name, @"Text"), control.Text);
+                control.Text = PersistanceHelper.RestoreValue(stateKey(control, control.Name, @"Text"), control.Text);
             }
         }
 
-        public void SaveState(TextEdit control)
+        public static void SaveState(TextEdit control)
         {
-            PersistanceHelper.SaveValue(stateKey(control.Name, @"Text"), control.Text);
+            PersistanceHelper.SaveValue(stateKey(control, control.Name, @"Text"), control.Text);
         }
 
-        public void RestoreState(TextEdit control)
+        public static void RestoreState(TextEdit control)
         {
-            control.Text = PersistanceHelper.RestoreValue(stateKey(control.Name, @"Text"), control.Text);
+            control.Text = PersistanceHelper.RestoreValue(stateKey(control, control.Name, @"Text"), control.Text);
         }
 
-        public void SaveState(SplitContainerControl control)
+        public static void SaveState(SplitContainerControl control)
         {
-            PersistanceHelper.SaveValue(stateKey(control.Name, @"SplitterPosition"), control.SplitterPosition);
+            PersistanceHelper.SaveValue(stateKey(control, control.Name, @"SplitterPosition"), control.SplitterPosition);
         }
 
-        public void RestoreState(SplitContainerControl control)
+        public static void RestoreState(SplitContainerControl control)
         {
-            control.SplitterPosition = PersistanceHelper.RestoreValue(stateKey(control.Name, @"SplitterPosition"), control.SplitterPosition);
+            control.SplitterPosition = PersistanceHelper.RestoreValue(stateKey(control, control.Name, @"SplitterPosition"), control.SplitterPosition);
         }
 
         /// <summary>
         /// Each column's width and visible position, by the column's field name.
         /// </summary>
-        public void SaveState(GridView view)
+        public static void SaveState(GridView view)
         {
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in view.Columns)
             {
-                PersistanceHelper.SaveValue(stateKey(view.Name, column.FieldName + @".Width"), column.Width);
-                PersistanceHelper.SaveValue(stateKey(view.Name, column.FieldName + @".VisibleIndex"), column.VisibleIndex);
+                PersistanceHelper.SaveValue(stateKey(view.GridControl, view.Name, column.FieldName + @".Width"), column.Width);
+                PersistanceHelper.SaveValue(stateKey(view.GridControl, view.Name, column.FieldName + @".VisibleIndex"), column.VisibleIndex);
             }
         }
 
-        public void RestoreState(GridView view)
+        public static void RestoreState(GridView view)
         {
             view.BeginUpdate();
             try
             {
                 foreach (DevExpress.XtraGrid.Columns.GridColumn column in view.Columns)
                 {
-                    column.Width = PersistanceHelper.RestoreValue(stateKey(view.Name, column.FieldName + @".Width"), column.Width);
-                    column.VisibleIndex = PersistanceHelper.RestoreValue(stateKey(view.Name, column.FieldName + @".VisibleIndex"), column.VisibleIndex);
+                    column.Width = PersistanceHelper.RestoreValue(stateKey(view.GridControl, view.Name, column.FieldName + @".Width"), column.Width);
+                    column.VisibleIndex = PersistanceHelper.RestoreValue(stateKey(view.GridControl, view.Name, column.FieldName + @".VisibleIndex"), column.VisibleIndex);
                 }
             }
             finally

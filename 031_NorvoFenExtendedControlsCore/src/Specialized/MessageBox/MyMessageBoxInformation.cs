@@ -1,9 +1,11 @@
 /*
  * What one message box shows: text, caption, icon, buttons and default button, the owner window,
  * whether the text may hold the simple HTML tags, and an optional count-down after which the
- * box closes with its default button.
+ * box closes with its default button (showing the seconds left on it when VisualCloseCountDown is
+ * set), own texts for the answer buttons, extra action buttons and a handler for a link in the text.
  */
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
@@ -54,5 +56,37 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
         /// active form, else none.
         /// </summary>
         public IWin32Window EffectiveOwner => Owner.FindEffectiveOwner();
+
+        /// <summary>
+        /// An extra button beside the answers: its click runs Click and leaves the box open.
+        /// </summary>
+        public class DropDownAction
+        {
+            public string Name { get; set; }
+
+            public Action<DropDownAction> Click { get; set; }
+        }
+
+        public DropDownAction[] DropDownActions { get; set; }
+
+        public bool VisualCloseCountDown { get; set; }
+
+        /// <summary>
+        /// Runs when a link (&lt;href=...&gt;) in an HTML text is clicked.
+        /// </summary>
+        public DevExpress.Utils.HyperlinkClickEventHandler HyperlinkClick { get; set; }
+
+        private readonly Dictionary<DialogResult, string> _buttonTexts = new Dictionary<DialogResult, string>();
+
+        public MyMessageBoxInformation SetButtonText(DialogResult result, string text)
+        {
+            _buttonTexts[result] = text;
+            return this;
+        }
+
+        internal string GetButtonText(DialogResult result)
+        {
+            return _buttonTexts.TryGetValue(result, out var text) ? text : null;
+        }
     }
 }

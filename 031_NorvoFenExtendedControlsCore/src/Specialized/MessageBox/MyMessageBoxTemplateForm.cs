@@ -56,7 +56,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
             for (int i = results.Length - 1; i >= 0; i--)
             {
                 var result = results[i];
-                buttons[i] = new MySimpleButton { Text = getButtonText(result), DialogResult = result, Width = 100, Height = 30 };
+                buttons[i] = new MySimpleButton { Text = info.GetButtonText(result) ?? getButtonText(result), DialogResult = result, Width = 100, Height = 30 };
                 _buttonPanel.Controls.Add(buttons[i]);
             }
 
@@ -67,14 +67,32 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
                            ?? Array.Find(buttons, b => b.DialogResult == DialogResult.No)
                            ?? (buttons.Length == 1 ? buttons[0] : null);
 
+            foreach (var action in info.DropDownActions ?? new MyMessageBoxInformation.DropDownAction[0])
+            {
+                var button = new MySimpleButton { Text = action.Name, Width = 100, Height = 30 };
+                button.Click += (s, e) => action.Click?.Invoke(action);
+                _buttonPanel.Controls.Add(button);
+            }
+
+            if (info.HyperlinkClick != null)
+            {
+                _textLabel.HyperlinkClick += info.HyperlinkClick;
+            }
+
             layoutControls(info);
 
             if (info.CloseCountDown > TimeSpan.Zero)
             {
                 _closeAt = DateTime.Now + info.CloseCountDown;
+                var defaultText = _defaultButton.Text;
                 _countDownTimer = new Timer { Interval = 250 };
                 _countDownTimer.Tick += (s, e) =>
                 {
+                    if (info.VisualCloseCountDown)
+                    {
+                        _defaultButton.Text = $@"{defaultText} ({Math.Max(0, (int)Math.Ceiling((_closeAt - DateTime.Now).TotalSeconds))})";
+                    }
+
                     if (DateTime.Now >= _closeAt)
                     {
                         _countDownTimer.Stop();

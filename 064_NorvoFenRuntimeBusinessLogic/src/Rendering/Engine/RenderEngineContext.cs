@@ -10,7 +10,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 	/// <summary>What a <see cref="RenderEngine"/> renders with: the project, the host's environments and where it reports.</summary>
-	public class RenderEngineContext
+	public partial class RenderEngineContext
 	{
 		public WebProject WebProject { get; set; }
 

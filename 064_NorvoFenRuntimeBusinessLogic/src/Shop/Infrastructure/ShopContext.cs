@@ -1,5 +1,7 @@
 namespace NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure
 {
+	using System.Collections.Generic;
+	using System.Drawing;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 	/// <summary>
@@ -13,5 +15,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure
 		}
 
 		public WebProject Project { get; }
+
+		/// <summary>The picture shown for an article without an image.</summary>
+		public Image ShopImageNone { get; private set; }
+
+		/// <summary>Values the shop's lists keep while they are shown; cleared after a list is rebuilt.</summary>
+		public Dictionary<string, object> InMemCache { get; } = new Dictionary<string, object>();
+
+		public ShopContext SetShopImageNone(Image image)
+		{
+			ShopImageNone = image;
+			return this;
+		}
 	}
 }

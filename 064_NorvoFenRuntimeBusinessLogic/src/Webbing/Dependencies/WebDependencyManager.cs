@@ -14,7 +14,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies
 	}
 
 	/// <summary>What the pages of a project depend on.</summary>
-	public class WebDependencyManager
+	public partial class WebDependencyManager
 	{
 		public WebDependencyManager(WebProject webProject)
 		{

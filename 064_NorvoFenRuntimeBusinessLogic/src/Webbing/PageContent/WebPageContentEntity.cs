@@ -6,6 +6,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent
 	using EltaTor.Data.Caching;
 	using NorvoFen.CommonInterfaces;
 	using NorvoFen.Data;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
@@ -16,16 +17,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent
 	/// a row of their table with the page, the area, the position, CSS and field values. An area
 	/// holds containers, a container paragraphs, a paragraph columns, a column articles.
 	/// </summary>
-	public abstract class WebPageContentEntity
+	public abstract class WebPageContentEntity : WebEntityBase
 	{
 		private WebPage _page;
 
 		protected WebPageContentEntity(WebProject webProject)
+			: base(webProject)
 		{
-			WebProject = webProject;
 		}
-
-		public WebProject WebProject { get; }
 
 		public int ID { get; private set; }
 

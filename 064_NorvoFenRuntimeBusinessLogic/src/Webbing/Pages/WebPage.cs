@@ -17,7 +17,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 	/// A page of a project, a row of the [Page] table. A new page (ID 0) gets its row on the first
 	/// <see cref="Store()"/>.
 	/// </summary>
-	public class WebPage : IWebPage, IEmpty
+	public partial class WebPage : IWebPage, IEmpty
 	{
 		internal WebPage(WebPageManager pageManager)
 		{

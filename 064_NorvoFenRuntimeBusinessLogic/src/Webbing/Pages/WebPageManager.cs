@@ -14,7 +14,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 	/// The pages and project folders of a project: makes new ones and reads them from the
 	/// [Page] table.
 	/// </summary>
-	public class WebPageManager
+	public partial class WebPageManager
 	{
 		public WebPageManager(WebProject webProject)
 		{

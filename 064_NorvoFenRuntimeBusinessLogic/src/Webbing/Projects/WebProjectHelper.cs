@@ -4,7 +4,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 	using ZetaLongPaths;
 
 	/// <summary>Finds project folders on disk.</summary>
-	public class WebProjectHelper
+	public partial class WebProjectHelper
 	{
 		/// <summary>
 		/// The folder of the project a path names: the path itself for a folder, the file's folder

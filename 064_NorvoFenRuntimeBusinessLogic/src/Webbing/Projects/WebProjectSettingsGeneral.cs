@@ -4,7 +4,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 	/// The general settings of a project (its title, its web address), kept in the project's
 	/// database; <see cref="Store"/> writes them, <see cref="Load"/> reads them again.
 	/// </summary>
-	public sealed class WebProjectSettingsGeneral
+	public sealed partial class WebProjectSettingsGeneral
 	{
 		private const string Prefix = @"General.";
 
@@ -27,12 +27,18 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 		{
 			Title = _project.ReadSetting(Prefix + nameof(Title));
 			WwwAddress = _project.ReadSetting(Prefix + nameof(WwwAddress));
+			loadUserManagement();
 		}
 
 		public void Store()
 		{
 			_project.WriteSetting(Prefix + nameof(Title), Title);
 			_project.WriteSetting(Prefix + nameof(WwwAddress), WwwAddress);
+			storeUserManagement();
 		}
+
+		partial void loadUserManagement();
+
+		partial void storeUserManagement();
 	}
 }

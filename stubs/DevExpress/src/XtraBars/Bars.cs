@@ -342,6 +342,9 @@ namespace DevExpress.XtraBars
 	[ProvideProperty("PopupContextMenu", typeof(Control))]
 	public class BarManager : Component, IExtenderProvider, ISupportInitialize
 	{
+		// The popup menus shown through this manager and still open; CloseMenus closes them.
+		internal readonly List<PopupMenuBase> ShownMenus = new List<PopupMenuBase>();
+		public void CloseMenus() { foreach (var m in ShownMenus.ToArray()) m.HidePopup(); }
 		Control form;
 		int initCount;
 		BarManagerHelpers helpers;
@@ -487,11 +490,12 @@ namespace DevExpress.XtraBars
 			var e = new CancelEventArgs();
 			OnBeforePopup(e);
 			if (e.Cancel) return;
-			if (strip == null) { strip = new ContextMenuStrip(); strip.Closed += (s, a) => { if (CloseUp != null) CloseUp(this, EventArgs.Empty); }; }
+			if (strip == null) { strip = new ContextMenuStrip(); strip.Closed += (s, a) => { if (Manager != null) Manager.ShownMenus.Remove(this); if (CloseUp != null) CloseUp(this, EventArgs.Empty); }; }
 			strip.Items.Clear();
 			MenuBuilder.Fill(strip.Items, ItemLinks, false);
 			if (strip.Items.Count == 0) return;
 			if (Popup != null) Popup(this, EventArgs.Empty);
+			if (Manager != null && !Manager.ShownMenus.Contains(this)) Manager.ShownMenus.Add(this);
 			strip.Show(screenPoint);
 		}
 		public void ShowPopup(BarManager manager, Point screenPoint) { Manager = manager; ShowPopup(screenPoint); }

@@ -102,6 +102,13 @@ namespace DevExpress.XtraEditors
 		public bool AllowHtmlString { get; set; }
 		public event DevExpress.Utils.HyperlinkClickEventHandler HyperlinkClick;
 		protected void RaiseHyperlinkClick(DevExpress.Utils.HyperlinkClickEventArgs e) { if (HyperlinkClick != null) HyperlinkClick(this, e); }
+		// The text is drawn as one block, so a click on an html label with a link opens its first link.
+		protected override void OnMouseClick(MouseEventArgs e)
+		{
+			base.OnMouseClick(e);
+			var m = AllowHtmlString ? System.Text.RegularExpressions.Regex.Match(Text ?? string.Empty, @"<href\s*=\s*""?([^"">]*)""?\s*>(.*?)</href>", System.Text.RegularExpressions.RegexOptions.IgnoreCase) : System.Text.RegularExpressions.Match.Empty;
+			if (m.Success) RaiseHyperlinkClick(new DevExpress.Utils.HyperlinkClickEventArgs { Link = m.Groups[1].Value, Text = m.Groups[2].Value, MouseArgs = e });
+		}
 		public Image Image { get { return Appearance.Image; } set { Appearance.Image = value; } }
 		protected override BaseStyleControlViewInfo CreateViewInfo() { return new LabelControlViewInfo(this); }
 		protected override BaseControlPainter CreatePainter() { return new LabelControlPainter(); }
@@ -188,6 +195,7 @@ namespace DevExpress.XtraEditors
 		protected override BaseControlPainter CreatePainter() { return new SimpleButtonPainter(); }
 		public new SimpleButtonViewInfo GetViewInfo() { return (SimpleButtonViewInfo)ViewInfo; }
 		public override string Text { get { return base.Text; } set { base.Text = value; } }
+		public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
 	}
 
 	/// <summary>A button that drops down a menu or popup control on click (or on its arrow).</summary>

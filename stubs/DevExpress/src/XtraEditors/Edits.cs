@@ -580,6 +580,8 @@ namespace DevExpress.XtraEditors
 		public new RepositoryItemTokenEdit Properties { get { return (RepositoryItemTokenEdit)base.Properties; } }
 		public new TokenEditViewInfo ViewInfo { get { return (TokenEditViewInfo)base.ViewInfo; } }
 		public List<TokenEditToken> SelectedItems { get; } = new List<TokenEditToken>();
+		// Typed tokens are not parsed by the stand-in, so nothing raises this yet.
+		public event TokenEditValidateTokenEventHandler ValidateToken;
 	}
 
 	public class TokenEditToken

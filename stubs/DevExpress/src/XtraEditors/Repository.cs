@@ -108,7 +108,15 @@ namespace DevExpress.XtraEditors.Repository
 		public virtual BaseEditViewInfo CreateViewInfo() { return new BaseEditViewInfo(this); }
 		public virtual BaseEditPainter CreatePainter() { return new BaseEditPainter(); }
 		public virtual string GetDisplayText(object editValue) { return GetDisplayText(DisplayFormat, editValue); }
-		public virtual string GetDisplayText(FormatInfo format, object editValue) { return editValue == null || editValue is DBNull ? NullText : (format ?? DisplayFormat).GetDisplayText(editValue); }
+		public virtual string GetDisplayText(FormatInfo format, object editValue)
+		{
+			var text = editValue == null || editValue is DBNull ? NullText : (format ?? DisplayFormat).GetDisplayText(editValue);
+			if (CustomDisplayText == null) return text;
+			var e = new DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs(editValue, text);
+			CustomDisplayText(this, e);
+			return e.DisplayText;
+		}
+		public event DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
 		public virtual void Assign(RepositoryItem item) { Appearance.Assign(item.Appearance); AutoHeight = item.AutoHeight; ReadOnly = item.ReadOnly; BorderStyle = item.BorderStyle; NullText = item.NullText; }
 		public void BeginUpdate() { updateCount++; }
 		public void EndUpdate() { if (--updateCount <= 0) { updateCount = 0; OnPropertiesChanged(); } }
@@ -127,6 +135,8 @@ namespace DevExpress.XtraEditors.Repository
 		MaskProperties mask;
 		int maxLength; char passwordChar; bool useSystemPasswordChar; CharacterCasing casing; string nullValuePrompt;
 		public override string EditorTypeName { get { return "TextEdit"; } }
+		// The image shown before the text; the stand-in keeps it for the editor's callers.
+		public ContextItemImageOptions ContextImageOptions { get; } = new ContextItemImageOptions();
 		public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
 		public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
 		public bool UseSystemPasswordChar { get { return useSystemPasswordChar; } set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
@@ -166,6 +176,12 @@ namespace DevExpress.XtraEditors.Repository
 		protected internal void RaiseButtonPressed(ButtonPressedEventArgs e) { if (ButtonPressed != null) ButtonPressed(OwnerEdit, e); }
 		public override BaseEditViewInfo CreateViewInfo() { return new ButtonEditViewInfo(this); }
 		public override BaseEditPainter CreatePainter() { return new ButtonEditPainter(); }
+	}
+
+	/// <summary>An editor whose drop-down shows its image value.</summary>
+	public class RepositoryItemImageEdit : RepositoryItemPopupBase
+	{
+		public override string EditorTypeName { get { return "ImageEdit"; } }
 	}
 
 	public class RepositoryItemPopupBase : RepositoryItemButtonEdit
@@ -424,5 +440,13 @@ namespace DevExpress.XtraEditors.Repository
 		protected internal void RaiseValidatePath(BreadCrumbValidatePathEventArgs e) { if (ValidatePath != null) ValidatePath(OwnerEdit, e); }
 		public override BaseEditViewInfo CreateViewInfo() { return new BreadCrumbEditViewInfo(this); }
 		public override BaseEditPainter CreatePainter() { return new BreadCrumbEditPainter(); }
+	}
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+	public class ContextItemImageOptions : DevExpress.Utils.ImageOptions
+	{
+		public DevExpress.Utils.DefaultBoolean AllowGlyphSkinning { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
 	}
 }

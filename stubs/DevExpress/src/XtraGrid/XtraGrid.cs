@@ -335,11 +335,17 @@ namespace DevExpress.XtraGrid.Views.Base
 		{
 			var row = GetRow(rowHandle);
 			var p = row == null ? null : (RowProperties ?? TypeDescriptor.GetProperties(row))[column.FieldName];
-			if (p != null && !p.IsReadOnly) { p.SetValue(row, value); Invalidate(); }
+			if (p != null && !p.IsReadOnly) { p.SetValue(row, value); Invalidate(); if (RowUpdated != null) RowUpdated(this, new RowObjectEventArgs(rowHandle, row)); }
 		}
 		public string GetRowCellDisplayText(int rowHandle, GridColumn column) { var v = GetRowCellValue(rowHandle, column); return ColumnDisplayText(column, v, column != null && v != null ? column.DisplayFormat.GetDisplayText(v) : Convert.ToString(v), rowHandle); }
 		public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns[fieldName]); }
-		public GridColumn FocusedColumn { get; set; }
+		GridColumn focusedColumn;
+		public GridColumn FocusedColumn { get { return focusedColumn; } set { if (focusedColumn == value) return; var prev = focusedColumn; focusedColumn = value; Invalidate(); if (FocusedColumnChanged != null) FocusedColumnChanged(this, new FocusedColumnChangedEventArgs(prev, value)); } }
+		public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+		public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
+		public event RowObjectEventHandler RowUpdated;
+		public event InvalidRowExceptionEventHandler InvalidRowException;
+		protected void RaiseFocusedRowObjectChanged(int rowHandle) { if (FocusedRowObjectChanged != null) FocusedRowObjectChanged(this, new FocusedRowObjectChangedEventArgs(rowHandle, GetRow(rowHandle))); }
 		public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 		public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
 		public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
@@ -464,6 +470,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public event CustomDrawEventHandler CustomDrawEmptyForeground;
 		public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
 		public event RowCellStyleEventHandler RowCellStyle;
+		public event RowStyleEventHandler RowStyle;
+		// The stand-in neither groups rows nor adds new ones, so these two are never raised.
+		public event RowAllowEventHandler GroupRowCollapsing;
+		public event InitNewRowEventHandler InitNewRow;
 		public List<DevExpress.XtraGrid.StyleFormatCondition> FormatConditions { get; } = new List<DevExpress.XtraGrid.StyleFormatCondition>();
 		internal AppearanceObject ApplyFormatConditions(int rowHandle, GridColumn column, AppearanceObject a)
 		{
@@ -503,6 +513,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 				MakeRowVisible(value);
 				Invalidate();
 				if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, value));
+				RaiseFocusedRowObjectChanged(value);
 			}
 		}
 		public int TopRowIndex { get { return topRowIndex; } set { topRowIndex = Math.Max(0, Math.Min(value, Math.Max(0, Rows.Count - VisibleRowCount))); Invalidate(); } }
@@ -546,6 +557,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		protected virtual void RaiseRowCellClick(RowCellClickEventArgs e) { if (RowCellClick != null) RowCellClick(this, e); }
 		protected virtual AppearanceObject RaiseGetRowCellStyle(int rowHandle, GridColumn column, GridRowCellState state, AppearanceObject appearance)
 		{
+			if (RowStyle != null) { var r = new RowStyleEventArgs(rowHandle, state, new AppearanceObject(appearance)); RowStyle(this, r); appearance = r.Appearance; }
 			var e = new RowCellStyleEventArgs(rowHandle, column, state, appearance);
 			if (RowCellStyle != null) RowCellStyle(this, e);
 			return e.Appearance;

@@ -48,6 +48,24 @@ namespace DevExpress.XtraTreeList
 		public int ImageIndex { get; set; } = -1;
 	}
 	public delegate void CalcNodeDragImageIndexEventHandler(object sender, CalcNodeDragImageIndexEventArgs e);
+	public class GetSelectImageEventArgs : NodeEventArgs
+	{
+		public GetSelectImageEventArgs(TreeListNode node, bool focusedNode, int nodeImageIndex) : base(node) { FocusedNode = focusedNode; NodeImageIndex = nodeImageIndex; }
+		public bool FocusedNode { get; } public int NodeImageIndex { get; set; }
+	}
+	public delegate void GetSelectImageEventHandler(object sender, GetSelectImageEventArgs e);
+	public class CalcNodeHeightEventArgs : NodeEventArgs
+	{
+		public CalcNodeHeightEventArgs(TreeListNode node, int nodeHeight) : base(node) { NodeHeight = nodeHeight; }
+		public int NodeHeight { get; set; }
+	}
+	public delegate void CalcNodeHeightEventHandler(object sender, CalcNodeHeightEventArgs e);
+	public class BeforeDragNodeEventArgs : NodeEventArgs
+	{
+		public BeforeDragNodeEventArgs(TreeListNode node, IList nodes) : base(node) { Nodes = nodes; CanDrag = true; }
+		public IList Nodes { get; } public bool CanDrag { get; set; }
+	}
+	public delegate void BeforeDragNodeEventHandler(object sender, BeforeDragNodeEventArgs e);
 	public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 	public class BeforeExpandEventArgs : NodeEventArgs { public BeforeExpandEventArgs(TreeListNode node) : base(node) { } public bool CanExpand { get; set; } = true; }
 	public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
@@ -127,6 +145,16 @@ namespace DevExpress.XtraTreeList
 	public delegate void CustomDrawNodeIndentEventHandler(object sender, CustomDrawNodeIndentEventArgs e);
 	public delegate void CustomDrawEmptyAreaEventHandler(object sender, CustomDrawEmptyAreaEventArgs e);
 	public delegate void CustomDrawNodeButtonEventHandler(object sender, CustomDrawNodeButtonEventArgs e);
+
+	public class DXDragEventArgs : EventArgs
+	{
+		public DXDragEventArgs(DragEventArgs args, TreeListNode targetNode, DragInsertPosition position) { Args = args; TargetNode = targetNode; DragInsertPosition = position; }
+		public DragEventArgs Args { get; }
+		public TreeListNode TargetNode { get; }
+		public DragInsertPosition DragInsertPosition { get; }
+		public IDataObject Data { get { return Args.Data; } }
+		public DragDropEffects Effect { get { return Args.Effect; } set { Args.Effect = value; } }
+	}
 
 	public class TreeListHitInfo
 	{
@@ -406,6 +434,12 @@ namespace DevExpress.XtraTreeList
 		}
 		/// <summary>Asks for the drag image of a node; the stand-in draws no drag images, so nothing raises it.</summary>
 		public event CalcNodeDragImageIndexEventHandler CalcNodeDragImageIndex;
+		public event GetSelectImageEventHandler GetSelectImage;
+		internal int GetSelectImageCore(TreeListNode node, bool focused, int index) { if (GetSelectImage == null) return index; var e = new GetSelectImageEventArgs(node, focused, index); GetSelectImage(this, e); return e.NodeImageIndex; }
+		// Rows of the stand-in are all RowHeight high and it starts no node drags, so these two are not raised.
+		public event CalcNodeHeightEventHandler CalcNodeHeight;
+		public event BeforeDragNodeEventHandler BeforeDragNode;
+		protected virtual void RaiseBeforeDragNode(BeforeDragNodeEventArgs e) { if (BeforeDragNode != null) BeforeDragNode(this, e); }
 		public void BeginUpdate() { updateCount++; }
 		public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) LayoutChangedCore(); }
 		public void BeginSort() { BeginUpdate(); }
@@ -470,6 +504,19 @@ namespace DevExpress.XtraTreeList
 		protected internal virtual void RaiseCustomDrawNodeIndicator(CustomDrawNodeIndicatorEventArgs e) { }
 		protected internal virtual void RaiseCustomDrawEmptyArea(CustomDrawEmptyAreaEventArgs e) { if (CustomDrawEmptyArea != null) CustomDrawEmptyArea(this, e); }
 		protected internal virtual AppearanceObject RaiseGetCustomNodeCellStyle(GetCustomNodeCellStyleEventArgs e) { if (NodeCellStyle != null) NodeCellStyle(this, e); return e.Appearance; }
+
+		/// <summary>Where a drop at the drag's screen point lands: the upper quarter of a row inserts before it, the lower quarter after it, the rest makes a child.</summary>
+		public DXDragEventArgs GetDXDragEventArgs(DragEventArgs e)
+		{
+			var hit = CalcHitInfo(PointToClient(new Point(e.X, e.Y)));
+			var position = DragInsertPosition.None;
+			if (hit.Node != null)
+			{
+				var y = hit.MousePoint.Y - hit.Bounds.Top;
+				position = y < hit.Bounds.Height / 4 ? DragInsertPosition.Before : y >= hit.Bounds.Height - hit.Bounds.Height / 4 ? DragInsertPosition.After : DragInsertPosition.AsChildNode;
+			}
+			return new DXDragEventArgs(e, hit.Node, position);
+		}
 
 		public TreeListHitInfo CalcHitInfo(Point pt)
 		{
@@ -791,7 +838,7 @@ namespace DevExpress.XtraTreeList.Painter
 				if (!ie.Handled && tl.SelectImageList != null)
 				{
 					var ph = PaintHelper as TreeListPaintHelper;
-					var idx = focused && n.SelectImageIndex >= 0 ? n.SelectImageIndex : n.ImageIndex;
+					var idx = tl.GetSelectImageCore(n, focused, focused && n.SelectImageIndex >= 0 ? n.SelectImageIndex : n.ImageIndex);
 					if (ph != null) ph.DrawNodeImage(ie, tl.SelectImageList, idx);
 				}
 				var ce = new CustomDrawNodeCellEventArgs(cache, r.CellBounds, appearance, n, col, n.GetDisplayText(col)) { Focused = focused, Selected = selected };

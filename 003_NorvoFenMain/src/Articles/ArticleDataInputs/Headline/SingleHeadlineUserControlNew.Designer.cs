@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.Articles.ArticleDataInputs.Headline
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Headline
 {
     public partial class SingleHeadlineUserControlNew
     {
@@ -7,14 +7,14 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.Headline
         /// </summary>
         private global::System.ComponentModel.IContainer components = null;
 
-        private global::SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit nameTextBox;
-        private global::SolsaRel.Skinning.CustomBar.MyBarManager barManager1;
+        private global::NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit nameTextBox;
+        private global::NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBarManager barManager1;
         private global::DevExpress.XtraBars.BarDockControl barDockControlTop;
         private global::DevExpress.XtraBars.BarDockControl barDockControlBottom;
         private global::DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private global::DevExpress.XtraBars.BarDockControl barDockControlRight;
-        private global::SolsaRel.Skinning.CustomPopupContainer.MyPopupControlContainer dropDownContainer;
-        private global::SolsaRel.Skinning.CustomDropDownButton.Normal.MyDropDownButton dropDown;
+        private global::NorvoFen.ExtendedControls.Core.Skinning.CustomPopupContainer.MyPopupControlContainer dropDownContainer;
+        private global::NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Normal.MyDropDownButton dropDown;
 
         /// <summary> 
         /// Verwendete Ressourcen bereinigen.
@@ -44,15 +44,15 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.Headline
                     typeof(global::NorvoFen.Main.Articles.ArticleDataInputs.Headline.SingleHeadlineUserControlNew));
             global::DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 =
                 new global::DevExpress.Utils.SerializableAppearanceObject();
-            this.nameTextBox = new global::SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
-            this.barManager1 = new global::SolsaRel.Skinning.CustomBar.MyBarManager(
+            this.nameTextBox = new global::NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
+            this.barManager1 = new global::NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyBarManager(
                 this.components);
             this.barDockControlTop = new global::DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new global::DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new global::DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new global::DevExpress.XtraBars.BarDockControl();
-            this.dropDownContainer = new global::SolsaRel.Skinning.CustomPopupContainer.MyPopupControlContainer();
-            this.dropDown = new global::SolsaRel.Skinning.CustomDropDownButton.Normal.MyDropDownButton();
+            this.dropDownContainer = new global::NorvoFen.ExtendedControls.Core.Skinning.CustomPopupContainer.MyPopupControlContainer();
+            this.dropDown = new global::NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Normal.MyDropDownButton();
             ((global::System.ComponentModel.ISupportInitialize)(this.nameTextBox.Properties)).BeginInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.dropDownContainer)).BeginInit();

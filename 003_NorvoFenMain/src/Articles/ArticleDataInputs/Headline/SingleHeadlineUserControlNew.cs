@@ -15,11 +15,11 @@ using DevExpress.XtraEditors.Controls;
 using EltaTor.WinForms.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeGui.MiscControls;
-using SolsaRel.Skinning.CustomTextEdit;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using ButtonPressedEventArgs = DevExpress.XtraEditors.Controls.ButtonPressedEventArgs;
 
-namespace NorvoFen.Main.Articles.ArticleDataInputs.Headline
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Headline
 {
     [global::System.ComponentModel.Designer(typeof(MySingleLineInputCustomerDesigner))]
     public partial class SingleHeadlineUserControlNew : DevExpressXtraUserControlBase, IGetSetValue, IModifyAware

@@ -9,12 +9,11 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors
 {
   internal interface ILayoutEditor
   {
-    void Initialize(LayoutEditorInformation information, AllowMarkAsUnmodified allowMarkAsUnmodified);
+    void Initialize(LayoutEditorInformation information, AllowMarkAsUnmodified allowMarkAsUnmodified, bool force = false);
     void Refresh();
-    void NotifyLoaded();
+    void NotifyLoaded(bool force);
     void NotifyLayoutChanged(LayoutEditorInformation information);
     void NotifyVariantChanged();
-    void NotifyBeforeSwitchAwayFrom(bool wantStore);
     void NotifyAfterSwitchTo();
     void SelectCategory(string category);
 

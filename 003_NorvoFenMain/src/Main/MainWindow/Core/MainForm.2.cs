@@ -25,6 +25,7 @@ using NorvoFen.Main.WebNotifications;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Database;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
@@ -120,7 +121,7 @@ namespace NorvoFen.Main.Main.MainWindow.Core
 					buttonExportBranch.Enabled = uisc.IsWebProjectLoaded && LicenseManager.Instance.IsManufacturerInstallation;
 					// GetLayout(false) is called twice; the null check on the first call guards
 					// the Scope read on the second.
-					buttonShowLayoutFolder.SetVisible( uisc.IsWebProjectLoaded && uisc.IsWebMaster && ( LicenseManager.Instance.IsManufacturerInstallation || (project.GetLayout( false ) != null && project.GetLayout( false ).Scope != EditScope.ServerOnly ) ) );
+					buttonShowLayoutFolder.SetVisible( uisc.IsWebProjectLoaded && uisc.IsWebMaster && ( LicenseManager.Instance.IsManufacturerInstallation || (project.GetLayout( false ) != null && project.GetLayout( false ).Scope != FolderScope.SharedLayout ) ) );
 					buttonExportArticleGroup.SetVisible( uisc.IsWebProjectLoaded && uisc.IsWebMaster );
 					buttonWebsiteExtended.Enabled = uisc.IsWebProjectLoaded;
 					buttomColumnMode.Enabled = uisc.InlineEditingAllowsChanges && uisc.IsWebProjectLoaded;

@@ -28,7 +28,7 @@ using NorvoFen.Main.PageContent.Articles.Common.Creation.Impls;
 namespace NorvoFen.Main.Main.MainWindow.Core {
   public partial class MainForm : DevExpressXtraFormBase,
     NorvoFen.Main.CommandRouting.Core.IUICommandRoutingTarget,
-    NorvoFen.Main.Tools.Idle.IIdleQueueProcessor {
+    NorvoFen.Main.Main.MainWindow.IIdleQueueProcessor {
 
     /// <summary>
     /// Actions queued for this window's idle processing under IIdleQueueProcessor.

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.PageItems.PageItemDataInputsDedicatedDialogs.SingleImage
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.SingleImage
 {
   public enum Animate
   {

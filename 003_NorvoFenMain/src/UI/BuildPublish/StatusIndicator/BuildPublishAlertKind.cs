@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.BuildPublish.StatusIndicator
+namespace NorvoFen.Main.BuildPublish.StatusIndicator
 {
     public enum BuildPublishAlertKind
 	{
@@ -22,5 +22,6 @@ namespace NorvoFen.Main.UI.BuildPublish.StatusIndicator
 		AfterSuccessBuildAndPublishWebsiteComplete,
 		AfterSuccessBuildAndPublishWebsiteConfigurable,
 		AfterSuccessPublishWebsiteConfigurable,
+		BackgroundUpdates,
 	}
 }

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.BuildPublish.StatusIndicator
+namespace NorvoFen.Main.BuildPublish.StatusIndicator
 {
 	public enum OperationPriority
 	{

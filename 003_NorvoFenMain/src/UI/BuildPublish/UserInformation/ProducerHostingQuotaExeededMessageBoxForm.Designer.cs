@@ -1,13 +1,12 @@
 using System.Resources;
 
-using SolsaRel.General.Base;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomHyperLinkEdit;
-using SolsaRel.Skinning.CustomButton;
-using SolsaRel.Skinning.CustomPanel;
-using SolsaRel.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 
-namespace NorvoFen.Main.UI.BuildPublish.UserInformation
+namespace NorvoFen.Main.BuildPublish.UserInformation
 {
     partial class ProducerHostingQuotaExeededMessageBoxForm
     {
@@ -22,13 +21,13 @@ namespace NorvoFen.Main.UI.BuildPublish.UserInformation
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NorvoFen.Main.UI.BuildPublish.UserInformation.ProducerHostingQuotaExeededMessageBoxForm));
-            this.formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
-            this.buttonFullDialog = new SolsaRel.Skinning.CustomHyperLinkEdit.MyColoredHyperLinkEdit();
-            this.buttonClose = new SolsaRel.Skinning.CustomButton.MySimpleButton();
-            this.panelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-            this.myLargeHyperLinkEdit1 = new SolsaRel.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit();
-            this.myLargeLabelControl2 = new SolsaRel.Skinning.CustomLabelEdit.MyLargeLabelControl();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NorvoFen.Main.BuildPublish.UserInformation.ProducerHostingQuotaExeededMessageBoxForm));
+            this.formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
+            this.buttonFullDialog = new NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyColoredHyperLinkEdit();
+            this.buttonClose = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+            this.panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+            this.myLargeHyperLinkEdit1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit();
+            this.myLargeLabelControl2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLargeLabelControl();
             this.formBottomPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.buttonFullDialog.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();

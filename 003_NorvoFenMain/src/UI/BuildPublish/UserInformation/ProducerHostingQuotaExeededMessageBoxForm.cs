@@ -1,19 +1,18 @@
 using System.Windows.Forms;
 
-using SolsaRel.Skinning.CustomPanel;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomHyperLinkEdit;
-using SolsaRel.General.Base;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomButton;
-using SolsaRel.Skinning;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
 using DevExpress.XtraEditors.Controls;
 
-using NorvoFen.Main.Code.AppHost;
-using NorvoFen.Main.UI.Project.PublishingSettings;
+using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Project.PublishingSettings;
 
-namespace NorvoFen.Main.UI.BuildPublish.UserInformation
+namespace NorvoFen.Main.BuildPublish.UserInformation
 {
   public partial class ProducerHostingQuotaExeededMessageBoxForm : DevExpressXtraFormBase
   {
@@ -28,7 +27,7 @@ namespace NorvoFen.Main.UI.BuildPublish.UserInformation
       this.InitializeComponent();
 
       if (!this.DesignMode)
-        this.buttonFullDialog.ForeColor = SkinHelper.FormElementTextColor;
+        this.buttonFullDialog.ForeColor = ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogElementTextColor;
     }
 
     private void myLargeHyperLinkEdit1_OpenLink(object sender, OpenLinkEventArgs e)

@@ -29,6 +29,7 @@ using NorvoFen.RuntimeBusinessLogic.Layouts;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Layouts.InlineLayoutEditing;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
+using NorvoFen.RuntimeBase.Sys;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.SuperSlimScriptingEngineProfiler.Helper;
@@ -753,6 +754,13 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors
 
         ModificationController ISimpleEditControlOwner.ModificationController =>
             this.Information.ModificationController;
+
+        LayoutConfiguration ISimpleEditControlOwner.LayoutConfiguration =>
+            this.Information.EditingContext.WorkingCopyOfLayout.Value.Configuration;
+
+        Ref<LayoutVariant> ISimpleEditControlOwner.Variant => this.Information.EditingContext.WorkingCopyOfVariant;
+
+        WebProject ISimpleEditControlOwner.WebProject => this.Information.GuiInfo.OwningForm?.WebProject;
 
         LayoutEditorInformation Information { get; set; }
 

@@ -36,7 +36,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors
 	/// <summary>
 	/// Highly improved version.
 	/// </summary>
-	public class MyBorderColorPropertyGridControl : PropertyGrid
+	public class MyBorderColorPropertyGridControl : System.Windows.Forms.PropertyGrid
 	{
 		/// <summary>
 		/// Constructor.

@@ -12,7 +12,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 using NorvoFen.Main.App;
 using NorvoFen.Main.Main.ContentOperations.Article.Add;
-using NorvoFen.Main.Main.ContentOperations.ParagraphColumn.Add;
 
 namespace NorvoFen.Main.Main.ContentOperations.ParagraphColumn.Paste {
 	internal abstract class ParagraphColumnAddDiscreteBaseController {

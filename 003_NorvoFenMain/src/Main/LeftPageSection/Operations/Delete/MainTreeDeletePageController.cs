@@ -30,7 +30,8 @@ internal sealed class MainTreeDeletePageController
         switch (deleteInfo.DeleteResult)
         {
             case PageDeleteResult.None:
-            case PageDeleteResult.Canceled:
+            case PageDeleteResult.WasDeleted:
+            case PageDeleteResult.WasCanceled:
                 break;
             // WantGoto moves the tree selection to the article named by the delete result.
             case PageDeleteResult.WantGoto:

@@ -224,8 +224,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLarg
     /// </summary>
     public void EnsureSelectedLayoutVisible(bool animate = false)
     {
-      HitTestResult hitInfo = _hitTestController.GetSelectedLayout();
-      _hitTestController.ensureLayoutVisible(hitInfo, animate);
+      var selected = _hitTestController.GetSelectedLayout();
+      _hitTestController.ensureLayoutVisible(selected, animate);
     }
 
     public void AddLayouts(BaseLayoutInfo[] infos)

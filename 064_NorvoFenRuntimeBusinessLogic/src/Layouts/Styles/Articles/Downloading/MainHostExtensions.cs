@@ -28,7 +28,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.Downloading
 			return project;
 		}
 
-		public static WebProject SimpleLoadWebProject(this IGlobalFolderEnvironment host, string fileOrFolderPath, ReadOnlyMode readOnlyMode)
+		public static WebProject SimpleLoadWebProject(this IGlobalFolderEnvironment host, string fileOrFolderPath, ReadOnlyMode readOnlyMode = ReadOnlyMode.None)
 		{
 			return SimpleLoadWebProject(host, new ZlpFileOrDirectoryInfo(fileOrFolderPath), readOnlyMode);
 		}

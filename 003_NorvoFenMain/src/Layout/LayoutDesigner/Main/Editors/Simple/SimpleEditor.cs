@@ -106,14 +106,14 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
             });
         }
 
-        void ILayoutEditor.Initialize(LayoutEditorInformation information, AllowMarkAsUnmodified allowMarkAsUnmodified) {
+        void ILayoutEditor.Initialize(LayoutEditorInformation information, AllowMarkAsUnmodified allowMarkAsUnmodified, bool force) {
             _information = information;
             if ((allowMarkAsUnmodified == AllowMarkAsUnmodified.Yes)) {
                 _information.ModificationController.MarkAsUnmodified();
 
                 _information.EventsPausingController.PauseEvents();
             }
-            if (!_wasInitialized) {
+            if (!_wasInitialized || force) {
                 _wasInitialized = true;
 
                 _colorScheme = new ColorSchemeHolder();
@@ -148,10 +148,10 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
         void ILayoutEditor.NotifyVariantChanged() {
         }
 
-        void ILayoutEditor.NotifyLoaded() {
+        void ILayoutEditor.NotifyLoaded(bool force) {
         }
 
-        void ILayoutEditor.NotifyBeforeSwitchAwayFrom(bool wantStore) {
+        public void NotifyBeforeSwitchAwayFrom(bool wantStore) {
             if (wantStore) {
                 storeAllControls();
             }

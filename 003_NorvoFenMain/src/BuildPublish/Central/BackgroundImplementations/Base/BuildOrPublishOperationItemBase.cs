@@ -1,0 +1,22 @@
+using System;
+
+namespace NorvoFen.Main.BuildPublish.Central.BackgroundImplementations.Base
+{
+    /// <summary>
+    /// A queued build or publish job that does its work through a
+    /// <see cref="NonVisualBuildPublishPerformer"/> reporting to this item as its host.
+    /// </summary>
+    public abstract class BuildOrPublishOperationItemBase : CommonOperationItemBase
+    {
+        private NonVisualBuildPublishPerformer _performer;
+
+        /// <summary>Created on first use, in <see cref="CommonOperationItemBase"/>'s Run of the derived job.</summary>
+        protected NonVisualBuildPublishPerformer Performer => _performer ?? (_performer = new NonVisualBuildPublishPerformer(this));
+
+        /// <summary>Asks the running performer to stop; nothing happens before the job has started.</summary>
+        protected override void NotifyWantCancel(string reason)
+        {
+            _performer?.CancelProcessing(TimeSpan.Zero, reason);
+        }
+    }
+}

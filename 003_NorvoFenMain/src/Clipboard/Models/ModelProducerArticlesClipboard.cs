@@ -1,0 +1,6 @@
+namespace NorvoFen.Main.Clipboard.Models
+{
+    public class ModelProducerArticlesClipboard : ModelProducerClipboardBase
+    {
+    }
+}

@@ -1,0 +1,51 @@
+namespace NorvoFen.RuntimeGui.MiscControls
+{
+	using System.Drawing;
+	using System.Linq;
+	using System.Windows.Forms;
+	using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+	using NorvoFen.ExtendedControls.Core.Skinning.CustomScrollable;
+	using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
+
+	/// <summary>
+	/// The last page of a wizard whose work went well: one line telling what was done.
+	/// </summary>
+	public class WizardSuccessUserControlSimple : MyScrollableControl
+	{
+		private readonly MyLabelControl _label;
+
+		public WizardSuccessUserControlSimple()
+		{
+			_label = new MyLabelControl { Dock = DockStyle.Top, AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical };
+			_label.Appearance.Font = new Font(Font.FontFamily, Font.Size * 1.3f, FontStyle.Bold);
+			Controls.Add(_label);
+		}
+
+		public override string Text
+		{
+			get => _label?.Text ?? string.Empty;
+			set
+			{
+				if (_label != null) _label.Text = value;
+			}
+		}
+
+		/// <summary>
+		/// Fills the wizard page with a success control showing the text; a page filled before
+		/// gets its text replaced.
+		/// </summary>
+		public static WizardSuccessUserControlSimple PutInto(MyWizardTabPage page, string text)
+		{
+			var control = page.Controls.OfType<WizardSuccessUserControlSimple>().FirstOrDefault();
+			if (control == null)
+			{
+				control = new WizardSuccessUserControlSimple { Dock = DockStyle.Fill };
+				page.Controls.Add(control);
+				control.BringToFront();
+			}
+
+			control.Text = text;
+			return control;
+		}
+	}
+}

@@ -1,0 +1,34 @@
+namespace NorvoFen.RuntimeGui.MiscTools
+{
+	using System;
+	using EltaTor.Tools.Text;
+
+	/// <summary>
+	/// An enum value as a combo box item: the box shows the value's [Description] (or its name),
+	/// <see cref="Value"/> gives the value back.
+	/// </summary>
+	public class DescriptionEnabledEnumInComboBox
+	{
+		public DescriptionEnabledEnumInComboBox(Enum value)
+		{
+			Value = value;
+		}
+
+		public Enum Value { get; }
+
+		public override string ToString()
+		{
+			return Value.GetEnumDescription();
+		}
+
+		public override bool Equals(object obj)
+		{
+			return obj is DescriptionEnabledEnumInComboBox other && Equals(Value, other.Value);
+		}
+
+		public override int GetHashCode()
+		{
+			return Value?.GetHashCode() ?? 0;
+		}
+	}
+}

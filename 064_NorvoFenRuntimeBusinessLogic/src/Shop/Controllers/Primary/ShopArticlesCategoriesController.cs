@@ -1,0 +1,55 @@
+namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
+{
+	using System.Linq;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
+	using NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
+
+	public class ShopArticlesCategoriesController
+	{
+		private readonly ShopContext _context;
+
+		public ShopArticlesCategoriesController(ShopContext context)
+		{
+			_context = context;
+		}
+
+		/// <summary>The highest position of an article in the category; 0 for an empty one.</summary>
+		public int GetHighestArticleOrderPositionInCategory(ShopCategoryModel category)
+		{
+			using (var db = ShopDatabase.Open(_context))
+			{
+				return (int)(long)db.Query(@"SELECT IFNULL(MAX([OrderPosition]), 0) FROM [ShopArticlesCategories] WHERE [CategoryId]=@p0",
+					category.Id.GetValueOrDefault())[0][0];
+			}
+		}
+
+		public ShopArticlesCategoriesModel GetFor(ShopArticleModel article, ShopCategoryModel category)
+		{
+			using (var db = ShopDatabase.Open(_context))
+			{
+				return db.Query(@"SELECT [Id], [ArticleId], [CategoryId], [OrderPosition] FROM [ShopArticlesCategories] WHERE [ArticleId]=@p0 AND [CategoryId]=@p1",
+						article.Id.GetValueOrDefault(), category.Id.GetValueOrDefault())
+					.Select(r => new ShopArticlesCategoriesModel
+					{
+						Id = (int)(long)r[0],
+						ArticleId = (int)(long)r[1],
+						CategoryId = (int)(long)r[2],
+						OrderPosition = (int)(long)r[3]
+					})
+					.FirstOrDefault();
+			}
+		}
+
+		public void Store(ShopArticlesCategoriesModel model)
+		{
+			using (var db = ShopDatabase.Open(_context))
+			{
+				db.Execute(@"INSERT OR REPLACE INTO [ShopArticlesCategories] ([ArticleId], [CategoryId], [OrderPosition]) VALUES (@p0, @p1, @p2)",
+					model.ArticleId, model.CategoryId, model.OrderPosition);
+				model.Id = (int)(long)db.Query(@"SELECT [Id] FROM [ShopArticlesCategories] WHERE [ArticleId]=@p0 AND [CategoryId]=@p1",
+					model.ArticleId, model.CategoryId)[0][0];
+			}
+		}
+	}
+}

@@ -1,0 +1,117 @@
+namespace NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage
+{
+	using System;
+	using System.Collections.Generic;
+	using Mono.Data.Sqlite;
+	using Newtonsoft.Json;
+	using NorvoFen.RuntimeBusinessLogic.Database;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
+
+	/// <summary>
+	/// The shop database of a project (shop.db): one table per kind of model, each row the model as JSON
+	/// under its id; the assignment of articles to categories in a table of its own.
+	/// </summary>
+	internal sealed class ShopDatabase : IDisposable
+	{
+		private const string Schema = @"
+CREATE TABLE IF NOT EXISTS [ShopCategories] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
+CREATE TABLE IF NOT EXISTS [ShopArticles] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
+CREATE TABLE IF NOT EXISTS [ShopArticlesCategories] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [ArticleId] INTEGER NOT NULL, [CategoryId] INTEGER NOT NULL, [OrderPosition] INTEGER NOT NULL DEFAULT 0, UNIQUE ([ArticleId], [CategoryId]));
+CREATE TABLE IF NOT EXISTS [ShopLegalEntities] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
+CREATE TABLE IF NOT EXISTS [ShopPaymentMethods] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
+CREATE TABLE IF NOT EXISTS [ShopSettings] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
+CREATE TABLE IF NOT EXISTS [ShopDiscounts] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
+CREATE TABLE IF NOT EXISTS [ShopShipmentCostSets] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
+CREATE TABLE IF NOT EXISTS [ShopShipmentCosts] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);";
+
+		private readonly SqliteConnection _connection;
+
+		private ShopDatabase(SqliteConnection connection)
+		{
+			_connection = connection;
+		}
+
+		public static ShopDatabase Open(ShopContext context)
+		{
+			var path = new ShopLocalStorageController(context).GetDbFilePath().FullName;
+			var connection = new SqliteConnection(ProjectDataQuerier.MakeConnectionString(path));
+			connection.Open();
+			var db = new ShopDatabase(connection);
+			db.Execute(Schema);
+			return db;
+		}
+
+		public void Dispose()
+		{
+			_connection.Dispose();
+		}
+
+		public int Execute(string sql, params object[] values)
+		{
+			using (var command = createCommand(sql, values))
+			{
+				return command.ExecuteNonQuery();
+			}
+		}
+
+		public List<object[]> Query(string sql, params object[] values)
+		{
+			var result = new List<object[]>();
+			using (var command = createCommand(sql, values))
+			using (var reader = command.ExecuteReader())
+			{
+				while (reader.Read())
+				{
+					var row = new object[reader.FieldCount];
+					reader.GetValues(row);
+					result.Add(row);
+				}
+			}
+			return result;
+		}
+
+		public T Get<T>(string table, int id) where T : class
+		{
+			var rows = Query($@"SELECT [Data] FROM [{table}] WHERE [Id]=@p0", id);
+			return rows.Count == 0 ? null : JsonConvert.DeserializeObject<T>((string)rows[0][0]);
+		}
+
+		public List<T> GetAll<T>(string table)
+		{
+			var result = new List<T>();
+			foreach (var row in Query($@"SELECT [Data] FROM [{table}] ORDER BY [Id]"))
+			{
+				result.Add(JsonConvert.DeserializeObject<T>((string)row[0]));
+			}
+			return result;
+		}
+
+		/// <summary>Inserts a model without id (and hands the new id to <paramref name="setId"/>) or replaces the stored one.</summary>
+		public void Store<T>(string table, T model, int? id, Action<int> setId)
+		{
+			if (id == null)
+			{
+				Execute($@"INSERT INTO [{table}] ([Data]) VALUES ('{{}}')");
+				id = (int)(long)Query(@"SELECT last_insert_rowid()")[0][0];
+				setId(id.Value);
+			}
+			Execute($@"UPDATE [{table}] SET [Data]=@p0 WHERE [Id]=@p1", JsonConvert.SerializeObject(model), id.Value);
+		}
+
+		public void Delete(string table, int id)
+		{
+			Execute($@"DELETE FROM [{table}] WHERE [Id]=@p0", id);
+		}
+
+		private SqliteCommand createCommand(string sql, object[] values)
+		{
+			var command = _connection.CreateCommand();
+			command.CommandText = sql;
+			for (var i = 0; i < values.Length; i++)
+			{
+				command.Parameters.AddWithValue(@"@p" + i, values[i]);
+			}
+			return command;
+		}
+	}
+}

@@ -1,0 +1,173 @@
+namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Data;
+	using System.Drawing;
+	using System.IO;
+	using NorvoFen.Data;
+	using NorvoFen.RuntimeBase.App;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+	using ZetaLongPaths;
+
+	/// <summary>
+	/// An image kept in a project: the imported file is copied into the project's
+	/// <see cref="FolderRelative"/> folder under a name of its own. Every version that callers ask
+	/// for (<see cref="ImageFileVersion"/> ...) is read from that one file.
+	/// </summary>
+	public abstract class WebImageAssetBase : WebAsset
+	{
+		public static readonly string FolderRelative = Path.Combine(@"Assets", @"Images");
+
+		protected WebImageAssetBase(WebProject webProject)
+			: base(webProject, AssetType.Image)
+		{
+		}
+
+		public bool IsSvgImage => string.Equals(Path.GetExtension(FileName), @".svg", StringComparison.OrdinalIgnoreCase);
+
+		protected override string GetTargetFolderRelative()
+		{
+			return FolderRelative;
+		}
+
+		protected override string GetTargetFileName(ZlpFileInfo sourceFile)
+		{
+			return Guid.NewGuid().ToString(@"N") + sourceFile.Extension.ToLowerInvariant();
+		}
+
+		/// <summary>The image's file in the project (for every version); null before it has one.</summary>
+		public string GetFilePath(Enum version = null)
+		{
+			return StoredFile?.FullName;
+		}
+
+		public bool DoesFileExist(Enum version)
+		{
+			return StoredFile?.Exists ?? false;
+		}
+
+		public long GetFileSize(Enum version)
+		{
+			return DoesFileExist(version) ? StoredFile.Length : 0;
+		}
+
+		public DateTime GetFileChangeDate(Enum version)
+		{
+			return DoesFileExist(version) ? StoredFile.LastWriteTime : DateTime.MinValue;
+		}
+
+		/// <summary>The image loaded from its file (a copy, so that the file stays free); null without one.</summary>
+		public Image GetImage(Enum version)
+		{
+			if (!DoesFileExist(version) || IsSvgImage)
+			{
+				return null;
+			}
+
+			using (var image = Image.FromFile(StoredFile.FullName))
+			{
+				return new Bitmap(image);
+			}
+		}
+
+		/// <summary>The file name the image gets in the generated website: its name and its file's extension.</summary>
+		public string GetVisualOutputFileName(Enum version)
+		{
+			var baseName = string.IsNullOrEmpty(Name) ? ObjectID : Name;
+			foreach (var c in Path.GetInvalidFileNameChars())
+			{
+				baseName = baseName.Replace(c, '-');
+			}
+
+			return baseName + Path.GetExtension(FileName ?? string.Empty);
+		}
+
+		/// <summary>As <see cref="GetVisualOutputFileName"/>: the output name has no prefix of its own.</summary>
+		public string GetVisualOutputFileNameWithoutPrefix(Enum version = null)
+		{
+			return GetVisualOutputFileName(version);
+		}
+	}
+
+	/// <summary>An image asset with the settings the user gives it.</summary>
+	public class WebImageAsset : WebImageAssetBase
+	{
+		public WebImageAsset(WebProject webProject)
+			: base(webProject)
+		{
+		}
+
+		public ImageCompressionType Compression { get; set; }
+
+		public string TransformationsXml { get; set; }
+
+		/// <summary>The category name the user typed for the image.</summary>
+		public string UICategoryName { get; set; }
+
+		/// <summary>The image's description (its title); one for every language and project folder.</summary>
+		public string GetDynamicDescription(object language)
+		{
+			return Description;
+		}
+
+		public void SetDynamicDescription(object projectFolder, string description)
+		{
+			Description = description;
+		}
+
+		/// <summary>The image's alternative text: its name.</summary>
+		public string GetDynamicAltText(object language)
+		{
+			return Name;
+		}
+
+		/// <summary>An image needs a name; with <paramref name="throwIfInvalid"/> a missing one throws.</summary>
+		public bool Validate(bool throwIfInvalid)
+		{
+			var valid = !string.IsNullOrWhiteSpace(Name);
+			if (!valid && throwIfInvalid)
+			{
+				throw new ValidationException(@"Bitte geben Sie einen Namen für das Bild ein.");
+			}
+
+			return valid;
+		}
+
+		/// <summary>A new image of another project with this image's values and a copy of its file.</summary>
+		internal WebImageAsset CopyToOtherWebProject(WebProject destinationWebProject, string objectIDPrefix, IDictionary<int, int> oldNewCategoryIDs)
+		{
+			var result = new WebImageAsset(destinationWebProject);
+			CopyToOtherWebProject(result, objectIDPrefix, oldNewCategoryIDs);
+			result.Compression = Compression;
+			result.TransformationsXml = TransformationsXml;
+			result.UICategoryName = UICategoryName;
+			return result;
+		}
+
+		/// <summary>Takes over the values and the file of another image asset (e.g. an edited clone).</summary>
+		public void CopyFrom(WebImageAsset source)
+		{
+			CopyValuesFrom(source);
+			Compression = source.Compression;
+			TransformationsXml = source.TransformationsXml;
+			UICategoryName = source.UICategoryName;
+		}
+
+		protected override void AddStoreParameters(IDictionary<string, object> parameters)
+		{
+			parameters[@"@Compression"] = (int) Compression;
+			parameters[@"@TransformationsXml"] = TransformationsXml;
+			parameters[@"@UICategoryName"] = UICategoryName;
+		}
+
+		internal override void Read(DataRow row)
+		{
+			base.Read(row);
+			Compression = (ImageCompressionType) DBHelper.ReadFieldInteger(row[@"Compression"]);
+			TransformationsXml = DBHelper.ReadFieldString(row[@"TransformationsXml"]);
+			UICategoryName = DBHelper.ReadFieldString(row[@"UICategoryName"]);
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
+{
+	using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
+
+	public partial class WebProject
+	{
+		/// <summary>The shop of this project; its data lives in the shop database in the project folder.</summary>
+		public ShopContext CreateShopContext()
+		{
+			return new ShopContext(this);
+		}
+	}
+}

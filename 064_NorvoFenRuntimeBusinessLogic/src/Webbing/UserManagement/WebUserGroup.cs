@@ -1,0 +1,100 @@
+namespace NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement
+{
+	using System.Collections.Generic;
+	using System.Data;
+	using EltaTor.Data.Caching;
+	using NorvoFen.Data;
+	using NorvoFen.RuntimeBase.App;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+
+	/// <summary>A group of users (a row of [WebUserGroup]); members in [WebUserGroupMember].</summary>
+	public class WebUserGroup
+	{
+		public WebUserGroup(WebProject webProject)
+		{
+			WebProject = webProject;
+			IsActive = true;
+		}
+
+		public WebProject WebProject { get; }
+
+		public int ID { get; private set; }
+
+		public bool IsEmpty => ID <= 0;
+
+		public string Name { get; set; }
+
+		public string Description { get; set; }
+
+		public bool IsActive { get; set; }
+
+		/// <summary>The members of the group.</summary>
+		public List<WebUser> Users =>
+			IsEmpty ? new List<WebUser>() : WebProject.UserManager.GetUsersOfGroup(ID);
+
+		public bool Validate(bool throwOnError)
+		{
+			var valid = !string.IsNullOrWhiteSpace(Name);
+			if (!valid && throwOnError)
+			{
+				throw new ValidationException(@"Please enter a name for the group.");
+			}
+
+			return valid;
+		}
+
+		public void Store()
+		{
+			var parameters = new Dictionary<string, object>
+			{
+				{ @"@Name", Name }, { @"@Description", Description }, { @"@Active", IsActive }
+			};
+			var cacheInformation = new DataCacheInformation(@"WebUserGroup");
+			if (IsEmpty)
+			{
+				ID = (int) WebProject.Querier.ExecuteInsert(
+					@"INSERT INTO [WebUserGroup] ([Name], [Description], [Active]) VALUES (@Name, @Description, @Active)",
+					cacheInformation, parameters);
+			}
+			else
+			{
+				parameters.Add(@"@ID", ID);
+				WebProject.Querier.ExecuteNonQuery(
+					@"UPDATE [WebUserGroup] SET [Name]=@Name, [Description]=@Description, [Active]=@Active WHERE [ID]=@ID",
+					cacheInformation, parameters);
+			}
+		}
+
+		/// <summary>Deletes the group with its memberships and page permissions; the users stay.</summary>
+		public void Delete()
+		{
+			if (IsEmpty)
+			{
+				return;
+			}
+
+			var parameters = new Dictionary<string, object> { { @"@ID", ID } };
+			WebProject.Querier.ExecuteNonQuery(@"DELETE FROM [WebUserGroupMember] WHERE [GroupID]=@ID", new DataCacheInformation(@"WebUserGroupMember"), parameters);
+			WebProject.Querier.ExecuteNonQuery(@"DELETE FROM [PagePermission] WHERE [GroupID]=@ID", new DataCacheInformation(@"PagePermission"), parameters);
+			WebProject.Querier.ExecuteNonQuery(@"DELETE FROM [WebUserGroup] WHERE [ID]=@ID", new DataCacheInformation(@"WebUserGroup"), parameters);
+			ID = 0;
+		}
+
+		internal void Read(DataRow row)
+		{
+			ID = DBHelper.ReadFieldInteger(row[@"ID"]);
+			Name = DBHelper.ReadFieldString(row[@"Name"]);
+			Description = DBHelper.ReadFieldString(row[@"Description"]);
+			IsActive = DBHelper.ReadFieldBoolean(row[@"Active"]);
+		}
+
+		public override string ToString()
+		{
+			return Name;
+		}
+	}
+
+	public class WebUserGroupCollection : List<WebUserGroup>
+	{
+	}
+}

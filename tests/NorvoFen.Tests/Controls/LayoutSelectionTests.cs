@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using EltaTor.Tools.Storage;
+using NorvoFen.ExtendedControls.Core;
+using NorvoFen.ExtendedControls.Core.General;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Configuration;
+using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Frontend;
+using Xunit;
+
+namespace NorvoFen.Tests.Controls
+{
+	[Collection("Skin")]
+	public class LayoutSelectionTests
+	{
+		public LayoutSelectionTests()
+		{
+			DesignModeHelper.TurnOffDesignMode();
+			if (ProducerSkinManager.Instance.CurrentSkin == null)
+			{
+				ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
+			}
+		}
+
+		private static void click(Control root, int index)
+		{
+			// The tiles start 19 px in, 6 px apart, below the name line.
+			var skin = ProducerSkinManager.Instance.CurrentSkin;
+			var width = skin.ExternalResources.LayoutDesignerResourcesHolder.LayoutImageNormal.Width;
+			var y = skin.LayoutDesignerAppearanceInfos.LayoutNameSelectedFont.Height + 2 + 5;
+			var args = new MouseEventArgs(MouseButtons.Left, 1, 19 + index * (width + 6) + 5, y, 0);
+			root.GetType().GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(root, new object[] { args });
+		}
+
+		[Fact]
+		public void LayoutBarAsksBeforeChangingAndKeepsTheOldOneOnCancel()
+		{
+			using (var form = new Form { Size = new Size(2000, 400) })
+			using (var bar = new CombinedLargeLayoutSelectionControl { Dock = DockStyle.Fill })
+			{
+				form.Controls.Add(bar);
+				form.Show();
+
+				var more = new BaseLayoutInfo { Text = "more" };
+				var changed = new List<int>();
+				bar.SelectedLayoutChanging += (s, e) => e.Cancel = e.LayoutInfo == more;
+				bar.SelectedLayoutChanged += (s, e) => changed.Add(e.Index);
+
+				using (new EventPauser(bar))
+				{
+					bar.AddLayouts(new[] { new BaseLayoutInfo { Text = "a" }, new BaseLayoutInfo { Text = "b", UniqueID = 7 }, more }, true);
+				}
+				// Selecting the first while paused told nobody.
+				Assert.Empty(changed);
+				Assert.Equal(0, bar.SelectedIndex);
+
+				bar.SelectLayoutByUniqueID(7, false);
+				Assert.Equal(new[] { 1 }, changed);
+
+				var root = bar.Controls[0];
+				click(root, 2);
+				Assert.Equal(1, bar.SelectedIndex);
+				Assert.Equal(new[] { 1 }, changed);
+
+				click(root, 0);
+				Assert.Equal(0, bar.SelectedIndex);
+				Assert.Equal(new[] { 1, 0 }, changed);
+				form.Close();
+			}
+		}
+	}
+}

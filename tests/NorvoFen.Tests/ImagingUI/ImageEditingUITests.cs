@@ -1,0 +1,161 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EltaTor.Tools.Storage;
+using NorvoFen.ExtendedControls.Core;
+using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.TextSelection;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+using NorvoFen.ImageEditing.Core.ImageOperations;
+using NorvoFen.ImageEditing.UI;
+using NorvoFen.ImageEditing.UI.Canvas;
+using NorvoFen.ImageEditing.UI.HeaderContainers;
+using NorvoFen.ImageEditing.UI.HeaderEditControls.Crop;
+using NorvoFen.ImageEditing.UI.UIImageOperations;
+using NorvoFen.ImageEditing.UIFull;
+using NorvoFen.ImageEditing.UIFull.Forms;
+using NorvoFen.ImageEditing.UIFull.Parameters;
+using Xunit;
+
+namespace NorvoFen.Tests.ImagingUI
+{
+    [Collection("Skin")]
+    public class ImageEditingUITests
+    {
+        public ImageEditingUITests()
+        {
+            DesignModeHelper.TurnOffDesignMode();
+            if (ProducerSkinManager.Instance.CurrentSkin == null)
+                ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
+        }
+
+        // Every pixel differs from its neighbours, so a shifted crop shows.
+        private static Bitmap Pattern(int width, int height)
+        {
+            var image = new Bitmap(width, height, PixelFormat.Format32bppArgb);
+            for (int y = 0; y < height; y++)
+                for (int x = 0; x < width; x++)
+                    image.SetPixel(x, y, Color.FromArgb(255, x * 2 % 256, y * 3 % 256, (x * 7 + y) % 256));
+            return image;
+        }
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 20; i++) Application.DoEvents();
+        }
+
+        [Fact]
+        public void CropThroughTheEditorCutsTheChosenSquare()
+        {
+            using (var original = Pattern(120, 80))
+            using (var form = new Form { Size = new Size(800, 600) })
+            {
+                var header = new HeaderOverviewControl { Dock = DockStyle.Top, Height = 40 };
+                var container = new HeaderEditContainerControl { Dock = DockStyle.Top, Height = 89 };
+                var canvas = new ImageCanvasControl { Dock = DockStyle.Fill };
+                form.Controls.Add(canvas);
+                form.Controls.Add(container);
+                form.Controls.Add(header);
+
+                var controller = new UIControlsController();
+                controller.Initialize(new UIControlsControllerParameters { AllowResize = true, AllowCrop = true });
+                controller.Connect(header, container, canvas);
+                controller.SetImages((Image)original.Clone(), original, true, true);
+                form.Show();
+                Pump();
+
+                // The user picks the crop tab, then the square ratio, then applies.
+                var cropTab = Enumerable.Range(0, header.ItemCount)
+                    .First(i => ((BaseUIImageOperation)header.GetHeaderItemAt(i).Tag).UnderlyingImageOperation is CropImageOperation);
+                header.SelectItemAt(cropTab);
+                Pump();
+                var cropControl = container.Controls.OfType<CropHeaderEditControl>().Single();
+                var ratios = cropControl.Controls.OfType<TextTabsImageEditingControl>().Single();
+                ratios.SelectedIndex = Enumerable.Range(0, ratios.ElementCount)
+                    .First(i => (CropRatio)ratios.GetElementAt(i).Tag == CropRatio.Square);
+                Pump();
+                controller.ApplyEditing();
+                Pump();
+
+                var stored = CropImageOperation.ReadRectangle(controller.StoreController.FindInformation(typeof(CropImageOperation)));
+                var cropped = (Bitmap)canvas.GetWorkingCopyImage();
+
+                Assert.True(stored.Width > 0 && stored.Width == stored.Height, $"stored {stored}");
+                Assert.True(new Rectangle(Point.Empty, original.Size).Contains(stored), $"stored {stored}");
+                Assert.Equal(stored.Size, cropped.Size);
+                for (int y = 0; y < cropped.Height; y++)
+                    for (int x = 0; x < cropped.Width; x++)
+                        Assert.Equal(original.GetPixel(stored.X + x, stored.Y + y).ToArgb(), cropped.GetPixel(x, y).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void RotateImageWritesTheTurnedWorkingCopyAndStoresIt()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "imagingui-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                var originalPath = Path.Combine(folder, "original.png");
+                var workingPath = Path.Combine(folder, "working.png");
+                using (var original = Pattern(30, 20)) original.Save(originalPath, ImageFormat.Png);
+
+                var first = FullUIOperationsController.RotateImage(new RotateImageParameters
+                    { OriginalImageFilePath = originalPath, WorkingCopyImageFilePath = workingPath, Clockwise = true });
+                // A second turn continues from the stored one: 180 degrees in all.
+                var second = FullUIOperationsController.RotateImage(new RotateImageParameters
+                    { OriginalImageFilePath = originalPath, WorkingCopyImageFilePath = workingPath, Clockwise = true, StoreInformations = first.StoreInformations });
+
+                Assert.Equal(workingPath, second.WorkingCopyImageFilePath);
+                Assert.Equal(180, RotateImageOperation.ReadDegrees(second.StoreInformations.Single()));
+                using (var original = new Bitmap(originalPath))
+                using (var turned = new Bitmap(workingPath))
+                {
+                    Assert.Equal(original.Size, turned.Size);
+                    for (int y = 0; y < 20; y++)
+                        for (int x = 0; x < 30; x++)
+                            Assert.Equal(original.GetPixel(x, y).ToArgb(), turned.GetPixel(29 - x, 19 - y).ToArgb());
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void CropControlSavesTheCanvasCutToTheWantedSize()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "imagingui-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                var sourcePath = Path.Combine(folder, "logo.png");
+                using (var source = Pattern(200, 100)) source.Save(sourcePath, ImageFormat.Png);
+
+                using (var form = new Form { Size = new Size(700, 500) })
+                using (var control = new ImageCropControlNew { Dock = DockStyle.Fill })
+                {
+                    form.Controls.Add(control);
+                    form.Show();
+                    Pump();
+
+                    var size = control.Canvas.ComfortableLoadInMemoryContentImage(sourcePath, 50, 50);
+                    Pump();
+                    var savedPath = control.Canvas.SaveCroppedImage(folder, name => name, false);
+
+                    Assert.Equal(new Size(200, 100), size);
+                    using (var saved = new Bitmap(savedPath))
+                        Assert.Equal(new Size(50, 50), saved.Size);
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
