@@ -108,7 +108,7 @@ namespace NorvoFen.Tests.EltaTor
 
                     cacheManager.StartScavenge();
                     var until = DateTime.Now.AddSeconds(10);
-                    while (cacheManager.StatusInformation.ItemsInCacheCount > 0 && DateTime.Now < until)
+                    while ((cacheManager.StatusInformation.ItemsInCacheCount > 0 || notified.ScavengedCount == 0) && DateTime.Now < until)
                     {
                         Thread.Sleep(100);
                     }
