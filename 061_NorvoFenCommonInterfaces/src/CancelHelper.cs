@@ -7,7 +7,7 @@ namespace NorvoFen.CommonInterfaces
 	/// <summary>
 	/// Lets long running jobs stop when the user cancels them.
 	/// </summary>
-	public static class CancelHelper
+	public static partial class CancelHelper
 	{
 		/// <summary>
 		/// Throws an <see cref="OperationCanceledException"/> when the given canceller

@@ -1375,7 +1375,7 @@ namespace NorvoFen.Main.AppHost
 
 			// Returns null without calling the web service when the server is unreachable; call
 			// failures also yield null.
-			if (!InternetConnectionChecker.IsZetaWebServerAvailable(false, true)) return null;
+			if (!InternetConnectionChecker.IsRalvenorWebServerAvailable(false, true)) return null;
 
 
 
@@ -1484,7 +1484,7 @@ namespace NorvoFen.Main.AppHost
 			try
 			{
 				InitializeInstance();
-				ProducerSkinManager.Instance.Initialize(UserPersistentStorage, ProducerSkinType.Default);
+				ProducerSkinManager.Instance.Initialize(UserPersistentStorage, ProducerSkinType.Automatic);
 				LoadCefSharpApp();
 
 				// The cached command state context is dropped whenever command routing marks its

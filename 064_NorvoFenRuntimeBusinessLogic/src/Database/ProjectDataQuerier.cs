@@ -6,6 +6,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Database
 	using EltaTor.Data.Base;
 	using EltaTor.Data.Caching;
 	using Mono.Data.Sqlite;
+	using NorvoFen.Data.Common;
 
 	/// <summary>
 	/// The querier of a project's database: a SQLite file. The program's own SQL is handed on in
@@ -64,7 +65,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Database
 			using (var connection = open())
 			using (var command = createCommand(connection, sql, parameters))
 			{
-				result = command.ExecuteNonQuery();
+				result = DataLockGuard.Run(() => command.ExecuteNonQuery());
 			}
 
 			invalidate(cacheInformation);
@@ -79,7 +80,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Database
 			{
 				using (var command = createCommand(connection, sql, parameters))
 				{
-					command.ExecuteNonQuery();
+					DataLockGuard.Run(() => command.ExecuteNonQuery());
 				}
 
 				using (var command = connection.CreateCommand())

@@ -32,7 +32,7 @@ namespace NorvoFen.Main.App.AdditionalClientSettings
 
                 // No web service call is made when the server is unreachable, so offline starts
                 // stay quiet.
-                if (!InternetConnectionChecker.IsZetaWebServerAvailable(false, false))
+                if (!InternetConnectionChecker.IsRalvenorWebServerAvailable(false, false))
                 {
                     return;
                 }

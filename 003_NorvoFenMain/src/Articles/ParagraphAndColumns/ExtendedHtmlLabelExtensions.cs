@@ -1,10 +1,10 @@
 using System.Windows.Forms;
 using System.Web;
-using NorvoFen.Main.Articles.Common.DataExchange.Impls;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls;
 using NorvoFen.RuntimeGui.ExtendedControls;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.HtmlAnnotations;
 
-namespace NorvoFen.Main.Articles.ParagraphAndColumns
+namespace NorvoFen.Main.PageContent.ParagraphColumns
 {
     public static class ExtendedHtmlLabelExtensions
     {

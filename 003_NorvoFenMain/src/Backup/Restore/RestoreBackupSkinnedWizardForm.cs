@@ -29,7 +29,6 @@ using global::NorvoFen.CommonInterfaces;
 using global::NorvoFen.RuntimeBase.Caching;
 using global::NorvoFen.RuntimeBase.Configuration;
 using global::NorvoFen.RuntimeGui.MiscControls;
-using global::NorvoFen.RuntimeGui.Gui.UpdateInterface;
 using global::ZetaLongPaths;
 
 

@@ -18,6 +18,7 @@ using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
+using NorvoFen.RuntimeGui.ExtendedGrid;
 
 namespace NorvoFen.Main.BuildPublish.Extended
 {

@@ -1,5 +1,4 @@
 using NorvoFen.Main.Assets.Images.Other;
-using NorvoFen.RuntimeGui.Controls.Forms.Html_Editor.NotifySink;
 using NorvoFen.Main.Html.Helper;
 
 namespace NorvoFen.Main.Html.Editor {

@@ -50,7 +50,7 @@ namespace NorvoFen.Main.Layout.Fonts
 
 			if (allowOffline)
 			{
-				if ( !InternetConnectionChecker.IsZetaWebServerAvailable(false, true))
+				if ( !InternetConnectionChecker.IsRalvenorWebServerAvailable(false, true))
 				{
 					return null;
 				}
@@ -102,7 +102,7 @@ namespace NorvoFen.Main.Layout.Fonts
 		{
 			get
 			{
-				return InternetConnectionChecker.IsZetaWebServerAvailable(false, true);
+				return InternetConnectionChecker.IsRalvenorWebServerAvailable(false, true);
 			}
 		}
 

@@ -1379,7 +1379,7 @@ namespace NorvoFen.Main.Main.LeftPageSection
 		/// Passes every hierarchy member straight to the wrapped item so a project folder can act
 		/// as a tree parent.
 		/// </summary>
-		private sealed class ExtendedTreeHierarchyWrapper : IExtendedTreeHierarchy
+		private sealed class ExtendedTreeHierarchyWrapper : IExtendedTreeHierarchy, IHierarchy
 		{
 			private readonly IHierarchy _hierarchy;
 

@@ -34,7 +34,7 @@ namespace NorvoFen.Main.Pages.Select {
         private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonCancel;
         private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit includeChildPagesCheckBox;
         private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
-        private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderPanel myThinBorderPanel1;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderColoredPanel myThinBorderPanel1;
         private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormTopHorizontalLine formTopHorizontalLine;
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace NorvoFen.Main.Pages.Select {
         private void InitializeComponent() {
             this.pageTreeControl = new PageSelectTreeControl();
             this.panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
-            this.myThinBorderPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderPanel();
+            this.myThinBorderPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderColoredPanel();
             this.includeChildPagesCheckBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
             this.buttonOK = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
             this.buttonCancel = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();

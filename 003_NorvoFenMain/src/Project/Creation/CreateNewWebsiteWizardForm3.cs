@@ -353,7 +353,7 @@ namespace NorvoFen.Main.Project.Creation
                             // later on the processing page.
                             if (IncompleteProjectTemplateHelper.IsProjectTemplateIncomplete(projectTemplate))
                             {
-                                if (!InternetConnectionChecker.IsZetaWebServerAvailable(false, true))
+                                if (!InternetConnectionChecker.IsRalvenorWebServerAvailable(false, true))
                                 {
                                     NotifyNeedInternet(this);
                                     return;
@@ -413,7 +413,7 @@ namespace NorvoFen.Main.Project.Creation
                 var projectTemplate = layout.ProjectTemplate;
                 var webProjectCreateInformation = new WebProjectCreateInformation2
                 {
-                    IsOnlineChecker = () => InternetConnectionChecker.IsZetaWebServerAvailable(false, true),
+                    IsOnlineChecker = () => InternetConnectionChecker.IsRalvenorWebServerAvailable(false, true),
                     GlobalFolderEnvironment = MainHost.Instance,
                     WebName = titleTextEdit.Text.Trim(),
                     ProjectTemplate = projectTemplate,
@@ -823,7 +823,7 @@ namespace NorvoFen.Main.Project.Creation
                             RebuildAfterImport = inf.RebuildAfterImport,
                             UseProfiler = LogFileManager.ProfilerInfos,
                             LoggingInfos = LogFileManager.LoggingInfos,
-                            IsOnlineChecker = () => InternetConnectionChecker.IsZetaWebServerAvailable(false, true),
+                            IsOnlineChecker = () => InternetConnectionChecker.IsRalvenorWebServerAvailable(false, true),
                             WantCancel = processingBackgroundWorker.GetCancelable(),
                             Progress = message => processingBackgroundWorker.ReportProgress(0, message),
                             LayoutDownloader = new LayoutDownloadController(),

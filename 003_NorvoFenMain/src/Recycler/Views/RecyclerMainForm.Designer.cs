@@ -58,7 +58,7 @@ namespace NorvoFen.Main.Recycler.Views {
             this.createdAtGridColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.popupMenu = new NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyPopupMenu(this.components);
             this.formTopHorizontalLine = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormTopHorizontalLine();
-            this.belowMainFormRibbonLineUserControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon.BelowMainFormRibbonLineUserControl();
+            this.belowMainFormRibbonLineUserControl1 = new NorvoFen.ExtendedControls.Core.Specialized.MainForm.MainFormOnePixelHorizontalSeparatorTop();
             this.formBottomPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
@@ -499,6 +499,6 @@ namespace NorvoFen.Main.Recycler.Views {
         private DevExpress.XtraBars.BarCheckItem buttonShowAll;
         private DevExpress.XtraBars.BarButtonItem barButtonItem1;
         private FormTopHorizontalLine formTopHorizontalLine;
-        private BelowMainFormRibbonLineUserControl belowMainFormRibbonLineUserControl1;
+        private NorvoFen.ExtendedControls.Core.Specialized.MainForm.MainFormOnePixelHorizontalSeparatorTop belowMainFormRibbonLineUserControl1;
     }
 }

@@ -18,6 +18,7 @@ using NorvoFen.RuntimeBusinessLogic.Shop.Models;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Helper;
 using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
 using NorvoFen.RuntimeBusinessLogic.Shop.ViewModels;
+using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;

@@ -48,7 +48,7 @@ namespace NorvoFen.Main.Shop.Articles
             this.buttonShowDetails = new global::DevExpress.XtraBars.BarCheckItem();
             this.contextPopupMenu = new global::NorvoFen.ExtendedControls.Core.Skinning.CustomBar.MyPopupMenu(this.components);
             this.buttonNew2 = new global::NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
-            this.listViewPanel = new global::NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderPanel();
+            this.listViewPanel = new global::NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderColoredPanel();
             this.buttonImageManagement = new global::DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.contextPopupMenu)).BeginInit();

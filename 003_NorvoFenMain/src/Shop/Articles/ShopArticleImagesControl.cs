@@ -61,7 +61,7 @@ namespace NorvoFen.Main.Shop.Articles
         private BarCheckItem buttonShowDetails;
         private MyPopupMenu contextPopupMenu;
         private MySimpleButton buttonNew2;
-        private MyThinBorderPanel listViewPanel;
+        private MyThinBorderColoredPanel listViewPanel;
         private BarButtonItem buttonImageManagement;
 
         public ShopArticleImagesControl()

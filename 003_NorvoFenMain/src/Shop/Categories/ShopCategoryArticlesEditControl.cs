@@ -165,7 +165,7 @@ namespace NorvoFen.Main.Shop.Categories
         
                 ShopArticleInListController shopArticleInListController = new ShopArticleInListController(shopContext);
                 // A category without an Id yet is queried with 0.
-                ShopArticleInListModel[] articles = shopArticleInListController.GetArticlesInCategory(this._model.Id.GetValueOrDefault());
+                ShopArticleInListModel[] articles = shopArticleInListController.GetArticlesInCategory(this._model.Id.GetValueOrDefault()).ToArray();
                 ShopArticleForCategoryViewModel[] articleViewModels = articles.Select(m => m.ToViewModel(this._genericImageCachingContext, shopContext)).ToList().ToArray();
                 var shopArticles = new List<ShopArticleForCategoryViewModel>(articleViewModels);
                          

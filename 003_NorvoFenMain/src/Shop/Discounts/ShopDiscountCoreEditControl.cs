@@ -125,7 +125,7 @@ namespace NorvoFen.Main.Shop.Discounts
             // The order of these items matters: index 0 means Amount and index 1 means Percent in
             // the Fill methods, CanStore and DoUpdateUI.
             this.kindComboBox.Properties.Items.Add(new EltaTor.Common.Collections.MyTuple<String, ShopAmountMode>("Betrag", ShopAmountMode.Amount));
-            this.kindComboBox.Properties.Items.Add(new EltaTor.Common.Collections.MyTuple<String, ShopAmountMode>("%", ShopAmountMode.Percent));
+            this.kindComboBox.Properties.Items.Add(new EltaTor.Common.Collections.MyTuple<String, ShopAmountMode>("%", ShopAmountMode.Percentage));
         }
         
         public override void FillItemToControls()
@@ -151,7 +151,7 @@ namespace NorvoFen.Main.Shop.Discounts
             // group, not through a plain property.
             this._model.FromMultiLanguageText(this.legalEntityControl.GetBindedTextGroup(true), MainHost.Instance.ShopContext);
             this._model.Code = this.codeTextBox.Text.Trim();
-            this._model.AmountMode = (kindComboBox.SelectedIndex  == 0 ? ShopAmountMode.Amount : ShopAmountMode.Percent);
+            this._model.AmountMode = (kindComboBox.SelectedIndex  == 0 ? ShopAmountMode.Amount : ShopAmountMode.Percentage);
             // The start date is always treated as a limit. Only the end date can be switched off.
             this._model.LimitValidFrom = true;
             this._model.LimitValidUntil = !this.validUntilCheckBox.Checked;

@@ -361,7 +361,7 @@ namespace NorvoFen.Main.Shop.Validation
 
                         break;
                     }
-                    case ShopPaymentMethod.Stripe:
+                    case ShopPaymentMethod.CreditCardStripe:
                     {
                         if (string.IsNullOrWhiteSpace(paymentMethod.StripePublicApiKey) ||
                             string.IsNullOrWhiteSpace(paymentMethod.StripeApiKey))

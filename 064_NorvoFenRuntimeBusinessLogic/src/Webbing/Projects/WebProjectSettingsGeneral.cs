@@ -28,6 +28,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			Title = _project.ReadSetting(Prefix + nameof(Title));
 			WwwAddress = _project.ReadSetting(Prefix + nameof(WwwAddress));
 			loadUserManagement();
+			loadRss();
 		}
 
 		public void Store()
@@ -35,10 +36,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			_project.WriteSetting(Prefix + nameof(Title), Title);
 			_project.WriteSetting(Prefix + nameof(WwwAddress), WwwAddress);
 			storeUserManagement();
+			storeRss();
 		}
 
 		partial void loadUserManagement();
 
 		partial void storeUserManagement();
+
+		partial void loadRss();
+
+		partial void storeRss();
 	}
 }

@@ -55,7 +55,7 @@ namespace NorvoFen.Main.Assets.Images.Main
             this.buttonNew = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer.MyFormFooterSimpleButton();
             this.onePixelVerticalSeparatorRight1 = new NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.OnePixelVerticalSeparatorRight();
             this.formTopHorizontalLine = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormTopHorizontalLine();
-            this.belowMainFormRibbonLineUserControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon.BelowMainFormRibbonLineUserControl();
+            this.belowMainFormRibbonLineUserControl1 = new NorvoFen.ExtendedControls.Core.Specialized.MainForm.MainFormOnePixelHorizontalSeparatorTop();
             this.splitContainerControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomSplitContainer.MyMainFormSplitContainerControl();
             this.headerBoxPanel1 = new NorvoFen.ExtendedControls.Core.Specialized.General.HeaderBoxPanel();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
@@ -552,7 +552,7 @@ namespace NorvoFen.Main.Assets.Images.Main
 
         private HeaderBoxPanel headerBoxPanel1;
 
-        private BelowMainFormRibbonLineUserControl belowMainFormRibbonLineUserControl1;
+        private NorvoFen.ExtendedControls.Core.Specialized.MainForm.MainFormOnePixelHorizontalSeparatorTop belowMainFormRibbonLineUserControl1;
 
         private MyMainFormSplitContainerControl splitContainerControl1;
 

@@ -72,8 +72,8 @@ namespace NorvoFen.Main.Assets.Images.Other
         private ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
         private ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
         private ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonCancel;
-        private ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderPanel fileNamePanel;
-        private ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderPanel sizePanel;
+        private ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderColoredPanel fileNamePanel;
+        private ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderColoredPanel sizePanel;
 
         /// <summary>
         /// Required designer variable.
@@ -213,7 +213,7 @@ namespace NorvoFen.Main.Assets.Images.Other
             {
             ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit cbResizeImages = this.adjustSizeCheckBox;
             ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit cbFileNames = this.autoGenerateFileNamesCheckBox;
-            ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderPanel panelFileNames = this.fileNamePanel;
+            ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderColoredPanel panelFileNames = this.fileNamePanel;
 
             bool wantResize = cbResizeImages.Checked;
             bool wantFileNames = cbFileNames.Checked;
@@ -546,7 +546,7 @@ namespace NorvoFen.Main.Assets.Images.Other
         {
             this.mainPanelControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
             this.adjustSizeCheckBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
-            this.sizePanel = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderPanel();
+            this.sizePanel = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderColoredPanel();
             this.myPureBorderlessPanelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPureBorderlessPanelControl();
             this.maximumHeightTextBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal.MyTextEdit();
             this.maximumWidthTextBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal.MyTextEdit();
@@ -555,7 +555,7 @@ namespace NorvoFen.Main.Assets.Images.Other
             this.resizeKindComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
             this.maxHeightLabel = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
             this.maxWidthLabel = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
-            this.fileNamePanel = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderPanel();
+            this.fileNamePanel = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderColoredPanel();
             this.myPureBorderlessPanelControl2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPureBorderlessPanelControl();
             this.variableHelpButton = new NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit();
             this.prefixLabel = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();

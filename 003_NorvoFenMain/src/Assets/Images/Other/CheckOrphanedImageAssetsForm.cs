@@ -24,7 +24,7 @@ namespace NorvoFen.Main.Assets.Images.Other
         private System.ComponentModel.IContainer components;
         private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panelControl1;
         private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
-        private NorvoFen.RuntimeGui.MiscControls.ImagePreviewUserControl previewControl;
+        private NorvoFen.Main.Assets.Images.Main.ImagePreviewUserControl previewControl;
         private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOpen;
         private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonRescan;
         private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonDelete;
@@ -375,7 +375,7 @@ namespace NorvoFen.Main.Assets.Images.Other
             buttonOK = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
             buttonDelete = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
             buttonOpen = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
-            previewControl = new NorvoFen.RuntimeGui.MiscControls.ImagePreviewUserControl();
+            previewControl = new NorvoFen.Main.Assets.Images.Main.ImagePreviewUserControl();
             panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
             formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
             ((ISupportInitialize)imagesGridControl).BeginInit();

@@ -24,7 +24,7 @@ namespace NorvoFen.Main.Assets.Images.Usage
             this.buttonOK = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
             this.buttonDelete = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
             this.buttonOpen = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
-            this.previewControl = new NorvoFen.RuntimeGui.MiscControls.ImagePreviewUserControl();
+            this.previewControl = new NorvoFen.Main.Assets.Images.Main.ImagePreviewUserControl();
             this.panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
             this.formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
             this.formTopHorizontalLine = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormTopHorizontalLine();
@@ -323,7 +323,7 @@ namespace NorvoFen.Main.Assets.Images.Usage
 
         private ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panelControl1;
         private ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
-        private RuntimeGui.MiscControls.ImagePreviewUserControl previewControl;
+        private NorvoFen.Main.Assets.Images.Main.ImagePreviewUserControl previewControl;
         private ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOpen;
         private ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonRescan;
         private ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonDelete;

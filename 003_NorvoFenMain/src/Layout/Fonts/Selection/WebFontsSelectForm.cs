@@ -28,7 +28,7 @@ namespace NorvoFen.Main.Layout.Fonts.Selection
                 filterTextBox.PreviewKeyDown += (_, e) => e.IsInputKey = (e.KeyCode == Keys.Return);
                 filterTextBox.KeyDown += (_, e) => e.Handled = (e.KeyCode == Keys.Return);
 
-                offlineInfoControl.Visible = InternetConnectionChecker.IsZetaWebServerAvailable(false, true) == false;            
+                offlineInfoControl.Visible = InternetConnectionChecker.IsRalvenorWebServerAvailable(false, true) == false;            
             }
         }
 

@@ -5,6 +5,7 @@ using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.Form;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.FormPreviewBrowser;
+using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Frontend;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main
 {

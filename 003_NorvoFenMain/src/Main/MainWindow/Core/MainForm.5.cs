@@ -275,8 +275,9 @@ namespace NorvoFen.Main.Main.MainWindow.Core
                             if ( cancelled.GetValue() == false )
                                 afterWebProjectClosed();
                         },
-                        CancelButtonClicked = ( sender, e ) => {
+                        CancelButtonClicked = () => {
                             cancelled.SetValue( true );
+                            return null;
                         } ,
                         Text = "Projekt wird geschlossen…"
                     };

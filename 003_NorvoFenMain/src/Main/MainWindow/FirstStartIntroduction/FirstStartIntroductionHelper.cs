@@ -25,7 +25,7 @@ namespace NorvoFen.Main.Main.MainWindow.FirstStartIntroduction
     /// </summary>
     public static void CheckShowNotificationBarMoreInfo()
     {
-      if ((SeoReleatedStatistics.Instance.IsFirstStart || alwaysShowFirstStartNotificationBar) && !MainHost.Instance.IsNonblockingGui && InternetConnectionChecker.IsZetaWebServerAvailable(false, false))
+      if ((SeoReleatedStatistics.Instance.IsFirstStart || alwaysShowFirstStartNotificationBar) && !MainHost.Instance.IsNonblockingGui && InternetConnectionChecker.IsRalvenorWebServerAvailable(false, false))
       {
         var im = (IIdleQueueProcessor)MainHost.Instance.ApplicationContext.MainForm;
         im.Enqueue(
@@ -44,7 +44,7 @@ namespace NorvoFen.Main.Main.MainWindow.FirstStartIntroduction
     /// </summary>
     public static void DoShowDialog()
     {
-      if (InternetConnectionChecker.IsZetaWebServerAvailable(false, true))
+      if (InternetConnectionChecker.IsRalvenorWebServerAvailable(false, true))
       {
         using (var frm = new FirstStartIntroductionForm())
         {

@@ -254,7 +254,7 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main
         private BarButtonItem buttonNewCategory;
         private BarButtonItem buttonEditCategory;
         private FormTopHorizontalLine formTopHorizontalLine;
-        private BelowMainFormRibbonLineUserControl belowMainFormRibbonLineUserControl1;
+        private NorvoFen.ExtendedControls.Core.Specialized.MainForm.MainFormOnePixelHorizontalSeparatorTop belowMainFormRibbonLineUserControl1;
         private HeaderBoxPanel headerBoxPanel1;
         private IContainer components = null;
 
@@ -296,7 +296,7 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main
             articlesControl = new CoreArticlesControl();
             shopLimitedInfoControl1 = new ShopLimitedInfoControl();
             formTopHorizontalLine = new FormTopHorizontalLine();
-            belowMainFormRibbonLineUserControl1 = new BelowMainFormRibbonLineUserControl();
+            belowMainFormRibbonLineUserControl1 = new NorvoFen.ExtendedControls.Core.Specialized.MainForm.MainFormOnePixelHorizontalSeparatorTop();
             ((ISupportInitialize)ribbon).BeginInit();
             ((ISupportInitialize)barManager).BeginInit();
             formBottomPanel1.SuspendLayout();

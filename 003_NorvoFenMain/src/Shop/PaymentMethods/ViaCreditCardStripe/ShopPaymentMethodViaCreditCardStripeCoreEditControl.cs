@@ -84,8 +84,8 @@ namespace NorvoFen.Main.Shop.PaymentMethods.ViaCreditCardStripe {
 
             // InitiallyFillLists must run after Initialize, because it reads _model.LegalEntity
             // without a null check.
-            this.amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>(_model.LegalEntity.CurrencyCode, ShopAmountMode.Fixed));
-            this.amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>("%", ShopAmountMode.Relative));
+            this.amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>(_model.LegalEntity.CurrencyCode, ShopAmountMode.Amount));
+            this.amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>("%", ShopAmountMode.Percentage));
 
             adjustVatFactorComboBox();
         }
@@ -94,7 +94,7 @@ namespace NorvoFen.Main.Shop.PaymentMethods.ViaCreditCardStripe {
             base.FillItemToControls();
 
             this.amountControl.Value = _model.Amount;
-            this.amountKindControl.SelectedIndex = _model.AmountMode == ShopAmountMode.Fixed ? 0 : 1;
+            this.amountKindControl.SelectedIndex = _model.AmountMode == ShopAmountMode.Amount ? 0 : 1;
             this.vatFactorComboBox.SelectedIndex = _model.VatFactorToUse;
             this.stripeApiKeyTextBox.Text = _model.StripeApiKey;
             this.stripePublicApiKeyTextBox.Text = _model.StripePublicApiKey;
@@ -109,7 +109,7 @@ namespace NorvoFen.Main.Shop.PaymentMethods.ViaCreditCardStripe {
             _model.Amount = this.amountControl.Value;
             // Item order set in InitiallyFillLists decides the mode: index 0 is Fixed (currency)
             // and any other index is Relative (%).
-            _model.AmountMode = this.amountKindControl.SelectedIndex == 0 ? ShopAmountMode.Fixed : ShopAmountMode.Relative;
+            _model.AmountMode = this.amountKindControl.SelectedIndex == 0 ? ShopAmountMode.Amount : ShopAmountMode.Percentage;
             // VatFactorToUse stores the combo position, not the rate, so it must be read back
             // against the same filtered list built in adjustVatFactorComboBox.
             _model.VatFactorToUse = this.vatFactorComboBox.SelectedIndex;

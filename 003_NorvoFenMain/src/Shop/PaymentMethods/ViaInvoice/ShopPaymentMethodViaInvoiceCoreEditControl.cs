@@ -120,8 +120,8 @@ namespace NorvoFen.Main.Shop.PaymentMethods.ViaInvoice
 
 			// This reads the currency code from the legal entity with no null check, unlike
 			// adjustVatFactorComboBox.
-			amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>(_model.LegalEntity.CurrencyCode, ShopAmountMode.ShowAsCurrency));
-			amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>("%", ShopAmountMode.ShowAsPercentage));
+			amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>(_model.LegalEntity.CurrencyCode, ShopAmountMode.Amount));
+			amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>("%", ShopAmountMode.Percentage));
 
 			adjustVatFactorComboBox();
 		}
@@ -132,7 +132,7 @@ namespace NorvoFen.Main.Shop.PaymentMethods.ViaInvoice
 			amountControl.Value = _model.Amount;
 			// Index 0 is the currency entry and index 1 is the percent entry, in the order
 			// InitiallyFillLists adds them. Any mode other than currency shows as percent.
-			amountKindControl.SelectedIndex = (_model.AmountMode == ShopAmountMode.ShowAsCurrency) ? 0 : 1;
+			amountKindControl.SelectedIndex = (_model.AmountMode == ShopAmountMode.Amount) ? 0 : 1;
 			// The stored value is a list index, not a rate, so this depends on the VAT list
 			// already being filled.
 			vatFactorComboBox.SelectedIndex = _model.VatFactorToUse;
@@ -147,12 +147,12 @@ namespace NorvoFen.Main.Shop.PaymentMethods.ViaInvoice
 		public override void FillControlsToItem()
 		{
 			base.FillControlsToItem();
-			_model.Type = ShopPaymentMethod.ViaInvoice;
+			_model.Type = ShopPaymentMethod.Invoice;
 			_model.Name = EltaTor.Tools.Text.StringHelper.GetEnumDescription(_model.Type, true);
 			_model.Amount = amountControl.Value;
 			// Any index other than 0, including -1 when nothing is selected, is saved as a
 			// percentage.
-			_model.AmountMode = (amountKindControl.SelectedIndex == 0) ? ShopAmountMode.ShowAsCurrency : ShopAmountMode.ShowAsPercentage;
+			_model.AmountMode = (amountKindControl.SelectedIndex == 0) ? ShopAmountMode.Amount : ShopAmountMode.Percentage;
 			_model.VatFactorToUse = vatFactorComboBox.SelectedIndex;
 			// Values are trimmed before saving, so ValidateItem checks the same text that is
 			// stored.

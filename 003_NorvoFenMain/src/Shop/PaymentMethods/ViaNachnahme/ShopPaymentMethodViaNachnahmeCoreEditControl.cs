@@ -124,7 +124,7 @@ namespace NorvoFen.Main.Shop.PaymentMethods.ViaNachnahme
 
             // Type and Name are always overwritten here, whatever the model held, so this panel
             // only ever stores a cash-on-delivery method.
-            _model.Type = RuntimeBusinessLogic.Shop.Models.Helper.ShopPaymentMethod.PaymentViaNachnahme;
+            _model.Type = RuntimeBusinessLogic.Shop.Models.Helper.ShopPaymentMethod.Nachnahme;
             _model.Name = _model.Type.GetEnumDescription( true );
 
             _model.Amount = amountControl.Value;

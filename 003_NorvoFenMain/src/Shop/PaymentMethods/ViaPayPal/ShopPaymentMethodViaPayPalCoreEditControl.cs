@@ -106,13 +106,13 @@ public class ShopPaymentMethodViaPayPalCoreEditControl : ExtendedControls.Core.S
     {
         base.InitiallyFillLists();
 
-        // This must stay the first item, because index 0 is read as ShopAmountMode.Fix when
+        // This must stay the first item, because index 0 is read as ShopAmountMode.Amount when
         // filling and storing. Unlike adjustVatFactorComboBox, this does not check LegalEntity for
         // null.
         amountKindControl.Properties.Items.Add(
             new MyTuple<string, ShopAmountMode>(
                 _model.LegalEntity.CurrencyCode, 
-                ShopAmountMode.Fix
+                ShopAmountMode.Amount
                 )
             );
 
@@ -131,7 +131,7 @@ public class ShopPaymentMethodViaPayPalCoreEditControl : ExtendedControls.Core.S
         // Index 0 is the fixed currency amount and index 1 is the percentage, matching the order
         // in which InitiallyFillLists adds the items; FillControlsToItem reads it back the same
         // way.
-        amountKindControl.SelectedIndex = _model.AmountMode == ShopAmountMode.Fix ? 0 : 1;
+        amountKindControl.SelectedIndex = _model.AmountMode == ShopAmountMode.Amount ? 0 : 1;
         vatFactorComboBox.SelectedIndex = _model.VatFactorToUse;
 
         payPalApiUserNameTextBox.Text = _model.PayPalApiUserName;
@@ -147,11 +147,11 @@ public class ShopPaymentMethodViaPayPalCoreEditControl : ExtendedControls.Core.S
 
         // The type is set before the name, because the name is built from the type's enum
         // description.
-        _model.Type = ShopPaymentMethod.ViaPaypal;
+        _model.Type = ShopPaymentMethod.PayPal;
         _model.Name = StringHelper.GetEnumDescription(_model.Type, true);
 
         _model.Amount = amountControl.Value;
-        _model.AmountMode = amountKindControl.SelectedIndex == 0 ? ShopAmountMode.Fix : ShopAmountMode.Percentage;
+        _model.AmountMode = amountKindControl.SelectedIndex == 0 ? ShopAmountMode.Amount : ShopAmountMode.Percentage;
         // VatFactorToUse stores the index in the combo list, not the rate. It depends on the list
         // built in adjustVatFactorComboBox, with duplicates and non-selectable factors removed and
         // entries in the legal entity's order.

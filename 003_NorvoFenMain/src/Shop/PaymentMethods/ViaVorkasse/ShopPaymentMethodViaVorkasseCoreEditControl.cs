@@ -128,8 +128,8 @@ namespace NorvoFen.Main.Shop.PaymentMethods.ViaVorkasse
 
             // This reads _model.LegalEntity without a null check, so Initialize must have set the
             // model before the lists are filled.
-            amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>(_model.LegalEntity.CurrencyCode, ShopAmountMode.AmountAbsolut));
-            amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>("%", ShopAmountMode.AmountRelative));
+            amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>(_model.LegalEntity.CurrencyCode, ShopAmountMode.Amount));
+            amountKindControl.Properties.Items.Add(new MyTuple<string, ShopAmountMode>("%", ShopAmountMode.Percentage));
 
             adjustVatFactorComboBox();
         }
@@ -147,7 +147,7 @@ namespace NorvoFen.Main.Shop.PaymentMethods.ViaVorkasse
             amountControl.Value = _model.Amount;
             // Index 0 is the absolute amount and 1 is the percentage, matching the order in which
             // InitiallyFillLists adds the items.
-            amountKindControl.SelectedIndex = _model.AmountMode == ShopAmountMode.AmountAbsolut ? 0 : 1;
+            amountKindControl.SelectedIndex = _model.AmountMode == ShopAmountMode.Amount ? 0 : 1;
 
             // VatFactorToUse is an index into the filtered, deduplicated combo list, not a VAT
             // factor value.
@@ -174,7 +174,7 @@ namespace NorvoFen.Main.Shop.PaymentMethods.ViaVorkasse
             _model.Name = StringHelper.GetEnumDescription(_model.Type, true);
 
             _model.Amount = amountControl.Value;
-            _model.AmountMode = amountKindControl.SelectedIndex == 0 ? ShopAmountMode.AmountAbsolut : ShopAmountMode.AmountRelative;
+            _model.AmountMode = amountKindControl.SelectedIndex == 0 ? ShopAmountMode.Amount : ShopAmountMode.Percentage;
 
             // This writes the list position back, mirroring FillItemToControls.
             _model.VatFactorToUse = vatFactorComboBox.SelectedIndex;

@@ -388,7 +388,7 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromOnline
         /// </summary>
         private void machineSearchStart(string searchText)
         {
-            if (!InternetConnectionChecker.IsZetaWebServerAvailable(false, true)) return;
+            if (!InternetConnectionChecker.IsRalvenorWebServerAvailable(false, true)) return;
 
             // While the flag is false, categoriesListBox_SelectedIndexChanged ignores the change
             // that Items.Clear raises, so clearing the list does not start a category load.

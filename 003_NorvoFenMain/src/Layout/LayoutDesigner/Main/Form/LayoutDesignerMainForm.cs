@@ -38,6 +38,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Form
     using NorvoFen.ExtendedControls.Core.Skinning.CustomProgressBar.Normal;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomSplitContainer;
     using NorvoFen.ExtendedControls.Core.Specialized.NotifyBar;
+    using ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Frontend;
 
     /// <summary>
     /// Modal dialog for choosing and editing a layout and variant. Call Initialize before showing

@@ -38,6 +38,8 @@ using ZetaAsync;
 using ZetaLongPaths.Native;
 using NorvoFen.ExtendedControls.Core.Specialized.NotifyBar;
 using ZetaLongPaths;
+using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Configuration;
+using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Frontend;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 {

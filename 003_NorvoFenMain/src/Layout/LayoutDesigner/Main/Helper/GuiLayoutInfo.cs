@@ -6,6 +6,7 @@ using NorvoFen.Main.App;
 using NorvoFen.Main.Layout.LayoutDesigner.Helper;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
+using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Configuration;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Helper
 {

@@ -1,4 +1,5 @@
 using System.Drawing;
+using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Configuration;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Helper
 {

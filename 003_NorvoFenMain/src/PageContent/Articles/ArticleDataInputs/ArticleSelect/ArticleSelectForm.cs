@@ -72,7 +72,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleSelect
         private GridColumn nameGridColumn;
         private GridColumn directoryTypeGridColumn;
         private FormBottomPanel formBottomPanel1;
-        private MyThinBorderPanel myThinBorderPanel2;
+        private MyThinBorderColoredPanel myThinBorderPanel2;
         private FormTopHorizontalLine formTopHorizontalLine;
         private IContainer components = null;
 
@@ -333,7 +333,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleSelect
             this.directoryTypeGridColumn = new GridColumn();
             this.buttonNoLink = new MySimpleButton();
             this.panel1 = new MyPanelControl();
-            this.myThinBorderPanel2 = new MyThinBorderPanel();
+            this.myThinBorderPanel2 = new MyThinBorderColoredPanel();
             this.formBottomPanel1 = new FormBottomPanel();
             this.formTopHorizontalLine = new FormTopHorizontalLine();
             ((System.ComponentModel.ISupportInitialize)(this.articlesGrid)).BeginInit();

@@ -116,7 +116,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link
 		private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit fileNoFollowCheckEdit;
 		private NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal.MyTextEdit fileTextBox;
 		private NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl.MyLazyHelperXtraTabPage imageTabPage;
-		private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderPanel imagePreviewPanel;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderColoredPanel imagePreviewPanel;
 		private NorvoFen.Main.Assets.Images.Main.LightweightImagePreviewControl imagePreviewControl;
 		private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPureBorderlessPanelControl panelOptionsImage;
 		private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit imageNewWindowCheckEdit;
@@ -1509,7 +1509,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link
 			MyPureBorderlessPanelControl3 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPureBorderlessPanelControl();
 			imageTextBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal.MyTextEdit();
 			buttonImportImage = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
-			imagePreviewPanel = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderPanel();
+			imagePreviewPanel = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyThinBorderColoredPanel();
 			imagePreviewControl = new NorvoFen.Main.Assets.Images.Main.LightweightImagePreviewControl();
 			panelOptionsImage = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPureBorderlessPanelControl();
 			imageNewWindowCheckEdit = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();

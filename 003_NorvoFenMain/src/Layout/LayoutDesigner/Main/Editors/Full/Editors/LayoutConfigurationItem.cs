@@ -34,7 +34,6 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
 
     using RuntimeBase.Sys;
 
-    using RuntimeGui.Dialogs;
 
 
 
