@@ -7,6 +7,7 @@ using NorvoFen.HtmlSpider.MainConsole.Shared;
 using ObriZo.Discrete.Base;
 using ObriZo.Downloader;
 using Xunit;
+using ZetaIpc.Runtime.Helper;
 
 namespace NorvoFen.Tests.HtmlSpider
 {
@@ -66,7 +67,7 @@ namespace NorvoFen.Tests.HtmlSpider
         [Fact]
         public void ManagerReportsTheConsolesErrorWhereNothingAnswers()
         {
-            var info = information($"http://127.0.0.1:{LocalSite.FreePort()}/", newFolderPath());
+            var info = information($"http://127.0.0.1:{FreePortHelper.GetFreePort()}/", newFolderPath());
             bool cmsReported = false;
             info.NotifyAboutCmsTypeDetected = _ => cmsReported = true;
 

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using ZetaIpc.Runtime.Helper;
 
 namespace NorvoFen.Tests.HtmlSpider
 {
@@ -20,7 +20,7 @@ namespace NorvoFen.Tests.HtmlSpider
         public LocalSite(Dictionary<string, (string ContentType, string Body)> files)
         {
             _files = files;
-            BaseUri = new Uri($"http://127.0.0.1:{FreePort()}/");
+            BaseUri = new Uri($"http://127.0.0.1:{FreePortHelper.GetFreePort()}/");
             _listener.Prefixes.Add(BaseUri.AbsoluteUri);
             _listener.Prefixes.Add($"http://localhost:{BaseUri.Port}/");
             _listener.Start();
@@ -31,15 +31,6 @@ namespace NorvoFen.Tests.HtmlSpider
         public Uri BaseUri { get; }
 
         public ConcurrentBag<string> RequestedPaths { get; } = new ConcurrentBag<string>();
-
-        public static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
 
         private void serve()
         {

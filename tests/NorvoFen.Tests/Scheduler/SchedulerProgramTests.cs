@@ -4,7 +4,6 @@ namespace NorvoFen.Tests.Scheduler
 	using System.Diagnostics;
 	using System.IO;
 	using System.Net;
-	using System.Net.Sockets;
 	using System.Text;
 	using System.Threading;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
@@ -13,6 +12,7 @@ namespace NorvoFen.Tests.Scheduler
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 	using SyvaZa.Runtime.Main;
 	using Xunit;
+	using ZetaIpc.Runtime.Helper;
 
 	/// <summary>The scheduler program (producer-scheduler.exe) run on a project made by 064, with the layout and widget libraries on loopback.</summary>
 	public class SchedulerProgramTests
@@ -30,10 +30,7 @@ namespace NorvoFen.Tests.Scheduler
 
 			public LibraryServices()
 			{
-				var probe = new TcpListener(IPAddress.Loopback, 0);
-				probe.Start();
-				Url = "http://127.0.0.1:" + ((IPEndPoint) probe.LocalEndpoint).Port + "/";
-				probe.Stop();
+				Url = "http://127.0.0.1:" + FreePortHelper.GetFreePort() + "/";
 				_listener.Prefixes.Add(Url);
 				_listener.Start();
 				new Thread(serve) { IsBackground = true }.Start();
