@@ -43,7 +43,17 @@ namespace NorvoFen.LicensingV16
 		SpecificProjectPublishingStuff = 101, //Business
 		SpecificProjectBuildGeneratingStuff = 102, //Professional
 
-		Manufacturer = 153 //Manufacturer only
+		Manufacturer = 153, //Manufacturer only
+
+		// The layout selection asks for an edition by its name: what the edition's own feature
+		// stands for (the shop features mark Express and Business).
+		Express = Shopping,
+		Business = Shop,
+
+		// The older settings dialog names these features so.
+		RSS = RssExport,
+		OnlineShop = Shopping,
+		DiscreteUsermanagement = UserAndRightsManagement
 	}
 
 	/// <summary>

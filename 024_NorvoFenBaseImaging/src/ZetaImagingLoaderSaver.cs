@@ -18,6 +18,11 @@ namespace NorvoFen.BaseImaging
         /// Gibt an, ob Farbkorrektur auf das Bild angewendet werden soll.
         /// </param>
         /// <returns>Das Bild</returns>
+        public Image LoadImage(ZlpFileInfo filePath)
+        {
+            return LoadImage(filePath, false);
+        }
+
         public Image LoadImage(ZlpFileInfo filePath, bool useEmbeddedColorManagement,
             SvgHelperRenderInformation information = null)
         {

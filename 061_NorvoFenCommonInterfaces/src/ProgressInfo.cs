@@ -10,5 +10,11 @@ namespace NorvoFen.CommonInterfaces
 		public int Position { get; set; }
 
 		public int Count { get; set; }
+
+		/// <summary>The article the reported item belongs to (e.g. a broken link found in it); 0 for none.</summary>
+		public int ArticleID { get; set; }
+
+		/// <summary>What was found about the item (e.g. why a link is broken).</summary>
+		public string Description { get; set; }
 	}
 }

@@ -94,7 +94,7 @@ namespace NorvoFen.Main.AppHost
 
 	/// </summary>
 
-	public sealed class MainHost : RuntimeAppBaseHost, IReadOnlyDescriptionDisplayer, ICachingEnvironment, IPreviewOutputWebServerEnvironment, IPersistanceEnvironment, IBackupEnvironment, IFreewareVersionNoticeFetcher, ILicensingAppHostConnector, IMessageBoxProvider, IWebEnvironment, IWebNotificationEnvironment
+	public sealed class MainHost : RuntimeAppBaseHost, IReadOnlyDescriptionDisplayer, ICachingEnvironment, IPreviewOutputWebServerEnvironment, IPersistanceEnvironment, IBackupEnvironment, IFreewareVersionNoticeFetcher, ILicensingAppHostConnector, IMessageBoxProvider, IWebEnvironment, IWebNotificationEnvironment, RuntimeBusinessLogic.Publishing.Testing.IPhpCheckEnvironment
 
 	{
 
@@ -416,6 +416,9 @@ namespace NorvoFen.Main.AppHost
 		/// </summary>
 
 		public static MainHost Instance { get; private set; }
+
+		/// <summary>The running host as the main program's type (the base classes' Current gives it as their type).</summary>
+		public new static MainHost Current => Instance ?? (MainHost)RuntimeAppBaseHost.Current;
 
 
 
@@ -742,6 +745,8 @@ namespace NorvoFen.Main.AppHost
 		}
 
 
+
+		public MemCacheManager MemCacheManager => ((ICachingEnvironment)this).MemCacheManager;
 
 		MemCacheManager ICachingEnvironment.MemCacheManager
 
@@ -1291,7 +1296,7 @@ namespace NorvoFen.Main.AppHost
 
 					{
 
-						if (ScriptRegistrationErrorController.DoHandleVBScriptRegistrationException(e))
+						if (ScriptRegistrationErrorController.DoHandleVBScriptRegistrationException(e, true))
 
 						{
 

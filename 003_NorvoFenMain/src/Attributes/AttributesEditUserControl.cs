@@ -24,6 +24,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;

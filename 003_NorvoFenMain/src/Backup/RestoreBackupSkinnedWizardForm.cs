@@ -680,7 +680,7 @@ namespace NorvoFen.Main.Backup
 
 		private void buttonServerBackup_Click(object sender, EventArgs e)
 		{
-			ServerBackendDashboardShower.ShowDashboard(true);
+			ServerBackendDashboardShower.ShowDashboard(ServerBackendDashboardShower.Mode.Backup);
 		}
 
 		#region Component Designer generated code

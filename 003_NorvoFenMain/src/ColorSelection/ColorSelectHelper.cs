@@ -5,7 +5,6 @@ namespace NorvoFen.Main.ColorSelection
     using System.Windows.Forms;
 
     using EltaTor.WinForms.Common;
-    using Environment = NorvoFen.Main.ColorSelection.Environment;
     using ColorSelectionNewControlsWithAlpha = TellaRa.ColorSelectionNewControlsWithAlpha;
 
     internal static class ColorSelectHelper

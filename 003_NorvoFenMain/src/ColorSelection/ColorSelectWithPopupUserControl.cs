@@ -100,7 +100,7 @@ namespace NorvoFen.Main.ColorSelection
             }
         }
 
-        object IGetSetValue.ControlValue
+        public object ControlValue
         {
             get
             {

@@ -9,6 +9,15 @@ namespace NorvoFen.Main.ErrorHandling
 	public static class FormHelper
 	{
 		/// <summary>
+		/// Runs the delegate with its arguments on the control's UI thread as the mode says
+		/// (<see cref="EltaTor.WinForms.Common.FormHelper"/> does the work).
+		/// </summary>
+		public static void SyncOrAsyncInvoke(Control control, EltaTor.WinForms.Common.AsyncMode mode, Delegate action, params object[] args)
+		{
+			EltaTor.WinForms.Common.FormHelper.SyncOrAsyncInvoke(control, mode, () => action.DynamicInvoke(args));
+		}
+
+		/// <summary>
 		/// Getting handle.
 		/// </summary>
 		/// <param name="control">Control.</param>

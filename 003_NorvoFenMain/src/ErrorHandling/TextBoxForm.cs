@@ -101,7 +101,7 @@ namespace NorvoFen.Main.ErrorHandling
             {
                 // With nothing selected the whole text is copied, so Ctrl+C on an untouched dialog
                 // copies everything.
-                Clipboard.SetText((string.IsNullOrEmpty(textTextBox.SelectedText)) ? textTextBox.Text : textTextBox.SelectedText);
+                System.Windows.Forms.Clipboard.SetText((string.IsNullOrEmpty(textTextBox.SelectedText)) ? textTextBox.Text : textTextBox.SelectedText);
             }
         }
 

@@ -8,6 +8,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Macros;
 using EltaTor.Common.IO;
 using EltaTor.Tools;
+using EltaTor.Tools.Text;
 
 namespace NorvoFen.Main.ExternalEditing
 {

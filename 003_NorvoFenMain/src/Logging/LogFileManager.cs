@@ -30,6 +30,7 @@ using EltaTor.WinForms.Common;
 
 using NorvoFen.CommonInterfaces;
 using NorvoFen.Main.App;
+using NorvoFen.RuntimeApp.Code;
 using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 using NorvoFen.RuntimeGui.Progress;
@@ -50,7 +51,7 @@ namespace NorvoFen.Main.Logging
       /// </summary>
       public static void SendLogFilesToElteVan(Exception exception = null)
       {
-         using (new WaitCursor(Main.AppHost.MainHost.GetIntelligentActiveForm()))
+         using (new WaitCursor(MainHost.GetIntelligentActiveForm()))
          {
             using (var tlfc = new TempLogFileCollector())
             {
@@ -62,7 +63,7 @@ namespace NorvoFen.Main.Logging
                                  // Stop reports whether profiling was running. That flag is
                                  // returned as MustStartProfilingAfterUpload together with the
                                  // uploader settings.
-                                 bool mustStartProfilingAfterUpload = Main.App.ProfilingManager.Stop();
+                                 bool mustStartProfilingAfterUpload = NorvoFen.Main.App.ProfilingManager.Stop();
 
                                  // Writes buffered log entries to disk so that the copies made by
                                  // Collect include the latest lines.
@@ -78,13 +79,13 @@ namespace NorvoFen.Main.Logging
 
 
 
-                                 var uploaderInfos = new ZetaUploader.ClientLib.ZetaUploaderInformation
+                                 var uploaderInfos = new global::ZetaUploader.ClientLib.ZetaUploaderInformation
                                  {
                                     Proxy = WebServiceManager.Current.WebProxy,
                                     ServerWebServiceUri = WebServiceManager.ZulServiceUrl,
 
                                     UserUniqueID = "UPLOADER_USER_ID_PLACEHOLDER",
-                                    PasswordMode = ZetaUploader.ClientLib.PasswordMode.Musterkombi1_7,
+                                    PasswordMode = global::ZetaUploader.ClientLib.PasswordMode.Musterkombi1_7,
                                     IsPasswordProtected = false,
                                     EMailSubject = "NorvoFen " + RuntimeBase.App.ProducerAssemblyInformation.ApplicationBuildVersionShort + " — " + (exception == null ? "Protokolldateien" : "Fehlerbericht"),
                                     SuggestedFileName = "norvofen-log-files.zip",
@@ -102,7 +103,7 @@ namespace NorvoFen.Main.Logging
                   {
                      // The dialog runs modally over the active form, and every temp resource
                      // opened above stays alive while it is open.
-                     dialog.ShowDialog(Main.AppHost.MainHost.GetIntelligentActiveForm());
+                     dialog.ShowDialog(MainHost.GetIntelligentActiveForm());
                   }
                }
             }
@@ -144,12 +145,12 @@ namespace NorvoFen.Main.Logging
       {
          var fpl = getAllLogFileFolders();
 
-         fpl.ForEach(f => Main.AppHost.MainHost.Instance.ShellExecute(f));
+         fpl.ForEach(f => MainHost.Instance.ShellExecute(f));
 
          if (fpl.None())
          {
-            Main.AppHost.MainHost.Instance.MessageBoxShow(
-                           Main.AppHost.MainHost.GetIntelligentActiveForm(),
+            MainHost.Instance.MessageBoxShow(
+                           MainHost.GetIntelligentActiveForm(),
                            "Es wurden keine Protokolldateien gefunden.",
                            RuntimeBaseConfiguration.ApplicationTitle,
                            MessageBoxButtons.OK,
@@ -164,7 +165,7 @@ namespace NorvoFen.Main.Logging
       /// </summary>
       public static void DeleteLogFiles()
       {
-         using (new WaitCursor(Main.AppHost.MainHost.GetIntelligentActiveForm(), WaitCursorOption.PushToScreen))
+         using (new WaitCursor(MainHost.GetIntelligentActiveForm(), WaitCursorOption.PushToScreen))
          {
             var fpl = getAllLogFileFolders();
 

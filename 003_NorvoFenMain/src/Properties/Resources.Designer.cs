@@ -2955,5 +2955,239 @@ namespace NorvoFen.Main.Properties {
                 return ResourceManager.GetString("XOfY", resourceCulture);
             }
         }
+        
+        internal static string CheckHyperlinksSkinnedWizardForm_CheckAgain {
+            get {
+                return ResourceManager.GetString("CheckHyperlinksSkinnedWizardForm_CheckAgain", resourceCulture);
+            }
+        }
+        
+        internal static string CheckHyperlinksWizardForm_wizardControl_CustomizeCommandButtons_Start {
+            get {
+                return ResourceManager.GetString("CheckHyperlinksWizardForm_wizardControl_CustomizeCommandButtons_Start", resourceCulture);
+            }
+        }
+        
+        internal static string ElementWrapper_Empty {
+            get {
+                return ResourceManager.GetString("ElementWrapper_Empty", resourceCulture);
+            }
+        }
+        
+        internal static string ElementWrapper_EmptyName {
+            get {
+                return ResourceManager.GetString("ElementWrapper_EmptyName", resourceCulture);
+            }
+        }
+        
+        internal static string ExeFiles {
+            get {
+                return ResourceManager.GetString("ExeFiles", resourceCulture);
+            }
+        }
+        
+        internal static string MdbNotifyNeedRepairShort {
+            get {
+                return ResourceManager.GetString("MdbNotifyNeedRepairShort", resourceCulture);
+            }
+        }
+        
+        internal static string NewWebsiteWizardForm_DoUpdateUI_Start {
+            get {
+                return ResourceManager.GetString("NewWebsiteWizardForm_DoUpdateUI_Start", resourceCulture);
+            }
+        }
+        
+        internal static string ProgressPortableFile {
+            get {
+                return ResourceManager.GetString("ProgressPortableFile", resourceCulture);
+            }
+        }
+        
+        internal static string ProgressPortableProject {
+            get {
+                return ResourceManager.GetString("ProgressPortableProject", resourceCulture);
+            }
+        }
+        
+        internal static string ProgressPortableSettings {
+            get {
+                return ResourceManager.GetString("ProgressPortableSettings", resourceCulture);
+            }
+        }
+        
+        internal static string SR_DeleteLogFiles {
+            get {
+                return ResourceManager.GetString("SR_DeleteLogFiles", resourceCulture);
+            }
+        }
+        
+        internal static string SR_WSPConnectionDetailsExternalPage_ChooseWorkingDirectory {
+            get {
+                return ResourceManager.GetString("SR_WSPConnectionDetailsExternalPage_ChooseWorkingDirectory", resourceCulture);
+            }
+        }
+        
+        internal static string SR_WSPConnectionDetailsExternalPage_EnterWorkingDirectory {
+            get {
+                return ResourceManager.GetString("SR_WSPConnectionDetailsExternalPage_EnterWorkingDirectory", resourceCulture);
+            }
+        }
+        
+        internal static string SR_WSPConnectionDetailsExternalPage_EnterWorkingDirectoryForRemoveFileCommand {
+            get {
+                return ResourceManager.GetString("SR_WSPConnectionDetailsExternalPage_EnterWorkingDirectoryForRemoveFileCommand", resourceCulture);
+            }
+        }
+        
+        internal static string SR_WSPConnectionDetailsExternalPage_EnterWorkingDirectoryForRemoveFolderCommand {
+            get {
+                return ResourceManager.GetString("SR_WSPConnectionDetailsExternalPage_EnterWorkingDirectoryForRemoveFolderCommand", resourceCulture);
+            }
+        }
+        
+        internal static string SR_WSPConnectionDetailsExternalPage_EnterWorkingDirectoryForSendFileCommand {
+            get {
+                return ResourceManager.GetString("SR_WSPConnectionDetailsExternalPage_EnterWorkingDirectoryForSendFileCommand", resourceCulture);
+            }
+        }
+        
+        internal static string SR_WSPConnectionDetailsExternalPage_PleaseEnterExternalExecutableFilename {
+            get {
+                return ResourceManager.GetString("SR_WSPConnectionDetailsExternalPage_PleaseEnterExternalExecutableFilename", resourceCulture);
+            }
+        }
+        
+        internal static string SR_WSPConnectionDetailsExternalPage_PleaseEnterExternalExecutableFilenameForRemoveFileCommand {
+            get {
+                return ResourceManager.GetString("SR_WSPConnectionDetailsExternalPage_PleaseEnterExternalExecutableFilenameForRemoveFileCommand", resourceCulture);
+            }
+        }
+        
+        internal static string SR_WSPConnectionDetailsExternalPage_PleaseEnterExternalExecutableFilenameForSendFileCommand {
+            get {
+                return ResourceManager.GetString("SR_WSPConnectionDetailsExternalPage_PleaseEnterExternalExecutableFilenameForSendFileCommand", resourceCulture);
+            }
+        }
+        
+        internal static string SR_WSPConnectionDetailsExternalPage_PleaseEnterExternalExecutableFilenameForSendFolderCommand {
+            get {
+                return ResourceManager.GetString("SR_WSPConnectionDetailsExternalPage_PleaseEnterExternalExecutableFilenameForSendFolderCommand", resourceCulture);
+            }
+        }
+        
+        internal static string SR_WSPConnectionDetailsExternalPage_PleaseEnterUsernameForImpersonation {
+            get {
+                return ResourceManager.GetString("SR_WSPConnectionDetailsExternalPage_PleaseEnterUsernameForImpersonation", resourceCulture);
+            }
+        }
+        
+        internal static string Str_LogFileManager_DeletedSuccessfully {
+            get {
+                return ResourceManager.GetString("Str_LogFileManager_DeletedSuccessfully", resourceCulture);
+            }
+        }
+        
+        internal static string Str_LogFileManager_DoYouReallyWantToDeleteAllLogfiles {
+            get {
+                return ResourceManager.GetString("Str_LogFileManager_DoYouReallyWantToDeleteAllLogfiles", resourceCulture);
+            }
+        }
+        
+        internal static string Str_LogFileManager_NoLogfilesWereFound {
+            get {
+                return ResourceManager.GetString("Str_LogFileManager_NoLogfilesWereFound", resourceCulture);
+            }
+        }
+        
+        internal static string Str_LogFileManager_TheLogfilesWereDeletedSuccessfully {
+            get {
+                return ResourceManager.GetString("Str_LogFileManager_TheLogfilesWereDeletedSuccessfully", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UIHelper_DoYouReallyWantToCancelTheCurrentOperation {
+            get {
+                return ResourceManager.GetString("Str_UIHelper_DoYouReallyWantToCancelTheCurrentOperation", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_Article {
+            get {
+                return ResourceManager.GetString("Str_UITools_Article", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_ArticleLinkNotFound {
+            get {
+                return ResourceManager.GetString("Str_UITools_ArticleLinkNotFound", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_CheckingPage {
+            get {
+                return ResourceManager.GetString("Str_UITools_CheckingPage", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_FileLinkNotFound {
+            get {
+                return ResourceManager.GetString("Str_UITools_FileLinkNotFound", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_ImageLinkNotFound {
+            get {
+                return ResourceManager.GetString("Str_UITools_ImageLinkNotFound", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_LinkToAnInactiveArticledatabase {
+            get {
+                return ResourceManager.GetString("Str_UITools_LinkToAnInactiveArticledatabase", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_Page {
+            get {
+                return ResourceManager.GetString("Str_UITools_Page", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_PageLinkNotFound {
+            get {
+                return ResourceManager.GetString("Str_UITools_PageLinkNotFound", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_PageLinkToAnInactivePage {
+            get {
+                return ResourceManager.GetString("Str_UITools_PageLinkToAnInactivePage", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_PageLinkToInTemplateNotFound {
+            get {
+                return ResourceManager.GetString("Str_UITools_PageLinkToInTemplateNotFound", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_TemplateProjectLinksToAnInactivePage {
+            get {
+                return ResourceManager.GetString("Str_UITools_TemplateProjectLinksToAnInactivePage", resourceCulture);
+            }
+        }
+        
+        internal static string Str_UITools_URL {
+            get {
+                return ResourceManager.GetString("Str_UITools_URL", resourceCulture);
+            }
+        }
+            
+        internal static string Str_SelectWebProjectHelper_PleaseSelectAWebProjectFolder {
+            get {
+                return ResourceManager.GetString("Str_SelectWebProjectHelper_PleaseSelectAWebProjectFolder", resourceCulture);
+            }
+        }
     }
 }

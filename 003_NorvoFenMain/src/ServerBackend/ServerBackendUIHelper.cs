@@ -17,6 +17,12 @@ namespace NorvoFen.Main.ServerBackend
     public static class ServerBackendUIHelper
     {
         /// <summary>
+        /// Set while a project is uploaded to or downloaded from the server backend, so that the
+        /// pinging leaves the server alone meanwhile.
+        /// </summary>
+        public static volatile bool IsUploadOrDownloadActive;
+
+        /// <summary>
         /// Shows an information box whose Details action opens the full exception trace, owned by
         /// the same window.
         /// </summary>

@@ -39,7 +39,7 @@ namespace NorvoFen.Main.Upgrading
 
         public static void CheckInternetConnected()
         {
-            InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable(silentExceptionWhenCancelled: true, noCachedResult: false);
+            InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable(silentExceptionWhenCancelled: true, noCachedResult: false);
         }
 
         private WebProjectUpgradePerformResult getUpgradeResult(string projectPath)

@@ -42,7 +42,7 @@ namespace NorvoFen.Main.UriSchemeHandling
                         // through the form's invoke helper.
                         form.SyncOrAsyncInvoke(() =>
                         {
-                            MainWindow.Operations.EditProject.LicensingController.ShowLicenseDialog(false, licenseNumber, true);
+                            Main.MainWindow.Operations.EditProject.LicensingController.ShowLicenseDialog(false, licenseNumber, true);
                         });
                         return true;
                     }

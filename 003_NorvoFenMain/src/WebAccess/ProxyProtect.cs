@@ -24,7 +24,7 @@ namespace NorvoFen.Main.WebAccess
     }
 
     public static void DoProxyProtect(
-      HttpWebClientProtocol client,
+      this HttpWebClientProtocol client,
       Control currentForm,
       ProxyProtect.ProxyMethodToProtectDelegate d1)
     {

@@ -5,6 +5,7 @@ using System.Net;
 
 using NorvoFen.BackendRuntime.Code;
 using NorvoFen.Main.AppHost;
+using NorvoFen.RuntimeApp.Code;
 using NorvoFen.Main.CheckUpdate;
 using NorvoFen.Main.CumulatedComponentsUpgrader;
 using NorvoFen.Main.DynamicCodeLoader;

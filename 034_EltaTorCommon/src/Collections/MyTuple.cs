@@ -22,6 +22,12 @@ namespace EltaTor.Common.Collections
       public T1 Item1 { get; set; }
       public T2 Item2 { get; set; }
 
+      public void Deconstruct(out T1 item1, out T2 item2)
+      {
+         item1 = Item1;
+         item2 = Item2;
+      }
+
       public override string ToString()
       {
          return Item1 == null ? string.Empty : Item1.ToString();

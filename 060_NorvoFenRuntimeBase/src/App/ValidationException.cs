@@ -21,5 +21,15 @@ namespace NorvoFen.RuntimeBase.App
 			: base(message, innerException)
 		{
 		}
+
+		/// <summary>The input is wrong in the given control (which the dialog can then focus).</summary>
+		public ValidationException(string message, object control)
+			: base(message)
+		{
+			Control = control;
+		}
+
+		/// <summary>The control holding the wrong input; null if none is named.</summary>
+		public object Control { get; }
 	}
 }

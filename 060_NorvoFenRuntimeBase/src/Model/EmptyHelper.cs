@@ -13,7 +13,7 @@ namespace NorvoFen.RuntimeBase.Model
 		/// <summary>
 		/// True for null and for an object that is empty.
 		/// </summary>
-		public static bool IsNullOrEmpty(IEmpty o)
+		public static bool IsNullOrEmpty(this IEmpty o)
 		{
 			return o == null || o.IsEmpty;
 		}

@@ -14,6 +14,11 @@ namespace NorvoFen.RuntimeBase.Sys
 			return PathHelper.UrlEncode(text);
 		}
 
+		public static string UrlDecode(this string text)
+		{
+			return text == null ? null : Uri.UnescapeDataString(text.Replace('+', ' '));
+		}
+
 		public static string UrlEncode(string text, PathHelper.UrlEncoding encoding, Encoding textEncoding)
 		{
 			return PathHelper.UrlEncode(text, encoding, textEncoding);

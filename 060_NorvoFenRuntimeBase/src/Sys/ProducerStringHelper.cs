@@ -19,10 +19,21 @@ namespace NorvoFen.RuntimeBase.Sys
 		/// </summary>
 		public static string ValidFileNameCharactersGroup => GetValidFileNameCharactersGroup();
 
+		public static string GetValidFileNameCharactersGroup(string additionalValidChars)
+		{
+			return GetValidFileNameCharactersGroup((additionalValidChars ?? string.Empty).ToCharArray());
+		}
+
 		public static string GetValidFileNameCharactersGroup(params char[] additionalValidChars)
 		{
 			var additional = additionalValidChars == null ? string.Empty : Regex.Escape(new string(additionalValidChars)).Replace("]", @"\]").Replace("-", @"\-");
 			return @"[a-zA-Z0-9_\-\." + additional + "]";
+		}
+
+		/// <summary>The text without leading and trailing white space; null when nothing is left.</summary>
+		public static string TrimIntelligent(this string text)
+		{
+			return string.IsNullOrWhiteSpace(text) ? null : text.Trim();
 		}
 
 		public static string FormatDateAndTime(DateTime date)
@@ -50,9 +61,15 @@ namespace NorvoFen.RuntimeBase.Sys
 		/// umlauts are written out (ä -> ae, ß -> ss), accents dropped, any other run of
 		/// characters becomes one '_'.
 		/// </summary>
-		public static string MakeValidFileName(string name, ValidFileOrFolderNameParameters parameters)
+		public static string MakeValidFileName(this string name, ValidFileOrFolderNameParameters parameters)
 		{
 			return makeValid(name, parameters ?? new ValidFileOrFolderNameParameters(), '.');
+		}
+
+		/// <summary>The text without any white space (e.g. a licence key typed with spaces or line breaks); null stays null.</summary>
+		public static string RemoveWhitespace(this string text)
+		{
+			return text == null ? null : new string(text.Where(c => !char.IsWhiteSpace(c)).ToArray());
 		}
 
 		public static string MakeValidFolderName(this string name)
@@ -107,7 +124,7 @@ namespace NorvoFen.RuntimeBase.Sys
 		/// Shortens a long path for display by putting "..." in place of folders in its middle.
 		/// </summary>
 		/// <param name="keepFileName">Keep the last part (file name) whole, even when the result is longer then.</param>
-		public static string GetShortenedPath(string path, int maxLength, bool keepFileName)
+		public static string GetShortenedPath(this string path, int maxLength, bool keepFileName)
 		{
 			if (string.IsNullOrEmpty(path) || path.Length <= maxLength) return path;
 

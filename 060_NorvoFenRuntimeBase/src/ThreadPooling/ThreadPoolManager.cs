@@ -114,6 +114,31 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 			}
 		}
 
+		/// <summary>
+		/// Runs the work as the mode says (at once on the calling thread, else queued with the
+		/// priority); the parameters' PostExecute runs after it, with the exception it threw, if any.
+		/// </summary>
+		public void QueueWorkItem(ThreadQueueWorkItemCallback callback, string title, ThreadQueueWorkItemPriority priority, ZetaAsync.AsynchronousMode asynchronousMode, ThreadQueueWorkItemCallbackParameters parameters)
+		{
+			if (asynchronousMode != ZetaAsync.AsynchronousMode.Synchronous)
+			{
+				QueueWorkItem(title, callback, priority, parameters?.PostExecute);
+				return;
+			}
+
+			Exception error = null;
+			try
+			{
+				callback(new ThreadQueueWorkItemCallbackParameters { Description = title, PostExecute = parameters?.PostExecute });
+			}
+			catch (Exception x)
+			{
+				error = x;
+			}
+
+			parameters?.PostExecute?.Invoke(new ThreadQueuePostExecuteCallbackParameters(error));
+		}
+
 		/// <param name="postExecute">Runs after the work, with the exception it threw, if any.</param>
 		public void QueueWorkItem(string description, ThreadQueueWorkItemCallback callback, ThreadQueueWorkItemPriority priority, ThreadQueuePostExecuteCallback postExecute)
 		{

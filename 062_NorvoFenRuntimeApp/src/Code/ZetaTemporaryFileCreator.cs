@@ -9,8 +9,14 @@ namespace NorvoFen.RuntimeApp.Code
 	public sealed class ZetaTemporaryFileCreator : IDisposable
 	{
 		public ZetaTemporaryFileCreator()
+			: this(".tmp")
 		{
-			FilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".tmp");
+		}
+
+		/// <param name="extension">The extension of the file name, with its dot (".zip").</param>
+		public ZetaTemporaryFileCreator(string extension)
+		{
+			FilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
 		}
 
 		public string FilePath { get; }

@@ -1,7 +1,7 @@
 namespace NorvoFen.RuntimeGui.ExtendedCefWebBrowser
 {
 	using System;
-	using System.Collections.Specialized;
+	using NorvoFen.CommonInterfaces;
 	using System.Web;
 
 	public delegate void AppCommandEventHandler(object sender, AppCommandEventArgs e);
@@ -17,7 +17,7 @@ namespace NorvoFen.RuntimeGui.ExtendedCefWebBrowser
 		public AppCommandEventArgs(Uri url)
 		{
 			Url = url;
-			CommandParameters = new NameValueCollection();
+			CommandParameters = new StringStringDictionary(StringComparer.OrdinalIgnoreCase);
 
 			var text = url.OriginalString;
 			var colon = text.IndexOf(':');
@@ -46,7 +46,7 @@ namespace NorvoFen.RuntimeGui.ExtendedCefWebBrowser
 
 		public string CommandName { get; }
 
-		public NameValueCollection CommandParameters { get; }
+		public StringStringDictionary CommandParameters { get; }
 
 		/// <summary>True once a handler has carried the command out.</summary>
 		public bool Handled { get; set; }

@@ -17,7 +17,7 @@ namespace NorvoFen.RuntimeGui.ExtendedWebServer
 	/// <see cref="SetDocumentText"/> and <see cref="SetLocalFile(object,string)"/> are served
 	/// under URLs of their own.
 	/// </summary>
-	public abstract class WebServer
+	public abstract partial class WebServer
 	{
 		internal const string DocumentUriStart = @"/zps-document/";
 		internal const string LocalFileUriStart = @"/zps-local-file/";

@@ -53,11 +53,33 @@ namespace NorvoFen.RuntimeGui.MiscControls
 
 		public void LogWarning(string text) => LogWarning(LogLevel.Warning, text);
 
-		public void LogWarning(LogLevel level, string text) => add(level, text, Color.DarkOrange);
+		public void LogWarning(LogLevel level, string text)
+		{
+			WarningCount++;
+			add(level, text, Color.DarkOrange);
+		}
 
 		public void LogError(string text) => LogError(LogLevel.Error, text);
 
-		public void LogError(LogLevel level, string text) => add(level, text, Color.Red);
+		public void LogError(LogLevel level, string text)
+		{
+			ErrorCount++;
+			add(level, text, Color.Red);
+		}
+
+		/// <summary>The errors logged (since it was last set back to 0).</summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public int ErrorCount { get; set; }
+
+		/// <summary>The warnings logged (since it was last set back to 0).</summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public int WarningCount { get; set; }
+
+		public bool HasErrors => ErrorCount > 0;
+
+		public bool HasWarnings => WarningCount > 0;
 
 		public string GetPrevLogMessage(LogLevel level)
 		{

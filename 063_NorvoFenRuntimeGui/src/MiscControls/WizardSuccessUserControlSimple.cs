@@ -18,7 +18,18 @@ namespace NorvoFen.RuntimeGui.MiscControls
 		{
 			_label = new MyLabelControl { Dock = DockStyle.Top, AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical };
 			_label.Appearance.Font = new Font(Font.FontFamily, Font.Size * 1.3f, FontStyle.Bold);
+			_label.HyperlinkClick += (s, e) => LinkClicked?.Invoke(this, e);
 			Controls.Add(_label);
+		}
+
+		/// <summary>Raised when a link in the text (see <see cref="ChangeText"/>) is clicked.</summary>
+		public event System.EventHandler<DevExpress.Utils.HyperlinkClickEventArgs> LinkClicked;
+
+		/// <summary>Shows another text, which may hold HTML tags and links.</summary>
+		public void ChangeText(string text)
+		{
+			_label.AllowHtmlString = true;
+			Text = text;
 		}
 
 		public override string Text

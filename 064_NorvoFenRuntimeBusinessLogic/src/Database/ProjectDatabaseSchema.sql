@@ -190,3 +190,31 @@ CREATE TABLE [FormAssetElement] (
 	[Name] TEXT,
 	[OrderPosition] INTEGER NOT NULL DEFAULT 0
 );
+
+ALTER TABLE [RenderFileOperationJob] ADD [OriginalID] INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE [RenderFileOperationJob] ADD [UserReadableName] TEXT;
+ALTER TABLE [RenderFileOperationJob] ADD [Date] TEXT;
+
+ALTER TABLE [Page] ADD [SeoKeywords] TEXT;
+ALTER TABLE [Page] ADD [SitemapFlag] INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE [Page] ADD [ActiveBegin] TEXT;
+ALTER TABLE [Page] ADD [ActiveEnd] TEXT;
+ALTER TABLE [Page] ADD [TemplateFile] TEXT;
+ALTER TABLE [Page] ADD [TargetTarget] TEXT;
+ALTER TABLE [Page] ADD [TargetNoFollow] INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE [Page] ADD [AlwaysBuild] INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE [Page] ADD [AreaStyles] TEXT;
+ALTER TABLE [Page] ADD [BadUrlAddress] TEXT;
+ALTER TABLE [Page] ADD [BadUrlTarget] TEXT;
+ALTER TABLE [Page] ADD [BadUrlNoFollow] INTEGER NOT NULL DEFAULT 0;
+
+ALTER TABLE [PageItem] ADD [RssFlag] INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE [PageItem] ADD [AlwaysBuild] INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE [PageItem] ADD [InheritedFromArticleID] INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE [PageItem] ADD [UseInheritanceFromParent] INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE [PageItem] ADD [UseInheritanceToChildren] INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE [Page] ADD [OpenGraphTitle] TEXT;
+ALTER TABLE [Page] ADD [OpenGraphDescription] TEXT;
+ALTER TABLE [Page] ADD [OpenGraphImageOid] TEXT;
+ALTER TABLE [Page] ADD [OpenGraphOwnsImage] INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE [PageItem] ADD [Excerpt] TEXT;

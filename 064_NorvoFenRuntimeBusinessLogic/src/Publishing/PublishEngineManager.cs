@@ -92,6 +92,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 				throw new PublishingException("No publishing server is set up for the project.");
 			}
 
+			parameters.PreAction?.Invoke(_project);
 			var files = parameters.FilesToPublish.ToArray();
 			_events?.OnPublishing(new PublishingEventArgs { LocalFilePaths = files.Select(parameters.GetLocalFilePath).ToArray() });
 

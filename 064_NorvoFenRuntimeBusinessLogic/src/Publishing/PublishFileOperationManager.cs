@@ -44,6 +44,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 			}
 		}
 
+		/// <summary>Empties the project's list of sent files, so that the next publishing sends everything.</summary>
+		public static void ClearCacheAll(WebProject project)
+		{
+			using (var manager = new PublishFileOperationManager(project, StoreInformation.All))
+			{
+				manager.DeleteAll();
+			}
+		}
+
 		public void Dispose()
 		{
 		}

@@ -8,6 +8,10 @@
 //   news/confirmed.txt      written by ConfirmNews: "<id> TAB <client id> TAB <close reason>" a line
 //   freeware-notice.txt     "AnchorTemplate=...", "AnchorText=<text>|<nofollow>|<count>", "LinkDestination=<url>|<count>"
 //   calls/<function>.txt    the "Key=Value" lines MiscHelper.Call answers for Values "Function=<function>"
+// The online libraries of the main program (layouts, widgets, article groups, project templates) are
+// answered by BackendServicesStandIn.Libraries.cs from library/<kind>/<folder name>/, its update check
+// ("CheckUpdate.IsUpdatePresent") by BackendServicesStandIn.Updates.cs from update.txt, the online image library by
+// BackendServicesStandIn.Images.cs from library/images/.
 // It stops by itself after its lifetime, or when disposed.
 using System;
 using System.Collections.Generic;
@@ -21,7 +25,7 @@ using System.Xml.Linq;
 
 namespace NorvoFen.BackendServices
 {
-    public sealed class BackendServicesStandIn : IDisposable
+    public sealed partial class BackendServicesStandIn : IDisposable
     {
         public const string Ns = "http://www.product-site.example/webservices/";
         private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
@@ -147,7 +151,7 @@ namespace NorvoFen.BackendServices
                         new XElement(S + "Values", miscCall(call).Select(p => new XElement(S + "ObjectValue",
                             new XElement(S + "Key", p.Key), new XElement(S + "Value", new XAttribute(Xsi + "type", "xsd:string"), p.Value))))));
                 default:
-                    throw new InvalidOperationException("Unknown method '" + call.Name.LocalName + "'.");
+                    return libraryCall(call) ?? updateCall(call) ?? imageCall(call) ?? throw new InvalidOperationException("Unknown method '" + call.Name.LocalName + "'.");
             }
         }
 

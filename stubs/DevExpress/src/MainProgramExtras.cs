@@ -58,6 +58,8 @@ namespace DevExpress.Utils
 		public Size ImageSize { get; set; } = new Size(16, 16);
 		public int Count { get { return images.Count; } }
 		public void Add(string name, DevExpress.Utils.Svg.SvgImage image) { images[name] = image; }
+		/// <summary>The names, in the order the images were added.</summary>
+		public List<string> Keys { get { return images.Keys.ToList(); } }
 		public DevExpress.Utils.Svg.SvgImage this[string name] { get { DevExpress.Utils.Svg.SvgImage i; return images.TryGetValue(name, out i) ? i : null; } }
 		public DevExpress.Utils.Svg.SvgImage this[int index] { get { return images.Values.ElementAt(index); } }
 		public bool ContainsKey(string name) { return images.ContainsKey(name); }
@@ -203,7 +205,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraTreeList
 {
-	public enum DragInsertPosition { None, AsChildNode, Before, After }
+	public enum DragInsertPosition { None, AsChildNode, Before, After, AsChild = AsChildNode }
 	public enum TreeListState { Regular, Editing, Sorting, NodePressed, ColumnDragging, NodeDragging }
 	public enum TreeListEditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
 	public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
@@ -238,3 +240,17 @@ namespace DevExpress.XtraEditors.Repository
 	}
 }
 
+
+namespace DevExpress.Utils.Extensions
+{
+	using System.Collections.Generic;
+
+	/// <summary>Collection helpers the callers reach through this namespace.</summary>
+	public static class EnumerableExtensions
+	{
+		public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+		{
+			foreach (var item in source) action(item);
+		}
+	}
+}

@@ -20,3 +20,4 @@ namespace DevExpress.XtraEditors.Container { internal static class NamespaceMark
 namespace DevExpress.XtraLayout.Utils { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.DragDrop { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Extensions { internal static class NamespaceMarker { } }
+namespace DevExpress.ViewInfo { internal static class NamespaceMarker { } }

@@ -10,6 +10,13 @@ namespace ZetaLongPaths
             FullName = fullPath;
         }
 
+        public ZlpFileOrDirectoryInfo(ZlpFileOrDirectoryInfo other)
+        {
+            FullName = other?.FullName;
+            _isFile = other != null && other._isFile;
+            _isDirectory = other != null && other._isDirectory;
+        }
+
         public ZlpFileOrDirectoryInfo(ZlpFileInfo file)
         {
             FullName = file?.FullName;

@@ -158,7 +158,7 @@ namespace NorvoFen.Main.Assets.Images
             {
                 // Palettes are refreshed only after a real deletion, and only when the main form
                 // is of the expected type.
-                var mf = MainHost.Instance.ApplicationContext.MainForm as Main.MainWindow.Core.MainForm;
+                var mf = MainHost.Instance.ApplicationContext.MainForm as NorvoFen.Main.Main.MainWindow.Core.MainForm;
                 if (mf != null)
                 {
                     mf.AreaTabControl?.PreviewControl?.NotifyRefreshPalettes("ImagesDeleted");

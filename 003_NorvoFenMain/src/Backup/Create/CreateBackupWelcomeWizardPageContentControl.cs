@@ -27,7 +27,7 @@ namespace NorvoFen.Main.Backup.Create
 
             var currentUser = project.SettingsGeneral.CurrentUser; 
 
-            var backupBNonSettings = new RuntimeBusinessLogic.BackupAndRestore.Backup.ProjectBackupSettings(project, Main.AppHost.MainHost.Instance);
+            var backupBNonSettings = new RuntimeBusinessLogic.BackupAndRestore.Backup.ProjectBackupSettings(project, NorvoFen.Main.AppHost.MainHost.Instance);
 
             // Each box takes the user's last saved choice, falling back to the project's
             // scheduled-backup setting; the keys must match those written in FillControlsToItem.

@@ -12,6 +12,7 @@ namespace NorvoFen.Main.BuildPublish.Central
     using NorvoFen.Main.BuildPublish.GuiBinding;
     using NorvoFen.Main.BuildPublish.StatusIndicator;
     using NorvoFen.Main.Logging;
+    using NorvoFen.RuntimeBusinessLogic.BuildPublish;
     using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
     using NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish;
     using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;

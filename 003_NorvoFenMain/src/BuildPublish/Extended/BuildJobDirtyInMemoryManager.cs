@@ -103,6 +103,38 @@ namespace NorvoFen.Main.BuildPublish.Extended
         #endregion Properties
 
         /// <summary>
+        /// With <paramref name="wantPrefillInternal"/> the jobs queued in the project come in as dirty
+        /// and to copy, and every other copy job of the project is known (not to copy).
+        /// </summary>
+        public BuildJobDirtyInMemoryManager(bool wantPrefillInternal, StoreInformation storeInformation)
+        {
+            _allDirtyJobIDs = new HashSet<long>();
+            _allInitialDirtyJobIDs = new HashSet<long>();
+            _centralJobDictionary = new DictionaryEx<long, RenderFileOperationJobInfo>();
+            _allJobIDsToCopy = new HashSet<long>();
+            _fileOperationManager = new RenderFileOperationManager(MainHost.Instance, MainHost.Instance.Project, storeInformation);
+
+            if (wantPrefillInternal)
+            {
+                foreach (var dirtyJob in _fileOperationManager.GetAllDirtyJobsForGui())
+                {
+                    AddJob(dirtyJob);
+                    _allInitialDirtyJobIDs.Add(dirtyJob.ID);
+                }
+
+                _allDirtyJobIDs.UnionWith(_allInitialDirtyJobIDs);
+                _allJobIDsToCopy.UnionWith(_allInitialDirtyJobIDs);
+
+                foreach (var copyJob in _fileOperationManager.GenerateTodoJobCopyAll())
+                {
+                    AddJob(copyJob);
+                }
+            }
+
+            _isModified = false;
+        }
+
+        /// <summary>
         /// Implemented explicitly, so callers must cast to IDisposable to release the file
         /// operation manager. Calling it twice does no harm because of the null check.
         /// </summary>

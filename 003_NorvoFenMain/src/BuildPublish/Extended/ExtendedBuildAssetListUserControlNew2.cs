@@ -390,7 +390,7 @@ namespace NorvoFen.Main.BuildPublish.Extended
 		{
 			if (_jobDirtyManager != null)
 			{
-				_jobDirtyManager.Dispose();
+				((IDisposable)_jobDirtyManager).Dispose();
 				_jobDirtyManager = null;
 			}
 		}

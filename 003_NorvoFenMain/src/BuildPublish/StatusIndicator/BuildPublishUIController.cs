@@ -253,7 +253,7 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
         {
             get
             {
-                lock (_lock) return (_current?.Client as BackgroundImplementations.Base.CommonOperationItemBase)?.Reason;
+                lock (_lock) return (_current?.Client as Central.BackgroundImplementations.Base.CommonOperationItemBase)?.Reason;
             }
         }
 
@@ -263,7 +263,7 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
             {
                 lock (_lock)
                 {
-                    return (_current?.Client as BackgroundImplementations.Base.CommonOperationItemBase)?.AllowProgressUIDelayed ?? UIDelay.None;
+                    return (_current?.Client as Central.BackgroundImplementations.Base.CommonOperationItemBase)?.AllowProgressUIDelayed ?? UIDelay.None;
                 }
             }
         }

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.Code.CommandRouting
+namespace NorvoFen.Main.CommandRouting.Core
 {
     /// <summary>
     /// Tells the router whether to stop at this target or pass the command on.

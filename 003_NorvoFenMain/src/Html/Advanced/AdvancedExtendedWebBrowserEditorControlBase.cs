@@ -17,12 +17,13 @@ using NorvoFen.Main.Html.Helper.ImageLinkAdjustment;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeGui.MiscTools;
+using NorvoFen.RuntimeGui.ExtendedWebBrowser;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 // ReSharper disable LocalizableElement
 
 namespace NorvoFen.Main.Html.Advanced
 {
-    public class AdvancedExtendedWebBrowserEditorControlBase : ExtendedWebBrowserEditorControl
+    public partial class AdvancedExtendedWebBrowserEditorControlBase : ExtendedWebBrowserEditorControl
     {
         public AdvancedExtendedWebBrowserEditorControlBase()
         {

@@ -19,7 +19,7 @@ namespace NorvoFen.Main.Html.Advanced
 
             // Show dialog
             var newColorValue =
-                ColorSelectHelper.DoSelectColorWithDialog(owner, selected, null);
+                ColorSelectHelper.DoSelectColorWithDialog(owner, selected, null).SelectedColor;
 
             // A null dialog result returns null to the caller, not the starting colour.
             if (newColorValue == null)

@@ -20,7 +20,7 @@ namespace NorvoFen.Main.Html.Advanced
         /// </summary>
         bool _filled;
 
-        public void CheckFill(BarSubItem addTo, Action<string> colorSelected, Color[] colors)
+        public void CheckFill(BarSubItem addTo, Action<string> colorSelected, params Color[] colors)
         {
             if (!_filled)
             {

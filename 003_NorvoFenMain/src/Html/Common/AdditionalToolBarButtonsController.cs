@@ -11,6 +11,7 @@ using NorvoFen.ImageEditing.Core.MemoryLeaks;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.HtmlEditorToolbarButtons;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 using EltaTor.Tools.Imaging;
+using NorvoFen.RuntimeGui.ExtendedWebBrowser;
 
 namespace NorvoFen.Main.Html.Common {
     public sealed class AdditionalToolBarButtonsController {

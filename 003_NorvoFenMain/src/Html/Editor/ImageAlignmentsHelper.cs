@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using EltaTor.Common;
+using NorvoFen.Main.Html.Common;
 
 namespace NorvoFen.Main.Html.Editor {
     internal static class ImageAlignmentsHelper {

@@ -5,6 +5,7 @@ using System.IO;
 using MoreLinq;
 using ZetaLongPaths;
 using NorvoFen.Main.Layout.DeveloperMode.DirtyCalculation;
+using NorvoFen.Main.Layout.DeveloperMode.Helper;
 using NorvoFen.RuntimeBase.Files;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;

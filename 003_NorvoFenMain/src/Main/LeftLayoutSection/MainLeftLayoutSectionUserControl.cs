@@ -279,8 +279,8 @@ namespace NorvoFen.Main.Main.LeftLayoutSection
             _ignoreValueChanges = true;
             try
             {
-                using (new ControlRedrawPauser(this, doRefresh: true, fiEndingAction: null,
-                           fiExtraRefreshingActionAfterResume: () =>
+                using (new ControlRedrawPauser(this, enabled: true, additionalActionOnPause: null,
+                           additionalActionOnResume: () =>
                                                                {
                                                                    if (this._articleEditUserControl.ShowCssControls)
                                                                    {

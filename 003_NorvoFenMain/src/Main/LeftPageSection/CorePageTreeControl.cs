@@ -827,7 +827,7 @@ namespace NorvoFen.Main.Main.LeftPageSection
 					result = checkReplacePageNamePlaceholder(result, "{CompletePath}",
 					    delegate
 					    {
-                            Layout layout = MainHost.Instance.Project.GetLayout(false);
+                            var layout = MainHost.Instance.Project.GetLayout(false);
 					        var fileName = WebPageManager.GetUndecoratedPageOutputFileName(fullPage, layout, false);
 					        var virtualPath = MainHost.Instance.Project.PageManager.GetVirtualPageFolderPath(fullPage?.ProjectFolder, fullPage?.RootFolderName  ?? String.Empty, fullPage?.FolderName ?? String.Empty);
 					        return ZlpPathHelper.CombineVirtual(virtualPath, fileName);

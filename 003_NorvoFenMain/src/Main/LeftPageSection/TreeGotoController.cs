@@ -13,10 +13,12 @@ using EltaTor.Tools.Text;
 using EltaTor.WinForms.Common;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.BuildPublish.Central;
+using NorvoFen.Main.Main.MainWindow;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.Main.RightAreaSection.Combined;
 using NorvoFen.Main.Main.RightPreviewing.Operations.Article;
 using NorvoFen.Main.Tools.Idle;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 
 
 namespace NorvoFen.Main.Main.LeftPageSection

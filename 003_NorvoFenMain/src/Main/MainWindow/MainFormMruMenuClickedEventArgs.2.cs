@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace NorvoFen.Main.Main.MainWindow
+namespace NorvoFen.Main.Main.MainWindow.Mru
 {
   public delegate void MainFormMruMenuClickedEventHandler(object sender, MainFormMruMenuClickedEventArgs e);
 }

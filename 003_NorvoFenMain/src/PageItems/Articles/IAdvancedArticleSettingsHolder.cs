@@ -15,6 +15,7 @@ namespace NorvoFen.Main.PageContent.Articles.Core
     ArticleEditFormBase Form { get; }
     PageTemplateAreaInfo AreaInfo { get; }
     MyCheckEdit RssCheckEdit { get; }
+    MyCheckEdit InheritCheckEdit { get; }
     MyHyperLinkEdit MoreLinkEdit { get; }
 
     void Expand();

@@ -1,9 +1,9 @@
 using DevExpress.XtraEditors.Controls;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
-using SolsaRel.Skinning.CustomListBox.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Normal;
 using ZetaAsync;
 
-namespace NorvoFen.Main.PageItems.PageItemDataInputs {
+namespace NorvoFen.Main.PageContent.Articles {
     public class ExtendedListBox : ListBoxWithoutFocusRectangle {
         public void MoveItemUpByOne(int itemIndex) {
             if (itemIndex > 0 && itemIndex < Items.Count) {
@@ -21,14 +21,18 @@ namespace NorvoFen.Main.PageItems.PageItemDataInputs {
             }
         }
 
-        public void EnsureItemsOrderPositionsSet(
-            object threadPoolManager,  
-            object postExecuteCallback, 
-            AsynchronousMode asynchronousMode) {
+        /// <summary>Writes the item at the index again, so the list shows its changed text.</summary>
+        public void SetItemValue(object item, int itemIndex) {
+            if (itemIndex >= 0 && itemIndex < Items.Count) {
+                Items[itemIndex] = item;
+            }
+        }
+
+        public void EnsureItemsOrderPositionsSet(OrderPositionStoreInformation information) {
 
             int lastSetOrderPositionValue = -1;
 
-            ListBoxItemCollection items = Items;
+            var items = Items;
             for (int i = 0; i < items.Count; i++) {
                 object item = items[i];
                 IOrderPosition itemWithOrderPosition = (IOrderPosition)item;
@@ -37,9 +41,7 @@ namespace NorvoFen.Main.PageItems.PageItemDataInputs {
                     int correctedOrderPosition = lastSetOrderPositionValue + 1;
                     if (itemWithOrderPosition.OrderPosition != correctedOrderPosition) {
                         itemWithOrderPosition.OrderPosition = correctedOrderPosition;
-                        itemWithOrderPosition.StoreOrderPosition(
-                            threadPoolManager, null, asynchronousMode, StoreInformation.All
-                            );
+                        itemWithOrderPosition.StoreOrderPosition(information);
                     }
                     lastSetOrderPositionValue = correctedOrderPosition;
                 }

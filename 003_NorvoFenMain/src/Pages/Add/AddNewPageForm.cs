@@ -76,7 +76,7 @@ namespace NorvoFen.Main.Pages.Add
 			if (DesignModeHelper.IsDesignMode)
 				return;
 
-			if (Main.AppHost.MainHost.Instance.IsExiting)
+			if (NorvoFen.Main.AppHost.MainHost.Instance.IsExiting)
 				return;
 
 			if (!UuiController.ShouldProcess(information))

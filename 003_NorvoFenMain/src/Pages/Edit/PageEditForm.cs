@@ -8,6 +8,7 @@ using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.LicensingV16;
+using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Files;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;

@@ -65,7 +65,7 @@ namespace NorvoFen.Main.Pages.Edit
         {
             base.InitiallyFillLists();
 
-            Layout layout = WebProjectLayoutAndVariantExtensions.GetLayout(_owner.PageToEdit.WebProject, false);
+            NorvoFen.RuntimeBusinessLogic.Layouts.Core.Layout layout = WebProjectLayoutAndVariantExtensions.GetLayout(_owner.PageToEdit.WebProject, false);
 
             if (layout == null || !layout.Configuration.CanAreaCss)
             {

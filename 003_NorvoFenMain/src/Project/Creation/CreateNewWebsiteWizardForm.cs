@@ -74,7 +74,8 @@ using NorvoFen.Main.Project.WebsiteGeneration;
 namespace NorvoFen.Main.Project.Creation
 {
     using Layout = NorvoFen.RuntimeBusinessLogic.Layouts.Core.Layout;
-    using LicenseManager = NorvoFen.LicensingV125.LicenseManager;
+    using NorvoFen.LicensingV16;
+    using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
 
     public class CreateNewWebsiteWizardForm : DevExpressXtraFormBase
     {

@@ -14,6 +14,7 @@ using EltaTor.Tools.Text;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.LicensingV16;
+using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
 using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 

@@ -6,6 +6,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.LicensingV16;
+using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBusinessLogic.Webbing.ProjectStorage;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;

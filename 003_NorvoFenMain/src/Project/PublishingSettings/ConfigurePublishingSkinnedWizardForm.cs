@@ -31,7 +31,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.UrlRewriting.Rendering;
 using NorvoFen.RuntimeGui.MiscControls;
 using Logger = EltaTor.Logging.Logger;
 using EltaTor.Common;
-using EltaTor.WinForms.Gui.Basic;
 
 namespace NorvoFen.Main.Project.PublishingSettings
 {

@@ -14,12 +14,15 @@ using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Rss;
 using NorvoFen.RuntimeBusinessLogic.ServerBackend.Controllers;
 using NorvoFen.RuntimeBusinessLogic.Shop.Controllers;
+using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.ProjectLocking;
 using NorvoFen.RuntimeBusinessLogic.Webbing.UrlRewriting;
 using NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement;
 using NorvoFen.RuntimeTaskBarBuddy;
+using NorvoFen.LicensingV16;
+using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using EltaTor.Tools.Text;
@@ -288,9 +291,9 @@ namespace NorvoFen.Main.Project.Settings
       settings.Store();
     }
 
-		public bool ShopWasActivated { get; private set; }
+		public bool ShopWasActivated { get; internal set; }
 
-		public bool ShopWasDeactivated { get; private set; }
+		public bool ShopWasDeactivated { get; internal set; }
 
 		protected override void InitiallyFillLists()
 		{
@@ -442,6 +445,12 @@ namespace NorvoFen.Main.Project.Settings
 			  autoLoginUserComboBox.SelectedIndex = 0;
 			}
 		}
+
+    /// <summary>For the settings pages: a change that needs the website built again.</summary>
+    public void MarkAsNeedRebuild(string reason)
+    {
+      markAsNeedRebuild(reason);
+    }
 
     private void markAsNeedRebuild(string reason)
     {

@@ -14,7 +14,6 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Webbing;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
-using EltaTor.Common.Linq;
 using NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.General;
 using DevExpress.XtraGrid.Columns;
 using NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.Reminders;

@@ -65,7 +65,8 @@ using NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLargeL
 using EltaTor.Tools.Imaging;
 using BranchContentFile=NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.BranchContentFile;
 using WebProjectHelper=NorvoFen.RuntimeBusinessLogic.Webbing.Projects.WebProjectHelper;
-using LicenseManager=NorvoFen.LicensingV125.LicenseManager;
+using NorvoFen.LicensingV16;
+using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
 using WebProjectImportController=NorvoFen.Main.Project.Import.WebProjectImportController;
 
 namespace NorvoFen.Main.Project.WebsiteGeneration

@@ -14,6 +14,7 @@ using NorvoFen.Main.Shop.ArticleVariants;
 using NorvoFen.Main.Shop.MultiLanguageOrCurrencyEditor;
 using NorvoFen.Main.Shop.MultiLanguageOrCurrencyEditor.UsageBinding;
 using NorvoFen.RuntimeBusinessLogic.Shop.Controllers;
+using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Helper;
 using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;

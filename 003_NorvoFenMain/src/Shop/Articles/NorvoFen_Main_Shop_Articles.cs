@@ -17,6 +17,7 @@ namespace NorvoFen.Main.Shop.Articles
     using System.Linq;
     using NorvoFen.Main.AppHost;
     using NorvoFen.RuntimeBusinessLogic.Shop.Controllers;
+    using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
     using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
     using NorvoFen.RuntimeBusinessLogic.Shop.ViewModels;
     using NorvoFen.RuntimeGui.ExtendedGrid;

@@ -47,6 +47,7 @@ using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Optimized;
 using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
+using ShopArticleForCategoryViewModelCollection = NorvoFen.Main.Shop.CategoriesAndArticles.Main.ShopArticleForCategoryViewModelCollection;
 
 namespace NorvoFen.Main.Shop.Categories
 {

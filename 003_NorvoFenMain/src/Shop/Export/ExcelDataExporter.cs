@@ -5,6 +5,7 @@ using ZetaLongPaths;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.WebAccess;
+using NorvoFen.RuntimeBusinessLogic.Shop.Export.Excel;
 using NorvoFen.RuntimeGui.Progress;
 
 namespace NorvoFen.Main.Shop.Export;

@@ -6,6 +6,7 @@ using ZetaLongPaths;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Properties;
+using NorvoFen.RuntimeBusinessLogic.Shop.Export.Full;
 using NorvoFen.RuntimeGui.Progress;
 
 namespace NorvoFen.Main.Shop.Export;

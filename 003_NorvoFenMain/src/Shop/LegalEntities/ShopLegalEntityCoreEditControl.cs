@@ -56,11 +56,11 @@ public class ShopLegalEntityCoreEditControl : DevExpressXtraUserControlBase
     /// Must run before the fill methods, since they dereference _model with the null-forgiving
     /// operator.
     /// </summary>
-    public void Initialize(ShopLegalEntityModel model, bool isSimpleShop)
+    public void Initialize(ShopLegalEntityModel model, bool isSimpleMode)
     {
         _model = model;
 
-        if (isSimpleShop)
+        if (isSimpleMode)
         {
             nameLabel.Visible = false;
             nameTextBox.Visible = false;

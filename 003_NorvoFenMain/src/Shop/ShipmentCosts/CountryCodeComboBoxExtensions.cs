@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using RalvenorLongPaths;
+using ZetaLongPaths;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
 
 namespace NorvoFen.Main.Shop.ShipmentCosts

@@ -89,6 +89,9 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
         /// <summary>
         /// Must be called before the control loads, because Load fills the grid from this model.
         /// </summary>
+        /// <summary>The kind of shipment costs the control lists and adds.</summary>
+        protected virtual ShopShipmentCostKind Kind => ShopShipmentCostKind.PriceBased;
+
         public void Initialize([NotNull] ShopShipmentCostSetModel model)
         {
             _model = model;
@@ -175,7 +178,7 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
             // text instead of failing.
             using (new GridViewSelectionPreserver(shipmentCostsGridView))
                 shipmentCostsGridControl.DataSource =
-                    _model.ShipmentCosts?.Where(m => m.Kind == ShopShipmentCostKind.PriceBased)
+                    _model.ShipmentCosts?.Where(m => m.Kind == Kind)
                         .Select(m => m.ToViewModel(MainHost.Instance.Project)).ToList() ??
                     new List<ShopShipmentCostViewModel>();
         }
@@ -284,7 +287,7 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
                     ShopStoreHelper.ProtectStore(() =>
                         new ShopShipmentCostSetController(MainHost.Instance.ShopContext).Store(_model));
 
-                model = new ShopShipmentCostModel().Initialize(ShopShipmentCostKind.PriceBased, _model,
+                model = new ShopShipmentCostModel().Initialize(Kind, _model,
                     MainHost.Instance.Project);
                 frm.Initialize(model);
 

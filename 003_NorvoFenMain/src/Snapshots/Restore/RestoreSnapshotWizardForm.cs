@@ -179,14 +179,14 @@ namespace NorvoFen.Main.Snapshots.Restore
 
 				// An automatic snapshot is taken at most once per calendar day, and only when
 				// overwriting the open project, so the state being replaced can be recovered.
-				if (CollectionExtensionMethods.None(snapshots, ss => ss.TakenAt.Date == DateTime.Today))
+				if (EnumerableExtensions.None(snapshots, ss => ss.TakenAt.Date == DateTime.Today))
 				{
 					var creation = new SnapshotCreationController(project);
 					creation.CreateSnapshot(
 						new SnapshotCreationInformation
 						{
 							Description = string.Format("Automatisch erstellt {0:d}", DateTime.Today),
-							Cancelable = BackgroundWorkerExtensions.GetCancelable(processingBackgroundWorker),
+							Cancelable = processingBackgroundWorker.GetCancelable(),
 							GlobalFolderEnvironment = MainHost.Instance,
 							CachingEnvironment = MainHost.Instance,
 							BackupEnvironment = MainHost.Instance,
@@ -218,7 +218,7 @@ namespace NorvoFen.Main.Snapshots.Restore
 			var result = restore.RestoreSnapshot(
 				new SnapshotRestoreInformation
 				{
-					Cancelable = BackgroundWorkerExtensions.GetCancelable(processingBackgroundWorker),
+					Cancelable = processingBackgroundWorker.GetCancelable(),
 					IsSameProject = information.IsSameProject,
 					NewProjectName = information.NewProjectName,
 					SnapshotFilePath = SnapshotHelpers.GetSnapshotInFolder(_snapshotFolderPath),

@@ -173,6 +173,18 @@ namespace NorvoFen.Main.Tools.HyperLinkChecking {
             resultsContent.FillControlsToItem();
         }
 
+        /// <summary>
+        /// Checks the links of the open project; the broken ones reach the result list through
+        /// ReportProgress while the scan runs.
+        /// </summary>
+        private void scanningBackgroundWorker_DoWork(object sender, DoWorkEventArgs e) {
+            MainHost.Instance.ApplyCulture();
+
+            var scanInfo = (ScanInfo)e.Argument;
+            _result = new LinkCheckingProcessResult();
+            _result = new ProjectHyperLinkChecker(this).CheckProject(MainHost.Instance.Project, scanInfo.CheckInternalHyperLinks, scanInfo.CheckExternalHyperLinks);
+        }
+
         private void scanningBackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e) {
             var text = e.UserState as string;
             progressControl.Text = text;
@@ -229,7 +241,7 @@ namespace NorvoFen.Main.Tools.HyperLinkChecking {
                 // No is the default button; the flag is set only when a cancel was actually
                 // requested. DialogResult None keeps the dialog open until the worker finishes and
                 // RunWorkerCompleted closes it.
-                if (!_closeOnCancel && AppHost.MainHost.Instance.MessageBoxShow(this, Main.Properties.Resources.ConfirmCancel, RuntimeBaseConfiguration.ApplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes) {
+                if (!_closeOnCancel && AppHost.MainHost.Instance.MessageBoxShow(this, NorvoFen.Main.Properties.Resources.ConfirmCancel, RuntimeBaseConfiguration.ApplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes) {
                     if (checkStopScanningBackgroundWorker(false)) {
                         _closeOnCancel = true;
                         this.DialogResult = DialogResult.None;

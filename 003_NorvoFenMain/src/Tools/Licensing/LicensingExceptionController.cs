@@ -126,31 +126,31 @@ namespace NorvoFen.Main.Tools.Licensing
             switch (value)
             {
                 case LicenseActivationFailedException.LicenseActivationFailedErrorCode.UnknownError:
-                    retVal = Main.Properties.Resources.UnknownError;
+                    retVal = NorvoFen.Main.Properties.Resources.UnknownError;
                     break;
 
                 case LicenseActivationFailedException.LicenseActivationFailedErrorCode.KeyInvalid:
-                    retVal = Main.Properties.Resources.KeyInvalid;
+                    retVal = NorvoFen.Main.Properties.Resources.KeyInvalid;
                     break;
 
                 case LicenseActivationFailedException.LicenseActivationFailedErrorCode.KeyDoesNotExist:
-                    retVal = Main.Properties.Resources.KeyDoesNotExist;
+                    retVal = NorvoFen.Main.Properties.Resources.KeyDoesNotExist;
                     break;
 
                 case LicenseActivationFailedException.LicenseActivationFailedErrorCode.InvalidInstallationID:
-                    retVal = Main.Properties.Resources.InvalidInstallationID;
+                    retVal = NorvoFen.Main.Properties.Resources.InvalidInstallationID;
                     break;
 
                 case LicenseActivationFailedException.LicenseActivationFailedErrorCode.LicenseKeyDeactivated:
-                    retVal = Main.Properties.Resources.SR_LicenseDeactivated;
+                    retVal = NorvoFen.Main.Properties.Resources.SR_LicenseDeactivated;
                     break;
 
                 case LicenseActivationFailedException.LicenseActivationFailedErrorCode.TooManyActivations:
-                    retVal = Main.Properties.Resources.TooManyActivations;
+                    retVal = NorvoFen.Main.Properties.Resources.TooManyActivations;
                     break;
 
                 case LicenseActivationFailedException.LicenseActivationFailedErrorCode.TooManyDifferentActivations:
-                    retVal = Main.Properties.Resources.TooManyDifferentActivations;
+                    retVal = NorvoFen.Main.Properties.Resources.TooManyDifferentActivations;
                     break;
                 default:
                     // A parsed enum value with no resource mapping throws here rather than showing

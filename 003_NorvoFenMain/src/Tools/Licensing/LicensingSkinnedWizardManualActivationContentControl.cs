@@ -18,6 +18,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+using SkinningConfiguration = NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.LicensingV16;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Properties;
@@ -159,7 +160,7 @@ namespace NorvoFen.Main.Tools.Licensing
 
             using (WaitCursor waitCursor = new WaitCursor(this, WaitCursorOption.ShortSleep))
             {
-                Clipboard.SetText(this.textEditInstallationID.Text.Trim());
+                System.Windows.Forms.Clipboard.SetText(this.textEditInstallationID.Text.Trim());
             }
         }
 

@@ -1,7 +1,8 @@
 using System.Windows.Forms;
-using Zeta.EnterpriseLibrary.Common.IO;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomMisc;
+using ZetaLongPaths;
 
-namespace NorvoFen.Main.UI.Startup
+namespace NorvoFen.Main.AppHost
 {
-	public delegate bool HighLevelLoadMethod(IWin32Window owner, FileOrDirectoryInfo fileOrFolderPath);
+	public delegate bool HighLevelLoadMethod(IWin32Window owner, ZlpFileOrDirectoryInfo fileOrFolderPath, MyOverlayFormHolder overlayFormHolder = null);
 }

@@ -1,11 +1,10 @@
 using System.Windows.Forms;
-using Ralvenor.EnterpriseLibrary.Common.IO;
-using NorvoFen.Main.Code.AppHost;
+using ZetaLongPaths;
 using NorvoFen.Main.Properties;
-using NorvoFen.RuntimeBase.Code;
-using NorvoFen.RuntimeBusinessLogic.Code.Webbing.Projects;
+using NorvoFen.RuntimeBase.Configuration;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
-namespace NorvoFen.Main.UI.Web
+namespace NorvoFen.Main.AppHost
 {
     /// <summary>
     /// Wraps a folder browser that keeps asking until the chosen folder holds a valid web project
@@ -38,12 +37,12 @@ namespace NorvoFen.Main.UI.Web
                 if (result != DialogResult.OK)
                     return result;
                 WebProjectHelper helper = new WebProjectHelper();
-                if (helper.IsValidWebPath(new FileOrDirectoryInfo(_dialog.SelectedPath)))
+                if (helper.IsValidWebPath(new ZlpFileOrDirectoryInfo(_dialog.SelectedPath)))
                     return result;
 
                 // After the message the dialog opens again, so only OK with a valid folder leaves
                 // through here.
-                Host.Current.MessageBoxShow(_parentForm, 
+                MainHost.Instance.MessageBoxShow(_parentForm, 
                                             Resources.Str_SelectWebProjectHelper_SelectAFolderWithANorvoFenWebProject,
                                             RuntimeBaseConfiguration.ApplicationTitle,
                                             MessageBoxButtons.OK, 
@@ -58,7 +57,7 @@ namespace NorvoFen.Main.UI.Web
         /// <summary>
         /// Meaningful only after ShowDialog returned OK.
         /// </summary>
-        public string FolderPath { get { return _dialog.SelectedPath; } }
+        public ZlpDirectoryInfo FolderPath { get { return new ZlpDirectoryInfo(_dialog.SelectedPath); } }
         #endregion Properties
 
 

@@ -54,7 +54,7 @@ namespace NorvoFen.Main.Updating.ArticleGroup
         // An incomplete group cannot be used without its download, so the proxy and server checks
         // here pass true, whereas the checks below pass false and return instead.
         ProxyEnsurer.EnsureProxyConnected("Für den Artikelgruppen-Download müssen Sie mit dem Internet verbunden sein.", true);
-        InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable("Für den Artikelgruppen-Download müssen Sie mit dem Internet verbunden sein.", true, false);
+        InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable("Für den Artikelgruppen-Download müssen Sie mit dem Internet verbunden sein.", true, false);
       }
 
 
@@ -66,7 +66,7 @@ namespace NorvoFen.Main.Updating.ArticleGroup
 
       // Despite its name, requestError is true when the server is reachable, so a false result
       // ends the check.
-      requestError = InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable("Für den Artikelgruppen-Download müssen Sie mit dem Internet verbunden sein.", false, false);
+      requestError = InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable("Für den Artikelgruppen-Download müssen Sie mit dem Internet verbunden sein.", false, false);
       if (!requestError)
         return false;
 

@@ -67,7 +67,7 @@ namespace NorvoFen.Main.Updating.Layout
 					true);
 
 				// Makes sure the Website-Entwickler-Server is available (Exception wird geworfen):
-				InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable(
+				InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable(
 					"Für den Layout-Download müssen Sie mit dem Internet verbunden sein.",
 					true, false);
 			}
@@ -79,7 +79,7 @@ namespace NorvoFen.Main.Updating.Layout
 				return false;
 			}
 
-			if (!InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable(
+			if (!InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable(
 					"Für den Layout-Download müssen Sie mit dem Internet verbunden sein.", false, false))
 			{
 				return false;

@@ -105,7 +105,7 @@ internal sealed class ProgramUpdateChecker
         var ws = WebServiceManager.Current.CheckUpdateWS;
         UpdatePresentCheckResult result = null;
         InternetConnectionCheckerHelper.CheckOrThrowIfNotConnected("Für die Update-Prüfung müssen Sie mit dem Internet verbunden sein.", true, false);
-        InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable("Für die Update-Prüfung müssen Sie mit dem Internet verbunden sein.", true, false);
+        InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable("Für die Update-Prüfung müssen Sie mit dem Internet verbunden sein.", true, false);
         var background = new BackgroundWorkerLongProgressGuiParameters();
         background.Text = "Prüfe auf Updates…";
         background.ShowIfWorksLongerThan = BackgroundWorkerLongProgressGuiParameters.DefaultShowDelay;
@@ -117,7 +117,7 @@ internal sealed class ProgramUpdateChecker
             WebServiceManager.GuardWebServiceCall(
                 () =>
                 {
-                    DoProxyProtect(ws, MainHost.GetIntelligentActiveForm(), () =>
+                    ProxyProtect.DoProxyProtect(ws, MainHost.GetIntelligentActiveForm(), () =>
                         result = ws.IsUpdatePresent(getUpdateCheckInfoAll(quietIfNoUpdatePresent))
                     );
                 },

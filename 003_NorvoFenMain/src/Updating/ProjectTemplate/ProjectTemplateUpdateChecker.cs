@@ -1,6 +1,7 @@
 using ZetaLongPaths;
 
 using NorvoFen.Main.AppHost;
+using NorvoFen.Main.CumulatedComponentsUpgrader;
 using NorvoFen.Main.OnlineProjectTemplateLibrary;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;

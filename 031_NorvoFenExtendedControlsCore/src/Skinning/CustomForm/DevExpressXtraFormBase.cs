@@ -67,13 +67,38 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
 
         private readonly System.Collections.Generic.HashSet<DevExpress.XtraTab.XtraTabPage> _initializedTabPages = new System.Collections.Generic.HashSet<DevExpress.XtraTab.XtraTabPage>();
 
+        /// <summary>The host the forms ask for their icon and to hide the start splash; the main form sets it.</summary>
+        public static NorvoFen.ExtendedControls.Core.General.IGuiEnvironment InternalHost { get; set; }
+
+        /// <summary>Whether showing this form hides the start splash.</summary>
+        protected virtual bool AllowAutoHideSplash => true;
+
+        /// <summary>Whether the form shows the program's dialog icon instead of its own.</summary>
+        protected virtual bool UseSharedIcon => true;
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
 
             if (!DesignModeHelper.IsDesignMode)
             {
+                var icon = UseSharedIcon ? InternalHost?.GetIconForDialogs() : null;
+                if (icon != null && !ReferenceEquals(icon, Icon))
+                {
+                    Icon = icon;
+                }
+
                 hookTabControls(this);
+            }
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+
+            if (!DesignModeHelper.IsDesignMode && AllowAutoHideSplash)
+            {
+                InternalHost?.HideSplash();
             }
         }
 
@@ -88,6 +113,22 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
                 }
 
                 hookTabControls(control);
+            }
+        }
+
+        /// <summary>Raises <see cref="InitializeTabPage"/> for the tab control's pages as each is first shown.</summary>
+        protected void ConnectTabControlInitializingEvents(DevExpress.XtraTab.XtraTabControl tabControl)
+        {
+            tabControl.SelectedPageChanged += (s, a) => initializeTabPage(tabControl.SelectedTabPage);
+            initializeTabPage(tabControl.SelectedTabPage);
+        }
+
+        /// <summary>A page the form has filled itself: <see cref="InitializeTabPage"/> is not raised for it any more.</summary>
+        protected void MarkTabAsInitialized(DevExpress.XtraTab.XtraTabPage page)
+        {
+            if (page != null)
+            {
+                _initializedTabPages.Add(page);
             }
         }
 

@@ -34,7 +34,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGrid
 		/// </summary>
 		/// <param name="gridView"></param>
 		/// <returns></returns>
-		public static int[] GetAllRows(GridView gridView)
+		public static int[] GetAllRows(this GridView gridView)
 		{
 			Contract.Requires(gridView != null);
 
@@ -53,7 +53,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGrid
 			return rows.ToArray();
 		}
 
-		public static bool IsOneDataRowSelected(GridView gridView)
+		public static bool IsOneDataRowSelected(this GridView gridView)
 		{
 			Contract.Requires(gridView != null);
 
@@ -72,7 +72,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGrid
 			gridView.EndDataUpdate();
 		}
 
-		public static bool AreAnyDataRowsSelected(GridView gridView)
+		public static bool AreAnyDataRowsSelected(this GridView gridView)
 		{
 			if (gridView.SelectedRowsCount <= 0) return false;
 

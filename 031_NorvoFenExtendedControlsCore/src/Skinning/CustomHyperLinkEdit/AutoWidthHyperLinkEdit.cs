@@ -102,5 +102,31 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
         Width = width;
       }
     }
+
+    private Color _colorBeforeHover = Color.Empty;
+
+    /// <summary>The text colour while the mouse is over the link; empty keeps the colour.</summary>
+    [DefaultValue(typeof(Color), "")]
+    public Color HoverColor { get; set; } = Color.Empty;
+
+    protected override void OnMouseEnter(EventArgs e)
+    {
+      base.OnMouseEnter(e);
+      if (!HoverColor.IsEmpty)
+      {
+        _colorBeforeHover = ForeColor;
+        ForeColor = HoverColor;
+      }
+    }
+
+    protected override void OnMouseLeave(EventArgs e)
+    {
+      base.OnMouseLeave(e);
+      if (!_colorBeforeHover.IsEmpty)
+      {
+        ForeColor = _colorBeforeHover;
+        _colorBeforeHover = Color.Empty;
+      }
+    }
   }
 }

@@ -15,6 +15,18 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit
 	[Designer(typeof(CustomTextEdit.MySingleLineInputCustomerDesigner))]
 	public class MyMemoEdit : MemoEdit, IMyBorderSkinInfoProvider
 	{
+		/// <summary>The grey text shown while the editor is empty.</summary>
+		[System.ComponentModel.DefaultValue("")]
+		public string CueText
+		{
+			get { return Properties.NullValuePrompt; }
+			set
+			{
+				Properties.NullValuePrompt = value;
+				Properties.NullValuePromptShowForEmptyValue = !string.IsNullOrEmpty(value);
+			}
+		}
+
 		static MyMemoEdit()
 		{
 			RepositoryItemMyMemoEdit.Register();

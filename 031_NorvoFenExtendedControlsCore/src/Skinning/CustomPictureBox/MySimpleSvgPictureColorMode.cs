@@ -10,6 +10,13 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox
 {
 	public enum MySimpleSvgPictureColorMode
 	{
-		Manual, DialogNormal, DialogFooter, MainFormLeftSideTab
+		Manual, DialogNormal, DialogFooter, MainFormLeftSideTab,
+
+		Default = DialogNormal,
+
+		// The main window's left side (layout section) names its mode in several words.
+		ControlText = MainFormLeftSideTab,
+		NormalGrayish = MainFormLeftSideTab,
+		ChangeToResourceColor3 = MainFormLeftSideTab
 	}
 }

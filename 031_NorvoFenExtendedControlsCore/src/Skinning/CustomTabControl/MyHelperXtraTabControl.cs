@@ -12,6 +12,17 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl
 {
     public class MyHelperXtraTabControl : XtraTabControl
     {
+        /// <summary>Gives every page the background colour.</summary>
+        public void SetPagesBackColor(System.Drawing.Color color)
+        {
+            foreach (DevExpress.XtraTab.XtraTabPage page in TabPages)
+            {
+                page.Appearance.PageClient.BackColor = color;
+                page.Appearance.PageClient.Options.UseBackColor = true;
+                page.BackColor = color;
+            }
+        }
+
         public MyHelperXtraTabControl()
         {
             ShowTabHeader = DefaultBoolean.False;

@@ -63,9 +63,9 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl
 
         public event EventHandler NeedUpdateUI;
 
-        public virtual void InitiallyFillLists() { }
+        public override void InitiallyFillLists() { }
 
-        public virtual void FillItemToControls() { }
+        public override void FillItemToControls() { }
 
         public virtual void FillControlsToItem() { }
 

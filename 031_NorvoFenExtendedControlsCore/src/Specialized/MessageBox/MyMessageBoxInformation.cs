@@ -46,6 +46,9 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
 
         public AllowHtml AllowHtmlText { get; set; } = AllowHtml.No;
 
+        /// <summary>Whether the text may show a tool tip; the box shows its whole text, so it never needs one.</summary>
+        public bool AllowToolTipOnText { get; set; }
+
         /// <summary>
         /// Zero or less: the box stays open until a button is pressed.
         /// </summary>

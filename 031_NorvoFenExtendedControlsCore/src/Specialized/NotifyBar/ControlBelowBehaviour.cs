@@ -11,6 +11,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar
     public enum ControlBelowBehaviour
     {
         Move,
-        Resize
+        Resize,
+        /// <summary>The bar docks inside the parent, whose docked controls make room for it.</summary>
+        Inside
     }
 }

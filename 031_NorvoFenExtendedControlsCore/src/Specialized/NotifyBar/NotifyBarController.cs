@@ -175,6 +175,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar {
 					}
 					break;
 				}
+				case ControlBelowBehaviour.Inside:
+					break;
 				default:
 					throw new System.ArgumentOutOfRangeException();
 			}
@@ -224,6 +226,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar {
 					}
 					break;
 				}
+				case ControlBelowBehaviour.Inside:
+					break;
 				default:
 					throw new System.ArgumentOutOfRangeException();
 			}

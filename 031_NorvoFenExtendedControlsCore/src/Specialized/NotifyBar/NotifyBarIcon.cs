@@ -24,6 +24,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar
         /// <summary>
         /// Give some feedback about an automatic process, like backup.
         /// </summary>
-        Backup
+        Backup,
+
+        Info = Information
     }
 }

@@ -2,6 +2,7 @@ namespace NorvoFen.RuntimeBusinessLogic.BuildPublish.Build
 {
 	using System.Collections.Generic;
 	using System.Linq;
+	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 	using NorvoFen.RuntimeBusinessLogic.Gui;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
@@ -16,9 +17,10 @@ namespace NorvoFen.RuntimeBusinessLogic.BuildPublish.Build
 	/// What a build renders: the pages of the project, into its output folder
 	/// (<see cref="RenderEngine.GetOutputFolderPath"/>). A build renders the pages that changed (or
 	/// whose file is missing), a rebuild every page; <see cref="AutoConfigureForBuild"/> and
-	/// <see cref="AutoConfigureForRebuild"/> pick them.
+	/// <see cref="AutoConfigureForRebuild"/> pick them, and the files to copy along
+	/// (<see cref="RenderEngineParameterInfo.JobsToCopy"/>).
 	/// </summary>
-	public class BuildParameterInfo
+	public class BuildParameterInfo : RenderEngineParameterInfo, IBuildPublishParameterInfo
 	{
 		public BuildParameterInfo(
 			WebProject webProject,
@@ -26,23 +28,17 @@ namespace NorvoFen.RuntimeBusinessLogic.BuildPublish.Build
 			bool isRebuild,
 			ProfilerInfos useProfiler,
 			IRenderingInputOutputContexts inputOutputContexts = null)
+			: base(webProject, storeInformation, isRebuild, useProfiler)
 		{
-			WebProject = webProject;
-			StoreInformation = storeInformation;
-			IsRebuild = isRebuild;
-			UseProfiler = useProfiler;
 			InputOutputContexts = inputOutputContexts;
 		}
 
-		public ProfilerInfos UseProfiler { get; }
-
 		public IRenderingInputOutputContexts InputOutputContexts { get; }
 
-		public WebProject WebProject { get; }
+		/// <summary>Whether there are pages to render or files to copy.</summary>
+		public bool HasAnythingToProcess => PagesToBuild.Count > 0 || PageIDs.Count > 0 || PageID != null || JobsToCopy.Count > 0;
 
-		public StoreInformation StoreInformation { get; }
-
-		public bool IsRebuild { get; }
+		public bool UserCanCancel { get; set; } = true;
 
 		public BuildPublishDirtyMode DirtyMode => IsRebuild ? BuildPublishDirtyMode.All : BuildPublishDirtyMode.Changed;
 
@@ -51,21 +47,23 @@ namespace NorvoFen.RuntimeBusinessLogic.BuildPublish.Build
 		/// <summary>The pages to render.</summary>
 		public List<WebPage> PagesToBuild { get; } = new List<WebPage>();
 
-		public void AutoConfigureForBuild(IGuiServices guiServices, ProgressGuiMode progressGuiMode)
+		public void AutoConfigureForBuild(IGlobalFolderEnvironment globalFolderEnvironment, ProgressGuiMode progressGuiMode)
 		{
 			ProgressGuiMode = progressGuiMode;
-			guiServices?.CheckAsyncStopProcessing();
+			(globalFolderEnvironment as IGuiServices)?.CheckAsyncStopProcessing();
 			var output = RenderEngine.GetOutputFolderPath(WebProject);
 			fill(WebProject.PageManager.GetAllPagesDeep(PageActiveMode.ActiveOnly, PageDirtyMode.All, StoreInformation)
 				.Where(p => p.OutputBuildState != PageBuildState.NoBuildRequired ||
 				            !ZlpIOHelper.FileExists(ZlpPathHelper.Combine(output.FullName, RenderEngine.GetPageFileRelativePath(p)))));
+			JobsToCopy = GetPredefinedDirtyCopyJobs(globalFolderEnvironment, StoreInformation);
 		}
 
-		public void AutoConfigureForRebuild(IGuiServices guiServices, ProgressGuiMode progressGuiMode)
+		public void AutoConfigureForRebuild(IGlobalFolderEnvironment globalFolderEnvironment, ProgressGuiMode progressGuiMode)
 		{
 			ProgressGuiMode = progressGuiMode;
-			guiServices?.CheckAsyncStopProcessing();
+			(globalFolderEnvironment as IGuiServices)?.CheckAsyncStopProcessing();
 			fill(WebProject.PageManager.GetAllPagesDeep(PageActiveMode.ActiveOnly, PageDirtyMode.All, StoreInformation));
+			JobsToCopy = GetPredefinedAllCopyJobs(globalFolderEnvironment, StoreInformation);
 		}
 
 		/// <summary>Drops the pages that are not part of the website (below an inactive page) from the build.</summary>

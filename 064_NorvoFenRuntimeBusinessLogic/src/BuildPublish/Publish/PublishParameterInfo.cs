@@ -1,5 +1,6 @@
 namespace NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish
 {
+	using System;
 	using System.Collections.Generic;
 	using System.Globalization;
 	using System.IO;
@@ -10,12 +11,13 @@ namespace NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 	/// <summary>
-	/// What a publishing sends: the files of the built website (<see cref="RenderEngine.GetOutputFolderPath"/>).
+	/// What a publishing sends: the files of the built website (<see cref="RenderEngine.GetOutputFolderPath"/>),
+	/// the pages in <see cref="PageJobsToCopy"/>, the other files in <see cref="NonPageJobsToCopy"/>.
 	/// <see cref="AutoConfigureForPublish"/> takes the files that changed since they were last sent,
 	/// <see cref="AutoConfigureForRepublish"/> every file. The project remembers each file sent
 	/// (<see cref="MarkPublished"/>) by its size and time of change, on its <see cref="PublishFileOperationManager"/> list.
 	/// </summary>
-	public class PublishParameterInfo
+	public class PublishParameterInfo : IBuildPublishParameterInfo
 	{
 		public PublishParameterInfo(WebProject webProject, StoreInformation storeInformation)
 		{
@@ -31,12 +33,32 @@ namespace NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish
 
 		public bool TreatWarningsAsErrors { get; set; }
 
-		/// <summary>The files to send, relative to the output folder, with '/' between folders.</summary>
-		public List<string> FilesToPublish { get; } = new List<string>();
+		/// <summary>Runs on the project before the files are sent; null for nothing.</summary>
+		public Action<WebProject> PreAction { get; set; }
+
+		/// <summary>The pages to send.</summary>
+		public HashSet<PublishFileOperationJobInfo> PageJobsToCopy { get; } = new HashSet<PublishFileOperationJobInfo>();
+
+		/// <summary>The other files to send.</summary>
+		public HashSet<PublishFileOperationJobInfo> NonPageJobsToCopy { get; } = new HashSet<PublishFileOperationJobInfo>();
+
+		/// <summary>The files to send, relative to the output folder, with '/' between folders (pages first).</summary>
+		public List<string> FilesToPublish => PageJobsToCopy.Concat(NonPageJobsToCopy)
+			.Select(j => j.RelativePath).Distinct().OrderBy(f => f, StringComparer.Ordinal).ToList();
+
+		public bool HasAnythingToProcess => PageJobsToCopy.Count > 0 || NonPageJobsToCopy.Count > 0;
+
+		public bool UserCanCancel { get; set; } = true;
 
 		public void AutoConfigureForPublish(ListFillMode listFillMode)
 		{
 			DirtyMode = BuildPublishDirtyMode.Changed;
+			if (listFillMode == ListFillMode.Empty)
+			{
+				fill(f => false);
+				return;
+			}
+
 			Dictionary<string, string> published;
 			using (var manager = new PublishFileOperationManager(WebProject, StoreInformation))
 			{
@@ -48,7 +70,7 @@ namespace NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish
 		public void AutoConfigureForRepublish(ListFillMode listFillMode)
 		{
 			DirtyMode = BuildPublishDirtyMode.All;
-			fill(f => true);
+			fill(f => listFillMode != ListFillMode.Empty);
 		}
 
 		/// <summary>Remembers that the file was sent as it is now.</summary>
@@ -65,16 +87,32 @@ namespace NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish
 			return Path.Combine(RenderEngine.GetOutputFolderPath(WebProject).FullName, relativeFilePath);
 		}
 
-		private void fill(System.Func<string, bool> want)
+		/// <summary>The job that sends the file (relative to the output folder).</summary>
+		public PublishFileOperationJobInfo MakeJob(string relativeFilePath)
 		{
-			FilesToPublish.Clear();
+			return new PublishFileOperationJobInfo(WebProject, this, relativeFilePath);
+		}
+
+		/// <summary>Whether the file is a page (an HTML or PHP file).</summary>
+		public static bool IsPageFile(string relativeFilePath)
+		{
+			var extension = Path.GetExtension(relativeFilePath)?.ToLowerInvariant();
+			return extension == @".html" || extension == @".htm" || extension == @".php";
+		}
+
+		private void fill(Func<string, bool> want)
+		{
+			PageJobsToCopy.Clear();
+			NonPageJobsToCopy.Clear();
 			var output = RenderEngine.GetOutputFolderPath(WebProject).FullName;
 			if (!Directory.Exists(output)) return;
 
-			FilesToPublish.AddRange(Directory.GetFiles(output, @"*", SearchOption.AllDirectories)
+			foreach (var file in Directory.GetFiles(output, @"*", SearchOption.AllDirectories)
 				.Select(f => f.Substring(output.Length).TrimStart('/', '\\').Replace('\\', '/'))
-				.OrderBy(f => f, System.StringComparer.Ordinal)
-				.Where(want));
+				.Where(want))
+			{
+				(IsPageFile(file) ? PageJobsToCopy : NonPageJobsToCopy).Add(MakeJob(file));
+			}
 		}
 
 		private string getStamp(string relativeFilePath)

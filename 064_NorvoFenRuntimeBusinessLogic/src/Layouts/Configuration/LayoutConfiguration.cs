@@ -12,7 +12,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Configuration
 	/// its name and version, the licence it needs, what its pages allow (containers, CSS fields,
 	/// web fonts, SVG images), its default page template and the items a variant gives values to.
 	/// </summary>
-	public class LayoutConfiguration
+	public partial class LayoutConfiguration
 	{
 		/// <summary>The file of a layout's folder that makes it a layout.</summary>
 		public const string FileName = @"layout.json";

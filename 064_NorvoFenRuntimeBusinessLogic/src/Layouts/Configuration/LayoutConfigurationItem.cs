@@ -10,7 +10,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Configuration
 	/// A value of a layout that its variants set (a colour, a font, a size, an image), with how the
 	/// layout designer shows it: its group, its editor and the editor's limits and attributes.
 	/// </summary>
-	public class LayoutConfigurationItem
+	public partial class LayoutConfigurationItem
 	{
 		/// <summary>Lets the program name the editor and converter of an item's <see cref="EditorTypeName"/>.</summary>
 		public static event EventHandler<ResolveEditorTypeEventArgs> ResolveEditorType;
@@ -27,12 +27,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Configuration
 
 		public bool EditorHasTextField { get; set; }
 
-		public decimal? MinValue { get; set; }
+		public string MinValue { get; set; }
 
-		public decimal? MaxValue { get; set; }
+		public string MaxValue { get; set; }
 
-		/// <summary>The space after the item in the designer, in pixels.</summary>
-		public int DistanceAfter { get; set; }
+		/// <summary>Whether the designer leaves a larger space after the item.</summary>
+		public bool DistanceAfter { get; set; }
 
 		/// <summary>The choices of a list item.</summary>
 		public List<string> ListEntryNames { get; set; } = new List<string>();
@@ -58,14 +58,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Configuration
 		}
 
 		/// <summary>The other items of the item's <see cref="Group"/>.</summary>
-		public List<LayoutConfigurationItem> GetOtherLogicalGroupItems()
+		public LayoutConfigurationItem[] GetOtherLogicalGroupItems()
 		{
 			if (Configuration == null || string.IsNullOrEmpty(Group))
 			{
-				return new List<LayoutConfigurationItem>();
+				return new LayoutConfigurationItem[0];
 			}
 
-			return Configuration.Items.Where(i => i != this && string.Equals(i.Group, Group, StringComparison.OrdinalIgnoreCase)).ToList();
+			return Configuration.Items.Where(i => i != this && string.Equals(i.Group, Group, StringComparison.OrdinalIgnoreCase)).ToArray();
 		}
 
 		/// <summary>Asks the handlers of <see cref="ResolveEditorType"/> for the item's editor.</summary>

@@ -44,6 +44,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Core
 				{
 					var file = ConfigurationFilePath;
 					_configuration = file.Exists ? LayoutConfiguration.Read(file) : new LayoutConfiguration();
+					_configuration.Layout = this;
 				}
 
 				return _configuration;
@@ -75,6 +76,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Core
 		public ZlpFileInfo GetPreviewLargeImageFilePath()
 		{
 			return BaseFolderPath.CombineFile(PreviewLargeImageFileName);
+		}
+
+		/// <summary>Reads the configuration again from the layout's layout.json on its next use.</summary>
+		public void Reload()
+		{
+			_configuration = null;
 		}
 
 		/// <summary>Writes the configuration back to the layout's layout.json.</summary>

@@ -37,6 +37,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 		public static ZlpDirectoryInfo ProductLayoutsFolder =>
 			new ZlpDirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).CombineDirectory(LayoutsFolderName);
 
+		/// <summary>The project templates that ship with the program, beside its files.</summary>
+		public static ZlpDirectoryInfo ProductProjectTemplatesFolder =>
+			new ZlpDirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).CombineDirectory(@"ProjectTemplates");
+
 		/// <summary>The folders of a scope; with <paramref name="create"/> the missing ones are created.</summary>
 		public List<ZlpDirectoryInfo> GetFolders(FolderScope scope, FolderKind kind, bool create)
 		{
@@ -96,6 +100,33 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 							}
 
 							return layout.BaseFolderPath.CombineDirectory(StylesFolderName);
+						default:
+							return null;
+					}
+
+				case FolderKind.Variant:
+					if (scope != FolderScope.LocalLayout && scope != FolderScope.GlobalLayout)
+					{
+						return null;
+					}
+
+					var variantsLayout = _context.Layout;
+					if (variantsLayout == null ||
+					    (scope == FolderScope.LocalLayout) != LayoutLocationHelper.IsLocalLayout(project, variantsLayout))
+					{
+						return null;
+					}
+
+					return variantsLayout.VariantsFolderPath;
+
+				case FolderKind.ProjectTemplates:
+				case FolderKind.ProjectTemplate:
+					switch (scope)
+					{
+						case FolderScope.Global:
+							return storage?.GlobalProjectTemplatesFolder;
+						case FolderScope.Product:
+							return ProductProjectTemplatesFolder;
 						default:
 							return null;
 					}

@@ -63,6 +63,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 					return new[] { FolderScope.Local, FolderScope.Global };
 				case FolderKind.Styles:
 					return new[] { FolderScope.Local, FolderScope.LocalLayout, FolderScope.GlobalLayout, FolderScope.Global };
+				case FolderKind.ProjectTemplates:
+				case FolderKind.ProjectTemplate:
+					return new[] { FolderScope.Global, FolderScope.Product };
+				case FolderKind.Variant:
+					return new[] { FolderScope.LocalLayout, FolderScope.GlobalLayout };
 				default:
 					return new FolderScope[0];
 			}
@@ -96,6 +101,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 		public FolderScopeSearchFolders(IEnumerable<FolderScopeSearchFolder> folders)
 			: base(folders)
 		{
+		}
+
+		/// <summary>The variants in these (variants) folders: their sub folders that hold a values file, with the folder's scope.</summary>
+		public IEnumerable<Variants.LayoutVariant> GetAllVariants()
+		{
+			return this.SelectMany(f => f.FolderPath.GetDirectories()
+				.Where(d => d.CombineFile(Variants.LayoutVariant.ValuesFileName).Exists)
+				.OrderBy(d => d.Name, System.StringComparer.OrdinalIgnoreCase)
+				.Select(d => new Variants.LayoutVariant(d) { Scope = f.Scope }));
 		}
 
 		/// <summary>The layouts in these folders (see <see cref="LayoutSelectionController.GetAllLayouts"/>).</summary>

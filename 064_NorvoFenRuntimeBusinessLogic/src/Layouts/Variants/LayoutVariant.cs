@@ -16,13 +16,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Variants
 		public const string ValuesFileName = @"values.json";
 
 		private VariantValues _values;
+		private bool? _isAutomatic;
 
 		public LayoutVariant(ZlpDirectoryInfo baseFolderPath)
 		{
 			BaseFolderPath = baseFolderPath;
 		}
 
-		public ZlpDirectoryInfo BaseFolderPath { get; }
+		public ZlpDirectoryInfo BaseFolderPath { get; private set; }
 
 		public FolderScope Scope { get; set; }
 
@@ -39,13 +40,21 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Variants
 
 		public string Name => string.IsNullOrEmpty(values.Name) ? FolderNameIntelligent : values.Name;
 
-		/// <summary>The colour the variant is shown with in the selection (a CSS colour).</summary>
-		public string GuiColor => values.GuiColor;
+		/// <summary>The colour the variant is shown with in the selection (kept as a CSS colour).</summary>
+		public System.Drawing.Color GuiColor
+		{
+			get => Core.Layout.TryParseCssColor(values.GuiColor, out var color) ? color : System.Drawing.Color.Empty;
+			set => values.GuiColor = value.IsEmpty ? null : $"#{value.R:X2}{value.G:X2}{value.B:X2}";
+		}
 
 		public DateTime Date => ValuesFilePath.Exists ? ValuesFilePath.LastWriteTime : DateTime.MinValue;
 
 		/// <summary>Whether the program made the variant while a layout was edited.</summary>
-		public bool IsAutomatic => Scope == FolderScope.Automatic || Scope == FolderScope.Project;
+		public bool IsAutomatic
+		{
+			get => _isAutomatic ?? (Scope == FolderScope.Automatic || Scope == FolderScope.Project);
+			set => _isAutomatic = value;
+		}
 
 		public ZlpDirectoryInfo AssetsFolderPath => BaseFolderPath.CombineDirectory(@"Assets");
 

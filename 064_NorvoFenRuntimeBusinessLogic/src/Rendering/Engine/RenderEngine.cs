@@ -1,21 +1,28 @@
 namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 {
+	using System;
+	using System.Collections.Generic;
 	using System.IO;
 	using System.Linq;
 	using System.Text;
 	using System.Web;
 	using EltaTor.Common;
 	using EltaTor.Logging;
+	using NorvoFen.RuntimeBusinessLogic.BuildPublish;
 	using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
+	using NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish;
 	using NorvoFen.RuntimeBusinessLogic.Gui;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using ZetaLongPaths;
 
 	/// <summary>
-	/// Builds the website: writes each page of <see cref="BuildParameterInfo.PagesToBuild"/> as an HTML
-	/// file into the project's output folder and marks it as built. A page is its title and the text of
+	/// Builds the website: writes each page of <see cref="BuildParameterInfo.PagesToBuild"/> (and of
+	/// <see cref="RenderEngineParameterInfo.PageIDs"/>) as an HTML file into the project's output folder
+	/// and marks it as built, and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/>. A page is its title and the text of
 	/// its active articles, area by area.
 	/// </summary>
 	public class RenderEngine
@@ -65,6 +72,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			return first != null && first.ID == page.ID;
 		}
 
+		/// <summary>Tells which files the build wrote, so that a publishing after it can send them.</summary>
+		public event EventHandler<PublishJobsAddedEventArgs> PublishJobsAdded;
+
 		public void Process(BuildParameterInfo parameters)
 		{
 			var project = parameters.WebProject;
@@ -73,23 +83,67 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 
 			var output = GetOutputFolderPath(project);
 			output.Create();
+			var written = new List<string>();
 
-			if (gui != null) gui.PageCount = parameters.PagesToBuild.Count;
-			foreach (var page in parameters.PagesToBuild)
+			var pages = parameters.PagesToBuild.ToList();
+			var pageIDs = parameters.PageIDs.Concat(parameters.PageID == null ? new int[0] : new[] { parameters.PageID.Value });
+			foreach (var pageID in pageIDs.Where(id => pages.All(p => p.ID != id)))
+			{
+				var page = project.PageManager.GetPageByID(pageID);
+				if (page != null) pages.Add(page);
+			}
+
+			if (gui != null) gui.PageCount = pages.Count;
+			foreach (var page in pages)
 			{
 				gui?.CheckAsyncStopProcessing();
 				gui?.SetProgressText(page.TitleOrName);
 
-				var file = new ZlpFileInfo(ZlpPathHelper.Combine(output.FullName, GetPageFileRelativePath(page)));
+				var relativePath = GetPageFileRelativePath(page);
+				var file = new ZlpFileInfo(ZlpPathHelper.Combine(output.FullName, relativePath));
 				file.Directory.Create();
 				File.WriteAllText(file.FullName, renderPage(project, page), Encoding.UTF8);
 				project.PageManager.StorePageBuildState(page, PageBuildState.NoBuildRequired, new StoreInformation(OutputFlavor.Output));
+				written.Add(relativePath.Replace('\\', '/'));
 
 				LogCentral.Current.Info($"Built page '{page.TitleOrName}' to '{file.FullName}'.");
 				gui?.IncPage();
 			}
 
-			gui?.SetCompleteProgressText($"{parameters.PagesToBuild.Count} page(s) built.");
+			if (parameters.WantProcessCopyJobs)
+			{
+				foreach (var job in parameters.JobsToCopy)
+				{
+					gui?.CheckAsyncStopProcessing();
+					if (!File.Exists(job.RelativePath1))
+					{
+						gui?.LogWarning($"The file '{job.RelativePath1}' to copy to '{job.RelativePath2}' is missing.");
+						continue;
+					}
+
+					var destination = new ZlpFileInfo(ZlpPathHelper.Combine(output.FullName, job.RelativePath2));
+					destination.Directory.Create();
+					File.Copy(job.RelativePath1, destination.FullName, true);
+					job.Delete();
+					written.Add(job.RelativePath2);
+				}
+			}
+
+			if (written.Count > 0)
+			{
+				var publishParameters = new PublishParameterInfo(project, parameters.StoreInformation);
+				PublishJobsAdded?.Invoke(this, new PublishJobsAddedEventArgs(written.Distinct().Select(publishParameters.MakeJob)));
+			}
+
+			gui?.SetCompleteProgressText($"{pages.Count} page(s) built.");
+		}
+
+		/// <summary>An article as it stands on its page: its text in an element named by its anchor.</summary>
+		public static string RenderArticleHtml(WebArticle article)
+		{
+			return @"<div id=""" + RenderingHelper.MakeAnchor(article) + @""">" + Environment.NewLine +
+			       (article.Values.TryGetValue(@"text", out var text) ? ConvertHelper.ToString(text, string.Empty) : string.Empty) + Environment.NewLine +
+			       @"</div>";
 		}
 
 		private static string renderPage(WebProject project, WebPage page)
@@ -105,7 +159,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				html.AppendLine(@"<div class=""" + HttpUtility.HtmlAttributeEncode(area.Key) + @""">");
 				foreach (var article in area.OrderBy(a => a.OrderPosition))
 				{
-					html.AppendLine(article.Values.TryGetValue(@"text", out var text) ? ConvertHelper.ToString(text, string.Empty) : string.Empty);
+					html.AppendLine(RenderArticleHtml(article));
 				}
 				html.AppendLine(@"</div>");
 			}

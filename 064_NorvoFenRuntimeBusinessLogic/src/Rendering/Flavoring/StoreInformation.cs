@@ -25,5 +25,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring
 		{
 			return (StoreInformation) MemberwiseClone();
 		}
+
+		/// <summary>A copy that counts for the given output (for all when null).</summary>
+		public StoreInformation CloneAsOutputFlavor(OutputFlavor? outputFlavor)
+		{
+			var clone = Clone();
+			clone.OutputFlavor = outputFlavor;
+			return clone;
+		}
 	}
 }

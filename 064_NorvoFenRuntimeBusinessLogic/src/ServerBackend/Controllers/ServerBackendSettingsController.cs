@@ -41,6 +41,9 @@ namespace NorvoFen.RuntimeBusinessLogic.ServerBackend.Controllers
 		/// <summary>The token the backend knows the project by; null before the first full publish.</summary>
 		public string MyProjectToken => read(nameof(MyProjectToken));
 
+		/// <summary>The key the project's calls to its backend carry; null before one was made.</summary>
+		public string ServerApiKey => read(@"ServerApiKey");
+
 		/// <summary>Gives the project a new key for calls to its backend (the old one no longer works).</summary>
 		public void GenerateNewServerApiKey()
 		{

@@ -21,7 +21,7 @@ namespace NorvoFen.RuntimeBusinessLogic.ServerBackend.RemoteWebApi
 	}
 
 	/// <summary>What a call to the server backend of a project's website needs.</summary>
-	public class ServerBackendWebApiCallerInformation
+	public partial class ServerBackendWebApiCallerInformation
 	{
 		public WebProject Project { get; set; }
 

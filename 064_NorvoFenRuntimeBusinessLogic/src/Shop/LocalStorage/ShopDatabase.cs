@@ -22,7 +22,13 @@ CREATE TABLE IF NOT EXISTS [ShopPaymentMethods] ([Id] INTEGER PRIMARY KEY AUTOIN
 CREATE TABLE IF NOT EXISTS [ShopSettings] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
 CREATE TABLE IF NOT EXISTS [ShopDiscounts] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
 CREATE TABLE IF NOT EXISTS [ShopShipmentCostSets] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
-CREATE TABLE IF NOT EXISTS [ShopShipmentCosts] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);";
+CREATE TABLE IF NOT EXISTS [ShopShipmentCosts] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
+CREATE TABLE IF NOT EXISTS [ShopArticleAttributeSets] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
+CREATE TABLE IF NOT EXISTS [ShopArticleAttributes] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Data] TEXT NOT NULL);
+CREATE TABLE IF NOT EXISTS [ShopChildIds] ([Id] INTEGER PRIMARY KEY AUTOINCREMENT, [Dummy] INTEGER);
+CREATE TABLE IF NOT EXISTS [ShopOptionValues] ([Key] TEXT PRIMARY KEY, [Value] TEXT);
+CREATE TABLE IF NOT EXISTS [ShopTexts] ([Key] TEXT NOT NULL, [LanguageCode] TEXT NOT NULL, [Value] TEXT, PRIMARY KEY ([Key], [LanguageCode]));
+CREATE TABLE IF NOT EXISTS [ShopDirtyItems] ([Flavor] TEXT NOT NULL, [Item] TEXT NOT NULL, [Message] TEXT, [Date] TEXT, PRIMARY KEY ([Flavor], [Item]));";
 
 		private readonly SqliteConnection _connection;
 
@@ -96,6 +102,13 @@ CREATE TABLE IF NOT EXISTS [ShopShipmentCosts] ([Id] INTEGER PRIMARY KEY AUTOINC
 				setId(id.Value);
 			}
 			Execute($@"UPDATE [{table}] SET [Data]=@p0 WHERE [Id]=@p1", JsonConvert.SerializeObject(model), id.Value);
+		}
+
+		/// <summary>A new id for a part kept inside another model (an article's variants, options, pictures).</summary>
+		public int NextChildId()
+		{
+			Execute(@"INSERT INTO [ShopChildIds] ([Dummy]) VALUES (0)");
+			return (int)(long)Query(@"SELECT last_insert_rowid()")[0][0];
 		}
 
 		public void Delete(string table, int id)

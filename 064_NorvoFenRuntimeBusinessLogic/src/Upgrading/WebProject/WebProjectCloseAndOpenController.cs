@@ -25,6 +25,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 			closedAction?.Invoke(project);
 		}
 
+		/// <summary>Opens the project of the folder again after <see cref="FullyCloseWebProject"/> (e.g. after an upgrade of its files).</summary>
+		public static void QuickReopenWebProject(Project project, string projectBasePath)
+		{
+			project.QuickLoad(new ZlpFileOrDirectoryInfo(new ZlpDirectoryInfo(projectBasePath)));
+		}
+
 		/// <summary>Closes the project and opens the project of the folder (the same or a moved one).</summary>
 		public static void ReopenWebProject(Project project, ZlpDirectoryInfo projectBasePath)
 		{

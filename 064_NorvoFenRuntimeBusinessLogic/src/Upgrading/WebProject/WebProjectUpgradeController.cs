@@ -59,6 +59,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 			return new WebProjectUpgradeCheckResult
 			{
 				NeedUpgrade = info.Force || missing.Length > 0 || (version > 0 && version < CurrentDbVersion),
+				AllowUpgrade = version <= CurrentDbVersion,
+				ShouldAskConfirm = !info.Force && (missing.Length > 0 || (version > 0 && version < CurrentDbVersion)),
 				NeedLegacyConverter = false,
 				IsMajorVersionUpgrade = false,
 				MajorUpgradeFromVersion = version,
@@ -99,7 +101,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 			}
 			catch (Exception x)
 			{
-				result.Exceptions.Add(x.Message);
+				result.Exceptions.Add(x);
 			}
 
 			if (result.AddedSchemaObjects.Count > 0)
@@ -122,7 +124,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 			var upgraderPath = info.UpgradeModuleDownloader?.Invoke();
 			if (string.IsNullOrEmpty(upgraderPath) || !File.Exists(upgraderPath))
 			{
-				result.Exceptions.Add("The upgrade module is not available.");
+				result.Exceptions.Add(new InvalidOperationException("The upgrade module is not available."));
 				return result;
 			}
 
@@ -131,7 +133,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 				process.WaitForExit();
 				if (process.ExitCode != 0)
 				{
-					result.Exceptions.Add("The upgrade module ended with code " + process.ExitCode + ".");
+					result.Exceptions.Add(new InvalidOperationException("The upgrade module ended with code " + process.ExitCode + "."));
 				}
 			}
 			return result;

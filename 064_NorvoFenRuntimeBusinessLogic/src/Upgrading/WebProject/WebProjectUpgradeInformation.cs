@@ -38,6 +38,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 
 		/// <summary>The schema's tables and indexes the project's database lacks.</summary>
 		public string[] MissingSchemaObjects { get; set; }
+
+		/// <summary>Whether this program may upgrade the project (not when a newer program wrote it).</summary>
+		public bool AllowUpgrade { get; set; } = true;
+
+		/// <summary>Whether the user is to confirm the upgrade first (not when it was forced).</summary>
+		public bool ShouldAskConfirm { get; set; }
 	}
 
 	/// <summary>What an upgrade run takes.</summary>
@@ -77,14 +83,23 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 		public IntPtr ParentWindowHandle { get; set; }
 
 		public string SkinName { get; set; }
+
+		public NorvoFen.RuntimeBase.Caching.ICachingEnvironment CachingEnvironment { get; set; }
+
+		/// <summary>The process of the program that started the upgrade (the upgrade module waits for nothing else).</summary>
+		public int ParentProcessID { get; set; }
+
+		/// <summary>Whether the upgrade module shows its progress window.</summary>
+		public bool ShowUI { get; set; }
 	}
 
 	/// <summary>The outcome of an upgrade run.</summary>
-	public sealed class WebProjectUpgradePerformResult
+	public sealed partial class WebProjectUpgradePerformResult
 	{
 		public enum RebuildType
 		{
 			NoRebuild,
+			WantBuild,
 			WantRebuild
 		}
 
@@ -97,7 +112,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 		/// <summary>The schema's tables and indexes added to the project's database.</summary>
 		public List<string> AddedSchemaObjects { get; set; } = new List<string>();
 
-		public List<string> Exceptions { get; set; } = new List<string>();
+		public List<Exception> Exceptions { get; set; } = new List<Exception>();
 
 		public RebuildType RebuildSuggestion { get; set; }
 
@@ -112,7 +127,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 		{
 			var lines = new List<string> { "Project: " + ProjectBasePath };
 			lines.AddRange(AddedSchemaObjects.Select(o => "Added: " + o));
-			lines.AddRange(Exceptions.Select(x => "Error: " + x));
+			lines.AddRange(Exceptions.Select(x => "Error: " + x.Message));
 			if (Cancelled) lines.Add("Cancelled.");
 			if (RebuildSuggestion == RebuildType.WantRebuild) lines.Add("The website should be rebuilt.");
 			return string.Join(Environment.NewLine, lines);

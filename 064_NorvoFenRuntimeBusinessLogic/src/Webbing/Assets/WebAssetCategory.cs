@@ -1,5 +1,6 @@
 namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets
 {
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using System;
 	using System.Collections.Generic;
 	using System.Data;
@@ -137,6 +138,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets
 		public WebAssetCategory Clone()
 		{
 			return (WebAssetCategory) MemberwiseClone();
+		}
+
+		public WebAssetCategory Clone(StoreInformation storeInformation)
+		{
+			return Clone();
 		}
 
 		/// <summary>Takes over the values of another category (e.g. an edited clone), not its ID.</summary>

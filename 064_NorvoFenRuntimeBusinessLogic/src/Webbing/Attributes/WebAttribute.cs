@@ -79,6 +79,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 			}
 		}
 
+		/// <summary>The page the attribute is set on; null for a global (or template) attribute.</summary>
+		public WebPage Page => PageID > 0 ? WebProject.PageManager.GetPageByID(PageID) : null;
+
+		/// <summary>
+		/// Set when the attribute's field changed: the next <see cref="Store()"/> gives the attributes
+		/// of the same name set on pages the same field.
+		/// </summary>
+		public bool MustPropagateFieldToChildren { get; set; }
+
 		public bool Validate(bool throwOnError)
 		{
 			var valid = !string.IsNullOrWhiteSpace(Name);
@@ -159,6 +168,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 						[CategoryName]=@CategoryName, [Entail]=@Entail, [FieldStyle]=@FieldStyle
 					WHERE [ID]=@ID",
 					cacheInformation, parameters);
+			}
+
+			if (MustPropagateFieldToChildren)
+			{
+				MustPropagateFieldToChildren = false;
+				WebProject.Querier.ExecuteNonQuery(
+					@"UPDATE [Attribute] SET [FieldStyle]=@FieldStyle WHERE [Name]=@Name AND [PageID]>0 AND [ID]<>@ID",
+					cacheInformation,
+					new Dictionary<string, object> { { @"@FieldStyle", parameters[@"@FieldStyle"] }, { @"@Name", Name }, { @"@ID", ID } });
 			}
 
 			WebProject.AttributeManager.ForgetCache();

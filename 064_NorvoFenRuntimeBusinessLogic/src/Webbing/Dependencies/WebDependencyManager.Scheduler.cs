@@ -10,7 +10,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies
 		public enum MenuCacheRelevance
 		{
 			Independent,
-			Dependent
+			Dependent,
+			Relevant = Dependent
 		}
 
 		/// <summary>Marks a page to be rendered again by the next build, with the reason in the log.</summary>

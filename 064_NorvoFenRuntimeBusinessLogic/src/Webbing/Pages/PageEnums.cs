@@ -48,7 +48,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 		DoBuild = BuildRequired,
 		BuildPending = BuildRequired,
 		BuildIntended = BuildRequired,
-		NotBuiltAtAll = BuildRequired
+		NotBuiltAtAll = BuildRequired,
+		TreeOutputDate = BuildRequired
 	}
 
 	/// <summary>What a row of the page table is.</summary>

@@ -182,6 +182,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 					WHERE [ID]=@ID",
 					cacheInformation, parameters);
 			}
+
+			storePageEdit();
 		}
 
 		/// <summary>Writes only the position among the siblings.</summary>
@@ -234,6 +236,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			FileType = source.FileType;
 			FolderName = source.FolderName;
 			TargetUrl = source.TargetUrl;
+			copyPageEditFrom(source);
 		}
 
 		/// <summary>
@@ -345,6 +348,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			OrderPosition = DBHelper.ReadFieldInteger(row[@"OrderPosition"]);
 			OutputBuildState = (PageBuildState) DBHelper.ReadFieldInteger(row[@"BuildState"]);
 			PreviewBuildState = (PageBuildState) DBHelper.ReadFieldInteger(row[@"PreviewBuildState"]);
+			readPageEdit(row);
 		}
 
 		public override string ToString()

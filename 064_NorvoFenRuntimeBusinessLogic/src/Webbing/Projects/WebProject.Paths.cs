@@ -53,6 +53,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 				[@"WindowsMachineName"] = Environment.MachineName
 			};
 
+			// The host's preview web server serves the output folder.
+			var previewServer = Context?.PreviewOutputWebServerEnvironment;
+			if (previewServer != null)
+			{
+				macros[@"PreviewWebServerUrl"] = previewServer.InternalPreviewBaseFullAbsoluteUrl?.TrimEnd('/');
+				macros[@"OutputWebServerUrl"] = previewServer.ExternalPreviewBaseFullAbsoluteUrl?.TrimEnd('/');
+				macros[@"ExternalPreviewWebServerRootUrl"] = previewServer.ExternalPreviewBaseFullRootAbsoluteUrl?.TrimEnd('/');
+			}
+
 			if (page != null)
 			{
 				var pagePath = RenderEngine.GetPageFileRelativePath(page).Replace('\\', '/');

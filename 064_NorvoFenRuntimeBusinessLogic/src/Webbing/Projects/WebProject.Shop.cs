@@ -9,5 +9,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 		{
 			return new ShopContext(this);
 		}
+
+		/// <summary>Tells this project apart from others (in cache keys): its folder.</summary>
+		public string UniqueID => BaseFolderPath.FullName;
 	}
 }

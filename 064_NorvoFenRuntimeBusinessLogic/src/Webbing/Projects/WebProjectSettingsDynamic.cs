@@ -11,7 +11,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 	/// is written by <see cref="Persist"/> (or <see cref="Flush"/>); <see cref="Reload"/> forgets
 	/// what is not written.
 	/// </summary>
-	public sealed class WebProjectSettingsDynamic
+	public sealed class WebProjectSettingsDynamic : EltaTor.Tools.Storage.IPersistentPairStorage
 	{
 		private const string Prefix = @"Dynamic.";
 
@@ -47,6 +47,23 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			}
 
 			return _project.ReadSetting(Prefix + name);
+		}
+
+		object EltaTor.Tools.Storage.IPersistentPairStorage.RetrieveValue(string name)
+		{
+			return RetrieveValue(name);
+		}
+
+		/// <summary>The value as text; <paramref name="defaultValue"/> when not set.</summary>
+		public object RetrieveValue(string name, object defaultValue)
+		{
+			return RetrieveValue(name) ?? defaultValue;
+		}
+
+		/// <summary>Removes the value at once.</summary>
+		public void DeleteValue(string name)
+		{
+			PersistValue(name, null);
 		}
 
 		public void PersistValue(string name, object value)

@@ -34,11 +34,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 		{
 			_currentUser = null;
 			UserManagementDisabled = _project.ReadSetting(Prefix + nameof(UserManagementDisabled)) != @"False";
+			loadActiveDirectory();
 		}
 
 		partial void storeUserManagement()
 		{
 			_project.WriteSetting(Prefix + nameof(UserManagementDisabled), UserManagementDisabled.ToString());
+			storeActiveDirectory();
 		}
 	}
 }

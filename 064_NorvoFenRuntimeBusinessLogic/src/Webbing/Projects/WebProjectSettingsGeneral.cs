@@ -29,6 +29,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			WwwAddress = _project.ReadSetting(Prefix + nameof(WwwAddress));
 			loadUserManagement();
 			loadRss();
+			loadSettings();
 		}
 
 		public void Store()
@@ -37,6 +38,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			_project.WriteSetting(Prefix + nameof(WwwAddress), WwwAddress);
 			storeUserManagement();
 			storeRss();
+			storeSettings();
 		}
 
 		partial void loadUserManagement();
@@ -44,6 +46,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 		partial void storeUserManagement();
 
 		partial void loadRss();
+
+		partial void loadSettings();
+
+		partial void storeSettings();
 
 		partial void storeRss();
 	}

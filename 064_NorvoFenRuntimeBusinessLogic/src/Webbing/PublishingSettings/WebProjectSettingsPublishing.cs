@@ -2,6 +2,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings
 {
 	using System;
 	using EltaTor.Common;
+	using Newtonsoft.Json;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using SyvaZa.Runtime.Protocols.Base;
 
@@ -12,6 +13,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings
 	public sealed class WebProjectSettingsPublishing
 	{
 		private const string Prefix = @"Publishing.";
+		private const string DetailsName = @"Details";
 
 		private readonly WebProject _project;
 
@@ -32,7 +34,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings
 			var protocol = _project.ReadSetting(Prefix + nameof(WebPublishingServer.Protocol));
 			PublishingServer = string.IsNullOrEmpty(protocol)
 				? null
-				: new WebPublishingServer
+				: new WebPublishingServer(_project)
 				{
 					Protocol = (WebPublishingProtocolType) Enum.Parse(typeof(WebPublishingProtocolType), protocol),
 					ServerName = _project.ReadSetting(Prefix + nameof(WebPublishingServer.ServerName)),
@@ -42,6 +44,21 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings
 					PassiveMode = (PassiveMode) ConvertHelper.ToInt32(_project.ReadSetting(Prefix + nameof(WebPublishingServer.PassiveMode)), 0),
 					ServerFolder = _project.ReadSetting(Prefix + nameof(WebPublishingServer.ServerFolder))
 				};
+			var details = _project.ReadSetting(Prefix + DetailsName);
+			if (PublishingServer != null && !string.IsNullOrEmpty(details))
+			{
+				// The rest of the server's settings (TLS, SSH, proxy, hosting ...), kept as one text.
+				var stored = JsonConvert.DeserializeObject<WebPublishingServer>(details, WebPublishingServer.JsonSettings);
+				stored.Protocol = PublishingServer.Protocol;
+				stored.ServerName = PublishingServer.ServerName;
+				stored.Port = PublishingServer.Port;
+				stored.UserName = PublishingServer.UserName;
+				stored.Password = PublishingServer.Password;
+				stored.PassiveMode = PublishingServer.PassiveMode;
+				stored.ServerFolder = PublishingServer.ServerFolder;
+				stored.WebProject = _project;
+				PublishingServer = stored;
+			}
 			DidEverShowPublishDialogSuccessfully = ConvertHelper.ToBoolean(_project.ReadSetting(Prefix + nameof(DidEverShowPublishDialogSuccessfully)), false);
 		}
 
@@ -55,6 +72,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings
 			_project.WriteSetting(Prefix + nameof(WebPublishingServer.Password), server?.Password);
 			_project.WriteSetting(Prefix + nameof(WebPublishingServer.PassiveMode), server == null ? null : ((int) server.PassiveMode).ToString());
 			_project.WriteSetting(Prefix + nameof(WebPublishingServer.ServerFolder), server?.ServerFolder);
+			_project.WriteSetting(Prefix + DetailsName, server?.ToJson());
 			_project.WriteSetting(Prefix + nameof(DidEverShowPublishDialogSuccessfully), DidEverShowPublishDialogSuccessfully.ToString());
 		}
 	}

@@ -2,83 +2,98 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement
 {
 	using System;
 	using System.Collections.Generic;
-	using System.DirectoryServices;
 	using System.Linq;
 	using EltaTor.Common.IO;
+	using NorvoFen.RuntimeBase.DirectoryServices;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
-
-	/// <summary>Where users are imported from: an LDAP path of the directory, the account that reads it and the search filter.</summary>
-	public sealed class ActiveDirectoryImportConfiguration
-	{
-		public string Name { get; set; }
-
-		/// <summary>E.g. "LDAP://dc.example.local/OU=Staff,DC=example,DC=local".</summary>
-		public string LdapPath { get; set; }
-
-		public string UserName { get; set; }
-
-		public string Password { get; set; }
-
-		/// <summary>The LDAP filter of the users to import; all users when empty.</summary>
-		public string Filter { get; set; }
-
-		public string DomainName { get; set; }
-	}
-
-	public sealed class ActiveDirectoryImportConfigurationCollection : List<ActiveDirectoryImportConfiguration>
-	{
-		public ActiveDirectoryImportConfigurationCollection()
-		{
-		}
-
-		public ActiveDirectoryImportConfigurationCollection(IEnumerable<ActiveDirectoryImportConfiguration> items)
-			: base(items)
-		{
-		}
-
-		public ActiveDirectoryImportConfiguration GetByName(string name)
-		{
-			return this.FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
-		}
-	}
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Settings;
 
 	public partial class UserManager
 	{
 		/// <summary>
-		/// Reads the users the configuration names from the directory and adds them to the project as
-		/// directory users; a user already there (same log-on name) gets the directory's name and e-mail.
+		/// Reads the users and groups the configuration takes from the directory and adds them to the
+		/// project: a group already there (same name) is kept, a user already there (same directory GUID
+		/// or log-on name) gets the directory's name and e-mail. Memberships and users no longer found
+		/// are handled as the configuration's options say.
 		/// </summary>
 		public void ImportFromActiveDirectory(ActiveDirectoryImportConfiguration configuration, Cancelable cancelable, StoreInformation storeInformation)
 		{
-			var existing = GetAllUsers(UserRetrieveActiveMode.All);
-			using (var root = new DirectoryEntry(configuration.LdapPath, configuration.UserName, configuration.Password))
-			using (var searcher = new DirectorySearcher(root, string.IsNullOrEmpty(configuration.Filter) ? @"(&(objectCategory=person)(objectClass=user))" : configuration.Filter))
-			using (var results = searcher.FindAll())
-			{
-				foreach (SearchResult result in results)
+			var directory = new ActiveDirectory(
+				new ActiveDirectoryConfiguration
 				{
-					cancelable?.CheckThrowCancel();
+					LdapServer = configuration.LdapServer,
+					LdapBaseDN = configuration.LdapBaseDn,
+					LdapUserName = configuration.LdapUserName,
+					LdapPassword = configuration.LdapPassword
+				});
 
-					var samName = readProperty(result, @"sAMAccountName");
-					if (string.IsNullOrEmpty(samName)) continue;
+			// Groups first, so the users can be connected with them.
+			var existingGroups = GetAllUserGroups();
+			var importedGroups = new Dictionary<string, WebUserGroup>(StringComparer.OrdinalIgnoreCase);
+			foreach (var groupInfo in directory.GetGroupInfos())
+			{
+				cancelable?.CheckThrowCancel();
+				if (string.IsNullOrEmpty(groupInfo.Name) ||
+				    !ActiveDirectoryImportConfiguration.IsTaken(configuration.ImportGroupMode, configuration.SelectedGroupIDs, groupInfo.Guid))
+				{
+					continue;
+				}
 
-					var user = existing.FirstOrDefault(u => string.Equals(u.SamName, samName, StringComparison.OrdinalIgnoreCase)) ??
-					           new WebUser(WebProject) { SamName = samName, Role = UserRole.Editor, IsActive = true };
-					user.Name = readProperty(result, @"displayName");
-					user.EMail = readProperty(result, @"mail");
-					user.DomainName = configuration.DomainName;
-					user.IsActiveDirectoryUser = true;
-					var guid = result.Properties[@"objectGUID"];
-					if (guid.Count > 0 && guid[0] is byte[] bytes && bytes.Length == 16) user.ImportSourceGuid = new Guid(bytes);
+				var group = existingGroups.FirstOrDefault(g => string.Equals(g.Name, groupInfo.Name, StringComparison.OrdinalIgnoreCase));
+				if (group == null)
+				{
+					group = new WebUserGroup(WebProject) { Name = groupInfo.Name, Description = groupInfo.Description };
+					group.Store();
+				}
+
+				if (!string.IsNullOrEmpty(groupInfo.DistinguishedName)) importedGroups[groupInfo.DistinguishedName] = group;
+			}
+
+			var existingUsers = GetAllUsers(UserRetrieveActiveMode.All);
+			var foundUserIDs = new HashSet<int>();
+			foreach (var userInfo in directory.GetUserInfos())
+			{
+				cancelable?.CheckThrowCancel();
+				if (!ActiveDirectoryImportConfiguration.IsTaken(configuration.ImportUserMode, configuration.SelectedUserIDs, userInfo.Guid))
+				{
+					continue;
+				}
+
+				var user = existingUsers.FirstOrDefault(u => userInfo.Guid != Guid.Empty && u.ImportSourceGuid == userInfo.Guid) ??
+				           existingUsers.FirstOrDefault(u => string.Equals(u.SamName, userInfo.SamAccountName, StringComparison.OrdinalIgnoreCase)) ??
+				           new WebUser(WebProject) { SamName = userInfo.SamAccountName, Role = UserRole.Editor, IsActive = true };
+				user.Name = userInfo.DisplayName;
+				user.EMail = userInfo.EMail;
+				user.DomainName = configuration.LoginDomainName;
+				user.IsActiveDirectoryUser = true;
+				user.ImportSourceGuid = userInfo.Guid;
+				user.Store(storeInformation);
+				foundUserIDs.Add(user.ID);
+
+				var memberGroups = user.Groups;
+				foreach (var imported in importedGroups)
+				{
+					var isDirectoryMember = userInfo.MemberOf.Contains(imported.Key, StringComparer.OrdinalIgnoreCase);
+					var isProjectMember = memberGroups.Any(g => g.ID == imported.Value.ID);
+					if (isDirectoryMember && !isProjectMember && configuration.ConnectUsersWithGroups)
+					{
+						user.AddToGroup(imported.Value);
+					}
+					else if (!isDirectoryMember && isProjectMember && configuration.DisconnectUsersFromNonMemberGroups)
+					{
+						user.RemoveFromGroup(imported.Value);
+					}
+				}
+			}
+
+			if (configuration.DeactivateNotFoundUsers)
+			{
+				foreach (var user in existingUsers.Where(u => u.IsActiveDirectoryUser && u.IsActive && !foundUserIDs.Contains(u.ID)))
+				{
+					user.IsActive = false;
 					user.Store(storeInformation);
 				}
 			}
-		}
-
-		private static string readProperty(SearchResult result, string name)
-		{
-			var values = result.Properties[name];
-			return values.Count > 0 ? values[0] as string : null;
 		}
 	}
 }

@@ -18,7 +18,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement
 	/// settings (<see cref="IPersistentPairStorage"/>): values are kept in memory until
 	/// <see cref="Flush"/> writes them to [WebUserSetting].
 	/// </summary>
-	public class WebUser : IPersistentPairStorage
+	public class WebUser : IPersistentPairStorage, NorvoFen.RuntimeBase.Model.IEmpty
 	{
 		private readonly Dictionary<string, object> _pendingValues = new Dictionary<string, object>();
 		private readonly HashSet<string> _pendingDeletes = new HashSet<string>();

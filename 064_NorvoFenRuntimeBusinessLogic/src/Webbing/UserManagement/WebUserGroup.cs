@@ -32,6 +32,23 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement
 		public List<WebUser> Users =>
 			IsEmpty ? new List<WebUser>() : WebProject.UserManager.GetUsersOfGroup(ID);
 
+		/// <summary>Whether the group has members.</summary>
+		public bool HasUsers =>
+			!IsEmpty && WebProject.Querier.ExecuteTable(
+				@"SELECT [GroupID] FROM [WebUserGroupMember] WHERE [GroupID]=@ID",
+				new Dictionary<string, object> { { @"@ID", ID } }).Rows.Count > 0;
+
+		/// <summary>Whether a page grants the group a permission.</summary>
+		public bool HasPermissions =>
+			!IsEmpty && WebProject.Querier.ExecuteTable(
+				@"SELECT [GroupID] FROM [PagePermission] WHERE [GroupID]=@ID",
+				new Dictionary<string, object> { { @"@ID", ID } }).Rows.Count > 0;
+
+		public void RemoveUser(WebUser user)
+		{
+			user.RemoveFromGroup(this);
+		}
+
 		public bool Validate(bool throwOnError)
 		{
 			var valid = !string.IsNullOrWhiteSpace(Name);
@@ -91,6 +108,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement
 		public override string ToString()
 		{
 			return Name;
+		}
+
+		/// <summary>A stored group is the same group as another object read from the same row.</summary>
+		public override bool Equals(object obj)
+		{
+			return obj is WebUserGroup other && (IsEmpty ? ReferenceEquals(this, other) : other.ID == ID && other.WebProject == WebProject);
+		}
+
+		public override int GetHashCode()
+		{
+			return ID;
 		}
 	}
 

@@ -96,6 +96,9 @@ namespace DevExpress.Utils
 		public Color BorderColor { get { return borderColor; } set { borderColor = value; Options.UseBorderColor = value != Color.Empty; OnChanged(); } }
 		public Font Font { get { return font ?? DefaultFont; } set { font = value; Options.UseFont = value != null; OnChanged(); if (SizeChanged != null) SizeChanged(this, EventArgs.Empty); } }
 		public Image Image { get { return image; } set { image = value; Options.UseImage = value != null; OnChanged(); } }
+		public Image DisabledImage { get; set; }
+		public Image HoverImage { get; set; }
+		public Image PressedImage { get; set; }
 		public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
 
 		public HorzAlignment HAlignment { get { return TextOptions.HAlignment; } }

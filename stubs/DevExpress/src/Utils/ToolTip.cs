@@ -44,6 +44,10 @@ namespace DevExpress.Utils
 	/// <summary>Shows text tips for the controls it is set on, or on request (ShowHint/HideHint).</summary>
 	public class ToolTipController : Component
 	{
+		/// <summary>Whether the tip shows a beak pointing at the control (a drawing setting the stand-in keeps).</summary>
+		public bool ShowBeak { get; set; }
+		/// <summary>The corner radius of the tip (a drawing setting the stand-in keeps).</summary>
+		public int RoundRadius { get; set; } = 7;
 		static ToolTipController defaultController;
 		public static ToolTipController DefaultController { get { return defaultController ?? (defaultController = new ToolTipController()); } }
 

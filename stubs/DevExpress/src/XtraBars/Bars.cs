@@ -92,7 +92,7 @@ namespace DevExpress.XtraBars
 		protected void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
 		internal bool IsVisible { get { return visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime; } }
 	}
-	public class BarShortcut { public BarShortcut(Keys key) { Key = key; } public Keys Key { get; } }
+	public class BarShortcut { public BarShortcut(Keys key) { Key = key; } public Keys Key { get; } public static implicit operator Keys(BarShortcut shortcut) { return shortcut == null ? Keys.None : shortcut.Key; } }
 
 	public class BarButtonItem : BarItem
 	{
@@ -104,7 +104,7 @@ namespace DevExpress.XtraBars
 		public bool Down { get; set; }
 		public string ShortcutKeyDisplayString { get; set; }
 		public DefaultBoolean ShowItemShortcut { get; set; }
-		public bool AllowHtmlText { get; set; }
+		public DefaultBoolean AllowHtmlText { get; set; }
 		protected internal override BarItemLink CreateLink() { return new BarButtonItemLink(this); }
 	}
 	public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }

@@ -80,6 +80,9 @@ namespace DevExpress.XtraBars.Ribbon
 	}
 
 	/// <summary>Page tabs on top and the selected page's groups as a tool strip of items below.</summary>
+	public class RibbonPageCategoriesOptions { public bool ShowCaptions { get; set; } = true; }
+	public class RibbonQuickAccessToolbar { public bool ShowCustomizeItem { get; set; } = true; }
+
 	public class RibbonControl : Control, ISupportInitialize
 	{
 		RibbonBarManager manager;
@@ -110,9 +113,17 @@ namespace DevExpress.XtraBars.Ribbon
 		public int PageAnimationLength { get; set; }
 		public RibbonControlStyle RibbonStyle { get; set; }
 		public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
-		public bool ShowApplicationButton { get; set; }
+		public DefaultBoolean ShowApplicationButton { get; set; }
 		public bool ShowToolbarCustomizeItem { get; set; }
-		public bool ShowExpandCollapseButton { get; set; }
+		public DefaultBoolean ShowExpandCollapseButton { get; set; }
+		public bool AllowMinimizeRibbon { get; set; } = true;
+		public string ApplicationButtonText { get; set; }
+		public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem { Name = "ExpandCollapseItem" };
+		public BarButtonItem SearchEditItem { get; } = new BarButtonItem { Name = "SearchEditItem", Visibility = BarItemVisibility.Never };
+		public RibbonPageCategoriesOptions OptionsPageCategories { get; } = new RibbonPageCategoriesOptions();
+		public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+		public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
+		public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
 		public bool Minimized { get; set; }
 		public int MaxItemId { get; set; }
 		public object Images { get; set; }

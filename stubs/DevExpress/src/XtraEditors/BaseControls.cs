@@ -106,7 +106,7 @@ namespace DevExpress.XtraEditors
 		protected override void OnMouseClick(MouseEventArgs e)
 		{
 			base.OnMouseClick(e);
-			var m = AllowHtmlString ? System.Text.RegularExpressions.Regex.Match(Text ?? string.Empty, @"<href\s*=\s*""?([^"">]*)""?\s*>(.*?)</href>", System.Text.RegularExpressions.RegexOptions.IgnoreCase) : System.Text.RegularExpressions.Match.Empty;
+			var m = AllowHtmlString ? System.Text.RegularExpressions.Regex.Match(Text ?? string.Empty, @"<(?:a\s+)?href\s*=\s*""?([^"">]*)""?\s*>(.*?)</(?:a|href)>", System.Text.RegularExpressions.RegexOptions.IgnoreCase) : System.Text.RegularExpressions.Match.Empty;
 			if (m.Success) RaiseHyperlinkClick(new DevExpress.Utils.HyperlinkClickEventArgs { Link = m.Groups[1].Value, Text = m.Groups[2].Value, MouseArgs = e });
 		}
 		public Image Image { get { return Appearance.Image; } set { Appearance.Image = value; } }
@@ -144,7 +144,7 @@ namespace DevExpress.XtraEditors
 		public override Image Image { get { return image ?? (SvgImage == null ? null : new DevExpress.Utils.Svg.SvgBitmap(SvgImage).Render(SvgImageSize.IsEmpty ? (Size?)null : SvgImageSize, null)); } set { image = value; owner.Invalidate(); } }
 		public ImageLocation Location { get { return location; } set { location = value; owner.Invalidate(); } }
 		public ImageList ImageList { get; set; }
-		public Padding ImageToTextIndent { get; set; }
+		public int ImageToTextIndent { get; set; }
 		public ImageAlignToText ImageToTextAlignment { get; set; }
 		public DefaultBoolean AllowGlyphSkinning { get; set; }
 	}
@@ -191,6 +191,8 @@ namespace DevExpress.XtraEditors
 
 	public class SimpleButton : BaseButton
 	{
+		/// <summary>Whether the tool tip may hold HTML tags (a drawing setting the stand-in keeps).</summary>
+		public DevExpress.Utils.DefaultBoolean AllowHtmlTextInToolTip { get; set; }
 		protected override BaseStyleControlViewInfo CreateViewInfo() { return new SimpleButtonViewInfo(this); }
 		protected override BaseControlPainter CreatePainter() { return new SimpleButtonPainter(); }
 		public new SimpleButtonViewInfo GetViewInfo() { return (SimpleButtonViewInfo)ViewInfo; }

@@ -137,6 +137,8 @@ namespace DevExpress.XtraEditors.Controls
 		public ComboBoxItemCollection(DevExpress.XtraEditors.Repository.RepositoryItem properties) { Properties = properties; }
 		public DevExpress.XtraEditors.Repository.RepositoryItem Properties { get; }
 		public event CollectionChangeEventHandler CollectionChanged;
+		/// <summary>Adds the item; returns its index.</summary>
+		public new int Add(object item) { base.Add(item); return Count - 1; }
 		public void AddRange(ICollection items) { BeginUpdate(); foreach (var i in items) Add(i); EndUpdate(); }
 		public void BeginUpdate() { updateCount++; }
 		public void EndUpdate() { if (--updateCount <= 0) { updateCount = 0; Raise(CollectionChangeAction.Refresh, null); } }
@@ -210,7 +212,9 @@ namespace DevExpress.XtraEditors.Controls
 	public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
 	{
 		public event CollectionChangeEventHandler CollectionChanged;
-		public void Add(object value, bool isChecked) { Add(new CheckedListBoxItem(value, isChecked)); }
+		/// <summary>Adds the item, or an item that shows the value.</summary>
+		public int Add(object value) { base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); return Count - 1; }
+		public int Add(object value, bool isChecked) { Add(new CheckedListBoxItem(value, isChecked)); return Count - 1; }
 		public void Add(object value, string description) { Add(new CheckedListBoxItem(value, description)); }
 		public void Add(object value, string description, CheckState state, bool enabled) { Add(new CheckedListBoxItem(value, description, state) { Enabled = enabled }); }
 		public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }

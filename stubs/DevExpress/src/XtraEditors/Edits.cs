@@ -20,6 +20,8 @@ namespace DevExpress.XtraEditors
 	/// <summary>An editor of one value (EditValue), with settings (Properties) from the editor registry, laid out by its view info and drawn by its painter.</summary>
 	public class BaseEdit : BaseControl
 	{
+		/// <summary>The bar manager whose menus the editor's context menu follows.</summary>
+		public DevExpress.XtraBars.BarManager MenuManager { get; set; }
 		static BaseEdit() { RegisterBuiltIns(); }
 		RepositoryItem fProperties;
 		BaseEditViewInfo _viewInfo;
@@ -182,6 +184,7 @@ namespace DevExpress.XtraEditors
 		public TextBoxMaskBox MaskBox { get { return maskBox; } }
 		internal override bool HasTextBox { get { return maskBox.Visible; } }
 		public int SelectionStart { get { return maskBox.SelectionStart; } set { maskBox.SelectionStart = value; } }
+		public void Select(int start, int length) { maskBox.Select(start, length); }
 		public int SelectionLength { get { return maskBox.SelectionLength; } set { maskBox.SelectionLength = value; } }
 		public string SelectedText { get { return maskBox.SelectedText; } set { maskBox.SelectedText = value; } }
 		public override void SelectAll() { maskBox.SelectAll(); }
@@ -456,6 +459,8 @@ namespace DevExpress.XtraEditors
 	/// <summary>A multi-line text editor.</summary>
 	public class MemoEdit : TextEdit
 	{
+		/// <summary>Whether the editor draws only what changed (a drawing setting the stand-in keeps).</summary>
+		public bool UseOptimizedRendering { get; set; }
 		public MemoEdit() { MaskBox.Multiline = true; ApplyProperties(); }
 		internal override RepositoryItem CreateDefaultProperties() { return new RepositoryItemMemoEdit(); }
 		public override string EditorTypeName { get { return "MemoEdit"; } }

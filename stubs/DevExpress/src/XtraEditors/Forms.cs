@@ -27,10 +27,20 @@ namespace DevExpress.XtraEditors
 		public Color ActiveGlowColor { get; set; }
 		public Color InactiveGlowColor { get; set; }
 		public FormBorderEffect FormBorderEffect { get; set; }
+		public FormIconOptions IconOptions { get { return iconOptions ?? (iconOptions = new FormIconOptions(this)); } }
+		FormIconOptions iconOptions;
 		protected DevExpress.Skins.XtraForm.FormPainter FormPainter { get { return formPainter ?? (formPainter = CreateFormBorderPainter()); } }
 		protected virtual DevExpress.Skins.XtraForm.FormPainter CreateFormBorderPainter() { return new DevExpress.Skins.XtraForm.FormPainter(this, LookAndFeel); }
 		protected virtual FormBorderEffect GetFormBorderEffect() { return FormBorderEffect; }
 		protected override void OnLoad(EventArgs e) { base.OnLoad(e); formPainter = CreateFormBorderPainter(); }
+	}
+
+	/// <summary>The form's icon, set through the options as the designer does.</summary>
+	public class FormIconOptions
+	{
+		readonly Form form;
+		public FormIconOptions(Form form) { this.form = form; }
+		public Icon Icon { get { return form.Icon; } set { form.Icon = value; } }
 	}
 
 	/// <summary>A UserControl with look-and-feel and appearance.</summary>

@@ -52,6 +52,8 @@ namespace DevExpress.XtraEditors
 	/// <summary>A scrolling, owner-painted list.</summary>
 	public abstract class BaseListBoxControl : BaseStyleControl
 	{
+		/// <summary>Whether the focused item gets a focus rectangle (a drawing setting the stand-in keeps).</summary>
+		public bool ShowFocusRect { get; set; } = true;
 		ListBoxControlHandler handler;
 		int selectedIndex = -1, topIndex, itemHeight;
 		readonly List<int> selected = new List<int>();

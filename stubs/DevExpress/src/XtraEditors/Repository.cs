@@ -69,6 +69,11 @@ namespace DevExpress.XtraEditors.Repository
 
 
 	/// <summary>The settings of one editor; changes raise PropertiesChanged, which the owning editor relays.</summary>
+	public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>
+	{
+		public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
+	}
+
 	public class RepositoryItem : Component, ISupportInitialize
 	{
 		int updateCount;
@@ -334,6 +339,8 @@ namespace DevExpress.XtraEditors.Repository
 
 	public class RepositoryItemCheckEdit : RepositoryItem
 	{
+		/// <summary>Whether the caption may hold HTML tags (a drawing setting the stand-in keeps).</summary>
+		public DevExpress.Utils.DefaultBoolean AllowHtmlDraw { get; set; }
 		string caption = "Check";
 		public override string EditorTypeName { get { return "CheckEdit"; } }
 		public string Caption { get { return caption; } set { caption = value; OnPropertiesChanged(); } }

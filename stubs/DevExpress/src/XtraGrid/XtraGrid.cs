@@ -25,6 +25,8 @@ namespace DevExpress.XtraGrid
 	public class GridControl : Control, ISupportInitialize
 	{
 		public const int InvalidRowHandle = int.MinValue;
+		/// <summary>The bar manager or ribbon whose look the grid's menus take; the stand-in's menus are plain context menus.</summary>
+		public object MenuManager { get; set; }
 		public const int NewItemRowHandle = -2147483647;
 		public const int AutoFilterRowHandle = -2147483646;
 		BaseView mainView;
@@ -240,7 +242,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		BaseViewInfo viewInfo; BaseViewPainter painter; BaseViewHandler handler;
 		protected BaseView() { }
 		public string Name { get; set; }
-		public GridControl GridControl { get; private set; }
+		public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+		public GridControl GridControl { get; set; }
 		internal DevExpress.XtraGrid.Registrator.BaseInfoRegistrator Registrator { get; set; }
 		internal void SetGridControl(GridControl grid) { GridControl = grid; }
 		protected BaseView(GridControl grid) { GridControl = grid; }
@@ -350,6 +353,10 @@ namespace DevExpress.XtraGrid.Views.Base
 		public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
 		public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
 		public GridOptionsView OptionsView { get; } = new GridOptionsView();
+		/// <summary>The same as <see cref="GridOptionsView.FocusRectStyle"/>.</summary>
+		public DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get => OptionsView.FocusRectStyle; set => OptionsView.FocusRectStyle = value; }
+		/// <summary>The text of group rows ("{0}" column, "{1}" value, "{2}" summary); the stand-in does not group.</summary>
+		public string GroupFormat { get; set; } = "{0}: [#image]{1} {2}";
 		public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
 		public ColumnViewOptionsCustomization OptionsCustomization { get; } = new ColumnViewOptionsCustomization();
 		public object DataSource { get { return GridControl == null ? null : GridControl.DataSource; } }
@@ -490,6 +497,23 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public Padding UserCellPadding { get; set; }
 		public int RowHeight { get; set; } = -1;
 		public int RowCount { get { return Rows.Count; } }
+		/// <summary>Makes each visible column as wide as its caption and its widest cell text.</summary>
+		/// <summary>As <see cref="BestFitColumns()"/>; the stand-in sizes every column at once either way.</summary>
+		public void BestFitColumns(bool applyAutoWidth) { BestFitColumns(); }
+		public void BestFitColumns()
+		{
+			foreach (GridColumn column in Columns)
+			{
+				if (!column.Visible) continue;
+				var width = TextRenderer.MeasureText(column.Caption ?? string.Empty, Appearance.HeaderPanel.Font).Width;
+				for (var row = 0; row < RowCount; row++)
+				{
+					width = Math.Max(width, TextRenderer.MeasureText(GetRowCellDisplayText(row, column) ?? string.Empty, Appearance.Row.Font).Width);
+				}
+				column.Width = width + 12;
+			}
+			Invalidate();
+		}
 		public int DataRowCount { get { return Rows.Count; } }
 		public int SelectedRowsCount { get { return selected.Count; } }
 		public bool IsDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < Rows.Count; }

@@ -62,8 +62,8 @@ namespace DevExpress.XtraTreeList
 	public delegate void CalcNodeHeightEventHandler(object sender, CalcNodeHeightEventArgs e);
 	public class BeforeDragNodeEventArgs : NodeEventArgs
 	{
-		public BeforeDragNodeEventArgs(TreeListNode node, IList nodes) : base(node) { Nodes = nodes; CanDrag = true; }
-		public IList Nodes { get; } public bool CanDrag { get; set; }
+		public BeforeDragNodeEventArgs(TreeListNode node, IList nodes) : base(node) { Nodes = nodes == null ? new List<TreeListNode>() : nodes.Cast<TreeListNode>().ToList(); CanDrag = true; }
+		public List<TreeListNode> Nodes { get; } public bool CanDrag { get; set; }
 	}
 	public delegate void BeforeDragNodeEventHandler(object sender, BeforeDragNodeEventArgs e);
 	public delegate void NodeEventHandler(object sender, NodeEventArgs e);
@@ -188,13 +188,14 @@ namespace DevExpress.XtraTreeList
 		public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
 		public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
 	}
+	public class TreeListOptionsClipboard { public DefaultBoolean AllowCopy { get; set; } }
 	public class TreeListOptionsBehavior
 	{
 		public bool Editable { get; set; } = true;
 		public bool ImmediateEditor { get; set; } = true;
 		public bool ResizeRowValues { get; set; }
 		public bool ResizeRowHeaders { get; set; }
-		public bool AllowPixelScrolling { get; set; }
+		public DefaultBoolean AllowPixelScrolling { get; set; }
 		public bool AllowFixedGroups { get; set; }
 		public bool AllowExpandOnDblClick { get; set; } = true;
 		public bool AllowRecursiveNodeChecking { get; set; }
@@ -320,6 +321,8 @@ namespace DevExpress.XtraTreeList
 		/// <summary>With a data source that implements IVirtualTreeListData the nodes and cell values come from it.</summary>
 		public object DataSource { get { return dataSource; } set { dataSource = value; LoadVirtualData(); } }
 		public TreeListOptionsFilter OptionsFilter { get; } = new TreeListOptionsFilter();
+		public TreeListOptionsClipboard OptionsClipboard { get; } = new TreeListOptionsClipboard();
+		public ShowButtonModeEnum ShowButtonMode { get; set; }
 		public event CustomRowFilterEventHandler CustomRowFilter;
 		public event PopupMenuShowingEventHandler PopupMenuShowing;
 
@@ -449,6 +452,8 @@ namespace DevExpress.XtraTreeList
 		public bool PostEditor() { return true; }
 		public void ExpandAll() { NodesIterator.DoOperation(n => n.ExpandedCore = true); LayoutChangedCore(); }
 		public void CollapseAll() { NodesIterator.DoOperation(n => n.ExpandedCore = false); LayoutChangedCore(); }
+		/// <summary>The scroll offset in pixels; the stand-in scrolls by whole rows.</summary>
+		public int TopVisibleNodePixel { get { return TopVisibleNodeIndex * RowHeightCore; } set { TopVisibleNodeIndex = value / RowHeightCore; } }
 		public int TopVisibleNodeIndex { get { return topVisibleNodeIndex; } set { topVisibleNodeIndex = Math.Max(0, Math.Min(value, Math.Max(0, VisibleNodes.Count - VisibleRowCount))); UpdateScroll(); Invalidate(); } }
 		public TreeListNode GetNodeByVisibleIndex(int index) { var v = VisibleNodes; return index >= 0 && index < v.Count ? v[index] : null; }
 		public int GetVisibleIndexByNode(TreeListNode node) { return VisibleNodes.IndexOf(node); }
@@ -707,10 +712,9 @@ namespace DevExpress.XtraTreeList.Nodes.Operations
 
 namespace DevExpress.XtraTreeList.ViewInfo
 {
-	public class RowInfo
+	public class RowInfo : DevExpress.Utils.Drawing.GraphicsInfoArgs
 	{
 		public TreeListNode Node { get; internal set; }
-		public Rectangle Bounds { get; internal set; }
 		public Rectangle IndentBounds { get; internal set; }
 		public Rectangle ButtonBounds { get; internal set; }
 		public Rectangle ImageBounds { get; internal set; }

@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -18,15 +19,15 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.CssGradient;
 using NorvoFen.RuntimeGui.MiscControls;
 
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
-using SolsaRel.Skinning.CustomUserControl;
-using SolsaRel.Specialized.Gradient.GradientEnterSingleLine;
-using SolsaRel.Specialized.Gradient.GradientSelection.Configuration;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientEnterSingleLine;
+using NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.Configuration;
 
 #endregion
 
-namespace NorvoFen.Main.Articles.ArticleDataInputs.CssGradientSelect
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssGradientSelect
     {
     public class CssGradientSelectUserControl : DevExpressXtraUserControlBase, IModifyAware
         {
@@ -134,10 +135,11 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.CssGradientSelect
             {
             using (var f = new CssGradientSelectEditForm())
                 {
-                f.SetInformation(_values, _fieldName, _style);
+                f.SetInformation(_values, _fieldName);
                 if (f.ShowDialog(this) == DialogResult.OK)
                     {
                     refreshGuiFields();
+                    EditControlValueChanged?.Invoke(this, new EditControlValueChangedEventArgs());
                     }
                 }
             }
@@ -151,7 +153,12 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.CssGradientSelect
             model.Size = null;
             CssGradientController.PutModel(_values , _fieldName , model);
             refreshGuiFields();
+            EditControlValueChanged?.Invoke(this, new EditControlValueChangedEventArgs());
             }
+
+        public event EventHandler<EditControlValueChangedEventArgs> EditControlValueChanged;
+
+        public event EventHandler<EditControlValueChangedEventArgs> EditControlLiveValueChanged;
 
         protected override void Dispose ( Boolean disposing )
             {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Assets.Images.Main;
 using NorvoFen.Main.Assets.Images.Other;
-using NorvoFen.Main.Articles.ArticleDataInputs.Base;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Base;
 using NorvoFen.Main.Properties;
 using NorvoFen.Main.Tools;
 using NorvoFen.RuntimeBase.Model;
@@ -12,24 +12,24 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Files;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
-using SolsaRel.Skinning.CustomBar;
-using SolsaRel.Skinning.CustomDropDownButton.Flexible;
-using SolsaRel.Skinning.CustomDropDownButton.InDialog;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Flexible;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.InDialog;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using System.Drawing;
 using NorvoFen.Main.App;
 using EltaTor.WinForms.Common;
 using EltaTor.Common;
-using SolsaRel.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using DevExpress.XtraBars;
 using EltaTor.Tools;
-using SolsaRel.Skinning;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 using NorvoFen.RuntimeGui.MiscControls;
 
-namespace NorvoFen.Main.Articles.ArticleDataInputs.ImageSelect
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect
 {
-	[Designer(typeof(SolsaRel.Skinning.CustomTextEdit.MyButtonCustomerDesigner))]
+	[Designer(typeof(NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.MyButtonCustomerDesigner))]
 	public class ImageEnterUserControl : DevExpressXtraUserControlBase, IGetSetValue, IModifyAware, IImageEnterUserControl
 	{
 		private string _imageObjectID;

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.Articles.ArticleDataInputs.Link
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link
 {
 	partial class MoreLinkSettingsForm
 	{
@@ -27,12 +27,12 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.Link
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
-			this.buttonCancel = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			this.buttonOK = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-			this.panel1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-			this.labelControl9 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.urlTextEdit = new SolsaRel.Skinning.CustomTextEdit.Normal.MyTextEdit();
+			this.formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
+			this.buttonCancel = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.buttonOK = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.panel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+			this.labelControl9 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.urlTextEdit = new NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal.MyTextEdit();
 			this.formBottomPanel1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.panel1)).BeginInit();
 			this.panel1.SuspendLayout();
@@ -161,11 +161,11 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.Link
 
 		#endregion
 
-		private SolsaRel.Skinning.CustomPanel.MyPanelControl panel1;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl labelControl9;
-		private SolsaRel.Skinning.CustomTextEdit.Normal.MyTextEdit urlTextEdit;
-		private SolsaRel.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
-		private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonCancel;
-		private SolsaRel.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panel1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl labelControl9;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal.MyTextEdit urlTextEdit;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonCancel;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonOK;
 	}
 }

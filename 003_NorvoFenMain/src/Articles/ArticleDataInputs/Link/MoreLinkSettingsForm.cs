@@ -1,16 +1,16 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomTextEdit;
-using SolsaRel.Skinning.CustomTextEdit.MemoEdit;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomButton;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
-using SolsaRel.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.MemoEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.Main.AppHost;
 
-namespace NorvoFen.Main.Articles.ArticleDataInputs.Link
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link
 {
 	public partial class MoreLinkSettingsForm : DevExpressXtraFormBase
 	{

@@ -1,9 +1,9 @@
-using SolsaRel.Skinning.CustomComboBoxEdit;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomSpinEdit;
-using SolsaRel.Skinning.CustomCheckEdit;
-using SolsaRel.Skinning.CustomHyperLinkEdit;
-namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.PageHeader
+using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.PageHeader
 {
 	partial class MoreInformationControl
 	{
@@ -33,13 +33,13 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.PageHeader
         /// </summary>
         private void InitializeComponent()
         {
-            this.myLabelControl1 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-            this.durationPerImageSpinEdit = new SolsaRel.Skinning.CustomSpinEdit.MySpinEdit();
-            this.effectComboBox = new SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
-            this.myLabelControl3 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-            this.autoplayCheckEdit = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-            this.entailCheckBox = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-            this.buttonMoreOptions = new SolsaRel.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit();
+            this.myLabelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+            this.durationPerImageSpinEdit = new NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit();
+            this.effectComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
+            this.myLabelControl3 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+            this.autoplayCheckEdit = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+            this.entailCheckBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+            this.buttonMoreOptions = new NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit();
             ((System.ComponentModel.ISupportInitialize)(this.durationPerImageSpinEdit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.durationPerImageSpinEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.effectComboBox.Properties)).BeginInit();

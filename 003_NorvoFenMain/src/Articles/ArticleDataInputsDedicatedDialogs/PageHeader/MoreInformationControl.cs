@@ -11,18 +11,18 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using SolsaRel.Skinning;
-using SolsaRel.Skinning.CustomUserControl;
-using SolsaRel.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.Main.Properties;
-using SolsaRel.Skinning.CustomCheckEdit;
-using SolsaRel.Skinning.CustomSpinEdit;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomComboBoxEdit;
-using SolsaRel.Skinning.CustomHyperLinkEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
 using EltaTor.Common.Collections;
 
-namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.PageHeader
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.PageHeader
 {
     public partial class MoreInformationControl : DevExpressXtraUserControlBase
     {

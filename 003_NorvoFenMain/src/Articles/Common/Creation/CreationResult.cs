@@ -19,6 +19,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 		public int LabelAdditionalAlignTopYOffset { get; set; }
 		public int InfoTextAdditionalAlignTopYOffset { get; set; }
 		public bool ForceAlignLabelTop { get; set; }
+		public bool UseRealControlHeightInSmallLabelAboveMode { get; set; }
 
 		#endregion
 	}

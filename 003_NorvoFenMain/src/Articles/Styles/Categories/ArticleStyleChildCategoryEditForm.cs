@@ -14,16 +14,16 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Categories;
-using SolsaRel.Skinning.CustomButton.Normal;
-using SolsaRel.Skinning.CustomCheckEdit;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomForm.Help;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomPanel;
-using SolsaRel.Skinning.CustomSpinEdit;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm.Help;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 
-namespace NorvoFen.Main.Articles.Styles.Categories
+namespace NorvoFen.Main.PageContent.Articles.Styles.Categories
 {
     public class ArticleStyleChildCategoryEditForm : DevExpressXtraFormBase
     {
@@ -50,7 +50,7 @@ namespace NorvoFen.Main.Articles.Styles.Categories
             InitializeComponent();
         }
 
-        public override void DoUpdateUI(SolsaRel.General.UIUpdating.UpdateUIInformation information)
+        public override void DoUpdateUI(NorvoFen.ExtendedControls.Core.General.UIUpdating.UpdateUIInformation information)
         {
             // Skips the work in the designer and while the application is exiting.
             if (!DesignMode && !MainHost.Instance.IsExiting)

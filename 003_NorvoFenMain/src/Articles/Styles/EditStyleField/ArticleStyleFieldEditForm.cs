@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.Articles.Styles.EditStyleField {
+namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyleField {
     using AppHost;
     using DevExpress.Utils;
     using DevExpress.XtraVerticalGrid.Internal;
@@ -12,15 +12,15 @@ namespace NorvoFen.Main.Articles.Styles.EditStyleField {
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    using SolsaRel.General;
-    using SolsaRel.General.UIUpdating;
-    using SolsaRel.Skinning;
-    using SolsaRel.Skinning.CustomButton.Normal;
-    using SolsaRel.Skinning.CustomForm;
-    using SolsaRel.Skinning.CustomPanel;
-    using SolsaRel.Skinning.CustomPictureBox;
-    using SolsaRel.Skinning.CustomPropertyGrid;
-    using SolsaRel.Skinning.CustomToolTip;
+    using NorvoFen.ExtendedControls.Core.General;
+    using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+    using NorvoFen.ExtendedControls.Core.Skinning;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomPropertyGrid;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomToolTip;
 
     public class ArticleStyleFieldEditForm : DevExpressXtraFormBase {
         #region private members

@@ -342,7 +342,7 @@ namespace NorvoFen.Main.Assets.Files.Other
             buttonNoFile.Visible = EnableNoneButton;
 
             // Hintergrundfarbe der Splittercontainertrennlinie.
-            splitContainer.BackColor = SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.AssetManagementImagesDialogSeparatorColor;
+            splitContainer.BackColor = NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.AssetManagementImagesDialogSeparatorColor;
 
             PerformUpdateUI(null);
         }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using ZetaLongPaths;
 
 namespace NorvoFen.Main.Assets.Images.GenericSelection
 {
@@ -8,7 +9,7 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection
 	/// </summary>
 	public sealed class GenericImageSelectionResultItem
 	{
-		public string SelectedFilePath { get; set; }
+		public ZlpFileInfo SelectedFilePath { get; set; }
 
 		/// <summary>
 		/// The object ID of the project's image asset, or null for a file not (yet) in the project.
@@ -19,7 +20,7 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection
 
 		public bool IsSvg()
 		{
-			return string.Equals(Path.GetExtension(SelectedFilePath ?? string.Empty), @".svg", StringComparison.OrdinalIgnoreCase);
+			return string.Equals(Path.GetExtension(SelectedFilePath?.FullName ?? string.Empty), @".svg", StringComparison.OrdinalIgnoreCase);
 		}
 	}
 }

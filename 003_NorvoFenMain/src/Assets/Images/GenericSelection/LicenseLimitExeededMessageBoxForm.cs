@@ -18,6 +18,8 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection
     using EltaTor.Tools.Storage;
     using ZetaLongPaths;
     using NorvoFen.Main.AppHost;
+    using NorvoFen.LicensingV16;
+    using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;

@@ -28,9 +28,9 @@ namespace NorvoFen.Main.Assets.Images.Other
 {
     internal static class AssetManagementImagesUIHelper
     {
-        public static string ImageSizeText1 => Main.Properties.Resources.AssetManagementImagesUIHelper_ImageSizeText1;
-        public static string ImageSizeText2 => Main.Properties.Resources.AssetManagementImagesUIHelper_ImageSizeText2;
-        public static string ImageSizeText3 => Main.Properties.Resources.AssetManagementImagesUIHelper_ImageSizeText3;
+        public static string ImageSizeText1 => NorvoFen.Main.Properties.Resources.AssetManagementImagesUIHelper_ImageSizeText1;
+        public static string ImageSizeText2 => NorvoFen.Main.Properties.Resources.AssetManagementImagesUIHelper_ImageSizeText2;
+        public static string ImageSizeText3 => NorvoFen.Main.Properties.Resources.AssetManagementImagesUIHelper_ImageSizeText3;
 
         /// <summary>
         /// The height of 10000 is used as a practical "no height limit", so these presets constrain
@@ -264,7 +264,7 @@ namespace NorvoFen.Main.Assets.Images.Other
                     // checkGetName returns an empty string for temp and GUID-named folders, so
                     // these albums fall back to the generic resource name.
                     if (album is {UIName: null or ""})
-                        album.UIName = Main.Properties.Resources.ImageAlbum;
+                        album.UIName = NorvoFen.Main.Properties.Resources.ImageAlbum;
                     // The album is stored before the images are imported, so it has an ID for
                     // their CategoryID.
                     album.Store();
@@ -277,7 +277,7 @@ namespace NorvoFen.Main.Assets.Images.Other
                 },
                 OwnerForm = MainHost.GetIntelligentActiveForm(),
                 CancellationMode = ProgressCancellationMode.CancelAsync,
-                Text = Main.Properties.Resources.AssetManagementImagesUIHelper_QuickImportAlbum_Importing_images,
+                Text = NorvoFen.Main.Properties.Resources.AssetManagementImagesUIHelper_QuickImportAlbum_Importing_images,
             };
             // The using block runs the worker and disposes the GUI immediately. The values
             // captured by the closure are read after it completes.
@@ -340,7 +340,7 @@ namespace NorvoFen.Main.Assets.Images.Other
                 },
                 OwnerForm = MainHost.GetIntelligentActiveForm(),
                 CancellationMode = ProgressCancellationMode.CancelAsync,
-                Text = Main.Properties.Resources.AssetManagementImagesUIHelper_QuickImportAlbum_Importing_images,
+                Text = NorvoFen.Main.Properties.Resources.AssetManagementImagesUIHelper_QuickImportAlbum_Importing_images,
             };
             using (new BackgroundWorkerLongProgressGui(para)) { }
 
@@ -383,7 +383,7 @@ namespace NorvoFen.Main.Assets.Images.Other
                     },
                     OwnerForm = MainHost.GetIntelligentActiveForm(),
                     CancellationMode = ProgressCancellationMode.CancelAsync,
-                    Text = Main.Properties.Resources.AssetManagementImagesUIHelper_QuickImportAlbum_Importing_images,
+                    Text = NorvoFen.Main.Properties.Resources.AssetManagementImagesUIHelper_QuickImportAlbum_Importing_images,
                 };
                 using (new BackgroundWorkerLongProgressGui(para)) { }
 

@@ -8,6 +8,7 @@ using EltaTor.WinForms.Common;
 using TellaRa;
 using ZetaColorTools;
 using NorvoFen.Main.AppHost;
+using NorvoFen.Main.ColorSelection;
 using NorvoFen.Main.ColorSelection.ForPropertyGrids;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;

@@ -103,6 +103,18 @@ internal class LayoutDesignerResources
   /// <summary>
   ///   Sucht eine lokalisierte Ressource vom Typ System.Drawing.Bitmap.
   /// </summary>
+  internal static Bitmap custom_layout_large_banner
+  {
+    get
+    {
+      var obj = ResourceManager.GetObject("custom_layout_large_banner", resourceCulture);
+      return (Bitmap)obj;
+    }
+  }
+
+  /// <summary>
+  ///   Sucht eine lokalisierte Ressource vom Typ System.Drawing.Bitmap.
+  /// </summary>
   internal static Bitmap Layout_im_Projekt
   {
     get

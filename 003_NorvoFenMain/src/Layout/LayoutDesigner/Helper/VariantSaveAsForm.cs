@@ -50,7 +50,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Helper
 
         #region Topic: Methods
         public void Initialize(string dialogTitle, string okButtonCaption, int okButtonWidthAdd,
-            NorvoFen.RuntimeBusinessLogic.Layouts.Core.Layout layout, LayoutVariant layoutVariant, ICollection<string> forbiddenNames, string nameSuffix)
+            NorvoFen.RuntimeBusinessLogic.Layouts.Core.Layout layout, LayoutVariant layoutVariant, ICollection<string> forbiddenNames, string nameSuffix = "")
         {
             Text = dialogTitle;
             buttonOK.Text = okButtonCaption;

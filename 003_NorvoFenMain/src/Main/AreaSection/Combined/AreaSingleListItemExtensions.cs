@@ -1,14 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MoreLinq;
+using JetBrains.Annotations;
+using static MoreLinq.Extensions.ForEachExtension;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 
-namespace NorvoFen.Main.Main.AreaSection.Combined
+namespace NorvoFen.Main.Main.RightAreaSection.Combined
 {
 	internal static class AreaSingleListItemExtensions
 	{
@@ -25,6 +26,9 @@ namespace NorvoFen.Main.Main.AreaSection.Combined
 		public static WebContainer AsContainer([CanBeNull]this AreaSingleListItem item)
 			=> item?.Entity.Entity as WebContainer;
 
+		public static bool IsEmpty([NotNull]this TypedSelection sel)
+			=> !sel.Container.Any() && !sel.Paragraphs.Any() && !sel.Columns.Any() && !sel.Articles.Any();
+
 		public static bool IsOfOneTypeOnly([NotNull]this TypedSelection sel)
 		{
 			int countOfTypes = 0;
@@ -38,7 +42,7 @@ namespace NorvoFen.Main.Main.AreaSection.Combined
 		}
 
 		[NotNull]
-		public static TypedSelection TypedSelection([NotNull]this IEnumerable<AreaSingleListItem> items, TypedSelectionMode mode)
+		public static TypedSelection TypedSelection([NotNull]this IEnumerable<AreaSingleListItem> items, TypedSelectionMode modus = TypedSelectionMode.Normal)
 		{
 			var itemsList = items.ToList();
 
@@ -47,13 +51,13 @@ namespace NorvoFen.Main.Main.AreaSection.Combined
 			var columns = itemsList.Select(i => i.Entity.Entity).OfType<WebParagraphColumn>().ToHashSet();
 			var articles = itemsList.Select(i => i.Entity.Entity).OfType<WebArticle>().ToHashSet();
 
-			if (mode == TypedSelectionMode.UnwindAll)
+			if (modus == TypedSelectionMode.UnwindAll)
 			{
 				container.ForEach(e => paragraphs.UnionWith(e.Paragraphs));
 				paragraphs.ForEach(e => columns.UnionWith(e.Columns));
 				columns.ForEach(e => articles.UnionWith(e.GetArticles(ArticleActiveMode.All)));
 			}
-			else if (mode == TypedSelectionMode.RemoveExplicitChildren)
+			else if (modus == TypedSelectionMode.RemoveExplicitChildren)
 			{
 				articles.RemoveWhere(e => columns.Contains(e.ParagraphColumn) || paragraphs.Contains(e.Paragraph) || container.Contains(e.Paragraph.Container));
 				columns.RemoveWhere(e => paragraphs.Contains(e.Paragraph) || container.Contains(e.Paragraph.Container));

@@ -1,9 +1,9 @@
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 
-namespace NorvoFen.Main.Main.AreaSection.Combined
+namespace NorvoFen.Main.Main.RightAreaSection.Combined
 {
 	public class TypedSelection
 	{

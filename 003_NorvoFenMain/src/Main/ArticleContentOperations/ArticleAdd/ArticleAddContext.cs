@@ -2,6 +2,6 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 {
     internal enum ArticleAddContext
     {
-        Article, Paragraph, Column, Area
+        Article, Paragraph, Column, Area, Container
     }
 }

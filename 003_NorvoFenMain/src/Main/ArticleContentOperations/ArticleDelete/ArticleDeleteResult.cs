@@ -2,6 +2,11 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Delete
 {
     internal enum ArticleDeleteResult
     {
-        WasDeleted, WasCanceled, WantGoto
+        WasDeleted, WasCanceled, WantGoto,
+
+        // The callers name the results in several words.
+        Deleted = WasDeleted,
+        EverythingFine = WasDeleted,
+        None = WasCanceled
     }
 }

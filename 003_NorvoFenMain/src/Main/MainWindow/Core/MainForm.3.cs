@@ -57,7 +57,6 @@ using NorvoFen.Main.ProjectUpgrading.Core;
 using NorvoFen.Main.WebNotifications;
 using NorvoFen.RuntimeBase.Caching;
 using NorvoFen.RuntimeBusinessLogic.FolderStorages;
-using NorvoFen.RuntimeBase.WebNotifications.UpdateChecking;
 
 namespace NorvoFen.Main.Main.MainWindow.Core
 {

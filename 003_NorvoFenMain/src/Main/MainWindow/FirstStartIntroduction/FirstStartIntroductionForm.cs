@@ -15,6 +15,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.Main.Html.CefSharp;
 using NorvoFen.Main.Main.MainWindow.FirstStartIntroduction.Browser;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.SyntaxColoringEditor.EditorBrowserScriptCommunication;
+using SkinningConfiguration = NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
 namespace NorvoFen.Main.Main.MainWindow.FirstStartIntroduction
 {

@@ -8,7 +8,7 @@ using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 
-namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer
+namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
 {
     internal static class PreviewHelper
     {

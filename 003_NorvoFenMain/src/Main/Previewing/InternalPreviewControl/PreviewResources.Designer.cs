@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.Main.Previewing.InternalPreviewControl
+namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp
 {
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
 	[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22,7 +22,7 @@ namespace NorvoFen.Main.Main.Previewing.InternalPreviewControl
 			{
 				if (object.ReferenceEquals(resourceMan, null))
 				{
-					global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("NorvoFen.Main.Main.Previewing.InternalPreviewControl.PreviewResources", typeof(PreviewResources).Assembly);
+					global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp.PreviewResources", typeof(PreviewResources).Assembly);
 					resourceMan = temp;
 				}
 				return resourceMan;

@@ -535,7 +535,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined
         private void buttonProperties_ItemClick(object sender, ItemClickEventArgs e)
         {
             AreaSingleListItem item = treeView.SelectedItems.First();
-            WebEntityBase entity = item.Entity.Entity;
+            object entity = item.Entity.Entity;
 
             switch (entity)
             {

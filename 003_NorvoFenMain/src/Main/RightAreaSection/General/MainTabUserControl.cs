@@ -20,6 +20,7 @@ using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.Main.RightAreaSection.Combined;
 using NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 
 namespace NorvoFen.Main.Main.RightAreaSection.General
 {

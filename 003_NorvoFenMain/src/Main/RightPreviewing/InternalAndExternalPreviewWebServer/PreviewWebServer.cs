@@ -30,7 +30,7 @@ using HtmlAgilityPack;
 
 namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
 {
-    public sealed class PreviewWebServer : WebServer
+    public sealed partial class PreviewWebServer : WebServer
     {
         public delegate string NeedModifyHtmlBeforeSending(string html, string contentType);
 
@@ -480,13 +480,13 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
             return filePath;
         }
 
-        public void AddUrlHandler(IPreviewWebServerUrlHandler urlHandler)
+        internal void AddUrlHandler(IPreviewWebServerUrlHandler urlHandler)
         {
             this.RemoveUrlHandler(urlHandler);
             this._urlHandler.Add(urlHandler);
         }
 
-        public void RemoveUrlHandler(IPreviewWebServerUrlHandler urlHandler)
+        internal void RemoveUrlHandler(IPreviewWebServerUrlHandler urlHandler)
         {
             this._urlHandler.Remove(urlHandler);
         }
@@ -556,6 +556,12 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
 
                     NeedModifyHtmlBeforeSending modifyHtml =
                         (html, contentType) => this.modifyHtmlBeforeSending(request, urlAbsolute, html, contentType);
+
+                    if (_owner.TryGetMappedFile(urlAbsolute, out var mappedFilePath))
+                    {
+                        PreviewWebServer.CheckSendFilePath(this._owner.InstanceName, request, response, mappedFilePath, false, null);
+                        return true;
+                    }
 
                     if (urlAbsolute.StartsWith("/internal-preview"))
                     {

@@ -2,6 +2,6 @@ using System.Windows.Forms;
 
 namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 {
-  public delegate Control FindControlDelegate(int id);
+  public delegate Control FindControlDelegate(System.Guid id);
 
 }

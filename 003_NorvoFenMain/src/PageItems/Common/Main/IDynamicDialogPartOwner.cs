@@ -27,7 +27,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Main
     DynamicDialogPartConfigurationInformation AdditionalConfigurationInformation { get; }
     ISimpleLiveNameValueStorage LiveStorage { get; }
 
-    void NotifyControlValueChanged(WebStyleFieldDefinitionBase fieldDefinition, object control, object newControlValue, bool isLive);
+    void NotifyControlValueChanged(WebStyleFieldDefinitionBase fieldDefinition, object control, object newControlValue, bool isLive = false);
   }
 
   public interface IDynamicDialogPartOwnerForm

@@ -15,6 +15,7 @@ namespace NorvoFen.Main.Project.Configuration.Configure
     using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage;
     using NorvoFen.LicensingV16;
+    using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
     using NorvoFen.Main.AppHost;
     using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 

@@ -17,6 +17,7 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.Main.App;
 using NorvoFen.Main.Main.RightAreaSection.General;
 using NorvoFen.Main.Pages;
+using Counting = NorvoFen.Main.Pages.Counting;
 using NorvoFen.Main.WebAccess;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBase;

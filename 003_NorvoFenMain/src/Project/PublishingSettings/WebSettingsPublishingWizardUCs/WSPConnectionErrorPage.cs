@@ -60,7 +60,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
         {
             this.InitiallyFillLists();
             this.FillItemToControls();
-            this.PerformUpdateUI(sender: null);
+            this.PerformUpdateUI(null);
         }		
 
         #endregion

@@ -10,6 +10,7 @@ using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.LicensingV16;
+using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Project.TimePlanning;
 using NorvoFen.RuntimeBase.Model;

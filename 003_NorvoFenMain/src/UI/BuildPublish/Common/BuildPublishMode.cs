@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.BuildPublish.Common
+namespace NorvoFen.Main.BuildPublish.Common
 {
 	/// <summary>
 	/// Defines what a build/publish operation performs. 
@@ -13,7 +13,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Common
 		/// <summary>
 		/// Only publish.
 		/// </summary>
-		Publish,
+		PublishOnly,
 		
 		/// <summary>
 		/// Build and then publish.

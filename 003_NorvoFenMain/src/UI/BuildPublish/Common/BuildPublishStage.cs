@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.BuildPublish.Common
+namespace NorvoFen.Main.BuildPublish.Common
 {
     internal enum BuildPublishStage
     {

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.BuildPublish.Common
+namespace NorvoFen.Main.BuildPublish.Common
 {
     /// <summary>
     /// Overall outcome of a build, from nothing having been done to both warnings and errors.

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.PageItems.DataInputsNew
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.PageSelect
 {
 	partial class PageSelectTreeControl
 	{

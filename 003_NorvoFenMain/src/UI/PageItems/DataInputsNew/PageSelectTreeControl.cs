@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
 
-using NorvoFen.Main.UI.Main.PageSection;
-using Zeta.EnterpriseLibrary.Windows.Persistance;
+using NorvoFen.Main.Main.LeftPageSection;
+using EltaTor.Tools.Storage;
 
-namespace NorvoFen.Main.UI.PageItems.DataInputsNew
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.PageSelect
 {
-    public partial class PageSelectTreeControl : MainPageTreeUserControlNew
+    public partial class PageSelectTreeControl : MainPageTreeUserControl
     {
         public PageSelectTreeControl()
         {
@@ -26,7 +26,7 @@ namespace NorvoFen.Main.UI.PageItems.DataInputsNew
             {
                 if (this.TreeView.SelectedPageID == 0)
                 {
-                    string[] _pagePath = PersistanceHelper.DeserializeValue(Name + ".SelectedNodePath") as string[];
+                    string[] _pagePath = PersistanceHelper.RestoreValue(Name + ".SelectedNodePath") as string[];
 
                     this.TreeView.SelectNodePath(_pagePath);
                 }
@@ -41,7 +41,7 @@ namespace NorvoFen.Main.UI.PageItems.DataInputsNew
         {
             string[] _currentSelectedNodePath = this.TreeView.CurrentSelectedNodePath;
 
-            PersistanceHelper.SerializeValue(Name + ".SelectedNodePath", _currentSelectedNodePath);
+            PersistanceHelper.SaveValue(Name + ".SelectedNodePath", _currentSelectedNodePath);
         }
     }
 }

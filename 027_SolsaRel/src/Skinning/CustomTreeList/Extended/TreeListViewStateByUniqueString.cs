@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Nodes.Operations;
-using NorvoFenSkin.BaseForms;
 
-namespace SolsaRel.Skinning.CustomTreeList.Extended
+namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
 {
     [Serializable]
     public class TreeListViewStateByUniqueString

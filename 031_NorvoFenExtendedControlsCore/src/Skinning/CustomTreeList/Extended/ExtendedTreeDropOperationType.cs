@@ -7,6 +7,23 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
     {
         MoveIntoAsChild,
         ReorderAsSiblingBefore,
-        ReorderAsSiblingAfter
+        ReorderAsSiblingAfter,
+
+        // The trees name the three operations in several words.
+        Within = MoveIntoAsChild,
+        IntoBefore = MoveIntoAsChild,
+        Into = MoveIntoAsChild,
+        AsChild = MoveIntoAsChild,
+        AsAdoptedChild = MoveIntoAsChild,
+        ModifyContent = MoveIntoAsChild,
+        Before = ReorderAsSiblingBefore,
+        Above = ReorderAsSiblingBefore,
+        InsertBefore = ReorderAsSiblingBefore,
+        Insert = ReorderAsSiblingBefore,
+        AsSibbling = ReorderAsSiblingBefore,
+        After = ReorderAsSiblingAfter,
+        InsertAfter = ReorderAsSiblingAfter,
+        ModifyHierarchy = ReorderAsSiblingAfter,
+        AsLastSibbling = ReorderAsSiblingAfter
     }
 }

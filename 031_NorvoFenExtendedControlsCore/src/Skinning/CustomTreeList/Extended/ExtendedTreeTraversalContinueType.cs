@@ -15,6 +15,18 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
         /// When this type is returned from the traverser nothing more traversal should be done,
         /// no matter on what level it was. 
         /// </summary>
-        Abort
+        Abort,
+
+        // The traversers name the two answers in several words.
+        Normal = Continue,
+        TraverseChilds = Continue,
+        Childs = Continue,
+        ChildsAndSiblings = Continue,
+        Stop = Abort,
+        StopTraversal = Abort,
+        StopCompleteTreeTraversal = Abort,
+        GoingToStopImmediately = Abort,
+        NoMoreRecursion = Abort,
+        NoChildren = Abort
     };
 }

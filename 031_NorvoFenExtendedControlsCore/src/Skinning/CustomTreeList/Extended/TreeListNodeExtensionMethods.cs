@@ -134,6 +134,12 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
             return newlyCreatedTreeListNode;
         }
 
+        /// <summary>Clones the node (with its children) as a root node of the destination tree.</summary>
+        public static TreeListNode CloneInsertNode(TreeList sourceTreeList, TreeListNode sourceNode, TreeList destinationTreeList)
+        {
+            return CloneInsertNode(sourceTreeList, sourceNode, destinationTreeList, null);
+        }
+
         /// <summary>
         /// Note the missing 'this': this is an ordinary static method. It returns the new copy of
         /// sourceNode.

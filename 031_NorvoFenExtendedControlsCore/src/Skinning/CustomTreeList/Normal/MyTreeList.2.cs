@@ -44,6 +44,12 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal
             init();
         }
 
+        /// <summary>Appends a node under the parent (at the root for null) whose first column holds the ID.</summary>
+        protected TreeListNode CreateNewNode(TreeListNode parentNode, int id, object tag)
+        {
+            return this.CreateNewNode(parentNode, new object[] { id }, tag);
+        }
+
         /// <summary>
         /// After the base creation step, applies the skin's dialog font to the control and to the
         /// paint appearances for the empty area, the header panel and all row kinds.

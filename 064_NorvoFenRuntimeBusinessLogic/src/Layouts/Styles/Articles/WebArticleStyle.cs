@@ -148,6 +148,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 
 			style.LoadedFromScope = scope;
 			style.LoadedFromJsonFilePath = jsonFilePath.FullName;
+			style._fieldDefinitions.ForEach(f => f.Style = style);
 			style._loadedFileTime = jsonFilePath.LastWriteTime;
 			style.readItemTemplates();
 			return style;

@@ -43,6 +43,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Locator
 			return variant ?? (fallBackToFirst ? ReadAllVariants(layout).FirstOrDefault() : null);
 		}
 
+		/// <summary>The variant of the located layout, when its folder name is <paramref name="layoutFolderName"/>; else null.</summary>
+		public LayoutVariant GetVariantByFolderName(string layoutFolderName, string folderName)
+		{
+			var layout = GetLayout(false);
+			return layout != null && string.Equals(layout.FolderNameIntelligent, layoutFolderName, StringComparison.OrdinalIgnoreCase)
+				? GetVariantByFolderName(layout, folderName)
+				: null;
+		}
+
 		/// <summary>The variant of a layout with the given folder name; null when it has none of that name.</summary>
 		public LayoutVariant GetVariantByFolderName(Layout layout, string folderName)
 		{

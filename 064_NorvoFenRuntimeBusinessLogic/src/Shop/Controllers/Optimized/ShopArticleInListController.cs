@@ -57,7 +57,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Optimized
 						Name = language?.Name,
 						Description = language?.Description,
 						Price = language?.Price ?? 0m,
-						CurrencyCode = defaultEntity?.CurrencyCode
+						CurrencyCode = defaultEntity?.CurrencyCode,
+						ImageOid = article.Images?.OrderBy(i => i.OrderPosition).FirstOrDefault()?.ImageOid,
+						VariantImageOid = article.Variants?.FirstOrDefault(v => !string.IsNullOrEmpty(v.ImageOid))?.ImageOid
 					});
 				}
 				return result;

@@ -25,6 +25,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Optimized
 			return new ShopCategoryController(_context).GetAll().OrderBy(c => c.OrderPosition).Select(toInList).ToList();
 		}
 
+		/// <summary>The categories directly below the given one, by position.</summary>
+		public List<ShopCategoryInListModel> GetChildCategories(int parentId)
+		{
+			return new ShopCategoryController(_context).GetChildCategories(parentId).Select(toInList).ToList();
+		}
+
 		public ShopCategoryInListModel GetCategoryById(int id)
 		{
 			var model = new ShopCategoryController(_context).GetCategoryById(id);

@@ -51,5 +51,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 					model.ArticleId, model.CategoryId)[0][0];
 			}
 		}
+
+		/// <summary>Stores the position of an article in a category (the assignment with the given id).</summary>
+		public void Store(int articlesCategoriesId, int articleId, int categoryId, int orderPosition)
+		{
+			Store(new ShopArticlesCategoriesModel { Id = articlesCategoriesId, ArticleId = articleId, CategoryId = categoryId, OrderPosition = orderPosition });
+		}
 	}
 }

@@ -38,6 +38,35 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 			}
 		}
 
+		/// <summary>The categories at the top of the tree, by position.</summary>
+		public List<ShopCategoryModel> GetRootCategories()
+		{
+			return GetChildCategories(0);
+		}
+
+		/// <summary>The categories directly below the given one, by position.</summary>
+		public List<ShopCategoryModel> GetChildCategories(int parentId)
+		{
+			return GetAll().Where(c => c.ParentId == parentId).OrderBy(c => c.OrderPosition).ToList();
+		}
+
+		/// <summary>Gives a shop without categories one active category, so that articles have a place.</summary>
+		public void EnsureAtLeastOneCategory()
+		{
+			if (GetAll().Count > 0) return;
+
+			var category = new ShopCategoryModel().Initialize(_context, 0);
+			category.Name = DefaultCategoryName;
+			var entity = new ShopLegalEntityController(_context).GetDefaultEntity();
+			if (entity != null)
+			{
+				category.GetLanguage(entity.LanguageCode, _context).Name = DefaultCategoryName;
+			}
+			Store(category);
+		}
+
+		public const string DefaultCategoryName = @"Artikel";
+
 		public void Store(ShopCategoryModel model)
 		{
 			using (var db = ShopDatabase.Open(_context))

@@ -29,18 +29,68 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 			return GetAll().FirstOrDefault();
 		}
 
-		public List<ShopLegalEntityModel> GetAll()
+		public ShopLegalEntityModel[] GetAll()
 		{
 			using (var db = ShopDatabase.Open(_context))
 			{
 				var entities = db.GetAll<ShopLegalEntityModel>(Table);
 				var methods = db.GetAll<ShopPaymentMethodModel>(ShopPaymentMethodController.Table);
+				var sets = db.GetAll<ShopShipmentCostSetModel>(ShopShipmentCostSetController.Table);
+				var costs = db.GetAll<ShopShipmentCostModel>(ShopShipmentCostController.Table);
 				foreach (var entity in entities)
 				{
 					entity.PaymentMethods = methods.Where(m => m.LegalEntityId == entity.Id).ToList();
 					entity.PaymentMethods.ForEach(m => m.LegalEntity = entity);
+					entity.ShipmentCostSets = sets.Where(s => s.LegalEntityId == entity.Id).ToList();
+					foreach (var set in entity.ShipmentCostSets)
+					{
+						set.LegalEntity = entity;
+						set.ShipmentCosts = costs.Where(c => c.ShipmentCostSetId == set.Id).ToList();
+					}
 				}
-				return entities;
+				return entities.ToArray();
+			}
+		}
+
+		/// <summary>Deletes the legal entity with its payment methods and shipment cost sets.</summary>
+		public void Delete(ShopLegalEntityModel model)
+		{
+			var id = model.Id.GetValueOrDefault();
+			using (var db = ShopDatabase.Open(_context))
+			{
+				foreach (var method in db.GetAll<ShopPaymentMethodModel>(ShopPaymentMethodController.Table).Where(m => m.LegalEntityId == id))
+				{
+					db.Delete(ShopPaymentMethodController.Table, method.Id.GetValueOrDefault());
+				}
+				var costs = db.GetAll<ShopShipmentCostModel>(ShopShipmentCostController.Table);
+				foreach (var set in db.GetAll<ShopShipmentCostSetModel>(ShopShipmentCostSetController.Table).Where(s => s.LegalEntityId == id))
+				{
+					foreach (var cost in costs.Where(c => c.ShipmentCostSetId == set.Id))
+					{
+						db.Delete(ShopShipmentCostController.Table, cost.Id.GetValueOrDefault());
+					}
+					db.Delete(ShopShipmentCostSetController.Table, set.Id.GetValueOrDefault());
+				}
+				db.Delete(Table, id);
+			}
+		}
+
+		/// <summary>
+		/// Gives the shop its first legal entity if it has none, and each entity the number format and
+		/// VAT rates it lacks, so that prices can be entered and shown.
+		/// </summary>
+		public void EnsureLegalEntitesSetUp()
+		{
+			var entities = GetAll();
+			if (entities.Length == 0)
+			{
+				Store(new ShopLegalEntityModel().Initialize(_context));
+				return;
+			}
+
+			foreach (var entity in entities)
+			{
+				if (entity.Complete()) Store(entity);
 			}
 		}
 

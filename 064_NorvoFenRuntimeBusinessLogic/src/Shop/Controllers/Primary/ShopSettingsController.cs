@@ -1,5 +1,7 @@
 namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 {
+	using System;
+	using System.Globalization;
 	using System.Linq;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
 	using NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage;
@@ -34,11 +36,45 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 		public bool WasEverEnabled => getCoreModel().WasEverEnabled;
 
 		/// <summary>A shop with no secondary legal entities is the simple shop.</summary>
-		public bool CalculatedUseSimpleOnlineShop => new ShopLegalEntityController(_context).GetAll().Count <= 1;
+		public bool CalculatedUseSimpleOnlineShop => new ShopLegalEntityController(_context).GetAll().Length <= 1;
 
-		public ShopEnrichedSettingsModel GetSettings()
+		/// <summary>
+		/// The settings for editing; a simple shop brings its one legal entity along (a new one if the
+		/// shop has none yet). The shop's colors come from the project's layout, not from here, so
+		/// <paramref name="loadColors"/> reads nothing more.
+		/// </summary>
+		public ShopEnrichedSettingsModel GetSettings(bool loadColors = false)
 		{
-			return new ShopEnrichedSettingsModel(getCoreModel());
+			var settings = new ShopEnrichedSettingsModel(getCoreModel())
+			{
+				IsSimpleShopMode = CalculatedUseSimpleOnlineShop
+			};
+			if (settings.IsSimpleShopMode)
+			{
+				settings.SimpleModeLegalEntity = new ShopLegalEntityController(_context).GetDefaultEntity() ??
+					new ShopLegalEntityModel().Initialize(_context);
+			}
+			return settings;
+		}
+
+		/// <summary>The language codes a legal entity can have (two-letter ISO codes), sorted.</summary>
+		public string[] GetAllLanguageCodes()
+		{
+			return CultureInfo.GetCultures(CultureTypes.NeutralCultures)
+				.Select(c => c.TwoLetterISOLanguageName)
+				.Where(c => c.Length == 2)
+				.Distinct(StringComparer.OrdinalIgnoreCase)
+				.OrderBy(c => c, StringComparer.OrdinalIgnoreCase)
+				.ToArray();
+		}
+
+		/// <summary>Gives the shop a new key by which its online part calls the program's server interface.</summary>
+		public string GenerateNewServerApiKey()
+		{
+			var model = getCoreModel();
+			model.ServerApiKey = Guid.NewGuid().ToString(@"N");
+			Store(model);
+			return model.ServerApiKey;
 		}
 
 		public void Store(ShopSettingsModel model)

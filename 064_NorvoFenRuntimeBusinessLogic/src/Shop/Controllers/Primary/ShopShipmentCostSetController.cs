@@ -40,6 +40,20 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 			}
 		}
 
+		/// <summary>Deletes the set with its shipment costs.</summary>
+		public void Delete(ShopShipmentCostSetModel model)
+		{
+			var id = model.Id.GetValueOrDefault();
+			using (var db = ShopDatabase.Open(_context))
+			{
+				foreach (var cost in db.GetAll<ShopShipmentCostModel>(ShopShipmentCostController.Table).Where(c => c.ShipmentCostSetId == id))
+				{
+					db.Delete(ShopShipmentCostController.Table, cost.Id.GetValueOrDefault());
+				}
+				db.Delete(Table, id);
+			}
+		}
+
 		/// <summary>The countries the legal entity's other sets already serve (a country belongs to one set only).</summary>
 		public string[] GetAllUsedCountryCodes(ShopLegalEntityModel legalEntity, int exceptSetId)
 		{

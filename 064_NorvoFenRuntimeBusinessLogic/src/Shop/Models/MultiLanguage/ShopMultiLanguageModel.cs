@@ -32,6 +32,35 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.MultiLanguage
 			return language;
 		}
 
+		/// <summary>
+		/// The values in the given language; with <paramref name="fallBackToDefault"/> the values in the
+		/// language of the shop's default legal entity stand in for a language that has none.
+		/// </summary>
+		public TLanguage GetLanguage(string languageCode, ShopContext context, bool fallBackToDefault)
+		{
+			if (fallBackToDefault && context != null &&
+				!Languages.Any(l => string.Equals(l.LanguageCode, languageCode, StringComparison.OrdinalIgnoreCase)))
+			{
+				var defaultCode = defaultLanguageCode(context);
+				if (Languages.Any(l => string.Equals(l.LanguageCode, defaultCode, StringComparison.OrdinalIgnoreCase)))
+				{
+					return GetLanguage(defaultCode, context);
+				}
+			}
+			return GetLanguage(languageCode, context);
+		}
+
+		/// <summary>The values in the language of the shop's default legal entity.</summary>
+		public TLanguage GetLanguage(ShopContext context, bool fallBackToDefault = false)
+		{
+			return GetLanguage(defaultLanguageCode(context), context);
+		}
+
+		private static string defaultLanguageCode(ShopContext context)
+		{
+			return new Controllers.Primary.ShopLegalEntityController(context).GetDefaultEntity()?.LanguageCode ?? string.Empty;
+		}
+
 		public MultiLanguageTextGroup ToMultiLanguageText(ShopContext context = null)
 		{
 			var group = new MultiLanguageTextGroup();
@@ -46,15 +75,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.MultiLanguage
 			return group;
 		}
 
-		public void FromMultiLanguageText(MultiLanguageTextGroup group, ShopContext context)
+		public void FromMultiLanguageText(MultiLanguageTextGroup textGroup, ShopContext shopContext)
 		{
-			foreach (var text in group.Texts)
+			foreach (var text in textGroup.Texts)
 			{
 				var property = valueProperties().FirstOrDefault(p => p.Name == text.Name);
 				if (property == null) continue;
 				foreach (var item in text.Items)
 				{
-					var language = GetLanguage(item.Code, context);
+					var language = GetLanguage(item.Code, shopContext);
 					if (property.PropertyType == typeof(string))
 					{
 						property.SetValue(language, item.Text);

@@ -13,5 +13,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.Optimized
 		public string Description { get; set; }
 		public decimal Price { get; set; }
 		public string CurrencyCode { get; set; }
+
+		/// <summary>The article's first picture (object id), if any.</summary>
+		public string ImageOid { get; set; }
+
+		/// <summary>The picture of the article's first variant that has one, if any.</summary>
+		public string VariantImageOid { get; set; }
 	}
 }

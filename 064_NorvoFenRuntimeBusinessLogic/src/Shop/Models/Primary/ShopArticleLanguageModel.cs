@@ -10,5 +10,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary
 		public string Description { get; set; }
 		public decimal? Price { get; set; }
 		public decimal? NonReducedPrice { get; set; }
+
+		/// <summary>The title and description search engines show for the article's page.</summary>
+		public string SeoTitle { get; set; }
+		public string SeoDescription { get; set; }
 	}
 }

@@ -14,7 +14,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary
 		public string BackendPassword { get; set; }
 		public string ReCaptchaWebsiteKey { get; set; }
 		public string ReCaptchaSecretKey { get; set; }
-		public bool ShopPdfInvoice { get; set; }
+		/// <summary>How the invoice as PDF reaches the buyer: "manual-backend" or "auto-attachment".</summary>
+		public string ShopPdfInvoice { get; set; }
+
+		/// <summary>The logo printed on invoices: an image asset by its object id.</summary>
+		public string ShopInvoiceLogoImage { get; set; }
+
+		/// <summary>The key by which the shop's online part calls the program's server interface.</summary>
+		public string ServerApiKey { get; set; }
 		public int ShopInvoiceNumberOffset { get; set; }
 		public bool ShowHelpMenu { get; set; }
 		public bool UseStockManagement { get; set; }

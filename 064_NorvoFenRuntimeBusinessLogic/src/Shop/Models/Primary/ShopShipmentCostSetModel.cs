@@ -14,6 +14,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary
 
 		public string Name { get; set; }
 		public bool IsCatchAllCountries { get; set; }
+		public bool IsActive { get; set; } = true;
 		public int VatFactorToUse { get; set; }
 		public List<string> CountryCodes { get; set; } = new List<string>();
 

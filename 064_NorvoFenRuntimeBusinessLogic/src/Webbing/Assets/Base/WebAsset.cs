@@ -46,6 +46,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base
 
 		public bool IsNotDeletable { get; set; }
 
+		/// <summary>Where an edit of the asset in a list stands: a list stores the <see cref="RuntimeBase.Model.CommitState.Modified"/> ones on commit.</summary>
+		public CommitState CommitState { get; set; }
+
 		/// <summary>The asset's file, relative to the project's folder.</summary>
 		public string FileName { get; protected set; }
 

@@ -11,7 +11,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files
 	/// A file kept in a project (a download for the website): the imported file is copied into the
 	/// project's <see cref="FolderRelative"/> folder under its own name (numbered when the name is taken).
 	/// </summary>
-	public class WebFileAsset : WebAsset
+	public partial class WebFileAsset : WebAsset
 	{
 		public static readonly string FolderRelative = Path.Combine(@"Assets", @"Files");
 

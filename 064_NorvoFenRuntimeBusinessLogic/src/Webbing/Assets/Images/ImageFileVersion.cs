@@ -8,6 +8,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 	{
 		Unknown,
 		Original,
+		Origin,
 		OriginalImage,
 		Source,
 		Best,

@@ -87,6 +87,18 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 			return source.CopyToOtherWebProject(destinationWebProject, objectIDPrefix, oldNewCategoryIDs);
 		}
 
+		/// <summary>
+		/// Imports the file again as the asset's image (after it changed on disk or was replaced); the
+		/// file is copied into the project by the asset's next Store. The asset's own file needs no copy.
+		/// </summary>
+		public static void ReImport(StoreInformation storeInformation, WebImageAsset asset, ZlpFileInfo sourceFile)
+		{
+			if (!string.Equals(sourceFile.FullName, asset.GetFilePath(), StringComparison.OrdinalIgnoreCase))
+			{
+				asset.SetSourceFile(sourceFile);
+			}
+		}
+
 		/// <summary>The file itself when it fits the format and size; else a converted copy in the temporary folder.</summary>
 		private static ZlpFileInfo prepareFile(ZlpFileInfo sourceFile, WebImageImportFormat format)
 		{
@@ -98,7 +110,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 
 			using (var image = Image.FromFile(sourceFile.FullName))
 			{
-				var webFormat = extension == @".jpg" || extension == @".jpeg" || extension == @".png" || extension == @".gif";
+				var webFormat = extension == @".jpg" || extension == @".jpeg" || extension == @".png" || extension == @".gif" ||
+				                format?.DstType == ImageImportDestinationFormat.Original;
 				var scale = 1.0;
 				if (format != null && format.SetMaxWidth && format.MaxWidth > 0 && image.Width > format.MaxWidth)
 				{

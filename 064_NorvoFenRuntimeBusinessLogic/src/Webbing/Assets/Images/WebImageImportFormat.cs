@@ -4,7 +4,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 	public enum ImageImportDestinationFormat
 	{
 		/// <summary>The source's format where browsers show it (JPEG, PNG, GIF, SVG), else PNG.</summary>
-		SameAsSrcOrPng
+		SameAsSrcOrPng,
+
+		/// <summary>The source's own format, whatever it is (only scaled down where it is too large).</summary>
+		Original
 	}
 
 	/// <summary>How an image is written when it is imported: its format and the largest size it may have.</summary>

@@ -1,7 +1,12 @@
 namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create
 {
 	using System;
+	using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
 	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Downloading;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.Downloading;
+	using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
+	using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
 	using ZetaLongPaths;
 
 	/// <summary>Tells the user how far creating a project is.</summary>
@@ -17,6 +22,28 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create
 
 		/// <summary>The window that owns dialogs shown while creating.</summary>
 		public IntPtr ParentWindowHandle { get; set; }
+
+		/// <summary>Fetches the upgrade module (for a project template of an older version).</summary>
+		public Action UpgradeModuleDownloader { get; set; }
+
+		public ILayoutDownloadProcessImplementer LayoutDownloader { get; set; }
+
+		public IWidgetDownloadProcessImplementer WidgetDownloader { get; set; }
+
+		public IBackupEnvironment BackupEnvironment { get; set; }
+	}
+
+	/// <summary>What an older project (e.g. of a project template) is upgraded with.</summary>
+	public class UpgradeWithLinkedDllInformation
+	{
+		public string WebProjectBaseFolderPath { get; set; }
+
+		public bool Force { get; set; }
+
+		public WebProjectUpgradeCheckResult UpgradeCheckResult { get; set; }
+
+		/// <summary>Told while the upgrade goes on.</summary>
+		public Action<string> ProgressAction { get; set; }
 	}
 
 	/// <summary>What the new project is to be.</summary>
@@ -30,6 +57,16 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create
 
 		/// <summary>Called with the new project, still open, when it is created.</summary>
 		public Action<WebProject> FinishAction { get; set; }
+
+		/// <summary>The template the new project is a copy of; null for an empty project.</summary>
+		public ProjectTemplate ProjectTemplate { get; set; }
+
+		public Func<bool> IsOnlineChecker { get; set; }
+
+		/// <summary>Upgrades the copied project when the template is of an older version.</summary>
+		public Func<UpgradeWithLinkedDllInformation, WebProjectUpgradePerformResult> UpgradeWithLinkedDll { get; set; }
+
+		public Func<string, string> GetOnlineCommandUrl { get; set; }
 	}
 
 	public class WebProjectCreateResult

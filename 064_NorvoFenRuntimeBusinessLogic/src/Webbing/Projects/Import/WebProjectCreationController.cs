@@ -24,8 +24,18 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 			var projectsFolder = information.GlobalFolderEnvironment.FolderStorageManager.ProjectsFolder;
 			var folder = CreateProjectFolder(projectsFolder, information.WebName);
 
-			report(@"Creating the project database...");
-			ProjectDataQuerier.CreateDatabase(WebProject.GetDatabaseFilePath(folder).FullName);
+			var template = information.ProjectTemplate;
+			if (template != null && WebProject.GetDatabaseFilePath(template.ProjectFolderPath).Exists)
+			{
+				// The new project starts as a copy of the template's project.
+				report(string.Format(@"Copying the project template „{0}“...", template.Name));
+				copyFolder(template.ProjectFolderPath, folder);
+			}
+			else
+			{
+				report(@"Creating the project database...");
+				ProjectDataQuerier.CreateDatabase(WebProject.GetDatabaseFilePath(folder).FullName);
+			}
 
 			var project = new WebProject(_context.Context ?? new WebProjectContext(), ReadOnlyMode.IgnoreReadOnly);
 			project.Events.CheckOpen.Add((s, e) => e.Success = true, true);
@@ -36,10 +46,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 				project.SettingsGeneral.Title = information.WebName;
 				project.SettingsGeneral.Store();
 
-				var projectFolder = project.PageManager.FactorNewProjectFolder();
-				projectFolder.Name = information.WebName;
-				projectFolder.OrderPosition = project.PageManager.GetMaxChildPosition(null) + 1;
-				projectFolder.Store();
+				if (project.PageManager.ProjectFolderCount() == 0)
+				{
+					var projectFolder = project.PageManager.FactorNewProjectFolder();
+					projectFolder.Name = information.WebName;
+					projectFolder.OrderPosition = project.PageManager.GetMaxChildPosition(null) + 1;
+					projectFolder.Store();
+				}
 
 				information.FinishAction?.Invoke(project);
 			}
@@ -72,6 +85,19 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 
 			folder.Create();
 			return folder;
+		}
+
+		private static void copyFolder(ZlpDirectoryInfo source, ZlpDirectoryInfo destination)
+		{
+			destination.CheckCreate();
+			foreach (var file in source.GetFiles())
+			{
+				file.CopyTo(destination.CombineFile(file.Name).FullName, true);
+			}
+			foreach (var child in source.GetDirectories())
+			{
+				copyFolder(child, destination.CombineDirectory(child.Name));
+			}
 		}
 
 		private void report(string message)

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using SolsaRel.Skinning.CustomHyperLinkEdit;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 
-namespace NorvoFen.Main.Articles.ArticleDataInputs.TabularData.Main
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Main
 {
 	public class TabularDataEmptyControl : DevExpressXtraUserControlBase
 	{

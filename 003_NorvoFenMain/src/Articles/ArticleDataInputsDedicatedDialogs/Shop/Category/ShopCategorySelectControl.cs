@@ -20,14 +20,14 @@ using NorvoFen.Main.Shop;
 using NorvoFen.RuntimeBusinessLogic.Shop.Controllers;
 using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
 using NorvoFen.RuntimeGui.MiscControls;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomBar;
-using SolsaRel.Skinning.CustomDropDownButton.Normal;
-using SolsaRel.Skinning.CustomTextEdit;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 
-namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Shop.Category;
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.Shop.Category;
 
 [Designer(typeof(MyButtonCustomerDesigner))]
 public class ShopCategorySelectControl : DevExpressXtraUserControlBase, IGetSetValue, IModifyAware

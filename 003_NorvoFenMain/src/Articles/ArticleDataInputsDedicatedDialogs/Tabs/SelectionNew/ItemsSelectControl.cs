@@ -3,9 +3,9 @@
  * constructor.
  */
 using System.Windows.Forms;
-using SolsaRel.Specialized.TabArticle.TopSelection.Frontend;
+using NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Frontend;
 
-namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Tabs.SelectionNew
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.Tabs
 {
     public class ItemsSelectControl : CombinedTopSelectionSelectionControl
     {

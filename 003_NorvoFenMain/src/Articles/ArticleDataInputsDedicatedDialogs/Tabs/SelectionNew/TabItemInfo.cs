@@ -4,9 +4,9 @@
  */
 using System;
 using NorvoFen.RuntimeBase.Html;
-using SolsaRel.Specialized.TabArticle.TopSelection.Configuration;
+using NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Configuration;
 
-namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Tabs.SelectionNew
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.Tabs
 {
     public class TabItemInfo : BaseTabItemInfo
     {

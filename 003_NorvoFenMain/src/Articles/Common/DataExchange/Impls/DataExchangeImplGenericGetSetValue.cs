@@ -1,5 +1,3 @@
-using NorvoFen.Main.Articles.Common.Impls;
-using NorvoFen.Main.Articles.Common.Styles;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using System.Collections.Generic;
 using System.Windows;
@@ -7,7 +5,7 @@ using System.Windows.Forms;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using EltaTor.WinForms.Common;
 
-namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
+namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls
 {
   public class DataExchangeImplGenericGetSetValue : DataExchangeImplBase
   {
@@ -16,14 +14,14 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
     {
     }
 
-    public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues)
+    public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues, AdditionalExchangeOptions options)
     {
       var result = new ExchangeResult();
 
       IGetSetValue xControl = control as IGetSetValue;
       if (xControl != null)
       {
-        if (exchangeDirection == DataExchangeDirection.ToItemFromControl)
+        if (exchangeDirection == DataExchangeDirection.FromControlToItem)
         {
           if (string.IsNullOrEmpty(FieldDefinition.Name))
           {
@@ -43,7 +41,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
       return result;
     }
 
-    public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate)
+    public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, AdditionalExchangeOptions options)
     {
       return DataLiveReadController.GenericReadControlValue(key, out value, control, exchangeContext, wantValidate, FieldDefinition);
     }

@@ -1,12 +1,10 @@
 using EltaTor.WinForms.Common;
-using NorvoFen.Main.Articles.Common.Impls;
-using NorvoFen.Main.Articles.Common.Styles;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using System.Windows;
 using System.Windows.Forms;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 
-namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
+namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls
 {
   public class DataExchangeImplItemTemplateSelect : DataExchangeImplBase
   {
@@ -15,12 +13,12 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
     {
     }
 
-    public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues)
+    public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues, AdditionalExchangeOptions options)
     {
       var result = new ExchangeResult();
 
       IGetSetValue xControl = (IGetSetValue)control;
-      if (exchangeDirection == DataExchangeDirection.ToItemFromControl)
+      if (exchangeDirection == DataExchangeDirection.FromControlToItem)
       {
         exchangeContext.Host.Article.ItemTemplateName = (string)xControl.ControlValue;
       }
@@ -32,7 +30,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
       return result;
     }
 
-    public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate)
+    public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, AdditionalExchangeOptions options)
     {
       value = null;
       return false;

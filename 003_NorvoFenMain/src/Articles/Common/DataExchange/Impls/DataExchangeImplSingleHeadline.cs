@@ -1,14 +1,11 @@
-using NorvoFen.Main.Articles.Common.Impls;
-using NorvoFen.Main.Articles.Common.Styles;
-using NorvoFen.Main.Articles.ArticleDataInputs.Headline;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Headline;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
-using NorvoFen.RuntimeGui.SimplifiedWinFormsDataExchange;
 using System.Windows.Forms;
 
-namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
+namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls
 {
   public class DataExchangeImplSingleHeadline : DataExchangeImplBase
   {
@@ -17,7 +14,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
     {
     }
 
-    public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues)
+    public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues, AdditionalExchangeOptions options)
     {
       var ret = new ExchangeResult();
 
@@ -26,7 +23,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
       var singleHeadlineInfo = (WebStyleFieldDefinitionSingleHeadline)FieldDefinition;
       bool initialized = exchangeContext.ControlsInitialized;
 
-      if (exchangeDirection == DataExchangeDirection.ToItemFromControl)
+      if (exchangeDirection == DataExchangeDirection.FromControlToItem)
       {
         HeadlineInformation val;
         val = xControl.GetInformation();
@@ -59,7 +56,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
       return defaultValue;
     }
 
-    public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate)
+    public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, AdditionalExchangeOptions options)
     {
       value = null;
       return false;

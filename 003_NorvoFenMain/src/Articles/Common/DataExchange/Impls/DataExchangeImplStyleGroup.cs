@@ -1,12 +1,10 @@
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
-using NorvoFen.Main.Articles.Common.Impls;
-using NorvoFen.Main.Articles.Common.Main;
-using NorvoFen.Main.Articles.Common.Styles;
+using NorvoFen.Main.PageContent.Articles.Common.Main;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using System.Windows;
 using System.Windows.Forms;
 
-namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
+namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls
 {
   public class DataExchangeImplStyleGroup : DataExchangeImplBase
   {
@@ -15,7 +13,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
     {
     }
 
-    public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues)
+    public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues, AdditionalExchangeOptions options)
     {
       var ret = new ExchangeResult();
       var xControl = (ISurfaceEditorGroupControl)control;
@@ -24,10 +22,10 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
       return ret;
     }
 
-    public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate)
+    public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, AdditionalExchangeOptions options)
     {
       var xControl = (ISurfaceEditorGroupControl)control;
-      return xControl.SurfaceControl.ReadControlData(key, out value, onlyArticleStyle, wantValidate);
+      return xControl.SurfaceControl.ReadControlData(key, out value, onlyArticleStyle, wantValidate, options);
     }
   }
 }

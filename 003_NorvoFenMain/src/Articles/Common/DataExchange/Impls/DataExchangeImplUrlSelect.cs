@@ -1,6 +1,5 @@
-using NorvoFen.Main.Articles.ArticleDataInputs.Link;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
-using NorvoFen.Main.Articles.Common.Impls;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 using System.Windows;
 using System.Windows.Forms;
@@ -8,7 +7,7 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.
 using EltaTor.Common;
 
 
-namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
+namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls
 {
   public class DataExchangeImplUrlSelect : DataExchangeImplBase
   {
@@ -17,7 +16,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
     {
     }
 
-    public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues)
+    public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues, AdditionalExchangeOptions options)
     {
       var result = new ExchangeResult();
 
@@ -40,7 +39,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
         xControl.Initialize(urlEnterInformation);
       }
 
-      if (exchangeDirection == DataExchangeDirection.ToItemFromControl)
+      if (exchangeDirection == DataExchangeDirection.FromControlToItem)
       {
         var val = xControl.GetResult();
         exchangeContext.Host.ElementValues[FieldDefinition.Name] = DataExchangeController.CheckValidateValue(val.Url, exchangeContext.Host.HeadlineText, fieldDefinitionUrl, wantValidate);
@@ -58,7 +57,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
       return result;
     }
 
-    public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate)
+    public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle, ExchangeContext exchangeContext, bool wantValidate, AdditionalExchangeOptions options)
     {
       value = null;
       return false;

@@ -3,7 +3,7 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeGui.MiscControls;
 
-namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
+namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls
 {
 	public class DataExchangeImplWebArticleOverview : DataExchangeImplBase
 	{
@@ -20,13 +20,13 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
 
 		public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control,
 			bool onlyArticleStyle,
-			ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues)
+			ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues, AdditionalExchangeOptions options)
 		{
 			ExchangeResult result = new ExchangeResult();
 
 			IGetSetValueArray control2 = (IGetSetValueArray) control;
 
-			if (exchangeDirection == DataExchangeDirection.FromUiToArticle)
+			if (exchangeDirection == DataExchangeDirection.FromControlToItem)
 			{
 				control2.GetValues(exchangeContext.Host.ElementValues);
 
@@ -46,7 +46,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
 
 		public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle,
 			ExchangeContext exchangeContext,
-			bool wantValidate)
+			bool wantValidate, AdditionalExchangeOptions options)
 		{
 			value = null;
 

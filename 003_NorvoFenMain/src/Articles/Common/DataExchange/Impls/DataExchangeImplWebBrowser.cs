@@ -1,10 +1,12 @@
 using System.Windows.Forms;
+using CefSharp;
+using NorvoFen.Main.Html.CefSharpSimple;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeGui.MiscControls;
 
-namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
+namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange.Impls
 {
 	public class DataExchangeImplWebBrowser : DataExchangeImplBase
 	{
@@ -21,7 +23,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
 
 		public override ExchangeResult ExchangeControlsData(DataExchangeDirection exchangeDirection, Control control,
 			bool onlyArticleStyle,
-			ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues)
+			ExchangeContext exchangeContext, bool wantValidate, ISimpleLiveNameValueStorage liveOtherValues, AdditionalExchangeOptions options)
 		{
 			ExchangeResult result = new ExchangeResult();
 
@@ -29,11 +31,11 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
 
 			if (fdDef.SendOnlineModuleEvents)
 			{
-				WebBrowserUserControl uc = (WebBrowserUserControl) control;
+				SimpleCefBrowser uc = (SimpleCefBrowser) control;
 
-				if (exchangeDirection == DataExchangeDirection.FromUiToArticle)
+				if (exchangeDirection == DataExchangeDirection.FromControlToItem && uc.BrowserInfo?.IsBrowserInitialized == true)
 				{
-					uc.WebBrowser.SafeInvokeScript("FromControl");
+					uc.BrowserInfo.Browser.ExecuteScriptAsync("FromControl");
 				}
 			}
 
@@ -42,7 +44,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
 
 		public override bool ReadControlData(string key, out string value, Control control, bool onlyArticleStyle,
 			ExchangeContext exchangeContext,
-			bool wantValidate)
+			bool wantValidate, AdditionalExchangeOptions options)
 		{
 			value = null;
 

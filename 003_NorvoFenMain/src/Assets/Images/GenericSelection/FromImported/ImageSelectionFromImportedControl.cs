@@ -66,7 +66,7 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromImported
 
         #region Application related properties
 
-        private System.Drawing.Color myBackColor => SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.FormElementThinBorderColor;
+        private System.Drawing.Color myBackColor => NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.FormElementThinBorderColor;
 
         #endregion
 

@@ -81,7 +81,7 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromOnline
         }
 
         private Color myBackColor =>
-            SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.FormElementThinBorderColor;
+            NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.FormElementThinBorderColor;
 
         private readonly LocalInMemoryImagesStore _inMemoryImagesStore;
         private readonly OneShotTimerController _timerController;

@@ -1,4 +1,5 @@
 using System;
+using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
 
 namespace NorvoFen.Main.BuildPublish.Central.BackgroundImplementations.Base
 {
@@ -9,6 +10,12 @@ namespace NorvoFen.Main.BuildPublish.Central.BackgroundImplementations.Base
     public abstract class BuildOrPublishOperationItemBase : CommonOperationItemBase
     {
         private NonVisualBuildPublishPerformer _performer;
+
+        /// <summary>Told of the end of the build or publishing: null error on success, else why it failed or was cancelled.</summary>
+        public new Action<AfterBuiltInformation> ActionAfterFinished
+        {
+            set => base.ActionAfterFinished = value == null ? null : error => value(new AfterBuiltInformation(error));
+        }
 
         /// <summary>Created on first use, in <see cref="CommonOperationItemBase"/>'s Run of the derived job.</summary>
         protected NonVisualBuildPublishPerformer Performer => _performer ?? (_performer = new NonVisualBuildPublishPerformer(this));

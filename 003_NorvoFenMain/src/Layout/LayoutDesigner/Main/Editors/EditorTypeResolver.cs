@@ -1,6 +1,7 @@
 using System;
 using ZetaLongPaths;
 using NorvoFen.Main.ColorSelection.ForPropertyGrids;
+using NorvoFen.Main.Layout.LayoutDesigner.ColorSelection;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
 using EltaTor.Common;

@@ -221,7 +221,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Form
                 // Order matters. Every controller is initialized before any receives NotifyLoaded,
                 // so none is notified while another is still half set up.
                 this.Information.PreviewController.Initialize(this.Information);
-                this.Information.EditorController.Initialize(this.Information, notifyLoaded: false);
+                this.Information.EditorController.Initialize(this.Information, force: false);
                 this.Information.ChangesNotificationController.Initialize(this.Information);
                 this.Information.SelectController.Initialize(this.Information);
                 this.Information.StateMachine.Initialize(this.Information);

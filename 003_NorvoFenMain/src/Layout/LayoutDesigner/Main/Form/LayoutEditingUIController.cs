@@ -1,4 +1,5 @@
 using System;
+using ZetaLongPaths;
 using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.Main.App;
@@ -19,6 +20,8 @@ using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
 using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup.Targets;
 using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
+using Core = NorvoFen.RuntimeBusinessLogic.Layouts.Core;
+using JetBrains.Annotations;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
 using NorvoFen.RuntimeBusinessLogic.Publishing;

@@ -89,7 +89,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 		{
 			// Dock and visibility are changed on the editor's UI thread through async invoke, so
 			// this may run after the method returns.
-			_information.GuiInfo.FullEditor.SyncOrAsyncInvoke(
+			_information.GuiInfo.FullEditorTyped.SyncOrAsyncInvoke(
 				AsyncMode.Async,
 				() =>
 				{

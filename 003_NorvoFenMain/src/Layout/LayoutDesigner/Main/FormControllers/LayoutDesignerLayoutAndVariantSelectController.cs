@@ -33,6 +33,7 @@ using NorvoFen.Main.Properties;
 using EltaTor.Logging;
 using EltaTor.Tools.Imaging;
 using EltaTor.WinForms.Common;
+using FormHelper = EltaTor.WinForms.Common.FormHelper;
 using NorvoFen.Main.Updating.Layout;
 using ZetaAsync;
 using ZetaLongPaths.Native;

@@ -7,6 +7,7 @@ using EltaTor.Logging;
 using NorvoFen.RuntimeBase.Files;
 using NorvoFen.Main.Layout.DeveloperMode;
 using NorvoFen.Main.Layout.DeveloperMode.DirtyCalculation;
+using NorvoFen.Main.Layout.DeveloperMode.Helper;
 using ZetaLongPaths;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers

@@ -7,6 +7,7 @@ using Newtonsoft.Json.Linq;
 using EltaTor.WinForms.Common;
 using ZetaLongPaths;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.Form;
+using NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommunication;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormPreviewBrowserScriptCommunication

@@ -107,7 +107,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Helper
                             tempLvi.WorkingCopyOfVariant.Value, currentLogoUrl, additionalUniqueIDForWidth,
                             additionalUniqueIDForHeight, size, maxSize, itemThis))
                         {
-                            if (configureForm.ShowDialog(Form.ActiveForm) == DialogResult.OK)
+                            if (configureForm.ShowDialog(System.Windows.Forms.Form.ActiveForm) == DialogResult.OK)
                             {
                                 value.Value = configureForm.ImageUrl;
                                 // The variant is checked again before storing; this throws if it

@@ -10,7 +10,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.StateMachine
 {
     internal sealed class StateMachineControllerHelperHelper
     {
-        private readonly FormControllers.LayoutEditorInformation _information;
+        private readonly LayoutEditorInformation _information;
 
         /// <exception cref="ArgumentOutOfRangeException"></exception>
         public DidSelectVariantResult FillVariantsList(SelectWhatVariant selectWhat, TriggerEvent selectionTriggersEvent)
@@ -29,7 +29,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.StateMachine
 
                     using (var pause = new ExtendedControls.Core.General.EventPauser(_information.GuiInfo.VariantSelectControl, true))
                     {
-                        _information.GuiInfo.VariantSelectControl.AddVariants(variants.Select(variant => new FormControllers.VariantInfo(variant)
+                        _information.GuiInfo.VariantSelectControl.AddVariants(variants.Select(variant => new VariantInfo(variant)
                         {
                             Color = variant.GuiColor,
                             Tag = variant,
@@ -49,7 +49,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.StateMachine
                                 {
                                     return DidSelectVariantResult.No;
                                 }
-                                int idx = _information.GuiInfo.VariantSelectControl.FindVariant(variant => ((FormControllers.VariantInfo)variant).Variant.FolderNameIntelligent.EqualsNoCase(_information.EditingContext.WorkingCopyOfVariant.Value.FolderNameIntelligent));
+                                int idx = _information.GuiInfo.VariantSelectControl.FindVariant(variant => ((VariantInfo)variant).Variant.FolderNameIntelligent.EqualsNoCase(_information.EditingContext.WorkingCopyOfVariant.Value.FolderNameIntelligent));
                                 if (idx < 0)
                                 {
                                     return DidSelectVariantResult.No;
@@ -97,7 +97,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.StateMachine
         }
 
         [System.Diagnostics.DebuggerStepThrough]
-        public StateMachineControllerHelperHelper(FormControllers.LayoutEditorInformation information)
+        public StateMachineControllerHelperHelper(LayoutEditorInformation information)
         {
             _information = information;
         }

@@ -47,7 +47,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Container.Cut
         ProducerClipboard.PutContainersOnClipboard(
           containers
             .Select(s => s.ID)
-            .ToIntCollection());
+            .ToIntCollection(), false);
 
         UICommandRoutingEngine.Current.NotifyStateDirty();
         }

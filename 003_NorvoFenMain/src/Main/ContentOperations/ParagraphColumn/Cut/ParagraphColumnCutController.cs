@@ -48,7 +48,7 @@ namespace NorvoFen.Main.Main.ContentOperations.ParagraphColumn.Cut
         ProducerClipboard.PutParagraphColumnsOnClipboard(
           paragraphColumns
             .Select(s => s.ID)
-            .ToIntCollection());
+            .ToIntCollection(), false);
 
         UICommandRoutingEngine.Current.NotifyStateDirty();
         }

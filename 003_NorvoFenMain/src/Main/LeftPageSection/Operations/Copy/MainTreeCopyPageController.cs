@@ -5,6 +5,7 @@ using NorvoFen.Main.Clipboard;
 using NorvoFen.Main.CommandRouting.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 
 namespace NorvoFen.Main.Main.LeftPageSection.Operations.Copy;
 

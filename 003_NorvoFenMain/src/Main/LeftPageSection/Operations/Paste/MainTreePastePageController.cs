@@ -216,7 +216,7 @@ namespace NorvoFen.Main.Main.LeftPageSection.Operations.Paste
                             // Only the first clipboard element is pasted, and it is resolved in
                             // the source project.
                             var originalSourcePage =
-                                sourceWebProject.PageManager.GetPageByID(pagesClipboard.FirstElementID());
+                                sourceWebProject.PageManager.GetPageByID(pagesClipboard.FirstElementID);
 
                             if (ipc.IsCopy(pagesClipboard))
                             {
@@ -376,7 +376,7 @@ namespace NorvoFen.Main.Main.LeftPageSection.Operations.Paste
                             // Volatile Projekte sind auf gleiche Seite bezogen
                             //
 
-                            originalPage = sourceWebProject.PageManager.GetPageByID(pagesClipboard.FirstElementID());
+                            originalPage = sourceWebProject.PageManager.GetPageByID(pagesClipboard.FirstElementID);
 
                             if (ipc.IsCopy(pagesClipboard))
                             {

@@ -13,6 +13,7 @@ using NorvoFen.Main.Properties;
 using NorvoFen.Main.Tools;
 using NorvoFen.Main.Tools.Licensing;
 using NorvoFen.RuntimeBase.Configuration;
+using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
 
 namespace NorvoFen.Main.Main.MainWindow.Operations.EditProject
 {

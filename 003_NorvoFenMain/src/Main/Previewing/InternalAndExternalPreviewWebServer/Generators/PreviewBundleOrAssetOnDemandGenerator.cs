@@ -20,7 +20,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using EltaTor.Common;
 using EltaTor.Logging;
 
-namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.Generators
+namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
 {
     internal static class PreviewBundleOrAssetOnDemandGenerator
     {

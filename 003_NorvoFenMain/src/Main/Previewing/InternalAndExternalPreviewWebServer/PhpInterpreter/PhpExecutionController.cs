@@ -8,13 +8,12 @@ using MoreLinq;
 using ZetaLongPaths;
 using NorvoFen.Main.App;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.UIHelpers.InstallationLauncher;
 using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using EltaTor.Common;
 using EltaTor.Logging;
 using EltaTor.Tools.Storage;
 
-namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.PhpInterpreter
+namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
 {
     internal static class PhpExecutionController
     {
@@ -181,7 +180,7 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.PhpI
         public static bool WantExecute(string originalFilePath)
         {
             return originalFilePath.EndsWithNoCase(".php") &&
-                   ConvertHelper.ToBoolean(PersistanceHelper.RestoreValue("wantExecutePhpFiles"), defaultOnNull: true);
+                   ConvertHelper.ToBoolean(PersistanceHelper.RestoreValue("wantExecutePhpFiles"), true);
         }
     }
 }

@@ -16,6 +16,7 @@ using NorvoFen.Main.Main.RightAreaSection.Combined;
 using NorvoFen.Main.Properties;
 using NorvoFen.Main.Tools;
 using DevExpress.XtraTreeList;
+using SkinningConfiguration = NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
 namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
 {

@@ -8,6 +8,7 @@ using NorvoFen.Main.Main.RightAreaSection.Combined.CoreList;
 using NorvoFen.Main.Main.RightAreaSection.Combined;
 using NorvoFen.Main.App;
 using DevExpress.XtraTreeList;
+using SkinningConfiguration = NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
 namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
 {

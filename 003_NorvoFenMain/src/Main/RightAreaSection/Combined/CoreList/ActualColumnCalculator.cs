@@ -6,6 +6,7 @@ using System.Drawing;
 using NorvoFen.Main.Main.RightAreaSection.Combined.CoreList;
 using NorvoFen.Main.Main.RightAreaSection.Combined;
 using DevExpress.XtraTreeList;
+using SkinningConfiguration = NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
 namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
 {

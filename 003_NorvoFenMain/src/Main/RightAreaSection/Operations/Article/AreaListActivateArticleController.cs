@@ -2,6 +2,7 @@
 
 using NorvoFen.Main.Main.ContentOperations.Article.Activate;
 using NorvoFen.Main.Main.RightAreaSection.Combined;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 
 #endregion
 

@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.Controls;
 using EltaTor.Common;
 using EltaTor.Common.Collections;
 using ZetaLongPaths;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.HtmlForm.OnClientSendingScript;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;

@@ -88,6 +88,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
 
 		PageTemplateAreaInfo IAdvancedArticleSettingsHolder.AreaInfo => AreaInfo;
 
+		NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.InheritCheckEdit => null;
+
 		ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.RssCheckEdit => null;
 
 		ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit IAdvancedArticleSettingsHolder.MoreLinkEdit {

@@ -127,6 +127,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.I
         PageTemplateAreaInfo IAdvancedArticleSettingsHolder.AreaInfo => AreaInfo;
 
 
+        NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.InheritCheckEdit => null;
+
         MyCheckEdit IAdvancedArticleSettingsHolder.RssCheckEdit => null;
 
         MyHyperLinkEdit IAdvancedArticleSettingsHolder.MoreLinkEdit => this.buttonMoreOptions;

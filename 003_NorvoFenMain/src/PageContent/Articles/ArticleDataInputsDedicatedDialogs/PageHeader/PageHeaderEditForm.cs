@@ -191,6 +191,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
             get { return AreaInfo; }
         }
 
+        NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.InheritCheckEdit => null;
+
         MyCheckEdit IAdvancedArticleSettingsHolder.RssCheckEdit
         {
             // no rss checkbox

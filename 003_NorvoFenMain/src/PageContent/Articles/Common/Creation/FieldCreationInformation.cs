@@ -55,7 +55,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 
 		public Control InfoText { get; private set; }
 
-		public int StyleFieldID => FieldDefinition.ID;
+		public System.Guid StyleFieldID => FieldDefinition.ID;
 
 		public int? OwnHeightInPixel { get; private set; }
 

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.Assets.Images.Main
+namespace NorvoFen.Main.Tools.ImagesListViewing
 {
 	internal enum ImageListViewMode
 	{

@@ -1,3 +1,4 @@
+using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 
 namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs
@@ -5,6 +6,8 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 	internal interface IWspWizardPageContent
 	{
 		void Initialize();
+
+		bool OnWantNext();
 
 		WebPublishingServer PublishingServer { get; set; }
 

@@ -12,6 +12,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSel
     {
         None,
         Express,
-        Business
+        Business,
+
+        // The names the project template selection uses for the same badges.
+        ProRequired = Express,
+        BusinessRequired = Business
     }
 }

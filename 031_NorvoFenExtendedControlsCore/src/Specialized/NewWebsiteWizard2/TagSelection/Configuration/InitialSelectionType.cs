@@ -7,5 +7,9 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.TagSelect
     {
         Open,
         New,
+
+        // The names the new-website wizard uses: the open entry, the first tag of the new entry.
+        OpenNode = Open,
+        FirstTag = New
     }
 }

@@ -10,6 +10,15 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.TagSelect
         NewRoot,
         NewTag,
         NewFilter,
-        Import
+        Import,
+
+        // The names the new-website wizard uses for the same kinds.
+        ExistingWebsite = Open,
+        BrowseExistingWebsite = OpenBrowse,
+        NewWebsiteFromProjectTemplate = NewTag,
+        NewWebsiteFromFilter = NewFilter,
+
+        /// <summary>A second browse entry the wizard knows; the tag tree makes none.</summary>
+        BrowseExistingWebsite2 = Import + 1
     }
 }

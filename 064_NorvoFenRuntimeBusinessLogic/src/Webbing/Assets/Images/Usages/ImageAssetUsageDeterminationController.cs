@@ -6,7 +6,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images.Usages
 	using NorvoFen.Data;
 
 	/// <summary>Finds the places in a project that use image assets.</summary>
-	public static class ImageAssetUsageDeterminationController
+	public static partial class ImageAssetUsageDeterminationController
 	{
 		/// <summary>
 		/// The articles whose values name one of the images (by its ObjectID), with their pages.

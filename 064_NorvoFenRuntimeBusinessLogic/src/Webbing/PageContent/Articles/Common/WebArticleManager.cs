@@ -5,6 +5,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 	using System.Data;
 	using System.Linq;
 	using NorvoFen.Data;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
@@ -34,6 +35,33 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 			       (article.ActiveEnd == null || now <= article.ActiveEnd);
 		}
 
+		/// <summary>
+		/// Gives each field of the style (the article's own one for null) that the article has no value
+		/// for the field's default value.
+		/// </summary>
+		public static void FillDefaultValuesFromStyle(WebArticle article, WebArticleStyle style)
+		{
+			style = style ?? article.GetStyle();
+			if (style == null)
+			{
+				return;
+			}
+
+			foreach (var field in style.FieldDefinitions)
+			{
+				if (string.IsNullOrEmpty(field.Name) || article.Values.ContainsKey(field.Name))
+				{
+					continue;
+				}
+
+				var value = field.Defaults.FirstOrDefault()?.Value?.ValueLazy<object>();
+				if (value != null)
+				{
+					article.Values[field.Name] = value;
+				}
+			}
+		}
+
 		/// <summary>Puts the given values (e.g. of a new article) into the article's fields; null adds none.</summary>
 		public static void FillInitialValues(WebArticle article, IDictionary<string, object> values)
 		{
@@ -45,6 +73,28 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 			foreach (var pair in values)
 			{
 				article.Values[pair.Key] = pair.Value;
+			}
+		}
+
+		/// <summary>
+		/// A page whose article is shown with an item template for PHP pages becomes a PHP page
+		/// (and is stored); other pages stay as they are.
+		/// </summary>
+		public static void CheckChangePageExtensionToMatchItemTemplate(WebArticle article)
+		{
+			var page = article?.Page;
+			var style = article?.GetStyle();
+			if (page == null || style == null || page.WantPhp())
+			{
+				return;
+			}
+
+			var templateName = string.IsNullOrEmpty(article.ItemTemplateName) ? style.DefaultItemTemplateName : article.ItemTemplateName;
+			var template = style.ItemTemplates.FirstOrDefault(t => string.Equals(t.Name, templateName, StringComparison.OrdinalIgnoreCase));
+			if (string.Equals(template?.RequiredPageFileType, @".php", StringComparison.OrdinalIgnoreCase))
+			{
+				page.FileType = @".php";
+				page.Store();
 			}
 		}
 
@@ -97,6 +147,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 			return DBHelper.ReadFieldInteger(WebProject.Querier.ExecuteScalar(
 				@"SELECT MAX([OrderPosition]) FROM [PageItem] WHERE [PageID]=@PageID AND [AreaName]=@AreaName",
 				new Dictionary<string, object> { { @"@PageID", page.ID }, { @"@AreaName", areaName } }));
+		}
+
+		/// <summary>All articles of the project.</summary>
+		internal List<WebArticle> GetAllArticles()
+		{
+			return readArticles(@"SELECT * FROM [PageItem] ORDER BY [ID]", new Dictionary<string, object>()).ToList();
 		}
 
 		/// <summary>The articles of a container, paragraph or column (by its ID column), by their position.</summary>

@@ -148,6 +148,22 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 
 		public string InlineCss { get; set; }
 
+		/// <summary>Whether the article goes into the project's RSS feed.</summary>
+		public bool RssFlag { get; set; }
+
+		/// <summary>Whether the article's page is built on every build, also when nothing changed.</summary>
+		public bool AlwaysBuild { get; set; }
+
+		/// <summary>The article of a parent page this one was taken over from; 0 for none.</summary>
+		public int InheritedFromArticleID { get; set; }
+
+		public bool UseInheritanceFromParent { get; set; }
+
+		public bool UseInheritanceToChildren { get; set; }
+
+		/// <summary>A short text of the article's content, shown in lists where it has no name.</summary>
+		public string Excerpt { get; set; }
+
 		/// <summary>The article's fields by name.</summary>
 		public StringObjectDictionary Values { get; private set; } = new StringObjectDictionary();
 
@@ -184,7 +200,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 				{ @"@ActiveEnd", ActiveEnd?.ToString(@"o", CultureInfo.InvariantCulture) },
 				{ @"@CssClass", CssClass },
 				{ @"@InlineCss", InlineCss },
-				{ @"@FieldValues", SerializeValues(Values) }
+				{ @"@FieldValues", SerializeValues(Values) },
+				{ @"@RssFlag", RssFlag ? 1 : 0 },
+				{ @"@AlwaysBuild", AlwaysBuild ? 1 : 0 },
+				{ @"@InheritedFromArticleID", InheritedFromArticleID },
+				{ @"@UseInheritanceFromParent", UseInheritanceFromParent ? 1 : 0 },
+				{ @"@UseInheritanceToChildren", UseInheritanceToChildren ? 1 : 0 },
+				{ @"@Excerpt", Excerpt }
 			};
 
 			var querier = WebProject.Querier;
@@ -194,10 +216,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 				ID = (int) querier.ExecuteInsert(
 					@"INSERT INTO [PageItem] ([ObjectID], [PageID], [ParagraphID], [ParagraphColumnID], [ContainerID],
 						[AreaName], [Name], [Active], [Index], [StyleName], [ItemTemplateName], [OrderPosition],
-						[ActiveBegin], [ActiveEnd], [CssClass], [InlineCss], [FieldValues])
+						[ActiveBegin], [ActiveEnd], [CssClass], [InlineCss], [FieldValues],
+						[RssFlag], [AlwaysBuild], [InheritedFromArticleID], [UseInheritanceFromParent], [UseInheritanceToChildren], [Excerpt])
 					VALUES (@ObjectID, @PageID, @ParagraphID, @ParagraphColumnID, @ContainerID,
 						@AreaName, @Name, @Active, @Index, @StyleName, @ItemTemplateName, @OrderPosition,
-						@ActiveBegin, @ActiveEnd, @CssClass, @InlineCss, @FieldValues)",
+						@ActiveBegin, @ActiveEnd, @CssClass, @InlineCss, @FieldValues,
+						@RssFlag, @AlwaysBuild, @InheritedFromArticleID, @UseInheritanceFromParent, @UseInheritanceToChildren, @Excerpt)",
 					cacheInformation, parameters);
 			}
 			else
@@ -209,7 +233,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 						[Name]=@Name, [Active]=@Active, [Index]=@Index, [StyleName]=@StyleName,
 						[ItemTemplateName]=@ItemTemplateName, [OrderPosition]=@OrderPosition,
 						[ActiveBegin]=@ActiveBegin, [ActiveEnd]=@ActiveEnd, [CssClass]=@CssClass,
-						[InlineCss]=@InlineCss, [FieldValues]=@FieldValues
+						[InlineCss]=@InlineCss, [FieldValues]=@FieldValues,
+						[RssFlag]=@RssFlag, [AlwaysBuild]=@AlwaysBuild, [InheritedFromArticleID]=@InheritedFromArticleID,
+						[UseInheritanceFromParent]=@UseInheritanceFromParent, [UseInheritanceToChildren]=@UseInheritanceToChildren, [Excerpt]=@Excerpt
 					WHERE [ID]=@ID",
 					cacheInformation, parameters);
 			}
@@ -269,6 +295,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 			CssClass = DBHelper.ReadFieldString(row[@"CssClass"]);
 			InlineCss = DBHelper.ReadFieldString(row[@"InlineCss"]);
 			Values = DeserializeValues(DBHelper.ReadFieldString(row[@"FieldValues"]));
+			RssFlag = DBHelper.ReadFieldBoolean(row[@"RssFlag"]);
+			AlwaysBuild = DBHelper.ReadFieldBoolean(row[@"AlwaysBuild"]);
+			InheritedFromArticleID = DBHelper.ReadFieldInteger(row[@"InheritedFromArticleID"]);
+			UseInheritanceFromParent = DBHelper.ReadFieldBoolean(row[@"UseInheritanceFromParent"]);
+			UseInheritanceToChildren = DBHelper.ReadFieldBoolean(row[@"UseInheritanceToChildren"]);
+			Excerpt = DBHelper.ReadFieldString(row[@"Excerpt"]);
 		}
 
 		/// <summary>

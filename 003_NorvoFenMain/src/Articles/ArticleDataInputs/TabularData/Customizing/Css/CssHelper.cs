@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace NorvoFen.Main.Articles.ArticleDataInputs.TabularData.Customizing.Css {
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Customizing {
     internal static class CssHelper {
 
         public static string GetCssProp(string attributes, string cssPropertyName) {

@@ -5,14 +5,14 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.TabularData;
-using SolsaRel.Skinning.CustomComboBoxEdit;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 // ReSharper disable ConvertPropertyToExpressionBody
 #pragma warning disable 1591
 #pragma warning disable 67
 
-namespace NorvoFen.Main.Articles.ArticleDataInputs.TabularData.Customizing.Elements {
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Customizing.Elements {
     public class TabularDataElementEditWysiwygUserControl : TabularDataElementBaseControl, ITabularDataElementControl {
         private TabularDataColumnModel _element;
 

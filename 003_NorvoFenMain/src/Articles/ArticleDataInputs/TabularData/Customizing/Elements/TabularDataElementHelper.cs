@@ -7,7 +7,7 @@ using EltaTor.Tools;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.TabularData;
 #pragma warning disable 1591
 
-namespace NorvoFen.Main.Articles.ArticleDataInputs.TabularData.Customizing.Elements {
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Customizing.Elements {
     public static class TabularDataElementHelper {
 
         public static ComboBoxEdit FillElementTypes(this ComboBoxEdit comboBox) {

@@ -46,7 +46,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 					}
 
 					{
-						var item = _variant.AssetsFolderPath.CombineFile(LayoutStockImageHelper.ParseFileNameFromRelativeFilePath(ImageUrl));
+						var item = _variant.AssetsFolderPath.CombineFile(LayoutStockFile.ParseFileNameFromRelativeFilePath(ImageUrl));
 						if (item != null && item.Exists) {
 							return item;
 						}
@@ -96,7 +96,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 			if (string.IsNullOrEmpty(ImageUrl)) {
 				fileNameTextEdit.Text = null;
 			} else {
-				var fileName = LayoutStockImageHelper.ParseFileNameFromRelativeFilePath(ImageUrl);
+				var fileName = LayoutStockFile.ParseFileNameFromRelativeFilePath(ImageUrl);
 				fileNameTextEdit.Text = fileName;
 			}
 		}

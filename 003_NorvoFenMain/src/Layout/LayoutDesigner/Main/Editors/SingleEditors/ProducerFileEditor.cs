@@ -13,7 +13,6 @@ using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using EltaTor.Tools.Imaging;
-using EltaTor.WinForms.DevExpressSupport;
 using ZetaLongPaths.Native;
 using ZetaLongPaths;
 using EltaTor.Common;
@@ -21,6 +20,8 @@ using NorvoFen.Main.App;
 using NorvoFen.RuntimeBase.Sys;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Usage;
+using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 {

@@ -11,7 +11,6 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using EltaTor.Tools.Imaging;
 using DevExpress.XtraEditors;
-using EltaTor.WinForms.DevExpressSupport;
 using EltaTor.Logging;
 using ZetaLongPaths.Native;
 using ZetaLongPaths;

@@ -12,9 +12,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using EltaTor.Common;
 using NorvoFen.ImageEditing.Core.Helper;
-using NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors;
 
-namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Full.Editors
+namespace NorvoFen.Main.Layout.LayoutDesigner.ColorSelection
 {
     public class ProducerColorConverter : TypeConverter
     {

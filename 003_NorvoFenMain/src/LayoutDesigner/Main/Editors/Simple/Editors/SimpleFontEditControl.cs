@@ -6,15 +6,15 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using NorvoFen.CommonInterfaces;
-using NorvoFen.Main.LayoutDesigner.Main.Editors.Full.Editors;
-using NorvoFen.RuntimeBusinessLogic.Template.Layouts.Configuration;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeGui.MiscControls;
-using SolsaRel.Skinning.CustomPopupContainer;
-using SolsaRel.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPopupContainer;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using EltaTor.WinForms.Common;
-using EltaTor.WinForms.SideEffect;
 
-namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
+namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
 {
     /// <summary>
     /// A user control that lets the user pick a font
@@ -94,12 +94,12 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
 
         #region ISimpleEditControl Members
 
-        bool ISimpleEditControl.IsModified
+        public bool IsModified
         {
             get { return ((IModifyAware) this).IsModified; }
         }
 
-        void ISimpleEditControl.MarkAsUnmodified()
+        public void MarkAsUnmodified()
         {
             ((IModifyAware) this).IsModified = false;
         }
@@ -136,7 +136,7 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
             var values = new StringObjectDictionary();
             ((IGetSetValueArray) simpleFontEditDropDownContentControl1).GetValues(values);
             var editorText = string.Empty;
-            foreach (DictionaryEntry valuePair in values)
+            foreach (var valuePair in values)
             {
                 if (!string.IsNullOrEmpty(editorText))
                 {

@@ -19,6 +19,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZetaAsync;
 using ZetaLongPaths;
+using NorvoFen.RuntimeBase.Html;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using NorvoFen.RuntimeBase.Html;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Configuration;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Frontend;
 using NorvoFen.ImageEditing.Core.MemoryLeaks;

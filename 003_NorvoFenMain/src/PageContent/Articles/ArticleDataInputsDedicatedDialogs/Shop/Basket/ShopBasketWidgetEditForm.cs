@@ -110,6 +110,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
         RuntimeBusinessLogic.Layouts.Templates.Files.PageTemplateAreaInfo 
             IAdvancedArticleSettingsHolder.AreaInfo => AreaInfo;
 
+        NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.InheritCheckEdit => advancedArticleSettingsControl.InheritCheckEdit;
+
         ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit 
             IAdvancedArticleSettingsHolder.RssCheckEdit => advancedArticleSettingsControl.RssCheckEdit;
 

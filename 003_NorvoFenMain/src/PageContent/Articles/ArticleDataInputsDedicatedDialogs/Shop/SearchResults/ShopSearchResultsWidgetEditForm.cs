@@ -71,6 +71,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
 
         PageTemplateAreaInfo IAdvancedArticleSettingsHolder.AreaInfo { get { return AreaInfo; } }
 
+        NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.InheritCheckEdit => advancedArticleSettingsControl.InheritCheckEdit;
+
         MyCheckEdit IAdvancedArticleSettingsHolder.RssCheckEdit { get { return advancedArticleSettingsControl.RssCheckEdit; } }
 
         MyHyperLinkEdit IAdvancedArticleSettingsHolder.MoreLinkEdit { get { return advancedArticleSettingsControl.MoreLinkEdit; } }

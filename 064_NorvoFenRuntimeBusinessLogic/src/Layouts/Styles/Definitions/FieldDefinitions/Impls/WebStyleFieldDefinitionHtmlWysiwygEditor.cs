@@ -5,7 +5,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
 
 	/// <summary>Formatted text, edited as it looks.</summary>
-	public class WebStyleFieldDefinitionHtmlWysiwygEditor : WebStyleFieldDefinitionBase
+	public partial class WebStyleFieldDefinitionHtmlWysiwygEditor : WebStyleFieldDefinitionBase
 	{
 		public WebStyleFieldDefinitionHtmlWysiwygEditor()
 		{

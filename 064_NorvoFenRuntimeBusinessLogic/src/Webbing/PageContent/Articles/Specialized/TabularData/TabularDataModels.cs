@@ -16,7 +16,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized
 		Date,
 		Time,
 		List,
-		EditList
+		EditList,
+
+		/// <summary>Whole numbers.</summary>
+		Integer
 	}
 
 	/// <summary>The table of an article field: its HTML attributes and (in the defaults) its columns.</summary>

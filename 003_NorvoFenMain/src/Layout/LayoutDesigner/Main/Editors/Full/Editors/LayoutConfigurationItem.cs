@@ -27,9 +27,9 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
 
 
     using RuntimeBusinessLogic.Layouts.Configuration;
+    using SingleEditors;
     using RuntimeBusinessLogic.Layouts.Core;
     using RuntimeBusinessLogic.Layouts.Stocks;
-    using RuntimeBusinessLogic.Layouts.Stocks.Fonts;
     using RuntimeBusinessLogic.Layouts.Variants;
 
     using RuntimeBase.Sys;

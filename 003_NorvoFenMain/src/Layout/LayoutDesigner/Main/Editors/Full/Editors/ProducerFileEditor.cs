@@ -11,6 +11,7 @@ using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.ExtendedControls.Core.Skinning;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
 
 namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
 {

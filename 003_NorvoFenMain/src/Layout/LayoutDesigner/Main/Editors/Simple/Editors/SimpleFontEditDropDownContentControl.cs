@@ -9,7 +9,6 @@ using NorvoFen.CommonInterfaces;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 using NorvoFen.RuntimeGui.MiscControls;
 
-using NorvoFen.ExtendedControls.Core.Skinning.BaseControls;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;

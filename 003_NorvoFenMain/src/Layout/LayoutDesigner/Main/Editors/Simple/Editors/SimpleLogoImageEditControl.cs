@@ -16,6 +16,7 @@ using NorvoFen.Main.Tools;
 using NorvoFen.RuntimeBase.Model;
 using NorvoFen.RuntimeBase.Sys;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
+using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Stocks;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Globalization;
 
 
-namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
+namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 {
 
     /// <summary>

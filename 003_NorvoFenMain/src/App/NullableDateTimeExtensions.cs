@@ -1,0 +1,13 @@
+using System;
+
+namespace NorvoFen.Main
+{
+    internal static class NullableDateTimeExtensions
+    {
+        /// <summary>The date in the short form of the current culture; empty for no date.</summary>
+        public static string ToShortDateString(this DateTime? date)
+        {
+            return date?.ToShortDateString() ?? string.Empty;
+        }
+    }
+}

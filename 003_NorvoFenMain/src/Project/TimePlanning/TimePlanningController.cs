@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+using NorvoFen.RuntimeTaskBarBuddy;
+
+namespace NorvoFen.Main.Project.TimePlanning
+{
+    /// <summary>
+    /// Reminders are told by the tray companion, which watches only the projects in its list; a
+    /// project that gets reminders is put into that list.
+    /// </summary>
+    internal static class TimePlanningController
+    {
+        public static void EnsureCorrectlySetUp(WebProject project, IWin32Window owner)
+        {
+            if (project == null || !project.IsLoaded) return;
+
+            var folder = project.BaseFolderPath.FullName;
+            if (!TbbWebProjectHelper.IsProjectMonitored(folder))
+            {
+                TbbWebProjectHelper.EnsureProjectMonitored(folder);
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.HtmlEditorToolbarButtons
+{
+	public enum EditorToolBarButtonType
+	{
+		Normal,
+		DropDown
+	}
+}
