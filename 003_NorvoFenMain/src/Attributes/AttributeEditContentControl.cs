@@ -13,7 +13,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Articles;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts;
 using NorvoFen.Main.PageContent.Articles.Common.Main;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;

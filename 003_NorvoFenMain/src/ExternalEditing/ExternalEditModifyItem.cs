@@ -1,5 +1,6 @@
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Locking;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using ZetaLongPaths;
 
 namespace NorvoFen.Main.ExternalEditing

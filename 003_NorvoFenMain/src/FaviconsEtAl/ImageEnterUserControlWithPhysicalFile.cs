@@ -237,7 +237,7 @@ namespace NorvoFen.Main.FaviconsEtAl
         {
             using (GenericImageSelectionForm form = new GenericImageSelectionForm())
             {
-                form.Initialize(Main.Layout.LayoutDesigner.Main.Editors.SingleEditors.LogoCopyAndSelectionHelper
+                form.Initialize(NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors.LogoCopyAndSelectionHelper
                     .InitOpenFileDialog(!_configuration?.Only32x32Pngs ?? true ? new GenericImageSelectionParameters()
                         {
                             FirstTab = GenericImageSelectionTab.Computer,
@@ -347,7 +347,7 @@ namespace NorvoFen.Main.FaviconsEtAl
             // The hover image is drawn from the new `_normalImage`, so it must be built after that
             // field is assigned.
             _hoverImage.SafeDispose();
-            _hoverImage = Main.Project.Configuration.LogoCanvasImageDrawingController.DrawLogoImageHover(
+            _hoverImage = NorvoFen.Main.Project.Configuration.LogoCanvasImageDrawingController.DrawLogoImageHover(
                 _normalImage,
                 _normalImage.Size,
                 Properties.Resources.ClickToChange,
@@ -366,7 +366,7 @@ namespace NorvoFen.Main.FaviconsEtAl
 
         private Image createImageNotFoundImage()
         {
-            return Main.Project.Configuration.LogoCanvasImageDrawingController.DrawTextImage(
+            return NorvoFen.Main.Project.Configuration.LogoCanvasImageDrawingController.DrawTextImage(
                 ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor,
                 ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor,
                 ProducerSkinManager.Instance.Common.DialogNormalControlFont.Size,
@@ -377,7 +377,7 @@ namespace NorvoFen.Main.FaviconsEtAl
 
         private Image createNoImageImage()
         {
-            return Main.Project.Configuration.LogoCanvasImageDrawingController.DrawTextImage(
+            return NorvoFen.Main.Project.Configuration.LogoCanvasImageDrawingController.DrawTextImage(
                 ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor,
                 ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor,
                 ProducerSkinManager.Instance.Common.DialogNormalControlFont.Size,
@@ -388,7 +388,7 @@ namespace NorvoFen.Main.FaviconsEtAl
 
         private Image createDragImage()
         {
-            return Main.Project.Configuration.LogoCanvasImageDrawingController.DrawTextImage(
+            return NorvoFen.Main.Project.Configuration.LogoCanvasImageDrawingController.DrawTextImage(
                 ProducerSkinManager.Instance.CurrentSkin.AssetManagementImagesAppearanceInfos.MassiveSelectionRectangleBackgroundColor,
                 ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.LinkColor,
                 ProducerSkinManager.Instance.Common.DialogNormalControlFont.Size,
@@ -428,7 +428,7 @@ namespace NorvoFen.Main.FaviconsEtAl
         {
             // `EditImage` can replace `_imageFilePath` through `ref`. On success only the preview
             // is redrawn here.
-            if (Main.Assets.Images.Other.AssetManagementImagesUIEditingController.EditImage(ref _imageFilePath, null))
+            if (NorvoFen.Main.Assets.Images.Other.AssetManagementImagesUIEditingController.EditImage(ref _imageFilePath, null))
             {
                 updatePreview(_imageFilePath);
             }

@@ -18,6 +18,7 @@ using System.Text;
 using NorvoFen.RuntimeBase;
 using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using EltaTor.Common;
+using EltaTor.Tools.Text;
 using ZetaLongPaths;
 
 namespace NorvoFen.Main.ProjectSending

@@ -279,7 +279,7 @@ public class SendProjectForm: DevExpressXtraFormBase
                              if (success)
                              {
                                 MainHost.Instance.MessageBoxShow(this,
-                                                                 Main.Properties.Resources.SendProjectForm_Success,
+                                                                 NorvoFen.Main.Properties.Resources.SendProjectForm_Success,
                                                                  RuntimeBaseConfiguration.ApplicationTitle,
                                                                  MessageBoxButtons.OK,
                                                                  MessageBoxIcon.Asterisk);

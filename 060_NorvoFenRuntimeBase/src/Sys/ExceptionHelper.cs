@@ -27,7 +27,7 @@ namespace NorvoFen.RuntimeBase.Sys
 		/// server's exception as text ("...SoapException: Server was unable to process request. ---&gt;
 		/// System.Exception: The message.\n   at ..."); this returns just "The message.".
 		/// </summary>
-		public static string CleanupSoapExceptionMessage(Exception exception)
+		public static string CleanupSoapExceptionMessage(this Exception exception)
 		{
 			var message = exception?.Message;
 			if (string.IsNullOrEmpty(message)) return message;

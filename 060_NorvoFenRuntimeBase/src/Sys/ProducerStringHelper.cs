@@ -36,7 +36,7 @@ namespace NorvoFen.RuntimeBase.Sys
 			return string.IsNullOrWhiteSpace(text) ? null : text.Trim();
 		}
 
-		public static string FormatDateAndTime(DateTime date)
+		public static string FormatDateAndTime(this DateTime date)
 		{
 			return date.ToString("g", CultureInfo.CurrentCulture);
 		}

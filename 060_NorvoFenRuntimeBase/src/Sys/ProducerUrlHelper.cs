@@ -14,7 +14,7 @@ namespace NorvoFen.RuntimeBase.Sys
 		private static readonly Random Random = new Random();
 
 		/// <summary>"http://a.com/b" gives "a.com/b".</summary>
-		public static string RemoveProtocol(string url)
+		public static string RemoveProtocol(this string url)
 		{
 			return url == null ? null : Regex.Replace(url, @"^[a-zA-Z][a-zA-Z0-9+.\-]*://", string.Empty);
 		}

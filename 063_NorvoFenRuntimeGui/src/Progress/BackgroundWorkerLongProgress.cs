@@ -43,6 +43,20 @@ namespace NorvoFen.RuntimeGui.Progress
 		}
 
 		/// <summary>
+		/// Makes the progress window invisible while another dialog is shown (from the UI thread); it
+		/// stays open, so the work goes on. <see cref="ForceShowOwningForm"/> shows it again.
+		/// </summary>
+		public void ForceHideOwningForm()
+		{
+			if (OwningForm != null) OwningForm.Opacity = 0;
+		}
+
+		public void ForceShowOwningForm()
+		{
+			if (OwningForm != null) OwningForm.Opacity = 1;
+		}
+
+		/// <summary>
 		/// A <see cref="Cancelable"/> for long running operations: it cancels once the user pressed
 		/// cancel, and shows a text state as the progress text.
 		/// </summary>

@@ -7,6 +7,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 	using EltaTor.Logging;
 	using NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish;
 	using NorvoFen.RuntimeBusinessLogic.Gui;
+	using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 	using SyvaZa.Runtime.Main;
@@ -61,7 +62,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 						Password = server.Password,
 						PassiveMode = server.PassiveMode,
 						Proxy = _proxy,
-						TlsSettings = server.Protocol == WebPublishingProtocolType.FtpOverSsl ? new FtpTlsSettings() : null
+						TlsSettings = server.Protocol == WebPublishingProtocolType.FtpOverSsl ? server.TlsSettings ?? new FtpTlsSettings() : null
 					});
 					return engine;
 				}
@@ -74,12 +75,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 						Port = server.Port > 0 ? server.Port : 22,
 						UserName = server.UserName,
 						Password = server.Password,
-						Proxy = _proxy
+						Proxy = _proxy,
+						SftpSshSettings = server.SftpSshSettings
 					});
 					return engine;
 				}
 				default:
-					throw new PublishingException($"The publishing protocol '{server.Protocol}' is not supported.");
+					// The other protocols (hosting, PHP transfer, external programs) with all of the server's settings.
+					return new PublishingEngineConfigFactory(server, new SimpleWwwAddressHolder(_project.SettingsGeneral.WwwAddress), this)
+						.GetConfiguredPublishingEngine();
 			}
 		}
 

@@ -31,6 +31,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 			return _project.ReadSettings(Prefix).ToDictionary(p => p.Key.Substring(Prefix.Length), p => p.Value);
 		}
 
+		/// <summary>The files the next publishing sends: those not on the list as they are now.</summary>
+		public List<PublishFileOperationJobInfo> GetAllDirtyJobs()
+		{
+			var parameters = new NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish.PublishParameterInfo(_project, StoreInformation);
+			parameters.AutoConfigureForPublish(NorvoFen.RuntimeBusinessLogic.BuildPublish.ListFillMode.Full);
+			return parameters.PageJobsToCopy.Concat(parameters.NonPageJobsToCopy).ToList();
+		}
+
 		public void MarkPublished(string relativeFilePath, string stamp)
 		{
 			_project.WriteSetting(Prefix + relativeFilePath, stamp);

@@ -21,3 +21,4 @@ namespace DevExpress.XtraLayout.Utils { internal static class NamespaceMarker { 
 namespace DevExpress.Utils.DragDrop { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Extensions { internal static class NamespaceMarker { } }
 namespace DevExpress.ViewInfo { internal static class NamespaceMarker { } }
+namespace DevExpress.Data.Filtering { internal static class NamespaceMarker { } }

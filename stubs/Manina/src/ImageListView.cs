@@ -151,6 +151,9 @@ namespace Manina.Windows.Forms
 
         public UseEmbeddedThumbnails UseEmbeddedThumbnails { get; set; } = UseEmbeddedThumbnails.Auto;
 
+        /// <summary>Whether thumbnails are turned as the pictures' Exif orientation says.</summary>
+        public bool AutoRotateThumbnails { get; set; } = true;
+
         internal ImageListViewItemAdaptor DefaultAdaptor { get; }
 
         internal ImageListViewItem FocusedItem { get; set; }

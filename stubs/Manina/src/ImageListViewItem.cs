@@ -169,7 +169,7 @@ namespace Manina.Windows.Forms
             try
             {
                 var adaptor = Adaptor ?? list.DefaultAdaptor;
-                var image = adaptor.GetThumbnail(VirtualItemKey ?? FileName, size, list.UseEmbeddedThumbnails, true, false);
+                var image = adaptor.GetThumbnail(VirtualItemKey ?? FileName, size, list.UseEmbeddedThumbnails, list.AutoRotateThumbnails, false);
                 _thumbnail = image ?? list.ErrorImage;
                 _thumbnailSize = size;
             }

@@ -23,6 +23,9 @@ namespace ZetaLongPaths
         public static bool EqualsNoCase(this ZlpFileInfo one, string two)
             => one != null && EqualsNoCase(one.FullName, two);
 
+        public static bool EqualsNoCase(this ZlpFileInfo one, ZlpFileInfo two)
+            => one != null && two != null && EqualsNoCase(one.FullName, two.FullName);
+
         public static int CompareNoCase(this string one, string two)
             => string.Compare(one, two, StringComparison.OrdinalIgnoreCase);
 

@@ -63,6 +63,8 @@ namespace ZetaLongPaths
 
         public static string GetNameWithExtension(string filePath) => GetFileNameFromFilePath(filePath);
 
+        public static string GetNameWithoutExtension(string filePath) => GetFileNameWithoutExtension(filePath);
+
         public static string GetFileNameWithoutExtension(string filePath)
         {
             var name = GetFileNameFromFilePath(filePath);

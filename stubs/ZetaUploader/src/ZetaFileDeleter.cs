@@ -23,6 +23,9 @@ namespace ZetaUploader.ClientLib
             _paths = (paths ?? Enumerable.Empty<string>()).Where(p => !string.IsNullOrEmpty(p)).ToArray();
         }
 
+        /// <summary>The (first) path deleted on dispose; null when none was given.</summary>
+        public string FilePath => _paths.FirstOrDefault();
+
         public void Dispose()
         {
             foreach (var path in _paths)

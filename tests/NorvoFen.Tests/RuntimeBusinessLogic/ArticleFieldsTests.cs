@@ -105,7 +105,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		}
 
 		[Fact]
-		public void ExportedArticleGroupIsReadBackWithANewVersion()
+		public void ExportedArticleGroupIsReadBackAndInsertedIntoAPage()
 		{
 			var article = createArticle();
 			var target = Path.Combine(_folder, "Groups", "Intro");
@@ -129,6 +129,19 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 
 			ArticleGroupExporter.Export(info);
 			Assert.Equal(2, ArticleGroup.LoadFromFolder(target).Version);
+
+			var imported = ArticleGroupImporter.Import(new ArticleGroupImportInformation
+			{
+				ArticleGroup = ArticleGroup.LoadFromFolder(target),
+				Project = article.WebProject,
+				Page = article.Page,
+				AreaName = "footer"
+			});
+			var container = Assert.Single(imported.ImportedContainers);
+			var copy = Assert.Single(container.GetArticles());
+			Assert.NotEqual(article.ID, copy.ID);
+			Assert.Equal("footer", copy.AreaName);
+			Assert.Equal("first", copy.Values["text"]);
 		}
 	}
 }

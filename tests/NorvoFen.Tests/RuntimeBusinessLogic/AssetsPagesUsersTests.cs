@@ -4,6 +4,9 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using System.IO;
 	using System.Linq;
 	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
@@ -108,6 +111,34 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			Assert.Equal("color:red", copy.GetAreaInlineCss("Main"));
 			copy.Name = " ";
 			Assert.False(copy.Validate(false));
+			project.Close();
+		}
+			[Fact]
+		public void ImageCopiedIntoAnotherAlbumGetsItsOwnFileAndObjectID()
+		{
+			var project = open();
+			// As ImageListControl's "copy to album": a new asset made from the selected one, stored in the chosen album.
+			var first = new WebAssetCategory(project) { Type = AssetType.Image, Name = "First" };
+			first.Store();
+			var second = new WebAssetCategory(project) { Type = AssetType.Image, Name = "Second" };
+			second.Store();
+			var png = Path.Combine(_folder, "red.png");
+			Directory.CreateDirectory(_folder);
+			using (var bitmap = new System.Drawing.Bitmap(3, 2)) bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+			var source = new WebImageAsset(project) { CategoryID = first.ID };
+			WebImageAssetImportController.SafeImport(StoreInformation.All, source, new ZlpFileInfo(png), "red.png", new WebImageImportFormat(), true, "Red");
+
+			var copy = new WebImageAsset(project);
+			WebImageAssetImportController.Copy(StoreInformation.All, copy, source, second.ID, true);
+
+			var read = project.AssetManager.GetImageAssetByID(copy.ID);
+			Assert.NotEqual(source.ID, read.ID);
+			Assert.NotEqual(source.ObjectID, read.ObjectID);
+			Assert.Equal(second.ID, read.CategoryID);
+			Assert.Equal("Red", read.Name);
+			Assert.NotEqual(source.GetFilePath(), read.GetFilePath());
+			Assert.True(read.DoesFileExist(ImageFileVersion.Original));
+			Assert.Single(project.AssetManager.GetImageAssetsByCategoryID(first.ID));
 			project.Close();
 		}
 	}

@@ -6,6 +6,8 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 	using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
 	using NorvoFen.RuntimeBusinessLogic.Publishing.Requirements;
+	using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Branches;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.OpenGraph;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
@@ -159,6 +161,41 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			helper.SetValues(new OpenGraphValuesModel(), page);
 			Assert.Equal("Club", helper.GetValues(page).Title);
 			project.Close();
+		}
+
+		[Fact]
+		public void ConnectionTestSendsAndRemovesItsFileAndKeepsTheFailure()
+		{
+			var target = Path.Combine(_folder, "webroot");
+			Directory.CreateDirectory(target);
+			var copy = new ConnectionTestController(null, new WebPublishingServer { WebPublishingProtocol = WebPublishingProtocolType.CopyInNetwork, ServerFolder = target }, null, null);
+			Assert.True(copy.Test(null, false, false));
+			Assert.Null(copy.FailedError);
+			Assert.Empty(Directory.GetFiles(target));
+
+			var unreachable = new ConnectionTestController(null, new WebPublishingServer { WebPublishingProtocol = WebPublishingProtocolType.FTP, ServerName = "127.0.0.1", Port = 1, UserName = "u", Password = "p" }, null, null);
+			Assert.False(unreachable.Test(null, false, false));
+			Assert.NotNull(unreachable.FailedError);
+		}
+
+		[Fact]
+		public void ContentExportArchiveHoldsTheDescriptionAndTheDatabase()
+		{
+			var project = open(create("Exported"));
+			var information = new BranchContentExportInformation { WebProject = project, Name = "My/Content", Description = "Club pages", DestinationFolderPath = _folder, ExportAsSingleFile = true };
+			BranchContentExportController.Export(information);
+			project.Close();
+
+			var archive = information.GetDestinationFilePathIntelligent();
+			Assert.Equal("My_Content.zip", archive.Name);
+			using (var zip = System.IO.Compression.ZipFile.OpenRead(archive.FullName))
+			{
+				Assert.Contains(zip.Entries, e => e.FullName == "project.db");
+				using (var reader = new StreamReader(zip.GetEntry("content.json").Open()))
+				{
+					Assert.Contains("Club pages", reader.ReadToEnd());
+				}
+			}
 		}
 	}
 }

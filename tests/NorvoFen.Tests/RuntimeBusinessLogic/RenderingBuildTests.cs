@@ -52,5 +52,27 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				Assert.Empty(build(site));
 			}
 		}
+
+		[Fact]
+		public void PagesAreRenderedFromTheLayoutsTemplatesWithTheirArticlesInTheirAreas()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var article = site.Project.ArticleManager.GetArticles(site.Home, true).Single();
+				article.StyleName = "Text";
+				article.Store();
+				var about = site.AddPage(site.Project.PageManager.FactorNewPage(), "About", "About us");
+
+				build(site);
+
+				var output = RenderEngine.GetOutputFolderPath(site.Project).FullName;
+				var home = File.ReadAllText(Path.Combine(output, RenderEngine.GetPageFileRelativePath(site.Home)));
+				// The page template's area holds the article, shown by its style's item template.
+				Assert.Matches(@"<main>\s*<div id=""article-\d+"">\s*<div class=""article"">[\s\S]*Hello <b>world</b>[\s\S]*</main>", home);
+				Assert.Contains("<title>Home</title>", home);
+				// The menu links every top page.
+				Assert.Contains(@"<a href=""" + RenderEngine.GetPageFileRelativePath(about).Replace('\\', '/') + @""">About</a>", home);
+			}
+		}
 	}
 }

@@ -29,7 +29,7 @@ namespace NorvoFen.Main.Html.CefSharp
             // A null or empty key is rejected because the key both finds the existing window and
             // prefixes the form's saved placement.
             if (string.IsNullOrEmpty(key)) throw new System.ArgumentOutOfRangeException(nameof(key), key, null);
-            Form iForm = MainHost.GetIntelligentActiveForm();
+            var iForm = MainHost.GetIntelligentActiveForm();
             FormHelper.SyncOrAsyncInvoke((Control)iForm, AsyncMode.WaitForCompletion, () => {
                 NorvoFenCefSharpDevToolsForm inst = Application.OpenForms.OfType<NorvoFenCefSharpDevToolsForm>().FirstOrDefault(f => f.IsHandleCreated && !f.IsDisposed && f.Key == key);
                 if (inst != null) {

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Linq;
 using ZetaLongPaths;
 using NorvoFen.CommonInterfaces;
+using NorvoFen.LicensingV16;
 using NorvoFen.Main.OnlineLayoutLibrary;
 using NorvoFen.Main.WebAccess;
 using NorvoFen.RuntimeBase;

@@ -13,7 +13,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection
 		/// <summary>
 		/// Null, empty and text without any image reference are returned unchanged.
 		/// </summary>
-		public static string ExpandImageOidsAndTheLike(string text)
+		public static string ExpandImageOidsAndTheLike(this string text)
 		{
 			if (string.IsNullOrEmpty(text))
 				return text;

@@ -830,11 +830,11 @@ namespace NorvoFen.Main.Project.Creation
                             WidgetDownloader = new WidgetDownloadController(),
                             BackupEnvironment = MainHost.Instance,
                             HtmlSpiderModuleDownloader =
-                                () => DynamicModulesHelper.CheckAndDownloadModule("htmlspider", null),
+                                () => DynamicModulesManager.CheckAndDownloadModule("htmlspider", null),
                             HtmlImportModuleDownloader =
-                                () => DynamicModulesHelper.CheckAndDownloadModule("htmlimporter", null),
+                                () => DynamicModulesManager.CheckAndDownloadModule("htmlimporter", null),
                             UpgradeModuleDownloader =
-                                () => DynamicModulesHelper.CheckAndDownloadModule("upgrade", null),
+                                () => DynamicModulesManager.CheckAndDownloadModule("upgrade", null),
                             ParentWindowHandle = _handle,
                             Context = MainHost.Instance.NewWebProjectContext(),
                             CmsTypeDetected = cmsType =>
@@ -909,7 +909,7 @@ namespace NorvoFen.Main.Project.Creation
                             processingBackgroundWorker.ReportProgress(0, msg);
                         }
                     },
-                    UpgradeModuleDownloader = () => DynamicModulesHelper.CheckAndDownloadModule("upgrade", null),
+                    UpgradeModuleDownloader = () => DynamicModulesManager.CheckAndDownloadModule("upgrade", null),
                     LayoutDownloader = new LayoutDownloadController(),
                     WidgetDownloader = new WidgetDownloadController(),
                     BackupEnvironment = MainHost.Instance,

@@ -771,7 +771,7 @@ namespace NorvoFen.Main.Project.WebsiteGeneration
                                                               LayoutDownloader = new LayoutDownloadController(),
                                                               BackupEnvironment = MainHost.Instance,
 
-                                                              UpgradeModuleDownloader = () => DynamicModulesHelper.CheckAndDownloadModule("upgrade", null),
+                                                              UpgradeModuleDownloader = () => DynamicModulesManager.CheckAndDownloadModule("upgrade", null),
 
                                                               ParentWindowHandle = _handle,
                                                               Context = MainHost.Instance.NewWebProjectContext(),
@@ -844,7 +844,7 @@ namespace NorvoFen.Main.Project.WebsiteGeneration
                                                                                                             processingBackgroundWorker.ReportProgress(0, msg);
                                                                                                         }
                                                                                                      },
-                                                                               UpgradeModuleDownloader = () => DynamicModulesHelper.CheckAndDownloadModule("upgrade", null),
+                                                                               UpgradeModuleDownloader = () => DynamicModulesManager.CheckAndDownloadModule("upgrade", null),
                                                                                LayoutDownloadProcessImplementer = new LayoutDownloadController(),
                                                                                BackupEnvironment = MainHost.Instance,
                                                                                

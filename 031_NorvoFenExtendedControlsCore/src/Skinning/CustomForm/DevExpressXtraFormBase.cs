@@ -35,6 +35,12 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
             NotifyNeedUpdateUI();
         }
 
+        /// <summary>Centres the form on the screen (Form.CenterToScreen, for code outside the form).</summary>
+        public void PublicCenterToScreen() => CenterToScreen();
+
+        /// <summary>Centres the form on its parent (Form.CenterToParent, for code outside the form).</summary>
+        public void PublicCenterToParent() => CenterToParent();
+
         public void NotifyNeedUpdateUI()
         {
             if (_insideNeedUpdateUI) return;

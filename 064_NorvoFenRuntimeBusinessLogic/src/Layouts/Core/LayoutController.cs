@@ -5,7 +5,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Core
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using ZetaLongPaths;
 
-	public static class LayoutController
+	public static partial class LayoutController
 	{
 		/// <summary>The folder name of the layout the program ships; a project that names no layout uses it.</summary>
 		public const string DefaultLayoutFolderName = @"Standard";

@@ -20,12 +20,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	using ZetaLongPaths;
 
 	/// <summary>
-	/// Builds the website: writes each page of <see cref="BuildParameterInfo.PagesToBuild"/> (and of
+	/// Builds the website: writes each page (from its layout's page template, see
+	/// <see cref="RenderPageFromTemplate"/>; a project without one gets its title and the texts of its articles) of <see cref="BuildParameterInfo.PagesToBuild"/> (and of
 	/// <see cref="RenderEngineParameterInfo.PageIDs"/>) as an HTML file into the project's output folder
 	/// and marks it as built, and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/>. A page is its title and the text of
 	/// its active articles, area by area.
 	/// </summary>
-	public class RenderEngine
+	public partial class RenderEngine
 	{
 		private const string OutputFolderName = @"output";
 
@@ -102,7 +103,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				var relativePath = GetPageFileRelativePath(page);
 				var file = new ZlpFileInfo(ZlpPathHelper.Combine(output.FullName, relativePath));
 				file.Directory.Create();
-				File.WriteAllText(file.FullName, renderPage(project, page), Encoding.UTF8);
+				File.WriteAllText(file.FullName, RenderPageFromTemplate(project, page) ?? renderPage(project, page), Encoding.UTF8);
 				project.PageManager.StorePageBuildState(page, PageBuildState.NoBuildRequired, new StoreInformation(OutputFlavor.Output));
 				written.Add(relativePath.Replace('\\', '/'));
 

@@ -4,7 +4,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring
 	/// For which outputs a stored change counts: <see cref="All"/> (every output) or one
 	/// <see cref="OutputFlavor"/>.
 	/// </summary>
-	public sealed class StoreInformation
+	public sealed partial class StoreInformation
 	{
 		private StoreInformation()
 		{

@@ -17,7 +17,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.SingleArticle
 	{
 		public static SingleArticleRenderResult RenderSingleArticle(WebArticle article)
 		{
-			return new SingleArticleRenderResult { Text = RenderEngine.RenderArticleHtml(article), HeadElements = string.Empty };
+			return new SingleArticleRenderResult { Text = RenderEngine.RenderArticleFromTemplate(article), HeadElements = string.Empty };
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.SingleContainer
 			var html = new StringBuilder();
 			foreach (var article in container.GetArticles(ArticleActiveMode.Active).OrderBy(a => a.OrderPosition))
 			{
-				html.AppendLine(RenderEngine.RenderArticleHtml(article));
+				html.AppendLine(RenderEngine.RenderArticleFromTemplate(article));
 			}
 			return new SingleArticleRenderResult { Text = html.ToString(), HeadElements = string.Empty };
 		}

@@ -7,6 +7,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 	using Newtonsoft.Json;
 	using NorvoFen.Data;
 	using NorvoFen.RuntimeBase.App;
+	using NorvoFen.RuntimeBase.Model;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
@@ -18,7 +19,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 	/// <see cref="Entail"/> a page's attribute counts for its pages below as well. Its
 	/// <see cref="FieldStyle"/> holds the one field that edits the value. Kept in [Attribute].
 	/// </summary>
-	public class WebAttribute
+	public class WebAttribute : IEmpty
 	{
 		public const string StandardCategoryName = @"Standard";
 
@@ -78,6 +79,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 				return _fieldStyle;
 			}
 		}
+
+		/// <summary>A new attribute without a name yet.</summary>
+		public bool IsEmpty => ID <= 0 && string.IsNullOrEmpty(Name);
 
 		/// <summary>The page the attribute is set on; null for a global (or template) attribute.</summary>
 		public WebPage Page => PageID > 0 ? WebProject.PageManager.GetPageByID(PageID) : null;

@@ -17,7 +17,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent
 	/// a row of their table with the page, the area, the position, CSS and field values. An area
 	/// holds containers, a container paragraphs, a paragraph columns, a column articles.
 	/// </summary>
-	public abstract class WebPageContentEntity : WebEntityBase
+	public abstract partial class WebPageContentEntity : WebEntityBase
 	{
 		private WebPage _page;
 

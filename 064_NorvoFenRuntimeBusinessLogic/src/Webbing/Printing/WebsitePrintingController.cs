@@ -109,7 +109,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Printing
 				html.AppendLine($@"<h{level}>{HttpUtility.HtmlEncode(number + page.TitleOrName)}</h{level}>");
 				foreach (var article in project.ArticleManager.GetArticles(page, true).OrderBy(a => a.AreaName).ThenBy(a => a.OrderPosition))
 				{
-					html.AppendLine(RenderEngine.RenderArticleHtml(article));
+					html.AppendLine(RenderEngine.RenderArticleFromTemplate(article));
 				}
 				html.AppendLine(@"</div>");
 				first = false;

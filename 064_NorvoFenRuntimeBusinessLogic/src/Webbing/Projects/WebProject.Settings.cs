@@ -18,5 +18,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 				return _settingsImages;
 			}
 		}
+
+		/// <summary>Writes the image settings too when the general settings are stored (the settings dialog changes both).</summary>
+		internal void storeLoadedSettingsImages()
+		{
+			_settingsImages?.Store();
+		}
 	}
 }

@@ -115,6 +115,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			_project.WriteSetting(Prefix + nameof(UseSimplifiedMainTree), UseSimplifiedMainTree.ToString());
 			_project.WriteSetting(Prefix + nameof(NorvoFenFooterLinkVisible), NorvoFenFooterLinkVisible.ToString());
 			_project.WriteSetting(Prefix + nameof(SitemapGenerationOption), ((int) SitemapGenerationOption).ToString());
+			_project.storeLoadedSettingsImages();
 		}
 
 		private string readString(string name, string defaultValue)

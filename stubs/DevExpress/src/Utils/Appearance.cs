@@ -8,7 +8,7 @@ namespace DevExpress.Utils
 	public enum DefaultBoolean { True, False, Default }
 	public enum HorzAlignment { Default, Near, Center, Far }
 	public enum VertAlignment { Default, Top, Center, Bottom }
-	public enum WordWrap { Default, Wrap, NoWrap }
+	public enum WordWrap { Default, Wrap, NoWrap, True = Wrap, False = NoWrap }
 	public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
 	public enum Locations { Default, Top, Bottom, Left, Right }
 

@@ -52,6 +52,7 @@ namespace DevExpress.Utils
 		public static ToolTipController DefaultController { get { return defaultController ?? (defaultController = new ToolTipController()); } }
 
 		readonly Dictionary<Control, string> tips = new Dictionary<Control, string>();
+		readonly Dictionary<Control, string> titles = new Dictionary<Control, string>();
 		TipWindow window;
 		Timer popTimer;
 
@@ -83,13 +84,16 @@ namespace DevExpress.Utils
 			tips[control] = text;
 		}
 		public string GetToolTip(Control control) { string t; return tips.TryGetValue(control, out t) ? t : null; }
+		/// <summary>The bold line above the control's tip.</summary>
+		public void SetTitle(Control control, string title) { if (control != null) titles[control] = title; }
+		public string GetTitle(Control control) { string t; return control != null && titles.TryGetValue(control, out t) ? t : null; }
 		public void SetSuperTip(Control control, SuperToolTip tip) { SetToolTip(control, tip == null ? null : tip.GetText()); }
 
 		void OnControlHover(object sender, EventArgs e)
 		{
 			var c = (Control)sender;
 			string t;
-			if (Active && tips.TryGetValue(c, out t) && !string.IsNullOrEmpty(t)) ShowHint(new ToolTipControllerShowEventArgs { ToolTip = t, SelectedControl = c }, Cursor.Position + new Size(0, 20));
+			if (Active && tips.TryGetValue(c, out t) && !string.IsNullOrEmpty(t)) ShowHint(new ToolTipControllerShowEventArgs { ToolTip = t, Title = GetTitle(c), SelectedControl = c }, Cursor.Position + new Size(0, 20));
 		}
 		void OnControlLeave(object sender, EventArgs e) { HideHint(); }
 

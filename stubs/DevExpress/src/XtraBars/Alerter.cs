@@ -62,6 +62,35 @@ namespace DevExpress.XtraBars.Alerter
 	}
 	public delegate void AlertClickEventHandler(object sender, AlertClickEventArgs e);
 
+	public enum AlertFormCloseReason { TimeUp, CloseClick, UserClosing }
+
+	public class AlertFormEventArgs : EventArgs
+	{
+		public AlertFormEventArgs(AlertFormCore form) { AlertForm = form; }
+		public AlertFormCore AlertForm { get; }
+	}
+	public delegate void AlertFormEventHandler(object sender, AlertFormEventArgs e);
+
+	public class AlertFormLoadEventArgs : AlertFormEventArgs
+	{
+		public AlertFormLoadEventArgs(AlertFormCore form) : base(form) { }
+	}
+	public delegate void AlertFormLoadEventHandler(object sender, AlertFormLoadEventArgs e);
+
+	public class AlertFormWidthEventArgs : EventArgs
+	{
+		public AlertFormWidthEventArgs(int width) { Width = width; }
+		public int Width { get; set; }
+	}
+	public delegate void AlertFormWidthEventHandler(object sender, AlertFormWidthEventArgs e);
+
+	public class AlertFormClosingEventArgs : AlertFormEventArgs
+	{
+		public AlertFormClosingEventArgs(AlertFormCore form, AlertFormCloseReason closeReason) : base(form) { CloseReason = closeReason; }
+		public AlertFormCloseReason CloseReason { get; }
+	}
+	public delegate void AlertFormClosingEventHandler(object sender, AlertFormClosingEventArgs e);
+
 	/// <summary>Shows alert forms over the owner's screen corner; they close after AutoFormDelay.</summary>
 	public class AlertControl : Component, IAlertControl
 	{
@@ -80,7 +109,10 @@ namespace DevExpress.XtraBars.Alerter
 		public bool ShowCloseButton { get; set; } = true;
 		public AlertButtonCollection Buttons { get; } = new AlertButtonCollection();
 		public event AlertClickEventHandler AlertClick;
-		public event EventHandler FormLoad;
+		public event AlertFormLoadEventHandler FormLoad;
+		public event AlertFormEventHandler BeforeFormShow;
+		public event AlertFormWidthEventHandler GetDesiredAlertFormWidth;
+		public event AlertFormClosingEventHandler FormClosing;
 		internal void RaiseAlertClick(AlertClickEventArgs e) { if (AlertClick != null) AlertClick(this, e); }
 		public void Show(Form owner, string caption, string text) { Show(owner, new AlertInfo(caption, text)); }
 		public void Show(Form owner, string caption, string text, Image image) { Show(owner, new AlertInfo(caption, text, image)); }
@@ -90,10 +122,21 @@ namespace DevExpress.XtraBars.Alerter
 			var screen = owner != null ? Screen.FromControl(owner).WorkingArea : Screen.PrimaryScreen.WorkingArea;
 			var size = new Size(320, 100);
 			var loc = FormLocation == AlertFormLocation.TopLeft ? screen.Location : FormLocation == AlertFormLocation.TopRight ? new Point(screen.Right - size.Width, screen.Top) : FormLocation == AlertFormLocation.BottomLeft ? new Point(screen.Left, screen.Bottom - size.Height) : new Point(screen.Right - size.Width, screen.Bottom - size.Height);
+			if (GetDesiredAlertFormWidth != null)
+			{
+				var widthArgs = new AlertFormWidthEventArgs(size.Width);
+				GetDesiredAlertFormWidth(this, widthArgs);
+				size.Width = widthArgs.Width;
+				if (FormLocation == AlertFormLocation.TopRight || FormLocation == AlertFormLocation.BottomRight) loc.X = screen.Right - size.Width;
+			}
 			var form = CreateAlertForm(loc, this, info);
 			form.Size = size;
-			form.Click += (s, e) => RaiseAlertClick(new AlertClickEventArgs(info, form));
-			if (FormLoad != null) FormLoad(this, EventArgs.Empty);
+			var closeReason = AlertFormCloseReason.TimeUp;
+			form.Click += (s, e) => { closeReason = AlertFormCloseReason.UserClosing; RaiseAlertClick(new AlertClickEventArgs(info, form)); };
+			form.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) { closeReason = AlertFormCloseReason.CloseClick; form.Close(); } };
+			form.FormClosing += (s, e) => { if (FormClosing != null) FormClosing(this, new AlertFormClosingEventArgs(form, closeReason)); };
+			if (BeforeFormShow != null) BeforeFormShow(this, new AlertFormEventArgs(form));
+			if (FormLoad != null) FormLoad(this, new AlertFormLoadEventArgs(form));
 			form.ShowAlert(owner, AutoFormDelay);
 		}
 		protected virtual AlertForm CreateAlertForm(Point location, AlertControl control, AlertInfo info) { return new AlertForm(location, control, info); }

@@ -33,6 +33,12 @@ namespace DevExpress.XtraEditors.Controls
 			if (appearanceHovered != null) AppearanceHovered.Assign(appearanceHovered);
 			if (appearancePressed != null) AppearancePressed.Assign(appearancePressed);
 		}
+		public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, string imageUri, KeyShortcut shortcut, AppearanceObject appearance, AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
+			: this(kind, caption, width, enabled, visible, isLeft, imageLocation, image, shortcut, appearance, toolTip, tag, superTip, enableImageTransparency)
+		{
+			if (appearanceHovered != null) AppearanceHovered.Assign(appearanceHovered);
+			if (appearancePressed != null) AppearancePressed.Assign(appearancePressed);
+		}
 		public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
 			: this(kind, caption, width, enabled, visible, isLeft, imageLocation, image) { Shortcut = shortcut; ToolTip = toolTip; Tag = tag; if (appearance != null) Appearance.Assign(appearance); }
 		public KeyShortcut Shortcut { get; set; }

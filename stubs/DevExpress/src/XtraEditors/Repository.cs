@@ -297,6 +297,8 @@ namespace DevExpress.XtraEditors.Repository
 		public DateTime MaxValue { get; set; } = DateTime.MaxValue;
 		protected override MaskProperties CreateMaskProperties() { return new MaskProperties { MaskType = MaskType.DateTime, EditMask = "d" }; }
 		public override BaseEditViewInfo CreateViewInfo() { return new DateEditViewInfo(this); }
+		/// <summary>The settings of the time part shown below the calendar.</summary>
+		public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
 	}
 
 	public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit

@@ -34,6 +34,8 @@ namespace DevExpress.XtraGrid
 		InfoCollection availableViews;
 		readonly VScrollBar vscroll = new VScrollBar { Dock = DockStyle.Right, Visible = false };
 
+		/// <summary>The editors the grid's columns share.</summary>
+		public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
 		public GridControl()
 		{
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
@@ -280,6 +282,48 @@ namespace DevExpress.XtraGrid.Views.Base
 		protected ColumnView() { Columns = new GridColumnCollection(this); }
 		protected ColumnView(GridControl grid) : base(grid) { Columns = new GridColumnCollection(this); }
 		public GridColumnCollection Columns { get; }
+
+		string activeFilterString;
+		bool activeFilterEnabled = true;
+		string findFilterText;
+		/// <summary>The filter of the rows; the program sets conditions "[Field] LIKE 'pattern'" ('%' any text, "[%]" a percent sign).</summary>
+		public string ActiveFilterString { get { return activeFilterString ?? string.Empty; } set { activeFilterString = value; RefreshData(); } }
+		public bool ActiveFilterEnabled { get { return activeFilterEnabled; } set { activeFilterEnabled = value; RefreshData(); } }
+		/// <summary>Shows only the rows with the text (case ignored) in one of their columns.</summary>
+		public string FindFilterText { get { return findFilterText ?? string.Empty; } set { findFilterText = value; RefreshData(); } }
+		void ApplyActiveFilter()
+		{
+			var like = activeFilterEnabled && !string.IsNullOrEmpty(activeFilterString)
+				? System.Text.RegularExpressions.Regex.Match(activeFilterString, @"^\s*\[(?<field>[^\]]+)\]\s+LIKE\s+'(?<pattern>(?:[^']|'')*)'\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase)
+				: null;
+			System.Text.RegularExpressions.Regex regex = null;
+			if (like != null && like.Success)
+			{
+				var pattern = like.Groups["pattern"].Value.Replace("''", "'");
+				var sb = new System.Text.StringBuilder("^");
+				for (var i = 0; i < pattern.Length; i++)
+				{
+					if (pattern[i] == '[' && i + 2 < pattern.Length && pattern[i + 2] == ']') { sb.Append(System.Text.RegularExpressions.Regex.Escape(pattern[i + 1].ToString())); i += 2; }
+					else if (pattern[i] == '%') sb.Append(".*");
+					else if (pattern[i] == '_') sb.Append('.');
+					else sb.Append(System.Text.RegularExpressions.Regex.Escape(pattern[i].ToString()));
+				}
+				regex = new System.Text.RegularExpressions.Regex(sb.Append('$').ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+			}
+			var find = FindFilterText.Trim();
+			if (regex == null && find.Length == 0) return;
+			Rows.RemoveAll(row =>
+			{
+				if (regex != null && !regex.IsMatch(Convert.ToString(ValueOf(row, like.Groups["field"].Value)) ?? string.Empty)) return true;
+				if (find.Length > 0)
+				{
+					var props = RowProperties ?? TypeDescriptor.GetProperties(row);
+					var fields = Columns.Count > 0 ? Columns.Select(c => c.FieldName) : props.Cast<PropertyDescriptor>().Select(p => p.Name);
+					if (!fields.Any(f => (Convert.ToString(ValueOf(row, f)) ?? string.Empty).IndexOf(find, StringComparison.CurrentCultureIgnoreCase) >= 0)) return true;
+				}
+				return false;
+			});
+		}
 		protected internal List<object> Rows { get; } = new List<object>();
 		protected internal PropertyDescriptorCollection RowProperties { get; private set; }
 		public override void RefreshData()
@@ -291,6 +335,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (list == null && ds is IEnumerable) list = ((IEnumerable)ds).Cast<object>().ToList();
 			if (list != null) foreach (var o in list) Rows.Add(o);
 			RowProperties = list is ITypedList ? ((ITypedList)list).GetItemProperties(null) : Rows.Count > 0 ? TypeDescriptor.GetProperties(Rows[0]) : null;
+			ApplyActiveFilter();
 			SortRows();
 			if (Columns.Count == 0 && RowProperties != null)
 				foreach (PropertyDescriptor p in RowProperties) { var c = Columns.AddField(p.Name); c.Caption = p.DisplayName; c.ColumnType = p.PropertyType; }
@@ -405,7 +450,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public bool InvertSelection { get; set; }
 		public GridMultiSelectMode MultiSelectMode { get; set; }
 		public bool UseIndicatorForSelection { get; set; } = true;
-		public bool ShowCheckBoxSelectorInGroupRow { get; set; }
+		public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
 		public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
 	}
 	public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
@@ -430,6 +475,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
 		public DevExpress.XtraGrid.Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
 	}
+	public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; public bool ShowDetailTabs { get; set; } = true; public bool AllowZoomDetail { get; set; } = true; }
 	public class GridOptionsFind { public bool AlwaysVisible { get; set; } public bool ShowCloseButton { get; set; } = true; }
 }
 
@@ -470,6 +516,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		readonly List<int> selected = new List<int>();
 		public GridView() { }
 		public GridView(GridControl grid) : base(grid) { }
+		public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
 		protected override string ViewName { get { return "GridView"; } }
 		public event FocusedRowChangedEventHandler FocusedRowChanged;
 		public event RowCellClickEventHandler RowCellClick;
@@ -570,7 +617,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 		{
 			selected.RemoveAll(r => !IsDataRow(r));
 			if (!IsDataRow(focusedRowHandle)) FocusedRowHandle = Rows.Count > 0 ? 0 : GridControl.InvalidRowHandle;
+			if (EndGrouping != null) EndGrouping(this, EventArgs.Empty);
 		}
+		/// <summary>The number of grouped columns (the stand-in shows the rows ungrouped).</summary>
+		public int GroupCount { get; set; }
+		/// <summary>Raised after the rows were (re)arranged from the data.</summary>
+		public event EventHandler EndGrouping;
 		public new GridViewInfo GetViewInfo() { return (GridViewInfo)ViewInfoCore; }
 		public GridHitInfo CalcHitInfo(Point pt) { return GetViewInfo().CalcHitInfo(pt); }
 		public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
@@ -607,7 +659,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 		public string DisplayText { get; internal set; }
 		public AppearanceObject Appearance { get; internal set; }
 	}
-	public enum GridHitTest { None, Column, ColumnPanel, Row, RowCell, EmptyRow, RowIndicator, GroupPanel }
+	public enum GridHitTest { None, Column, ColumnPanel, Row, RowCell, EmptyRow, RowIndicator, GroupPanel, ColumnButton }
 	public class GridColumnsInfo : List<GridColumnInfoArgs> { }
 	public class GridRowInfo { public int RowHandle { get; internal set; } public Rectangle Bounds { get; internal set; } }
 	public class GridColumnInfoArgs { public GridColumn Column { get; internal set; } public Rectangle Bounds { get; internal set; } }

@@ -24,7 +24,11 @@ namespace DevExpress.XtraTreeList
 	public enum ShowFilterPanelMode { Default, ShowAlways, Never }
 	public enum FilterMode { Default, Standard, Smart, Extended, ParentBranch, EntireBranch, Matches }
 	public enum DefaultNodeCheckBoxStyle { Default, Check, Radio }
-	public class TreeListOptionsFilter { public FilterMode FilterMode { get; set; } }
+	public class TreeListOptionsFilter { public FilterMode FilterMode { get; set; } public bool ExpandNodesOnFiltering { get; set; } public bool ShowAllValuesInCheckedFilterPopup { get; set; } = true; }
+	public class TreeListOptionsCustomization { public bool AllowBandMoving { get; set; } = true; public bool AllowBandResizing { get; set; } = true; public bool AllowChangeBandParent { get; set; } public bool AllowChangeColumnParent { get; set; } public bool AllowColumnMoving { get; set; } = true; public bool AllowColumnResizing { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; }
+	public class TreeListOptionsFind { public bool AllowIncrementalSearch { get; set; } public bool ShowClearButton { get; set; } = true; public bool ShowCloseButton { get; set; } = true; public bool ShowFindButton { get; set; } = true; }
+	/// <summary>The filter conditions set on the tree (the program filters by its CustomRowFilter handler and only clears them).</summary>
+	public class TreeListFilterInfoCollection : System.Collections.CollectionBase { }
 
 	public class CustomRowFilterEventArgs : NodeEventArgs { public CustomRowFilterEventArgs(TreeListNode node) : base(node) { Visible = true; } public bool Visible { get; set; } public bool Handled { get; set; } }
 	public delegate void CustomRowFilterEventHandler(object sender, CustomRowFilterEventArgs e);
@@ -153,6 +157,8 @@ namespace DevExpress.XtraTreeList
 		public TreeListNode TargetNode { get; }
 		public DragInsertPosition DragInsertPosition { get; }
 		public IDataObject Data { get { return Args.Data; } }
+		/// <summary>The node being dragged.</summary>
+		public TreeListNode Node { get { return Args.Data == null ? null : Args.Data.GetData(typeof(TreeListNode)) as TreeListNode; } }
 		public DragDropEffects Effect { get { return Args.Effect; } set { Args.Effect = value; } }
 	}
 
@@ -187,6 +193,7 @@ namespace DevExpress.XtraTreeList
 		public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
 		public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
 		public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
+		public DefaultBoolean ShowBandsMode { get; set; }
 	}
 	public class TreeListOptionsClipboard { public DefaultBoolean AllowCopy { get; set; } }
 	public class TreeListOptionsBehavior
@@ -205,6 +212,7 @@ namespace DevExpress.XtraTreeList
 		public bool ResizeNodes { get; set; } = true;
 		public bool AutoNodeHeight { get; set; } = true;
 		public bool AllowIncrementalSearch { get; set; }
+		public bool AllowBoundCheckBoxesInVirtualMode { get; set; }
 	}
 	public class TreeListOptionsSelection
 	{
@@ -216,7 +224,7 @@ namespace DevExpress.XtraTreeList
 		public bool InvertSelection { get; set; }
 		public bool SelectNodesOnRightClick { get; set; }
 	}
-	public class TreeListOptionsMenu { public bool EnableNodeMenu { get; set; } = true; public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; }
+	public class TreeListOptionsMenu { public bool ShowAutoFilterRowItem { get; set; } = true; public bool EnableNodeMenu { get; set; } = true; public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; }
 	public class TreeListOptionsDragAndDrop { public DragNodesMode DragNodesMode { get; set; } public DropNodesMode DropNodesMode { get; set; } }
 	public enum DragNodesMode { None, Single, Multiple }
 
@@ -322,6 +330,11 @@ namespace DevExpress.XtraTreeList
 		public object DataSource { get { return dataSource; } set { dataSource = value; LoadVirtualData(); } }
 		public TreeListOptionsFilter OptionsFilter { get; } = new TreeListOptionsFilter();
 		public TreeListOptionsClipboard OptionsClipboard { get; } = new TreeListOptionsClipboard();
+		public TreeListOptionsCustomization OptionsCustomization { get; } = new TreeListOptionsCustomization();
+		public TreeListOptionsFind OptionsFind { get; } = new TreeListOptionsFind();
+		public TreeListFilterInfoCollection ActiveFilter { get; } = new TreeListFilterInfoCollection();
+		/// <summary>Shows the nodes again as the CustomRowFilter handler lets them be shown.</summary>
+		public void FilterNodes() { LayoutChangedCore(); }
 		public ShowButtonModeEnum ShowButtonMode { get; set; }
 		public event CustomRowFilterEventHandler CustomRowFilter;
 		public event PopupMenuShowingEventHandler PopupMenuShowing;

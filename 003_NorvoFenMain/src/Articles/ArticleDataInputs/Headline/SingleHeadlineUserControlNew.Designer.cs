@@ -41,7 +41,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Headline
             components = new global::System.ComponentModel.Container();
             global::System.ComponentModel.ComponentResourceManager resources =
                 new global::System.ComponentModel.ComponentResourceManager(
-                    typeof(global::NorvoFen.Main.Articles.ArticleDataInputs.Headline.SingleHeadlineUserControlNew));
+                    typeof(global::NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Headline.SingleHeadlineUserControlNew));
             global::DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 =
                 new global::DevExpress.Utils.SerializableAppearanceObject();
             this.nameTextBox = new global::NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();

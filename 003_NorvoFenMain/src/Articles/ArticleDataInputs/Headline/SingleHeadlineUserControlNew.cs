@@ -19,6 +19,8 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using ButtonPressedEventArgs = DevExpress.XtraEditors.Controls.ButtonPressedEventArgs;
 
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
+
 namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Headline
 {
     [global::System.ComponentModel.Designer(typeof(MySingleLineInputCustomerDesigner))]
@@ -91,6 +93,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Headline
 
         public event EventHandler ContentChanged;
 
+        /// <summary>Raised with <see cref="ContentChanged"/>, for the field owners of the current editors.</summary>
+        public event EventHandler<EditControlValueChangedEventArgs> EditControlValueChanged;
+
+        public event EventHandler<EditControlValueChangedEventArgs> EditControlLiveValueChanged;
+
         #endregion
 
         #region Vars
@@ -134,6 +141,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Headline
                 if (value)
                 {
                     ContentChanged?.Invoke(this, EventArgs.Empty);
+                    EditControlLiveValueChanged?.Invoke(this, new EditControlValueChangedEventArgs());
+                    EditControlValueChanged?.Invoke(this, new EditControlValueChangedEventArgs());
                 }
             }
 

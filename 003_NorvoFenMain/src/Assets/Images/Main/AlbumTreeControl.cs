@@ -44,6 +44,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Deserializing;
 using NorvoFen.RuntimeGui.MiscTools;

@@ -3,7 +3,7 @@ using ZetaLongPaths;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 
-namespace NorvoFen.Main.Main.AreaSection.Combined
+namespace NorvoFen.Main.Main.RightAreaSection.Combined
 {
 	internal static class InfoTextHelper
 	{

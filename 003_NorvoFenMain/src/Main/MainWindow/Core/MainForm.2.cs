@@ -367,7 +367,7 @@ namespace NorvoFen.Main.Main.MainWindow.Core
 		private void ManuallyRunCumulatedBackgroundUpdate()
 		{
 			InternetConnectionCheckerHelper.CheckOrThrowIfNotConnected( "Für die Update-Prüfung müssen Sie mit dem Internet verbunden sein.", true, false );
-			InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable( "Für die Update-Prüfung müssen Sie mit dem Internet verbunden sein.", true, false );
+			InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable( "Für die Update-Prüfung müssen Sie mit dem Internet verbunden sein.", true, false );
 
 			WebProject project = MainHost.Instance.Project;
 			// The folder is captured on the UI thread; when no project is loaded the update check

@@ -97,7 +97,7 @@ namespace NorvoFen.Main.PageContent.Articles.Grouping
         /// </summary>
         private void fillAttributesList()
         {
-            if (LicenseManager.Instance.IsManufacturerInstallation)
+            if (NorvoFen.LicensingV16.LicenseManager.Instance.IsManufacturerInstallation)
             {
                 // Only manufacturer installations get a checkbox in each category group row, which
                 // ticks every attribute in that group at once.

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.BuildPublish.StatusIndicator {
+namespace NorvoFen.Main.BuildPublish.StatusIndicator {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -23,7 +23,7 @@ namespace NorvoFen.Main.UI.BuildPublish.StatusIndicator {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("NorvoFen.Main.UI.BuildPublish.StatusIndicator.AlertWindowResources", typeof(AlertWindowResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("NorvoFen.Main.BuildPublish.StatusIndicator.AlertWindowResources", typeof(AlertWindowResources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

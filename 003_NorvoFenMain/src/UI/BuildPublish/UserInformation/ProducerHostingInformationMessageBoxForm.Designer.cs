@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.BuildPublish.UserInformation
+namespace NorvoFen.Main.BuildPublish.UserInformation
 {
 	partial class ProducerHostingInformationMessageBoxForm
 	{
@@ -16,13 +16,13 @@ namespace NorvoFen.Main.UI.BuildPublish.UserInformation
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProducerHostingInformationMessageBoxForm));
-			this.formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
-			this.buttonFullDialog = new SolsaRel.Skinning.CustomHyperLinkEdit.MyColoredHyperLinkEdit();
-			this.buttonNo = new SolsaRel.Skinning.CustomButton.MySimpleButton();
-			this.buttonYes = new SolsaRel.Skinning.CustomButton.MySimpleButton();
-			this.panelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-			this.myLargeHyperLinkEdit1 = new SolsaRel.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit();
-			this.myLargeLabelControl2 = new SolsaRel.Skinning.CustomLabelEdit.MyLargeLabelControl();
+			this.formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
+			this.buttonFullDialog = new NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyColoredHyperLinkEdit();
+			this.buttonNo = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.buttonYes = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+			this.myLargeHyperLinkEdit1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit();
+			this.myLargeLabelControl2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLargeLabelControl();
 			this.formBottomPanel1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.buttonFullDialog.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
@@ -133,12 +133,12 @@ namespace NorvoFen.Main.UI.BuildPublish.UserInformation
 			this.ResumeLayout(false);
 		}
 
-		private SolsaRel.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
-		private SolsaRel.Skinning.CustomButton.MySimpleButton buttonYes;
-		private SolsaRel.Skinning.CustomPanel.MyPanelControl panelControl1;
-		private SolsaRel.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit myLargeHyperLinkEdit1;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLargeLabelControl myLargeLabelControl2;
-		private SolsaRel.Skinning.CustomHyperLinkEdit.MyColoredHyperLinkEdit buttonFullDialog;
-		private SolsaRel.Skinning.CustomButton.MySimpleButton buttonNo;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonYes;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panelControl1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit myLargeHyperLinkEdit1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLargeLabelControl myLargeLabelControl2;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyColoredHyperLinkEdit buttonFullDialog;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonNo;
 	}
 }

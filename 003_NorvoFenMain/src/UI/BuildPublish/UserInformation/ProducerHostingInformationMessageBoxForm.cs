@@ -1,13 +1,15 @@
 using System;
 using System.Configuration;
 using System.Windows.Forms;
-using SolsaRel.General.Base;
-using NorvoFen.Main.Code.AppHost;
-using NorvoFen.RuntimeBusinessLogic.Webbing;
-using NorvoFen.Main.UI.Project.PublishingSettings;
-using Zeta.EnterpriseLibrary.Common;
+using EltaTor.Common;
+using EltaTor.Tools.Storage;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Project.PublishingSettings;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 
-namespace NorvoFen.Main.UI.BuildPublish.UserInformation
+namespace NorvoFen.Main.BuildPublish.UserInformation
 {
 	public partial class ProducerHostingInformationMessageBoxForm : DevExpressXtraFormBase
 	{
@@ -15,22 +17,27 @@ namespace NorvoFen.Main.UI.BuildPublish.UserInformation
 		{
 			get
 			{
-				return (MainHost.Current != null)
-					&& (MainHost.Current.WebProject.IsLoaded)
-					&& (MainHost.Current.WebProject.SettingsPublishing.PrimaryPublishingServer != null)
-					&& (MainHost.Current.WebProject.SettingsPublishing.PrimaryPublishingServer.WebPublishingProtocol == PublishingSettings.WebPublishingProtocolType.worldspace);
+				return (MainHost.Instance != null)
+					&& (MainHost.Instance.WebProject.IsLoaded)
+					&& (MainHost.Instance.WebProject.SettingsPublishing.PrimaryPublishingServer != null)
+					&& (MainHost.Instance.WebProject.SettingsPublishing.PrimaryPublishingServer.WebPublishingProtocol == WebPublishingProtocolType.ProducerHosting);
 			}
+		}
+
+		public static DialogResult ShowAsMessageBox(IWin32Window owner, out bool didProcess)
+		{
+			return ShowAsMessageBox(owner, true, out didProcess);
 		}
 
 		public static DialogResult ShowAsMessageBox(IWin32Window owner, bool allowNo, out bool didProcess)
 		{
 			if (IsProducerHostingPublishing)
 			{
-				DateTime lastShown = ConvertHelper.ToDateTime(MainHost.Current.WebProject.SettingsDynamic["ProducerHostingInformationMessageBoxForm.LastShown"]);
+				DateTime lastShown = ConvertHelper.ToDateTime(MainHost.Instance.WebProject.SettingsDynamic["ProducerHostingInformationMessageBoxForm.LastShown"]);
 				if ((lastShown <= DateTime.Now.AddDays(-1)) || (ConvertHelper.ToBoolean(ConfigurationManager.AppSettings["producerHostingInformationMessageBoxForm.forceShow"])))
 				{
-					MainHost.Current.WebProject.SettingsDynamic["ProducerHostingInformationMessageBoxForm.LastShown"] = DateTime.Now;
-					MainHost.Current.WebProject.SettingsDynamic.Flush();
+					MainHost.Instance.WebProject.SettingsDynamic["ProducerHostingInformationMessageBoxForm.LastShown"] = DateTime.Now;
+					MainHost.Instance.WebProject.SettingsDynamic.Flush();
 
 					using (ProducerHostingInformationMessageBoxForm form = new ProducerHostingInformationMessageBoxForm())
 					{
@@ -60,12 +67,12 @@ namespace NorvoFen.Main.UI.BuildPublish.UserInformation
 
 		public static void ResetUsage()
 		{
-			Zeta.EnterpriseLibrary.Tools.Storage.PersistanceHelper.SaveValue(
+			PersistanceHelper.SaveValue(
 				"ProducerHostingInformationMessageBoxForm.LastShown", null);
 			if (IsProducerHostingPublishing)
 			{
-				MainHost.Current.WebProject.SettingsDynamic["ProducerHostingInformationMessageBoxForm.LastShown"] = null;
-				MainHost.Current.WebProject.SettingsDynamic.Flush();
+				MainHost.Instance.WebProject.SettingsDynamic["ProducerHostingInformationMessageBoxForm.LastShown"] = null;
+				MainHost.Instance.WebProject.SettingsDynamic.Flush();
 			}
 		}
 
@@ -75,14 +82,14 @@ namespace NorvoFen.Main.UI.BuildPublish.UserInformation
 
 			if (!this.DesignMode)
 			{
-				this.buttonFullDialog.ForeColor = SolsaRel.Skinning.SkinHelper.FormElementTextColor;
+				this.buttonFullDialog.ForeColor = ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogElementTextColor;
 			}
 		}
 
 		private void myLargeHyperLinkEdit1_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
 		{
 			e.Handled = true;
-			MainHost.Current.ExecuteOnlineCommand("ZPHosting");
+			MainHost.Instance.ExecuteOnlineCommand("ZPHosting");
 		}
 
 		private void buttonFullDialog_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.Project.Accounting
+namespace NorvoFen.Main.Project.Accounting
 {
 	public delegate bool CheckPasswordValidHandler(string userName, object userState);
 }

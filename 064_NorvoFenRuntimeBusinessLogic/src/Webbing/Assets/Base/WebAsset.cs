@@ -202,6 +202,23 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base
 			}
 		}
 
+		/// <summary>
+		/// Makes this (new) asset a copy of another asset of the same project in the category: its
+		/// values, a new ObjectID (on Store) and a copy of its file (copied by Store).
+		/// </summary>
+		internal void CopyAsNewAssetFrom(WebAsset source, int categoryID)
+		{
+			CopyValuesFrom(source);
+			ObjectID = null;
+			FileName = null;
+			CategoryID = categoryID;
+			var file = source._pendingSourceFile ?? source.StoredFile;
+			if (file != null && file.Exists)
+			{
+				SetSourceFile(file);
+			}
+		}
+
 		internal virtual void Read(DataRow row)
 		{
 			ID = DBHelper.ReadFieldInteger(row[@"ID"]);

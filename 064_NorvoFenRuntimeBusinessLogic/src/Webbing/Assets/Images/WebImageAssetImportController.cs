@@ -23,6 +23,26 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 		}
 
 		/// <summary>
+		/// Makes <paramref name="destination"/> (a new asset) a copy of <paramref name="source"/> in the
+		/// album <paramref name="categoryID"/>, after its last image; with <paramref name="store"/> it is stored.
+		/// </summary>
+		public static void Copy(StoreInformation storeInformation, WebImageAsset destination, WebImageAsset source, int categoryID, bool store)
+		{
+			destination.CopyFrom(source);
+			destination.CopyAsNewAssetFrom(source, categoryID);
+			var category = destination.WebProject.AssetManager.GetAssetCategoryByID(categoryID);
+			if (category != null)
+			{
+				destination.OrderPosition = category.HighestAssetOrderPosition + 1;
+			}
+
+			if (store)
+			{
+				destination.Store(storeInformation);
+			}
+		}
+
+		/// <summary>
 		/// Imports an image file into the asset in the given format and size (larger images are
 		/// scaled down, keeping their proportions) and names it <paramref name="name"/> or else after
 		/// <paramref name="fileName"/>; with <paramref name="store"/> the asset is stored too.

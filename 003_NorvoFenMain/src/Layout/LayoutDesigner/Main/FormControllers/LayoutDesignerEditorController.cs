@@ -93,8 +93,8 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 				AsyncMode.Async,
 				() =>
 				{
-					_information.GuiInfo.FullEditor.Dock = DockStyle.Fill;
-					_information.GuiInfo.FullEditor.Visible = true;
+					_information.GuiInfo.FullEditorTyped.Dock = DockStyle.Fill;
+					_information.GuiInfo.FullEditorTyped.Visible = true;
 				});
 		}
 		private ILayoutEditor getCurrentLayoutEditor()

@@ -160,11 +160,11 @@ namespace NorvoFen.Main.Main.MainWindow.Operations.EditProject
 
                     if (frm.ShopWasActivated)
                     {
-                        EditShopController.ActivateShop(letSituationDecide: true);
+                        EditShopController.ActivateShop(wantBuildIfModified: true);
                     }
                     else if (frm.ShopWasDeactivated)
                     {
-                        EditShopController.DeactivateShop(letSituationDecide: true);
+                        EditShopController.DeactivateShop(wantBuildIfModified: true);
                     }
 
                     // The UI is refreshed before the optional rebuild so the new settings show

@@ -113,14 +113,14 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
         {
             _owner = owner;
 
-            this.cssBackgroundImageSelectSimpleUserControlContentControl1.SetOwner(owner);
+            ((ISimpleEditControl)this.cssBackgroundImageSelectSimpleUserControlContentControl1).SetOwner(owner);
         }
 
         void ISimpleEditControl.SetItem(LayoutConfigurationItem item)
         {
             _item = item;
 
-            this.cssBackgroundImageSelectSimpleUserControlContentControl1.SetItem(item);
+            ((ISimpleEditControl)this.cssBackgroundImageSelectSimpleUserControlContentControl1).SetItem(item);
         }
 
         private void simpleColorEditDropDownContentControl1_EditControlValueChanged(object sender, EventArgs e)

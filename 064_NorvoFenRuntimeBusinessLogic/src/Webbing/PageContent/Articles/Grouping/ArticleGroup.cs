@@ -55,6 +55,25 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping
 			return group;
 		}
 
+		/// <summary>Reads the group again from its folder (e.g. after it was downloaded anew); nothing for a group not read from a folder.</summary>
+		public void ReloadContent()
+		{
+			var reloaded = LoadedFromJsonFolderPath == null ? null : LoadFromFolder(LoadedFromJsonFolderPath);
+			if (reloaded == null)
+			{
+				return;
+			}
+
+			Name = reloaded.Name;
+			UIName = reloaded.UIName;
+			Description = reloaded.Description;
+			Version = reloaded.Version;
+			FastInserts = reloaded.FastInserts;
+			Articles = reloaded.Articles;
+			Attributes = reloaded.Attributes;
+			ImageFiles = reloaded.ImageFiles;
+		}
+
 		/// <summary>Writes the group into the folder (articlegroup.json).</summary>
 		public void SaveToFolder(string folderPath)
 		{

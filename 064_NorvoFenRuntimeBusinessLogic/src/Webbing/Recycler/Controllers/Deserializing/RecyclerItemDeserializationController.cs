@@ -20,7 +20,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Deserializi
 	/// IDs, the references among them carried over), placed under the parent the caller names.
 	/// The entry itself stays; the caller deletes it.
 	/// </summary>
-	public class RecyclerItemDeserializationController
+	public partial class RecyclerItemDeserializationController
 	{
 		/// <summary>The tables in insert order and, per table, the columns that refer to another table.</summary>
 		private static readonly (string Table, Dictionary<string, string> References)[] _tables =
