@@ -11,10 +11,15 @@ namespace NorvoFen.CommonInterfaces
 		/// </summary>
 		public static Cancelable GetCancelable(this BackgroundWorker worker)
 		{
-			return new Cancelable(
-				o => worker.WorkerSupportsCancellation && worker.CancellationPending
-					? CancelMode.Cancel
-					: CancelMode.Continue);
+			return new Cancelable(o => worker.DecideCancelMode());
+		}
+
+		/// <summary>Cancel when the worker has a pending cancellation, else continue.</summary>
+		public static CancelMode DecideCancelMode(this BackgroundWorker worker)
+		{
+			return worker.WorkerSupportsCancellation && worker.CancellationPending
+				? CancelMode.Cancel
+				: CancelMode.Continue;
 		}
 	}
 }

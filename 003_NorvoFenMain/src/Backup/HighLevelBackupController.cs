@@ -24,6 +24,7 @@ using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.Main.Tools.Idle;
 using NorvoFen.ExtendedControls.Core.Specialized.NotifyBar;
 using NorvoFen.Main.Properties;
+using NorvoFen.Main.Main.MainWindow;
 
 namespace NorvoFen.Main.Backup
 {

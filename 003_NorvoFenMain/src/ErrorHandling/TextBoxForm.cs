@@ -179,7 +179,7 @@ namespace NorvoFen.Main.ErrorHandling
         /// <summary>
         /// Must be called before Ctrl+Q is pressed for quitting to work.
         /// </summary>
-        public void Initialize(bool canQuit)
+        public void Initialize(bool canQuit = false)
         {
             _canQuit = canQuit;
         }

@@ -50,5 +50,16 @@ namespace NorvoFen.Main.OnlineLayoutLibrary
     {
         public OnlineLayoutLibrarySingleLayoutResult[] LayoutResults { get; set; }
         public InfoValue[] AdditionalInfos { get; set; }
+
+        // A request for one layout (LayoutFolderName) is answered by the first result; with none,
+        // nothing newer is on offer.
+        [XmlIgnore]
+        public bool NotAllowedToSelectLayout => LayoutResults != null && LayoutResults.Length > 0 && LayoutResults[0].NotAllowedToSelectLayout;
+
+        [XmlIgnore]
+        public bool YourVersionIsUpToDate => LayoutResults == null || LayoutResults.Length == 0 || LayoutResults[0].YourVersionIsUpToDate;
+
+        [XmlIgnore]
+        public byte[] ContentBytes => LayoutResults != null && LayoutResults.Length > 0 ? LayoutResults[0].ContentBytes : null;
     }
 }

@@ -326,7 +326,7 @@ namespace NorvoFen.Main.ProjectSending
 
     public static void CheckInternetConnected()
     {
-      InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable(
+      InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable(
         "Für das Senden Ihres Projekts müssen Sie mit dem Internet verbunden sein.",
         true);
     }

@@ -16,6 +16,7 @@ using NorvoFen.Main.Logging;
 using NorvoFen.Main.Main;
 using NorvoFen.Main.Main.CommandLineProcessing;
 using NorvoFen.Main.Main.MainWindow.Core;
+using NorvoFen.Main.Main.MainWindow;
 using NorvoFen.Main.Properties;
 using NorvoFen.Main.Tools.Idle;
 using NorvoFen.Main.Updating.Layout;

@@ -47,5 +47,19 @@ namespace NorvoFen.RuntimeBase.Collections
 			var index = existingItem == null ? -1 : list.IndexOf(existingItem);
 			list.Insert(index < 0 ? list.Count : index + 1, newItem);
 		}
+
+		/// <summary>Inserts the items, in their order, in front of the given one; at the start when that one is null or not in the list.</summary>
+		public static void InsertBefore<T>(this List<T> list, T existingItem, IEnumerable<T> newItems) where T : class
+		{
+			var index = existingItem == null ? -1 : list.IndexOf(existingItem);
+			list.InsertRange(index < 0 ? 0 : index, newItems.ToList());
+		}
+
+		/// <summary>Inserts the items, in their order, behind the given one; at the end when that one is null or not in the list.</summary>
+		public static void InsertAfter<T>(this List<T> list, T existingItem, IEnumerable<T> newItems) where T : class
+		{
+			var index = existingItem == null ? -1 : list.IndexOf(existingItem);
+			list.InsertRange(index < 0 ? list.Count : index + 1, newItems.ToList());
+		}
 	}
 }

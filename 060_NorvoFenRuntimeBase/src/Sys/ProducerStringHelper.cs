@@ -30,6 +30,12 @@ namespace NorvoFen.RuntimeBase.Sys
 			return @"[a-zA-Z0-9_\-\." + additional + "]";
 		}
 
+		/// <summary>The text, or the fallback when the text is null or empty.</summary>
+		public static string IfNullOrEmpty(this string text, string fallback)
+		{
+			return string.IsNullOrEmpty(text) ? fallback : text;
+		}
+
 		/// <summary>The text without leading and trailing white space; null when nothing is left.</summary>
 		public static string TrimIntelligent(this string text)
 		{

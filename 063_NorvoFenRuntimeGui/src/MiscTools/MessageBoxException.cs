@@ -10,6 +10,11 @@ namespace NorvoFen.RuntimeGui.MiscTools
 	[Serializable]
 	public class MessageBoxException : Exception
 	{
+		public MessageBoxException(string message, MessageBoxIcon icon)
+			: this(message, MessageBoxButtons.OK, icon)
+		{
+		}
+
 		public MessageBoxException(string message, MessageBoxButtons buttons, MessageBoxIcon icon)
 			: this(message, buttons, icon, false)
 		{

@@ -218,3 +218,11 @@ ALTER TABLE [Page] ADD [OpenGraphDescription] TEXT;
 ALTER TABLE [Page] ADD [OpenGraphImageOid] TEXT;
 ALTER TABLE [Page] ADD [OpenGraphOwnsImage] INTEGER NOT NULL DEFAULT 0;
 ALTER TABLE [PageItem] ADD [Excerpt] TEXT;
+
+-- Symlinks (Webbing/PageContent/Symlinks): a container, paragraph, column or article that shows another one of the project.
+CREATE TABLE [Symlink] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[ElementType] INTEGER NOT NULL,
+	[ElementID] INTEGER NOT NULL,
+	[TargetID] INTEGER NOT NULL
+);

@@ -22,7 +22,6 @@ using global::NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Restore;
 using global::NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using global::NorvoFen.RuntimeBusinessLogic.Layouts.Downloading;
 using global::NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.Downloading;
-using global::NorvoFen.Upgrading.ClientLibrary.Projects.Interface;
 using global::NorvoFen.Main.Updating.Layout;
 using global::NorvoFen.Main.Updating.Widget;
 using global::NorvoFen.CommonInterfaces;

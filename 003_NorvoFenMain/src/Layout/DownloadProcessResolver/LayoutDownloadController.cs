@@ -81,7 +81,7 @@ namespace NorvoFen.Main.Layout.DownloadProcessResolver
                 if (force || layout.Configuration.WasDownloaded ||
                     IncompleteLayoutHelper.IsLayoutIncomplete(layout))
                 {
-                    ProxyEnsurer.EnsureProxyConnected(true);
+                    ProxyEnsurer.EnsureProxyConnected("Für den Layout-Download müssen Sie mit dem Internet verbunden sein.", true);
 
                     OnlineLayoutLibraryDownloadLayoutInformation send =
                         new OnlineLayoutLibraryDownloadLayoutInformation

@@ -388,6 +388,7 @@ namespace NorvoFen.Main.Shop.Settings
 		ArticleEditFormBase IAdvancedArticleSettingsHolder.Form => null;
 		PageTemplateAreaInfo IAdvancedArticleSettingsHolder.AreaInfo => null;
 		ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.RssCheckEdit => null;
+		ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.InheritCheckEdit => null;
 		ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit IAdvancedArticleSettingsHolder.MoreLinkEdit => null;
 
 		void IAdvancedArticleSettingsHolder.Expand()

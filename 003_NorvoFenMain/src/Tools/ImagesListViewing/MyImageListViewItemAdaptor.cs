@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Linq;
 using Manina.Windows.Forms;
 using Manina.Windows.Forms.ImageListViewItemAdaptors;
-using Manina.Windows.Forms.Utility;
+using static Manina.Windows.Forms.Utility;
 using MoreLinq;
 using ZetaLongPaths;
 using NorvoFen.BaseImaging;

@@ -43,7 +43,7 @@ namespace NorvoFen.Main.Tools.Licensing
 
 		private void doInitialize()
 		{
-			_browser = new NorvoFenCefSharpWebBrowserControl(urlToLoad: FreewareEditHelper.GetUrl(), producerComponent: null)
+			_browser = new NorvoFenCefSharpWebBrowserControl(FreewareEditHelper.GetUrl(), null)
 			{
 				Dock = DockStyle.Fill
 			};
@@ -161,7 +161,7 @@ namespace NorvoFen.Main.Tools.Licensing
 			/// </summary>
 			public void LicenseDialog()
 			{
-				MainWindow.Operations.EditProject.LicensingController.ShowLicenseDialog(false, null, false);
+				Main.MainWindow.Operations.EditProject.LicensingController.ShowLicenseDialog(false, null, false);
 			}
 
 			#endregion

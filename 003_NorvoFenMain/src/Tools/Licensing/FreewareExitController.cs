@@ -34,7 +34,7 @@ namespace NorvoFen.Main.Tools.Licensing
                 }
                 else
                 {
-                    frm = new FreewareExitWebForm();
+                    frm = new FreewareExitCefWebForm();
                 }
                 using (frm)
                 {

@@ -77,7 +77,7 @@ namespace NorvoFen.Main.Tools.Options
             // and the switch then uses the enum's default.
             if (oldValue != newValue)
             {
-                ProducerSkinManager.Instance.SwitchSkin(skinComboBox.GetValue<ProducerSkinType>().GetValueOrDefault());
+                ProducerSkinManager.Instance.SwitchSkin(skinComboBox.GetValue<ProducerSkinType>().GetValueOrDefault(), false);
                 // A changed skin is applied only after a restart, so the owning dialog is told to
                 // ask the user for one.
                 _owner.NeedAskRestart = true;

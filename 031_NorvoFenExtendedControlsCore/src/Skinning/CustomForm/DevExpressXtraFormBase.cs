@@ -35,6 +35,9 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
             NotifyNeedUpdateUI();
         }
 
+        /// <summary>Whether this form is the application's active (foreground) window.</summary>
+        protected bool IsForegroundWindow => ActiveForm == this;
+
         /// <summary>Centres the form on the screen (Form.CenterToScreen, for code outside the form).</summary>
         public void PublicCenterToScreen() => CenterToScreen();
 

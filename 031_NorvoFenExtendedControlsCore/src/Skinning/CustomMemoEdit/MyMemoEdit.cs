@@ -57,6 +57,50 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit
 
 		protected override Padding DefaultMargin => MyTextEdit.DefMargin;
 
+		private bool _hideScrollbarsIfContentMatches;
+
+		/// <summary>Shows the scroll bars only while the text does not fit into the editor.</summary>
+		[DefaultValue(false)]
+		public bool HideScrollbarsIfContentMatches
+		{
+			get { return _hideScrollbarsIfContentMatches; }
+			set
+			{
+				_hideScrollbarsIfContentMatches = value;
+				updateScrollbarsVisibility();
+			}
+		}
+
+		protected override void OnEditValueChanged()
+		{
+			base.OnEditValueChanged();
+			updateScrollbarsVisibility();
+		}
+
+		protected override void OnSizeChanged(System.EventArgs e)
+		{
+			base.OnSizeChanged(e);
+			updateScrollbarsVisibility();
+		}
+
+		private void updateScrollbarsVisibility()
+		{
+			if (MaskBox == null) return;
+
+			if (!_hideScrollbarsIfContentMatches)
+			{
+				MaskBox.ScrollBars = Properties.ScrollBars;
+				return;
+			}
+
+			var textSize = TextRenderer.MeasureText(
+				MaskBox.Text,
+				MaskBox.Font,
+				new System.Drawing.Size(MaskBox.ClientSize.Width, int.MaxValue),
+				TextFormatFlags.WordBreak | TextFormatFlags.TextBoxControl);
+			MaskBox.ScrollBars = textSize.Height <= MaskBox.ClientSize.Height ? ScrollBars.None : Properties.ScrollBars;
+		}
+
 		protected override void OnCreateControl()
 		{
 			base.OnCreateControl();

@@ -28,6 +28,9 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl
             return false;
         }
 
+        /// <summary>Whether the form holding this control is the application's active (foreground) window.</summary>
+        protected bool IsForegroundWindow => FindForm() is Form form && Form.ActiveForm == form;
+
         protected UpdateUIController UuiController
         {
             get { return _uuiController ?? (_uuiController = new UpdateUIController(this)); }

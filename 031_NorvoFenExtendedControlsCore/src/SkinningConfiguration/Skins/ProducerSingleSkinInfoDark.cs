@@ -546,6 +546,25 @@ public sealed class ProducerSingleSkinInfoDark : ProducerSingleSkinInfoBase
 						ButtonSecondaryNormalTextColor = Color.FromArgb(58, 58, 58),
 						ButtonSecondaryHoverTextColor = Color.FromArgb(58, 58, 58)
 					}
+				},
+				{
+					NotifyBarIcon.Warning,
+					new NotifyBarDiscreteContextInfo
+					{
+						IconColor = Color.FromArgb(64, 47, 0),
+						CloseColor = Color.FromArgb(64, 47, 0),
+						CloseColorHover = Color.FromArgb(0, 0, 0),
+						BackgroundImage = ExternalResources.SkinningResourcesHolder.X67,
+						TextColor = Color.FromArgb(64, 47, 0),
+						LinkColor = Color.FromArgb(0, 83, 138),
+						IconSvg = ExternalResources.SkinningResourcesHolder.S04,
+						ButtonSkinElementNamePrimary = "ButtonZetaInfoBarYellowPrimary",
+						ButtonSkinElementNameSecondary = "ButtonZetaInfoBarYellowSecondary",
+						ButtonPrimaryNormalTextColor = Color.FromArgb(58, 58, 58),
+						ButtonPrimaryHoverTextColor = Color.FromArgb(58, 58, 58),
+						ButtonSecondaryNormalTextColor = Color.FromArgb(58, 58, 58),
+						ButtonSecondaryHoverTextColor = Color.FromArgb(58, 58, 58)
+					}
 				}
 			}
 		};

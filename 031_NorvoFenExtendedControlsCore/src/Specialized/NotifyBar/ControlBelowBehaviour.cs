@@ -13,6 +13,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar
         Move,
         Resize,
         /// <summary>The bar docks inside the parent, whose docked controls make room for it.</summary>
-        Inside
+        Inside,
+        /// <summary>The bar docks before ZIndexBeforeControl; the docked controls below make room for it.</summary>
+        ZIndex
     }
 }

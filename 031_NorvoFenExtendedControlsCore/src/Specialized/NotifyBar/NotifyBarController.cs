@@ -176,6 +176,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar {
 					break;
 				}
 				case ControlBelowBehaviour.Inside:
+				case ControlBelowBehaviour.ZIndex:
 					break;
 				default:
 					throw new System.ArgumentOutOfRangeException();
@@ -227,6 +228,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar {
 					break;
 				}
 				case ControlBelowBehaviour.Inside:
+				case ControlBelowBehaviour.ZIndex:
 					break;
 				default:
 					throw new System.ArgumentOutOfRangeException();

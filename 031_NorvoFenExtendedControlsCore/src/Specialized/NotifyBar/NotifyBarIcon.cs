@@ -1,5 +1,5 @@
 /*
- * Icon kinds for a notify bar: error, information, success and backup feedback. Error is member
+ * Icon kinds for a notify bar: error, information, success, backup feedback and warning. Error is member
  * zero and thus the value of any unset field.
  */
 namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar
@@ -25,6 +25,11 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar
         /// Give some feedback about an automatic process, like backup.
         /// </summary>
         Backup,
+
+        /// <summary>
+        /// Something needs the user's attention.
+        /// </summary>
+        Warning,
 
         Info = Information
     }

@@ -48,7 +48,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 		SharedLayout,
 		System,
 		ProjectRoot,
-		Project
+		Project,
+		Common,
+		Layout
 	}
 
 	/// <summary>What is searched for in the folders of a <see cref="FolderScope"/>.</summary>

@@ -34,6 +34,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 			return Exceptions.Count == 0 && ErrorsAndWarnings.Count > 0 && ErrorsAndWarnings.All(e => e.Type == EntryType.Info);
 		}
 
+		/// <summary>The infos of the run for the user, one a line; empty when there are none.</summary>
+		public string EndUserInfos => string.Join(
+			Environment.NewLine,
+			ErrorsAndWarnings.Where(e => e.Type == EntryType.Info && !string.IsNullOrEmpty(e.Text)).Select(e => e.Text));
+
 		/// <summary>One exception for all there is to show: the only exception, or one whose message lists the errors and warnings.</summary>
 		public Exception GetException()
 		{

@@ -11,7 +11,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies
 		{
 			Independent,
 			Dependent,
-			Relevant = Dependent
+			Relevant = Dependent,
+			// The scheduler's copy of the widget download names Dependent where the main program names Final.
+			Final = Dependent,
+			Essential = Dependent
 		}
 
 		/// <summary>Marks a page to be rendered again by the next build, with the reason in the log.</summary>
@@ -24,6 +27,22 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies
 
 			LogCentral.Current.Info($"Page {page.ID} set dirty: {reason}");
 			WebProject.PageManager.StorePageBuildState(page, PageBuildState.Dirty, storeInformation);
+		}
+
+		/// <summary>Marks every page below a page to be rendered again by the next build, with the reason in the log.</summary>
+		public void SetSubtreeDirty(WebPage page, StoreInformation storeInformation, string reason)
+		{
+			if (page == null)
+			{
+				return;
+			}
+
+			LogCentral.Current.Info($"Pages below page {page.ID} set dirty: {reason}");
+			foreach (var childPage in WebProject.PageManager.GetPagesWithIDs(
+				WebProject.PageManager.GetAllChildPageIDsDeep(page.ID, PageActiveMode.All, PageDirtyMode.All, storeInformation).ToArray()))
+			{
+				WebProject.PageManager.StorePageBuildState(childPage, PageBuildState.Dirty, storeInformation);
+			}
 		}
 	}
 }

@@ -58,7 +58,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Misc
 		}
 
 		/// <summary>An object ID string for an object ID or for a string that already is one; null for none.</summary>
-		public static string IntelligentBuildObjectIDString(string objectIDOrString, ObjectType type)
+		public static string IntelligentBuildObjectIDString(this string objectIDOrString, ObjectType type)
 		{
 			if (string.IsNullOrEmpty(objectIDOrString))
 			{

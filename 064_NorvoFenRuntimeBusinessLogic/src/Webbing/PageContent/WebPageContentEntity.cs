@@ -133,6 +133,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent
 				return;
 			}
 
+			deleteSymlinksOfDeleted();
 			WebProject.Querier.ExecuteNonQuery(
 				string.Format(@"DELETE FROM [{0}] WHERE [ID]=@ID", TableName),
 				new DataCacheInformation(TableName),
@@ -207,6 +208,18 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent
 		{
 			var index = FindIndex(i => i.ID == contextItem.ID);
 			Insert(index < 0 ? Count : index + 1, newItem);
+		}
+
+		public void InsertBefore(T contextItem, IEnumerable<T> newItems)
+		{
+			var index = FindIndex(i => i.ID == contextItem.ID);
+			InsertRange(index < 0 ? 0 : index, newItems.ToList());
+		}
+
+		public void InsertAfter(T contextItem, IEnumerable<T> newItems)
+		{
+			var index = FindIndex(i => i.ID == contextItem.ID);
+			InsertRange(index < 0 ? Count : index + 1, newItems.ToList());
 		}
 	}
 }

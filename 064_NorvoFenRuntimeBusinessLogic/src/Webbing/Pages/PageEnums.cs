@@ -39,6 +39,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 		NoBuildRequired = 0,
 		Up2Date = NoBuildRequired,
 		Clean = NoBuildRequired,
+		Published = NoBuildRequired,
 
 		BuildRequired = 1,
 		Dirty = BuildRequired,

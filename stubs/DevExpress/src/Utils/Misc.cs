@@ -8,12 +8,19 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
+	/// <summary>The images of an ImageCollection, each of which may carry a key name.</summary>
+	public class ImageCollectionImages : List<Image>
+	{
+		readonly Dictionary<int, string> keys = new Dictionary<int, string>();
+		public void SetKeyName(int index, string name) { keys[index] = name; }
+	}
+
 	/// <summary>A list of images drawn by index.</summary>
 	public class ImageCollection : Component
 	{
 		public ImageCollection() { }
 		public ImageCollection(IContainer container) { if (container != null) container.Add(this); }
-		public List<Image> Images { get; } = new List<Image>();
+		public ImageCollectionImages Images { get; } = new ImageCollectionImages();
 		public Size ImageSize { get; set; } = new Size(16, 16);
 		public void Clear() { Images.Clear(); }
 		public void AddImage(Image image) { Images.Add(image); }

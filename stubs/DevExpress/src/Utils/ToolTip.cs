@@ -14,16 +14,17 @@ namespace DevExpress.Utils
 	public enum ToolTipLocation { Default, BottomRight, BottomLeft, TopRight, TopLeft, RightCenter, LeftCenter, TopCenter, BottomCenter, RightTop, RightBottom, LeftTop, LeftBottom }
 	public enum ToolTipIconType { None, Information, Warning, Error, Question, Application, Exclamation, Asterisk, Hand, WindLogo }
 
-	public class ToolTipItem { public string Text { get; set; } public bool AllowHtmlText { get; set; } }
+	public class ToolTipItem { public string Text { get; set; } public DefaultBoolean AllowHtmlText { get; set; } = DefaultBoolean.Default; }
 	public class ToolTipTitleItem : ToolTipItem { }
+	public class ToolTipItemCollection : List<ToolTipItem> { public ToolTipItem Add(string text) { var item = new ToolTipItem { Text = text }; Add(item); return item; } }
 	public class ToolTipSeparatorItem : ToolTipItem { }
 
 	/// <summary>A tip made of a title and text items.</summary>
 	public class SuperToolTip
 	{
-		public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
+		public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
 		public int MaxWidth { get; set; }
-		public bool AllowHtmlText { get; set; }
+		public DefaultBoolean AllowHtmlText { get; set; } = DefaultBoolean.Default;
 		public bool IsEmpty { get { return Items.Count == 0; } }
 		public string GetText() { return string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text)); }
 	}
@@ -48,6 +49,8 @@ namespace DevExpress.Utils
 		public bool ShowBeak { get; set; }
 		/// <summary>The corner radius of the tip (a drawing setting the stand-in keeps).</summary>
 		public int RoundRadius { get; set; } = 7;
+		/// <summary>Where the tip shows beside the control (a drawing setting the stand-in keeps).</summary>
+		public ToolTipLocation ToolTipLocation { get; set; }
 		static ToolTipController defaultController;
 		public static ToolTipController DefaultController { get { return defaultController ?? (defaultController = new ToolTipController()); } }
 

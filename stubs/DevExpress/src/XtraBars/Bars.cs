@@ -174,8 +174,9 @@ namespace DevExpress.XtraBars
 		public object Data { get; set; }
 		public void Focus() { }
 	}
-	public class BarButtonItemLink : BarItemLink { public BarButtonItemLink(BarItem item) : base(item) { } public new BarButtonItem Item { get { return (BarButtonItem)base.Item; } } }
-	public class BarCheckItemLink : BarItemLink { public BarCheckItemLink(BarItem item) : base(item) { } public new BarCheckItem Item { get { return (BarCheckItem)base.Item; } } }
+	public class BarBaseButtonItemLink : BarItemLink { public BarBaseButtonItemLink(BarItem item) : base(item) { } }
+	public class BarButtonItemLink : BarBaseButtonItemLink { public BarButtonItemLink(BarItem item) : base(item) { } public new BarButtonItem Item { get { return (BarButtonItem)base.Item; } } }
+	public class BarCheckItemLink : BarBaseButtonItemLink { public BarCheckItemLink(BarItem item) : base(item) { } public new BarCheckItem Item { get { return (BarCheckItem)base.Item; } } }
 	public class BarCustomContainerItemLink : BarItemLink
 	{
 		public BarCustomContainerItemLink(BarItem item) : base(item) { }
@@ -263,6 +264,8 @@ namespace DevExpress.XtraBars
 		public int DockCol { get; set; }
 		public int DockRow { get; set; }
 		public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
+		public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
+		public System.Drawing.Point FloatLocation { get; set; }
 		public bool Visible { get; set; } = true;
 		public BarOptions OptionsBar { get; } = new BarOptions();
 		public BarItemLinkCollection ItemLinks { get; }
@@ -388,6 +391,10 @@ namespace DevExpress.XtraBars
 		public void EndInit() { if (initCount > 0 && --initCount == 0) { var h = Helpers; var s = SelectionInfo; OnLoaded(); } }
 		public void BeginUpdate() { initCount++; }
 		public void EndUpdate() { EndInit(); }
+		/// <summary>Ends a pending initialization at once, so the bars are built now.</summary>
+		public void ForceInitialize() { if (initCount > 0) { initCount = 1; EndInit(); } }
+		/// <summary>The links are made as the items are added; this builds the bars' strips from them now.</summary>
+		public void ForceLinkCreate() { foreach (var b in Bars) RefreshBar(b); }
 
 		internal void RaiseItemClick(ItemClickEventArgs e) { if (ItemClick != null) ItemClick(this, e); if (ItemPress != null) ItemPress(this, e); }
 

@@ -321,7 +321,9 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
 	public class GalleryControlGallery : BaseGallery
 	{
 		BaseGalleryViewInfo viewInfo; GalleryControlPainter painter;
+		public GalleryControlGallery() { }
 		public GalleryControlGallery(GalleryControl galleryControl) { GalleryControl = galleryControl; }
+		public Color BackColor { get; set; } = Color.Empty;
 		public GalleryControl GalleryControl { get; }
 		public BaseGalleryViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
 		public GalleryControlPainter Painter { get { return painter ?? (painter = CreatePainter()); } }

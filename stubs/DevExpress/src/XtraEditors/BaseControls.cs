@@ -205,6 +205,8 @@ namespace DevExpress.XtraEditors
 	{
 		public DropDownButton() { }
 		public Component DropDownControl { get; set; }
+		/// <summary>The bar manager whose menus the drop-down menu follows.</summary>
+		public DevExpress.XtraBars.BarManager MenuManager { get; set; }
 		public DropDownArrowStyle DropDownArrowStyle { get; set; } = DropDownArrowStyle.Default;
 		public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
 		public bool ActAsDropDown { get; set; }

@@ -312,7 +312,7 @@ namespace DevExpress.XtraEditors
 		protected virtual PopupBaseForm CreatePopupForm() { return null; }
 		protected override void OnClickButton(EditorButtonObjectInfoArgs buttonInfo)
 		{
-			if (buttonInfo.Button.Kind == ButtonPredefines.Combo || buttonInfo.Button.Kind == ButtonPredefines.DropDown) { if (IsPopupOpen) ClosePopup(); else ShowPopup(); }
+			if (buttonInfo.Button.Kind == ButtonPredefines.Combo || buttonInfo.Button.Kind == ButtonPredefines.DropDown || Properties.Buttons.IndexOf(buttonInfo.Button) == Properties.ActionButtonIndex) { if (IsPopupOpen) ClosePopup(); else ShowPopup(); }
 			base.OnClickButton(buttonInfo);
 		}
 		protected override void OnKeyDown(KeyEventArgs e)
@@ -491,6 +491,7 @@ namespace DevExpress.XtraEditors
 		public override string EditorTypeName { get { return "SpinEdit"; } }
 		public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
 		public decimal Value { get { decimal d; return EditValue != null && decimal.TryParse(Convert.ToString(EditValue, CultureInfo.CurrentCulture), out d) ? d : 0m; } set { EditValue = Clamp(value); } }
+		public event EventHandler ValueChanged { add { EditValueChanged += value; } remove { EditValueChanged -= value; } }
 		decimal Clamp(decimal v)
 		{
 			if (Properties.MaxValue > Properties.MinValue) v = Math.Max(Properties.MinValue, Math.Min(Properties.MaxValue, v));

@@ -54,6 +54,8 @@ namespace DevExpress.XtraEditors
 	{
 		/// <summary>Whether the focused item gets a focus rectangle (a drawing setting the stand-in keeps).</summary>
 		public bool ShowFocusRect { get; set; } = true;
+		/// <summary>Whether a cut-off item text shows whole in a tip (a setting the stand-in keeps).</summary>
+		public DefaultBoolean ShowToolTipForTrimmedText { get; set; } = DefaultBoolean.Default;
 		ListBoxControlHandler handler;
 		int selectedIndex = -1, topIndex, itemHeight;
 		readonly List<int> selected = new List<int>();

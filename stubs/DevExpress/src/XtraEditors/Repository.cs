@@ -198,6 +198,8 @@ namespace DevExpress.XtraEditors.Repository
 		public event CloseUpEventHandler CloseUp;
 		public event ClosedEventHandler Closed;
 		public bool ShowDropDown { get; set; } = true;
+		/// <summary>The index of the button that opens the popup, besides a combo or drop-down button.</summary>
+		public int ActionButtonIndex { get; set; }
 		public bool PopupSizeable { get; set; }
 		public Size PopupFormMinSize { get; set; }
 		public Size PopupFormSize { get; set; }
@@ -217,6 +219,8 @@ namespace DevExpress.XtraEditors.Repository
 		public int DropDownRows { get; set; } = 7;
 		public int DropDownItemHeight { get; set; }
 		public bool AutoComplete { get; set; } = true;
+		/// <summary>Whether the auto-complete search tells upper and lower case apart (a setting the stand-in keeps).</summary>
+		public bool CaseSensitiveSearch { get; set; }
 		public bool CycleOnDblClick { get; set; }
 		public bool Sorted { get; set; }
 		public HighlightStyle HighlightedItemStyle { get; set; }

@@ -613,6 +613,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public void RefreshRow(int rowHandle) { Invalidate(); }
 		public void ExpandAllGroups() { }
 		public void CollapseAllGroups() { }
+		/// <summary>Whether the handle is a group row's (group rows have negative handles; the stand-in shows none).</summary>
+		public bool IsGroupRow(int rowHandle) { return rowHandle < 0 && rowHandle != GridControl.InvalidRowHandle && rowHandle != GridControl.NewItemRowHandle && rowHandle != GridControl.AutoFilterRowHandle; }
 		protected override void OnDataChanged()
 		{
 			selected.RemoveAll(r => !IsDataRow(r));

@@ -546,6 +546,8 @@ namespace DevExpress.XtraTreeList
 			return hi;
 		}
 
+		public TreeListNode GetNodeAt(Point pt) { return CalcHitInfo(pt).Node; }
+
 		void LayoutChangedCore() { if (updateCount > 0) return; UpdateScroll(); Invalidate(); }
 		void UpdateScroll()
 		{

@@ -67,6 +67,20 @@ namespace NorvoFen.Main.Assets.Images.Main
 			}
 		}
 
+		/// <summary>The shown bitmap picture (as <see cref="Image"/>), set by the designer too.</summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Image BitmapImage
+		{
+			get => Image;
+			set => Image = value;
+		}
+
+		/// <summary>The SVG picture the designer may give the control; the preview shows bitmaps.</summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+
 		/// <summary>
 		/// Gibt das Bild-Steuerelement zurück.
 		/// </summary>
@@ -97,6 +111,15 @@ namespace NorvoFen.Main.Assets.Images.Main
 		/// <returns>Bildgröße oder, falls ein Error passiert, Size.Empty</returns>
 		public Size DisplayFile(ZlpFileInfo filePath)
 		{
+			return DisplayFile(filePath, AppHost.MainHost.Instance.Project.SettingsImages.LoadImagesWithColorProfile);
+		}
+
+		/// <summary>
+		/// As <see cref="DisplayFile(ZlpFileInfo)"/>, loading the image with its colour profile or
+		/// without, as the caller says.
+		/// </summary>
+		public Size DisplayFile(ZlpFileInfo filePath, bool loadImagesWithColorProfile)
+		{
 			// A missing file shows the not-found text with no tooltip and returns Size.Empty.
 			if (filePath.Exists)
 			{
@@ -107,7 +130,7 @@ namespace NorvoFen.Main.Assets.Images.Main
 				{
 					// Any exception from the loader goes to the catch below, so the caller gets
 					// Size.Empty instead of an exception.
-					Image img = new ZetaImagingLoaderSaver().LoadImage(filePath, AppHost.MainHost.Instance.Project.SettingsImages.LoadImagesWithColorProfile, null);
+					Image img = new ZetaImagingLoaderSaver().LoadImage(filePath, loadImagesWithColorProfile, null);
 					pictureBox.Image = img;
 					_imageLoaded = true;
 					// Must come after the assignment, because the size mode is chosen from

@@ -16,5 +16,6 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
       public bool IgnoreMarked { get; set; }
       public bool NoGui { get; set; }
       public int ContextArticleID { get; set; }
+      public NorvoFen.CommonInterfaces.StringStringDictionary FieldValues { get; set; }
     }
 }

@@ -52,7 +52,7 @@ namespace NorvoFen.Main.PageContent.Articles.Core
 
 		public bool WantRestore { get; private set; }
 
-		public void Initialize(WebArticle article, string nameRaw, WebArticleAutoSaveController.RestoreInformation canRestore)
+		public void Initialize(WebArticle article, string nameRaw = null, WebArticleAutoSaveController.RestoreInformation canRestore = null)
 		{
 			this.buttonRestoreAutoSavedVersion.Visible = canRestore != null && canRestore.CanRestore;
             if (canRestore != null && canRestore.CanRestore)

@@ -210,9 +210,11 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
 				if (self)
 					traverser.TraverseNode(tInfo);
 
-				if (tInfo.TreeTraversalContinueType == ExtendedTreeTraversalContinueType.Continue)
+				if (tInfo.TreeTraversalContinueType != ExtendedTreeTraversalContinueType.Abort)
 				{
 					var tSaveNode = treeNode;
+					var jumpOverChilds = tInfo.TreeTraversalContinueType == ExtendedTreeTraversalContinueType.JumpOverChilds;
+					var siblingsJumpingOverChilds = new HashSet<TreeListNode>();
 
 					if (traverseSiblings)
 					{
@@ -226,6 +228,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
 
 							if (tInfo.TreeTraversalContinueType == ExtendedTreeTraversalContinueType.Abort)
 								return ExtendedTreeTraversalContinueType.Abort;
+							if (tInfo.TreeTraversalContinueType == ExtendedTreeTraversalContinueType.JumpOverChilds)
+								siblingsJumpingOverChilds.Add(treeNode);
 
 							treeNode = treeNode.NextNode;
 						}
@@ -233,7 +237,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
 
 					CheckRefreshDynamicChildren(tSaveNode);
 
-					if (tSaveNode.Nodes.Any(node => doTraverse(node, traverser, tag, false) == ExtendedTreeTraversalContinueType.Abort))
+					if (!jumpOverChilds && tSaveNode.Nodes.Any(node => doTraverse(node, traverser, tag, false) == ExtendedTreeTraversalContinueType.Abort))
 						return ExtendedTreeTraversalContinueType.Abort;
 
 					if (traverseSiblings)
@@ -242,7 +246,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
 
 						while (treeNode != null)
 						{
-							if (doTraverse(treeNode, traverser, tag, false, false) == ExtendedTreeTraversalContinueType.Abort)
+							if (!siblingsJumpingOverChilds.Contains(treeNode) &&
+							    doTraverse(treeNode, traverser, tag, false, false) == ExtendedTreeTraversalContinueType.Abort)
 								return ExtendedTreeTraversalContinueType.Abort;
 
 							treeNode = treeNode.NextNode;

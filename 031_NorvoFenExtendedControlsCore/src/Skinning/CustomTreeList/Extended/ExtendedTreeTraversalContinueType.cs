@@ -17,6 +17,12 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
         /// </summary>
         Abort,
 
+        /// <summary>
+        /// When this type is returned from the traverser the childs of the node are skipped,
+        /// the traversal goes on with its siblings.
+        /// </summary>
+        JumpOverChilds,
+
         // The traversers name the two answers in several words.
         Normal = Continue,
         TraverseChilds = Continue,

@@ -13,6 +13,8 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 	{
 		private LayoutEditorInformation _information;
 		private bool _hasVariants;
+		public Helper.ModificationController ModificationController => _information.ModificationController;
+
 		public LayoutDesignerEditorController()
 		{
 			AllowRefresh = true;

@@ -8,6 +8,7 @@ using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
 using NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.ReadWrite.ReadModels;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Deserializing;

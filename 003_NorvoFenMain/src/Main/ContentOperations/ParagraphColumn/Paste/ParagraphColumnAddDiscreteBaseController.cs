@@ -22,7 +22,7 @@ namespace NorvoFen.Main.Main.ContentOperations.ParagraphColumn.Paste {
 				p.OrderPosition = 0;
 			});
 
-			var result = addInformation.Context switch {
+			WebEntityBase result = addInformation.Context switch {
 				ArticleAddContext.Paragraph => insertToParagraph(paragraphColumns, addInformation),
 				ArticleAddContext.Column => insertToParagraphColumn(paragraphColumns, addInformation),
 				ArticleAddContext.Area => insertToArea(paragraphColumns, addInformation),

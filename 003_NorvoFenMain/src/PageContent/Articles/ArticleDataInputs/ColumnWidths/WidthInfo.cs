@@ -19,11 +19,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ColumnWidths {
     public WidthInfo(
       string name, 
       double value, 
-      int divisor) {
+      int columns) {
 
       Name = name;
       Value = value;
-      Divisor = divisor;
+      Divisor = columns;
     }
 
     public override string ToString() {

@@ -30,6 +30,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Read
 
 		public StringObjectDictionary Values { get; set; } = new StringObjectDictionary();
 
+		/// <summary>The article of a parent page this one was taken over from; 0 for none.</summary>
+		public int InheritedFromArticleID { get; set; }
+
 		/// <summary>The model of a "PageItem" row (column name to value).</summary>
 		public static ArticleModel FromRow(IDictionary<string, object> row)
 		{
@@ -43,7 +46,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Read
 				ItemTemplateName = value(row, @"ItemTemplateName") as string,
 				IsActive = Convert.ToInt64(value(row, @"Active") ?? 1L, CultureInfo.InvariantCulture) != 0,
 				OrderPosition = Convert.ToInt32(value(row, @"OrderPosition") ?? 0, CultureInfo.InvariantCulture),
-				Values = WebArticle.DeserializeValues(value(row, @"FieldValues") as string)
+				Values = WebArticle.DeserializeValues(value(row, @"FieldValues") as string),
+				InheritedFromArticleID = Convert.ToInt32(value(row, @"InheritedFromArticleID") ?? 0, CultureInfo.InvariantCulture)
 			};
 		}
 

@@ -6,6 +6,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 		All = 0,
 		Both = All,
 		UnactiveAndActive = All,
+		No = All,
 
 		Active = 1,
 		OnlyActive = Active,

@@ -76,6 +76,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 			}
 		}
 
+		/// <summary>Puts the given texts (e.g. the fields of a new article sent by the preview) into the article's fields; null adds none.</summary>
+		public static void FillInitialValues(WebArticle article, IDictionary<string, string> values)
+		{
+			FillInitialValues(article, values?.ToDictionary(p => p.Key, p => (object) p.Value));
+		}
+
 		/// <summary>
 		/// A page whose article is shown with an item template for PHP pages becomes a PHP page
 		/// (and is stored); other pages stay as they are.

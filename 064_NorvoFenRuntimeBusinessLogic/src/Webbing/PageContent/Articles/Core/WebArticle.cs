@@ -257,6 +257,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 				return;
 			}
 
+			deleteSymlinksOfDeleted();
 			WebProject.Querier.ExecuteNonQuery(
 				@"DELETE FROM [PageItem] WHERE [ID]=@ID",
 				new DataCacheInformation(@"PageItem"),

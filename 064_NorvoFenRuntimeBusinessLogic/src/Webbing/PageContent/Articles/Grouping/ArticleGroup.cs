@@ -24,6 +24,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping
 		/// <summary>Whether the group is inserted without asking further.</summary>
 		public bool FastInserts { get; set; }
 
+		/// <summary>Whether the group came from the article group library (and is checked there for updates).</summary>
+		public bool WasDownloaded { get; set; }
+
 		public List<ArticleGroupArticle> Articles { get; set; } = new List<ArticleGroupArticle>();
 
 		public List<ArticleGroupAttribute> Attributes { get; set; } = new List<ArticleGroupAttribute>();
@@ -69,6 +72,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping
 			Description = reloaded.Description;
 			Version = reloaded.Version;
 			FastInserts = reloaded.FastInserts;
+			WasDownloaded = reloaded.WasDownloaded;
 			Articles = reloaded.Articles;
 			Attributes = reloaded.Attributes;
 			ImageFiles = reloaded.ImageFiles;

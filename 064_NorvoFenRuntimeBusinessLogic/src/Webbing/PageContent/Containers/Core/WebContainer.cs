@@ -5,7 +5,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 	/// <summary>A container in an area of a page: it holds paragraphs (rows). A row of [Container].</summary>
-	public class WebContainer : WebPageContentEntity
+	public partial class WebContainer : WebPageContentEntity
 	{
 		public WebContainer(WebProject webProject)
 			: base(webProject)

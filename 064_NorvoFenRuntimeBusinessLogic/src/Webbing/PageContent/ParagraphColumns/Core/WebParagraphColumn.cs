@@ -9,7 +9,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Cor
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 	/// <summary>A column of a paragraph: it holds articles. A row of [ParagraphColumn].</summary>
-	public class WebParagraphColumn : WebPageContentEntity
+	public partial class WebParagraphColumn : WebPageContentEntity
 	{
 		public WebParagraphColumn(WebProject webProject)
 			: base(webProject)

@@ -9,7 +9,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 	/// <summary>A paragraph (a row) in a container: it holds columns. A row of [Paragraph].</summary>
-	public class WebParagraph : WebPageContentEntity
+	public partial class WebParagraph : WebPageContentEntity
 	{
 		public WebParagraph(WebProject webProject)
 			: base(webProject)

@@ -18,6 +18,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Deserializi
 			return PeekArticleModels(item);
 		}
 
+		/// <summary>The articles of an entry of a deleted (or cut) paragraph column.</summary>
+		public ArticleModel[] PeekColumnArticleModels(RecyclerDeletedItemModel item)
+		{
+			return PeekArticleModels(item);
+		}
+
 		/// <summary>The articles of an entry of a deleted (or cut) container.</summary>
 		public ArticleModel[] PeekContainerArticleModels(RecyclerDeletedItemModel item)
 		{

@@ -19,6 +19,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing
 	/// Told about an element just before it is deleted: saves its rows (with those of everything
 	/// inside it) as a new recycler entry. The flag marks the element the user deleted himself;
 	/// elements removed along with it are saved too but listed only when all entries are shown.
+	/// (The article's forceNoJournalize and the others' removing/forceNoJournalize all set that flag.)
 	/// </summary>
 	public class RecyclerItemDeletionNotifier
 	{
@@ -42,9 +43,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing
 			save(item);
 		}
 
-		public void NotifyAboutToDelete(WebParagraphColumn column, bool removing = false)
+		public void NotifyAboutToDelete(WebParagraphColumn column, bool removing = false, bool forceNoJournalize = false)
 		{
-			var item = newItem(DeletedItemType.ParagraphColumn, removing, null, column.PageID, column.AreaName);
+			var item = newItem(DeletedItemType.ParagraphColumn, removing || forceNoJournalize, null, column.PageID, column.AreaName);
 			item.ParentContainerID = column.ContainerID;
 			item.ParentParagraphID = column.ParagraphID;
 			addRows(item, @"ParagraphColumn", @"ID", column.ID);
@@ -52,9 +53,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing
 			save(item);
 		}
 
-		public void NotifyAboutToDelete(WebParagraph paragraph, bool removing = false)
+		public void NotifyAboutToDelete(WebParagraph paragraph, bool removing = false, bool forceNoJournalize = false)
 		{
-			var item = newItem(DeletedItemType.Paragraph, removing, null, paragraph.PageID, paragraph.AreaName);
+			var item = newItem(DeletedItemType.Paragraph, removing || forceNoJournalize, null, paragraph.PageID, paragraph.AreaName);
 			item.ParentContainerID = paragraph.ContainerID;
 			addRows(item, @"Paragraph", @"ID", paragraph.ID);
 			addRows(item, @"ParagraphColumn", @"ParagraphID", paragraph.ID);
@@ -62,9 +63,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing
 			save(item);
 		}
 
-		public void NotifyAboutToDelete(WebContainer container, bool removing = false)
+		public void NotifyAboutToDelete(WebContainer container, bool removing = false, bool forceNoJournalize = false)
 		{
-			var item = newItem(DeletedItemType.Container, removing, null, container.PageID, container.AreaName);
+			var item = newItem(DeletedItemType.Container, removing || forceNoJournalize, null, container.PageID, container.AreaName);
 			addRows(item, @"Container", @"ID", container.ID);
 			addRows(item, @"Paragraph", @"ContainerID", container.ID);
 			addRows(item, @"ParagraphColumn", @"ContainerID", container.ID);

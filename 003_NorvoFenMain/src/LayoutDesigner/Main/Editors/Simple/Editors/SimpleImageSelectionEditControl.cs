@@ -9,22 +9,28 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils.Menu;
 using ZetaLongPaths;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.LayoutDesigner.Main.Editors.Full.Editors;
+using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 using NorvoFen.RuntimeBase.Model;
-using NorvoFen.RuntimeBusinessLogic.Template.Layouts;
-using NorvoFen.RuntimeBusinessLogic.Template.Layouts.Configuration;
-using NorvoFen.RuntimeBusinessLogic.Template.Layouts.Stocks;
+using NorvoFen.RuntimeBase.Sys;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Stocks;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeGui.MiscControls;
-using SolsaRel.Skinning.CustomBar;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 using EltaTor.Tools;
+using EltaTor.Tools.Imaging;
 using EltaTor.WinForms.Common;
 
-namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
+namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
 {
-	public class SimpleImageSelectionEditControl : SolsaRel.Skinning.CustomUserControl.DevExpressXtraUserControlBase, IGetSetValue, IModifyAware, ISimpleEditControl
+	public class SimpleImageSelectionEditControl : NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl.DevExpressXtraUserControlBase, IGetSetValue, IModifyAware, ISimpleEditControl
 	{
+		private readonly RuntimeBusinessLogic.Layouts.Core.Layout _layout;
+		private readonly Ref<LayoutVariant> _variant;
 		private string _filePath;
 		private bool _isModified;
 		private LayoutConfigurationItem _item;
@@ -41,8 +47,10 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
 		private BarButtonItem buttonNoImage;
 		private MyPopupMenu popupMenu;
 
-		public SimpleImageSelectionEditControl()
+		public SimpleImageSelectionEditControl(RuntimeBusinessLogic.Layouts.Core.Layout layout, Ref<LayoutVariant> variant)
 		{
+			_layout = layout;
+			_variant = variant;
 			InitializeComponent();
 		}
 
@@ -73,16 +81,6 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
 
 		#region ISimpleEditControl
 
-		bool ISimpleEditControl.IsModified
-		{
-			get { return ((IModifyAware)this).IsModified; }
-		}
-
-		void ISimpleEditControl.MarkAsUnmodified()
-		{
-			((IModifyAware)this).IsModified = false;
-		}
-
 		public event EventHandler<EditControlValueChangedEventArgs> EditControlValueChanged;
 
 		void ISimpleEditControl.SetOwner(ISimpleEditControlOwner owner)
@@ -102,7 +100,7 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
 			ZlpFileInfo filePath = getImageFilePath();
 			if (filePath != null && filePath.Exists)
 			{
-				pictureEdit1.Image = ImageHelper.LoadImage(filePath.FullName);
+				pictureEdit1.Image = ImageHelper.LoadImage(filePath);
 			}
 			else
 			{
@@ -114,9 +112,9 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
 		{
 			string objectID;
 			ObjectType type = WebHelper.DetectObjectType(_filePath, out objectID);
-			if (type == ObjectType.ImageAsset)
+			if (type == ObjectType.ImageAssetGuid)
 			{
-				WebImageAsset asset = MainHost.Current.WebProject.AssetManager.GetImageAssetByObjectID(objectID);
+				WebImageAsset asset = MainHost.Instance.WebProject.AssetManager.GetImageAssetByObjectID(objectID);
 				if (!EmptyHelper.IsNullOrEmpty(asset))
 				{
 					return new ZlpFileInfo(asset.GetFilePath(ImageFileVersion1.Preview));
@@ -128,8 +126,7 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
 			}
 			else
 			{
-				Layout layout = _owner.LayoutConfiguration.Layout;
-				LayoutStockImage img = layout.GetStockImageByRelativeFilePath(_filePath, false);
+				LayoutStockImage img = _variant?.Value?.GetStockImageByRelativeFilePath(_filePath) ?? _owner.LayoutConfiguration.Layout.GetStockImageByRelativeFilePath(_filePath);
 				if (img != null)
 				{
 					return img.FilePath;
@@ -145,12 +142,11 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
 		{
 			using (ImageSelectionForm form = new ImageSelectionForm())
 			{
-				Layout layout = _owner.LayoutConfiguration.Layout;
+				RuntimeBusinessLogic.Layouts.Core.Layout layout = _owner.LayoutConfiguration.Layout;
                 ZlpFileInfo filePath = this.getImageFilePath();
-				form.Initialize(layout, filePath == null ? null : filePath.FullName, true);
+				form.Initialize(layout, _variant?.Value, filePath == null ? null : filePath.FullName, true);
 				if (form.ShowDialog() == DialogResult.OK)
 				{
-					layout.ResetStockImages();
 					((IGetSetValue)this).ControlValue = form.ImageUrl;
                     EventHandler<EditControlValueChangedEventArgs> h = this.EditControlValueChanged;
 					if (h != null)
@@ -166,8 +162,7 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
 
 		private void buttonNoImage_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			Layout layout = _item.Group.Category.Layout;
-			layout.ResetStockImages();
+			RuntimeBusinessLogic.Layouts.Core.Layout layout = _layout;
 			LogoCopyAndSelectionHelper.LastImportSourceFolderPath = layout.StockImagesFolderPath;
 
 			((IGetSetValue)this).ControlValue = null;

@@ -1,0 +1,4 @@
+namespace NorvoFen.Main.Tools.Portable
+{
+	public delegate void MakePortableProgressAction(string msg);
+}
