@@ -24,6 +24,13 @@ namespace NorvoFen.Main.AppHost
             return string.IsNullOrEmpty(text) ? 0 : int.Parse(text, NumberStyles.Integer, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>The value as yes/no; false when the object has no such value.</summary>
+        public static bool GetBool(this JObject o, string name)
+        {
+            var text = o.GetString(name);
+            return !string.IsNullOrEmpty(text) && bool.Parse(text);
+        }
+
         /// <summary>The value as (long) number; 0 when the object has no such value.</summary>
         public static long GetInt64(this JObject o, string name)
         {

@@ -10,6 +10,7 @@ using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
 using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup.Targets;
 using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.Downloading;
 using ZetaUploader.ClientLib;
 using ZetaUploader.ClientLib.Implementations;
 using EltaTor.Common.IO;

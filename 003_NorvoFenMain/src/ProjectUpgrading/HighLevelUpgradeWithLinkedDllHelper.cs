@@ -9,6 +9,7 @@ using NorvoFen.Main.Updating.Widget;
 using NorvoFen.RuntimeApp.Upgrading;
 using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.Downloading;
 
 namespace NorvoFen.Main.ProjectUpgrading
 {

@@ -60,7 +60,7 @@ namespace EltaTor.Tools.Imaging
 			return LoadImage(filePath.FullName, useEmbeddedColorManagement, information);
 		}
 
-		public static string SaveImage(Image image, ZlpFileInfo filePath)
+		public static string SaveImage(this Image image, ZlpFileInfo filePath)
 		{
 			return SaveImage(image, filePath.FullName, 0L);
 		}
@@ -99,7 +99,7 @@ namespace EltaTor.Tools.Imaging
 		}
 
 		/// <summary>The extension (with dot) that fits the image's format; ".png" when unknown.</summary>
-		public static string SuggestFileExtension(Image image)
+		public static string SuggestFileExtension(this Image image)
 		{
 			var format = image.RawFormat.Guid;
 			if (format == ImageFormat.Jpeg.Guid) return ".jpg";

@@ -71,14 +71,15 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 			QueueWorkItem(null, callback);
 		}
 
-		public void QueueWorkItem(string description, ThreadQueueWorkItemCallback callback)
+		/// <returns>The parameters the work gets; lets the caller wait until it has run.</returns>
+		public ThreadQueueWorkItemCallbackParameters QueueWorkItem(string description, ThreadQueueWorkItemCallback callback)
 		{
-			QueueWorkItem(description, callback, ThreadQueueWorkItemPriority.Normal);
+			return QueueWorkItem(description, callback, ThreadQueueWorkItemPriority.Normal);
 		}
 
-		public void QueueWorkItem(string description, ThreadQueueWorkItemCallback callback, ThreadQueueWorkItemPriority priority)
+		public ThreadQueueWorkItemCallbackParameters QueueWorkItem(string description, ThreadQueueWorkItemCallback callback, ThreadQueueWorkItemPriority priority)
 		{
-			QueueWorkItem(description, callback, priority, null);
+			return QueueWorkItem(description, callback, priority, null);
 		}
 
 		/// <summary>
@@ -140,9 +141,15 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 		}
 
 		/// <param name="postExecute">Runs after the work, with the exception it threw, if any.</param>
-		public void QueueWorkItem(string description, ThreadQueueWorkItemCallback callback, ThreadQueueWorkItemPriority priority, ThreadQueuePostExecuteCallback postExecute)
+		public ThreadQueueWorkItemCallbackParameters QueueWorkItem(string description, ThreadQueueWorkItemCallback callback, ThreadQueueWorkItemPriority priority, ThreadQueuePostExecuteCallback postExecute)
 		{
 			if (callback == null) throw new ArgumentNullException(nameof(callback));
+
+			var parameters = new ThreadQueueWorkItemCallbackParameters
+			{
+				Description = description,
+				PostExecute = postExecute
+			};
 
 			lock (_lock)
 			{
@@ -151,11 +158,13 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 					Description = description,
 					Callback = callback,
 					Priority = priority,
-					PostExecute = postExecute,
+					Parameters = parameters,
 					Sequence = ++_sequence
 				});
 				Monitor.PulseAll(_lock);
 			}
+
+			return parameters;
 		}
 
 		/// <summary>
@@ -310,11 +319,7 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 
 		private void run(WorkItem item)
 		{
-			var parameters = new ThreadQueueWorkItemCallbackParameters
-			{
-				Description = item.Description,
-				PostExecute = item.PostExecute
-			};
+			var parameters = item.Parameters;
 
 			Exception error = null;
 			try
@@ -341,6 +346,10 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 			{
 				handle(item, x);
 			}
+			finally
+			{
+				parameters.SetFinished();
+			}
 		}
 
 		private void handle(WorkItem item, Exception error)
@@ -364,7 +373,7 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 			public string Description;
 			public ThreadQueueWorkItemCallback Callback;
 			public ThreadQueueWorkItemPriority Priority;
-			public ThreadQueuePostExecuteCallback PostExecute;
+			public ThreadQueueWorkItemCallbackParameters Parameters;
 			public long Sequence;
 		}
 	}

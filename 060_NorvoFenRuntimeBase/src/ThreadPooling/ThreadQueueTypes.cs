@@ -23,6 +23,21 @@ namespace NorvoFen.RuntimeBase.ThreadPooling
 		/// Set by the work to have something run after it, even when it throws.
 		/// </summary>
 		public ThreadQueuePostExecuteCallback PostExecute { get; set; }
+
+		private readonly System.Threading.ManualResetEventSlim _finished = new System.Threading.ManualResetEventSlim(false);
+
+		/// <summary>
+		/// Waits until the queued work has run, at most the given time; false when it is still running.
+		/// </summary>
+		public bool WaitFinishedTimeout(int millisecondsTimeout)
+		{
+			return _finished.Wait(millisecondsTimeout);
+		}
+
+		internal void SetFinished()
+		{
+			_finished.Set();
+		}
 	}
 
 	public sealed class ThreadQueuePostExecuteCallbackParameters

@@ -93,6 +93,10 @@ namespace DevExpress.XtraEditors
 {
 	[Flags] public enum ShowNullValuePromptOptions { Default = 0, NullValue = 1, EmptyValue = 2, EditorFocused = 4, EditorReadOnly = 8 }
 	public enum HotTrackSelectMode { SelectItemOnHotTrack, SelectItemOnHotTrackEx, SelectItemOnClick }
+	public enum TokenEditMode { Default, Manual, TokenList }
+	public enum TokenEditAutoHeightMode { Default, Expand, RestrictedExpand }
+	public enum TokenEditValueType { Default, String, List }
+	public enum TokenEditPopupFilterMode { Default, StartWith, Contains }
 	public class ShowDropDownControlEventArgs : EventArgs
 	{
 		public ShowDropDownControlEventArgs(System.ComponentModel.Component control) { DropDownControl = control; }
@@ -145,6 +149,7 @@ namespace DevExpress.XtraGrid.Columns
 		public void AddRange(GridColumnSortInfo[] infos) { foreach (var i in infos) base.InsertItem(Count, i); Raise(); }
 		protected override void InsertItem(int index, GridColumnSortInfo item) { base.InsertItem(index, item); Raise(); }
 		protected override void ClearItems() { base.ClearItems(); Raise(); }
+		public void ClearSorting() { Clear(); }
 		void Raise() { if (Changed != null) Changed(this, EventArgs.Empty); }
 	}
 }

@@ -145,7 +145,7 @@ namespace NorvoFen.Main.Assets.Images
                                     f.DialogResult = DialogResult.Cancel;
                                     f.Close();
                                 }
-                                Main.LeftPageSection.TreeGotoController.Goto(new SelectInfo() { PageID = fd.PageID, ID = fd.ArticleID, Type = AreaNodeType.Article });
+                                NorvoFen.Main.Main.LeftPageSection.TreeGotoController.Goto(new SelectInfo() { PageID = fd.PageID, ID = fd.ArticleID, Type = AreaNodeType.Article });
                                 deleteResult = DeleteResult.Goto;
                             }
                             break;

@@ -9,7 +9,6 @@ using EltaTor.Common;
 using EltaTor.Logging;
 using EltaTor.Tools.Storage;
 using ZetaLongPaths;
-using NorvoFen.ExtendedControls.Core.GoogleWebFonts;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.App.AdditionalClientSettings;
 using NorvoFen.Main.MiscHelper;
@@ -57,7 +56,7 @@ namespace NorvoFen.Main.Layout.Fonts
 			}
 			else
 			{
-				InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable("Für den Download der Webfonts-Liste müssen Sie mit dem Internet verbunden sein.", true, false);
+				InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable("Für den Download der Webfonts-Liste müssen Sie mit dem Internet verbunden sein.", true, false);
 			}
 
 			// The call runs inside the proxy wrapper with the active form as owner. result stays
@@ -115,7 +114,7 @@ namespace NorvoFen.Main.Layout.Fonts
 		/// <summary>
 		/// Created lazily with this instance as its backend caller.
 		/// </summary>
-		private WebFontsBusinessController wfc => _wfc ?? (_wfc = new WebFontsBusinessController(new AdditionalClientSettingsEnvironment(), Main.AppHost.MainHost.Instance, this));
+		private WebFontsBusinessController wfc => _wfc ?? (_wfc = new WebFontsBusinessController(new AdditionalClientSettingsEnvironment(), AppHost.MainHost.Instance, this));
 
 		public IEnumerable<GoogleFontModel> AllFonts => wfc.AllFonts;
 		public FontFamily DefaultFamily => _defaultFamily ?? (_defaultFamily = FontFamily.Families.FirstOrDefault(ff => ff.Name.EqualsNoCase("Arial")));

@@ -42,6 +42,7 @@ using NorvoFen.RuntimeBusinessLogic.ServerBackend.Controllers;
 using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Symlinks;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Symlinks;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 using System.Linq;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;

@@ -74,13 +74,13 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit
 		protected override void OnEditValueChanged()
 		{
 			base.OnEditValueChanged();
-			updateScrollbarsVisibility();
+			if (_hideScrollbarsIfContentMatches) updateScrollbarsVisibility();
 		}
 
 		protected override void OnSizeChanged(System.EventArgs e)
 		{
 			base.OnSizeChanged(e);
-			updateScrollbarsVisibility();
+			if (_hideScrollbarsIfContentMatches) updateScrollbarsVisibility();
 		}
 
 		private void updateScrollbarsVisibility()

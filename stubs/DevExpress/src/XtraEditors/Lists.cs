@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors
 	public class ListBoxItemCollection : List<object>
 	{
 		internal event EventHandler Changed;
-		public new void Add(object item) { base.Add(item); Raise(); }
+		public new int Add(object item) { base.Add(item); Raise(); return Count - 1; }
 		public new void AddRange(IEnumerable<object> items) { base.AddRange(items); Raise(); }
 		public void AddRange(object[] items) { base.AddRange(items); Raise(); }
 		public new void Clear() { base.Clear(); Raise(); }
@@ -76,7 +76,8 @@ namespace DevExpress.XtraEditors
 		public string DisplayMember { get; set; }
 		public SelectionMode SelectionMode { get; set; } = SelectionMode.One;
 		public bool HotTrackItems { get; set; }
-		public bool HotTrackSelectMode { get; set; }
+		public HotTrackSelectMode HotTrackSelectMode { get; set; } = HotTrackSelectMode.SelectItemOnClick;
+		public bool ItemAutoHeight { get; set; }
 		public virtual int ColumnWidth { get; set; }
 		public virtual int ItemHeight { get { return itemHeight; } set { itemHeight = value; LayoutChanged(); } }
 		internal int ItemHeightCore { get { var h = ItemHeight; return h > 0 ? h : Appearance.Font.Height + 4; } }
@@ -159,7 +160,7 @@ namespace DevExpress.XtraEditors
 			base.OnMouseMove(e);
 			var info = ViewInfoCore.GetItemInfoByPoint(e.Location);
 			var hot = info == null ? -1 : info.Index;
-			if (hot != ViewInfoCore.HotItemIndex) { ViewInfoCore.HotItemIndex = hot; if (HotTrackSelectMode && hot >= 0) SelectedIndex = hot; Invalidate(); }
+			if (hot != ViewInfoCore.HotItemIndex) { ViewInfoCore.HotItemIndex = hot; if (HotTrackSelectMode != HotTrackSelectMode.SelectItemOnClick && hot >= 0) SelectedIndex = hot; Invalidate(); }
 		}
 		protected override void OnMouseLeave(EventArgs e) { ViewInfoCore.HotItemIndex = -1; base.OnMouseLeave(e); }
 		protected override void OnMouseWheel(MouseEventArgs e) { base.OnMouseWheel(e); TopIndex -= Math.Sign(e.Delta) * 3; }
@@ -213,10 +214,12 @@ namespace DevExpress.XtraEditors
 	}
 
 	/// <summary>A list of check boxes; a click on an item toggles it and raises ItemCheck.</summary>
-	public class CheckedListBoxControl : BaseListBoxControl
+	public class CheckedListBoxControl : BaseCheckedListBoxControl { }
+
+	public class BaseCheckedListBoxControl : BaseListBoxControl
 	{
 		readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection();
-		public CheckedListBoxControl() { items.CollectionChanged += (s, e) => OnItemsChanged(); }
+		public BaseCheckedListBoxControl() { items.CollectionChanged += (s, e) => OnItemsChanged(); }
 		public CheckedListBoxItemCollection Items { get { return items; } }
 		protected override IList ItemsCore { get { return items; } }
 		public bool CheckOnClick { get; set; } = true;

@@ -152,7 +152,7 @@ namespace DevExpress.XtraEditors.Repository
 		public bool ShowNullValuePromptWhenFocused { get; set; }
 		public bool HideSelection { get; set; } = true;
 		public bool ValidateOnEnterKey { get; set; }
-		public bool AllowNullInput { get; set; } = true;
+		public DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
 		public HorzAlignment TextAlignment { get; set; }
 		public MaskProperties Mask { get { return mask ?? (mask = CreateMaskProperties()); } }
 		protected virtual MaskProperties CreateMaskProperties() { return new MaskProperties(); }
@@ -374,10 +374,15 @@ namespace DevExpress.XtraEditors.Repository
 		public TokenEditTokenCollection Tokens { get; } = new TokenEditTokenCollection();
 		public List<string> Separators { get; } = new List<string> { "," };
 		public TokenEditMode EditMode { get; set; }
+		// Kept as set: the stand-in's token editor lays its tokens out on one line and filters no popup.
+		public TokenEditAutoHeightMode AutoHeightMode { get; set; }
+		public int DropDownRowCount { get; set; } = 7;
+		public TokenEditValueType EditValueType { get; set; }
+		public int MaxExpandLines { get; set; }
+		public TokenEditPopupFilterMode PopupFilterMode { get; set; }
 		public override BaseEditViewInfo CreateViewInfo() { return new TokenEditViewInfo(this); }
 		public override BaseEditPainter CreatePainter() { return new TokenEditPainter(); }
 	}
-	public enum TokenEditMode { Default, Manual, TokenList }
 
 	public class RepositoryItemBaseProgressBar : RepositoryItem
 	{

@@ -66,6 +66,8 @@ namespace DevExpress.XtraGrid
 		public object DataSource { get { return dataSource; } set { dataSource = value; RefreshDataSource(); } }
 		public string DataMember { get; set; }
 		public void RefreshDataSource() { var v = MainView; if (v != null) v.RefreshData(); }
+		/// <summary>Builds the view's rows from the data source now (before the grid is first shown).</summary>
+		public void ForceInitialize() { RefreshDataSource(); }
 		public void BeginInit() { }
 		public void EndInit() { RefreshDataSource(); }
 		public void BeginUpdate() { }
@@ -337,12 +339,14 @@ namespace DevExpress.XtraGrid.Views.Base
 			RowProperties = list is ITypedList ? ((ITypedList)list).GetItemProperties(null) : Rows.Count > 0 ? TypeDescriptor.GetProperties(Rows[0]) : null;
 			ApplyActiveFilter();
 			SortRows();
+			if (sortInfo != null && sortInfo.Count > 0) OnRowsSorted();
 			if (Columns.Count == 0 && RowProperties != null)
 				foreach (PropertyDescriptor p in RowProperties) { var c = Columns.AddField(p.Name); c.Caption = p.DisplayName; c.ColumnType = p.PropertyType; }
 			OnDataChanged();
 			Invalidate();
 		}
 		protected virtual void OnDataChanged() { }
+		protected virtual void OnRowsSorted() { }
 
 		/// <summary>Orders the rows by SortInfo; a column with SortMode Custom asks CustomColumnSort.</summary>
 		void SortRows()
@@ -448,12 +452,11 @@ namespace DevExpress.XtraGrid.Views.Base
 		public bool EnableAppearanceFocusedCell { get; set; } = true;
 		public bool EnableAppearanceHideSelection { get; set; } = true;
 		public bool InvertSelection { get; set; }
-		public GridMultiSelectMode MultiSelectMode { get; set; }
+		public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
 		public bool UseIndicatorForSelection { get; set; } = true;
 		public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
 		public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
 	}
-	public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
 	public class GridOptionsView
 	{
 		public bool ShowGroupPanel { get; set; } = true;
@@ -495,6 +498,16 @@ namespace DevExpress.XtraGrid.Views.Base.Handler
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+	public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+	public class GridOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; }
+	public class GridOptionsNavigation { public bool AutoFocusNewRow { get; set; } public bool AutoMoveRowFocus { get; set; } = true; public bool EnterMoveNextColumn { get; set; } }
+	public class GridOptionsFilter { public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; }
+	public class ColumnHeaderCustomDrawEventArgs : CustomDrawEventArgs
+	{
+		public ColumnHeaderCustomDrawEventArgs(GraphicsCache cache, GridColumn column, DevExpress.Utils.Drawing.ObjectInfoArgs info, AppearanceObject appearance) : base(cache, info.Bounds, appearance) { Column = column; Info = info; }
+		public GridColumn Column { get; } public DevExpress.Utils.Drawing.ObjectInfoArgs Info { get; }
+	}
+	public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
 	public class RowCellClickEventArgs : MouseEventArgs
 	{
 		public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; }
@@ -517,6 +530,39 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public GridView() { }
 		public GridView(GridControl grid) : base(grid) { }
 		public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+		/// <summary>The stand-in's grid shows no column menu, so EnableColumnMenu is kept only as set.</summary>
+		public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+		public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+		public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+		/// <summary>Raised for each column header before it is drawn; a handler may change the header's state or draw it (Handled).</summary>
+		public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
+		internal void RaiseCustomDrawColumnHeaderCore(ColumnHeaderCustomDrawEventArgs e) { if (CustomDrawColumnHeader != null) CustomDrawColumnHeader(this, e); }
+		/// <summary>Raised after the rows were ordered by SortInfo.</summary>
+		public event EventHandler EndSorting;
+		/// <summary>The handle of the row after the given one in the visible order; InvalidRowHandle after the last.</summary>
+		public int GetNextVisibleRow(int rowHandle) { var i = GetVisibleIndex(rowHandle); return i < 0 ? GridControl.InvalidRowHandle : GetVisibleRowHandle(i + 1); }
+		/// <summary>Appends a new item to the data source's list (IBindingList.AddNew, else a new instance of the list's item type), raises InitNewRow and focuses it when OptionsNavigation.AutoFocusNewRow is set.</summary>
+		public void AddNewRow()
+		{
+			var list = GridControl == null ? null : ListBindingHelper.GetList(GridControl.DataSource, GridControl.DataMember) as IList;
+			if (list == null || list.IsReadOnly || list.IsFixedSize) return;
+			object row;
+			if (list is IBindingList && ((IBindingList)list).AllowNew) row = ((IBindingList)list).AddNew();
+			else
+			{
+				var type = ListBindingHelper.GetListItemType(list);
+				row = Activator.CreateInstance(type);
+				list.Add(row);
+			}
+			if (list is ICancelAddNew) ((ICancelAddNew)list).EndNew(list.IndexOf(row));
+			RefreshData();
+			var handle = Rows.IndexOf(row);
+			if (InitNewRow != null) InitNewRow(this, new InitNewRowEventArgs(handle));
+			if (OptionsNavigation.AutoFocusNewRow) FocusedRowHandle = handle;
+		}
+		/// <summary>The stand-in's grid edits no cell in place (ActiveEditor stays null): opening the focused cell's editor does nothing.</summary>
+		public void ShowEditor() { }
+		protected override void OnRowsSorted() { if (EndSorting != null) EndSorting(this, EventArgs.Empty); }
 		protected override string ViewName { get { return "GridView"; } }
 		public event FocusedRowChangedEventHandler FocusedRowChanged;
 		public event RowCellClickEventHandler RowCellClick;
@@ -661,7 +707,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 		public string DisplayText { get; internal set; }
 		public AppearanceObject Appearance { get; internal set; }
 	}
-	public enum GridHitTest { None, Column, ColumnPanel, Row, RowCell, EmptyRow, RowIndicator, GroupPanel, ColumnButton }
+	public enum GridHitTest { None, Column, ColumnPanel, Row, RowCell, EmptyRow, RowIndicator, GroupPanel, ColumnButton, ColumnFilterButton }
 	public class GridColumnsInfo : List<GridColumnInfoArgs> { }
 	public class GridRowInfo { public int RowHandle { get; internal set; } public Rectangle Bounds { get; internal set; } }
 	public class GridColumnInfoArgs { public GridColumn Column { get; internal set; } public Rectangle Bounds { get; internal set; } }
@@ -756,6 +802,9 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
 				cache.FillRectangle(SystemColors.Control, c.Bounds);
 				cache.DrawRectangle(cache.GetPen(SystemColors.ControlDark), new Rectangle(c.Bounds.X, c.Bounds.Y, c.Bounds.Width - 1, c.Bounds.Height - 1));
 				var ha = v.Appearance.HeaderPanel;
+				var he = new ColumnHeaderCustomDrawEventArgs(cache, c.Column, new DevExpress.Utils.Drawing.ObjectInfoArgs(cache, c.Bounds, DevExpress.Utils.Drawing.ObjectState.Normal), ha);
+				v.RaiseCustomDrawColumnHeaderCore(he);
+				if (he.Handled) continue;
 				cache.DrawString(c.Column.GetTextCaption(), ha.Font, ha.GetForeBrush(cache), Rectangle.Inflate(c.Bounds, -3, 0), new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap });
 			}
 			foreach (var cell in vi.Cells) DrawRowCell(e, cell);

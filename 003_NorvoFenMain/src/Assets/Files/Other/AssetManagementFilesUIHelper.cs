@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZetaLongPaths;
 using NorvoFen.Main.AppHost;
-using NorvoFen.Main.HL.Assets;
-using NorvoFen.Main.HL.Assets.Files;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;

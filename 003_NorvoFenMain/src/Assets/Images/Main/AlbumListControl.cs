@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using EltaTor.Common;
 using EltaTor.Common.IO;
 using EltaTor.Tools;
+using EltaTor.Tools.Imaging;
 using EltaTor.Tools.Storage;
 using EltaTor.WinForms.Common;
 using ZetaLongPaths;

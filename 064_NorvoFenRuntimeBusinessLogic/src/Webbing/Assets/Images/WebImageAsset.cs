@@ -92,7 +92,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 	}
 
 	/// <summary>An image asset with the settings the user gives it.</summary>
-	public class WebImageAsset : WebImageAssetBase
+	public partial class WebImageAsset : WebImageAssetBase
 	{
 		public WebImageAsset(WebProject webProject)
 			: base(webProject)

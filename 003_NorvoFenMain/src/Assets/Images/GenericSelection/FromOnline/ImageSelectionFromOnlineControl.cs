@@ -290,7 +290,7 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromOnline
 
             // check internet connection
             InternetConnectionCheckerHelper.CheckOrThrowIfNotConnected(NotConnectedMessage, true, false);
-            InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable(NotConnectedMessage, true, false);
+            InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable(NotConnectedMessage, true, false);
 
             // web server available => start machine, do everything in the background, don't block
             machineFetchCategoriesStart();

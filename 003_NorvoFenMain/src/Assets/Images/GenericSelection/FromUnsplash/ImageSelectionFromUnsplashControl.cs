@@ -117,7 +117,7 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromUnsplash
             _unsplashAccessKey = pingInfo.UnsplashAccessKey;
 
             InternetConnectionCheckerHelper.CheckOrThrowIfNotConnected("Für die Nutzung der Unsplash-Bilder müssen Sie mit dem Internet verbunden sein.", true, false);
-            InternetConnectionCheckerHelper.CheckOrThrowZetaWebServerNotAvailable("Für die Nutzung der Unsplash-Bilder müssen Sie mit dem Internet verbunden sein.", true, false);
+            InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable("Für die Nutzung der Unsplash-Bilder müssen Sie mit dem Internet verbunden sein.", true, false);
 
             Initialize();
         }

@@ -16,7 +16,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Symlinks;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Symlinks.Core;
 using NorvoFen.RuntimeGui.MiscTools;
-using GlobalResources = NorvoFen.RuntimeBusinessLogic.Rendering.HtmlOutput.GlobalResources;
 
 namespace NorvoFen.Main.Main.ContentOperations.Article.Delete
 {

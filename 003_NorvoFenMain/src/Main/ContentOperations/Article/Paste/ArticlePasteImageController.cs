@@ -2,7 +2,6 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Paste
 {
     using System;
     using System.IO;
-    using Assets.Base;
     using BaseImaging;
     using NorvoFen.Main.Assets.Images.Other;
     using RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
@@ -19,7 +18,6 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Paste
     using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
     using Base;
     using Clipboard;
-    using Commands.Main;
     using ZetaLongPaths;
     using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 

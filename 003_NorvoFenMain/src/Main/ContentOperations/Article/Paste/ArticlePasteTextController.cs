@@ -6,7 +6,6 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Paste
     using NorvoFen.Main.AppHost;
     using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
     using NorvoFen.Main.CommandRouting.Core;
-    using Commands.Main;
     using NorvoFen.RuntimeGui.MiscTools;
     using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
     using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;

@@ -1,6 +1,7 @@
 using System;
 using Newtonsoft.Json.Linq;
 using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommunication;
 using EltaTor.WinForms.Common;
 
 namespace NorvoFen.Main.Assets.Images.GenericSelection.FromUnsplash.SelectBrowserScriptCommunication

@@ -3,6 +3,10 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using System;
 	using System.IO;
 	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
@@ -11,7 +15,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using ZetaLongPaths;
 
 	/// <summary>What the tools (options, portable packaging, article group download) read from disk without opening a project.</summary>
-	public sealed class ToolsProjectNamesTests : IDisposable, IGlobalFolderEnvironment
+	public sealed class ToolsTests : IDisposable, IGlobalFolderEnvironment
 	{
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), "rbl-tools-" + Guid.NewGuid().ToString("N"));
 
@@ -37,6 +41,33 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 
 			Assert.Equal("Renamed Site", helper.IntelliGetWebProjectName(path));
 			Assert.Null(helper.IntelliGetWebProjectName(new ZlpFileOrDirectoryInfo(Path.GetTempPath())));
+		}
+
+		[Fact]
+		public void NbspCleanupLeavesPlainSpacesInArticles()
+		{
+			var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = "Site", GlobalFolderEnvironment = this })
+				.ProjectFileOrFolderPath;
+			var project = new WebProject(new WebProjectContext());
+			project.Load(path);
+			var home = project.PageManager.FactorNewPage();
+			home.Name = "Home";
+			home.Store();
+			var container = new WebContainer(project) { AreaName = "content", Page = home };
+			container.Store();
+			var paragraph = new WebParagraph(project) { AreaName = "content", Page = home, Container = container };
+			paragraph.Store();
+			var column = new WebParagraphColumn(project) { AreaName = "content", Page = home, Container = container, Paragraph = paragraph };
+			column.Store();
+			var article = new WebArticle(home) { Name = "A", AreaName = "content", Container = container, Paragraph = paragraph, ParagraphColumn = column };
+			article.Values["text"] = "one&nbsp;two&NBSP;three";
+			article.Store();
+
+			new HtmlCleanupController(project).ReplaceNbspInAllArticles();
+
+			Assert.Equal("one two three", project.ArticleManager.GetArticleByID(article.ID).Values["text"]);
+			project.Close();
 		}
 
 		[Fact]
