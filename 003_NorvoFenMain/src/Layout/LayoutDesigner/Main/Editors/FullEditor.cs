@@ -17,6 +17,7 @@ using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.PropertyGrid;
 using NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers;
