@@ -10,6 +10,11 @@ namespace NorvoFen.BaseImaging
     /// </summary>
     public sealed class ZetaImagingLoaderSaver
     {
+        public Image LoadImage(ZlpFileInfo filePath)
+        {
+            return LoadImage(filePath, false);
+        }
+
         /// <summary>
         /// Lädt ein Bild von der Festplatte
         /// </summary>
@@ -18,11 +23,6 @@ namespace NorvoFen.BaseImaging
         /// Gibt an, ob Farbkorrektur auf das Bild angewendet werden soll.
         /// </param>
         /// <returns>Das Bild</returns>
-        public Image LoadImage(ZlpFileInfo filePath)
-        {
-            return LoadImage(filePath, false);
-        }
-
         public Image LoadImage(ZlpFileInfo filePath, bool useEmbeddedColorManagement,
             SvgHelperRenderInformation information = null)
         {
