@@ -14,7 +14,8 @@ using NorvoFen.Main.CommandRouting.Core;
 using NorvoFen.Main.DynamicModules;
 using NorvoFen.Main.Logging;
 using NorvoFen.Main.Main;
-using NorvoFen.Main.Main.CommandLineProcessing;
+using NorvoFen.Upgrading.ClientLibrary.Converter.Core;
+using NorvoFen.Upgrading.ClientLibrary.Converter.Information;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.Main.MainWindow;
 using NorvoFen.Main.Properties;
@@ -108,8 +109,8 @@ namespace NorvoFen.Main.ProjectUpgrading
     /// is left unchanged.
     /// </summary>
     internal static HighLevelUpgradeResult CheckUpgradeProjectAndDependencies(IWin32Window form, ref ZlpFileOrDirectoryInfo webProjectFileOrFolderPath,
-      bool force, bool silent, BeforeAskDelegate beforeAsk, ILayoutDownloadProcessImplementer layoutDownloader, IWidgetDownloadProcessImplementer widgetDownloader,
-      MustUgradeResult mur, bool forceRealWebProjectBaseFolder = false, bool? isMajorUpgradeOverride = null, MyOverlayFormHolder overlayFormHolder = null)
+      bool force, bool silent, BeforeAskDelegate beforeAskAction, ILayoutDownloadProcessImplementer layoutDownloader, IWidgetDownloadProcessImplementer widgetDownloader,
+      MustUgradeResult projectUpgradeInfo, bool forceRealWebProjectBaseFolder = false, bool? isMajorUpgradeOverride = null, MyOverlayFormHolder overlayFormHolder = null)
     {
       var result = new HighLevelUpgradeResult();
       var resultWebProjectFileOrFolderPath = webProjectFileOrFolderPath;
@@ -125,7 +126,7 @@ namespace NorvoFen.Main.ProjectUpgrading
         try
         {
           var needUpgrade = checkForUpgrade(out var isMajorUpgrade, out var majorUpgradeFromVersion, out var errorTolerantUpgradingForManufacturer, out var needLegacyConverter, form,
-            webProjectFileOrFolderPath.EffectiveDirectory.FullName, force, silent, title, beforeAsk, layoutDownloader, widgetDownloader);
+            webProjectFileOrFolderPath.EffectiveDirectory.FullName, force, silent, title, beforeAskAction, layoutDownloader, widgetDownloader);
           if (needUpgrade)
           {
             // Retries the whole conversion for as long as the user chooses Retry after a
@@ -195,8 +196,8 @@ namespace NorvoFen.Main.ProjectUpgrading
                                 MajorUpgradeFromVersion = majorUpgradeFromVersion,
                                 LayoutDownloader = new LayoutDownloadController(),
                                 WidgetDownloader = new WidgetDownloadController(),
-                                IgnoreValidationErrors = mur.KeepTemporaryProjectOnError,
-                                KeepTemporaryProjectOnError = mur.KeepTemporaryProjectOnError,
+                                IgnoreValidationErrors = projectUpgradeInfo.KeepTemporaryProjectOnError,
+                                KeepTemporaryProjectOnError = projectUpgradeInfo.KeepTemporaryProjectOnError,
                                 UpgradeModuleDownloader = () => DynamicModulesHelper.CheckAndDownloadModule("upgrade"),
                                 ParentWindowHandle = mainFormHandle,
                                 BackupEnvironment = MainHost.Instance,
@@ -261,8 +262,8 @@ namespace NorvoFen.Main.ProjectUpgrading
                                 ForceRealWebProjectBaseFolder = forceRealWebProjectBaseFolder,
                                 IsMajorUpgrade = majorUpgrade,
                                 NeedLegacyConverter = needLegacyConverter,
-                                KeepTemporaryProjectOnError = mur.KeepTemporaryProjectOnError,
-                                IgnoreValidationErrors = mur.KeepTemporaryProjectOnError,
+                                KeepTemporaryProjectOnError = projectUpgradeInfo.KeepTemporaryProjectOnError,
+                                IgnoreValidationErrors = projectUpgradeInfo.KeepTemporaryProjectOnError,
                                 MajorUpgradeFromVersion = majorUpgradeFromVersion,
                                 LayoutDownloader = new LayoutDownloadController(),
                                 WidgetDownloader = new WidgetDownloadController(),

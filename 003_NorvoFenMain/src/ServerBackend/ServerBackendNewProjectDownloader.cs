@@ -335,7 +335,7 @@ namespace NorvoFen.Main.ServerBackend
                         Helper.OpenedByOtherNotifyBarShower.HideOpenedByOtherNotifyBar();
 
                         var mf = (Main.MainWindow.Core.MainForm)AppHost.MainHost.Instance.ApplicationContext.MainForm;
-                        bool ok = mf.LoadProject(mf, new ZlpFileOrDirectoryInfo(gr.WebFolder), false, null);
+                        bool ok = mf.LoadProject(mf, new ZlpFileOrDirectoryInfo(gr.WebFolder), null);
                         if (ok)
                         {
                             gr.ActionToExecuteAfterProjectLoaded?.Invoke(AppHost.MainHost.Instance.WebProject);

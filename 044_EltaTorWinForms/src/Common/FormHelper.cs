@@ -99,5 +99,13 @@ namespace EltaTor.WinForms.Common
 				form.WindowState = FormWindowState.Normal;
 			}
 		}
+
+		/// <summary>
+		/// Activates the form that holds the control (a form itself when the control is one).
+		/// </summary>
+		public static void Activate(this Control control)
+		{
+			control.FindForm()?.Activate();
+		}
 	}
 }

@@ -72,7 +72,7 @@ namespace NorvoFen.RuntimeBase.Files
 		/// <summary>
 		/// Deletes what the folder holds, not the folder; what cannot be deleted stays.
 		/// </summary>
-		public static void SafeDeleteDirectoryContents(ZlpDirectoryInfo folder)
+		public static void SafeDeleteDirectoryContents(this ZlpDirectoryInfo folder)
 		{
 			if (!folder.Exists) return;
 

@@ -211,7 +211,7 @@ namespace NorvoFen.RuntimeBase.Sys
 		/// <summary>
 		/// A URL for display: without "http://" or "https://" and without a trailing '/'.
 		/// </summary>
-		public static string PrettyPrintUrl(string url)
+		public static string PrettyPrintUrl(this string url)
 		{
 			if (string.IsNullOrEmpty(url)) return url;
 			return Regex.Replace(url, @"^https?://", string.Empty, RegexOptions.IgnoreCase).TrimEnd('/');

@@ -34,6 +34,18 @@ namespace NorvoFen.RuntimeGui.Progress
 		{
 		}
 
+		public BackgroundWorkerLongProgressGui(object host, DoWorkEventHandler worker, ProgressChangedEventHandler progressChanged, ProgressCancellationMode cancellationMode)
+			: this(new BackgroundWorkerLongProgressGuiParameters
+			{
+				Worker = worker,
+				ProgressChanged = progressChanged,
+				ShowIfWorksLongerThan = BackgroundWorkerLongProgressGuiParameters.DefaultShowDelay,
+				CancellationMode = cancellationMode,
+				OwnerForm = Form.ActiveForm
+			})
+		{
+		}
+
 		public BackgroundWorkerLongProgressGui(BackgroundWorkerLongProgressGuiParameters parameters)
 		{
 			_parameters = parameters;

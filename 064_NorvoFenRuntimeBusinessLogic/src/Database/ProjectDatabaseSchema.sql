@@ -226,3 +226,8 @@ CREATE TABLE [Symlink] (
 	[ElementID] INTEGER NOT NULL,
 	[TargetID] INTEGER NOT NULL
 );
+
+-- Page tree (Webbing/Pages/WebPage.PageTree.cs): when a page was last stored, the values of its page style, a project folder's template page.
+ALTER TABLE [Page] ADD [ModifyDate] TEXT;
+ALTER TABLE [Page] ADD [FieldValues] TEXT;
+ALTER TABLE [Page] ADD [TemplatePageID] INTEGER NOT NULL DEFAULT 0;

@@ -9,5 +9,8 @@ namespace NorvoFen.RuntimeBusinessLogic.FolderStorages
 
 		/// <summary>The user's article styles (widgets), one sub folder each.</summary>
 		public ZlpDirectoryInfo WidgetsFolder => CurrentUserStorageBaseFolderPath.CombineDirectory(@"Widgets").CheckCreate();
+
+		/// <summary>The layouts the setup put beside the program's files (with their tags, "layout-tags.txt").</summary>
+		public ZlpDirectoryInfo InjectedLayoutFolder => Layouts.Scopes.FolderScopeController.ProductLayoutsFolder;
 	}
 }

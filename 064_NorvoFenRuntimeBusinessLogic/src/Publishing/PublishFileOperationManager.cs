@@ -42,6 +42,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 		public void MarkPublished(string relativeFilePath, string stamp)
 		{
 			_project.WriteSetting(Prefix + relativeFilePath, stamp);
+			_project.WriteSetting(WebProjectStatistics.LastPublishedDateSettingName, System.DateTime.Now.ToString(@"o", System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		public void DeleteAll()

@@ -60,6 +60,8 @@ namespace ZetaLongPaths
 
         public void Create() => ZlpIOHelper.CreateDirectory(FullName);
 
+        public void Delete() => Delete(false);
+
         public void Delete(bool recursive) => ZlpIOHelper.DeleteDirectory(FullName, recursive);
 
         public void DeleteContents(bool recursive = true) => ZlpIOHelper.DeleteDirectoryContents(FullName, recursive);

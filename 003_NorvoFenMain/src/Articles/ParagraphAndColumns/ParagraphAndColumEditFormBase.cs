@@ -105,13 +105,13 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
             {
                 if(style.UseDialogWidth || style.UseDialogHeight)
                 {
-                    if (style.DialogWidthType == DialogSizeType.Relative || style.DialogHeightType == DialogSizeType.Relative)
+                    if (style.DialogWidthType == DialogSizeType.Percent || style.DialogHeightType == DialogSizeType.Percent)
                     {
                         var restoreInformation = new RestoreInformation()
                             {
                                 RespectWindowRatio = false,
-                            SuggestZoomPercentHorizontal = style.UseDialogWidth && style.DialogWidthType == DialogSizeType.Relative ? style.DialogWidthValue : 0,
-                            SuggestZoomPercentVertical = style.UseDialogHeight && style.DialogHeightType == DialogSizeType.Relative ? style.DialogHeightValue : 0,
+                            SuggestZoomPercentHorizontal = style.UseDialogWidth && style.DialogWidthType == DialogSizeType.Percent ? style.DialogWidthValue : 0,
+                            SuggestZoomPercentVertical = style.UseDialogHeight && style.DialogHeightType == DialogSizeType.Percent ? style.DialogHeightValue : 0,
                             };
                         this._minWidth = restoreInformation.SuggestZoomPercentHorizontal;
                         this._minHeight = restoreInformation.SuggestZoomPercentVertical;
@@ -119,7 +119,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
                     }
                     if (style.UseDialogWidth)
                     {
-                        if(style.DialogWidthType == DialogSizeType.Absolute)
+                        if(style.DialogWidthType == DialogSizeType.Pixel)
                         {
                             if(style.DialogWidthValue < Screen.FromControl(this).WorkingArea.Width)
                             {
@@ -132,7 +132,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
                     }
                     if (style.UseDialogHeight)
                     {
-                        if(style.DialogHeightType == DialogSizeType.Absolute)
+                        if(style.DialogHeightType == DialogSizeType.Pixel)
                         {
                             if(style.DialogHeightValue < Screen.FromControl(this).WorkingArea.Height)
                             {

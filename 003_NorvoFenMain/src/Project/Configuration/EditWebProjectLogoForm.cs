@@ -33,6 +33,7 @@ using EltaTor.Tools;
 using NorvoFen.Main.Assets.Images.GenericSelection;
 using NorvoFen.Main.Logging;
 using NorvoFen.Main.Properties;
+using SkinningConfiguration = NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
 namespace NorvoFen.Main.Project.Configuration;
 

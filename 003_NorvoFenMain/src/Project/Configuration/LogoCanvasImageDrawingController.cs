@@ -37,7 +37,7 @@ namespace NorvoFen.Main.Project.Configuration
                     // border width.
                     int proposedWidth = canvasSize.Width - 8;
                     int proposedHeight = canvasSize.Height - 8;
-                    using (Image logoFitting = new RalvenorImagingScaler().ReduceSizeProportionally(logoImage, proposedWidth, proposedHeight, RalvenorImagingFuncUsageInformation.Default, useEmbeddedColorManagement))
+                    using (Image logoFitting = new ZetaImagingScaler().ReduceSizeProportionally(logoImage, proposedWidth, proposedHeight, ZetaImagingFuncUsageInformation.Default, useEmbeddedColorManagement))
                     {
                         // The logo is centred using its scaled size; a logo smaller than the area
                         // leaves checkerboard visible around it.

@@ -17,7 +17,7 @@ using NorvoFen.Main.MiscHelper;
 using NorvoFen.Main.Project.Import;
 using NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs;
 using NorvoFen.Main.Properties;
-using NorvoFen.Main.Updating.Layout;
+using NorvoFen.Main.Layout.DownloadProcessResolver;
 using NorvoFen.Main.Updating.Widget;
 using NorvoFen.Main.WebAccess;
 using NorvoFen.Main.WebNotifications;

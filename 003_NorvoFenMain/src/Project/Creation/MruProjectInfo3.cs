@@ -90,7 +90,7 @@ internal class MruProjectInfo3 : BaseLayoutInfo
 		if (zlpFileInfo != null && zlpFileInfo.Exists)
 		{
 			_date = zlpFileInfo.LastWriteTime;
-			return new ZetaImagingLoaderSaver().LoadImage(zlpFileInfo, includeMetaData: false);
+			return new ZetaImagingLoaderSaver().LoadImage(zlpFileInfo, useEmbeddedColorManagement: false);
 		}
 		// MinValue marks "no preview", which makes the tooltip show the path alone.
 		_date = DateTime.MinValue;

@@ -70,7 +70,7 @@ namespace NorvoFen.Main.Project.Creation
             // A null path or a missing file returns the skin's shared placeholder image rather
             // than loading a new one.
             return filePath == null || !filePath.Exists ? ProducerSkinManager.Instance.CurrentSkin.ExternalResources.WebsiteGenerationResourcesHolder.LayoutPreviewEmpty :
-                                                          new RalvenorImagingLoaderSaver().LoadImage(filePath, false, null);
+                                                          new ZetaImagingLoaderSaver().LoadImage(filePath, false, null);
         }
 
         private string getToolTipText()

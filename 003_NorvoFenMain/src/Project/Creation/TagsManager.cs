@@ -7,6 +7,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using RalvenorLongPaths;
+using ZetaLongPaths;
 using EltaTor.Common.Collections;
 using NorvoFen.RuntimeBase.Collections;
 using NorvoFen.RuntimeBusinessLogic.FolderStorages;

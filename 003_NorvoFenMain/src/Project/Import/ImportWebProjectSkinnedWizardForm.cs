@@ -57,7 +57,7 @@ namespace NorvoFen.Main.Project.Import
 
     #region UpdateUI
 
-    public override void DoUpdateUI(UIUpdating.UpdateUIInformation information)
+    public override void DoUpdateUI(NorvoFen.ExtendedControls.Core.General.UIUpdating.UpdateUIInformation information)
     {
       if (UuiController.ShouldProcess(information))
       {

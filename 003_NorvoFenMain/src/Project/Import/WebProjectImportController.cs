@@ -40,7 +40,6 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using EltaTor.Common.IO;
 using EltaTor.Tools.Text;
-using AppSettings = NorvoFen.RuntimeBusinessLogic.Projects.AppSettings;
 using WebProjectUpgradeCheckResult = NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject.WebProjectUpgradeCheckResult;
 using System.CodeDom.Compiler;
 using EltaTor.Common;

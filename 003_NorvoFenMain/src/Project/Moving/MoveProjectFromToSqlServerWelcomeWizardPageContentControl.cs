@@ -12,6 +12,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.ProjectStorage;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
 using NorvoFen.Main.AppHost;
+using SkinningConfiguration = NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
 namespace NorvoFen.Main.Project.Moving
 {

@@ -68,6 +68,7 @@ using WebProjectHelper=NorvoFen.RuntimeBusinessLogic.Webbing.Projects.WebProject
 using NorvoFen.LicensingV16;
 using LicenseManager = NorvoFen.LicensingV16.LicenseManager;
 using WebProjectImportController=NorvoFen.Main.Project.Import.WebProjectImportController;
+using NorvoFen.Main.Layout.DownloadProcessResolver;
 
 namespace NorvoFen.Main.Project.WebsiteGeneration
 {

@@ -8,6 +8,7 @@ using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
 using NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage;
 using NorvoFen.RuntimeBusinessLogic.Shop.Rendering;
 using NorvoFen.RuntimeGui.Progress;
+using ZetaLongPaths;
 
 namespace NorvoFen.Main.Shop.Filling;
 

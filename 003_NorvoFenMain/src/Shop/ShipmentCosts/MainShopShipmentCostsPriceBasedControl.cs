@@ -32,6 +32,7 @@ using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
 using NorvoFen.RuntimeBusinessLogic.Shop.ViewModels;
 using NorvoFen.RuntimeBase.Configuration;
+using SkinningConfiguration = NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
 namespace NorvoFen.Main.Shop.ShipmentCosts
 {

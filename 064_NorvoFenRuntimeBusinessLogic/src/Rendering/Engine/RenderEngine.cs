@@ -28,7 +28,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	/// </summary>
 	public partial class RenderEngine
 	{
-		private const string OutputFolderName = @"output";
+		public const string OutputFolderName = @"output";
 
 		private readonly RenderEngineContext _context;
 
@@ -147,7 +147,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			       @"</div>";
 		}
 
-		private static string renderPage(WebProject project, WebPage page)
+		internal static string renderPage(WebProject project, WebPage page)
 		{
 			var html = new StringBuilder();
 			html.AppendLine(@"<!DOCTYPE html>");

@@ -22,6 +22,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 		public IWidgetDownloadProcessImplementer WidgetDownloader { get; set; }
 
 		public Func<string, string> GetOnlineCommandUrl { get; set; }
+
+		/// <summary>Told how the check goes; may cancel it.</summary>
+		public Cancelable Progress { get; set; }
 	}
 
 	/// <summary>Whether a project must be brought to the current database schema, and how.</summary>

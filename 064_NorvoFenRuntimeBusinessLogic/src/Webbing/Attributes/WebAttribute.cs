@@ -38,7 +38,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 			PageID = page.ID;
 		}
 
-		public WebProject WebProject { get; private set; }
+		public WebProject WebProject { get; set; }
 
 		public int ID { get; private set; }
 

@@ -50,7 +50,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 		BuildPending = BuildRequired,
 		BuildIntended = BuildRequired,
 		NotBuiltAtAll = BuildRequired,
-		TreeOutputDate = BuildRequired
+		TreeOutputDate = BuildRequired,
+		Building = BuildRequired
 	}
 
 	/// <summary>What a row of the page table is.</summary>

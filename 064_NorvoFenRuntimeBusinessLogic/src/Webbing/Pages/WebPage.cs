@@ -28,7 +28,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 
 		public WebPageManager PageManager { get; set; }
 
-		public WebProject WebProject => PageManager?.WebProject;
+		/// <summary>The project of the page; setting it moves the (not stored) page to that project's page manager.</summary>
+		public WebProject WebProject
+		{
+			get => PageManager?.WebProject;
+			set => PageManager = value?.PageManager;
+		}
 
 		public int ID { get; private set; }
 
@@ -42,7 +47,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 		/// <summary>The parent page, or the project folder for a page right below it; 0 for a project folder.</summary>
 		public int ParentID { get; private set; }
 
-		public int ProjectFolderID { get; private set; }
+		public int ProjectFolderID { get; set; }
 
 		public string Name { get; set; }
 
@@ -184,6 +189,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			}
 
 			storePageEdit();
+			storePageTree();
 		}
 
 		/// <summary>Writes only the position among the siblings.</summary>
@@ -237,6 +243,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			FolderName = source.FolderName;
 			TargetUrl = source.TargetUrl;
 			copyPageEditFrom(source);
+			copyPageTreeFrom(source);
 		}
 
 		/// <summary>
@@ -252,7 +259,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			ParentPage = newParentPage;
 			Store(storeInformation);
 
-			copyContentFrom(source, storeInformation);
+			CopyContentFrom(source, storeInformation);
 
 			foreach (var sourceChild in sourceChildren)
 			{
@@ -261,7 +268,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			}
 		}
 
-		private void copyContentFrom(WebPage source, StoreInformation storeInformation)
+		internal void CopyContentFrom(WebPage source, StoreInformation storeInformation)
 		{
 			var pageCondition = new Dictionary<string, object> { { @"@PageID", source.ID } };
 			var containerIDs = new Dictionary<int, int> { { 0, 0 } };
@@ -349,6 +356,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			OutputBuildState = (PageBuildState) DBHelper.ReadFieldInteger(row[@"BuildState"]);
 			PreviewBuildState = (PageBuildState) DBHelper.ReadFieldInteger(row[@"PreviewBuildState"]);
 			readPageEdit(row);
+			readPageTree(row);
 		}
 
 		public override string ToString()
@@ -367,6 +375,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 		{
 			Type = PageType.ProjectFolder;
 		}
+
+		/// <summary>The numbers of the pages below the folder, read now.</summary>
+		public Projects.WebProjectFolderStatistics Statistics => new Projects.WebProjectFolderStatistics(this);
 	}
 
 	public class WebPageCollection : List<WebPage>

@@ -181,6 +181,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 
 			Events.Closing.Raise(this, EventArgs.Empty);
 			SettingsDynamic.Persist();
+			SettingsDynamicUser.Persist();
 			closeStore();
 			Events.Closed.Raise(this, EventArgs.Empty);
 		}
@@ -198,6 +199,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			_widgetSelectionCacheManager = null;
 			SettingsGeneral.WwwAddress = null;
 			SettingsDynamic.Reload();
+			SettingsDynamicUser.Reload();
 		}
 
 		/// <summary>Closes the project, so that this object is empty again.</summary>

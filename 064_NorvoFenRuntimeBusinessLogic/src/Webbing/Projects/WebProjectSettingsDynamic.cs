@@ -13,14 +13,21 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 	/// </summary>
 	public sealed class WebProjectSettingsDynamic : EltaTor.Tools.Storage.IPersistentPairStorage
 	{
-		private const string Prefix = @"Dynamic.";
+		private readonly string _prefix;
 
 		private readonly WebProject _project;
 		private readonly Dictionary<string, string> _unwritten = new Dictionary<string, string>();
 
 		internal WebProjectSettingsDynamic(WebProject project)
+			: this(project, @"Dynamic.")
+		{
+		}
+
+		/// <summary>Values kept under their own prefix (those of one user: <see cref="WebProject.SettingsDynamicUser"/>).</summary>
+		internal WebProjectSettingsDynamic(WebProject project, string prefix)
 		{
 			_project = project;
+			_prefix = prefix;
 		}
 
 		/// <summary>The value as text; null when not set. Setting null removes it.</summary>
@@ -46,7 +53,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 				}
 			}
 
-			return _project.ReadSetting(Prefix + name);
+			return _project.ReadSetting(_prefix + name);
 		}
 
 		object EltaTor.Tools.Storage.IPersistentPairStorage.RetrieveValue(string name)
@@ -73,16 +80,22 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 				_unwritten.Remove(name);
 			}
 
-			_project.WriteSetting(Prefix + name, toText(value));
+			_project.WriteSetting(_prefix + name, toText(value));
+		}
+
+		/// <summary>Writes a value of any type (an array, a list ...) at once, as JSON.</summary>
+		public void SerializeValue(string name, object value)
+		{
+			PersistValue(name, value == null ? null : Newtonsoft.Json.JsonConvert.SerializeObject(value));
 		}
 
 		/// <summary>Every value by its name.</summary>
 		public Dictionary<string, string> GetAll()
 		{
 			var result = new Dictionary<string, string>();
-			foreach (var pair in _project.ReadSettings(Prefix))
+			foreach (var pair in _project.ReadSettings(_prefix))
 			{
-				result[pair.Key.Substring(Prefix.Length)] = pair.Value;
+				result[pair.Key.Substring(_prefix.Length)] = pair.Value;
 			}
 
 			lock (_unwritten)
@@ -115,7 +128,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 
 			foreach (var pair in unwritten)
 			{
-				_project.WriteSetting(Prefix + pair.Key, pair.Value);
+				_project.WriteSetting(_prefix + pair.Key, pair.Value);
 			}
 		}
 

@@ -21,7 +21,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 		public string WwwAddress { get; set; }
 
 		/// <summary>The folder of the project.</summary>
-		public string BaseFolder => _project.BaseFolderPath?.FullName;
+		public ZetaLongPaths.ZlpDirectoryInfo BaseFolder => _project.BaseFolderPath;
 
 		public void Load()
 		{

@@ -13,6 +13,8 @@ namespace DevExpress.Utils
 	{
 		readonly Dictionary<int, string> keys = new Dictionary<int, string>();
 		public void SetKeyName(int index, string name) { keys[index] = name; }
+		/// <summary>Adds the image; its index.</summary>
+		public new int Add(Image image) { base.Add(image); return Count - 1; }
 	}
 
 	/// <summary>A list of images drawn by index.</summary>
@@ -157,7 +159,7 @@ namespace DevExpress.Utils.Text
 
 namespace DevExpress.Utils.Behaviors
 {
-	public class BehaviorManager : Component
+	public partial class BehaviorManager : Component
 	{
 		public BehaviorManager() { }
 		public BehaviorManager(IContainer container) { if (container != null) container.Add(this); }

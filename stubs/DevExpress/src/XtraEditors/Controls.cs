@@ -162,6 +162,7 @@ namespace DevExpress.XtraEditors.Controls
 		public ImageComboBoxItem(string description, object value) { Description = description; Value = value; }
 		public ImageComboBoxItem(string description, object value, int imageIndex) : this(description, value) { ImageIndex = imageIndex; }
 		public ImageComboBoxItem(object value) { Value = value; }
+		public ImageComboBoxItem(object value, int imageIndex) : this(value) { ImageIndex = imageIndex; }
 		public string Description { get; set; }
 		public object Value { get; set; }
 		public int ImageIndex { get; set; } = -1;

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Resources;
 
-namespace NorvoFen.Main.Articles.Common.Creation
+namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 {
 	[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
 	[DebuggerNonUserCode]
@@ -37,7 +37,7 @@ namespace NorvoFen.Main.Articles.Common.Creation
 			{
 				if (object.ReferenceEquals(resourceMan, null))
 				{
-					ResourceManager temp = new ResourceManager("NorvoFen.Main.Articles.Common.Creation.ArticlesCreationResources",
+					ResourceManager temp = new ResourceManager("NorvoFen.Main.PageContent.Articles.Common.Creation.ArticlesCreationResources",
 						typeof(ArticlesCreationResources).Assembly);
 					resourceMan = temp;
 				}
@@ -60,6 +60,16 @@ namespace NorvoFen.Main.Articles.Common.Creation
 				object obj = ResourceManager.GetObject("information_small_white", resourceCulture);
 
 				return ((Bitmap) (obj));
+			}
+		}
+
+		internal static byte[] c_info
+		{
+			get
+			{
+				object obj = ResourceManager.GetObject("c_info", resourceCulture);
+
+				return ((byte[]) (obj));
 			}
 		}
 

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace NorvoFen.Main.Articles.Common.Creation
+namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 {
 	public static class CreationResultExtensions
 	{

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using NorvoFen.Main.Articles.Common.Layouting;
+using NorvoFen.Main.PageContent.Articles.Common.Layouting;
 using NorvoFen.Main.App;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
 
-namespace NorvoFen.Main.Articles.Common.Creation
+namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 {
 	public static class FieldCreationController
 	{
@@ -54,7 +54,7 @@ namespace NorvoFen.Main.Articles.Common.Creation
 			UIOptimizedFieldDefinition uiFieldDefinition, bool create, CreationContext creationContext,
 			CreationResult creationResult, IFieldLayoutSimpleExpressionEvaluator expressionEvaluator)
 		{
-			creationInformation.PostProcess(uiFieldDefinition, creationContext, creationResult, expressionEvaluator);
+			creationInformation.PostProcess(uiFieldDefinition, creationResult, expressionEvaluator);
 		}
 	}
 }

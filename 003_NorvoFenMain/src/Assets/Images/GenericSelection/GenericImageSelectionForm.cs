@@ -198,7 +198,7 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection
 					int moveNoImageButton = WIDTH_OK_BUTTON - this._initialOKButtonSize.Width;
 					this.buttonNoImage.Left = this._initialNoImageLocation.X - moveNoImageButton;
 
-					this.buttonOK.Text = Main.PageContent.Articles.Common.Creation.ArticlesCreationResources.OKBusiness;
+					this.buttonOK.Text = global::NorvoFen.Main.PageContent.Articles.Common.Creation.ArticlesCreationResources.OKBusiness;
 					this.buttonOK.Size = new System.Drawing.Size(WIDTH_OK_BUTTON, this._initialOKButtonSize.Height);
 					this.buttonOK.Left = this.buttonCancel.Left - this._initialOKButtonPosXRelativeToCancelButton - moveNoImageButton;
 				}

@@ -7,7 +7,7 @@ using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBase;
 using NorvoFen.RuntimeBase.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageItems.Common;
+using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeGui.Progress;
 
 namespace NorvoFen.Main.Assets.Images.Other
@@ -31,7 +31,7 @@ namespace NorvoFen.Main.Assets.Images.Other
             InitializeComponent();
         }
 
-        public int PageItemID
+        public int ArticleID
         {
             get;
             private set;
@@ -93,7 +93,7 @@ namespace NorvoFen.Main.Assets.Images.Other
                             item.ID = usage.PageID;
                         }
                         item.PageName = usage.PageName;
-                        item.PageItemName = usage.PageItemName;
+                        item.PageItemName = usage.ArticleName;
 
                         progress.ReportProgress(0, item);
                     }
@@ -161,14 +161,14 @@ namespace NorvoFen.Main.Assets.Images.Other
             if (id < 0)
             {
                 // page item
-                PageItemID = -id;
-                var pageItem = MainHost.Current.WebProject.PageItemManager.GetPageItemByID(PageItemID);
+                ArticleID = -id;
+                var pageItem = MainHost.Current.WebProject.ArticleManager.GetArticleByID(ArticleID);
                 PageID = pageItem.PageID;
             }
             else
             {
                 // page id
-                PageItemID = 0;
+                ArticleID = 0;
                 PageID = id;
             }
 

@@ -41,6 +41,16 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined
 			return countOfTypes <= 1;
 		}
 
+		/// <summary>No selected element is a symlink, nor stands inside one.</summary>
+		public static bool IsNoSymlinkAtAll([NotNull]this TypedSelection sel)
+			=> !sel.Container.Any(e => e.IsSymlink) && !sel.Paragraphs.Any(e => e.IsSymlink || e.IsImplicitSymlink())
+			   && !sel.Columns.Any(e => e.IsSymlink || e.IsImplicitSymlink()) && !sel.Articles.Any(e => e.IsSymlink || e.IsImplicitSymlink());
+
+		/// <summary>No selected element stands inside a symlink (a symlink itself may be selected).</summary>
+		public static bool IsNoSymlinkChildAtAll([NotNull]this TypedSelection sel)
+			=> !sel.Paragraphs.Any(e => e.IsImplicitSymlink()) && !sel.Columns.Any(e => e.IsImplicitSymlink())
+			   && !sel.Articles.Any(e => e.IsImplicitSymlink());
+
 		[NotNull]
 		public static TypedSelection TypedSelection([NotNull]this IEnumerable<AreaSingleListItem> items, TypedSelectionMode modus = TypedSelectionMode.Normal)
 		{

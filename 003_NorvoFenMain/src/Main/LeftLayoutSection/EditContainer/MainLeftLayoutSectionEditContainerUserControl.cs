@@ -284,7 +284,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection.EditContainer
 
                 containerTempControl.ExchangeControlsData(DataExchangeDirection.FromControlToItem, false, true, this);
 
-                MainLayoutControl.NotifyUiChangedByUser();
+                MainLayoutControl.NotifyUiChangedByUser(NotifyMode.Normal);
             }
 
             PerformUpdateUI();

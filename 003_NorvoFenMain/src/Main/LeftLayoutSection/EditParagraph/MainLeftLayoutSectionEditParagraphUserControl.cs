@@ -287,7 +287,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection.EditParagraph
                         Height = height;
                     }
                 };
-                paragraphTempControl.Connect(this, Information.Paragraph);
+                paragraphTempControl.Connect(this, Information.Paragraph, null);
             }
             else
             {

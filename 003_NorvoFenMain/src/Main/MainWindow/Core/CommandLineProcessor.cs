@@ -42,6 +42,12 @@ namespace NorvoFen.Main.Main.MainWindow.Core
             }
         }
 
+        /// <summary>Carries out one command (e.g. after a project upgrade), as if the command line asked for it.</summary>
+        public void ProcessCommand(CommandLineCommands command)
+        {
+            doProcessCommand(command);
+        }
+
         private void doProcessCommand(CommandLineCommands command)
         {
             LogCentral.Current.Info(string.Format("Performing command line command „{0}“...", command));

@@ -259,7 +259,7 @@ namespace NorvoFen.Main.Main.MainWindow.Core
                         // that is why it is passed by ref. Every step below uses the updated path.
                         HighLevelUpgradeResult upgradeResult = HighLevelUpgradeController.CheckUpgradeProjectAndDependencies(ownerForm, ref fileOrFolderPath, false, true,
                             beforeAskAction: hideLoadingPanel, new LayoutDownloadController(), new WidgetDownloadController(), projectUpgradeInfo: mustProjectUpgradeInstead,
-                            disableCheckProjectUpdate: false, overlayFormHolder: overlayFormHolder);
+                            forceRealWebProjectBaseFolder: false, overlayFormHolder: overlayFormHolder);
 
                         mustRebuild = upgradeResult != null && upgradeResult.MustRebuild;
                         // The next automatic backup is skipped once, presumably because the

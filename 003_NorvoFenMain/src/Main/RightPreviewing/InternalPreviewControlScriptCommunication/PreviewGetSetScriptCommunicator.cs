@@ -382,7 +382,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
                         if (cacheValue is bool) return (bool)cacheValue;
 
                         var article = isElementIDGiven ? project.ArticleManager.GetArticleByID(itemArticleID) : null;
-                        bool ret = ContainerEditController.CanEditContainer(article?.Container, checkOnlyEditButton: true);
+                        bool ret = ContainerEditController.CanEditContainer(article?.Container, checkAcl: true);
                         project.Context.CachingEnvironment?.MemCacheManager.SetData(key, ret);
 
                         return ret;
@@ -394,7 +394,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
                         if (cacheValue is bool) return (bool)cacheValue;
 
                         var article = isElementIDGiven ? project.ArticleManager.GetArticleByID(itemArticleID) : null;
-                        bool ret = ParagraphEditController.CanEditParagraph(article?.Paragraph, checkOnlyEditButton: true);
+                        bool ret = ParagraphEditController.CanEditParagraph(article?.Paragraph, checkAcl: true);
                         project.Context.CachingEnvironment?.MemCacheManager.SetData(key, ret);
 
                         return ret;
@@ -406,7 +406,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
                         if (cacheValue is bool) return (bool)cacheValue;
 
                         var article = isElementIDGiven ? project.ArticleManager.GetArticleByID(itemArticleID) : null;
-                        bool ret = ArticleEditController.CanEditArticle(article, checkOnlyEditButton: true);
+                        bool ret = ArticleEditController.CanEditArticle(article, checkAcl: true);
                         project.Context.CachingEnvironment?.MemCacheManager.SetData(key, ret);
 
                         return ret;
@@ -418,7 +418,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
                         if (cacheValue is bool) return (bool)cacheValue;
 
                         var article = isElementIDGiven ? project.ArticleManager.GetArticleByID(itemArticleID) : null;
-                        bool ret = ParagraphColumnEditController.CanEditParagraphColumn(article?.ParagraphColumn, checkOnlyEditButton: true);
+                        bool ret = ParagraphColumnEditController.CanEditParagraphColumn(article?.ParagraphColumn, checkAcl: true);
                         project.Context.CachingEnvironment?.MemCacheManager.SetData(key, ret);
 
                         return ret;
@@ -764,10 +764,10 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
                 delegate
                 {
                     var clip = ProducerClipboard.GetArticlesFromClipboard();
-                    if (clip.HasElements() && !clip.IsFromRecycler)
+                    if (clip.HasElements && !clip.IsFromRecycler)
                     {
                         rslt = ProducerClipboardIpcController.IsSameProject(clip)
-                            ? clip.FirstElementID().ToString()
+                            ? clip.FirstElementID.ToString()
                             : null;
                     }
                     else

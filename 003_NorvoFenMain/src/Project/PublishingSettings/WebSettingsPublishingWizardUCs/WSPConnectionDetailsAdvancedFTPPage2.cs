@@ -8,7 +8,6 @@ using EltaTor.Tools.Text;
 using ZetaLongPaths;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Properties;
-using NorvoFen.Main.Project.PublishingSettings.WebsPublishingSettings;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;

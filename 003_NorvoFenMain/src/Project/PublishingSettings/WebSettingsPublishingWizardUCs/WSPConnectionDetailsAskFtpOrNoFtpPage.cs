@@ -116,7 +116,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 		{
             // Only opens the online search for a hosting provider; HasWebspace stays unchanged, so
             // validation still fails afterwards.
-            MainHost.Instance.ExecuteOnlineCommand("LookingForHostingProvider", additionalHints: null);
+            MainHost.Instance.ExecuteOnlineCommand("LookingForHostingProvider", additionalParameters: null);
 		}
 
         #endregion

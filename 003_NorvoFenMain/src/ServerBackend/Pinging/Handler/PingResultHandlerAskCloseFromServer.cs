@@ -77,7 +77,7 @@ namespace NorvoFen.Main.ServerBackend.Pinging.Handler
 								try
 								{
 									var closer = new HighLevelMainProjectCloser(model.InputModel.Cancelable, model.InputModel.ProgressReporter);
-									closer.CancelEverythingAndCloseProject(true);
+									closer.CancelEverythingAndCloseProject();
 
 									return;
 								}

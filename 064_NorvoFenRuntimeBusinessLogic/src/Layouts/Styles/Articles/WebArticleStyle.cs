@@ -19,7 +19,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 	/// <see cref="JsonFileName"/> (this object) and its item templates (the other .html and .php
 	/// files, see <see cref="ItemTemplate"/>).
 	/// </summary>
-	public class WebArticleStyle : IArticleStyleLike, IComparable<WebArticleStyle>
+	public class WebArticleStyle : IArticleStyleLike, IComparable<WebArticleStyle>, IOnPageInsertable
 	{
 		public const string JsonFileName = @"widget.json";
 
@@ -80,6 +80,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 		public bool DontCachePageItem { get; set; }
 
 		public bool TreatAsWidget { get; set; }
+
+		/// <summary>Which part of the website the style serves.</summary>
+		[JsonConverter(typeof(StringEnumConverter))]
+		public StyleZone Zone { get; set; } = StyleZone.Content;
 
 		/// <summary>Whether the preview may change an article of the style in place, without reloading the page.</summary>
 		public bool FastUpdates { get; set; }

@@ -1,6 +1,7 @@
 namespace NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Files
 {
 	using System;
+	using Newtonsoft.Json.Linq;
 	using ZetaLongPaths;
 
 	/// <summary>A page template of a layout: an HTML file of its "Templates" folder and the areas it marks.</summary>
@@ -43,6 +44,16 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Files
 		public ZlpFileInfo GetImageFilePath()
 		{
 			return FilePath.Directory.CombineFile(GetFileNameWithoutExtension() + @".png");
+		}
+
+		/// <summary>
+		/// The settings the layout gives the template for the editing on the page: the JSON file of
+		/// the same name beside it, as it stands; null when there is none.
+		/// </summary>
+		public JToken GetRawJsonInfos()
+		{
+			var file = FilePath.Directory.CombineFile(GetFileNameWithoutExtension() + @".json");
+			return file.Exists ? JToken.Parse(file.ReadAllText()) : null;
 		}
 
 		/// <summary>Which of the program's pictures shows a template without its own: one per number of areas (0 to 4).</summary>

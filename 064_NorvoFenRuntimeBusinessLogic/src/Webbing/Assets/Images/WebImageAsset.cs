@@ -43,6 +43,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 			return StoredFile?.FullName;
 		}
 
+		/// <summary>The name (without folder) of the image's file in the project (for every version); null before it has one.</summary>
+		public string GetFileName(Enum version = null)
+		{
+			return string.IsNullOrEmpty(FileName) ? null : Path.GetFileName(FileName);
+		}
+
 		public bool DoesFileExist(Enum version)
 		{
 			return StoredFile?.Exists ?? false;

@@ -17,7 +17,7 @@ using EltaTor.Common;
 using EltaTor.WinForms.Common;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Shop;
-using NorvoFen.RuntimeBusinessLogic.Shop.Controllers;
+using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
 using NorvoFen.RuntimeGui.MiscControls;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;

@@ -256,7 +256,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
                     // button without an image.
                     ZlpFileInfo bannerFile = firstLayoutVariant != null ? firstLayoutVariant.GetPreviewLargeImageFilePath() : l.GetPreviewLargeImageFilePath();
 
-                    buttons.Add(new GuiLayoutInfo(l) { Text = l.Name, LayoutImage = bannerFile == null ? null : new RalvenorImagingLoaderSaver().LoadImage(bannerFile, _information.WebProject.SettingsImages.LoadImagesWithColorProfile, (SvgHelperRenderInformation)null) });
+                    buttons.Add(new GuiLayoutInfo(l) { Text = l.Name, LayoutImage = bannerFile == null ? null : new ZetaImagingLoaderSaver().LoadImage(bannerFile, _information.WebProject.SettingsImages.LoadImagesWithColorProfile, (SvgHelperRenderInformation)null) });
                     // If no layout matches the working one, indexOfPreferred stays 0, and the
                     // first layout gets selected.
                     if (l.FolderNameIntelligent.EqualsNoCase(_information.EditingContext.WorkingCopyOfLayout.Value.FolderNameIntelligent))

@@ -34,6 +34,15 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Helper
             IsModified = true;
         }
 
+        /// <summary>
+        /// For a change that is kept only when the dialog is closed with OK: it counts as a changed
+        /// value, so closing otherwise asks whether to save it.
+        /// </summary>
+        public void MarkAsModifiedPostponedForOK()
+        {
+            MarkAsModified(true);
+        }
+
         public void MarkAsUnmodified()
         {
             IsModified = false;

@@ -118,7 +118,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
         public void Initialize(NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.WebStyleFieldDefinitionWebArticleOverview fieldDef)
         {
             FieldDef = fieldDef;
-            ((MyXtraForm)this).InitiallyFillLists();
+            InitiallyFillLists();
         }
 
         private void ArticleOverviewForm_Load(object sender, EventArgs e)
@@ -131,8 +131,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
             // visible tab page.
             pageConfigurationTabPageSelectorControl.EffectiveListBox.BindToTabControl(xtraTabControl1);
 
-            ((MyXtraForm)this).InitiallyFillLists();
-            ((MyXtraForm)this).FillItemToControls();
+            InitiallyFillLists();
+            FillItemToControls();
             PerformUpdateUI();
         }
 
@@ -144,7 +144,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
         {
             try
             {
-                ((MyXtraForm)this).FillControlsToItem();
+                FillControlsToItem();
             }
             catch (global::NorvoFen.RuntimeBase.App.ValidationException)
             {

@@ -107,7 +107,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleSelect
 
         #region Update
 
-        public override void DoUpdateUI(UIUpdating.UpdateUIInformation information)
+        public override void DoUpdateUI(NorvoFen.ExtendedControls.Core.General.UIUpdating.UpdateUIInformation information)
         {
             if (
                 DesignModeHelper.IsDesignMode == false

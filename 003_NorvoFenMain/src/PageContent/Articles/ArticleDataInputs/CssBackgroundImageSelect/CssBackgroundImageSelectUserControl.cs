@@ -53,6 +53,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
 
     protected override Padding DefaultMargin { get { return MyTextEdit.DefMargin; } }
 
+    /// <summary>The control is one text box line high.</summary>
+    private int MinHeight => ProducerSkinManager.Instance.Common.TextBoxSingleLineHeightPixel;
+
+    private int MaxHeight => ProducerSkinManager.Instance.Common.TextBoxSingleLineHeightPixel;
+
     public CssBackgroundImageSelectUserControl()
     {
       this.InitializeComponent();

@@ -23,6 +23,7 @@ using NorvoFen.Main.Layout.Fonts.Selection;
 using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Google;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Usage;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeGui.MiscControls;

@@ -153,7 +153,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect
                     {
                         AdditionalValidChars = new[] { '-' }
                     }),
-                    ref _transformationXml,
+                    out _transformationXml,
                     MainHost.Instance.Project.SettingsImages.LoadImagesWithColorProfile);
             }
         }

@@ -81,7 +81,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding2Tb
         private void notifyEditControlValueChanged() {
             // The owner is marked modified before listeners are told, so handlers of the event see
             // the modified state.
-            _owner?.ModificationController.MarkAsModified(fromSameControlType:false);
+            _owner?.ModificationController.MarkAsModified(false);
             EditControlValueChanged?.Invoke(this, new EditControlValueChangedEventArgs());
         }
 

@@ -22,10 +22,10 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding4
 
     /// <summary>
     /// Clears the list before adding, so repeated calls do not pile up entries. The order is the
-    /// optional blank entry, then the allowed units, then the optional "auto". A null combo box is
-    /// ignored.
+    /// optional blank entry, then the allowed units ("px" and "em" only when shown), then the
+    /// optional "auto". A null combo box is ignored.
     /// </summary>
-    public static void FillCssUnits(MyComboBoxEdit comboBox, bool emptyToo = true, bool autoToo = false)
+    public static void FillCssUnits(MyComboBoxEdit comboBox, bool emptyToo = true, bool autoToo = false, bool showPixels = true, bool showEm = true)
     {
       if(comboBox != null)
       {
@@ -36,7 +36,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding4
           comboBox.Properties.Items.Add("");
         }
 
-        comboBox.Properties.Items.AddRange(CssUnitHelper.AllowedCssUnits.Select(x => (object)x).ToArray());
+        comboBox.Properties.Items.AddRange(CssUnitHelper.AllowedCssUnits
+                                             .Where(x => (showPixels || x != "px") && (showEm || x != "em"))
+                                             .Select(x => (object)x).ToArray());
 
         if(autoToo)
         {

@@ -45,9 +45,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
 			{
 				// The reduced copy is disposed of here; only the new bitmap drawn from it is
 				// returned.
-				using (Image reduced = new RalvenorImagingScaler().ReduceSizeProportionally(image,
+				using (Image reduced = new ZetaImagingScaler().ReduceSizeProportionally(image,
 					normalize(exactDimensions.Width - 2 * borderWidth),
-					normalize((int) (exactDimensions.Height - 2 * borderWidth  * factor)), RalvenorImagingFuncUsageInformation.Default, useEmbeddedColorManagement))
+					normalize((int) (exactDimensions.Height - 2 * borderWidth  * factor)), ZetaImagingFuncUsageInformation.Default, useEmbeddedColorManagement))
 				{
 					return doAddBorderWithExactImageDimensions(exactDimensions, reduced, borderWidth, borderColor);
 				}
@@ -76,9 +76,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
 			if (image.Width > maxDimensions.Width - 8 ||
 				image.Height > maxDimensions.Height - 8 * factor)
 			{
-				using (Image reduced = new RalvenorImagingScaler().ReduceSizeProportionally(image,
+				using (Image reduced = new ZetaImagingScaler().ReduceSizeProportionally(image,
 					normalize(maxDimensions.Width - 8),
-					normalize((int) (maxDimensions.Height - 8 * factor)), RalvenorImagingFuncUsageInformation.Default, useEmbeddedColorManagement))
+					normalize((int) (maxDimensions.Height - 8 * factor)), ZetaImagingFuncUsageInformation.Default, useEmbeddedColorManagement))
 				{
 					return doAddBorderWithMaxImageDimensions(reduced, 4, borderColor, factor);
 				}

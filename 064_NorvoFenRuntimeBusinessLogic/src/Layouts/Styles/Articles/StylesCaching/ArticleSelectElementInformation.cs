@@ -50,7 +50,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.StylesCaching
 		internal int CategoryOrderPosition { get; }
 
 		/// <summary>The areas the style may stand in; empty for every area.</summary>
-		public IList<string> AllowedAreaNames => ArticleStyle.AllowedAreaNames;
+		public string[] AllowedAreaNames => ArticleStyle.AllowedAreaNames.ToArray();
 
 		/// <summary>The words the search of the selection looks through.</summary>
 		public string FilterAndSearchKeywords => string.Join(@" ", new[] { Name, UIName, ArticleStyle.Description, CategoryUIName, RootCategoryUIName }.Where(s => !string.IsNullOrEmpty(s)));
@@ -65,7 +65,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.StylesCaching
 
 		public bool IsAllowedForArea(string areaName)
 		{
-			return AllowedAreaNames.Count == 0 || AllowedAreaNames.Any(a => string.Equals(a, areaName, StringComparison.OrdinalIgnoreCase));
+			return AllowedAreaNames.Length == 0 || AllowedAreaNames.Any(a => string.Equals(a, areaName, StringComparison.OrdinalIgnoreCase));
 		}
 
 		public override string ToString()

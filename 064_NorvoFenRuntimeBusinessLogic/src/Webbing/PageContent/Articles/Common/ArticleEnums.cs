@@ -25,16 +25,25 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 		KnowsNoViewMapping,
 		GenericHtml,
 		GenericHtmlArticleEditor,
+		[ArticleEditorTypeDetails(InternalInformation = @"Die Zahl der Einträge schreibt der Editor in das Feld „header-count“, eine Zusammenfassung in das Feld „excerpt“.")]
 		GenericList,
+		[ArticleEditorTypeDetails(InternalInformation = @"Die Zahl der Einträge schreibt der Editor in das Feld „header-count“, eine Zusammenfassung in das Feld „excerpt“.")]
 		GenericListArticleEditor,
 		DedicatedForm,
+		[ArticleEditorTypeDetails(InternalInformation = @"Die Bilder kommen aus einer Bildkategorie; ihre Zahl schreibt der Editor als Zusammenfassung in das Feld „excerpt“.")]
 		ImageAlbum,
+		[ArticleEditorTypeDetails(InternalInformation = @"Die Bilder kommen aus einer Bildkategorie; ihre Zahl schreibt der Editor als Zusammenfassung in das Feld „excerpt“.")]
 		AlbumImage,
 		SingleImage,
+		[ArticleEditorTypeDetails(InternalInformation = @"Die Elemente stehen in den Feldern „header-title-N“, „header-description-N“, „header-image-N“ …, ihre Zahl in „header-count“; eine Zusammenfassung schreibt der Editor in das Feld „excerpt“.")]
 		PageHeader,
+		[ArticleEditorTypeDetails(InternalInformation = @"Die Elemente stehen in den Feldern „header-title-N“, „header-description-N“, „header-image-N“ …, ihre Zahl in „header-count“; eine Zusammenfassung schreibt der Editor in das Feld „excerpt“.")]
 		Header,
+		[ArticleEditorTypeDetails(InternalInformation = @"Die Zahl der Registerkarten schreibt der Editor in das Feld „tab-count“, eine Zusammenfassung in das Feld „excerpt“.")]
 		HeaderList,
+		[ArticleEditorTypeDetails(InternalInformation = @"Die Zahl der Registerkarten schreibt der Editor in das Feld „tab-count“, eine Zusammenfassung in das Feld „excerpt“.")]
 		Tabs,
+		[ArticleEditorTypeDetails(InternalInformation = @"Die Zahl der Registerkarten schreibt der Editor in das Feld „tab-count“, eine Zusammenfassung in das Feld „excerpt“.")]
 		Tab,
 		HtmlForm,
 		HtmlFormular,

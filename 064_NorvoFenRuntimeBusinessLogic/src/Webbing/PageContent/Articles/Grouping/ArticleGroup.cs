@@ -9,7 +9,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping
 	/// A group of articles kept in a folder of its own (articlegroup.json with the articles, and
 	/// their images), to be inserted into pages as a whole.
 	/// </summary>
-	public class ArticleGroup
+	public class ArticleGroup : NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.IOnPageInsertable
 	{
 		public const string JsonFileName = @"articlegroup.json";
 

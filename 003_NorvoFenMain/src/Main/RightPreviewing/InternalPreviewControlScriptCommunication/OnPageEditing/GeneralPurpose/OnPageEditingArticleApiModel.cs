@@ -64,6 +64,16 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
         private static WebProject Project => NorvoFen.Main.AppHost.MainHost.Instance.Project;
 
         /// <summary>
+        /// Transform used font families (by name) into their API representation.
+        /// </summary>
+        public static OnPageEditingUsedWebFontFamiliesApiModel ToViewModel(
+            this IEnumerable<string> families,
+            IBackendServerCaller bsc)
+        {
+            return families?.Select(f => new FontUsage { Family = f }).ToViewModel(bsc);
+        }
+
+        /// <summary>
         /// Transform a font usage level model into its API representation.
         /// </summary>
         ///

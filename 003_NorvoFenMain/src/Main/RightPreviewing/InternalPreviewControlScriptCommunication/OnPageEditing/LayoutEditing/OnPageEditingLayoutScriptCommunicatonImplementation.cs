@@ -11,7 +11,7 @@ using System.Xml.Serialization;
 using NorvoFen.Main.Main.LeftLayoutSection;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Main.RightPreviewing.Helper;
-using NorvoFen.Main.Main.RightPreviewing.ScriptCommunication.OnPageEditing;
+using NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommunication.OnPageEditing;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.RuntimeBase.Collections;

@@ -37,7 +37,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Custo
             tabularDataStylesFullEditUserControl1.ChangedByUser += (a, b) =>
             {
                 tabularDataStylesFullEditUserControl1.GetInformation(values, fieldName);
-                tabularDataStylesSimpleEditUserControl1.SetInformation(values, fieldName, article, setDefault: true);
+                tabularDataStylesSimpleEditUserControl1.SetInformation(values, fieldName, article, true);
             };
             tabularDataStylesSimpleEditUserControl1.ChangedByUser += (a, b) =>
             {
@@ -47,7 +47,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Custo
 
             tabularDataColumnsEditControl.SetInformation(values, fieldName);
             tabularDataStylesFullEditUserControl1.SetInformation(values, fieldName, article);
-            tabularDataStylesSimpleEditUserControl1.SetInformation(values, fieldName, article, setDefault: false);
+            tabularDataStylesSimpleEditUserControl1.SetInformation(values, fieldName, article, false);
 
             IArticleStyleLike style = article.ArticleStyle;
             var myFieldDefinition = style?.FieldDefinitions.GetAllFlat().FirstOrDefault(fd => fd.Name.EqualsNoCase(fieldName));
@@ -64,7 +64,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Custo
 
         public void GetInformation(StringObjectDictionary values, string fieldName)
         {
-            tabularDataColumnsEditControl.GetInformation(values, fieldName, forceFinish: true);
+            tabularDataColumnsEditControl.GetInformation(values, fieldName, true);
             tabularDataStylesFullEditUserControl1.GetInformation(values, fieldName);
             tabularDataStylesSimpleEditUserControl1.GetInformationUnique(values, fieldName);
         }

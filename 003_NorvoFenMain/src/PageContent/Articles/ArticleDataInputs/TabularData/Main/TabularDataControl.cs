@@ -42,6 +42,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.TabularData;
 using EltaTor.Tools;
 using NorvoFen.Data;
+using FormatType = DevExpress.Utils.FormatType;
 
 namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Main
 {

@@ -53,7 +53,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
                             bool useEmbeddedColorManagement = imageAsset.WebProject.SettingsImages.LoadImagesWithColorProfile;
                             // The loaded image is disposed straight after drawing; only the scaled
                             // copy reaches the bitmap.
-                            using(Image im = new RalvenorImagingLoaderSaver().LoadImage(new ZlpFileInfo(imageAsset.GetFilePath(ImageFileVersion.Version1)), useEmbeddedColorManagement, null)) {
+                            using(Image im = new ZetaImagingLoaderSaver().LoadImage(new ZlpFileInfo(imageAsset.GetFilePath(ImageFileVersion.Version1)), useEmbeddedColorManagement, null)) {
                                 ImageDrawHelper.DrawImageProportionallyCoverAll(g, size, im, useEmbeddedColorManagement);
                             }
                         }

@@ -13,6 +13,7 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
 
 using EltaTor.WinForms.Common;
+using FormatType = DevExpress.Utils.FormatType;
 
 namespace NorvoFen.Main.PageContent.Articles.Common.Creation.Impls
 {

@@ -16,7 +16,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 	/// It is kept in the style's widget.json.
 	/// </summary>
 	[JsonConverter(typeof(FieldDefinitionJsonConverter))]
-	public class WebStyleFieldDefinitionBase
+	public partial class WebStyleFieldDefinitionBase
 	{
 		public WebStyleFieldDefinitionBase()
 		{
@@ -60,9 +60,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		/// <summary>The field's default values (the one named "default" is the value of a new article).</summary>
 		public List<StyleDefault> Defaults { get; set; } = new List<StyleDefault>();
 
-		public int Width { get; set; }
+		/// <summary>The width of the input: below 1 a share of the editor's width (0.5 is half), else pixels.</summary>
+		public double Width { get; set; }
 
-		public int Height { get; set; }
+		/// <summary>The height of the input: in pixels when <see cref="TreatHeightAsPixel"/>, else in rows.</summary>
+		public double Height { get; set; }
 
 		/// <summary>The fields of a group field.</summary>
 		public List<WebStyleFieldDefinitionBase> Children { get; set; } = new List<WebStyleFieldDefinitionBase>();

@@ -5,42 +5,75 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 	{
 		Undefined,
 		None,
+		[StyleFieldTypeInformation(@"Bild", IsUsableInAttributes = true)]
 		ImageSelect,
+		[StyleFieldTypeInformation(@"Link", IsUsableInAttributes = true)]
 		UrlSelect,
+		[StyleFieldTypeInformation(@"Webbrowser")]
 		WebBrowser,
+		[StyleFieldTypeInformation(@"Farbe", IsUsableInAttributes = true)]
 		ColorSelect,
+		[StyleFieldTypeInformation(@"Datei", IsUsableInAttributes = true)]
 		FileSelect,
+		[StyleFieldTypeInformation(@"HTML-Anmerkung")]
 		HtmlAnnotation,
+		[StyleFieldTypeInformation(@"Gruppe")]
 		StyleGroup,
+		[StyleFieldTypeInformation(@"Bild (erweitert)")]
 		ImageSelectExtended,
+		[StyleFieldTypeInformation(@"Tabelle")]
 		TabularData,
+		[StyleFieldTypeInformation(@"Schriftart", IsUsableInAttributes = true)]
 		FontFamily,
+		[StyleFieldTypeInformation(@"Farbverlauf")]
 		CssGradientSelect,
+		[StyleFieldTypeInformation(@"Datum und Uhrzeit", IsUsableInAttributes = true)]
 		DateTime,
+		[StyleFieldTypeInformation(@"Linie")]
 		Line,
+		[StyleFieldTypeInformation(@"Artikelübersicht")]
 		WebArticleOverview,
+		[StyleFieldTypeInformation(@"Zahl", IsUsableInAttributes = true)]
 		SingleLineUpDown,
+		[StyleFieldTypeInformation(@"Bildkategorie")]
 		ImageCategorySelect,
+		[StyleFieldTypeInformation(@"Link-Beschriftung")]
 		LinkLabel,
+		[StyleFieldTypeInformation(@"Stichwörter")]
 		TokenEdit,
+		[StyleFieldTypeInformation(@"Vorlage")]
 		ItemTemplateSelect,
+		[StyleFieldTypeInformation(@"Überschrift")]
 		SingleHeadline,
+		[StyleFieldTypeInformation(@"Spaltenbreiten")]
 		ColumnWidths,
+		[StyleFieldTypeInformation(@"Schriftgröße", IsUsableInAttributes = true)]
 		FontSize,
+		[StyleFieldTypeInformation(@"Grafik")]
 		PictureBox,
 		DropDownList,
+		[StyleFieldTypeInformation(@"Mehrfachauswahl")]
 		CheckedList,
+		[StyleFieldTypeInformation(@"Kontrollkästchen", IsUsableInAttributes = true)]
 		CheckBox,
+		[StyleFieldTypeInformation(@"Beschriftung")]
 		Label,
+		[StyleFieldTypeInformation(@"Info-Symbol")]
 		InfoIcon,
+		[StyleFieldTypeInformation(@"HTML-Quelltext", IsUsableInAttributes = true)]
 		HtmlSourceCodeEditor,
+		[StyleFieldTypeInformation(@"Artikel")]
 		ArticleSelect,
+		[StyleFieldTypeInformation(@"SOAP-Aufruf")]
 		SoapCall,
 		FlexboxAlign,
+		[StyleFieldTypeInformation(@"Seiten")]
 		MultiplePageSelection,
+		[StyleFieldTypeInformation(@"Hintergrundbild")]
 		CssBackgroundImageSelect,
 		CssBackgroundImageSelectSimple,
 		Padding4,
+		[StyleFieldTypeInformation(@"HTML-Editor", IsUsableInAttributes = true)]
 		HtmlWysiwygEditor,
 		CssBGImageSelect,
 		CssBGImageSelectSimple,
@@ -51,6 +84,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		SingleLineString,
 		TextString,
 		HtmlString,
+		[StyleFieldTypeInformation(@"Liste", IsUsableInAttributes = true)]
 		List,
 		CheckList,
 		HtmlSourceCode,
@@ -79,9 +113,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		Padding2Lr,
 		Padding2Tb,
 		WebStyleFieldType_Container_BackgroundColorWithOpacity,
+		[StyleFieldTypeInformation(@"Text (einzeilig)", IsUsableInAttributes = true)]
 		TextBoxSingleLine,
+		[StyleFieldTypeInformation(@"Text (mehrzeilig)", IsUsableInAttributes = true)]
 		TextBoxMultiLine,
 		TextBoxHtml,
+		[StyleFieldTypeInformation(@"HTML-Editor (erweitert)")]
 		HtmlWysiwygEditor2,
 		Annotation,
 		FormAssetSelect,

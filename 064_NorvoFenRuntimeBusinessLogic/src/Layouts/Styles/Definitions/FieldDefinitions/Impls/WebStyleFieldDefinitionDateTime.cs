@@ -1,5 +1,8 @@
 namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls
 {
+	using System;
+	using System.Globalization;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
@@ -19,5 +22,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		}
 
 		public bool AlsoShowTime { get; set; }
+
+		/// <summary>A date as its short date, with <see cref="AlsoShowTime"/> its short date and time.</summary>
+		public override string FormatString(object value, WebProject project)
+		{
+			return value is DateTime d ? d.ToString(AlsoShowTime ? @"g" : @"d", CultureInfo.CurrentCulture) : base.FormatString(value, project);
+		}
 	}
 }

@@ -18,7 +18,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 			FieldType = StyleFieldType.ImageSelect;
 		}
 
-		/// <summary>The picture shown large beside the selection (a file of the style's folder).</summary>
-		public string LargePreviewImage { get; set; }
+		/// <summary>Whether the selection shows the picture large.</summary>
+		public bool LargePreviewImage { get; set; }
 	}
 }

@@ -22,6 +22,18 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 
 		public bool Bold { get; set; }
 
-		public int Size { get; set; }
+		[Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+		public LabelSize Size { get; set; }
+
+		/// <summary>Whether the text is shown gray (a hint rather than a heading).</summary>
+		public bool IsGrayed { get; set; }
+
+		/// <summary>The text sizes of a label.</summary>
+		public enum LabelSize
+		{
+			Standard,
+			Small,
+			Large
+		}
 	}
 }

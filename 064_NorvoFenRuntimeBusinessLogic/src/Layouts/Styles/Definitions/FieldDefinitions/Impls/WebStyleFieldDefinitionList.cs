@@ -2,11 +2,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 {
 	using System;
 	using System.Collections.Generic;
+	using EltaTor.Common.Collections;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
 
-	/// <summary>One value of a list.</summary>
+	/// <summary>One value of a list; each entry shows its first value and stands for its second.</summary>
 	public class WebStyleFieldDefinitionList : WebStyleFieldDefinitionBase
 	{
 		public WebStyleFieldDefinitionList()
@@ -20,6 +21,6 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 			FieldType = StyleFieldType.List;
 		}
 
-		public List<string> Values { get; set; } = new List<string>();
+		public List<MyTuple<string, string>> Values { get; set; } = new List<MyTuple<string, string>>();
 	}
 }

@@ -19,7 +19,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 			FieldType = StyleFieldType.PictureBox;
 		}
 
-		public PictureBoxSizeMode SizeMode { get; set; } = PictureBoxSizeMode.Zoom;
+		/// <summary>The name of a <see cref="PictureBoxSizeMode"/> (any case), e.g. "Zoom".</summary>
+		public string SizeMode { get; set; } = nameof(PictureBoxSizeMode.Zoom);
 
 		/// <summary>The folder of the picture, relative to the style's folder.</summary>
 		public string FolderPath { get; set; }

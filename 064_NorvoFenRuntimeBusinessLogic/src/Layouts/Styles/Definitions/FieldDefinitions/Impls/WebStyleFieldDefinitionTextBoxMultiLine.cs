@@ -17,5 +17,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		{
 			FieldType = StyleFieldType.TextBoxMultiLine;
 		}
+
+		/// <summary>The gray hint shown in the empty input.</summary>
+		public string PlaceholderText { get; set; }
 	}
 }

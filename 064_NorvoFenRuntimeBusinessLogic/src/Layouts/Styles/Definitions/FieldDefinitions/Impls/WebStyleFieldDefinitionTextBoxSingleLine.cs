@@ -22,5 +22,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		public int MaxCharacters { get; set; }
 
 		public bool IsPassword { get; set; }
+
+		/// <summary>The gray hint shown in the empty input.</summary>
+		public string PlaceholderText { get; set; }
 	}
 }

@@ -2,6 +2,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 {
 	using System;
 	using System.Collections.Generic;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+	using ZetaLongPaths;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
@@ -27,6 +29,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		public Uri GetInitialUri()
 		{
 			return string.IsNullOrEmpty(InitialUri) ? null : new Uri(InitialUri);
+		}
+
+		/// <summary>The start address; a relative one is taken within the project's folder.</summary>
+		public Uri GetInitialUri(WebProject project)
+		{
+			if (string.IsNullOrEmpty(InitialUri) || project?.BaseFolderPath == null || Uri.IsWellFormedUriString(InitialUri, UriKind.Absolute))
+			{
+				return GetInitialUri();
+			}
+
+			return new Uri(ZlpPathHelper.Combine(project.BaseFolderPath.FullName, InitialUri));
 		}
 	}
 }

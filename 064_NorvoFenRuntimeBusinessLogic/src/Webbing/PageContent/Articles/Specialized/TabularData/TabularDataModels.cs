@@ -61,8 +61,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized
 		/// <summary>The choices of a list column, one a line.</summary>
 		public string RawListValues { get; set; }
 
-		[JsonIgnore]
-		public bool IsEmpty => string.IsNullOrEmpty(Name) && string.IsNullOrEmpty(Type);
+		/// <summary>A column with neither name nor type.</summary>
+		public bool IsEmpty()
+		{
+			return string.IsNullOrEmpty(Name) && string.IsNullOrEmpty(Type);
+		}
 
 		/// <summary>The column's type; <see cref="TabularDataColumnType.Text"/> for an unknown one.</summary>
 		public TabularDataColumnType GetRealType()

@@ -1,0 +1,82 @@
+namespace NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Data;
+	using System.Drawing;
+	using System.Globalization;
+	using System.Linq;
+	using System.Text.RegularExpressions;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+
+	/// <summary>
+	/// The colours the content of a project uses (in the values and inline CSS of its pages'
+	/// containers, paragraphs, columns and articles, e.g. a headline colour): "#rgb", "#rrggbb",
+	/// "rgb(...)" and "rgba(...)", the most used first. The colour pickers offer them beside the
+	/// layout's colours.
+	/// </summary>
+	public static class ProjectUsedColors
+	{
+		private static readonly Regex HexColor = new Regex(@"(?<!&)#(?<hex>[0-9a-fA-F]{6}|[0-9a-fA-F]{3})(?![0-9a-fA-F])", RegexOptions.Compiled);
+		private static readonly Regex RgbColor = new Regex(@"rgba?\(\s*(?<r>\d{1,3})\s*,\s*(?<g>\d{1,3})\s*,\s*(?<b>\d{1,3})\s*(?:,\s*(?<a>[0-9.]+)\s*)?\)", RegexOptions.Compiled | RegexOptions.IgnoreCase);
+		private static readonly string[] Tables = { @"Container", @"Paragraph", @"ParagraphColumn", @"PageItem" };
+
+		public static List<Color> GetAllColors(WebProject project)
+		{
+			var counts = new Dictionary<Color, int>();
+			if (project == null || !project.IsLoaded)
+			{
+				return new List<Color>();
+			}
+
+			foreach (var table in Tables)
+			{
+				var rows = project.Querier.ExecuteTable(@"SELECT [InlineCss], [FieldValues] FROM [" + table + @"]", null);
+				foreach (DataRow row in rows.Rows)
+				{
+					foreach (var color in FindColors(row[@"InlineCss"] as string).Concat(FindColors(row[@"FieldValues"] as string)))
+					{
+						counts.TryGetValue(color, out var count);
+						counts[color] = count + 1;
+					}
+				}
+			}
+
+			return counts.OrderByDescending(p => p.Value).Select(p => p.Key).ToList();
+		}
+
+		/// <summary>The colours written in a text (CSS, stored field values).</summary>
+		public static IEnumerable<Color> FindColors(string text)
+		{
+			if (string.IsNullOrEmpty(text))
+			{
+				yield break;
+			}
+
+			foreach (Match match in HexColor.Matches(text))
+			{
+				var hex = match.Groups[@"hex"].Value;
+				if (hex.Length == 3)
+				{
+					hex = new string(hex.SelectMany(c => new[] { c, c }).ToArray());
+				}
+				yield return Color.FromArgb(int.Parse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture) | unchecked((int) 0xFF000000));
+			}
+
+			foreach (Match match in RgbColor.Matches(text))
+			{
+				var alpha = match.Groups[@"a"].Success && double.TryParse(match.Groups[@"a"].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out var a) ? a : 1.0;
+				yield return Color.FromArgb(
+					clamp(alpha * 255),
+					clamp(int.Parse(match.Groups[@"r"].Value, CultureInfo.InvariantCulture)),
+					clamp(int.Parse(match.Groups[@"g"].Value, CultureInfo.InvariantCulture)),
+					clamp(int.Parse(match.Groups[@"b"].Value, CultureInfo.InvariantCulture)));
+			}
+		}
+
+		private static int clamp(double value)
+		{
+			return (int) Math.Max(0, Math.Min(255, Math.Round(value)));
+		}
+	}
+}

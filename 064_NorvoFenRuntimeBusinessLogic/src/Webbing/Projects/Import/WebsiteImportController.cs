@@ -1,0 +1,347 @@
+namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
+{
+	using System;
+	using System.Collections.Generic;
+	using System.IO;
+	using System.Linq;
+	using System.Net;
+	using EltaTor.Common.IO;
+	using EltaTor.Logging;
+	using Newtonsoft.Json;
+	using NorvoFen.HtmlImporter.ClientLibrary;
+	using NorvoFen.HtmlImporter.MainConsole.Shared;
+	using NorvoFen.HtmlSpider.ClientLibrary;
+	using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Downloading;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.Downloading;
+	using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
+	using NorvoFen.SuperSlimScriptingEngineProfiler.Helper;
+	using ZetaLongPaths;
+
+	/// <summary>What an existing website is imported from and into.</summary>
+	public class WebProjectImportInformation
+	{
+		/// <summary>The address of the website, or a folder that holds its downloaded files.</summary>
+		public string SourceUrl { get; set; }
+
+		/// <summary>Where the website's files are downloaded to.</summary>
+		public string TempPath { get; set; }
+
+		/// <summary>Only download the website's files, make no project.</summary>
+		public bool DownloadOnlyNoImport { get; set; }
+
+		/// <summary>Delete the downloaded files when the import is done.</summary>
+		public bool Cleanup { get; set; }
+
+		public bool RebuildAfterImport { get; set; }
+
+		/// <summary>The project template the new project starts as.</summary>
+		public ProjectTemplate ProjectTemplate { get; set; }
+
+		public Func<UpgradeWithLinkedDllInformation, WebProjectUpgradePerformResult> UpgradeWithLinkedDll { get; set; }
+
+		public ProfilerInfos UseProfiler { get; set; }
+
+		/// <summary>Where the spider and the importer write their logs.</summary>
+		public LoggingInfos LoggingInfos { get; set; }
+
+		public Func<bool> IsOnlineChecker { get; set; }
+
+		public Cancelable WantCancel { get; set; }
+
+		/// <summary>Told the stage and step of the import.</summary>
+		public Action<ImportNotifyInfo> Progress { get; set; }
+
+		public ILayoutDownloadProcessImplementer LayoutDownloader { get; set; }
+
+		public IWidgetDownloadProcessImplementer WidgetDownloader { get; set; }
+
+		public IBackupEnvironment BackupEnvironment { get; set; }
+
+		/// <summary>The folder of the site spider ("obrizo.exe").</summary>
+		public Func<ZlpDirectoryInfo> HtmlSpiderModuleDownloader { get; set; }
+
+		/// <summary>The folder of the site importer ("garvarel.exe").</summary>
+		public Func<ZlpDirectoryInfo> HtmlImportModuleDownloader { get; set; }
+
+		public Action UpgradeModuleDownloader { get; set; }
+
+		public IntPtr ParentWindowHandle { get; set; }
+
+		/// <summary>The context the new project is opened with (its folders environment names the projects folder).</summary>
+		public WebProjectContext Context { get; set; }
+
+		/// <summary>Told which CMS the spider found the website made with; may throw to cancel.</summary>
+		public Action<string> CmsTypeDetected { get; set; }
+
+		/// <summary>Called with the new project, still open, when the import is done.</summary>
+		public Action<WebProject> FinishAction { get; set; }
+
+		public Func<string, string> GetOnlineCommandUrl { get; set; }
+	}
+
+	public class WebProjectImportResult
+	{
+		/// <summary>The folder of the new project; null when only downloaded.</summary>
+		public ZlpFileOrDirectoryInfo ProjectFileOrFolderPath { get; set; }
+
+		public bool DownloadOnlyNoImport { get; set; }
+
+		/// <summary>Where the website's files were downloaded to.</summary>
+		public string DownloadedToFolderPath { get; set; }
+
+		/// <summary>The CMS the website was made with, as the spider found it.</summary>
+		public string SourceCmsType { get; set; }
+	}
+
+	/// <summary>
+	/// Imports an existing website as a new project: the site spider downloads its files, a new
+	/// project is made from the project template, the site importer reads pages, menus and articles
+	/// from the files, and each page becomes a page of the project (in the menu's order) with its
+	/// articles as text articles.
+	/// </summary>
+	public class WebsiteImportController
+	{
+		private const int Stages = 3;
+		private const string ContentAreaName = @"content";
+
+		public WebProjectImportResult Import(StoreInformation storeInformation, WebProjectImportInformation information)
+		{
+			var result = new WebProjectImportResult { DownloadOnlyNoImport = information.DownloadOnlyNoImport };
+
+			// 1. The website's files.
+			var source = information.SourceUrl;
+			if (Directory.Exists(source))
+			{
+				result.DownloadedToFolderPath = source;
+			}
+			else
+			{
+				report(information, 1, @"Downloading the website…", source);
+				Directory.CreateDirectory(information.TempPath);
+				Exception spiderException = null;
+				HtmlSpiderManager.Process(new HtmlSpiderProcessInformation
+				{
+					ExecutableFolderPath = information.HtmlSpiderModuleDownloader().FullName,
+					DownloadUrl = source,
+					DestinationFolderPath = information.TempPath,
+					LogFolderLocation = information.LoggingInfos?.LogFolderBasePath,
+					ProgressAction = values => progress(information, 1, @"Downloading the website…", values),
+					NotifyAboutCmsTypeDetected = cmsType =>
+					{
+						result.SourceCmsType = cmsType;
+						information.CmsTypeDetected?.Invoke(cmsType);
+					},
+					NotifyAboutException = x => spiderException = spiderException ?? x
+				});
+				rethrow(spiderException);
+				result.DownloadedToFolderPath = information.TempPath;
+			}
+
+			if (information.DownloadOnlyNoImport)
+			{
+				return result;
+			}
+
+			// 2. The new project.
+			report(information, 2, @"Creating the project…", null);
+			var webName = makeWebName(source);
+			var created = new WebProjectCreationController(new WebProjectCreateContext
+			{
+				Context = information.Context,
+				ProgressAction = message => report(information, 2, @"Creating the project…", message),
+				ParentWindowHandle = information.ParentWindowHandle,
+				UpgradeModuleDownloader = information.UpgradeModuleDownloader,
+				LayoutDownloader = information.LayoutDownloader,
+				WidgetDownloader = information.WidgetDownloader,
+				BackupEnvironment = information.BackupEnvironment
+			}).CreateProject(new WebProjectCreateInformation2
+			{
+				WebName = webName,
+				GlobalFolderEnvironment = information.Context.GlobalFolderEnvironment,
+				ProjectTemplate = information.ProjectTemplate,
+				IsOnlineChecker = information.IsOnlineChecker,
+				UpgradeWithLinkedDll = information.UpgradeWithLinkedDll,
+				GetOnlineCommandUrl = information.GetOnlineCommandUrl
+			});
+			result.ProjectFileOrFolderPath = created.ProjectFileOrFolderPath;
+
+			// 3. The pages and articles.
+			report(information, 3, @"Importing the pages…", null);
+			ImportedModel model = null;
+			Exception importerException = null;
+			HtmlImporterManager.Process(new HtmlImporterProcessInformation
+			{
+				ExecutableFolderPath = information.HtmlImportModuleDownloader().FullName,
+				SourceFolderPath = result.DownloadedToFolderPath,
+				LogFolderLocation = information.LoggingInfos?.LogFolderBasePath,
+				ProgressAction = values => progress(information, 3, @"Importing the pages…", values),
+				FinishedImporting = json => model = JsonConvert.DeserializeObject<ImportedModel>(json),
+				NeedDownload = (url, folder) => download(information, url, folder),
+				NotifyAboutException = x => importerException = importerException ?? x
+			});
+			rethrow(importerException);
+			if (model == null)
+			{
+				throw new WebProjectException(@"The site importer returned no pages.");
+			}
+
+			var project = new WebProject(information.Context, ReadOnlyMode.IgnoreReadOnly);
+			project.Events.CheckOpen.Add((s, e) => e.Success = true, true);
+			project.Load(created.ProjectFileOrFolderPath);
+			try
+			{
+				WriteToProject(project, model, storeInformation, information.WantCancel);
+				information.FinishAction?.Invoke(project);
+			}
+			finally
+			{
+				WebProjectCloseAndOpenController.FullyCloseWebProject(project);
+			}
+
+			if (information.Cleanup)
+			{
+				safeDeleteFolder(information.TempPath);
+			}
+			safeDeleteFolder(model.FolderPathToDeleteAtTheEnd);
+
+			LogCentral.Current.Info($@"Website '{source}' imported as project '{created.ProjectFileOrFolderPath.FullName}' ({model.AllPages?.Length ?? 0} pages).");
+			return result;
+		}
+
+		/// <summary>
+		/// Writes what the site importer read into the (open) project: the pages below the project's
+		/// first project folder, in the order of the menu (pages not in the menu after it), each
+		/// page's articles as text articles in its content area. Returns the pages made.
+		/// </summary>
+		public static List<WebPage> WriteToProject(WebProject project, ImportedModel model, StoreInformation storeInformation, Cancelable cancelable)
+		{
+			var pages = (model.AllPages ?? new ImportedPageModel[0]).Where(p => p.UniqueImportID != null)
+				.GroupBy(p => p.UniqueImportID).ToDictionary(g => g.Key, g => g.First());
+			var articles = (model.AllArticles ?? new ImportedArticleModel[0]).Where(a => a.UniqueImportID != null)
+				.GroupBy(a => a.UniqueImportID).ToDictionary(g => g.Key, g => g.First());
+			var written = new List<WebPage>();
+			var done = new HashSet<string>();
+
+			void writePage(ImportedPageModel imported, WebPage parent)
+			{
+				if (!done.Add(imported.UniqueImportID))
+				{
+					return;
+				}
+
+				cancelable?.CheckThrowCancel(imported.Title);
+				var page = parent == null ? project.PageManager.FactorNewPage() : WebPageManager.FactorNewPage(parent);
+				page.Name = string.IsNullOrWhiteSpace(imported.Title) ? Path.GetFileNameWithoutExtension(imported.FileName ?? string.Empty) : imported.Title.Trim();
+				page.Title = imported.Title;
+				page.Description = imported.Description;
+				page.IsActive = true;
+				page.IsVisible = true;
+				page.OrderPosition = written.Count + 1;
+				page.Store(storeInformation);
+				written.Add(page);
+
+				var order = 0;
+				foreach (var id in imported.ArticleUniqueImportIDs ?? new string[0])
+				{
+					if (!articles.TryGetValue(id, out var importedArticle))
+					{
+						continue;
+					}
+
+					var article = new WebArticle(page)
+					{
+						Name = importedArticle.Heading,
+						AreaName = ContentAreaName,
+						IsActive = true,
+						OrderPosition = ++order
+					};
+					article.Values[@"text"] = importedArticle.HtmlContent;
+					article.Store(storeInformation);
+				}
+
+				foreach (var childId in imported.ChildPageUniqueImportIDs ?? new string[0])
+				{
+					if (pages.TryGetValue(childId, out var child))
+					{
+						writePage(child, page);
+					}
+				}
+			}
+
+			var roots = (model.RootPageUniqueImportIDs ?? new string[0]).Where(pages.ContainsKey).Select(id => pages[id])
+				.Concat(pages.Values.Where(p => string.IsNullOrEmpty(p.ParentPageUniqueImportID) || !pages.ContainsKey(p.ParentPageUniqueImportID)))
+				.Where(p => !p.IsDummy)
+				.ToList();
+			foreach (var root in roots)
+			{
+				writePage(root, null);
+			}
+
+			return written;
+		}
+
+		private static string makeWebName(string source)
+		{
+			if (Uri.TryCreate(source, UriKind.Absolute, out var uri) && !uri.IsFile)
+			{
+				return uri.Host;
+			}
+
+			return Path.GetFileName((source ?? string.Empty).TrimEnd('\\', '/'));
+		}
+
+		private static void download(WebProjectImportInformation information, string url, string folder)
+		{
+			information.WantCancel?.CheckThrowCancel(url);
+			Directory.CreateDirectory(folder);
+			var name = Path.GetFileName(new Uri(url).LocalPath);
+			using (var client = new WebClient())
+			{
+				client.DownloadFile(url, Path.Combine(folder, string.IsNullOrEmpty(name) ? @"index.html" : name));
+			}
+		}
+
+		private static void progress(WebProjectImportInformation information, int stage, string stageText, Dictionary<string, string> values)
+		{
+			values.TryGetValue(@"logtext", out var text);
+			report(information, stage, stageText, text);
+		}
+
+		private static void report(WebProjectImportInformation information, int stage, string stageText, string text)
+		{
+			information.WantCancel?.CheckThrowCancel();
+			information.Progress?.Invoke(new ImportNotifyInfo { Stage = stage, OfStage = Stages, StageText = stageText, ProgressText = text });
+		}
+
+		private static void rethrow(Exception exception)
+		{
+			if (exception != null)
+			{
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(exception).Throw();
+			}
+		}
+
+		private static void safeDeleteFolder(string path)
+		{
+			try
+			{
+				if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
+				{
+					Directory.Delete(path, true);
+				}
+			}
+			catch (IOException)
+			{
+			}
+			catch (UnauthorizedAccessException)
+			{
+			}
+		}
+	}
+}
