@@ -210,6 +210,11 @@ namespace EltaTor.Common
          return decimal.TryParse(Convert.ToString(o, provider).Trim(), styles, provider, out var d) ? d : fallBackTo;
       }
 
+      public static double ToDouble(this object o)
+      {
+         return ToDouble(o, CultureInfo.InvariantCulture, NumberStyles.Float, 0d);
+      }
+
       public static double ToDouble(this object o, IFormatProvider provider, NumberStyles styles)
       {
          return ToDouble(o, provider, styles, 0d);

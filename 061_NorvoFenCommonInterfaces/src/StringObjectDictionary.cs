@@ -25,5 +25,25 @@ namespace NorvoFen.CommonInterfaces
 		{
 			return new StringObjectDictionary(this);
 		}
+
+		/// <summary>
+		/// Makes this dictionary hold the same pairs as <paramref name="source"/> (the values themselves are not copied).
+		/// </summary>
+		public void Assign(IDictionary<string, object> source)
+		{
+			if (ReferenceEquals(source, this))
+			{
+				return;
+			}
+
+			Clear();
+			if (source != null)
+			{
+				foreach (var pair in source)
+				{
+					this[pair.Key] = pair.Value;
+				}
+			}
+		}
 	}
 }

@@ -15,6 +15,18 @@ namespace NorvoFen.ExtendedControls.Core.Skinning
 
         public static Color DialogElementTextColor => dialogElements.DialogElementTextColor;
 
+        public static Color DialogBackgroundColor => dialogElements.DialogBackgroundColor;
+
+        public static Color IconNormalColor => dialogElements.IconNormalColor;
+
+        public static Color IconSelectedColor => dialogElements.IconSelectedColor;
+
+        public static Color DialogTextBoxNormalBorderColor =>
+            dialogElements.TextBoxAppearanceInfos.DialogTextBoxNormalBorderColor;
+
+        public static Color DialogTextBoxHoverBorderColor =>
+            dialogElements.TextBoxAppearanceInfos.DialogTextBoxHoverBorderColor;
+
         public static Color DialogFooterBackgroundColor => dialogElements.DialogFooterBackgroundColor;
 
         public static Color DisabledTextColor => dialogElements.DisabledTextColor;

@@ -31,6 +31,7 @@ namespace EltaTor.WinForms.Common
 		AsyncOnly = Asynchronous,
 		AsyncWithoutWaiting = Asynchronous,
 		AsyncAllowSuspend = Asynchronous,
+		Always = Asynchronous,
 		InvokeAsync = Asynchronous,
 		MakeAsync = Asynchronous,
 		ViaControlBeginInvoke = Asynchronous,

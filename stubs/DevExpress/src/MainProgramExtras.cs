@@ -91,7 +91,7 @@ namespace DevExpress.Data
 
 namespace DevExpress.XtraEditors
 {
-	[Flags] public enum ShowNullValuePromptOptions { Default = 0, NullValue = 1, EmptyValue = 2, EditorFocused = 4, EditorReadOnly = 8 }
+	[Flags] public enum ShowNullValuePromptOptions { Default = 0, NullValue = 1, EmptyValue = 2, EditorFocused = 4, EditorReadOnly = 8, EditorNotFocused = 16, ForFocusedValue = 32 }
 	public enum HotTrackSelectMode { SelectItemOnHotTrack, SelectItemOnHotTrackEx, SelectItemOnClick }
 	public enum TokenEditMode { Default, Manual, TokenList }
 	public enum TokenEditAutoHeightMode { Default, Expand, RestrictedExpand }
@@ -242,6 +242,8 @@ namespace DevExpress.XtraEditors.Repository
 		public DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
 		public bool ShowMenu { get; set; } = true;
 		public Color NullTextColor { get; set; }
+		/// <summary>How fast the mouse wheel zooms (the stand-in's picture shows unzoomed; the value is kept).</summary>
+		public double ZoomAccelerationFactor { get; set; } = 1;
 	}
 }
 

@@ -12,6 +12,10 @@
 //   PreVerifyDownloadCredentials / VerifyDownloadCredentials   check "password" and "downloadToken" against
 //                           download.txt ("password=", "downloadToken=", "projectToken=", "projectName=" lines)
 //   GetProject              the project of the token: project.zip of the folder, base64 ("projectZip")
+//   PutProject              keeps the client's project ("projectZip") as project.zip, notes the client
+//                           (project-put.txt) and, on the first put, the project's token in download.txt
+//   CheckIsSaveToDownload   "needDownload": whether another client put the project last
+//   MarkAsCheckedOut        notes the client that works on the project (checked-out.txt)
 using System;
 using System.IO;
 using System.Linq;
@@ -77,10 +81,36 @@ namespace NorvoFen.SatelliteServers
                         var zip = Path.Combine(_folder, "project.zip");
                         if ((string)values["projectToken"] != download("projectToken") || !File.Exists(zip)) return error("Kein Projekt zu diesem Token.");
                         return new JObject { ["projectZip"] = Convert.ToBase64String(File.ReadAllBytes(zip)) }.ToString(Formatting.None);
+                    case "PutProject":
+                        return putProject(request, values);
+                    case "CheckIsSaveToDownload":
+                        var put = Path.Combine(_folder, "project-put.txt");
+                        var newer = File.Exists(put) && File.ReadAllLines(put)[0] != (string)values["clientId"];
+                        return new JObject { ["needDownload"] = newer }.ToString(Formatting.None);
+                    case "MarkAsCheckedOut":
+                        File.WriteAllText(Path.Combine(_folder, "checked-out.txt"), (string)values["clientId"] ?? string.Empty);
+                        return new JObject { ["ok"] = true }.ToString(Formatting.None);
                     default:
                         return error("Unknown method '" + method + "'.");
                 }
             }
+        }
+
+        private string putProject(JObject request, JObject values)
+        {
+            var token = (string)request["projectToken"];
+            if (string.IsNullOrEmpty(token)) return error("Das Projekt hat kein Token.");
+            var known = download("projectToken");
+            if (known != null && known != token) return error("Der Server hält ein anderes Projekt.");
+            File.WriteAllBytes(Path.Combine(_folder, "project.zip"), Convert.FromBase64String((string)values["projectZip"] ?? string.Empty));
+            File.WriteAllLines(Path.Combine(_folder, "project-put.txt"), new[] { (string)values["clientId"] ?? string.Empty, DateTime.UtcNow.ToString("o") });
+            if (known == null)
+            {
+                File.AppendAllLines(Path.Combine(_folder, "download.txt"), new[] { "projectToken=" + token, "projectName=" + (string)values["projectName"] });
+            }
+            var email = (string)values["primaryEMail"];
+            if (!string.IsNullOrEmpty(email)) File.WriteAllText(Path.Combine(_folder, "primary-email.txt"), email);
+            return new JObject { ["ok"] = true }.ToString(Formatting.None);
         }
 
         private string ping(string clientId)

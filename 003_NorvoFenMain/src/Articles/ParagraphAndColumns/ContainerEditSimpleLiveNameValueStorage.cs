@@ -1,14 +1,14 @@
 using System.Collections.Generic;
 using System.Drawing.Design;
 using System.Windows.Forms;
-using NorvoFen.Main.Articles.Common.LiveChanging;
-using NorvoFen.Main.Articles.Common.Main;
+using NorvoFen.Main.PageContent.Articles.Common.LiveChanging;
+using NorvoFen.Main.PageContent.Articles.Common.Main;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 
-namespace NorvoFen.Main.Articles.ParagraphAndColumns
+namespace NorvoFen.Main.PageContent.ParagraphColumns
 {
     public sealed class ContainerEditSimpleLiveNameValueStorage
         : ISimpleLiveNameValueStorage, IDynamicDialogPartOwner, IIsNew
@@ -164,4 +164,4 @@ namespace NorvoFen.Main.Articles.ParagraphAndColumns
         #endregion
 
     } // class ContainerEditSimpleLiveNameValueStorage
-} // namespace NorvoFen.Main.Articles.ParagraphAndColumns
+} // namespace NorvoFen.Main.PageContent.ParagraphColumns

@@ -1,8 +1,8 @@
 using System.Linq;
 using NorvoFen.RuntimeBase.Collections;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 
-namespace NorvoFen.Main.Articles.ParagraphAndColumns
+namespace NorvoFen.Main.PageContent.ParagraphColumns
 {
     public static class ContainerUIExtensions
     {

@@ -3,44 +3,44 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using EltaTor.Logging;
-using NorvoFen.Main.Articles.Common.DataExchange;
-using NorvoFen.Main.Articles.Common.LiveChanging;
-using NorvoFen.Main.Articles.Common.Main;
-using NorvoFen.Main.Articles.Styles.Css;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
+using NorvoFen.Main.PageContent.Articles.Common.LiveChanging;
+using NorvoFen.Main.PageContent.Articles.Common.Main;
+using NorvoFen.Main.PageContent.Articles.Styles.Css;
 using NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.QuickTempGeneration;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBase.Sys;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
-using SolsaRel.Skinning.CustomButton.Normal;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomPanel;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
 
-namespace NorvoFen.Main.Articles.ParagraphAndColumns
+namespace NorvoFen.Main.PageContent.ParagraphColumns
 {
   public class ParagraphColumnEditForm : ParagraphAndColumEditFormBase, ISimpleLiveNameValueStorage, IDynamicDialogPartOwner, IDynamicDialogPartOwnerForm
   {
     private WebParagraphColumn _paragraphColumn;
     internal const int AddToFix = 8;
     private IContainer components;
-    private SolsaRel.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
+    private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
     private MySimpleButton buttonCancel;
     private MySimpleButton buttonOK;
     private MyPanelControl panelControl1;
     private ArticleSurfaceEditorUserControl tempControl;
     private InlineCssTextEditBase paragraphColumnInlineCssTextEdit;
     private CssClassTextEditBase paragraphColumnCssClassTextEdit;
-    private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl paragraphColumnInlineCssLabel;
-    private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl paragraphColumnCssClassLabel;
-    private SolsaRel.Skinning.CustomButton.Footer.MyFormFooterSimpleButton buttonQuickPreview;
+    private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl paragraphColumnInlineCssLabel;
+    private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl paragraphColumnCssClassLabel;
+    private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer.MyFormFooterSimpleButton buttonQuickPreview;
 
     public QuickPreviewPageRenderer QuickPreviewPageRenderer { get; private set; }
 
@@ -367,16 +367,16 @@ namespace NorvoFen.Main.Articles.ParagraphAndColumns
     private void InitializeComponent()
     {
       System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof (ParagraphColumnEditForm));
-      this.formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
-      this.buttonQuickPreview = new SolsaRel.Skinning.CustomButton.Footer.MyFormFooterSimpleButton();
-      this.buttonCancel = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-      this.buttonOK = new SolsaRel.Skinning.CustomButton.Normal.MySimpleButton();
-      this.panelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-      this.paragraphColumnInlineCssTextEdit = new NorvoFen.Main.Articles.Styles.Css.InlineCssTextEditBase();
-      this.paragraphColumnCssClassTextEdit = new NorvoFen.Main.Articles.Styles.Css.CssClassTextEditBase();
-      this.paragraphColumnInlineCssLabel = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-      this.paragraphColumnCssClassLabel = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-      this.tempControl = new NorvoFen.Main.Articles.Common.Main.ArticleSurfaceEditorUserControl();
+      this.formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
+      this.buttonQuickPreview = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer.MyFormFooterSimpleButton();
+      this.buttonCancel = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+      this.buttonOK = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+      this.panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+      this.paragraphColumnInlineCssTextEdit = new NorvoFen.Main.PageContent.Articles.Styles.Css.InlineCssTextEditBase();
+      this.paragraphColumnCssClassTextEdit = new NorvoFen.Main.PageContent.Articles.Styles.Css.CssClassTextEditBase();
+      this.paragraphColumnInlineCssLabel = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+      this.paragraphColumnCssClassLabel = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+      this.tempControl = new NorvoFen.Main.PageContent.Articles.Common.Main.ArticleSurfaceEditorUserControl();
       this.formBottomPanel1.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize) (this.panelControl1)).BeginInit();
       this.panelControl1.SuspendLayout();

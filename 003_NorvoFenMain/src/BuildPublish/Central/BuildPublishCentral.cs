@@ -25,6 +25,7 @@ using NorvoFen.RuntimeBusinessLogic.BuildPublish.Preview;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 using NorvoFen.RuntimeBusinessLogic.Publishing;
+using NorvoFen.RuntimeBusinessLogic.Rendering.Assets;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;

@@ -20,6 +20,7 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.Main.CommandRouting;
 using NorvoFen.Main.CommandRouting.Core;
 using NorvoFen.Main.Tools.Idle;
+using NorvoFen.Main.Main.MainWindow;
 
 namespace NorvoFen.Main.BuildPublish.StatusIndicator
 {

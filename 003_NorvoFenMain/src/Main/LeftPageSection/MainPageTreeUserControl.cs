@@ -9,7 +9,6 @@ using DevExpress.Utils;
 using EltaTor.Common;
 using EltaTor.WinForms.Common;
 using NorvoFen.ExtendedControls.Core;
-using NorvoFen.ExtendedControls.Core.FCGColors;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
@@ -896,7 +895,7 @@ namespace NorvoFen.Main.Main.LeftPageSection
 
             // If the main form, tab control or preview is missing, the SEO check is skipped
             // without notice.
-            mainForm?.AreaTabControl?.PreviewControl?.NotifyRunSeoCheck("PageContextMenu", new bi<int>(this.treeView.SelectedPageID));
+            mainForm?.AreaTabControl?.PreviewControl?.NotifyRunSeoCheck("PageContextMenu", new { pageId = this.treeView.SelectedPageID });
         }
     }
 }

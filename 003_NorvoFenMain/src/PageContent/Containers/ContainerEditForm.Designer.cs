@@ -86,6 +86,12 @@ namespace NorvoFen.Main.PageContent.Containers
       this.FillItemToControls();
     }
 
+    /// <summary>The bar telling that the container is a symlink (or shown by symlinks) stays only then.</summary>
+    private void ShowHideSymlinkControl(WebContainer container)
+    {
+      this.symlinkInfoControl1.Initialize(container.IsSymlink || container.IsTarget);
+    }
+
     private void ContainerEditForm_Load(object sender, EventArgs e)
     {
       if (DesignModeHelper.IsDesignMode)

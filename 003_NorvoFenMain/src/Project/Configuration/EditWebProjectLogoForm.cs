@@ -92,7 +92,7 @@ public class EditWebProjectLogoForm : DevExpressXtraFormBase {
 
 			string imgFolder = _variant.AssetsFolderPath.FullName;
 
-			string relativeUrl = LayoutStockImageHelper.ParseFileNameFromRelativeFilePath(ImageUrl);
+			string relativeUrl = LayoutStockFile.ParseFileNameFromRelativeFilePath(ImageUrl);
 			string fullSourcePath = ZlpPathHelper.Combine(imgFolder, relativeUrl);
 			if (!ZlpIOHelper.FileExists(fullSourcePath)) {
 				return null;

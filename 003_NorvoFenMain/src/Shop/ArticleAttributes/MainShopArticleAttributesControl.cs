@@ -104,7 +104,7 @@ namespace NorvoFen.Main.Shop.ArticleAttributes {
         /// <summary>
         /// Exits early while the application is exiting or when UuiController declines this update.
         /// </summary>
-        public override void DoUpdateUI(UIUpdating.UpdateUIInformation information) {
+        public override void DoUpdateUI(NorvoFen.ExtendedControls.Core.General.UIUpdating.UpdateUIInformation information) {
             if (DesignModeHelper.IsDesignMode) return;
             if (MainHost.Instance.IsExiting) return;
             if (!UuiController.ShouldProcess(information)) return;

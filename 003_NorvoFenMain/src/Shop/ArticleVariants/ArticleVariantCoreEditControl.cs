@@ -350,7 +350,7 @@ namespace NorvoFen.Main.Shop.ArticleVariants
         private void mySimpleSvgPictureControl2_Click(object sender, EventArgs e)
         {
             AppHost.MainHost.Instance.ExecuteOnlineCommand(
-                commandName: "ShopGrundpreisFuerVarianteHelp");
+                command: "ShopGrundpreisFuerVarianteHelp");
         }
 
         public int ImageControlHeight

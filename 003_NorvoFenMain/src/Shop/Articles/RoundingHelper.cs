@@ -8,7 +8,7 @@ namespace NorvoFen.Main.Shop.Articles
         /// <summary>
         /// Formats a price without trailing zeros, using a dot as decimal separator.
         /// </summary>
-        public static string Round(decimal value)
+        public static string Round(this decimal value)
         {
             // Values within 0.00001 of zero print as "0" because "#.##" would yield an empty
             // string.

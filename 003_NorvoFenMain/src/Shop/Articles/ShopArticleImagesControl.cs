@@ -24,7 +24,7 @@ namespace NorvoFen.Main.Shop.Articles
     using global::NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base;
     using global::NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
     using global::NorvoFen.RuntimeBusinessLogic.Webbing.Base;
-    using global::NorvoFen.RuntimeBusinessLogic.Webbing.Categories;
+    using global::NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
     using global::NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
     using global::NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
     using global::NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
@@ -44,7 +44,7 @@ namespace NorvoFen.Main.Shop.Articles
     using System.Linq;
     using System;
     using System.Windows.Forms;
-    using global::NorvoFen.RuntimeBusinessLogic.Progressing;
+    using ZetaAsync;
     using ItemClickEventArgs = DevExpress.XtraBars.ItemClickEventArgs;
 
     public partial class ShopArticleImagesControl : DevExpressXtraUserControlBase
@@ -151,7 +151,7 @@ namespace NorvoFen.Main.Shop.Articles
                 var item = this.thumbnailListView.SelectedItems[0];
                 var w = (CoreShopArticleImagesListControl.ItemWrapper)item.Tag;
                 var imageAsset = w.ImageAsset;
-                form.Initialize(imageAsset);
+                form.Initialize(imageAsset, null);
                 if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
                     // The asset is only stored and its list item refreshed when the dialog ends

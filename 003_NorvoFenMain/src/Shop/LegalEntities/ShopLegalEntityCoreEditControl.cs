@@ -37,7 +37,7 @@ public class ShopLegalEntityCoreEditControl : DevExpressXtraUserControlBase
     private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl languageLabel;
     private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl myLabelControl3;
     private NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal.MyTextEdit currencyComboBox;
-    private NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.HtmlForm.ExtendedListBox vatFactorsListBox;
+    private NorvoFen.Main.PageContent.Articles.ExtendedListBox vatFactorsListBox;
     private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer.MyFormFooterSimpleButton buttonAddVatFactor;
     private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer.MyFormFooterSimpleButton buttonRemoveVatFactor;
     private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer.MyFormFooterSimpleButton buttonMoveDown;
@@ -361,7 +361,7 @@ public class ShopLegalEntityCoreEditControl : DevExpressXtraUserControlBase
         this.buttonMoveDown = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer.MyFormFooterSimpleButton();
         this.buttonMoveUp = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer.MyFormFooterSimpleButton();
         this.buttonEditVatFactor = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer.MyFormFooterSimpleButton();
-        this.vatFactorsListBox = new NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.HtmlForm.ExtendedListBox();
+        this.vatFactorsListBox = new NorvoFen.Main.PageContent.Articles.ExtendedListBox();
         this.mySimpleSvgPictureControl2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MySimpleSvgPictureControl();
         this.toolTipController = new NorvoFen.ExtendedControls.Core.Skinning.CustomToolTip.MyToolTipController(this.components);
         ((System.ComponentModel.ISupportInitialize)(this.thousandsSeparatorControl)).BeginInit();

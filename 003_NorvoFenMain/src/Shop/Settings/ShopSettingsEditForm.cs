@@ -340,7 +340,7 @@ namespace NorvoFen.Main.Shop.Settings
 				// form. Web fonts are rechecked only when it is set.
 				if (((IDynamicDialogPartOwnerForm)this).FontsChanged)
 				{
-					new FontsUsageController(MainHost.Instance.Project).CheckNotifyPossibleWebFontsChanged(importerRefreshful: false, refreshEnginesToo: true);
+					new FontsUsageController(MainHost.Instance.Project).CheckNotifyPossibleWebFontsChanged(false, true);
 				}
 			}
 			catch (ValidationException)

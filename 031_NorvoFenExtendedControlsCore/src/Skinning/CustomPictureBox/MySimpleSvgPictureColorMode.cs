@@ -17,6 +17,10 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox
 		// The main window's left side (layout section) names its mode in several words.
 		ControlText = MainFormLeftSideTab,
 		NormalGrayish = MainFormLeftSideTab,
-		ChangeToResourceColor3 = MainFormLeftSideTab
+		ChangeToResourceColor3 = MainFormLeftSideTab,
+
+		// The article editor's info icons sit on the dialog, coloured like its text.
+		FromText = DialogNormal,
+		Mandelbrot = DialogNormal
 	}
 }

@@ -61,6 +61,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Configuration
 		{
 			var configuration = JsonConvert.DeserializeObject<LayoutConfiguration>(filePath.ReadAllText()) ?? new LayoutConfiguration();
 			configuration.Items.ForEach(i => i.Configuration = configuration);
+			configuration.Assets.ForEach(a => a.BaseFolderPath = filePath.Directory.FullName);
 			return configuration;
 		}
 

@@ -113,7 +113,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			return pair.Key == null ? string.Empty : ConvertHelper.ToString(pair.Value, string.Empty);
 		}
 
-		private static string getVariantValue(Layout layout, Dictionary<string, string> values, string uniqueID)
+		internal static string getVariantValue(Layout layout, Dictionary<string, string> values, string uniqueID)
 		{
 			if (values != null)
 			{

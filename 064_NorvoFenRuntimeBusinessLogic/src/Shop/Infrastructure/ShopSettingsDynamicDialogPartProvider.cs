@@ -29,6 +29,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure
 			public DialogSizeType DialogHeightType => default(DialogSizeType);
 			public bool UserCanResizeDialog => false;
 			public string LoadedFromJsonFolderPath => null;
+			public string WidgetName => null;
 		}
 
 		private readonly ShopContext _context;

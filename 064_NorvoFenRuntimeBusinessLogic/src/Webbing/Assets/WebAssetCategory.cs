@@ -135,6 +135,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets
 			Delete();
 		}
 
+		/// <summary>As <see cref="DeleteRecursive()"/>; categories and assets are the same for every output, so the removal counts for all.</summary>
+		public void DeleteRecursive(StoreInformation storeInformation)
+		{
+			DeleteRecursive();
+		}
+
 		public WebAssetCategory Clone()
 		{
 			return (WebAssetCategory) MemberwiseClone();

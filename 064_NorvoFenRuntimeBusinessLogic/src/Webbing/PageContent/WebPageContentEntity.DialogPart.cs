@@ -22,6 +22,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent
 
 		WebArticle IDynamicDialogPartProvider.Article => null;
 
+		IArticleStyleLike NorvoFen.RuntimeBusinessLogic.Webbing.Base.IArticleLike.Style => ArticleStyle;
+
 		/// <summary>Whether the entity is not stored yet.</summary>
 		public bool IsNew => ID <= 0;
 

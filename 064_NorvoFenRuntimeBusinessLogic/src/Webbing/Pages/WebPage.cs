@@ -368,7 +368,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 	/// <summary>
 	/// A root folder of pages (a row of the [Page] table of type <see cref="PageType.ProjectFolder"/>).
 	/// </summary>
-	public class WebProjectFolder : WebPage
+	public partial class WebProjectFolder : WebPage
 	{
 		internal WebProjectFolder(WebPageManager pageManager)
 			: base(pageManager)

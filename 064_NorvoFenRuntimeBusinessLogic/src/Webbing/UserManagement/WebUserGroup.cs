@@ -124,5 +124,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement
 
 	public class WebUserGroupCollection : List<WebUserGroup>
 	{
+		/// <summary>
+		/// The number of categories the groups fall into: groups carry no category of their own, so
+		/// all of them are in one (0 for no groups).
+		/// </summary>
+		public int CategoryCount => Count > 0 ? 1 : 0;
 	}
 }

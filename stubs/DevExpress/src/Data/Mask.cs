@@ -159,3 +159,25 @@ namespace DevExpress.XtraEditors.Mask
 		}
 	}
 }
+
+namespace DevExpress.XtraEditors.Mask
+{
+	/// <summary>An editor's mask as key/value settings over its MaskProperties: "mask" is the edit mask, "MaskManagerType" picks the mask kind by the type's name.</summary>
+	public class MaskSettings
+	{
+		readonly MaskProperties mask;
+		internal MaskSettings(MaskProperties mask) { this.mask = mask; }
+		public void Set(string key, object value)
+		{
+			if (string.Equals(key, "mask", System.StringComparison.OrdinalIgnoreCase)) mask.EditMask = System.Convert.ToString(value);
+			else if (string.Equals(key, "MaskManagerType", System.StringComparison.OrdinalIgnoreCase) && value is System.Type)
+			{
+				var name = ((System.Type)value).Name;
+				if (name.StartsWith("Numeric")) mask.MaskType = MaskType.Numeric;
+				else if (name.StartsWith("DateTime")) mask.MaskType = MaskType.DateTime;
+				else if (name.StartsWith("RegEx")) mask.MaskType = MaskType.RegEx;
+			}
+		}
+		public string MaskExpression { get { return mask.EditMask; } set { mask.EditMask = value; } }
+	}
+}

@@ -15,6 +15,15 @@ namespace DevExpress.Utils
 		public void SetKeyName(int index, string name) { keys[index] = name; }
 		/// <summary>Adds the image; its index.</summary>
 		public new int Add(Image image) { base.Add(image); return Count - 1; }
+		/// <summary>The image whose key name is <paramref name="key"/> (case-insensitive); null when none has it.</summary>
+		public Image this[string key]
+		{
+			get
+			{
+				foreach (var pair in keys) if (string.Equals(pair.Value, key, StringComparison.OrdinalIgnoreCase) && pair.Key < Count) return this[pair.Key];
+				return null;
+			}
+		}
 	}
 
 	/// <summary>A list of images drawn by index.</summary>

@@ -47,6 +47,8 @@ namespace DevExpress.Utils
 	{
 		/// <summary>Whether the tip shows a beak pointing at the control (a drawing setting the stand-in keeps).</summary>
 		public bool ShowBeak { get; set; }
+		/// <summary>Whether a click on the shown tip closes it.</summary>
+		public DefaultBoolean CloseOnClick { get; set; } = DefaultBoolean.Default;
 		/// <summary>The corner radius of the tip (a drawing setting the stand-in keeps).</summary>
 		public int RoundRadius { get; set; } = 7;
 		/// <summary>Where the tip shows beside the control (a drawing setting the stand-in keeps).</summary>
@@ -104,6 +106,8 @@ namespace DevExpress.Utils
 		public void ShowHint(string text, Point screenLocation) { ShowHint(new ToolTipControllerShowEventArgs { ToolTip = text }, screenLocation); }
 		public void ShowHint(string text, string title, Point screenLocation) { ShowHint(new ToolTipControllerShowEventArgs { ToolTip = text, Title = title }, screenLocation); }
 		public void ShowHint(string text, Control control, ToolTipLocation location) { ShowHint(text, control.PointToScreen(new Point(0, control.Height))); }
+		/// <summary>Shows the hint at the screen point (the stand-in's hint window opens below and to the right of it, whatever the location).</summary>
+		public void ShowHint(string text, ToolTipLocation location, Point screenLocation) { ShowHint(text, screenLocation); }
 		public void ShowHint(ToolTipControllerShowEventArgs args) { ShowHint(args, Cursor.Position + new Size(0, 20)); }
 		public virtual void ShowHint(ToolTipControllerShowEventArgs args, Point screenLocation)
 		{
@@ -165,6 +169,7 @@ namespace DevExpress.Utils
 				Invalidate();
 				if (!Visible) Show();
 			}
+			protected override void OnClick(EventArgs e) { base.OnClick(e); if (owner.CloseOnClick == DefaultBoolean.True) owner.HideHint(); }
 			protected override void OnPaint(PaintEventArgs e)
 			{
 				if (viewInfo == null) return;

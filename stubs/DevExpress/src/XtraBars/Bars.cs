@@ -169,7 +169,9 @@ namespace DevExpress.XtraBars
 		public BarItem Item { get; }
 		public bool BeginGroup { get; set; }
 		public bool Visible { get; set; } = true;
-		public string Caption { get { return Item.Caption; } }
+		string caption;
+		/// <summary>The link's own caption; the item's while none is set.</summary>
+		public string Caption { get { return caption ?? Item.Caption; } set { caption = value; } }
 		public BarItemLinkCollection Links { get; internal set; }
 		public object Data { get; set; }
 		public void Focus() { }
@@ -447,16 +449,16 @@ namespace DevExpress.XtraBars
 				ToolStripItem ti;
 				if (container != null)
 				{
-					var dd = toolBar ? (ToolStripDropDownItem)new ToolStripDropDownButton(item.Caption) : new ToolStripMenuItem(item.Caption);
+					var dd = toolBar ? (ToolStripDropDownItem)new ToolStripDropDownButton(link.Caption) : new ToolStripMenuItem(link.Caption);
 					dd.DropDownItems.Add(new ToolStripMenuItem());
 					dd.DropDownOpening += (s, e) => { container.RaisePopup(); dd.DropDownItems.Clear(); Fill(dd.DropDownItems, container.ItemLinks, false); };
 					dd.DropDownClosed += (s, e) => container.RaiseCloseUp();
 					ti = dd;
 				}
-				else if (item is BarStaticItem) ti = toolBar ? (ToolStripItem)new ToolStripLabel(item.Caption) : new ToolStripMenuItem(item.Caption) { Enabled = false };
+				else if (item is BarStaticItem) ti = toolBar ? (ToolStripItem)new ToolStripLabel(link.Caption) : new ToolStripMenuItem(link.Caption) { Enabled = false };
 				else
 				{
-					ti = toolBar ? (ToolStripItem)new ToolStripButton(item.Caption) : new ToolStripMenuItem(item.Caption);
+					ti = toolBar ? (ToolStripItem)new ToolStripButton(link.Caption) : new ToolStripMenuItem(link.Caption);
 					var check = item as BarCheckItem;
 					if (check != null) { if (ti is ToolStripButton) ((ToolStripButton)ti).Checked = check.Checked; else ((ToolStripMenuItem)ti).Checked = check.Checked; }
 					var l = link;

@@ -211,7 +211,7 @@ namespace DevExpress.XtraEditors
 		public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
 		public bool ActAsDropDown { get; set; }
 		public bool IsOpened { get; private set; }
-		public event EventHandler ShowDropDownControl;
+		public event ShowDropDownControlEventHandler ShowDropDownControl;
 		public event CancelEventHandler QueryCloseUp;
 		public event EventHandler ArrowButtonClick;
 		protected override BaseStyleControlViewInfo CreateViewInfo() { return new DropDownButtonViewInfo(this); }
@@ -230,11 +230,17 @@ namespace DevExpress.XtraEditors
 		public Size CalcBestSize() { return GetPreferredSize(Size.Empty) + new Size(DropDownControl != null ? 18 : 0, 0); }
 		public void ShowDropDown()
 		{
-			if (ShowDropDownControl != null) ShowDropDownControl(this, EventArgs.Empty);
+			var dropDownControl = DropDownControl;
+			if (ShowDropDownControl != null)
+			{
+				var args = new ShowDropDownControlEventArgs(dropDownControl);
+				ShowDropDownControl(this, args);
+				dropDownControl = args.DropDownControl;
+			}
 			var p = PointToScreen(new Point(0, Height));
-			var menu = DropDownControl as DevExpress.XtraBars.PopupMenu;
+			var menu = dropDownControl as DevExpress.XtraBars.PopupMenu;
 			if (menu != null) { menu.ShowPopup(p); return; }
-			var pcc = DropDownControl as DevExpress.XtraBars.PopupControlContainer;
+			var pcc = dropDownControl as DevExpress.XtraBars.PopupControlContainer;
 			if (pcc != null) pcc.ShowPopup(p);
 		}
 		public void HideDropDown()

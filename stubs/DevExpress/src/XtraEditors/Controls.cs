@@ -226,6 +226,8 @@ namespace DevExpress.XtraEditors.Controls
 		public void Add(object value, string description) { Add(new CheckedListBoxItem(value, description)); }
 		public void Add(object value, string description, CheckState state, bool enabled) { Add(new CheckedListBoxItem(value, description, state) { Enabled = enabled }); }
 		public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }
+		/// <summary>Adds each item, or an item that shows the value.</summary>
+		public void AddRange(object[] items) { foreach (var i in items) Add(i); }
 		public void BeginUpdate() { }
 		public void EndUpdate() { Raise(); }
 		protected override void InsertItem(int index, CheckedListBoxItem item) { base.InsertItem(index, item); Raise(); }

@@ -334,12 +334,15 @@ namespace DevExpress.XtraEditors
 		internal void ClosePopupCore(bool accept)
 		{
 			if (!IsPopupOpen) return;
+			var container = this is PopupContainerEdit ? ((PopupContainerEdit)this).Properties.PopupControl : null;
+			if (container != null && !container.PopupContainerProperties.RaiseQueryCloseUp(this)) return;
 			var value = popupForm.ResultValue;
 			popupForm.HidePopupForm();
 			var e = new CloseUpEventArgs(value, accept);
 			Properties.RaiseCloseUp(e);
 			if (e.AcceptValue) AcceptPopupValue(e.Value);
 			Properties.RaiseClosed(accept ? PopupCloseMode.Normal : PopupCloseMode.Cancel);
+			if (container != null) container.PopupContainerProperties.RaiseClosed(this, accept ? PopupCloseMode.Normal : PopupCloseMode.Cancel);
 		}
 		protected virtual void AcceptPopupValue(object value) { EditValue = value; }
 	}
@@ -395,7 +398,6 @@ namespace DevExpress.XtraEditors
 		public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
 		public new ImageComboBoxEditViewInfo ViewInfo { get { return (ImageComboBoxEditViewInfo)base.ViewInfo; } }
 		internal override object ItemValue(object item) { var i = item as ImageComboBoxItem; return i != null ? i.Value : item; }
-		public new ImageComboBoxItem SelectedItem { get { return (ImageComboBoxItem)base.SelectedItem; } set { base.SelectedItem = value; } }
 		protected override PopupBaseForm CreatePopupForm() { return new PopupImageComboBoxEditListBoxForm(this); }
 	}
 
@@ -427,7 +429,20 @@ namespace DevExpress.XtraEditors
 		protected override void OnClick(EventArgs e) { base.OnClick(e); if (!IsPopupOpen) ShowPopup(); }
 	}
 
-	public class PopupContainerProperties { public bool CloseOnLostFocus { get; set; } = true; public bool CloseOnOuterMouseClick { get; set; } = true; public bool ShowSizeGrip { get; set; } }
+	public class PopupContainerProperties
+	{
+		public bool CloseOnLostFocus { get; set; } = true;
+		public bool CloseOnOuterMouseClick { get; set; } = true;
+		public bool ShowSizeGrip { get; set; }
+		public bool ShowPopupCloseButton { get; set; } = true;
+		public bool PopupSizeable { get; set; }
+		/// <summary>Raised before the popup holding this control closes; Cancel keeps it open.</summary>
+		public event CancelEventHandler QueryCloseUp;
+		/// <summary>Raised after the popup holding this control closed.</summary>
+		public event ClosedEventHandler Closed;
+		internal bool RaiseQueryCloseUp(object sender) { var e = new CancelEventArgs(); if (QueryCloseUp != null) QueryCloseUp(sender, e); return !e.Cancel; }
+		internal void RaiseClosed(object sender, PopupCloseMode mode) { if (Closed != null) Closed(sender, new ClosedEventArgs(mode)); }
+	}
 	public class PopupContainerControl : PanelControl
 	{
 		public PopupContainerProperties PopupContainerProperties { get; } = new PopupContainerProperties();

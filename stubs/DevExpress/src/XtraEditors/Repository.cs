@@ -155,6 +155,10 @@ namespace DevExpress.XtraEditors.Repository
 		public DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
 		public HorzAlignment TextAlignment { get; set; }
 		public MaskProperties Mask { get { return mask ?? (mask = CreateMaskProperties()); } }
+		/// <summary>The mask as key/value settings; its "mask" is Mask.EditMask.</summary>
+		public MaskSettings MaskSettings { get { return new MaskSettings(Mask); } }
+		/// <summary>The mask expression (Mask.EditMask).</summary>
+		public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
 		protected virtual MaskProperties CreateMaskProperties() { return new MaskProperties(); }
 		public override BaseEditViewInfo CreateViewInfo() { return new TextEditViewInfo(this); }
 		public override BaseEditPainter CreatePainter() { return new TextEditPainter(); }
@@ -218,6 +222,8 @@ namespace DevExpress.XtraEditors.Repository
 		protected virtual ComboBoxItemCollection CreateItemCollection() { return new ComboBoxItemCollection(this); }
 		public int DropDownRows { get; set; } = 7;
 		public int DropDownItemHeight { get; set; }
+		/// <summary>Whether the mouse wheel steps through the items while the editor has the focus.</summary>
+		public bool AllowMouseWheel { get; set; } = true;
 		public bool AutoComplete { get; set; } = true;
 		/// <summary>Whether the auto-complete search tells upper and lower case apart (a setting the stand-in keeps).</summary>
 		public bool CaseSensitiveSearch { get; set; }
@@ -282,6 +288,9 @@ namespace DevExpress.XtraEditors.Repository
 		public override string EditorTypeName { get { return "CheckedComboBoxEdit"; } }
 		public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
 		public char SeparatorChar { get; set; } = ',';
+		public int DropDownRows { get; set; } = 7;
+		/// <summary>Whether typing in the open list moves to the first item that starts with the typed text.</summary>
+		public bool IncrementalSearch { get; set; }
 		public bool SelectAllItemVisible { get; set; } = true;
 		public event ItemCheckEventHandler ItemCheck;
 		protected internal void RaiseItemCheck(ItemCheckEventArgs e) { if (ItemCheck != null) ItemCheck(OwnerEdit, e); }
@@ -303,6 +312,8 @@ namespace DevExpress.XtraEditors.Repository
 		public override BaseEditViewInfo CreateViewInfo() { return new DateEditViewInfo(this); }
 		/// <summary>The settings of the time part shown below the calendar.</summary>
 		public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+		/// <summary>Whether the calendar shows a time editor below the days.</summary>
+		public DefaultBoolean CalendarTimeEditing { get; set; } = DefaultBoolean.Default;
 	}
 
 	public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit

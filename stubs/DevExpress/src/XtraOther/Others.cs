@@ -15,27 +15,125 @@ namespace DevExpress.XtraVerticalGrid
 	using DevExpress.XtraVerticalGrid.ViewInfo;
 
 	public class VGridOptionsBehavior { public bool ResizeRowHeaders { get; set; } = true; public bool ResizeRowValues { get; set; } = true; public bool Editable { get; set; } = true; }
-	public class VGridOptionsView { public bool ShowHorzLines { get; set; } = true; public bool ShowVertLines { get; set; } = true; public bool ShowRootCategories { get; set; } = true; }
+	public class VGridOptionsView
+	{
+		bool showRootCategories = true;
+		internal Action Changed;
+		public bool ShowHorzLines { get; set; } = true;
+		public bool ShowVertLines { get; set; } = true;
+		/// <summary>The stand-in's rows show no editor buttons; the value is kept.</summary>
+		public bool ShowButtons { get; set; } = true;
+		/// <summary>Whether the rows stand under their category rows.</summary>
+		public bool ShowRootCategories { get { return showRootCategories; } set { if (showRootCategories == value) return; showRootCategories = value; if (Changed != null) Changed(); } }
+	}
 
-	/// <summary>A property grid over SelectedObject (a hosted WinForms PropertyGrid).</summary>
-	public class PropertyGridControl : Control
+	/// <summary>The base of the vertical grids: rows, their widths and the heights the rows take.</summary>
+	public abstract class VGridControlBase : Control, ISupportInitialize
+	{
+		public int RecordWidth { get; set; } = 100;
+		public int RowHeaderWidth { get; set; } = 100;
+		public void BeginInit() { }
+		public void EndInit() { }
+		/// <summary>The visible rows, top to bottom.</summary>
+		internal abstract System.Collections.Generic.IEnumerable<BaseRow> VisibleRows { get; }
+		/// <summary>The height of one row: the font's line and a pixel above and below.</summary>
+		internal int RowHeight { get { return Font.Height + 2; } }
+		/// <summary>The height each visible row takes now.</summary>
+		protected internal DevExpress.XtraVerticalGrid.Internal.AutoHeightsStore AutoHeights
+		{
+			get
+			{
+				var store = new DevExpress.XtraVerticalGrid.Internal.AutoHeightsStore();
+				foreach (var row in VisibleRows) store.Set(row, row.Height > 0 ? row.Height : RowHeight);
+				return store;
+			}
+		}
+	}
+
+	/// <summary>A property grid over SelectedObject (a hosted WinForms PropertyGrid); rows hidden by GetRowByFieldName(...).Visible are left out.</summary>
+	public class PropertyGridControl : VGridControlBase
 	{
 		readonly PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false, HelpVisible = false };
+		readonly System.Collections.Generic.Dictionary<string, BaseRow> rows = new System.Collections.Generic.Dictionary<string, BaseRow>();
+		object selectedObject;
 		VGridPainter painter;
 		public PropertyGridControl()
 		{
 			Controls.Add(grid);
-			grid.PropertyValueChanged += (s, e) => { if (CellValueChanged != null) CellValueChanged(this, EventArgs.Empty); };
+			OptionsView.Changed = applyObject;
+			grid.PropertyValueChanged += (s, e) =>
+			{
+				var name = e.ChangedItem == null || e.ChangedItem.PropertyDescriptor == null ? null : e.ChangedItem.PropertyDescriptor.Name;
+				if (CellValueChanged != null) CellValueChanged(this, new DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs(name == null ? null : GetRowByFieldName(name), 0, e.ChangedItem == null ? null : e.ChangedItem.Value));
+			};
 		}
-		public object SelectedObject { get { return grid.SelectedObject; } set { grid.SelectedObject = value; } }
-		public object[] SelectedObjects { get { return grid.SelectedObjects; } set { grid.SelectedObjects = value; } }
+		public object SelectedObject { get { return selectedObject; } set { selectedObject = value; rows.Clear(); applyObject(); } }
+		public object[] SelectedObjects { get { return grid.SelectedObjects; } set { selectedObject = null; rows.Clear(); grid.SelectedObjects = value; } }
 		public BorderStyles BorderStyle { get; set; }
 		public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
 		public VGridOptionsView OptionsView { get; } = new VGridOptionsView();
 		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
-		public event EventHandler CellValueChanged;
-		public void RetrieveFields() { grid.Refresh(); }
+		public event DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler CellValueChanged;
+		/// <summary>Raised when the rows are built from SelectedObject; a handler may change the property descriptors shown.</summary>
+		public event DevExpress.XtraVerticalGrid.Events.CustomPropertyDescriptorsEventHandler CustomPropertyDescriptors;
+		public void RetrieveFields() { applyObject(); }
 		public void UpdateRows() { grid.Refresh(); }
+		/// <summary>The row of SelectedObject's property with this name; null when it has none.</summary>
+		public BaseRow GetRowByFieldName(string fieldName)
+		{
+			BaseRow row;
+			if (rows.TryGetValue(fieldName, out row)) return row;
+			if (selectedObject == null) return null;
+			var pd = TypeDescriptor.GetProperties(selectedObject)[fieldName];
+			if (pd == null) return null;
+			row = new EditorRow(fieldName) { Grid = this };
+			row.Properties.Caption = pd.DisplayName;
+			rows[fieldName] = row;
+			return row;
+		}
+		internal void OnRowVisibleChanged() { applyObject(); }
+		/// <summary>The rows of the shown properties (browsable ones), each category's row above its properties when ShowRootCategories is set.</summary>
+		internal override System.Collections.Generic.IEnumerable<BaseRow> VisibleRows
+		{
+			get
+			{
+				var shown = grid.SelectedObject;
+				if (shown == null) yield break;
+				var properties = new System.Collections.Generic.List<PropertyDescriptor>();
+				foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(shown)) if (pd.IsBrowsable) properties.Add(pd);
+				if (!OptionsView.ShowRootCategories) { foreach (var pd in properties) yield return rowOf(pd); yield break; }
+				foreach (var category in System.Linq.Enumerable.GroupBy(properties, pd => pd.Category))
+				{
+					yield return new CategoryRow(category.Key) { Grid = this };
+					foreach (var pd in category) yield return rowOf(pd);
+				}
+			}
+		}
+		BaseRow rowOf(PropertyDescriptor pd) { return GetRowByFieldName(pd.Name) ?? new EditorRow(pd.Name) { Grid = this }; }
+		void applyObject()
+		{
+			grid.PropertySort = OptionsView.ShowRootCategories ? PropertySort.Categorized : PropertySort.NoSort;
+			if (selectedObject == null) { grid.SelectedObject = null; return; }
+			var properties = TypeDescriptor.GetProperties(selectedObject);
+			var e = new DevExpress.XtraVerticalGrid.Events.CustomPropertyDescriptorsEventArgs(selectedObject, properties);
+			if (CustomPropertyDescriptors != null) CustomPropertyDescriptors(this, e);
+			var hidden = new System.Collections.Generic.HashSet<string>();
+			foreach (var row in rows.Values) if (!row.Visible) hidden.Add(row.Properties.FieldName);
+			if (hidden.Count == 0 && ReferenceEquals(e.Properties, properties)) { grid.SelectedObject = selectedObject; return; }
+			var shown = new System.Collections.Generic.List<PropertyDescriptor>();
+			foreach (PropertyDescriptor pd in e.Properties ?? properties) if (!hidden.Contains(pd.Name)) shown.Add(pd);
+			grid.SelectedObject = new RowsTypeDescriptor(selectedObject, new PropertyDescriptorCollection(shown.ToArray()));
+		}
+		/// <summary>The selected object seen with only the shown properties.</summary>
+		sealed class RowsTypeDescriptor : CustomTypeDescriptor
+		{
+			readonly object owner; readonly PropertyDescriptorCollection properties;
+			public RowsTypeDescriptor(object owner, PropertyDescriptorCollection properties) : base(TypeDescriptor.GetProvider(owner).GetTypeDescriptor(owner)) { this.owner = owner; this.properties = properties; }
+			public override PropertyDescriptorCollection GetProperties() { return properties; }
+			public override PropertyDescriptorCollection GetProperties(Attribute[] attributes) { return properties; }
+			public override object GetPropertyOwner(PropertyDescriptor pd) { return owner; }
+		}
+		protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); grid.Font = Font; }
 		protected internal VGridPainter Painter { get { return painter ?? (painter = CreatePainterCore(new PaintEventHelper(this))); } }
 		protected virtual VGridPainter CreatePainterCore(PaintEventHelper eventHelper) { return new VGridPainter(eventHelper); }
 		protected virtual BaseViewInfo CreateViewInfo(bool isPrinting) { return new BaseViewInfo(this, CreateViewInfoHelper()); }
@@ -46,7 +144,57 @@ namespace DevExpress.XtraVerticalGrid
 	public class PropertyDescriptionControl : Control { }
 }
 
-namespace DevExpress.XtraVerticalGrid.Rows { public class RowProperties { public string FieldName { get; set; } public string Caption { get; set; } } }
+namespace DevExpress.XtraVerticalGrid.Rows
+{
+	public class RowProperties { public string FieldName { get; set; } public string Caption { get; set; } }
+	/// <summary>A row of a vertical grid; hiding it leaves its property out of the grid.</summary>
+	public abstract class BaseRow
+	{
+		bool visible = true;
+		protected BaseRow(string fieldName) { Properties.FieldName = fieldName; Properties.Caption = fieldName; }
+		internal PropertyGridControl Grid { get; set; }
+		public RowProperties Properties { get; } = new RowProperties();
+		/// <summary>The row's own height; 0 takes the grid's row height.</summary>
+		public int Height { get; set; }
+		public bool Visible { get { return visible; } set { if (visible == value) return; visible = value; if (Grid != null) Grid.OnRowVisibleChanged(); } }
+	}
+	public class EditorRow : BaseRow { public EditorRow(string fieldName) : base(fieldName) { } }
+	public class CategoryRow : BaseRow { public CategoryRow(string caption) : base(caption) { } }
+}
+
+namespace DevExpress.XtraVerticalGrid.Internal
+{
+	using System.Collections;
+	using DevExpress.XtraVerticalGrid.Rows;
+	/// <summary>The heights the grid's rows take, by row.</summary>
+	public class AutoHeightsStore
+	{
+		readonly Hashtable autoHeights = new Hashtable();
+		internal void Set(BaseRow row, int height) { autoHeights[row] = (int?)height; }
+		public int? this[BaseRow row] { get { return autoHeights[row] as int?; } }
+	}
+}
+
+namespace DevExpress.XtraVerticalGrid.Events
+{
+	using DevExpress.XtraVerticalGrid.Rows;
+	public class CellValueChangedEventArgs : EventArgs
+	{
+		public CellValueChangedEventArgs(BaseRow row, int recordIndex, object value) { Row = row; RecordIndex = recordIndex; Value = value; }
+		public BaseRow Row { get; }
+		public int RecordIndex { get; }
+		public object Value { get; }
+	}
+	public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+	public class CustomPropertyDescriptorsEventArgs : EventArgs
+	{
+		public CustomPropertyDescriptorsEventArgs(object source, PropertyDescriptorCollection properties) { Source = source; Properties = properties; }
+		/// <summary>The object whose properties the rows show.</summary>
+		public object Source { get; }
+		public PropertyDescriptorCollection Properties { get; set; }
+	}
+	public delegate void CustomPropertyDescriptorsEventHandler(object sender, CustomPropertyDescriptorsEventArgs e);
+}
 
 namespace DevExpress.XtraVerticalGrid.ViewInfo
 {

@@ -4,13 +4,12 @@ using System.Windows.Forms;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Assets.Images.Main;
 using NorvoFen.Main.Assets.Images.Other;
-using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Base;
 using NorvoFen.Main.Properties;
 using NorvoFen.Main.Tools;
 using NorvoFen.RuntimeBase.Model;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Files;
+using EltaTor.Tools.Imaging;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomBar;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Flexible;
@@ -229,7 +228,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect
 
 		private void buttonImportImage2_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			WebImageAsset webImageAsset = AssetManagementImagesUIHelper.QuickImportImageNew(importByKind: true, null);
+			WebImageAsset webImageAsset = AssetManagementImagesUIHelper.QuickImportImageNew(true, null);
 			assignAsset(webImageAsset);
 		}
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.MemoEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;

@@ -162,6 +162,16 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
                 this.effectComboBox.Properties.Items.Add(new MyTuple<String, String>(Resources.SR_Fade, "fade"));
             }
         }
+        /// <summary>
+        /// Fills the effect list before the owner sets the values; the article's values are read
+        /// and written by the owner through the properties above.
+        /// </summary>
+        public void Initialize(NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core.WebArticle article)
+        {
+            ensureEffects();
+            this.PerformUpdateUI(null);
+        }
+
         public event EventHandler MoreClick;
         private void buttonMoreOptions_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {

@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace NorvoFen.Main.PageContent.Articles.Common.Creation
+namespace NorvoFen.Main.Articles.Common.Creation
 {
 	internal static class ArticlesCreationResourcesHolder
 	{

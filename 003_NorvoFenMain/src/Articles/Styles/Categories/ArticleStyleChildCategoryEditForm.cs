@@ -17,7 +17,6 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Categories;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomForm.Help;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit;

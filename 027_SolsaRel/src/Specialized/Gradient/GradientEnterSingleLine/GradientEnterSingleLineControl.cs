@@ -9,14 +9,14 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Drawing;
-using SolsaRel.Skinning;
-using SolsaRel.Skinning.CustomTextEdit;
-using SolsaRel.Skinning.CustomTextEdit.Normal;
-using SolsaRel.Specialized.Gradient.GradientSelection.Configuration;
-using SolsaRel.Specialized.Gradient.GradientSelection.Frontend;
+using NorvoFen.ExtendedControls.Core.Skinning;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.Configuration;
+using NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.Frontend;
 using EltaTor.WinForms.Common;
 
-namespace SolsaRel.Specialized.Gradient.GradientEnterSingleLine
+namespace NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientEnterSingleLine
 {
 
    [DesignerAttribute(typeof(MySingleLineInputCustomerDesigner))]

@@ -15,6 +15,12 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm.Traversing
         /// When this type is returned from the traverser nothing more traversal should be done,
         /// no matter on what level it was. 
         /// </summary>
-        Abort
+        Abort,
+
+        /// <summary>
+        /// When this type is returned from the traverser the children of the current control are
+        /// skipped and the walk goes on with its next brother.
+        /// </summary>
+        GoNextBrother
     };
 }

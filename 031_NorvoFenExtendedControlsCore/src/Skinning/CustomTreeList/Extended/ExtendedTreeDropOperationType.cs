@@ -16,6 +16,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
         AsChild = MoveIntoAsChild,
         AsAdoptedChild = MoveIntoAsChild,
         ModifyContent = MoveIntoAsChild,
+        ChangeHierarchy = MoveIntoAsChild,
         Before = ReorderAsSiblingBefore,
         Above = ReorderAsSiblingBefore,
         InsertBefore = ReorderAsSiblingBefore,

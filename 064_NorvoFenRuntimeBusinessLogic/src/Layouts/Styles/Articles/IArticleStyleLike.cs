@@ -22,5 +22,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 		bool UserCanResizeDialog { get; }
 
 		string LoadedFromJsonFolderPath { get; }
+
+		/// <summary>The name of the widget (the style) the fields belong to; null when they belong to none.</summary>
+		string WidgetName { get; }
 	}
 }

@@ -19,7 +19,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 	/// <see cref="JsonFileName"/> (this object) and its item templates (the other .html and .php
 	/// files, see <see cref="ItemTemplate"/>).
 	/// </summary>
-	public class WebArticleStyle : IArticleStyleLike, IComparable<WebArticleStyle>, IOnPageInsertable
+	public partial class WebArticleStyle : IArticleStyleLike, IComparable<WebArticleStyle>, IOnPageInsertable
 	{
 		public const string JsonFileName = @"widget.json";
 
@@ -42,6 +42,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 
 		public string UIName { get; set; }
 
+		/// <summary>The style's name, as the widget is named.</summary>
+		[JsonIgnore]
+		public string WidgetName => Name;
+
 		public string Description { get; set; }
 
 		public int Version { get; set; }
@@ -54,6 +58,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 		public string ChildCategoryInternalName { get; set; }
 
 		public int OrderPosition { get; set; }
+
+		/// <summary>How often the widget must stand in each project folder (0 or less: no minimum); from its widget.json.</summary>
+		public int MinInstanceCountPerProjectFolder { get; set; }
+
+		/// <summary>How often the widget may stand in each project folder at most (0 or less: no maximum); from its widget.json.</summary>
+		public int MaxInstanceCountPerProjectFolder { get; set; }
 
 		public string DefaultItemTemplateName { get; set; }
 
@@ -94,6 +104,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 
 		/// <summary>The areas an article of the style may stand in; empty for every area.</summary>
 		public List<string> AllowedAreaNames { get; set; } = new List<string>();
+
+		/// <summary>The files the style brings along for its pages ("Assets" of widget.json), relative to its folder.</summary>
+		public List<NorvoFen.RuntimeBusinessLogic.Rendering.Assets.BundleSourceInfo> Assets { get; set; } = new List<NorvoFen.RuntimeBusinessLogic.Rendering.Assets.BundleSourceInfo>();
 
 		/// <summary>The values of a new article, as the style's author wrote them.</summary>
 		public string RawDefaults { get; set; }
@@ -153,6 +166,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 			style.LoadedFromScope = scope;
 			style.LoadedFromJsonFilePath = jsonFilePath.FullName;
 			style._fieldDefinitions.ForEach(f => f.Style = style);
+			style.Assets.ForEach(a => a.BaseFolderPath = jsonFilePath.Directory.FullName);
 			style._loadedFileTime = jsonFilePath.LastWriteTime;
 			style.readItemTemplates();
 			return style;
@@ -245,6 +259,21 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 			_fieldDefinitions.Clear();
 		}
 
+		/// <summary>Puts the given fields in place of the style's fields (they then belong to this style).</summary>
+		public void ChangeFieldDefinitions(IEnumerable<WebStyleFieldDefinitionBase> fieldDefinitions)
+		{
+			DeleteAllFieldDefinitions();
+			foreach (var fieldDefinition in fieldDefinitions ?? Enumerable.Empty<WebStyleFieldDefinitionBase>())
+			{
+				AddFieldDefinition(fieldDefinition);
+			}
+
+			foreach (var fieldDefinition in _fieldDefinitions.GetAllFlat())
+			{
+				fieldDefinition.Style = this;
+			}
+		}
+
 		/// <summary>A copy (with copies of its fields and item templates) that is stored to the same file.</summary>
 		public WebArticleStyle Clone()
 		{
@@ -261,6 +290,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 			ItemTemplates = source.ItemTemplates.Select(t => t.Clone()).ToList();
 			LoadedFromScope = source.LoadedFromScope;
 			LoadedFromJsonFilePath = source.LoadedFromJsonFilePath;
+			Assets = source.Assets.Select(a => a.Clone()).ToList();
 			_loadedFileTime = source._loadedFileTime;
 		}
 

@@ -109,6 +109,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 				: WebStyleRootCategory.ReadAll(folder.CombineFile(WebStyleRootCategory.FileName), _project);
 		}
 
+		/// <summary>Writes the root categories (with their sub categories) to the user's widgets folder; the widget selection reads them anew.</summary>
+		public void StoreCategories(IEnumerable<WebStyleRootCategory> categories)
+		{
+			var folder = getSearchContext().GlobalFolderEnvironment.FolderStorageManager.WidgetsFolder;
+			folder.CombineFile(WebStyleRootCategory.FileName).WriteAllText(
+				Newtonsoft.Json.JsonConvert.SerializeObject(categories.OrderBy(c => c).ToList(), Newtonsoft.Json.Formatting.Indented));
+			_project.WidgetSelectionCacheManager.Refill(false);
+		}
+
 		/// <summary>
 		/// The article groups of the user's article groups folder (one sub folder each), by name.
 		/// A group that lacks files (<see cref="IncompleteArticleGroupHelper"/>) comes only with

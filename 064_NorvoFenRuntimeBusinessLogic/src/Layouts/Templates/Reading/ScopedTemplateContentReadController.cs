@@ -16,6 +16,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Reading
 			_context = context;
 		}
 
+		/// <summary>Where it reads: the project, its layout and variant, and the scopes.</summary>
+		public FolderScopeSearchContext Context => _context;
+
 		/// <summary>The style of a name from the first scope that has it; null when none has.</summary>
 		public WebArticleStyle GetArticleStyle(string styleName)
 		{

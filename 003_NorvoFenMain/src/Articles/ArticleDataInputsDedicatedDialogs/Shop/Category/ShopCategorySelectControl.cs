@@ -156,13 +156,13 @@ public class ShopCategorySelectControl : DevExpressXtraUserControlBase, IGetSetV
             List<string> list = new List<string>();
             var shopCategoryModel2 = shopCategoryModel;
             // Climbs from the selected category to the root, inserting each name at the front so
-            // the root comes first; a null ParentId is looked up as 0. Example: "Shoes" with
+            // the root comes first; a root's ParentId is 0, which finds no category. Example: "Shoes" with
             // parent "Clothing" gives ["Shoes"], then ["Clothing", "Shoes"], shown as "Clothing »
             // Shoes".
             while (shopCategoryModel2 != null)
             {
                 list.Insert(0, shopCategoryModel2.GetLanguage(shopLegalEntityModel.LanguageCode, shopContext).Name);
-                shopCategoryModel2 = shopCategoryController.GetCategoryById((shopCategoryModel2.ParentId ?? 0));
+                shopCategoryModel2 = shopCategoryController.GetCategoryById(shopCategoryModel2.ParentId);
             }
             nameTextBox.Enabled = true;
             buttonEditCategory.Visibility = BarItemVisibility.Always;
@@ -204,7 +204,7 @@ public class ShopCategorySelectControl : DevExpressXtraUserControlBase, IGetSetV
         var shopCategoryModel = shopCategoryController.GetCategoryById(_categoryIdToSelect);
         // The current category is handed to the dialog; if it returns no category, the id becomes
         // 0, which shows the placeholder unless a category has that id.
-        _categoryIdToSelect = (EditShopController.ShowShopCategories(shopCategoryModel, selectOnly: true, multiSelect: false)?.Id ?? 0);
+        _categoryIdToSelect = (EditShopController.ShowShopCategories(shopCategoryModel, selectMode: true)?.Id ?? 0);
         PerformUpdateUI(null);
     }
 

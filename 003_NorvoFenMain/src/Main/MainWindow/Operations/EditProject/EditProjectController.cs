@@ -11,6 +11,7 @@ using NorvoFen.Main.Layout.LayoutDesigner.Main.Form;
 using NorvoFen.Main.Project.Configuration;
 using NorvoFen.Main.Project.Configuration.Configure;
 using NorvoFen.Main.Project.PublishingSettings;
+using NorvoFen.Main.Project.Settings;
 using NorvoFen.Main.Project.Settings.WebSettings;
 using NorvoFen.Main.Shop;
 using NorvoFen.Main.UserManagement.Main;

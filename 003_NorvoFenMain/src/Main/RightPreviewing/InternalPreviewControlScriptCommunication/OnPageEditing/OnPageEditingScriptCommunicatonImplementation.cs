@@ -8,6 +8,7 @@ using MoreLinq;
 using Newtonsoft.Json;
 using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.BackendBase;
 using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.Frontend;
+using TellaRa.ColorSelectionNewControlsWithAlpha.FullFeaturedColorSelectControl.ColorPicker;
 using ZetaColorTools;
 using RalvenorLongPaths;
 using ZetaLongPaths;

@@ -126,7 +126,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
                     // height freed by that. Everything below the entry area shifts down by it, and
                     // the entry area grows by the same amount, so the bottom edge stays put.
                     var wantRssCheckEdit =
-                        MainHost.Instance.Project.SettingsGeneral.RssGenerationOption != RssOption.Zero;
+                        MainHost.Instance.Project.SettingsGeneral.RssGenerationOption != NorvoFen.RuntimeBusinessLogic.Rendering.Rss.ProjectRssGenerationOption.No;
                     if (!wantRssCheckEdit)
                     {
                         advancedArticleSettingsControl.HideRssCheckEdit();
@@ -713,7 +713,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
                 // updateHeaderImage clears _prevModified within the same tick, so every tick that
                 // finds the entry modified rebuilds its thumbnail. The flush skips validation and
                 // Chromium-based controls.
-                if (localTempControl.IsModified && !_prevModified)
+                if (((NorvoFen.RuntimeGui.MiscControls.IModifyAware)localTempControl).IsModified && !_prevModified)
                 {
                     _prevModified = true;
                     var index = itemsSelectControl.GetSelectedHeaderItemIndex();

@@ -33,7 +33,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
 		/// If the image's own dimensions were larger 
 		/// than this, then the image's dimensions are first reduced.
 		/// </summary>
-		public static Image AddBorderWithExactImageDimensions(Image image, Size exactDimensions, int borderWidth, Color borderColor, bool useEmbeddedColorManagement)
+		public static Image AddBorderWithExactImageDimensions(this Image image, Size exactDimensions, int borderWidth, Color borderColor, bool useEmbeddedColorManagement)
 		{
 			// Height to width ratio; it scales the border allowance in the vertical direction.
 			double factor = (double) image.Height / (double) image.Width;

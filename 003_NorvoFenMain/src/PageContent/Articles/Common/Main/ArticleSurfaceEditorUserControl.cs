@@ -332,7 +332,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Main
         /// Order matters here. Definitions feed the creation infos, which feed the UI definitions
         /// and control creation. Layout items and exchange infos are built last from those results.
         /// </summary>
-        public void Connect(IDynamicDialogPartOwner owner, IDynamicDialogPartProvider provider, WebStyleFieldDefinitionStyleGroup parentGroup)
+        public void Connect(IDynamicDialogPartOwner owner, IDynamicDialogPartProvider provider, WebStyleFieldDefinitionStyleGroup parentGroup = null)
         {
             _owner = owner;
             _provider = provider;

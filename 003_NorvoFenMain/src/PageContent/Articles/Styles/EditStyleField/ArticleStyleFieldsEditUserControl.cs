@@ -177,7 +177,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyleField
 			// The nodes are rebuilt from scratch, so the selection is remembered by the definition
 			// ID and not by node. If nothing is selected, selId stays 0 and no restore is tried.
 			var selNode = (WebStyleFieldDefinitionBase)elementsTreeList.SelectedNode?.Tag;
-			var selId = selNode?.ID ?? 0;
+			var selId = selNode?.ID ?? Guid.Empty;
 
 			// reload first –- reset everything
 			elementsTreeList.Nodes.Clear();
@@ -196,7 +196,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyleField
 			}
 
             // restore selection if possible
-            if (selId > 0)
+            if (selId != Guid.Empty)
 			{
 				// The first node with a matching ID wins. The check at the top of the lambda skips
 				// the rest of the iteration once it is found.
@@ -292,7 +292,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyleField
 		{
 			// Skips updates in design mode, while already inside an update, and while the
 			// application is shutting down.
-			if (!DesignModeHelper.IsDesignMode && !_insideUpdateUI && !DesignModeHelper.IsDesignMode && !Main.AppHost.MainHost.Instance.IsExiting)
+			if (!DesignModeHelper.IsDesignMode && !_insideUpdateUI && !DesignModeHelper.IsDesignMode && !AppHost.MainHost.Instance.IsExiting)
 			{
 				if (UuiController.ShouldProcess(information))
 				{
@@ -447,7 +447,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyleField
 			{
 				// Fields that report IsDeletableByUser as false stay; the user gets a warning
 				// instead.
-				Main.AppHost.MainHost.Instance.MessageBoxShow(this, Resources.Str_UIPageItems_ThisFieldIsRequiredAndCannotBeDeleted,
+				AppHost.MainHost.Instance.MessageBoxShow(this, Resources.Str_UIPageItems_ThisFieldIsRequiredAndCannotBeDeleted,
 					RuntimeBaseConfiguration.ApplicationTitle, MessageBoxButtons.OK,
 					MessageBoxIcon.Warning);
 			}

@@ -296,7 +296,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Overview
                     // Only a copy stored in the project appears in this grid. A copy stored
                     // elsewhere is handed to the hosting form to refresh its other tab, and that
                     // is skipped if the host is not an ArticleStylesForm.
-                    if (savedLocation == StoreLocation.Project)
+                    if (savedLocation == FolderScope.Project)
                     {
                         this.populateGrid(true);
                         this.selectStyle(newStyle);

@@ -57,7 +57,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Storing
 
 		public override void DoUpdateUI( UpdateUIInformation information )
 		{
-			if ( ExtendedControls.Core.DesignModeHelper.IsDesignMode || Main.AppHost.MainHost.Instance.IsExiting )
+			if ( ExtendedControls.Core.DesignModeHelper.IsDesignMode || AppHost.MainHost.Instance.IsExiting )
 			{
 				return;
 			}

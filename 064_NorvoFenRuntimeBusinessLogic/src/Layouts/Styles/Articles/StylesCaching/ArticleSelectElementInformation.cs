@@ -29,15 +29,34 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.StylesCaching
 			}
 		}
 
+		/// <summary>An article group as the selection offers it (in the default categories); its picture is "widget.png" in its folder.</summary>
+		public ArticleSelectElementInformation(NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping.ArticleGroup articleGroup)
+		{
+			ArticleGroup = articleGroup;
+			RootCategoryUIName = WebStyleRootCategory.DefaultName;
+			CategoryUIName = WebStyleChildCategory.DefaultName;
+
+			var folder = articleGroup.LoadedFromJsonFolderPath;
+			if (folder != null)
+			{
+				var png = new ZlpDirectoryInfo(folder).CombineFile(@"widget.png");
+				BitmapImage = png.Exists ? new MemoryStreamBitmapImageHolder(png.ReadAllBytes()) : null;
+			}
+		}
+
+		/// <summary>The style; null for an article group (<see cref="ArticleGroup"/>).</summary>
 		public WebArticleStyle ArticleStyle { get; }
 
-		public string Name => ArticleStyle.Name;
+		/// <summary>The article group; null for a style.</summary>
+		public NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping.ArticleGroup ArticleGroup { get; }
 
-		public string UIName => ArticleStyle.UINameIntelligent;
+		public string Name => ArticleStyle?.Name ?? ArticleGroup.Name;
+
+		public string UIName => ArticleStyle?.UINameIntelligent ?? ArticleGroup.UINameIntelligent;
 
 		public string NameIntelligent => UIName;
 
-		public int OrderPosition => ArticleStyle.OrderPosition;
+		public int OrderPosition => ArticleStyle?.OrderPosition ?? 0;
 
 		public string RootCategoryInternalName { get; }
 
@@ -50,10 +69,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.StylesCaching
 		internal int CategoryOrderPosition { get; }
 
 		/// <summary>The areas the style may stand in; empty for every area.</summary>
-		public string[] AllowedAreaNames => ArticleStyle.AllowedAreaNames.ToArray();
+		public string[] AllowedAreaNames => ArticleStyle?.AllowedAreaNames.ToArray() ?? new string[0];
 
 		/// <summary>The words the search of the selection looks through.</summary>
-		public string FilterAndSearchKeywords => string.Join(@" ", new[] { Name, UIName, ArticleStyle.Description, CategoryUIName, RootCategoryUIName }.Where(s => !string.IsNullOrEmpty(s)));
+		public string FilterAndSearchKeywords => string.Join(@" ", new[] { Name, UIName, ArticleStyle?.Description ?? ArticleGroup.Description, CategoryUIName, RootCategoryUIName }.Where(s => !string.IsNullOrEmpty(s)));
 
 		/// <summary>The style's picture: "widget.png" in its folder; null for none.</summary>
 		public MemoryStreamBitmapImageHolder BitmapImage { get; }

@@ -79,6 +79,23 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.StylesCaching
 				n == AllStylesName || string.Equals(n, s.Name, StringComparison.OrdinalIgnoreCase)));
 		}
 
+		/// <summary>The article groups of the user's article group folder (each a sub folder with an articlegroup.json), by name.</summary>
+		public List<ArticleSelectElementInformation> GetAllArticleGroupStyles()
+		{
+			var folder = _project.Context.GetFolderScopeSearchContext(_project).GlobalFolderEnvironment?.FolderStorageManager.ArticleGroupsFolder;
+			if (folder == null || !folder.Exists)
+			{
+				return new List<ArticleSelectElementInformation>();
+			}
+
+			return folder.GetDirectories()
+				.Select(d => Webbing.PageContent.Articles.Grouping.ArticleGroup.LoadFromFolder(d.FullName))
+				.Where(g => g != null)
+				.OrderBy(g => g.UINameIntelligent, StringComparer.CurrentCultureIgnoreCase)
+				.Select(g => new ArticleSelectElementInformation(g))
+				.ToList();
+		}
+
 		public ArticleSelectElementInformation GetStyleByName(string name)
 		{
 			return GetAllStyles(true).FirstOrDefault(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));

@@ -4,6 +4,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 	using System.Collections.Generic;
 	using System.Data;
 	using System.Linq;
+	using NorvoFen.RuntimeBase.Sys;
 	using NorvoFen.Data;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
@@ -31,8 +32,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common
 			}
 
 			var now = DateTime.Now;
-			return (article.ActiveBegin == null || article.ActiveBegin <= now) &&
-			       (article.ActiveEnd == null || now <= article.ActiveEnd);
+			// The article editor keeps DateTime.MinValue for "no date", as pages do.
+			return (!DateTimeHelper.IsDateValid(article.ActiveBegin) || article.ActiveBegin <= now) &&
+			       (!DateTimeHelper.IsDateValid(article.ActiveEnd) || now <= article.ActiveEnd);
 		}
 
 		/// <summary>

@@ -7,6 +7,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 	using System.Linq;
 	using System.Xml.Linq;
 	using EltaTor.Data.Caching;
+	using NorvoFen.RuntimeBase.Sys;
 	using NorvoFen.CommonInterfaces;
 	using NorvoFen.Data;
 	using NorvoFen.RuntimeBase.Model;
@@ -196,8 +197,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 				{ @"@StyleName", StyleName },
 				{ @"@ItemTemplateName", ItemTemplateName },
 				{ @"@OrderPosition", OrderPosition },
-				{ @"@ActiveBegin", ActiveBegin?.ToString(@"o", CultureInfo.InvariantCulture) },
-				{ @"@ActiveEnd", ActiveEnd?.ToString(@"o", CultureInfo.InvariantCulture) },
+				{ @"@ActiveBegin", DateTimeHelper.IsDateValid(ActiveBegin) ? ActiveBegin?.ToString(@"o", CultureInfo.InvariantCulture) : null },
+				{ @"@ActiveEnd", DateTimeHelper.IsDateValid(ActiveEnd) ? ActiveEnd?.ToString(@"o", CultureInfo.InvariantCulture) : null },
 				{ @"@CssClass", CssClass },
 				{ @"@InlineCss", InlineCss },
 				{ @"@FieldValues", SerializeValues(Values) },

@@ -4,7 +4,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 #pragma warning disable 1591
 
-namespace NorvoFen.Main.Articles.ArticleDataInputs.TabularData.Customizing.Css {
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Customizing {
     public sealed class HtmlAttributeParser {
 
         public HtmlAttributeParser(string rawAttributes) {

@@ -3,7 +3,7 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using MoreLinq;
 using EltaTor.Common.Collections;
-using EltaTor.Tools;
+using EltaTor.Tools.Text;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.TabularData;
 #pragma warning disable 1591
 

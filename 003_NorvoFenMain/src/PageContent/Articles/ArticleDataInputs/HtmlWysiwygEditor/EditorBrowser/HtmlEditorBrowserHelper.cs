@@ -93,7 +93,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor
                 .SetParameter("theme", ProducerSkinManager.Instance.CurrentSkin.InternalNameShort)
                 .SetParameter("editor", minimal ? "minimal" : "regular")
                 .SetParameter("articleid", articleId)
-                .SetParameter("widgetname", fieldDefinition?.StyleLike?.WidgetName)
+                .SetParameter("widgetname", fieldDefinition?.Style?.WidgetName)
                 .SetParameter("fieldname", fieldDefinition?.Name)
                 .AllUrl;
 

@@ -1,6 +1,7 @@
 using System.Linq;
 using MoreLinq;
 using RalvenorLongPaths;
+using ZetaLongPaths;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 

@@ -174,7 +174,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
 
         private void buttonEditArticle_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (Main.Shop.EditShopController.ShowShopArticle(_selectedArticle))
+            if (NorvoFen.Main.Shop.EditShopController.ShowShopArticle(_selectedArticle))
                 ArticleIdToSelect = _selectedArticle.Id.GetValueOrDefault();
         }
 
@@ -197,7 +197,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
 
         private void buttonArticleManagement_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Main.Shop.EditShopController.ShowShopArticles(SelectedArticle, false);
+            NorvoFen.Main.Shop.EditShopController.ShowShopArticles(SelectedArticle, false);
             // Assigning the property to itself is deliberate. The setter always redraws the
             // preview, so changes made in the management dialog become visible.
             SelectedArticle = SelectedArticle;

@@ -24,7 +24,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Creation.Impls
             {
                 control = new FlexboxAlignUserControl()
                 {
-                    ColorMode = creationContext.InfoTextColorMode
+                    ColorMode = creationContext.InfoTextColorMode ?? NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox.MySimpleSvgPictureColorMode.FromText
                 };
 
                 var def = FieldDefinition;

@@ -48,6 +48,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized
 			return string.IsNullOrWhiteSpace(defaults) ? null : JsonConvert.DeserializeObject<TabularDataModel>(defaults);
 		}
 
+		/// <summary>The table of a field definition's first default (JSON as stored); null when there is none.</summary>
+		public static TabularDataModel GetTabularDataDefaults(IEnumerable<NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.StyleDefault> defaults)
+		{
+			return GetTabularDataDefaults(SpecializedValueHelper.GetDefaultText(defaults));
+		}
+
 		public static TabularDataColumnModel[] GetTabularDataColumns(StringObjectDictionary values, string fieldName)
 		{
 			return (read<TabularDataColumnModel[]>(values, fieldName + ColumnsSuffix) ?? new TabularDataColumnModel[0])

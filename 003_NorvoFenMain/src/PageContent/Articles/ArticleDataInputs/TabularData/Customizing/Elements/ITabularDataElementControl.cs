@@ -1,3 +1,4 @@
+using System;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.TabularData;
 
 namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Customizing.Elements
@@ -15,5 +16,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Custo
         void GetInformation(TabularDataColumnModel element);
 
         bool IsValidToStore();
+
+        /// <summary>Raised when an edit asks the columns dialog to refresh its state.</summary>
+        event EventHandler NeedUpdatUI;
     }
 }
