@@ -19,6 +19,15 @@ namespace NorvoFen.CommonInterfaces
 		}
 
 		/// <summary>
+		/// The value of a name; null for a name not set (callers read names that new fields do not have yet).
+		/// </summary>
+		public new object this[string key]
+		{
+			get => TryGetValue(key, out var value) ? value : null;
+			set => base[key] = value;
+		}
+
+		/// <summary>
 		/// A new dictionary with the same pairs (the values themselves are not copied).
 		/// </summary>
 		public object Clone()

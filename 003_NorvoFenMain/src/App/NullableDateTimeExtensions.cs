@@ -9,5 +9,11 @@ namespace NorvoFen.Main
         {
             return date?.ToShortDateString() ?? string.Empty;
         }
+
+        /// <summary>Whether a date is given (neither null nor DateTime.MinValue/MaxValue).</summary>
+        public static bool IsDateValid(this DateTime? date)
+        {
+            return NorvoFen.RuntimeBase.Sys.DateTimeHelper.IsDateValid(date);
+        }
     }
 }

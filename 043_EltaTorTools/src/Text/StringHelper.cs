@@ -16,6 +16,25 @@ namespace EltaTor.Tools.Text
 	/// </summary>
 	public static class StringHelper
 	{
+		/// <summary>
+		/// The first <paramref name="maxLength"/> characters of the text; with
+		/// <paramref name="addEllipsis"/> a shortened text ends in "…" (within the length). Null stays null.
+		/// </summary>
+		public static string First(this string text, int maxLength, bool addEllipsis = false)
+		{
+			if (text == null || text.Length <= maxLength)
+			{
+				return text;
+			}
+
+			if (maxLength <= 0)
+			{
+				return string.Empty;
+			}
+
+			return addEllipsis ? text.Substring(0, maxLength - 1) + "\u2026" : text.Substring(0, maxLength);
+		}
+
 		/// <summary>The unit a file size is shown in.</summary>
 		public enum RoundType
 		{

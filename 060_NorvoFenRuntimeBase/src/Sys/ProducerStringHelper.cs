@@ -99,7 +99,7 @@ namespace NorvoFen.RuntimeBase.Sys
 		/// <summary>
 		/// An object ID (letters, digits, '_') made of the text; other characters become the replacement.
 		/// </summary>
-		public static string MakeValidObjectID(string text, string replacement)
+		public static string MakeValidObjectID(this string text, string replacement)
 		{
 			if (string.IsNullOrEmpty(text)) return text;
 

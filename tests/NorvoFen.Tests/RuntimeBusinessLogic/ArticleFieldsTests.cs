@@ -5,6 +5,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using System.IO;
 	using NorvoFen.CommonInterfaces;
 	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Grouping.ExportImport;
@@ -41,6 +42,23 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			article.Values["text"] = "first";
 			article.Store();
 			return article;
+		}
+
+		[Fact]
+		public void ArticleWithoutScheduleStaysShownAndStoresNoDates()
+		{
+			var article = createArticle();
+			// The article editor writes DateTime.MinValue for "no date".
+			article.ActiveBegin = DateTime.MinValue;
+			article.ActiveEnd = DateTime.MinValue;
+			Assert.True(WebArticleManager.IsItemActive(article));
+
+			article.Store();
+			var stored = article.WebProject.ArticleManager.GetArticleByID(article.ID);
+			Assert.Null(stored.ActiveEnd);
+
+			article.ActiveEnd = DateTime.Now.AddDays(-1);
+			Assert.False(WebArticleManager.IsItemActive(article));
 		}
 
 		[Fact]

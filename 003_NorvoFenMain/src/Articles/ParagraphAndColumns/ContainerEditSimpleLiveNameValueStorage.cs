@@ -7,6 +7,8 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
+using NorvoFen.Main.PageContent.Paragraphs;
 
 namespace NorvoFen.Main.PageContent.ParagraphColumns
 {
@@ -75,7 +77,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
         string ISimpleLiveNameValueStorage.GetValueForKey(string key, string fallBack)
         {
             string value;
-            _articleSurfaceEditorUserControl.ReadControlData(key, out value, false, false);
+            _articleSurfaceEditorUserControl.ReadControlData(key, out value, false, false, new AdditionalExchangeOptions());
             return value;
         } // GetValueForKey()
 
@@ -85,7 +87,12 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
 
         bool IDynamicDialogPartOwner.AllowChangeHeightOfHostControl { get { return true; } }
 
-        IDynamicDialogPartOwnerForm IDynamicDialogPartOwner.OwnerForm
+        DynamicDialogPartConfigurationInformation IDynamicDialogPartOwner.AdditionalConfigurationInformation
+        {
+            get { return new DynamicDialogPartConfigurationInformation(); }
+        }
+
+        IDynamicDialogPartOwnerForm IDynamicDialogPartOwner.OwningForm
         {
             get { return _ownerForm; }
         }
@@ -103,7 +110,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
 
         void IDynamicDialogPartOwner.NotifyControlValueChanged(
             NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base.WebStyleFieldDefinitionBase
-                fieldDefinition, object control, object newControlValue)
+                fieldDefinition, object control, object newControlValue, bool isLive)
         {
             var logic = new ControlValueLiveChangingController();
             var context = new LiveChangingContext()
@@ -114,7 +121,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
                 ContextContainerID = _container.ID,
                 ContextParagraphID = _paragraph.ID
             };
-            logic.HandleControlValueChanged(context, fieldDefinition, control, newControlValue, new Dictionary<string, object>()
+            logic.HandleControlValueChanged(context, fieldDefinition, newControlValue, new Dictionary<string, object>()
                 {
                     {"initialNewContainerStart", _initialNewContainerStart},
                     {"currentNewContainerStart", _getNewContainerStartFunc != null ? _getNewContainerStartFunc() : _initialNewContainerStart}

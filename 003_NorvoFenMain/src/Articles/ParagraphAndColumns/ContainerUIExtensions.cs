@@ -20,7 +20,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
         ///   <c>true</c> if [is new container start] [the specified p]; otherwise, <c>false</c>.
         /// </returns>
         public static bool IsNewContainerStart(
-            NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.WebContainer container,
+            NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core.WebContainer container,
             WebParagraph paragraph)
         {
             if (container == null || paragraph == null)

@@ -58,7 +58,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       base.FillItemToControls();
       this.paragraphColumnCssClassTextEdit.Text = this._paragraphColumn.CssClass;
       this.paragraphColumnInlineCssTextEdit.Text = this._paragraphColumn.InlineCss;
-      this.tempControl.ExchangeControlsData(DataExchangeDirection.ToControlFromItem, false, true, (object) this);
+      this.tempControl.ExchangeControlsData(DataExchangeDirection.ToControlFromItem, false, true, (ISimpleLiveNameValueStorage) this);
       this.buttonQuickPreview.Visible = QuickPreviewPageRenderer.IsEnabled;
     }
 
@@ -67,24 +67,24 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       base.FillControlsToItem();
       this._paragraphColumn.CssClass = this.paragraphColumnCssClassTextEdit.Text.Trim();
       this._paragraphColumn.InlineCss = this.paragraphColumnInlineCssTextEdit.Text.Trim();
-      this.tempControl.ExchangeControlsData(DataExchangeDirection.FromControlToItem, false, true, (object) this);
+      this.tempControl.ExchangeControlsData(DataExchangeDirection.FromControlToItem, false, true, (ISimpleLiveNameValueStorage) this);
     }
 
     void IDynamicDialogPartOwnerForm.NotifyNeedUpdatePreview()
     {
       this.FillControlsToItem();
       this._paragraphColumn.Store(null);
-      this.QuickPreviewPageRenderer.EnqueueGenerate((WebObjectBase) this._paragraphColumn);
+      this.QuickPreviewPageRenderer.EnqueueGenerate(this._paragraphColumn);
     }
 
-    void IDynamicDialogPartOwner.NotifyControlValueChanged(WebStyleFieldDefinitionBase fieldDefinition, object control, object newControlValue)
+    void IDynamicDialogPartOwner.NotifyControlValueChanged(WebStyleFieldDefinitionBase fieldDefinition, object control, object newControlValue, bool isLive)
     {
       LiveChangingContext context = new LiveChangingContext()
       {
         ContextID = this._paragraphColumn.ID,
         ContextType = LiveChangingContextType.ParagraphColumn
       };
-      new ControlValueLiveChangingController().HandleControlValueChanged(context, fieldDefinition, control, newControlValue, null);
+      new ControlValueLiveChangingController().HandleControlValueChanged(context, fieldDefinition, newControlValue, null);
     }
 
     protected override void OnDisposing(EventArgs args)
@@ -112,7 +112,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
         this.paragraphColumnCssClassLabel.Top = this.paragraphColumnCssClassLabel.Top - num1;
         this.paragraphColumnInlineCssLabel.Top = this.paragraphColumnInlineCssLabel.Top - num1;
       }
-      Layout layout = ((WebEntityBase) paragraphColumn).WebProject.GetLayout(false);
+      var layout = ((WebEntityBase) paragraphColumn).WebProject.GetLayout(false);
       if (!(layout?.Configuration.CanParagraphColumnCss ?? false))
       {
         int num2 = this.tempControl.Top - this.paragraphColumnCssClassTextEdit.Top;
@@ -124,7 +124,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
         this.tempControl.Height = this.tempControl.Height + num2;
       }
       if (!this.tempControl.HasEverConnected)
-        this.tempControl.Connect((Control) this, (object) this._paragraphColumn, null);
+        this.tempControl.Connect((IDynamicDialogPartOwner) this, (IDynamicDialogPartProvider) this._paragraphColumn, null);
       this.tempControl.MinHeightOfHostControlSet += (EventHandler<MinHeightOfHostControlSetEventArgs>) ((sender, e) =>
       {
         LogCentral.Current.Info(string.Format("MinHeightOfHostControlSet for column called. Suggested height is '{0}', did ajust is '{1}'.", (object) e.SuggestedValue, (object) e.DidAdjust));
@@ -151,6 +151,14 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       this.PerformUpdateUI((object) null);
     }
 
+    DynamicDialogPartConfigurationInformation IDynamicDialogPartOwner.AdditionalConfigurationInformation
+    {
+      get
+      {
+        return new DynamicDialogPartConfigurationInformation();
+      }
+    }
+
     bool IDynamicDialogPartOwner.AllowChangeHeightOfHostControl
     {
       get
@@ -159,7 +167,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       }
     }
 
-    IDynamicDialogPartOwnerForm IDynamicDialogPartOwner.OwnerForm
+    IDynamicDialogPartOwnerForm IDynamicDialogPartOwner.OwningForm
     {
       get
       {
@@ -260,7 +268,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       }
     }
 
-    Form IDynamicDialogPartOwnerForm.OwnerForm
+    Control IDynamicDialogPartOwnerForm.OwnerControl
     {
       get
       {
@@ -268,13 +276,15 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       }
     }
 
-    bool IDynamicDialogPartOwnerForm.CanAdjustFormHeight
+    bool IDynamicDialogPartOwnerForm.CanAdjustControlHeight
     {
       get
       {
         return false;
       }
     }
+
+    public bool FontsChanged { get; set; }
 
     string IDynamicDialogPartOwnerForm.HeadlineText
     {
@@ -303,7 +313,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
     string ISimpleLiveNameValueStorage.GetValueForKey(string key, string fallBack)
     {
       string str;
-      this.tempControl.ReadControlData(key, out str, false, false);
+      this.tempControl.ReadControlData(key, out str, false, false, new AdditionalExchangeOptions());
       return str;
     }
 

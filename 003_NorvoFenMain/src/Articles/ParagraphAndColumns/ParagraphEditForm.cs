@@ -6,7 +6,6 @@ namespace NorvoFen.Main.PageContent.Paragraphs
     using System.Linq;
     using System.Windows.Forms;
     using MoreLinq;
-    using RuntimeApp.MsgBoxes;
     using RuntimeBase.App;
     using RuntimeBase.Collections;
     using RuntimeBase.Sys;
@@ -15,20 +14,20 @@ namespace NorvoFen.Main.PageContent.Paragraphs
     using RuntimeBusinessLogic.Webbing.Base;
     using RuntimeBusinessLogic.Webbing.Misc;
     using RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
-    using RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
-    using RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
+    using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+    using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
     using RuntimeBusinessLogic.Webbing.Recycler.Controllers.Serializing;
     using RuntimeGui.ExtendedControls;
     using ZetaAsync;
     using ZetaLongPaths;
     using NorvoFen.Main.AppHost;
-    using NorvoFen.Main.PageContent.ParagraphColumns;
     using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
     using NorvoFen.Main.PageContent.Articles.Common.Main;
     using NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.QuickTempGeneration;
     using NorvoFen.ExtendedControls.Core.General.UIUpdating;
     using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
     using EltaTor.Logging;
+    using NorvoFen.Main.PageContent.ParagraphColumns;
 
     public class ParagraphEditForm : ParagraphAndColumEditFormBase, IDynamicDialogPartOwnerForm
     {
@@ -407,9 +406,10 @@ namespace NorvoFen.Main.PageContent.Paragraphs
             }
         }
 
-        Form IDynamicDialogPartOwnerForm.OwnerForm { get { return this; } }
-        bool IDynamicDialogPartOwnerForm.CanAdjustFormHeight { get { return false; } }
+        Control IDynamicDialogPartOwnerForm.OwnerControl { get { return this; } }
+        bool IDynamicDialogPartOwnerForm.CanAdjustControlHeight { get { return false; } }
         string IDynamicDialogPartOwnerForm.HeadlineText { get { return string.Empty; } }
+        public bool FontsChanged { get; set; }
 
         private void buttonOK_Click(object sender, EventArgs e)
         {

@@ -5,6 +5,8 @@ using NorvoFen.Main.PageContent.Articles.Common.Main;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
+using NorvoFen.Main.PageContent.Paragraphs;
 
 namespace NorvoFen.Main.PageContent.ParagraphColumns
 {
@@ -59,7 +61,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
         string ISimpleLiveNameValueStorage.GetValueForKey(string key, string fallBack)
         {
             string value;
-            _articleSurfaceEditorUserControl.ReadControlData(key, out value, false, false);
+            _articleSurfaceEditorUserControl.ReadControlData(key, out value, false, false, new AdditionalExchangeOptions());
             return value;
         } // GetValueForKey()
 
@@ -69,7 +71,12 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
 
         bool IDynamicDialogPartOwner.AllowChangeHeightOfHostControl { get { return true; } }
 
-        IDynamicDialogPartOwnerForm IDynamicDialogPartOwner.OwnerForm
+        DynamicDialogPartConfigurationInformation IDynamicDialogPartOwner.AdditionalConfigurationInformation
+        {
+            get { return new DynamicDialogPartConfigurationInformation(); }
+        }
+
+        IDynamicDialogPartOwnerForm IDynamicDialogPartOwner.OwningForm
         {
             get { return _ownerForm; }
         }
@@ -87,7 +94,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
 
         void IDynamicDialogPartOwner.NotifyControlValueChanged(
             NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base.
-                WebStyleFieldDefinitionBase fieldDefinition, object control, object newControlValue)
+                WebStyleFieldDefinitionBase fieldDefinition, object control, object newControlValue, bool isLive)
         {
             var logic = new ControlValueLiveChangingController();
             var context = new LiveChangingContext()
@@ -97,7 +104,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
                 ContextType = LiveChangingContextType.Paragraph,
                 ContextParagraphID = _paragraph.ID
             };
-            logic.HandleControlValueChanged(context, fieldDefinition, control, newControlValue, null);
+            logic.HandleControlValueChanged(context, fieldDefinition, newControlValue, null);
         } // NotifyControlValueChanged()
 
         bool IDynamicDialogPartOwner.WantSetFocus

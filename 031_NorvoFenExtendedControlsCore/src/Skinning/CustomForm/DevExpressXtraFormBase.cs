@@ -35,6 +35,25 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
             NotifyNeedUpdateUI();
         }
 
+        /// <summary>
+        /// Whether an exception is on its way up through the current thread (e.g. the form closes
+        /// because its message loop is left by one). Mono cannot tell and answers false.
+        /// </summary>
+        protected bool IsThrowing
+        {
+            get
+            {
+                try
+                {
+                    return System.Runtime.InteropServices.Marshal.GetExceptionPointers() != IntPtr.Zero;
+                }
+                catch (NotImplementedException)
+                {
+                    return false;
+                }
+            }
+        }
+
         /// <summary>Whether this form is the application's active (foreground) window.</summary>
         protected bool IsForegroundWindow => ActiveForm == this;
 

@@ -19,7 +19,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 	/// <see cref="Entail"/> a page's attribute counts for its pages below as well. Its
 	/// <see cref="FieldStyle"/> holds the one field that edits the value. Kept in [Attribute].
 	/// </summary>
-	public class WebAttribute : IEmpty
+	public partial class WebAttribute : IEmpty
 	{
 		public const string StandardCategoryName = @"Standard";
 
@@ -48,8 +48,6 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 		public int PageID { get; set; }
 
 		public string Name { get; set; }
-
-		public string Value { get; set; }
 
 		public string UIName { get; set; }
 

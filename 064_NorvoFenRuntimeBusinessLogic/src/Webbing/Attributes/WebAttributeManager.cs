@@ -39,6 +39,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 			return read(@"[PageID]=@PageID", new Dictionary<string, object> { { @"@PageID", page.ID } });
 		}
 
+		/// <summary>The attributes stored on a page in a category (all of them for null).</summary>
+		public List<WebAttribute> GetAttributes(WebPage page, string categoryName)
+		{
+			return categoryName == null
+				? GetAttributes(page)
+				: GetAttributes(page).Where(a => string.Equals(a.CategoryName, categoryName, StringComparison.OrdinalIgnoreCase)).ToList();
+		}
+
 		/// <summary>The attributes of all pages, by name.</summary>
 		public List<WebAttribute> GetAllPageAttributes()
 		{

@@ -25,6 +25,7 @@ using EltaTor.Tools;
 using NorvoFen.ExtendedControls.Core.Skinning;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 using NorvoFen.RuntimeGui.MiscControls;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 
 namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect
 {
@@ -238,7 +239,14 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect
 			IsModified = true;
 			refreshGuiFields();
 			PerformUpdateUI(null);
+
+			// A chosen image is a committed change and a live one, committed first.
+			EditControlValueChanged?.Invoke(this, new EditControlValueChangedEventArgs());
+			EditControlLiveValueChanged?.Invoke(this, new EditControlValueChangedEventArgs());
 		}
+
+		public event EventHandler<EditControlValueChangedEventArgs> EditControlValueChanged;
+		public event EventHandler<EditControlValueChangedEventArgs> EditControlLiveValueChanged;
 
 		private void updatePreview(WebImageAssetBase asset)
 		{

@@ -3,20 +3,18 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using NorvoFen.Main.Articles.ArticleDataInputs.Headline;
-using NorvoFen.Main.Articles.ArticleDataInputs.Link;
-using NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal;
-using NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal.Sub;
-using NorvoFen.Main.Articles.Common;
-using NorvoFen.Main.Articles.Common.DataExchange;
-using NorvoFen.Main.Articles.Common.LiveChanging;
-using NorvoFen.Main.Articles.Common.Main;
-using NorvoFen.Main.Articles.Core;
-using NorvoFen.Main.Articles.Core.Inheritance;
-using NorvoFen.Main.Articles.Helper;
-using NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.QuickTempGeneration;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Headline;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link;
+using NorvoFen.Main.PageContent.Articles.Common;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
+using NorvoFen.Main.PageContent.Articles.Common.LiveChanging;
+using NorvoFen.Main.PageContent.Articles.Common.Main;
+using NorvoFen.Main.PageContent.Articles.Core;
+using NorvoFen.Main.PageContent.Articles.Helper;
+using NorvoFen.Main.CommandRouting;
+using NorvoFen.Main.CommandRouting.Core;
+using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.Main.Properties;
-using NorvoFen.RuntimeApp.App;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBase.Html;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
@@ -27,21 +25,20 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
-using SolsaRel.General.UIUpdating;
-using SolsaRel.Skinning.CustomButton.Footer;
-using SolsaRel.Skinning.CustomButton.FooterCheck;
-using SolsaRel.Skinning.CustomButton.Normal;
-using SolsaRel.Skinning.CustomForm;
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomPanel;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Footer;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.FooterCheck;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
 
 
-namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.Normal
 {
   public class ArticleEditForm : ArticleEditFormBase, IAdvancedArticleSettingsHolder, ISimpleLiveNameValueStorage, IDynamicDialogPartOwner, IDynamicDialogPartOwnerForm
   {
     private readonly InlineAdvancedArticleSettingsController _advancedArticleSettingsController;
-    private readonly GhostIndicatorController _ghostIndicatorController;
     private AnchorStyles _advancedArticleSettingsControlAnchor;
     private int _distance;
     private bool _isDuringAutoSaveOrRestore;
@@ -64,7 +61,6 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal
       if (!DesignMode)
       {
         tempControl.BackColor = Color.Transparent;
-        _ghostIndicatorController = new GhostIndicatorController();
         _advancedArticleSettingsController = new InlineAdvancedArticleSettingsController();
       }
     }
@@ -78,35 +74,12 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal
       set
       {
         base.Article = value;
-        _ghostIndicatorController.Connect(calculateMinContentHeight, Article, this, contentPanel, buttonOK,
-          buttonCancel, new Control[] { buttonOptions });
-        _ghostIndicatorController.Unghost += (a, b) =>
-        {
-          tempControl.SetItemTemplateNew(!_isDuringAutoSaveOrRestore);
-          advancedArticleSettingsControl.NotifyUnghost();
-        };
-        _ghostIndicatorController.EditOriginal += (a, b) => { CancelAndEditOriginal(); };
-
+        // The current generation has no ghost (inherited) articles, so no ghost indicator is
+        // connected here.
         if (!tempControl.HasEverConnected)
         {
           tempControl.Connect(this, Article, null);
         }
-
-        tempControl.MinHeightOfHostControlSet += (a, b) =>
-        {
-          if (!_ghostIndicatorController.HasEverAdded)
-          {
-            _ghostIndicatorController.CheckAdd(false);
-          }
-        };
-
-        Shown += (a, b) =>
-        {
-          if (!_ghostIndicatorController.HasEverAdded)
-          {
-            _ghostIndicatorController.CheckAdd(false);
-          }
-        };
       }
     }
 
@@ -141,19 +114,19 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal
       get { return AreaInfo; }
     }
 
-    SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.
+    NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.
       InheritCheckEdit
     {
       get { return advancedArticleSettingsControl.InheritCheckEdit; }
     }
 
-    SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.
+    NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.
       RssCheckEdit
     {
       get { return advancedArticleSettingsControl.RssCheckEdit; }
     }
 
-    SolsaRel.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit IAdvancedArticleSettingsHolder.
+    NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit.MyHyperLinkEdit IAdvancedArticleSettingsHolder.
       MoreLinkEdit
     {
       get { return advancedArticleSettingsControl.MoreLinkEdit; }
@@ -209,7 +182,6 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal
         {
           tempControl.SetItemTemplateNew(!_isDuringAutoSaveOrRestore);
           PerformUpdateUI(null);
-          _ghostIndicatorController.CheckAdd(true);
           if (form.WantRestore)
           {
             doRestore();
@@ -235,7 +207,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal
 
     [Browsable(false), EditorBrowsable(EditorBrowsableState.Never),
      DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    IDynamicDialogPartOwnerForm IDynamicDialogPartOwner.OwnerForm
+    IDynamicDialogPartOwnerForm IDynamicDialogPartOwner.OwningForm
     {
       get { return this; }
     }
@@ -272,13 +244,13 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal
     }
 
     void IDynamicDialogPartOwner.NotifyControlValueChanged(WebStyleFieldDefinitionBase fieldDefinition,
-      object control, object newControlValue)
+      object control, object newControlValue, bool isLive)
     {
       new ControlValueLiveChangingController().HandleControlValueChanged(new LiveChangingContext
       {
         ContextID = Article.ID,
         ContextType = LiveChangingContextType.Article,
-      }, fieldDefinition, control, newControlValue, null);
+      }, fieldDefinition, newControlValue, null);
     }
 
     [Browsable(false), EditorBrowsable(EditorBrowsableState.Never),
@@ -325,12 +297,12 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal
       get { return this; }
     }
 
-    Form IDynamicDialogPartOwnerForm.OwnerForm
+    Control IDynamicDialogPartOwnerForm.OwnerControl
     {
       get { return this; }
     }
 
-    bool IDynamicDialogPartOwnerForm.CanAdjustFormHeight
+    bool IDynamicDialogPartOwnerForm.CanAdjustControlHeight
     {
       get
       {
@@ -343,7 +315,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal
     string ISimpleLiveNameValueStorage.GetValueForKey(string key, string fallBack)
     {
       string value;
-      tempControl.ReadControlData(key, out value, false, false);
+      tempControl.ReadControlData(key, out value, false, false, new AdditionalExchangeOptions());
       return value;
     }
 
@@ -378,8 +350,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal
       var wes = (WebArticleStyle)Article.ArticleStyle;
       Text = wes.UINameIntelligent;
       coreFillItemToControls();
-      buttonQuickPreview.Visible = !IsNew && !_ghostIndicatorController.IsActive &&
-                                   QuickPreviewPageRenderer.IsEnabled;
+      buttonQuickPreview.Visible = !IsNew;
     }
 
 
@@ -537,6 +508,26 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Normal
       NotifyNeedUpdatePreview();
     }
 
+
+    DynamicDialogPartConfigurationInformation IDynamicDialogPartOwner.AdditionalConfigurationInformation
+    {
+      get { return new DynamicDialogPartConfigurationInformation(); }
+    }
+
+    // The current base has no quick preview renderer: the article is stored and the current
+    // page rebuilt for the preview, as ArticleEditFormBase does after editing.
+    private void NotifyNeedUpdatePreview()
+    {
+      FillControlsToItem();
+      Article.Store();
+      UICommandRoutingEngine.Current.ExecuteCommand(AppCommandTypes.BuildWebsiteCurrentPage,
+        new UICommandArgs().SetValue("article", Article).SetValue("outputFlavor", OutputFlavor.LocalPreview));
+    }
+
+    private void DoPreview()
+    {
+      NotifyNeedUpdatePreview();
+    }
 
     private void nameTextBox_ContentChanged(object sender, EventArgs e) { }
 

@@ -98,7 +98,7 @@ namespace NorvoFen.Main.PageContent.Articles.Core
 			if (this._article.ActiveBegin.IsDateValid())
 			{
 				this.publishScheduled.Checked = true;
-				this.activeBeginDateTimePicker.DateTime = this._article.ActiveBegin;
+				this.activeBeginDateTimePicker.DateTime = this._article.ActiveBegin.Value;
 			}
 			else
 			{
@@ -109,7 +109,7 @@ namespace NorvoFen.Main.PageContent.Articles.Core
 			if (this._article.ActiveEnd.IsDateValid())
 			{
 				this.publishScheduled.Checked = true;
-				this.activeEndDateTimePicker.DateTime = this._article.ActiveEnd;
+				this.activeEndDateTimePicker.DateTime = this._article.ActiveEnd.Value;
 			}
 			else
 			{

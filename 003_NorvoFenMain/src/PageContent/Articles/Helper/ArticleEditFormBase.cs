@@ -250,7 +250,7 @@ namespace NorvoFen.Main.PageContent.Articles.Helper
 		public static void NotifyInlineEditingToCancelHighlighting()
 		{
 			var jsObjectPropVal = JsonConvert.SerializeObject(new { cancel = true }, Formatting.Indented);
-			RightPreviewing.InternalPreviewControlCefSharp.JavaScriptCommunication.PreviewJavaScriptCaller.NotifyInlineEditingScript("cancelHighlight", jsObjectPropVal);
+			Main.RightPreviewing.InternalPreviewControlCefSharp.JavaScriptCommunication.PreviewJavaScriptCaller.NotifyInlineEditingScript("cancelHighlight", jsObjectPropVal);
 		}
 
 		public event EventHandler OKClick;

@@ -7,12 +7,14 @@
  */
 using System;
 using System.Windows.Forms;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
+using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 using NorvoFen.CommonInterfaces;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Styles.FieldDefinitions;
 using NorvoFen.RuntimeGui.MiscControls;
-using SolsaRel.General.Base;
 
-namespace NorvoFen.Main.UI.PageItems.PageItemDataInputs
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
 {
     [System.ComponentModel.Designer("System.Windows.Forms.Design.ButtonBaseDesigner, System.Design, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     public partial class WebArticleOverviewConfigureUserControl : DevExpressXtraUserControlBase, IGetSetValueArray
@@ -91,7 +93,15 @@ namespace NorvoFen.Main.UI.PageItems.PageItemDataInputs
 		private void buttonConfigure_Click(object sender, EventArgs e)
 		{
 			// Opened as a modal dialog, owned by the form that contains this control.
-			this._editForm.ShowDialog(this.FindForm());
+			if (this._editForm.ShowDialog(this.FindForm()) == DialogResult.OK)
+			{
+				EditControlValueChanged?.Invoke(this, new EditControlValueChangedEventArgs());
+				EditControlLiveValueChanged?.Invoke(this, new EditControlValueChangedEventArgs());
+			}
 		}
+
+		public event EventHandler<EditControlValueChangedEventArgs> EditControlValueChanged;
+		public event EventHandler<EditControlValueChangedEventArgs> EditControlLiveValueChanged;
+		
 	}
 }

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.UI.PageItems.PageItemDataInputs
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
 {
     partial class WebArticleOverviewConfigureUserControl
     {
@@ -29,7 +29,7 @@ namespace NorvoFen.Main.UI.PageItems.PageItemDataInputs
         private void InitializeComponent()
         {
         	System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WebArticleOverviewConfigureUserControl));
-        	this.buttonConfigure = new SolsaRel.Skinning.CustomButton.MySimpleButton();
+        	this.buttonConfigure = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
         	this.SuspendLayout();
         	// 
         	// buttonConfigure
@@ -63,6 +63,6 @@ namespace NorvoFen.Main.UI.PageItems.PageItemDataInputs
 
         #endregion
 
-        private SolsaRel.Skinning.CustomButton.MySimpleButton buttonConfigure;
+        private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonConfigure;
     }
 }

@@ -9,6 +9,7 @@ using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.Gener
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.GenericListArticleEditor;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.HtmlForm;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.ImageAlbum;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.Normal;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.PageHeader;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.Shop;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.Shop.ArticleDetails;

@@ -67,7 +67,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Paragraph.Edit
 					var parentForm = NorvoFen.Main.AppHost.MainHost.GetIntelligentActiveForm();
 					using (var dlg = new ParagraphEditForm())
 					{
-						dlg.Initialize(paragraph);
+						dlg.Initialize(paragraph.Container, paragraph);
 
 						return dlg.DoShowDialog(parentForm);
 					}

@@ -72,7 +72,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.StylesCaching
 		public string[] AllowedAreaNames => ArticleStyle?.AllowedAreaNames.ToArray() ?? new string[0];
 
 		/// <summary>The words the search of the selection looks through.</summary>
-		public string FilterAndSearchKeywords => string.Join(@" ", new[] { Name, UIName, ArticleStyle?.Description ?? ArticleGroup.Description, CategoryUIName, RootCategoryUIName }.Where(s => !string.IsNullOrEmpty(s)));
+		public string FilterAndSearchKeywords => string.Join(@" ", new[] { Name, UIName, ArticleStyle != null ? ArticleStyle.Description : ArticleGroup?.Description, CategoryUIName, RootCategoryUIName }.Where(s => !string.IsNullOrEmpty(s)));
 
 		/// <summary>The style's picture: "widget.png" in its folder; null for none.</summary>
 		public MemoryStreamBitmapImageHolder BitmapImage { get; }

@@ -1,0 +1,12 @@
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.Normal;
+
+namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.GenericHtmlArticleEditor
+{
+	/// <summary>
+	/// The generic HTML article is edited on the style's field surface like a normal article; no
+	/// dedicated dialog of its own is in the tree.
+	/// </summary>
+	public class GenericHtmlArticleEditForm : ArticleEditForm
+	{
+	}
+}

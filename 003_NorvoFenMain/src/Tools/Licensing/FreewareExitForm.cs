@@ -1,0 +1,41 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.Main.AppHost;
+
+namespace NorvoFen.Main.Tools.Licensing
+{
+	/// <summary>
+	/// Plain local prompt shown when leaving the free edition while the web server cannot be
+	/// reached (the older designer form is not joined yet): a purchase link and a close button.
+	/// </summary>
+	public class FreewareExitForm : DevExpressXtraFormBase
+	{
+		public FreewareExitForm()
+		{
+			Text = "Thank you for using the free edition";
+			ClientSize = new Size(420, 140);
+			StartPosition = FormStartPosition.CenterScreen;
+			ShowInTaskbar = true;
+
+			var label = new Label
+			{
+				Text = "You have been using the free edition. The full edition offers more features.",
+				Dock = DockStyle.Top,
+				Height = 50,
+				Padding = new Padding(8)
+			};
+			var buyLink = new LinkLabel { Text = "Buy the full edition", Dock = DockStyle.Top, Padding = new Padding(8, 0, 0, 0) };
+			buyLink.LinkClicked += (s, e) => MainHost.Instance.ExecuteOnlineCommand("DesktopBuyFromFreewareVersion");
+
+			var close = new Button { Text = "Close", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+
+			Controls.Add(buyLink);
+			Controls.Add(label);
+			Controls.Add(close);
+			AcceptButton = close;
+			CancelButton = close;
+		}
+	}
+}
