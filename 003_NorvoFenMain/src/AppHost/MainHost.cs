@@ -109,7 +109,7 @@ namespace NorvoFen.Main.AppHost
 		private ApacheWebServerProcessController _apacheWebServer;
 		private WebProject _project;
 		private bool _wantPerformFirstStartOperations;
-		private readonly ConcurrentDictionary<string, AppCacheInfo> _appSettingsCache;
+		private readonly ConcurrentDictionary<string, AppCacheInfo> _appSettingsCache = new ConcurrentDictionary<string, AppCacheInfo>();
 
 
 
@@ -422,7 +422,7 @@ namespace NorvoFen.Main.AppHost
 
 
 
-		public FastSmartWeakEvent<EventHandler<ActivateAppEventArgs>> ActivateApp { get; }
+		public FastSmartWeakEvent<EventHandler<ActivateAppEventArgs>> ActivateApp { get; } = new FastSmartWeakEvent<EventHandler<ActivateAppEventArgs>>();
 
 
 
