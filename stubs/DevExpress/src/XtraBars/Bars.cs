@@ -476,9 +476,11 @@ namespace DevExpress.XtraBars
 	}
 
 	/// <summary>A context menu: its links become a ContextMenuStrip at ShowPopup.</summary>
-	public class PopupMenuBase : Component
+	public class PopupMenuBase : Component, ISupportInitialize
 	{
 		ContextMenuStrip strip;
+		public void BeginInit() { }
+		public void EndInit() { }
 		public PopupMenuBase() { ItemLinks = new BarItemLinkCollection(this); }
 		public PopupMenuBase(BarManager manager) : this() { Manager = manager; }
 		public PopupMenuBase(IContainer container) : this() { if (container != null) container.Add(this); }
