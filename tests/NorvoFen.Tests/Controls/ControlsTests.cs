@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
@@ -15,10 +16,15 @@ using Xunit;
 
 namespace NorvoFen.Tests.Controls
 {
-	// The skin manager is one per process: the tests share it and run one after another.
+	// The skin manager is one per process: the tests share it and run one after another. A fault in the message
+	// loop fails the test that runs it (else mono shows its modal exception dialog and waits for a click).
 	[CollectionDefinition("Skin", DisableParallelization = true)]
-	public class SkinCollection
+	public class SkinCollection : ICollectionFixture<SkinCollection.MessageLoopFaults>
 	{
+		public sealed class MessageLoopFaults
+		{
+			public MessageLoopFaults() => Application.ThreadException += (s, e) => ExceptionDispatchInfo.Capture(e.Exception).Throw();
+		}
 	}
 
 	[Collection("Skin")]

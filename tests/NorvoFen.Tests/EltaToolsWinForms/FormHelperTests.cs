@@ -4,6 +4,7 @@ using Xunit;
 
 namespace NorvoFen.Tests.EltaToolsWinForms
 {
+	[Collection("Skin")]
 	public class FormHelperTests
 	{
 		[Fact]

@@ -39,9 +39,12 @@ namespace NorvoFen.Tests.MainProgram
                 {
                     process.Kill();
                 }
-                process.WaitForExit();
-                Assert.False(exited, "the program ended: " + errors.Result);
-                Assert.DoesNotContain("Exception", errors.Result);
+                process.WaitForExit(10000);
+                // A helper process the program started may keep the error output open: wait for it bounded.
+                errors.Wait(TimeSpan.FromSeconds(10));
+                var output = errors.IsCompleted ? errors.Result : "";
+                Assert.False(exited, "the program ended: " + output);
+                Assert.DoesNotContain("Exception", output);
             }
         }
     }

@@ -5,6 +5,7 @@ using Xunit;
 
 namespace NorvoFen.Tests.ToolTips
 {
+    [Collection("Skin")]
     public class ArrowToolTipTests
     {
         private static T Child<T>(Form form, string name) where T : Control =>
