@@ -4,6 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core;
@@ -49,6 +50,21 @@ namespace NorvoFen.Tests.ImagingUI
 
         [Fact]
         public void CropThroughTheEditorCutsTheChosenSquare()
+        {
+            // The editor's background work reports back through this thread's message loop, as in the program.
+            var outer = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
+                CropThroughTheEditor();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(outer);
+            }
+        }
+
+        private static void CropThroughTheEditor()
         {
             using (var original = Pattern(120, 80))
             using (var form = new Form { Size = new Size(800, 600) })
