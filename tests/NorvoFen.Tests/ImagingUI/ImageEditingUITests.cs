@@ -51,17 +51,34 @@ namespace NorvoFen.Tests.ImagingUI
         [Fact]
         public void CropThroughTheEditorCutsTheChosenSquare()
         {
-            // The editor's background work reports back through this thread's message loop, as in the program.
+            // The editor's background work reports back through this thread's message loop, as in the program
+            // (mono's own WinForms context posts to the thread that first made one, which may be another test's).
             var outer = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            try
+            using (var context = new ThisThreadContext())
             {
-                CropThroughTheEditor();
+                SynchronizationContext.SetSynchronizationContext(context);
+                try
+                {
+                    CropThroughTheEditor();
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(outer);
+                }
             }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(outer);
-            }
+        }
+
+        private sealed class ThisThreadContext : SynchronizationContext, IDisposable
+        {
+            private readonly Control _control = new Control();
+
+            public ThisThreadContext() => _control.CreateControl();
+
+            public override void Post(SendOrPostCallback d, object state) => _control.BeginInvoke(d, state);
+
+            public override void Send(SendOrPostCallback d, object state) => _control.Invoke(d, state);
+
+            public void Dispose() => _control.Dispose();
         }
 
         private static void CropThroughTheEditor()
