@@ -1064,6 +1064,12 @@ namespace NorvoFen.Main.Properties {
             }
         }
         
+        internal static string ReplaceForm_buttonSearch_Click_Do_you_really_want_to_replace_all_occurrences_of_the_text__This_cannot_be_undone_ {
+            get {
+                return ResourceManager.GetString("ReplaceForm_buttonSearch_Click_Do_you_really_want_to_replace_all_occurrences_of_the_text__This_cannot_be_undone_", resourceCulture);
+            }
+        }
+        
         internal static string RestoreBackupSkinnedWizardForm_pictureBox1_Click_Warnings {
             get {
                 return ResourceManager.GetString("RestoreBackupSkinnedWizardForm_pictureBox1_Click_Warnings", resourceCulture);

@@ -29,6 +29,7 @@ namespace EltaTor.WinForms.Common
 		OverrideAll = Normal,
 		Plain = Normal,
 		PushToScreen = Normal,
+		ReplaceDefault = Normal,
 		Show = Normal,
 		StartStandardCursor = Normal,
 		SwitchAlways = Normal,

@@ -26,11 +26,11 @@ namespace NorvoFen.RuntimeGui.ExtendedWebServer
 			}
 		}
 
-		/// <summary>The text as UTF-8 bytes, with the byte order mark in front.</summary>
+		/// <summary>The text as UTF-8 bytes, with the byte order mark in front (once, also for a text read with its mark).</summary>
 		public static byte[] GetBytesWithBom(string text)
 		{
 			var preamble = Encoding.UTF8.GetPreamble();
-			var body = Encoding.UTF8.GetBytes(text ?? string.Empty);
+			var body = Encoding.UTF8.GetBytes((text ?? string.Empty).TrimStart('\uFEFF'));
 			var bytes = new byte[preamble.Length + body.Length];
 			preamble.CopyTo(bytes, 0);
 			body.CopyTo(bytes, preamble.Length);

@@ -50,8 +50,10 @@ namespace DevExpress.Utils
 	}
 
 	/// <summary>Named SVG images.</summary>
-	public class SvgImageCollection : Component
+	public class SvgImageCollection : Component, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		readonly Dictionary<string, DevExpress.Utils.Svg.SvgImage> images = new Dictionary<string, DevExpress.Utils.Svg.SvgImage>();
 		public SvgImageCollection() { }
 		public SvgImageCollection(IContainer container) { if (container != null) container.Add(this); }

@@ -562,7 +562,8 @@ namespace Manina.Windows.Forms
                     overflow = layoutManager.ContentHeight - layoutManager.ItemAreaBounds.Height;
                 }
 
-                _scrollBar.Maximum = Math.Max(0, overflow) + layoutManager.ItemAreaBounds.Height - 1;
+                // A control not laid out yet has a negative item area: the range stays from 0 up.
+                _scrollBar.Maximum = Math.Max(0, Math.Max(0, overflow) + layoutManager.ItemAreaBounds.Height - 1);
                 _scrollBar.LargeChange = Math.Max(1, layoutManager.ItemAreaBounds.Height);
                 _scrollBar.SmallChange = Math.Max(1, layoutManager.RowHeight / 2);
                 setScroll(_scrollBar.Value);

@@ -112,8 +112,8 @@ namespace NorvoFen.Tests.Assets
 			albums.Store();
 			var summer = new WebAssetCategory(_project) { Type = AssetType.Image, Name = "Summer", Parent = albums };
 			summer.Store();
-			var downloads = new WebAssetCategory(_project) { Type = AssetType.File, Name = "Downloads" };
-			downloads.Store();
+			// A new project has its root file folder.
+			var downloads = _project.AssetManager.GetRootAssetCategories(AssetType.File).Single();
 			addImage("beach", summer);
 			addImage("sea", summer);
 			var file = new WebFileAsset(_project);

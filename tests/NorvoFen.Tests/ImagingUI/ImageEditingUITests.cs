@@ -52,8 +52,11 @@ namespace NorvoFen.Tests.ImagingUI
         public void CropThroughTheEditorCutsTheChosenSquare()
         {
             // The editor's background work reports back through this thread's message loop, as in the program
-            // (mono's own WinForms context posts to the thread that first made one, which may be another test's).
+            // (mono's own WinForms context, which its controls install, posts to the thread that first made one,
+            // which may be another test's).
             var outer = SynchronizationContext.Current;
+            var autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             using (var context = new ThisThreadContext())
             {
                 SynchronizationContext.SetSynchronizationContext(context);
@@ -64,6 +67,7 @@ namespace NorvoFen.Tests.ImagingUI
                 finally
                 {
                     SynchronizationContext.SetSynchronizationContext(outer);
+                    WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
                 }
             }
         }

@@ -17,42 +17,15 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using ZetaLongPaths;
 
 	/// <summary>What the main window's paste and delete operations (003 Main/ContentOperations) do on the project database.</summary>
-	public sealed class ContentOperationsTests : IDisposable, IGlobalFolderEnvironment
+	public sealed class ContentOperationsTests : PageContentTestBase
 	{
-		private readonly string _folder = Path.Combine(Path.GetTempPath(), "rbl-tests-" + Guid.NewGuid().ToString("N"));
-
-		public FolderStorageManager FolderStorageManager => new FolderStorageManager(new ZlpDirectoryInfo(_folder));
-
-		public void Dispose()
-		{
-			if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
-		}
-
 		private WebProject createProject(out WebPage page)
 		{
-			var result = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
-				.CreateProject(new WebProjectCreateInformation2 { WebName = "Content", GlobalFolderEnvironment = this });
-			var project = new WebProject(new WebProjectContext());
-			project.Load(result.ProjectFileOrFolderPath);
+			var project = createProject("Content");
 			page = project.PageManager.FactorNewPage();
 			page.Name = "Home";
 			page.Store();
 			return project;
-		}
-
-		private static WebArticle addArticle(WebPage page, string text)
-		{
-			var project = page.WebProject;
-			var container = new WebContainer(project) { AreaName = "content", Page = page };
-			container.Store();
-			var paragraph = new WebParagraph(project) { AreaName = "content", Page = page, Container = container };
-			paragraph.Store();
-			var column = new WebParagraphColumn(project) { AreaName = "content", Page = page, Paragraph = paragraph };
-			column.Store();
-			var article = new WebArticle(page) { Name = "A", AreaName = "content", Container = container, Paragraph = paragraph, ParagraphColumn = column };
-			article.Values["text"] = text;
-			article.Store();
-			return article;
 		}
 
 		[Fact]

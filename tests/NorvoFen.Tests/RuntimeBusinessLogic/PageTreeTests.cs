@@ -18,24 +18,11 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using ZetaLongPaths;
 
 	/// <summary>What the page tree (003 Main/LeftPageSection) and the symlink dialogs do on the project database.</summary>
-	public sealed class PageTreeTests : IDisposable, IGlobalFolderEnvironment
+	public sealed class PageTreeTests : PageContentTestBase
 	{
-		private readonly string _folder = Path.Combine(Path.GetTempPath(), "rbl-tests-" + Guid.NewGuid().ToString("N"));
-
-		public FolderStorageManager FolderStorageManager => new FolderStorageManager(new ZlpDirectoryInfo(_folder));
-
-		public void Dispose()
-		{
-			if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
-		}
-
 		private WebProject createProject()
 		{
-			var result = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
-				.CreateProject(new WebProjectCreateInformation2 { WebName = "Tree", GlobalFolderEnvironment = this });
-			var project = new WebProject(new WebProjectContext());
-			project.Load(result.ProjectFileOrFolderPath);
-			return project;
+			return createProject("Tree");
 		}
 
 		private static WebPage addPage(WebPage parent, string name)
@@ -45,21 +32,6 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			page.FileName = name.ToLowerInvariant();
 			page.Store();
 			return page;
-		}
-
-		private static WebArticle addArticle(WebPage page, string text)
-		{
-			var project = page.WebProject;
-			var container = new WebContainer(project) { AreaName = "content", Page = page };
-			container.Store();
-			var paragraph = new WebParagraph(project) { AreaName = "content", Page = page, Container = container };
-			paragraph.Store();
-			var column = new WebParagraphColumn(project) { AreaName = "content", Page = page, Paragraph = paragraph };
-			column.Store();
-			var article = new WebArticle(page) { Name = "A", AreaName = "content", Container = container, Paragraph = paragraph, ParagraphColumn = column };
-			article.Values["text"] = text;
-			article.Store();
-			return article;
 		}
 
 		[Fact]

@@ -124,9 +124,10 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		[Fact]
 		public void ColoursAreReadFromHexAndRgbNotationButNotFromCharacterReferences()
 		{
-			var colors = ProjectUsedColors.FindColors("color:#f00; background: rgba(0, 128, 255, 0.5); &#123; border:#00ff00").ToList();
+			var colors = ProjectUsedColors.FindColors("color:#f00; background: rgba(0, 128, 255, 0.5); &#123; border:#00ff00; outline: rgba(1, 2, 3, 1..2)").ToList();
 
-			Assert.Equal(new[] { "ffff0000", "ff00ff00", "800080ff" }, colors.Select(c => c.ToArgb().ToString("x8")));
+			// An alpha that is no number counts as opaque.
+			Assert.Equal(new[] { "ffff0000", "ff00ff00", "800080ff", "ff010203" }, colors.Select(c => c.ToArgb().ToString("x8")));
 		}
 	}
 }

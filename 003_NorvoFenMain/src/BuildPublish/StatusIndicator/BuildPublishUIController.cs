@@ -7,6 +7,7 @@ using DevExpress.XtraBars;
 using EltaTor.Logging;
 using EltaTor.WinForms.Common;
 using NorvoFen.CommonInterfaces;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.BuildPublish.Central;
 using NorvoFen.Main.BuildPublish.Common;
@@ -23,6 +24,7 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
     {
         private readonly object _lock = new object();
         private readonly List<OperationItem> _queue = new List<OperationItem>();
+        private readonly ManualResetEventSlim _performerEnded = new ManualResetEventSlim();
         private OperationItem _current;
         private Thread _worker;
         private IBuildPublishProgressImplementation _progress;
@@ -105,6 +107,8 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
                     {
                         _current = null;
                         _worker = null;
+                        // The main window's build and publish commands are enabled again now that the queue is idle.
+                        onUI(() => (MainHost.Instance.ApplicationContext.MainForm as DevExpressXtraFormBase)?.PerformUpdateUI(null));
                         return;
                     }
 
@@ -114,7 +118,10 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
 
                 try
                 {
+                    _performerEnded.Reset();
                     _current.Client.Run();
+                    // A build or publish goes on in its performer after Run has returned: the next operation waits for its end.
+                    if (_current.Client is Central.BackgroundImplementations.Base.BuildOrPublishOperationItemBase) _performerEnded.Wait();
                 }
                 catch (Exception x)
                 {
@@ -228,12 +235,17 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
             onUI(() => _progress?.SetCancelButtonVisible(true));
         }
 
-        void INonVisualBuildPublishPerformerHost.NotifySuccessfullyFinished(bool? isLast) => finished();
+        void INonVisualBuildPublishPerformerHost.NotifySuccessfullyFinished(bool? isLast)
+        {
+            finished();
+            if (isLast == true) _performerEnded.Set();
+        }
 
         void INonVisualBuildPublishPerformerHost.NotifyUserCancelled(string reason)
         {
             log(LogLevel.Warning, reason);
             finished();
+            _performerEnded.Set();
         }
 
         void INonVisualBuildPublishPerformerHost.NotifyError(Exception error)
@@ -241,6 +253,7 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
             log(LogLevel.Error, error.Message);
             onUI(() => logForm.NotifyError());
             finished();
+            _performerEnded.Set();
         }
 
         private void finished()

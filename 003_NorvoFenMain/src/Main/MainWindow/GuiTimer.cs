@@ -33,6 +33,11 @@ namespace NorvoFen.Main.Main.MainWindow
                             action();
                         }
                     }
+                    catch (System.Exception x)
+                    {
+                        // As Windows Forms does for a tick's exception on Windows (mono lets it end the message loop).
+                        Application.OnThreadException(x);
+                    }
                     finally
                     {
                         if (finallyAction != null)

@@ -30,6 +30,8 @@ namespace NorvoFen.Main.Tools.Licensing
 			buyLink.LinkClicked += (s, e) => MainHost.Instance.ExecuteOnlineCommand("DesktopBuyFromFreewareVersion");
 
 			var close = new Button { Text = "Close", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+			// Shown without an owner (Application.Run) the form is not modal, so DialogResult alone does not close it.
+			close.Click += (s, e) => Close();
 
 			Controls.Add(buyLink);
 			Controls.Add(label);

@@ -195,7 +195,7 @@ namespace NorvoFen.Main.Tools.Options {
 					true
 					) { CancellationMode = ProgressCancellationMode.NonCancelable });
 
-				if (ps.CanCheckServerRequirements()) {
+				if ((ps != null) && ps.CanCheckServerRequirements()) {
 					// Filled on the background thread and read by the after-action on the UI
 					// thread; it stays null if the check throws.
 					NorvoFen.RuntimeBusinessLogic.Publishing.Requirements.WebServerAvailableCapabilitiesResultUIFormatter.ResultItem[] items = null;

@@ -3,24 +3,24 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Data;
-using Ralvenor.EnterpriseLibrary.Tools;
-using Ralvenor.EnterpriseLibrary.Data;
-using NorvoFen.Main.Code.AppHost;
+using EltaTor.Common;
+using EltaTor.Common.Collections;
+using EltaTor.Logging;
+using NorvoFen.CommonInterfaces;
+using NorvoFen.Data;
+using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageItems.Common;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageItems.Articles;
-using NorvoFen.Main.UI.Main.MainWindow;
-using Ralvenor.EnterpriseLibrary.Common.Collections;
-using Ralvenor.EnterpriseLibrary.Common;
-using Ralvenor.EnterpriseLibrary.Logging;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.Properties;
 
-namespace NorvoFen.Main.UI.Tools
+namespace NorvoFen.Main.Tools.SearchAndReplace
 {
 	/// <summary>
 	/// Summary description for ReplaceForm.
 	/// </summary>
-	public class ReplaceForm : SolsaRel.General.Base.DevExpressXtraFormBase
+	public class ReplaceForm : NorvoFen.ExtendedControls.Core.Skinning.CustomForm.DevExpressXtraFormBase
 	{
 		private System.ComponentModel.BackgroundWorker scanningBackgroundWorker;
 
@@ -33,33 +33,33 @@ namespace NorvoFen.Main.UI.Tools
 			Finished,
 		}
 		private System.ComponentModel.IContainer components;
-		private SolsaRel.Skinning.CustomPanel.MyPanelControl panelControl1;
-		private SolsaRel.Skinning.CustomButton.MySimpleButton buttonSearch;
-		private SolsaRel.Skinning.CustomButton.MySimpleButton buttonGoto;
-		private SolsaRel.Skinning.CustomButton.MySimpleButton buttonClose;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label1;
-		private SolsaRel.General.HistoryComboBox searchForComboBox;
-		private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit searchMoreFieldsCheckBox;
-		private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit wholeWordsCheckBox;
-		private SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit caseSensitiveCheckBox;
-		private SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchWithComboBox;
-		private SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchWhatComboBox;
-		private SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchInComboBox;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label4;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label3;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl label2;
-		private SolsaRel.Skinning.CustomTreeList.MyTreeList searchAndReplaceResultListView;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl panelControl1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonSearch;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonGoto;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton buttonClose;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.HistoryComboBox searchForComboBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit searchMoreFieldsCheckBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit wholeWordsCheckBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit caseSensitiveCheckBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchWithComboBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchWhatComboBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit searchInComboBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label4;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label3;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl label2;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal.MyTreeList searchAndReplaceResultListView;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn projectFolderTreeListColumn;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn pageTreeListColumn;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn elementTreeListColumn;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn pathTreeListColumn;
-		private SolsaRel.Skinning.CustomLabelEdit.MyLabelControl labelControl1;
-		private SolsaRel.General.HistoryComboBox replaceWithComboBox;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl labelControl1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.HistoryComboBox replaceWithComboBox;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn numberOfReplacesTreeListColumn;
 		private System.Windows.Forms.PictureBox progressControll;
-		private SolsaRel.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
-		private SolsaRel.General.LineUserControl lineUserControl2;
-		private SolsaRel.General.LineUserControl lineUserControl1;
+		private NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel formBottomPanel1;
+		private NorvoFen.ExtendedControls.Core.General.LineUserControl lineUserControl2;
+		private NorvoFen.ExtendedControls.Core.General.LineUserControl lineUserControl1;
 
 		/// <summary>
 		/// Clean up any resources being used.
@@ -82,33 +82,33 @@ namespace NorvoFen.Main.UI.Tools
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReplaceForm));
 			this.scanningBackgroundWorker = new System.ComponentModel.BackgroundWorker();
-			this.panelControl1 = new SolsaRel.Skinning.CustomPanel.MyPanelControl();
-			this.searchMoreFieldsCheckBox = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.lineUserControl2 = new SolsaRel.General.LineUserControl();
-			this.wholeWordsCheckBox = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.lineUserControl1 = new SolsaRel.General.LineUserControl();
-			this.caseSensitiveCheckBox = new SolsaRel.Skinning.CustomCheckEdit.MyCheckEdit();
-			this.searchAndReplaceResultListView = new SolsaRel.Skinning.CustomTreeList.MyTreeList();
+			this.panelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomPanel.MyPanelControl();
+			this.searchMoreFieldsCheckBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.lineUserControl2 = new NorvoFen.ExtendedControls.Core.General.LineUserControl();
+			this.wholeWordsCheckBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.lineUserControl1 = new NorvoFen.ExtendedControls.Core.General.LineUserControl();
+			this.caseSensitiveCheckBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit();
+			this.searchAndReplaceResultListView = new NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal.MyTreeList();
 			this.numberOfReplacesTreeListColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.projectFolderTreeListColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.pageTreeListColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.elementTreeListColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.pathTreeListColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-			this.searchWithComboBox = new SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
-			this.searchWhatComboBox = new SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
-			this.labelControl1 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.searchInComboBox = new SolsaRel.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
-			this.label1 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.label4 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.replaceWithComboBox = new SolsaRel.General.HistoryComboBox();
-			this.label3 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.searchForComboBox = new SolsaRel.General.HistoryComboBox();
-			this.label2 = new SolsaRel.Skinning.CustomLabelEdit.MyLabelControl();
-			this.buttonSearch = new SolsaRel.Skinning.CustomButton.MySimpleButton();
+			this.searchWithComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
+			this.searchWhatComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
+			this.labelControl1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.searchInComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
+			this.label1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.label4 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.replaceWithComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.HistoryComboBox();
+			this.label3 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.searchForComboBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit.HistoryComboBox();
+			this.label2 = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelControl();
+			this.buttonSearch = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
 			this.progressControll = new System.Windows.Forms.PictureBox();
-			this.buttonGoto = new SolsaRel.Skinning.CustomButton.MySimpleButton();
-			this.buttonClose = new SolsaRel.Skinning.CustomButton.MySimpleButton();
-			this.formBottomPanel1 = new SolsaRel.Skinning.CustomForm.FormBottomPanel();
+			this.buttonGoto = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.buttonClose = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
+			this.formBottomPanel1 = new NorvoFen.ExtendedControls.Core.Skinning.CustomForm.FormBottomPanel();
 			((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
 			this.panelControl1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.searchMoreFieldsCheckBox.Properties)).BeginInit();
@@ -521,9 +521,9 @@ namespace NorvoFen.Main.UI.Tools
 			InitializeComponent();
 		}
 
-		public override void DoUpdateUI(SolsaRel.General.UIUpdating.UpdateUIInformation information)
+		public override void DoUpdateUI(NorvoFen.ExtendedControls.Core.General.UIUpdating.UpdateUIInformation information)
 		{
-			if (this.DesignMode || MainHost.Current.IsExiting || !this.UuiController.ShouldProcess(information))
+			if (this.DesignMode || MainHost.Instance.IsExiting || !this.UuiController.ShouldProcess(information))
 			{
 				return;
 			}
@@ -596,26 +596,26 @@ namespace NorvoFen.Main.UI.Tools
 		{
 			base.InitiallyFillLists();
 
-			this.searchInComboBox.Properties.Items.Add(new Pair(Resources.Str_UITools_SearchGlobally, SearchInType.Globally));
+			this.searchInComboBox.Properties.Items.Add(new MyTuple<string, object>(Resources.Str_UITools_SearchGlobally, SearchInType.Globally));
 			if (this.isProjectFolderSelected || this.isPageSelected)
 			{
-				this.searchInComboBox.Properties.Items.Add(new Pair(Resources.Str_UITools_SearchCurrentProjectFolder, SearchInType.CurrentProjectFolder));
+				this.searchInComboBox.Properties.Items.Add(new MyTuple<string, object>(Resources.Str_UITools_SearchCurrentProjectFolder, SearchInType.CurrentProjectFolder));
 			}
 
 			if (this.isPageSelected)
 			{
-				this.searchInComboBox.Properties.Items.Add(new Pair(Resources.Str_UITools_SearchCurrentPageAndChildPages, SearchInType.CurrentPageAndChilds));
-				this.searchInComboBox.Properties.Items.Add(new Pair(Resources.Str_UITools_SearchCurrentPageOnly, SearchInType.CurrentPage));
+				this.searchInComboBox.Properties.Items.Add(new MyTuple<string, object>(Resources.Str_UITools_SearchCurrentPageAndChildPages, SearchInType.CurrentPageAndChilds));
+				this.searchInComboBox.Properties.Items.Add(new MyTuple<string, object>(Resources.Str_UITools_SearchCurrentPageOnly, SearchInType.CurrentPage));
 			}
 
-			this.searchWhatComboBox.Properties.Items.Add(new Pair(Resources.Str_UITools_SearchArticlesAndPages, SearchWhatType.ArticlesAndPages));
-			this.searchWhatComboBox.Properties.Items.Add(new Pair(Resources.Str_UITools_SearchArticlesOnly, SearchWhatType.Articles));
-			this.searchWhatComboBox.Properties.Items.Add(new Pair(Resources.Str_UITools_SearchPagesOnly, SearchWhatType.Pages));
+			this.searchWhatComboBox.Properties.Items.Add(new MyTuple<string, object>(Resources.Str_UITools_SearchArticlesAndPages, SearchWhatType.ArticlesAndPages));
+			this.searchWhatComboBox.Properties.Items.Add(new MyTuple<string, object>(Resources.Str_UITools_SearchArticlesOnly, SearchWhatType.Articles));
+			this.searchWhatComboBox.Properties.Items.Add(new MyTuple<string, object>(Resources.Str_UITools_SearchPagesOnly, SearchWhatType.Pages));
 
-			this.searchWithComboBox.Properties.Items.Add(new Pair(Resources.Str_UITools_SearchSubstringMatch, SearchWithType.Substring));
-			this.searchWithComboBox.Properties.Items.Add(new Pair(Resources.Str_UITools_SearchRegularExpressions, SearchWithType.RegEx));
+			this.searchWithComboBox.Properties.Items.Add(new MyTuple<string, object>(Resources.Str_UITools_SearchSubstringMatch, SearchWithType.Substring));
+			this.searchWithComboBox.Properties.Items.Add(new MyTuple<string, object>(Resources.Str_UITools_SearchRegularExpressions, SearchWithType.RegEx));
 
-			if (((MainForm)MainHost.Current.ApplicationContext.MainForm).PageTreeControl.TreeView.RootMode != NorvoFen.Main.UI.Main.PageSection.TreeRootMode.Normal)
+			if (((MainForm)MainHost.Instance.ApplicationContext.MainForm).PageTreeControl.TreeView.RootMode != TreeRootMode.Normal)
 			{
 				this.searchAndReplaceResultListView.Columns.Remove(this.projectFolderTreeListColumn);
 			}
@@ -634,7 +634,7 @@ namespace NorvoFen.Main.UI.Tools
 			_selectedPage = page;
 		}
 
-		public int SelectedPageItemID
+		public int SelectedArticleID
 		{
 			get
 			{
@@ -663,14 +663,14 @@ namespace NorvoFen.Main.UI.Tools
 			this.searchForComboBox.AddHistoryItem();
 			this.replaceWithComboBox.AddHistoryItem();
 
-			var item = (Pair)this.searchInComboBox.SelectedItem;
-			searchAndReplaceInfo.SearchIn = (SearchInType)item.Second;
+			var item = (MyTuple<string, object>)this.searchInComboBox.SelectedItem;
+			searchAndReplaceInfo.SearchIn = (SearchInType)item.Item2;
 
-			item = (Pair)this.searchWhatComboBox.SelectedItem;
-			searchAndReplaceInfo.SearchWhat = (SearchWhatType)item.Second;
+			item = (MyTuple<string, object>)this.searchWhatComboBox.SelectedItem;
+			searchAndReplaceInfo.SearchWhat = (SearchWhatType)item.Item2;
 
-			item = (Pair)this.searchWithComboBox.SelectedItem;
-			searchAndReplaceInfo.SearchWith = (SearchWithType)item.Second;
+			item = (MyTuple<string, object>)this.searchWithComboBox.SelectedItem;
+			searchAndReplaceInfo.SearchWith = (SearchWithType)item.Item2;
 
 			searchAndReplaceInfo.SearchCaseSensitive = this.caseSensitiveCheckBox.Checked;
 			searchAndReplaceInfo.SearchWholeWords = this.wholeWordsCheckBox.Checked;
@@ -694,7 +694,7 @@ namespace NorvoFen.Main.UI.Tools
 
 		private void addResultListItem(ReplaceResultItem item)
 		{
-			this.searchAndReplaceResultListView.AppendNode((((MainForm)MainHost.Current.ApplicationContext.MainForm).PageTreeControl.TreeView.RootMode == NorvoFen.Main.UI.Main.PageSection.TreeRootMode.Normal) ?
+			this.searchAndReplaceResultListView.AppendNode((((MainForm)MainHost.Instance.ApplicationContext.MainForm).PageTreeControl.TreeView.RootMode == TreeRootMode.Normal) ?
 				new object[] { item.NumberOfReplacedOccurrences, item.DisplayTextProjectFolder, item.DisplayTextPage, item.DisplayTextPageItem, item.DisplayTextPath } :
 				new object[] { item.NumberOfReplacedOccurrences, item.DisplayTextPage, item.DisplayTextPageItem, item.DisplayTextPath }, null, item);
 		}
@@ -1329,7 +1329,7 @@ namespace NorvoFen.Main.UI.Tools
 				throw new Exception();
 			}
 
-			var r = MainHost.Current.WebProject.DataQuerier.ExecuteTable(prepareSql(sqlQuery), new Ralvenor.EnterpriseLibrary.Data.Caching.DataCacheInformation(new string[] { "Page", "PageItem" }));
+			var r = MainHost.Instance.Project.DataQuerier.ExecuteTable(prepareSql(sqlQuery), new EltaTor.Data.Caching.DataCacheInformation("Page", "PageItem"));
 			fillTableToResultList(bw, r, originalSearchFor, searchAndReplaceInfo);
 		}
 
@@ -1693,7 +1693,7 @@ namespace NorvoFen.Main.UI.Tools
 				throw new Exception();
 			}
 
-			var r = MainHost.Current.WebProject.DataQuerier.ExecuteTable(prepareSql(sqlQuery), new Ralvenor.EnterpriseLibrary.Data.Caching.DataCacheInformation(new string[] { "Page", "PageItem" }));
+			var r = MainHost.Instance.Project.DataQuerier.ExecuteTable(prepareSql(sqlQuery), new EltaTor.Data.Caching.DataCacheInformation("Page", "PageItem"));
 			fillTableToResultList(bw, r, originalSearchFor, searchAndReplaceInfo);
 		}
 
@@ -1716,11 +1716,11 @@ namespace NorvoFen.Main.UI.Tools
 			{
 				if (searchAndReplaceInfo.SearchWholeWords)
 				{
-					searchForExact = @"\b" + Ralvenor.EnterpriseLibrary.Tools.StringHelper.EscapeRXCharacters(originalSearchFor) + @"\b";
+					searchForExact = @"\b" + EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor) + @"\b";
 				}
 				else
 				{
-					searchForExact = Ralvenor.EnterpriseLibrary.Tools.StringHelper.EscapeRXCharacters(originalSearchFor);
+					searchForExact = EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor);
 				}
 
 				if (searchAndReplaceInfo.SearchCaseSensitive)
@@ -1741,7 +1741,7 @@ namespace NorvoFen.Main.UI.Tools
 				{
 					if (bw.CancellationPending)
 					{
-						throw new Ralvenor.EnterpriseLibrary.Common.IO.CancelOperationException();
+						throw new OperationCanceledException();
 					}
 
 					bool include = true;
@@ -1807,7 +1807,7 @@ namespace NorvoFen.Main.UI.Tools
 		{
 			if (bw.CancellationPending)
 			{
-				throw new Ralvenor.EnterpriseLibrary.Common.IO.CancelOperationException();
+				throw new OperationCanceledException();
 			}
 
 			if (resultItem.PageID > 0)
@@ -1823,7 +1823,7 @@ namespace NorvoFen.Main.UI.Tools
 
 		private static void postProcessResultItemPage(ReplaceResultItem resultItem, System.ComponentModel.BackgroundWorker bw, string originalSearchFor, SearchAndReplaceInfo searchAndReplaceInfo)
 		{
-			var p = MainHost.Current.WebProject.PageManager.GetPageByID(resultItem.PageID);
+			var p = MainHost.Instance.Project.PageManager.GetPageByID(resultItem.PageID);
 			p.Name = doReplace(p.Name, resultItem, originalSearchFor, searchAndReplaceInfo);
 			p.Description = doReplace(p.Description, resultItem, originalSearchFor, searchAndReplaceInfo);
 			p.Title = doReplace(p.Title, resultItem, originalSearchFor, searchAndReplaceInfo);
@@ -1838,19 +1838,19 @@ namespace NorvoFen.Main.UI.Tools
 
 			if (resultItem.NumberOfReplacedOccurrences > 0)
 			{
-				p.Store(NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring.OutputInformation.All);
+				p.Store(NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring.StoreInformation.All);
 			}
 		}
 
 		private static void postProcessResultItemPageItem(ReplaceResultItem resultItem, System.ComponentModel.BackgroundWorker bw, string originalSearchFor, SearchAndReplaceInfo searchAndReplaceInfo)
 		{
-			var pi = MainHost.Current.WebProject.PageItemManager.GetPageItemByID(resultItem.PageItemID);
+			var pi = MainHost.Instance.Project.ArticleManager.GetArticleByID(resultItem.PageItemID);
 			pi.Name = doReplace(pi.Name, resultItem, originalSearchFor, searchAndReplaceInfo);
 
 			if (pi is WebArticle)
 			{
 				var wa = pi as WebArticle;
-				var style = wa.GetStyle(NorvoFen.RuntimeBusinessLogic.Webbing.Styles.WebStyleLookupKind.Direct);
+				var style = wa.GetStyle();
 				foreach (var sfd in style.FieldDefinitions)
 				{
 					string ov = wa.Values[sfd.Name] as string;
@@ -1866,7 +1866,7 @@ namespace NorvoFen.Main.UI.Tools
 
 			if (resultItem.NumberOfReplacedOccurrences > 0)
 			{
-				pi.Store(NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring.OutputInformation.All);
+				pi.Store(NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring.StoreInformation.All);
 			}
 		}
 
@@ -1968,7 +1968,7 @@ namespace NorvoFen.Main.UI.Tools
 					}
 					else
 					{
-						var p = MainHost.Current.WebProject.PageManager.GetPageByID(this.PageID);
+						var p = MainHost.Instance.Project.PageManager.GetPageByID(this.PageID);
 						pf = p.ProjectFolder;
 						if (pf != null)
 						{
@@ -1980,7 +1980,7 @@ namespace NorvoFen.Main.UI.Tools
 					{
 						if (pf == null)
 						{
-							var p = MainHost.Current.WebProject.PageManager.GetPageByID(this.PageID);
+							var p = MainHost.Instance.Project.PageManager.GetPageByID(this.PageID);
 							pf = p.ProjectFolder;
 						}
 
@@ -2010,7 +2010,7 @@ namespace NorvoFen.Main.UI.Tools
 
 					if (string.IsNullOrEmpty(_precalculatedDisplayTextPath))
 					{
-						IList<WebPage> p = MainHost.Current.WebProject.PageManager.GetPathToRootPagesIgnoreProjectFolders(this.PageID);
+						IList<WebPage> p = MainHost.Instance.Project.PageManager.GetPathToRootPagesIgnoreProjectFolders(this.PageID);
 						string myPath = string.Empty;
 						if (p != null)
 						{
@@ -2085,7 +2085,7 @@ namespace NorvoFen.Main.UI.Tools
 
 				if (_selectedProjectFolder != null)
 				{
-					NorvoFen.RuntimeBase.Collections.IntCollection c = MainHost.Current.WebProject.PageManager.GetAllChildPageIDsDeep(_selectedProjectFolder.ID, NorvoFen.RuntimeBusinessLogic.Webbing.Pages.PageRetrieveActiveMode.All, NorvoFen.RuntimeBusinessLogic.Webbing.Pages.PageRetrieveDirtyMode.DirtyEditingOnly, NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring.OutputInformation.All);
+					NorvoFen.RuntimeBase.Collections.IntCollection c = MainHost.Instance.Project.PageManager.GetAllChildPageIDsDeep(_selectedProjectFolder.ID, PageActiveMode.All, PageDirtyMode.Original, NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring.StoreInformation.All);
 					if ((c != null) && (c.Count > 0))
 					{
 						res.AddRange(c);
@@ -2093,7 +2093,7 @@ namespace NorvoFen.Main.UI.Tools
 				}
 				else if (_selectedPage != null)
 				{
-					NorvoFen.RuntimeBase.Collections.IntCollection c = MainHost.Current.WebProject.PageManager.GetAllChildPageIDsDeep(_selectedPage.ID, NorvoFen.RuntimeBusinessLogic.Webbing.Pages.PageRetrieveActiveMode.All, NorvoFen.RuntimeBusinessLogic.Webbing.Pages.PageRetrieveDirtyMode.DirtyEditingOnly, NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring.OutputInformation.All);
+					NorvoFen.RuntimeBase.Collections.IntCollection c = MainHost.Instance.Project.PageManager.GetAllChildPageIDsDeep(_selectedPage.ID, PageActiveMode.All, PageDirtyMode.Original, NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring.StoreInformation.All);
 					if ((c != null) && (c.Count > 0))
 					{
 						res.AddRange(c);
@@ -2193,7 +2193,7 @@ namespace NorvoFen.Main.UI.Tools
 		{
 			if (this._state == StateMachineState.Cancelled || this._state == StateMachineState.Initial || this._state == StateMachineState.Finished)
 			{
-				if (MainHost.Current.MessageBoxShow(this, Resources.ReplaceForm_buttonSearch_Click_Do_you_really_want_to_replace_all_occurrences_of_the_text__This_cannot_be_undone_, RuntimeBase.RuntimeBaseConfiguration.ApplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+				if (MainHost.Instance.MessageBoxShow(this, Resources.ReplaceForm_buttonSearch_Click_Do_you_really_want_to_replace_all_occurrences_of_the_text__This_cannot_be_undone_, NorvoFen.RuntimeBase.Configuration.RuntimeBaseConfiguration.ApplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				{
 					this._state = StateMachineState.Running;
 					PerformUpdateUI();
@@ -2217,7 +2217,7 @@ namespace NorvoFen.Main.UI.Tools
 
 		private void wordGenerationBackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{
-			MainHost.Current.ApplyCulture();
+			MainHost.Instance.ApplyCulture();
 
 			System.ComponentModel.BackgroundWorker bw = (System.ComponentModel.BackgroundWorker)sender;
 			SearchAndReplaceInfo searchAndReplaceInfo = (SearchAndReplaceInfo)e.Argument;
@@ -2226,7 +2226,7 @@ namespace NorvoFen.Main.UI.Tools
 			{
 				doSearchAndReplace(bw, searchAndReplaceInfo);
 			}
-			catch (Ralvenor.EnterpriseLibrary.Common.IO.CancelOperationException)
+			catch (OperationCanceledException)
 			{
 				e.Cancel = true;
 			}
@@ -2312,8 +2312,7 @@ namespace NorvoFen.Main.UI.Tools
 			}
 			else if (!item.PageIsVisible)
 			{
-				var skin = SolsaRel.Skinning.SkinHelper.GetCurrentSkin();
-				e.Appearance.ForeColor = skin.TranslateColor(System.Drawing.SystemColors.GrayText);
+				e.Appearance.ForeColor = NorvoFen.ExtendedControls.Core.Skinning.SkinHelper.DisabledTextColor;
 			}
 		}
 
@@ -2362,11 +2361,11 @@ namespace NorvoFen.Main.UI.Tools
 				{
 					if (this.SearchWholeWords)
 					{
-						searchForExact = @"\b" + Ralvenor.EnterpriseLibrary.Tools.StringHelper.EscapeRXCharacters(originalSearchFor) + @"\b";
+						searchForExact = @"\b" + EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor) + @"\b";
 					}
 					else
 					{
-						searchForExact = Ralvenor.EnterpriseLibrary.Tools.StringHelper.EscapeRXCharacters(originalSearchFor);
+						searchForExact = EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor);
 					}
 
 					if (this.SearchCaseSensitive)
@@ -2380,7 +2379,7 @@ namespace NorvoFen.Main.UI.Tools
 				}
 				else
 				{
-					searchForExact = Ralvenor.EnterpriseLibrary.Tools.StringHelper.EscapeRXCharacters(originalSearchFor);
+					searchForExact = EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor);
 				}
 
 				Regex re = new Regex(searchForExact, regexOptions);

@@ -243,6 +243,27 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
             }
         }
 
+        /// <summary>
+        /// Each column's width and visible position, by the column's field name.
+        /// </summary>
+        public static void SaveState(DevExpress.XtraTreeList.TreeList treeList)
+        {
+            foreach (DevExpress.XtraTreeList.Columns.TreeListColumn column in treeList.Columns)
+            {
+                PersistanceHelper.SaveValue(stateKey(treeList, treeList.Name, column.FieldName + @".Width"), column.Width);
+                PersistanceHelper.SaveValue(stateKey(treeList, treeList.Name, column.FieldName + @".VisibleIndex"), column.VisibleIndex);
+            }
+        }
+
+        public static void RestoreState(DevExpress.XtraTreeList.TreeList treeList)
+        {
+            foreach (DevExpress.XtraTreeList.Columns.TreeListColumn column in treeList.Columns)
+            {
+                column.Width = PersistanceHelper.RestoreValue(stateKey(treeList, treeList.Name, column.FieldName + @".Width"), column.Width);
+                column.VisibleIndex = PersistanceHelper.RestoreValue(stateKey(treeList, treeList.Name, column.FieldName + @".VisibleIndex"), column.VisibleIndex);
+            }
+        }
+
         public static void RestoreState(GridView view)
         {
             view.BeginUpdate();

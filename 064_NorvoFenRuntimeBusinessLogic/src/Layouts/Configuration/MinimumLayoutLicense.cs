@@ -7,7 +7,6 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Configuration
 	{
 		[Description(@"Kostenlos")]
 		Free,
-		None,
 		Default,
 		Automatic,
 		FreeLayout,
@@ -22,7 +21,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Configuration
 		Full,
 		Advanced,
 		Feature_Writer,
-		Feature_Designer
+		Feature_Designer,
+
+		/// <summary>The name the new-website wizard uses for a project template that needs no licence.</summary>
+		None = Basic
 	}
 
 	public static class MinimumLayoutLicenseExtensions

@@ -52,10 +52,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Core
 			var m = RgbRx.Match(text);
 			if (m.Success)
 			{
-				var alpha = m.Groups[5].Success
-					? (int) Math.Round(Math.Max(0, Math.Min(1, double.Parse(m.Groups[5].Value, CultureInfo.InvariantCulture))) * 255)
-					: 255;
-				color = Color.FromArgb(alpha, Math.Min(255, int.Parse(m.Groups[1].Value)), Math.Min(255, int.Parse(m.Groups[2].Value)),
+				// An alpha that is no number (e.g. "1..2") counts as opaque.
+				var alpha = m.Groups[5].Success && double.TryParse(m.Groups[5].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out var a) ? a : 1.0;
+				color = Color.FromArgb((int) Math.Round(Math.Max(0, Math.Min(1, alpha)) * 255), Math.Min(255, int.Parse(m.Groups[1].Value)), Math.Min(255, int.Parse(m.Groups[2].Value)),
 					Math.Min(255, int.Parse(m.Groups[3].Value)));
 				return true;
 			}

@@ -4,9 +4,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 
 	/// <summary>
 	/// Where a layout, a variant or an article style (widget) is kept. The ones the folders are
-	/// searched in: <see cref="Local"/> (in the project's folder), <see cref="LocalLayout"/> and
-	/// <see cref="GlobalLayout"/> (in the project's layout), <see cref="Global"/> and
-	/// <see cref="PersonalLayout"/> (the user's storage folder) and <see cref="Product"/> (the
+	/// searched in: <see cref="Local"/> (layouts: in the project's folder; styles: the user's widget
+	/// library), <see cref="LocalLayout"/> and <see cref="GlobalLayout"/> (in the project's layout),
+	/// <see cref="PersonalLayout"/> (styles in the project's folder), <see cref="Global"/> (the user's
+	/// storage folder) and <see cref="Product"/> (the
 	/// layouts the program ships in its installation folder); see <see cref="FolderScopeController"/>. The other values name places that have no
 	/// folder of their own here.
 	/// </summary>

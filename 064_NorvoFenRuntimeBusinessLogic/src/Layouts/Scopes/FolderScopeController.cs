@@ -11,8 +11,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 	/// <item>layouts: "Layouts" in the project's folder (<see cref="FolderScope.Local"/>), the user's
 	/// layouts folder (<see cref="FolderScope.Global"/>), "Layouts" in the program's folder
 	/// (<see cref="FolderScope.Product"/>, where the default layout ships);</item>
-	/// <item>article styles (widgets): "Widgets" in the project's folder (<see cref="FolderScope.Local"/>),
-	/// the user's widgets folder (<see cref="FolderScope.Global"/>, <see cref="FolderScope.PersonalLayout"/>),
+	/// <item>article styles (widgets): "Widgets" in the project's folder (<see cref="FolderScope.PersonalLayout"/>),
+	/// the user's widgets folder where the widget library is downloaded to (<see cref="FolderScope.Local"/>),
 	/// "Widgets" in the project's layout (<see cref="FolderScope.LocalLayout"/> for a layout in the
 	/// project, <see cref="FolderScope.GlobalLayout"/> for any other).</item>
 	/// </list>
@@ -85,10 +85,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 				case FolderKind.Styles:
 					switch (scope)
 					{
-						case FolderScope.Local:
-							return project?.BaseFolderPath.CombineDirectory(StylesFolderName);
-						case FolderScope.Global:
 						case FolderScope.PersonalLayout:
+							return project?.BaseFolderPath.CombineDirectory(StylesFolderName);
+						case FolderScope.Local:
 							return storage?.WidgetsFolder;
 						case FolderScope.LocalLayout:
 						case FolderScope.GlobalLayout:

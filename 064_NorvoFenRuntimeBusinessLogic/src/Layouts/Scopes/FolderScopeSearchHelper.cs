@@ -62,7 +62,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 				case FolderKind.WorkAndGlobal:
 					return new[] { FolderScope.Local, FolderScope.Global };
 				case FolderKind.Styles:
-					return new[] { FolderScope.Local, FolderScope.LocalLayout, FolderScope.GlobalLayout, FolderScope.Global };
+					return new[] { FolderScope.PersonalLayout, FolderScope.LocalLayout, FolderScope.GlobalLayout, FolderScope.Local };
 				case FolderKind.ProjectTemplates:
 				case FolderKind.ProjectTemplate:
 					return new[] { FolderScope.Global, FolderScope.Product };

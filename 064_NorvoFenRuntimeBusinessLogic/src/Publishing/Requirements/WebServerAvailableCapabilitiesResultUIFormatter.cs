@@ -7,10 +7,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing.Requirements
 	/// <summary>The images the result list shows beside each requirement.</summary>
 	public sealed class PreparationInformation
 	{
-		/// <summary>The picture (an image file's bytes) beside a met requirement.</summary>
+		/// <summary>The picture (an image or SVG file's bytes) beside a met requirement.</summary>
 		public byte[] SmallOkImage { get; set; }
 
-		/// <summary>The picture (an image file's bytes) beside a requirement that is not met.</summary>
+		/// <summary>The picture (an image or SVG file's bytes) beside a requirement that is not met.</summary>
 		public byte[] SmallErrorImage { get; set; }
 	}
 
@@ -96,7 +96,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing.Requirements
 			if (bytes == null || bytes.Length == 0) return null;
 			using (var stream = new System.IO.MemoryStream(bytes))
 			{
-				return new Bitmap(Image.FromStream(stream));
+				// The skins hand their small pictures as SVG files.
+				return bytes[0] == '<' ? Svg.SvgDocument.Open<Svg.SvgDocument>(stream).Draw() : new Bitmap(Image.FromStream(stream));
 			}
 		}
 

@@ -4,9 +4,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental
 	using System.Collections.Generic;
 	using System.Data;
 	using System.Drawing;
-	using System.Globalization;
 	using System.Linq;
 	using System.Text.RegularExpressions;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 	/// <summary>
@@ -53,30 +53,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental
 				yield break;
 			}
 
-			foreach (Match match in HexColor.Matches(text))
+			// The scans find the colours in the text; the layout's CSS colour parser reads each.
+			foreach (Match match in HexColor.Matches(text).Cast<Match>().Concat(RgbColor.Matches(text).Cast<Match>()))
 			{
-				var hex = match.Groups[@"hex"].Value;
-				if (hex.Length == 3)
+				if (Layout.TryParseCssColor(match.Value, out var color))
 				{
-					hex = new string(hex.SelectMany(c => new[] { c, c }).ToArray());
+					yield return color;
 				}
-				yield return Color.FromArgb(int.Parse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture) | unchecked((int) 0xFF000000));
 			}
-
-			foreach (Match match in RgbColor.Matches(text))
-			{
-				var alpha = match.Groups[@"a"].Success && double.TryParse(match.Groups[@"a"].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out var a) ? a : 1.0;
-				yield return Color.FromArgb(
-					clamp(alpha * 255),
-					clamp(int.Parse(match.Groups[@"r"].Value, CultureInfo.InvariantCulture)),
-					clamp(int.Parse(match.Groups[@"g"].Value, CultureInfo.InvariantCulture)),
-					clamp(int.Parse(match.Groups[@"b"].Value, CultureInfo.InvariantCulture)));
-			}
-		}
-
-		private static int clamp(double value)
-		{
-			return (int) Math.Max(0, Math.Min(255, Math.Round(value)));
 		}
 	}
 }

@@ -2,6 +2,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 {
 	using System.Linq;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 	/// <summary>
@@ -29,11 +32,20 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			{
 				storeInformation?.Cancelable?.CheckThrowCancel();
 
+				// The copy stands in a container, paragraph and column of its own in the same area of the new page.
+				var area = source.AreaNameIntelligent;
+				var container = new WebContainer(WebProject) { AreaName = area, Page = page };
+				container.Store(storeInformation);
+				var paragraph = new WebParagraph(WebProject) { AreaName = area, Page = page, Container = container };
+				paragraph.Store(storeInformation);
+				var column = new WebParagraphColumn(WebProject) { AreaName = area, Page = page, Container = container, Paragraph = paragraph };
+				column.Store(storeInformation);
+
 				var copy = source.Clone();
 				copy.Page = page;
-				copy.ContainerID = 0;
-				copy.ParagraphID = 0;
-				copy.ParagraphColumnID = 0;
+				copy.Container = container;
+				copy.Paragraph = paragraph;
+				copy.ParagraphColumn = column;
 				copy.InheritedFromArticleID = source.ID;
 				copy.UseInheritanceFromParent = true;
 				copy.Store(storeInformation);

@@ -45,8 +45,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 		private readonly List<EventHandler<T>> _handlers = new List<EventHandler<T>>();
 
 		/// <summary>
-		/// Adds a handler; with <paramref name="replaceExisting"/> it becomes the only one (e.g. a
-		/// handler that always allows to open).
+		/// Adds a handler; with <paramref name="replaceExisting"/> the same handler added before is
+		/// replaced, so adding it again (the host and its main window each bind theirs) keeps one.
 		/// </summary>
 		public void Add(EventHandler<T> handler, bool replaceExisting = false)
 		{
@@ -54,7 +54,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 			{
 				if (replaceExisting)
 				{
-					_handlers.Clear();
+					_handlers.Remove(handler);
 				}
 
 				_handlers.Add(handler);

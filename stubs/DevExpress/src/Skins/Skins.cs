@@ -174,7 +174,14 @@ namespace DevExpress.Skins
 	public static class GridSkins
 	{
 		public const string SkinPlusMinus = "PlusMinus";
-		public static Skin GetSkin(ISkinProvider provider) { return SkinManager.Default.GetSkin("Grid", provider); }
+		public static Skin GetSkin(ISkinProvider provider)
+		{
+			var skin = SkinManager.Default.GetSkin("Grid", provider);
+			// The expand button of a tree node has two pictures (closed, opened): blank placeholders.
+			var plusMinus = skin[SkinPlusMinus].Image;
+			if (plusMinus.Image == null) { plusMinus.ImageCount = 2; plusMinus.Image = new Bitmap(9, 18); }
+			return skin;
+		}
 	}
 
 	/// <summary>Element, bounds and state of one skinned part to paint.</summary>

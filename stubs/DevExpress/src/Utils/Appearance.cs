@@ -92,7 +92,7 @@ namespace DevExpress.Utils
 
 		public Color BackColor { get { return backColor; } set { backColor = value; Options.UseBackColor = value != Color.Empty; OnChanged(); } }
 		public Color BackColor2 { get { return backColor2; } set { backColor2 = value; OnChanged(); } }
-		public Color ForeColor { get { return foreColor; } set { foreColor = value; Options.UseForeColor = value != Color.Empty; OnChanged(); } }
+		public Color ForeColor { get { return foreColor; } set { if (foreColor == value && Options.UseForeColor == (value != Color.Empty)) return; foreColor = value; Options.UseForeColor = value != Color.Empty; OnChanged(); } }
 		public Color BorderColor { get { return borderColor; } set { borderColor = value; Options.UseBorderColor = value != Color.Empty; OnChanged(); } }
 		public Font Font { get { return font ?? DefaultFont; } set { font = value; Options.UseFont = value != null; OnChanged(); if (SizeChanged != null) SizeChanged(this, EventArgs.Empty); } }
 		public Image Image { get { return image; } set { image = value; Options.UseImage = value != null; OnChanged(); } }

@@ -27,9 +27,11 @@ namespace DevExpress.Utils
 	}
 
 	/// <summary>A list of images drawn by index.</summary>
-	public class ImageCollection : Component
+	public class ImageCollection : Component, ISupportInitialize
 	{
 		public ImageCollection() { }
+		public void BeginInit() { }
+		public void EndInit() { }
 		public ImageCollection(IContainer container) { if (container != null) container.Add(this); }
 		public ImageCollectionImages Images { get; } = new ImageCollectionImages();
 		public Size ImageSize { get; set; } = new Size(16, 16);

@@ -468,6 +468,10 @@ namespace DevExpress.XtraBars
 				}
 				ti.Image = item.ImageOptions.GetImage();
 				ti.Enabled = ti.Enabled && item.Enabled;
+				// Enabled set later (the main window's UI update) reaches the shown item too.
+				EventHandler changed = null;
+				changed = (s, e) => { if (ti.IsDisposed || (ti.Owner == null && ti.OwnerItem == null)) item.Changed -= changed; else ti.Enabled = item.Enabled; };
+				if (!(item is BarStaticItem)) item.Changed += changed;
 				ti.ToolTipText = item.Hint;
 				ti.Tag = link;
 				target.Add(ti);

@@ -137,7 +137,7 @@ namespace DevExpress.XtraBars.Ribbon
 		public RibbonPage SelectedPage
 		{
 			get { return selectedPage ?? Pages.FirstOrDefault(p => p.Visible); }
-			set { selectedPage = value; RefreshRibbon(); if (SelectedPageChanged != null) SelectedPageChanged(this, EventArgs.Empty); }
+			set { var previous = SelectedPage; selectedPage = value; RefreshRibbon(); if (previous != SelectedPage && SelectedPageChanged != null) SelectedPageChanged(this, EventArgs.Empty); }
 		}
 		public void BeginInit() { initCount++; }
 		public void EndInit() { if (initCount > 0 && --initCount == 0) { Manager.EndInit(); RefreshRibbon(); } }

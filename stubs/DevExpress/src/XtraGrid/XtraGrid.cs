@@ -241,10 +241,12 @@ namespace DevExpress.XtraGrid.Views.Base
 	}
 
 	/// <summary>A view over the grid's data source.</summary>
-	public abstract class BaseView : Component
+	public abstract class BaseView : Component, ISupportInitialize
 	{
 		BaseViewInfo viewInfo; BaseViewPainter painter; BaseViewHandler handler;
 		protected BaseView() { }
+		public void BeginInit() { }
+		public void EndInit() { }
 		public string Name { get; set; }
 		public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
 		public GridControl GridControl { get; set; }

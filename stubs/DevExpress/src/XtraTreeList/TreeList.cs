@@ -194,6 +194,7 @@ namespace DevExpress.XtraTreeList
 		public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
 		public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
 		public DefaultBoolean ShowBandsMode { get; set; }
+		public bool ShowFocusedFrame { get; set; } = true;
 	}
 	public class TreeListOptionsClipboard { public DefaultBoolean AllowCopy { get; set; } }
 	public class TreeListOptionsBehavior

@@ -10,6 +10,7 @@ using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 using NorvoFen.Main.PageContent.Articles.Common.LiveChanging;
 using NorvoFen.Main.PageContent.Articles.Common.Main;
 using NorvoFen.Main.PageContent.Articles.Core;
+using NorvoFen.Main.PageContent.Articles.Core.Inheritance;
 using NorvoFen.Main.PageContent.Articles.Helper;
 using NorvoFen.Main.CommandRouting;
 using NorvoFen.Main.CommandRouting.Core;
@@ -39,6 +40,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
   public class ArticleEditForm : ArticleEditFormBase, IAdvancedArticleSettingsHolder, ISimpleLiveNameValueStorage, IDynamicDialogPartOwner, IDynamicDialogPartOwnerForm
   {
     private readonly InlineAdvancedArticleSettingsController _advancedArticleSettingsController;
+    private readonly GhostIndicatorController _ghostIndicatorController;
     private AnchorStyles _advancedArticleSettingsControlAnchor;
     private int _distance;
     private bool _isDuringAutoSaveOrRestore;
@@ -61,6 +63,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
       if (!DesignMode)
       {
         tempControl.BackColor = Color.Transparent;
+        _ghostIndicatorController = new GhostIndicatorController();
         _advancedArticleSettingsController = new InlineAdvancedArticleSettingsController();
       }
     }
@@ -74,12 +77,35 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
       set
       {
         base.Article = value;
-        // The current generation has no ghost (inherited) articles, so no ghost indicator is
-        // connected here.
+        _ghostIndicatorController.Connect(calculateMinContentHeight, Article, this, contentPanel, buttonOK,
+          buttonCancel, new Control[] { buttonOptions });
+        _ghostIndicatorController.Unghost += (a, b) =>
+        {
+          tempControl.SetItemTemplateNew(!_isDuringAutoSaveOrRestore);
+          advancedArticleSettingsControl.NotifyUnghost();
+        };
+        _ghostIndicatorController.EditOriginal += (a, b) => { CancelAndEditOriginal(); };
+
         if (!tempControl.HasEverConnected)
         {
           tempControl.Connect(this, Article, null);
         }
+
+        tempControl.MinHeightOfHostControlSet += (a, b) =>
+        {
+          if (!_ghostIndicatorController.HasEverAdded)
+          {
+            _ghostIndicatorController.CheckAdd(false);
+          }
+        };
+
+        Shown += (a, b) =>
+        {
+          if (!_ghostIndicatorController.HasEverAdded)
+          {
+            _ghostIndicatorController.CheckAdd(false);
+          }
+        };
       }
     }
 
@@ -182,6 +208,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
         {
           tempControl.SetItemTemplateNew(!_isDuringAutoSaveOrRestore);
           PerformUpdateUI(null);
+          _ghostIndicatorController.CheckAdd(true);
           if (form.WantRestore)
           {
             doRestore();
@@ -350,7 +377,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
       var wes = (WebArticleStyle)Article.ArticleStyle;
       Text = wes.UINameIntelligent;
       coreFillItemToControls();
-      buttonQuickPreview.Visible = !IsNew;
+      buttonQuickPreview.Visible = !IsNew && !_ghostIndicatorController.IsActive;
     }
 
 

@@ -2,12 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using NorvoFen.Main.App;
-using NorvoFen.Main.Articles.Helper;
+using NorvoFen.Main.PageContent.Articles.Helper;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
-using SolsaRel.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 
-namespace NorvoFen.Main.Articles.Core.Inheritance
+namespace NorvoFen.Main.PageContent.Articles.Core.Inheritance
 {
     internal sealed class GhostIndicatorController
     {

@@ -1,4 +1,4 @@
-namespace NorvoFen.Main.Articles.Core.Inheritance
+namespace NorvoFen.Main.PageContent.Articles.Core.Inheritance
 {
     internal static class InheritedArticleDeactivatedUserControlFactory
     {

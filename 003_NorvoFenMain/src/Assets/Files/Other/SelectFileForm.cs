@@ -54,17 +54,17 @@ namespace NorvoFen.Main.Assets.Files.Other
         /// <summary>
         ///     Kategorien der Assets.
         /// </summary>
-        private FileAssetCategoriesControl categoriesControl;
+        protected FileAssetCategoriesControl categoriesControl;
 
         /// <summary>
         ///     Dialog abbrechen.
         /// </summary>
-        private MySimpleButton buttonCancel;
+        protected MySimpleButton buttonCancel;
 
         /// <summary>
         ///     Dialog bestätigen.
         /// </summary>
-        private MySimpleButton buttonOK;
+        protected MySimpleButton buttonOK;
 
         private MySimpleButton buttonNoFile;
 
@@ -73,7 +73,7 @@ namespace NorvoFen.Main.Assets.Files.Other
         /// <summary>
         ///     Assets in Gridansicht.
         /// </summary>
-        private MyGridView filesGridView;
+        protected MyGridView filesGridView;
 
         private GridColumn nameGridColumn;
         private GridColumn descriptionGridColumn;
@@ -82,9 +82,9 @@ namespace NorvoFen.Main.Assets.Files.Other
         private GridColumn nonVisibleFileExists;
         private GridColumn nonVisibleSizeNumeric;
         private GridColumn nonVisibleFileChangeDate;
-        private FormBottomPanel formBottomPanel1;
+        protected FormBottomPanel formBottomPanel1;
         private FormTopHorizontalLine formTopHorizontalLine;
-        private MySimpleSplitContainerControl splitContainer;
+        protected MySimpleSplitContainerControl splitContainer;
         /// <summary>
         /// Read only in Load, so it must be set before the dialog is shown.
         /// </summary>
@@ -228,7 +228,7 @@ namespace NorvoFen.Main.Assets.Files.Other
             }
         }
 
-        private void reloadGrid(bool force)
+        protected void reloadGrid(bool force)
         {
             WebAssetCategory category = categoriesControl.SelectedAssetCategory;
             // No selected category maps to ID 0, which is also what gets compared against

@@ -11,6 +11,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomSplitContainer;
 using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Assets.Files.Main;
 using NorvoFen.Main.Assets.Images.GenericSelection;
 using NorvoFen.Main.Assets.Images.Main;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
@@ -170,9 +171,9 @@ namespace NorvoFen.Main.Assets.Images.Other
         {
             albumListControl = new AlbumListControl();
             imageListControl = new ImageSelectionListControl();
-            buttonCancel = new MySimpleButton();
-            buttonOK = new MySimpleButton();
-            buttonNoImage = new MySimpleButton();
+            buttonCancel = AssetManagementFilesForm.MakeButton("buttonCancel", "ABBRECHEN", 520, 93, 2);
+            buttonOK = AssetManagementFilesForm.MakeButton("buttonOK", "OK", 421, 93, 1);
+            buttonNoImage = AssetManagementFilesForm.MakeButton("buttonNoImage", "&KEIN BILD", 322, 93, 0);
             formBottomPanel1 = new FormBottomPanel();
             formTopHorizontalLine = new FormTopHorizontalLine();
             splitContainer = new MySimpleSplitContainerControl();
@@ -205,40 +206,19 @@ namespace NorvoFen.Main.Assets.Images.Other
             // buttonCancel
             //
             buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            buttonCancel.Appearance.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            buttonCancel.Appearance.Options.UseFont = true;
             buttonCancel.DialogResult = DialogResult.Cancel;
-            buttonCancel.Location = new System.Drawing.Point(520, 9);
-            buttonCancel.Name = "buttonCancel";
-            buttonCancel.Size = new System.Drawing.Size(93, 26);
-            buttonCancel.TabIndex = 2;
-            buttonCancel.Text = "ABBRECHEN";
             buttonCancel.Click += buttonCancel_Click;
             //
             // buttonNoImage
             //
             buttonNoImage.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            buttonNoImage.Appearance.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            buttonNoImage.Appearance.Options.UseFont = true;
             buttonNoImage.DialogResult = DialogResult.OK;
-            buttonNoImage.Location = new System.Drawing.Point(322, 9);
-            buttonNoImage.Name = "buttonNoImage";
-            buttonNoImage.Size = new System.Drawing.Size(93, 26);
-            buttonNoImage.TabIndex = 0;
-            buttonNoImage.Text = "&KEIN BILD";
             buttonNoImage.Click += buttonNoImage_Click;
             //
             // buttonOK
             //
             buttonOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            buttonOK.Appearance.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            buttonOK.Appearance.Options.UseFont = true;
             buttonOK.DialogResult = DialogResult.OK;
-            buttonOK.Location = new System.Drawing.Point(421, 9);
-            buttonOK.Name = "buttonOK";
-            buttonOK.Size = new System.Drawing.Size(93, 26);
-            buttonOK.TabIndex = 1;
-            buttonOK.Text = "OK";
             buttonOK.Click += buttonOK_Click;
             //
             // formBottomPanel1

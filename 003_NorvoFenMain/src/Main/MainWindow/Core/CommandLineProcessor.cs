@@ -13,8 +13,8 @@ namespace NorvoFen.Main.Main.MainWindow.Core
     /// <summary>
     /// Carries out the jobs the command line asks for once the project named there is loaded
     /// ("-build", "-rebuild", "-publish", "-republish", "-compactdatabase", "-command x"), in the
-    /// order given, through the main window's commands; then raises <see cref="CommandLineProcessed"/>
-    /// (the main window quits there when "-quit" was given).
+    /// order given, through the main window's commands; then, when their jobs have finished, raises
+    /// <see cref="CommandLineProcessed"/> (the main window quits there when "-quit" was given).
     /// </summary>
     internal sealed class CommandLineProcessor
     {
@@ -37,6 +37,19 @@ namespace NorvoFen.Main.Main.MainWindow.Core
                 }
             }
             finally
+            {
+                raiseWhenJobsFinished();
+            }
+        }
+
+        /// <summary>The build and publish jobs run in the main window's queue: the commands are done once it is idle again.</summary>
+        private void raiseWhenJobsFinished()
+        {
+            if ((_owner as MainForm)?.IsBackgroundRenderingPublishingIdle == false)
+            {
+                new GuiTimer(GuiTimer.ShortDelay, raiseWhenJobsFinished, null);
+            }
+            else
             {
                 CommandLineProcessed?.Invoke(this, EventArgs.Empty);
             }

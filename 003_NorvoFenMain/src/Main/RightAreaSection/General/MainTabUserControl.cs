@@ -29,6 +29,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.General
         private ExtendedPageTreeSelectionInformation _pageTreeSelectionInfo;
         private readonly ManualResetEventSlim _progressFormIsBackgroundProcessingFinished = new ManualResetEventSlim(false);
         private int _visibleCount;
+        private bool _isInsideTabControlEnter;
 
         public MainTabUserControl()
         {
@@ -386,6 +387,14 @@ namespace NorvoFen.Main.Main.RightAreaSection.General
 
         private void tabControl_Enter(object sender, EventArgs e)
         {
+            // Mono raises Enter of the tab control again while the page's control is selected
+            // below; that nested call must not select it once more.
+            if (_isInsideTabControlEnter)
+            {
+                return;
+            }
+
+            _isInsideTabControlEnter = true;
             try
             {
                 if (tabControl?.SelectedTabPage != null && tabControl.SelectedTabPage.Controls.Count > 0)
@@ -402,6 +411,10 @@ namespace NorvoFen.Main.Main.RightAreaSection.General
             catch (ArgumentException ex)
             {
                 LogCentral.Current.Warn(ex, "Silently catching argument exception when setting active tab control.");
+            }
+            finally
+            {
+                _isInsideTabControlEnter = false;
             }
         }
 

@@ -642,6 +642,22 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                         return true;
                     }
 
+                    if (urlAbsolute == "/")
+                    {
+                        // The external preview's root, as "Open website preview in browser" opens it: it points the
+                        // browser at the page named by "url" (in the query, or posted by the browser's start page).
+                        var url = request.QueryString.FirstOrDefault(q => q.Name == "url")?.Value ??
+                                  System.Web.HttpUtility.ParseQueryString(new StreamReader(request.Body).ReadToEnd())["url"];
+                        if (!string.IsNullOrEmpty(url))
+                        {
+                            response.Status = HttpStatusCode.Redirect;
+                            response.AddHeader("Location", url);
+                            response.ContentLength = 0;
+                            response.SendHeaders();
+                            return true;
+                        }
+                    }
+
                     var processed = false;
                     foreach (var urlHandler in this._owner._urlHandler)
                     {

@@ -17,7 +17,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                 return html;
             }
 
-            return Regex.Replace(html, "(<head[^>]*>)", "$1" + ViewportMeta, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            return Regex.Replace(html, "(<head\\b[^>]*>)", "$1" + ViewportMeta, RegexOptions.IgnoreCase | RegexOptions.Singleline);
         }
     }
 }

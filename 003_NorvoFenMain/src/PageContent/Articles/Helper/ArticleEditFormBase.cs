@@ -20,6 +20,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Editing;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Inheritance.Helper;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
 using EltaTor.WinForms.Persistance;
@@ -302,6 +303,14 @@ namespace NorvoFen.Main.PageContent.Articles.Helper
 		{
 			get;
 			private set;
+		}
+
+		/// <summary>Closes the dialog of an inherited article so that its caller opens the original instead.</summary>
+		protected void CancelAndEditOriginal()
+		{
+			WantEditArticle = ArticleInheritanceHelper.GetEffectiveInheritedFromArticle(Article);
+			DialogResult = DialogResult.Cancel;
+			Close();
 		}
 
 

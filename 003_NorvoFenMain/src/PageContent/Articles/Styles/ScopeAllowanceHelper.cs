@@ -32,7 +32,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles
             var project = MainHost.Instance.Project;
             switch (style.LoadedFromScope)
             {
-                case FolderScope.Unknown:
+                case FolderScope.Local:
                     return false;
                 // Local-layout styles stay editable only while the project's current layout is
                 // itself a local layout.

@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageItems.Common;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 
-namespace NorvoFen.Main.PageItems.Articles.Inheritance
+namespace NorvoFen.Main.PageContent.Articles.Core.Inheritance
 {
   public interface IInheritedArticleDeactivatedUserControl
   {
     Control Self { get; }
-    void Connect(WebPageItem pageItem);
+    void Connect(WebArticle pageItem);
 
     event EventHandler Unghost;
     event EventHandler EditOriginal;

@@ -3,15 +3,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using NorvoFen.RuntimeBusinessLogic.Webbing.PageItems.Common;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 
-namespace NorvoFen.Main.PageItems.Articles.Inheritance
+namespace NorvoFen.Main.PageContent.Articles.Core.Inheritance
 {
-   public class InheritedArticleDeactivatedSmallUserControl : SolsaRel.Skinning.CustomUserControl.DevExpressXtraUserControlBase, IInheritedArticleDeactivatedUserControl
+   public class InheritedArticleDeactivatedSmallUserControl : NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl.DevExpressXtraUserControlBase, IInheritedArticleDeactivatedUserControl
    {
    #region Fields (1) 
 
-      private WebPageItem _pageItem;
+      private WebArticle _pageItem;
 
    #endregion 
 
@@ -37,7 +37,7 @@ namespace NorvoFen.Main.PageItems.Articles.Inheritance
 
    #region Methods (2) 
 
-      public void Connect (WebPageItem pageItem)
+      public void Connect (WebArticle pageItem)
       {
          _pageItem = pageItem;
       }
@@ -63,18 +63,18 @@ namespace NorvoFen.Main.PageItems.Articles.Inheritance
    #endregion 
 
       private System.ComponentModel.IContainer components;
-      private SolsaRel.Skinning.CustomLabelEdit.MyLabelSmallControl subtitleLabel;
-      private SolsaRel.Specialized.FtpWizard.FtpEntrySelectionButton buttonEditOriginal;
-      private SolsaRel.Specialized.FtpWizard.FtpEntrySelectionButton buttonEditThis;
-      private SolsaRel.Skinning.CustomLabelEdit.MyLargeLabelControl titleLabel;
+      private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelSmallControl subtitleLabel;
+      private NorvoFen.ExtendedControls.Core.Specialized.FtpWizard.FtpEntrySelectionButton buttonEditOriginal;
+      private NorvoFen.ExtendedControls.Core.Specialized.FtpWizard.FtpEntrySelectionButton buttonEditThis;
+      private NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLargeLabelControl titleLabel;
 
       private void InitializeComponent()
       {
           System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InheritedArticleDeactivatedSmallUserControl));
-          this.subtitleLabel = new SolsaRel.Skinning.CustomLabelEdit.MyLabelSmallControl();
-          this.buttonEditOriginal = new SolsaRel.Specialized.FtpWizard.FtpEntrySelectionButton();
-          this.buttonEditThis = new SolsaRel.Specialized.FtpWizard.FtpEntrySelectionButton();
-          this.titleLabel = new SolsaRel.Skinning.CustomLabelEdit.MyLargeLabelControl();
+          this.subtitleLabel = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLabelSmallControl();
+          this.buttonEditOriginal = new NorvoFen.ExtendedControls.Core.Specialized.FtpWizard.FtpEntrySelectionButton();
+          this.buttonEditThis = new NorvoFen.ExtendedControls.Core.Specialized.FtpWizard.FtpEntrySelectionButton();
+          this.titleLabel = new NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit.MyLargeLabelControl();
           this.SuspendLayout();
           // 
           // subtitleLabel

@@ -1,9 +1,9 @@
-using SolsaRel.Skinning.CustomLabelEdit;
-using SolsaRel.Skinning.CustomTextEdit;
-using SolsaRel.Skinning.CustomComboBoxEdit;
-using SolsaRel.Skinning.CustomButton;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 
-namespace NorvoFen.Main.UI.Project.Moving
+namespace NorvoFen.Main.Project.Moving
 {
   partial class ConfigureSqlServerConnectionUserControl
   {

@@ -1,26 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Common;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
-using Zeta.EnterpriseLibrary.Common;
-using Zeta.EnterpriseLibrary.ExceptionHanding;
-using Zeta.EnterpriseLibrary.ExceptionHanding.Exceptions;
-using Zeta.EnterpriseLibrary.Logging;
-using Zeta.EnterpriseLibrary.Tools;
-using Zeta.EnterpriseLibrary.Windows.Common;
-using Zeta.EnterpriseLibrary.Windows.Persistance;
-using NorvoFen.Main.Code.AppHost;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Controls;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.DataQuerier;
+using EltaTor.Common;
+using EltaTor.Logging;
+using EltaTor.Tools.Storage;
+using EltaTor.Tools.Text;
+using EltaTor.WinForms.Common;
+using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Moving;
-using SolsaRel.General.Base;
-using SolsaRel.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
+using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 
-namespace NorvoFen.Main.UI.Project.Moving
+namespace NorvoFen.Main.Project.Moving
 {
   public partial class ConfigureSqlServerConnectionUserControl :
     DevExpressXtraUserControlBase, IMoveConfigurationControl
@@ -142,7 +137,7 @@ namespace NorvoFen.Main.UI.Project.Moving
     [SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
     public override void DoUpdateUI(UpdateUIInformation information)
     {
-      if (!DesignMode && !MainHost.Current.IsExiting && UuiController.ShouldProcess(information))
+      if (!DesignMode && !MainHost.Instance.IsExiting && UuiController.ShouldProcess(information))
       {
         base.DoUpdateUI(information);
         userNameTextBox.Enabled = passwordTextBox.Enabled = 

@@ -1,6 +1,6 @@
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Moving;
 
-namespace NorvoFen.Main.UI.Project.Moving
+namespace NorvoFen.Main.Project.Moving
 {
 	public interface IMoveConfigurationControl
 	{

@@ -38,7 +38,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Core
 			{
 				if (_allFonts == null)
 				{
-					var values = _backendServerCaller.CallServer(new[] { Tuple.Create("Function", (object)"GetWebFonts") }, false);
+					// Offline the list stays empty (the caller answers null) instead of failing every project load.
+					var values = _backendServerCaller.CallServer(new[] { Tuple.Create("Function", (object)"GetWebFonts") }, true);
 					_allFonts = readFonts(values ?? Enumerable.Empty<Tuple<string, object>>()).ToArray();
 				}
 				return _allFonts;

@@ -50,12 +50,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Categories
 			return other == null ? 1 : OrderPosition.CompareTo(other.OrderPosition);
 		}
 
-		/// <summary>The categories of a categories.json, by their order position; none when there is no file.</summary>
+		/// <summary>The categories of a categories.json, by their order position; the default category alone when there is no file.</summary>
 		public static List<WebStyleRootCategory> ReadAll(ZlpFileInfo filePath, WebProject webProject)
 		{
 			if (!filePath.Exists)
 			{
-				return new List<WebStyleRootCategory>();
+				// The styles that name no category (all of them, without a file) stand in the default category.
+				return new List<WebStyleRootCategory> { new WebStyleRootCategory(webProject) { InternalName = DefaultName, UIName = DefaultName, IsDefaultCategory = true } };
 			}
 
 			var categories = JsonConvert.DeserializeObject<List<WebStyleRootCategory>>(filePath.ReadAllText()) ?? new List<WebStyleRootCategory>();

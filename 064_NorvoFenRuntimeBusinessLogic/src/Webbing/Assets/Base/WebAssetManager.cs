@@ -110,7 +110,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base
 
 		public List<WebFileAsset> GetFileAssetsByCategory(WebAssetCategory category)
 		{
-			return GetAssetsByCategoryID(category.ID).OfType<WebFileAsset>().ToList();
+			return category == null ? null : GetAssetsByCategoryID(category.ID).OfType<WebFileAsset>().ToList();
 		}
 
 		public List<WebFileAsset> GetAllFileAssets()

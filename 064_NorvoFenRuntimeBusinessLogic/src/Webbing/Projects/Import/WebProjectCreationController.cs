@@ -3,12 +3,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 	using System.IO;
 	using System.Linq;
 	using NorvoFen.RuntimeBusinessLogic.Database;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
 	using ZetaLongPaths;
 
 	/// <summary>
 	/// Creates a new project: a folder in the projects folder, named after the website, with a new
-	/// database that holds the title and a first project folder.
+	/// database that holds the title, a first project folder and the root file category.
 	/// </summary>
 	public class WebProjectCreationController
 	{
@@ -52,6 +53,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 					projectFolder.Name = information.WebName;
 					projectFolder.OrderPosition = project.PageManager.GetMaxChildPosition(null) + 1;
 					projectFolder.Store();
+				}
+
+				// The file dialogs show and import into the first root file category.
+				if (project.AssetManager.GetRootAssetCategories(AssetType.File).Count == 0)
+				{
+					new WebAssetCategory(project) { Type = AssetType.File, Name = @"Dateien" }.Store();
 				}
 
 				information.FinishAction?.Invoke(project);

@@ -35,17 +35,17 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Helper
 
         private Image getOverlayImageSmall2()
         {
-            // Scopeless and published layouts get no scope marker; any scope not listed here
+            // The program's own and published layouts get no scope marker; any scope not listed here
             // throws.
             switch (Layout.Scope)
             {
-                case FolderScope.Scopeless:
+                case FolderScope.Product:
                     return null;
                 case FolderScope.Published:
                     return null;
-                case FolderScope.Common:
+                case FolderScope.Global:
                     return LayoutDesignerResources.Layout_im_User;
-                case FolderScope.Project:
+                case FolderScope.Local:
                     return LayoutDesignerResources.Layout_im_Projekt;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(Layout.Scope), Layout.Scope, string.Empty);

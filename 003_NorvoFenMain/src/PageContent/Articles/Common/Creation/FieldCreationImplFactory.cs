@@ -23,6 +23,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 				case StyleFieldType.TextString:
 					return new FieldCreationImplTextBoxMultiLine(fieldDefinition);
 				case StyleFieldType.HtmlString:
+				case StyleFieldType.HtmlWysiwygEditor:
 					return new FieldCreationImplHtmlWysiwygEditor(fieldDefinition);
 				case StyleFieldType.DateTime:
 					return new FieldCreationImplDateTime(fieldDefinition);

@@ -171,9 +171,9 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Overview
         private static StyleWrapper[] makeDataSource(IEnumerable<WebArticleStyle> styles) {
             List<StyleWrapper> result = new List<StyleWrapper>();
             if (styles != null) {
-                // Only styles loaded from the local file scope are listed, and only those the
+                // Only styles loaded from the widget library scope are listed, and only those the
                 // current license allows to be inserted. A null sequence gives an empty grid.
-                result.AddRange(styles.Where(style => (style.LoadedFromScope == FolderScope.LocalFile) &&
+                result.AddRange(styles.Where(style => (style.LoadedFromScope == FolderScope.Local) &&
                                                       hasLicense(style))
                     .Select(style => new StyleWrapper(style)));
             }
@@ -269,7 +269,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Overview
                 if (form.ShowDialog(this) == DialogResult.OK) {
                     ArticleStylesForm.ClearCaches(false);
 
-                    if (form.StoreLocation == FolderScope.LocalFile) {
+                    if (form.StoreLocation == FolderScope.Local) {
                         // populateGrid first restores the old row position, and then the copy is
                         // selected by a case-insensitive name match, which replaces that
                         // selection.

@@ -163,13 +163,13 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Overview
 
             if (styles != null)
             {
-                // Only styles from the installation, manufacturer or project scopes are listed
+                // Only styles from the project's layout and the project's own scopes are listed
                 // here. Any other scope is dropped even if the style manager returned it. A null
                 // sequence yields an empty array rather than a null data source.
                 result.AddRange(from style in styles
-                    where style.LoadedFromScope == FolderScope.Installation ||
-                          style.LoadedFromScope == FolderScope.Manufacturer ||
-                          style.LoadedFromScope == FolderScope.MyProjects
+                    where style.LoadedFromScope == FolderScope.LocalLayout ||
+                          style.LoadedFromScope == FolderScope.GlobalLayout ||
+                          style.LoadedFromScope == FolderScope.PersonalLayout
                     select new StyleWrapper(style));
             }
 
@@ -293,10 +293,10 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Overview
                     ArticleStylesForm.ClearCaches(false);
 
                     var savedLocation = dlg.StoreLocation;
-                    // Only a copy stored in the project appears in this grid. A copy stored
-                    // elsewhere is handed to the hosting form to refresh its other tab, and that
+                    // Only a copy stored in an own scope appears in this grid. A copy stored
+                    // in the widget library is handed to the hosting form to refresh its other tab, and that
                     // is skipped if the host is not an ArticleStylesForm.
-                    if (savedLocation == FolderScope.Project)
+                    if (savedLocation != FolderScope.Local)
                     {
                         this.populateGrid(true);
                         this.selectStyle(newStyle);

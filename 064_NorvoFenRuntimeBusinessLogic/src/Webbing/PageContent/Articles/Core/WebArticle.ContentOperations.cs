@@ -37,6 +37,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 		public void CopyFrom(WebArticle source, StoreInformation storeInformation)
 		{
 			DeserializeState(source.SerializeState());
+			// The settings the edit form sets beside the fields (RSS, inheritance).
+			RssFlag = source.RssFlag;
+			UseInheritanceFromParent = source.UseInheritanceFromParent;
+			UseInheritanceToChildren = source.UseInheritanceToChildren;
 		}
 	}
 }

@@ -183,6 +183,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 				ObjectID = Guid.NewGuid().ToString(@"N");
 			}
 
+			// The search (and replace) looks through the text of the article's fields.
+			Index = string.Join(@" ", Values.Values.OfType<string>());
+
 			var parameters = new Dictionary<string, object>
 			{
 				{ @"@ObjectID", ObjectID },

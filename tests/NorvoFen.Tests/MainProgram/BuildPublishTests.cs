@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
+using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
+using NorvoFen.Tests.Scheduler;
+using Xunit;
+
+namespace NorvoFen.Tests.MainProgram
+{
+    /// <summary>
+    /// The website's build, preview and publish as the main window runs them: producer-core.exe opens a
+    /// project made by the runtime (a page "Home" with one article) and carries out the main window's
+    /// commands that its ribbon buttons carry out ("-rebuild", "-publish" on the command line, then "-quit"
+    /// once their jobs have finished).
+    /// </summary>
+    public class BuildPublishTests
+    {
+        private static readonly TimeSpan Limit = TimeSpan.FromSeconds(60);
+
+        private static string ProgramFolder => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+            "..", "..", "..", "..", "003_NorvoFenMain", "bin", "Debug"));
+
+        /// <summary>
+        /// Runs the program on the project until it ends by itself ("-quit") or <paramref name="done"/> holds
+        /// (bounded), then ends it.
+        /// </summary>
+        private static void runProgram(SchedulerProject site, string commands, Func<Process, bool> done = null)
+        {
+            WebProjectCloseAndOpenController.FullyCloseWebProject(site.Project);
+            var home = Path.Combine(site.Folder, "home");
+            Directory.CreateDirectory(home);
+            var info = new ProcessStartInfo("mono", $"producer-core.exe \"{site.ProjectPath}\" {commands}")
+            {
+                WorkingDirectory = ProgramFolder,
+                UseShellExecute = false,
+                RedirectStandardError = true,
+            };
+            info.EnvironmentVariables["HOME"] = home;
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            info.EnvironmentVariables["MONO_TRACE_LISTENER"] = "Console.Error";
+            using (var process = Process.Start(info))
+            {
+                var errors = process.StandardError.ReadToEndAsync();
+                var watch = Stopwatch.StartNew();
+                var ok = false;
+                while (!process.HasExited && watch.Elapsed < Limit && !(ok = done?.Invoke(process) == true))
+                {
+                    Thread.Sleep(500);
+                }
+                ok = ok || (done == null && process.HasExited && process.ExitCode == 0);
+                if (!process.HasExited) process.Kill();
+                process.WaitForExit();
+                Assert.True(ok, "not done within " + Limit + ": " + errors.Result);
+                Assert.DoesNotContain("Exception", errors.Result);
+            }
+        }
+
+        [Fact]
+        public void BuildWritesThePagesFromTheLayoutIntoTheOutputFolder()
+        {
+            using (var site = new SchedulerProject())
+            {
+                var page = Path.Combine(RenderEngine.GetOutputFolderPath(site.Project).FullName, RenderEngine.GetPageFileRelativePath(site.Home));
+
+                runProgram(site, "-rebuild -quit");
+
+                var html = File.ReadAllText(page);
+                Assert.Contains("<title>Home</title>", html);
+                Assert.Contains("Hello <b>world</b>", html);
+            }
+        }
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int readlink(string path, byte[] buffer, int size);
+
+        /// <summary>The ports this machine's loopback listens on for the process (from /proc).</summary>
+        private static IEnumerable<int> listeningPorts(int processID)
+        {
+            var inodes = new HashSet<string>();
+            foreach (var fd in Directory.GetFiles($"/proc/{processID}/fd"))
+            {
+                var buffer = new byte[256];
+                var length = readlink(fd, buffer, buffer.Length);
+                var target = length > 0 ? Encoding.ASCII.GetString(buffer, 0, length) : string.Empty;
+                if (target.StartsWith("socket:[")) inodes.Add(target.Substring(8).TrimEnd(']'));
+            }
+            // sl local_address rem_address st ... inode: "0100007F:9C41 00000000:0000 0A ... 12345"
+            return File.ReadAllLines("/proc/net/tcp").Skip(1)
+                .Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                .Where(f => f[3] == "0A" && f[1].StartsWith("0100007F:") && inodes.Contains(f[9]))
+                .Select(f => Convert.ToInt32(f[1].Substring(9), 16));
+        }
+
+        private static string tryGet(string url)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(url);
+            request.Timeout = request.ReadWriteTimeout = 3000;
+            try
+            {
+                using (var response = (HttpWebResponse)request.GetResponse())
+                using (var reader = new StreamReader(response.GetResponseStream()))
+                {
+                    return response.ContentType.StartsWith("text/html") ? reader.ReadToEnd() : null;
+                }
+            }
+            catch (WebException)
+            {
+                return null;
+            }
+        }
+
+        [Fact]
+        public void PreviewWebServerServesThePageOfTheOpenProject()
+        {
+            using (var site = new SchedulerProject())
+            {
+                var path = "/external-preview/" + RenderEngine.GetPageFileRelativePath(site.Home).Replace('\\', '/');
+                string html = null;
+
+                // What "Open website preview in browser" hands the browser: the preview root with the page's address.
+                Func<int, string> browse = port => tryGet($"http://127.0.0.1:{port}/?url=" + Uri.EscapeDataString($"http://127.0.0.1:{port}{path}"));
+                runProgram(site, string.Empty, p => (html = listeningPorts(p.Id).Select(browse).FirstOrDefault(h => h != null)) != null);
+
+                Assert.Contains("<title>Home</title>", html);
+                Assert.Contains("Hello <b>world</b>", html);
+            }
+        }
+
+        [Fact]
+        public void PublishCopiesTheWebsiteToTheConfiguredFolder()
+        {
+            using (var site = new SchedulerProject())
+            {
+                var target = Path.Combine(site.Folder, "webserver");
+                Directory.CreateDirectory(target);
+                // As the publishing wizard stores a file copy target when it is finished.
+                site.Project.SettingsPublishing.PublishingServer = new WebPublishingServer(site.Project)
+                {
+                    WebPublishingProtocol = WebPublishingProtocolType.FileCopy,
+                    ServerFolder = target
+                };
+                site.Project.SettingsGeneral.WwwAddress = "http://127.0.0.1/";
+                site.Project.SettingsGeneral.Store();
+                site.Project.SettingsPublishing.Store();
+                var page = Path.Combine(target, RenderEngine.GetPageFileRelativePath(site.Home));
+
+                runProgram(site, "-publish -quit");
+
+                Assert.Contains("Hello <b>world</b>", File.ReadAllText(page));
+            }
+        }
+    }
+}

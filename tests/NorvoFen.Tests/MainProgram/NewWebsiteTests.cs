@@ -1,0 +1,61 @@
+namespace NorvoFen.Tests.MainProgram
+{
+	using System;
+	using System.IO;
+	using System.Linq;
+	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
+	using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
+	using Xunit;
+	using ZetaLongPaths;
+
+	/// <summary>
+	/// The new-website wizard's path over what ships beside the program: the first tag of
+	/// "Layouts/layout-tags.txt", the project templates that carry it, the project created from the
+	/// one chosen, and that project opened again as the main window opens it.
+	/// </summary>
+	public sealed class NewWebsiteTests : IDisposable, IGlobalFolderEnvironment
+	{
+		private readonly string _folder = Path.Combine(Path.GetTempPath(), "new-website-" + Guid.NewGuid().ToString("N"));
+
+		public FolderStorageManager FolderStorageManager => new FolderStorageManager(new ZlpDirectoryInfo(_folder));
+
+		public bool ReloadWebProjectOnFolderPathChange { get; set; }
+
+		public void Dispose()
+		{
+			if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
+		}
+
+		[Fact]
+		public void ShippedTemplateOfTheShippedTagMakesAProjectThatOpensAgain()
+		{
+			var tag = FolderScopeController.ProductLayoutsFolder.CombineFile("layout-tags.txt").ReadAllLines()
+				.First(l => l.Trim().Length > 0).Trim();
+			var folders = new FolderScopeSearchHelper(new FolderScopeSearchContext(this, null, null, null))
+				.GetFolders(FolderKind.ProjectTemplates, FolderSortOrder.PerScope);
+			var template = ProjectTemplateSelectionController.GetAllProjectTemplates(folders, false)
+				.Single(t => t.Configuration.Tags.Any(x => x.Tag.Equals(tag, StringComparison.OrdinalIgnoreCase)));
+			// The wizard's Next button lets a template through only under this licence level.
+			Assert.Equal(MinimumLayoutLicense.None, template.Configuration.MinLic);
+
+			var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = "Meine Website", GlobalFolderEnvironment = this, ProjectTemplate = template })
+				.ProjectFileOrFolderPath;
+
+			var project = new WebProject(new WebProjectContext());
+			project.Load(path);
+			Assert.Equal("Meine Website", project.SettingsGeneral.Title);
+			Assert.Contains(project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All), p => p.Name == "Startseite");
+			Assert.Equal("Standard", project.GetLayout(true).Name);
+			project.Close();
+		}
+	}
+}

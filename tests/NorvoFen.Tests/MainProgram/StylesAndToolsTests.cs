@@ -1,0 +1,175 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NorvoFen.ExtendedControls.Core;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Main.MainWindow.Core;
+using NorvoFen.Main.PageContent.Articles.Styles.Overview;
+using NorvoFen.Main.PageContent.Articles.Styles.Storing;
+using NorvoFen.Main.Tools.SearchAndReplace;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
+using EltaTor.Tools.Storage;
+using Xunit;
+using ZetaLongPaths;
+
+namespace NorvoFen.Tests.MainProgram
+{
+	/// <summary>
+	/// The widgets dialog and the replace dialog of the main program, on a project the program's host has open
+	/// (made by the runtime as the new-website wizard makes it).
+	/// </summary>
+	[Collection("Skin")]
+	public sealed class StylesAndToolsTests : IDisposable
+	{
+		private readonly WebProject _project;
+		private readonly string _folder;
+
+		public StylesAndToolsTests()
+		{
+			DesignModeHelper.TurnOffDesignMode();
+			if (ProducerSkinManager.Instance.CurrentSkin == null)
+			{
+				ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
+			}
+
+			// The host the program's Main creates; its project is the one every dialog works on.
+			if (MainHost.Instance == null)
+			{
+				typeof(MainHost).GetProperty(nameof(MainHost.Instance)).GetSetMethod(true).Invoke(null, new object[] { Activator.CreateInstance(typeof(MainHost), true) });
+				// As the host's start sets up its settings and the licence: no key stored, so the freeware edition.
+				var settings = new PersistentXmlFilePairStorage(Path.Combine(Path.GetTempPath(), "main-styles-settings-" + Guid.NewGuid().ToString("N") + ".xml"));
+				foreach (var name in new[] { "GlobalPersistentStorage", "UserPersistentStorage" })
+				{
+					typeof(MainHost).BaseType.GetProperty(name).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { settings });
+				}
+				PersistanceHelper.Storage = settings;
+				typeof(MainHost).GetMethod("InitializeLicensing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MainHost.Instance, null);
+			}
+
+			var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = "Site " + Guid.NewGuid().ToString("N"), GlobalFolderEnvironment = MainHost.Instance })
+				.ProjectFileOrFolderPath;
+			_project = MainHost.Instance.Project;
+			_project.Load(path);
+			_folder = _project.BaseFolderPath.FullName;
+		}
+
+		public void Dispose()
+		{
+			_project.Close();
+			if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
+		}
+
+		private static object field(object owner, string name)
+		{
+			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		/// <summary>Answers the store location dialog the way a user does: picks the scope and clicks OK.</summary>
+		private static void answerStoreLocation(FolderScope scope)
+		{
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				var form = Application.OpenForms.OfType<SelectStoreLocationForm>().FirstOrDefault(f => f.Visible);
+				if (form == null) return;
+				Application.Idle -= idle;
+				var combo = (DevExpress.XtraEditors.ComboBoxEdit)field(form, "folderScopeComboBox");
+				combo.SelectedItem = combo.Properties.Items.Cast<FolderScopeWrapper>().Single(w => w.Value == scope);
+				form.DialogResult = DialogResult.OK;
+			};
+			Application.Idle += idle;
+		}
+
+		[Fact]
+		public void AStyleStoredByTheProgramShowsInTheWidgetsDialog()
+		{
+			// As ArticleStyleEditForm stores a new widget: the user picks where in the store location dialog.
+			var style = new WebArticleStyle("Teaser") { UIName = "Anreißer" };
+			answerStoreLocation(FolderScope.PersonalLayout);
+			var storer = typeof(ArticleStylesForm).Assembly.GetType("NorvoFen.Main.PageContent.Articles.Styles.EditStyle.ArticleStyleStorer");
+			var args = new object[] { style, OpenFor.New, null };
+			Assert.True((bool)storer.GetMethod("Store").Invoke(null, args));
+			Assert.Equal(FolderScope.PersonalLayout, args[2]);
+
+			// As the main window's widgets button opens the dialog.
+			using (var form = new ArticleStylesForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				// The user clicks the own widgets' tab.
+				dynamic tabs = field(form, "tabSelectControl");
+				tabs.EffectiveListBox.SelectedIndex = 1;
+				Application.DoEvents();
+				var own = (Control)field(form, "ownControl");
+				var rows = (Array)((DevExpress.XtraGrid.GridControl)field(own, "stylesGridControl")).DataSource;
+				var names = rows.Cast<object>().Select(r => (string)r.GetType().GetProperty("Name").GetValue(r)).ToList();
+				Assert.Contains("Anreißer", names);
+				form.Close();
+			}
+		}
+		[Fact]
+		public void ReplaceChangesTheTextOfTheProjectsArticles()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Home";
+			page.Store();
+			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true };
+			article.Values["Text"] = "Hallo Welt";
+			article.Store();
+
+			// The replace dialog is opened from the main window (the options form's action).
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			using (context.MainForm = new MainForm())
+			using (var form = new ReplaceForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				((Control)field(form, "searchForComboBox")).Text = "Hallo";
+				((Control)field(form, "replaceWithComboBox")).Text = "Servus";
+
+				// The user confirms the question the replace button asks.
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					var box = Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault(f => f.Visible);
+					if (box == null) return;
+					Application.Idle -= idle;
+					allButtons(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
+				};
+				Application.Idle += idle;
+				((MySimpleButton)field(form, "buttonSearch")).PerformClick();
+
+				var until = DateTime.Now.AddSeconds(20);
+				while (field(form, "_state").ToString() != "Finished" && DateTime.Now < until)
+				{
+					Application.DoEvents();
+					System.Threading.Thread.Sleep(50);
+				}
+				form.Close();
+			}
+
+			Assert.Equal("Servus Welt", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+		}
+
+		private static System.Collections.Generic.IEnumerable<MySimpleButton> allButtons(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if (c is MySimpleButton b) yield return b;
+				foreach (var inner in allButtons(c)) yield return inner;
+			}
+		}
+	}
+}
