@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
@@ -115,6 +116,8 @@ namespace NorvoFen.Tests.MainProgram
 				var rows = (Array)((DevExpress.XtraGrid.GridControl)field(own, "stylesGridControl")).DataSource;
 				var names = rows.Cast<object>().Select(r => (string)r.GetType().GetProperty("Name").GetValue(r)).ToList();
 				Assert.Contains("Anreißer", names);
+				// The dialog's first-time hint shows 200 ms after it appeared: the user reads it before closing.
+				for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; Thread.Sleep(10)) Application.DoEvents();
 				form.Close();
 			}
 		}
