@@ -24,7 +24,8 @@ namespace NorvoFen.RuntimeBusinessLogic.FolderStorages
 
 		public ZlpDirectoryInfo LayoutEditingFolder => CurrentUserStorageBaseFolderPath.CombineDirectory(@"LayoutEditing").CheckCreate();
 
-		public ZlpDirectoryInfo ShopFilesFolder => CurrentUserStorageBaseFolderPath.CombineDirectory(@"ShopFiles").CheckCreate();
+		/// <summary>The shop's files that ship with the program (the new shop's template), in its packaging folder.</summary>
+		public ZlpDirectoryInfo ShopFilesFolder => PackagingFolder.CombineDirectory(@"ShopFiles");
 
 		public ZlpDirectoryInfo ServerBackendFilesFolder => CurrentUserStorageBaseFolderPath.CombineDirectory(@"ServerBackend").CheckCreate();
 

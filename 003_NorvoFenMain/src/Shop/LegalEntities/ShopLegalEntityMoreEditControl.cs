@@ -61,9 +61,14 @@ namespace NorvoFen.Main.Shop.LegalEntities
             Size = new Size(448, y);
         }
 
+        /// <summary>
+        /// Also fills the page lists: the shop settings form fills and reads this control without
+        /// showing its page.
+        /// </summary>
         public void Initialize(ShopLegalEntityModel model)
         {
             _model = model;
+            InitiallyFillLists();
         }
 
         public bool CanStore => true;

@@ -64,9 +64,11 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
             Size = new Size(440, 234);
         }
 
+        /// <summary>Also fills the list: the shop settings form shows this control without filling it.</summary>
         public void Initialize(ShopLegalEntityModel model)
         {
             _model = model;
+            InitiallyFillLists();
         }
 
         /// <summary>The sets are stored as they are changed, so nothing keeps the dialog from storing.</summary>

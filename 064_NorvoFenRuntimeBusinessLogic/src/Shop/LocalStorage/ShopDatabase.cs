@@ -2,6 +2,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage
 {
 	using System;
 	using System.Collections.Generic;
+	using System.IO;
 	using Mono.Data.Sqlite;
 	using Newtonsoft.Json;
 	using NorvoFen.RuntimeBusinessLogic.Database;
@@ -30,21 +31,36 @@ CREATE TABLE IF NOT EXISTS [ShopOptionValues] ([Key] TEXT PRIMARY KEY, [Value] T
 CREATE TABLE IF NOT EXISTS [ShopTexts] ([Key] TEXT NOT NULL, [LanguageCode] TEXT NOT NULL, [Value] TEXT, PRIMARY KEY ([Key], [LanguageCode]));
 CREATE TABLE IF NOT EXISTS [ShopDirtyItems] ([Flavor] TEXT NOT NULL, [Item] TEXT NOT NULL, [Message] TEXT, [Date] TEXT, PRIMARY KEY ([Flavor], [Item]));";
 
-		private readonly SqliteConnection _connection;
+		private readonly string _path;
+		private SqliteConnection _connection;
+		private bool _inMemory;
 
-		private ShopDatabase(SqliteConnection connection)
+		private ShopDatabase(string path)
 		{
-			_connection = connection;
+			_path = path;
 		}
 
+		/// <summary>
+		/// A shop that was never written to has no shop.db (the main program takes an existing file for a
+		/// shop filled before): it is read from an empty database in memory, and the first write creates the file.
+		/// </summary>
 		public static ShopDatabase Open(ShopContext context)
 		{
-			var path = new ShopLocalStorageController(context).GetDbFilePath().FullName;
-			var connection = new SqliteConnection(ProjectDataQuerier.MakeConnectionString(path));
-			connection.Open();
-			var db = new ShopDatabase(connection);
-			db.Execute(Schema);
+			var db = new ShopDatabase(new ShopLocalStorageController(context).GetDbFilePath().FullName);
+			db.connect(!File.Exists(db._path));
 			return db;
+		}
+
+		private void connect(bool inMemory)
+		{
+			_connection?.Dispose();
+			_inMemory = inMemory;
+			_connection = new SqliteConnection(ProjectDataQuerier.MakeConnectionString(inMemory ? @":memory:" : _path));
+			_connection.Open();
+			using (var command = createCommand(Schema, new object[0]))
+			{
+				command.ExecuteNonQuery();
+			}
 		}
 
 		public void Dispose()
@@ -54,6 +70,10 @@ CREATE TABLE IF NOT EXISTS [ShopDirtyItems] ([Flavor] TEXT NOT NULL, [Item] TEXT
 
 		public int Execute(string sql, params object[] values)
 		{
+			if (_inMemory)
+			{
+				connect(false);
+			}
 			using (var command = createCommand(sql, values))
 			{
 				return command.ExecuteNonQuery();

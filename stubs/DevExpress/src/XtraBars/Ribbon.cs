@@ -51,9 +51,10 @@ namespace DevExpress.XtraBars.Ribbon
 	{
 		public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
 		public RibbonPage(string text) : this() { Text = text; }
+		bool visible = true;
 		public string Text { get; set; }
 		public string Name { get; set; }
-		public bool Visible { get; set; } = true;
+		public bool Visible { get { return visible; } set { if (visible == value) return; visible = value; if (Ribbon != null) Ribbon.RefreshRibbon(); } }
 		public object Tag { get; set; }
 		public RibbonPageGroupCollection Groups { get; }
 		public RibbonControl Ribbon { get; internal set; }

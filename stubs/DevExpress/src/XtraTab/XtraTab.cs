@@ -69,6 +69,8 @@ namespace DevExpress.XtraTab
 		{
 			if (pages.Contains(page)) return;
 			pages.Insert(index, page);
+			// Hidden until the control shows it, so that its controls are made (and loaded) when the page is shown.
+			page.Visible = false;
 			TabControl.Controls.Add(page);
 			TabControl.LayoutPages();
 		}

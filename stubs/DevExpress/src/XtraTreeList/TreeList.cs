@@ -358,7 +358,8 @@ namespace DevExpress.XtraTreeList
 		void AddVirtualChildren(IVirtualTreeListData v, object record, TreeListNode parent, int depth)
 		{
 			var info = new VirtualTreeGetChildNodesInfo(record);
-			v.VirtualTreeGetChildNodes(info);
+			// A list data source holds the root records itself; each record is asked for its children.
+			if (parent == null && record is IList) info.Children = (IList)record; else v.VirtualTreeGetChildNodes(info);
 			if (info.Children == null || depth > 64) return;
 			foreach (var child in info.Children)
 			{
