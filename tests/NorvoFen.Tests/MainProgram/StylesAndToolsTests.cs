@@ -43,7 +43,19 @@ namespace NorvoFen.Tests.MainProgram
 				ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
 			}
 
-			// The host the program's Main creates; its project is the one every dialog works on.
+			EnsureHost();
+
+			var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = "Site " + Guid.NewGuid().ToString("N"), GlobalFolderEnvironment = MainHost.Instance })
+				.ProjectFileOrFolderPath;
+			_project = MainHost.Instance.Project;
+			_project.Load(path);
+			_folder = _project.BaseFolderPath.FullName;
+		}
+
+		/// <summary>The host the program's Main creates; its project is the one every dialog works on.</summary>
+		internal static void EnsureHost()
+		{
 			if (MainHost.Instance == null)
 			{
 				typeof(MainHost).GetProperty(nameof(MainHost.Instance)).GetSetMethod(true).Invoke(null, new object[] { Activator.CreateInstance(typeof(MainHost), true) });
@@ -54,15 +66,9 @@ namespace NorvoFen.Tests.MainProgram
 					typeof(MainHost).BaseType.GetProperty(name).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { settings });
 				}
 				PersistanceHelper.Storage = settings;
+				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationLifetimeStorage)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new PersistentInMemoryPairStorage() });
 				typeof(MainHost).GetMethod("InitializeLicensing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MainHost.Instance, null);
 			}
-
-			var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
-				.CreateProject(new WebProjectCreateInformation2 { WebName = "Site " + Guid.NewGuid().ToString("N"), GlobalFolderEnvironment = MainHost.Instance })
-				.ProjectFileOrFolderPath;
-			_project = MainHost.Instance.Project;
-			_project.Load(path);
-			_folder = _project.BaseFolderPath.FullName;
 		}
 
 		public void Dispose()

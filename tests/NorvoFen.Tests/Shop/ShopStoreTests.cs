@@ -8,6 +8,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Grundpreis;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
+	using NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Helper;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
@@ -74,6 +75,23 @@ namespace NorvoFen.Tests.Shop
 			article.GetLanguage("de", ctx).Name = name;
 			new ShopArticleController(ctx).Store(article);
 			return article;
+		}
+
+		[Fact]
+		public void AShopNeverWrittenIsReadWithoutADatabaseFileUntilItsFirstWrite()
+		{
+			// The main window reads the shop settings on each update; "Shop fill" takes an existing
+			// shop.db for a shop filled before.
+			var ctx = _project.CreateShopContext();
+			var file = new ShopLocalStorageController(ctx).GetDbFilePath();
+			Assert.False(new ShopSettingsController(ctx).WantOnlineShop);
+			Assert.Empty(new ShopCategoryInListController(ctx).GetRootCategories());
+			Assert.False(file.SafeExists());
+
+			new ShopSettingsController(ctx).WantOnlineShop = true;
+
+			Assert.True(file.SafeExists());
+			Assert.True(new ShopSettingsController(reopen()).WantOnlineShop);
 		}
 
 		[Fact]

@@ -1,0 +1,167 @@
+namespace NorvoFen.Tests.Shop
+{
+	using System;
+	using System.Collections;
+	using System.IO;
+	using System.Linq;
+	using System.Reflection;
+	using System.Windows.Forms;
+	using DevExpress.XtraTreeList;
+	using global::EltaTor.Tools.Storage;
+	using NorvoFen.ExtendedControls.Core;
+	using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+	using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+	using NorvoFen.Main.AppHost;
+	using NorvoFen.Main.Main.MainWindow.Core;
+	using NorvoFen.Main.Shop.CategoriesAndArticles.Main;
+	using NorvoFen.Main.Shop.Filling;
+	using NorvoFen.Main.Shop.Settings;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Optimized;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
+	using NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
+	using NorvoFen.Tests.MainProgram;
+	using Xunit;
+	using ZetaLongPaths;
+
+	/// <summary>
+	/// The shop as the main window's ribbon reaches it, on a project the program's host has open: "Shop fill"
+	/// from the template that ships beside the program, then the shop's configuration and articles dialogs.
+	/// </summary>
+	[Collection("Skin")]
+	public sealed class ShopFromTheRibbonTests : IDisposable
+	{
+		private readonly WebProject _project;
+
+		public ShopFromTheRibbonTests()
+		{
+			DesignModeHelper.TurnOffDesignMode();
+			if (ProducerSkinManager.Instance.CurrentSkin == null)
+			{
+				ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
+			}
+			StylesAndToolsTests.EnsureHost();
+			_project = MainHost.Instance.Project;
+			_project.Load(new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = "Shop " + Guid.NewGuid().ToString("N"), GlobalFolderEnvironment = MainHost.Instance })
+				.ProjectFileOrFolderPath);
+		}
+
+		public void Dispose()
+		{
+			var folder = _project.BaseFolderPath.FullName;
+			_project.Close();
+			if (Directory.Exists(folder)) Directory.Delete(folder, true);
+		}
+
+		private static object field(object owner, string name)
+		{
+			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		/// <summary>What the fill wizard's Start runs, with the e-mail address the user typed.</summary>
+		private static void fill()
+		{
+			ShopFillingController.Fill(new ShopFillingInformation { Context = MainHost.Instance.ShopContext, EMail = "shop@example.org" });
+		}
+
+		[Fact]
+		public void TheShippedTemplateFillsTheShopAndSwitchesItOnWithTheGivenEMail()
+		{
+			var ctx = MainHost.Instance.ShopContext;
+			// The main window has read the shop settings: still no database, so "Shop fill" shows the wizard.
+			Assert.False(new ShopSettingsController(ctx).WantOnlineShop);
+			Assert.False(new ShopLocalStorageController(ctx).GetDbFilePath().SafeExists());
+
+			fill();
+
+			var settings = new ShopSettingsController(ctx);
+			Assert.True(settings.WantOnlineShop);
+			Assert.Equal("shop@example.org", settings.GetSettings().CoreModel.EMailAddress);
+			var entity = new ShopLegalEntityController(ctx).GetDefaultEntity();
+			Assert.Single(entity.PaymentMethods, p => p.IsActive);
+			var category = new ShopCategoryInListController(ctx).GetRootCategories().Single();
+			Assert.Equal(2, new ShopArticleInListController(ctx).GetArticlesInCategory(category.Id).Count());
+			// The pages the template brings are the ones its legal entity links as terms, withdrawal and shipment costs.
+			var pages = _project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All)
+				.Select(p => p.BuildObjectIDString()).ToList();
+			Assert.Empty(new[] { entity.AgbPageOid, entity.RevocationPageOid, entity.ShipmentCostsPageOid }.Except(pages));
+		}
+
+		[Fact]
+		public void TheRibbonShowsTheShopTabOnceTheShopIsFilled()
+		{
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			using (var mainForm = new MainForm())
+			{
+				context.MainForm = mainForm;
+				var ribbon = (Control)field(mainForm, "ribbon");
+				Func<bool> shopTabShown = () => ribbon.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Any(i => i.Text == "Shop");
+				mainForm.PerformUpdateUI();
+				Assert.False(shopTabShown());
+
+				fill();
+				// The main window's next UI update, without a click on another tab.
+				mainForm.PerformUpdateUI();
+
+				Assert.True(shopTabShown());
+			}
+		}
+
+		[Fact]
+		public void TheConfigurationStoresTheShopsNameAndEMailAndKeepsThePagesOfTabsNotShown()
+		{
+			fill();
+			var pagesBefore = new ShopLegalEntityController(MainHost.Instance.ShopContext).GetDefaultEntity().AgbPageOid;
+
+			// As the ribbon's "Shop configuration" opens it; the user fills the first tab and clicks OK.
+			using (var form = new ShopSettingsEditForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				var main = field(form, "mainSettingsControl");
+				((Control)field(main, "nameTextBox")).Text = "Mein Laden";
+				((Control)field(main, "shopEMailAddressControl")).Text = "laden@example.org";
+				((Control)field(main, "shopPasswordTextBox")).Text = "geheim";
+				Application.DoEvents();
+				var ok = (MySimpleButton)field(form, "CmdOK");
+				Assert.True(ok.Enabled);
+				ok.PerformClick();
+				form.Close();
+			}
+
+			var ctx = MainHost.Instance.ShopContext;
+			var settings = new ShopSettingsController(ctx).GetSettings().CoreModel;
+			Assert.Equal("Mein Laden", settings.ShopName);
+			Assert.Equal("laden@example.org", settings.EMailAddress);
+			Assert.Equal(pagesBefore, new ShopLegalEntityController(ctx).GetDefaultEntity().AgbPageOid);
+		}
+
+		[Fact]
+		public void TheArticlesDialogListsTheCategoriesAndTheArticlesOfTheOneChosen()
+		{
+			fill();
+
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				var tree = (TreeList)field(field(form, "categoriesControl"), "categoriesTreeList");
+				Assert.Equal(new[] { "Alle Artikel", "Produkte" }, tree.Nodes.Select(n => n.GetDisplayText(tree.Columns.ColumnByFieldName("Name"))));
+
+				tree.FocusedNode = tree.Nodes[1];
+				Application.DoEvents();
+				var grid = (DevExpress.XtraGrid.GridControl)field(field(form, "articlesControl"), "articlesGridControl");
+				Assert.Equal(2, ((IList)grid.DataSource).Count);
+				form.Close();
+			}
+		}
+	}
+}
