@@ -17,6 +17,22 @@ namespace ExtendedToolTipsLibrary.Base
             StartPosition = FormStartPosition.Manual;
         }
 
+        private const int WS_EX_DLGMODALFRAME = 0x1;
+
+        /// <summary>
+        /// Leaves out the dialog frame that mono gives a form without an icon even when it has no
+        /// border, which would make the client area smaller than the form.
+        /// </summary>
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                var cp = base.CreateParams;
+                cp.ExStyle &= ~WS_EX_DLGMODALFRAME;
+                return cp;
+            }
+        }
+
         protected internal virtual void CloseOrHide()
         {
             Hide();

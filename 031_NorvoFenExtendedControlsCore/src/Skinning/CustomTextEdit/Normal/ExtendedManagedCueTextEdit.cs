@@ -83,7 +83,11 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal
         {
             base.OnClick(e);
             if (_owner != null)
+            {
+                // The click lands on the label where HTTRANSPARENT is not honoured (mono): give the box the focus it would get.
+                _owner.Focus();
                 InvokeOnClick(_owner, EventArgs.Empty);
+            }
         }
     }
 
