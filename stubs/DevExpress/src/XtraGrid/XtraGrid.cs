@@ -63,7 +63,12 @@ namespace DevExpress.XtraGrid
 		public bool UseEmbeddedNavigator { get; set; }
 		public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
 		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
-		public object DataSource { get { return dataSource; } set { dataSource = value; RefreshDataSource(); } }
+		public object DataSource { get { return dataSource; } set { dataSource = value; BindList(ListBindingHelper.GetList(value, DataMember) as IBindingList); RefreshDataSource(); } }
+		IBindingList boundList;
+		/// <summary>Follows the bound list: rows added or removed after it was attached show at once.</summary>
+		void BindList(IBindingList list) { if (boundList != null) boundList.ListChanged -= OnBoundListChanged; boundList = list; if (list != null) list.ListChanged += OnBoundListChanged; }
+		void OnBoundListChanged(object sender, ListChangedEventArgs e) { RefreshDataSource(); }
+		protected override void Dispose(bool disposing) { if (disposing) BindList(null); base.Dispose(disposing); }
 		public string DataMember { get; set; }
 		public void RefreshDataSource() { var v = MainView; if (v != null) v.RefreshData(); }
 		/// <summary>Builds the view's rows from the data source now (before the grid is first shown).</summary>

@@ -543,7 +543,7 @@ namespace DevExpress.XtraTreeList
 			var row = ViewInfo.RowsInfo.FirstOrDefault(r => r.Bounds.Contains(pt));
 			if (row == null) { hi.HitInfoType = pt.Y < HeaderHeight ? HitInfoType.Column : HitInfoType.Empty; return hi; }
 			hi.Node = row.Node; hi.Bounds = row.Bounds; hi.Column = Columns.FirstOrDefault(c => c.Visible);
-			hi.HitInfoType = row.ButtonBounds.Contains(pt) && row.Node.HasChildren ? HitInfoType.Button : row.ImageBounds.Contains(pt) ? HitInfoType.SelectImage : pt.X < row.ButtonBounds.Left ? HitInfoType.Indent : HitInfoType.Cell;
+			hi.HitInfoType = row.ButtonBounds.Contains(pt) && row.Node.HasChildren ? HitInfoType.Button : row.CheckBounds.Contains(pt) ? HitInfoType.CheckBox : row.ImageBounds.Contains(pt) ? HitInfoType.SelectImage : pt.X < row.ButtonBounds.Left ? HitInfoType.Indent : HitInfoType.Cell;
 			return hi;
 		}
 
@@ -576,6 +576,7 @@ namespace DevExpress.XtraTreeList
 			var hi = CalcHitInfo(e.Location);
 			if (hi.Node == null) return;
 			if (hi.HitInfoType == HitInfoType.Button) { hi.Node.Expanded = !hi.Node.Expanded; return; }
+			if (hi.HitInfoType == HitInfoType.CheckBox && e.Button == MouseButtons.Left) { hi.Node.Checked = !hi.Node.Checked; return; }
 			if (e.Button == MouseButtons.Right && PopupMenuShowing != null) PopupMenuShowing(this, new PopupMenuShowingEventArgs(e.Location, hi));
 			if (OptionsSelection.MultiSelect && (ModifierKeys & Keys.Control) != 0) { Selection.AddRemove(hi.Node); focusedNode = hi.Node; Invalidate(); }
 			else FocusedNode = hi.Node;
@@ -733,6 +734,7 @@ namespace DevExpress.XtraTreeList.ViewInfo
 		public TreeListNode Node { get; internal set; }
 		public Rectangle IndentBounds { get; internal set; }
 		public Rectangle ButtonBounds { get; internal set; }
+		public Rectangle CheckBounds { get; internal set; }
 		public Rectangle ImageBounds { get; internal set; }
 		public Rectangle CellBounds { get; internal set; }
 		public List<CellInfo> Cells { get; } = new List<CellInfo>();
@@ -770,6 +772,7 @@ namespace DevExpress.XtraTreeList.ViewInfo
 				r.IndentBounds = new Rectangle(client.X, y, Math.Max(0, indent - lw), h);
 				r.ButtonBounds = tl.OptionsView.ShowRoot || n.Level > 0 ? new Rectangle(client.X + indent - lw, y, lw, h) : Rectangle.Empty;
 				var ix = client.X + indent;
+				if (tl.OptionsView.ShowCheckBoxes) { r.CheckBounds = new Rectangle(ix, y, 18, h); ix += 18; }
 				r.ImageBounds = imgSize.IsEmpty ? new Rectangle(ix, y, 0, h) : new Rectangle(ix, y + (h - imgSize.Height) / 2, imgSize.Width, imgSize.Height);
 				r.CellBounds = Rectangle.FromLTRB(r.ImageBounds.Right + 2, y, client.Right, y + h);
 				var cols = tl.Columns.GetDisplayedColumns(); var cx = client.X;
@@ -852,6 +855,12 @@ namespace DevExpress.XtraTreeList.Painter
 					var be = new CustomDrawNodeButtonEventArgs(cache, r.ButtonBounds, appearance, n, new OpenCloseButtonInfoArgs { Cache = cache, Bounds = r.ButtonBounds, Expanded = n.Expanded }, new OpenCloseButtonObjectPainter(tl.LookAndFeel.ActiveLookAndFeel));
 					tl.RaiseCustomDrawNodeButton(be);
 					if (!be.Handled) PaintHelper.DrawOpenCloseButton(be);
+				}
+				if (!r.CheckBounds.IsEmpty)
+				{
+					var ce0 = new CustomDrawNodeCheckBoxEventArgs(cache, r.CheckBounds, appearance, n, new BaseCheckObjectInfoArgs(appearance) { Cache = cache, Bounds = r.CheckBounds, CheckState = n.CheckState }, new BaseCheckObjectPainter());
+					tl.RaiseCustomDrawNodeCheckBox(ce0);
+					if (!ce0.Handled) ce0.Painter.DrawObject(ce0.ObjectArgs);
 				}
 				var ie = new CustomDrawNodeImagesEventArgs(cache, r.ImageBounds, appearance, n) { SelectRect = r.ImageBounds };
 				tl.RaiseCustomDrawNodeImages(ie);
