@@ -79,7 +79,10 @@ public class TextTabButton : CheckButton
 
     private Size calcSize(string text)
     {
-        using (Graphics g = CreateGraphics())
+        // Measured on a bitmap, not on the button: a handle made before the button has its parent stays
+        // a top-level window under mono, and the button never shows on its strip.
+        using (var bitmap = new Bitmap(1, 1))
+        using (Graphics g = Graphics.FromImage(bitmap))
         {
             return TextUtils.GetStringSize(g, text, Owner.Dimensions.Font);
         }
