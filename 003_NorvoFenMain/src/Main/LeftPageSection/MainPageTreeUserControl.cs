@@ -841,11 +841,11 @@ namespace NorvoFen.Main.Main.LeftPageSection
                 var url = new WebPageController(webProject).GetAbsolutePageUrlOnWebServer(page, layout, new StoreInformation(OutputFlavor.IntegratedHttpPost));
 
                 var barcodeEncoder = new MessagingToolkit.Barcode.BarcodeEncoder();
-                // The image is disposed when this block ends, after it has been placed on the
-                // clipboard.
+                // The clipboard gets a copy of its own (mono's clipboard keeps the object it is given
+                // and reads it later); this image is disposed when the block ends.
                 using (Image image = barcodeEncoder.Encode(MessagingToolkit.Barcode.BarcodeFormat.QRCode, url))
                 {
-                    System.Windows.Forms.Clipboard.SetImage(image);
+                    System.Windows.Forms.Clipboard.SetImage(new Bitmap(image));
 
                     var messageBoxInformation = new MyMessageBoxInformation
                     {
