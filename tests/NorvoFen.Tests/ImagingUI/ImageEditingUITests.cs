@@ -15,6 +15,8 @@ using NorvoFen.ImageEditing.UI;
 using NorvoFen.ImageEditing.UI.Canvas;
 using NorvoFen.ImageEditing.UI.HeaderContainers;
 using NorvoFen.ImageEditing.UI.HeaderEditControls.Crop;
+using NorvoFen.ImageEditing.UI.HeaderEditControls.Rotate;
+using NorvoFen.ExtendedControls.Core.Specialized.TextTabs.Button;
 using NorvoFen.ImageEditing.UI.UIImageOperations;
 using NorvoFen.ImageEditing.UIFull;
 using NorvoFen.ImageEditing.UIFull.Forms;
@@ -51,9 +53,41 @@ namespace NorvoFen.Tests.ImagingUI
         [Fact]
         public void CropThroughTheEditorCutsTheChosenSquare()
         {
-            // The editor's background work reports back through this thread's message loop, as in the program
-            // (mono's own WinForms context, which its controls install, posts to the thread that first made one,
-            // which may be another test's).
+            OnThisThreadsLoop(CropThroughTheEditor);
+        }
+
+        [Fact]
+        public void RotateTabShowsItsButtonsOnTheirStripAndTurnsThePicture()
+        {
+            OnThisThreadsLoop(() =>
+            {
+                using (var original = Pattern(120, 80))
+                using (var form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(300, 300), Size = new Size(800, 600) })
+                {
+                    var (header, container, canvas, controller) = ShowEditor(form, original, new UIControlsControllerParameters { AllowResize = true, AllowRotate = true });
+                    SelectTab<RotateImageOperation>(header);
+
+                    // The buttons are made while the tab is still hidden; they show on its strip once it is shown.
+                    var rotate = container.Controls.OfType<RotateHeaderEditControl>().Single();
+                    var strip = rotate.RectangleToScreen(rotate.ClientRectangle);
+                    var buttons = rotate.Controls.OfType<TextTabButton>().ToList();
+                    Assert.Equal(rotate.ElementCount, buttons.Count);
+                    foreach (var button in buttons)
+                        Assert.True(strip.Contains(button.RectangleToScreen(button.ClientRectangle)), $"{button.Text} at {button.RectangleToScreen(button.ClientRectangle)}, strip {strip}");
+
+                    // The user clicks "90°" and sees the picture turned.
+                    buttons[Enumerable.Range(0, rotate.ElementCount).First(i => ((RotateImageOperation.RotateInfo)rotate.GetElementAt(i).Tag).Degrees == 90)].Checked = true;
+                    for (var until = DateTime.Now.AddSeconds(10); canvas.GetWorkingCopyImage().Width != 80 && DateTime.Now < until; Thread.Sleep(10)) Application.DoEvents();
+                    Assert.Equal(new Size(80, 120), canvas.GetWorkingCopyImage().Size);
+                }
+            });
+        }
+
+        // The editor's background work reports back through this thread's message loop, as in the program
+        // (mono's own WinForms context, which its controls install, posts to the thread that first made one,
+        // which may be another test's).
+        private static void OnThisThreadsLoop(Action work)
+        {
             var outer = SynchronizationContext.Current;
             var autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
             WindowsFormsSynchronizationContext.AutoInstall = false;
@@ -62,7 +96,7 @@ namespace NorvoFen.Tests.ImagingUI
                 SynchronizationContext.SetSynchronizationContext(context);
                 try
                 {
-                    CropThroughTheEditor();
+                    work();
                 }
                 finally
                 {
@@ -85,30 +119,41 @@ namespace NorvoFen.Tests.ImagingUI
             public void Dispose() => _control.Dispose();
         }
 
+        // The full editor's parts as EditImageForm lays them out: tabs, the tab's edit strip, the picture.
+        private static (HeaderOverviewControl, HeaderEditContainerControl, ImageCanvasControl, UIControlsController) ShowEditor(Form form, Bitmap original, UIControlsControllerParameters parameters)
+        {
+            var header = new HeaderOverviewControl { Dock = DockStyle.Top, Height = 40 };
+            var container = new HeaderEditContainerControl { Dock = DockStyle.Top, Height = 89 };
+            var canvas = new ImageCanvasControl { Dock = DockStyle.Fill };
+            form.Controls.Add(canvas);
+            form.Controls.Add(container);
+            form.Controls.Add(header);
+
+            var controller = new UIControlsController();
+            controller.Initialize(parameters);
+            controller.Connect(header, container, canvas);
+            controller.SetImages((Image)original.Clone(), original, true, true);
+            form.Show();
+            Pump();
+            return (header, container, canvas, controller);
+        }
+
+        private static void SelectTab<TOperation>(HeaderOverviewControl header)
+        {
+            header.SelectItemAt(Enumerable.Range(0, header.ItemCount)
+                .First(i => ((BaseUIImageOperation)header.GetHeaderItemAt(i).Tag).UnderlyingImageOperation is TOperation));
+            Pump();
+        }
+
         private static void CropThroughTheEditor()
         {
             using (var original = Pattern(120, 80))
             using (var form = new Form { Size = new Size(800, 600) })
             {
-                var header = new HeaderOverviewControl { Dock = DockStyle.Top, Height = 40 };
-                var container = new HeaderEditContainerControl { Dock = DockStyle.Top, Height = 89 };
-                var canvas = new ImageCanvasControl { Dock = DockStyle.Fill };
-                form.Controls.Add(canvas);
-                form.Controls.Add(container);
-                form.Controls.Add(header);
-
-                var controller = new UIControlsController();
-                controller.Initialize(new UIControlsControllerParameters { AllowResize = true, AllowCrop = true });
-                controller.Connect(header, container, canvas);
-                controller.SetImages((Image)original.Clone(), original, true, true);
-                form.Show();
-                Pump();
+                var (header, container, canvas, controller) = ShowEditor(form, original, new UIControlsControllerParameters { AllowResize = true, AllowCrop = true });
 
                 // The user picks the crop tab, then the square ratio, then applies.
-                var cropTab = Enumerable.Range(0, header.ItemCount)
-                    .First(i => ((BaseUIImageOperation)header.GetHeaderItemAt(i).Tag).UnderlyingImageOperation is CropImageOperation);
-                header.SelectItemAt(cropTab);
-                Pump();
+                SelectTab<CropImageOperation>(header);
                 var cropControl = container.Controls.OfType<CropHeaderEditControl>().Single();
                 var ratios = cropControl.Controls.OfType<TextTabsImageEditingControl>().Single();
                 ratios.SelectedIndex = Enumerable.Range(0, ratios.ElementCount)

@@ -9,6 +9,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.PageContent.Articles.Styles.Overview;
 using NorvoFen.Main.PageContent.Articles.Styles.Storing;
@@ -164,6 +165,76 @@ namespace NorvoFen.Tests.MainProgram
 			}
 
 			Assert.Equal("Servus Welt", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+		}
+
+		[Fact]
+		public void FindListsTheMatchesOfItsFirstSearch()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Kontakt";
+			page.Store();
+
+			// As the host's start makes it: where dialogs keep their place while the program runs.
+			if (MainHost.Instance.ApplicationLifetimeStorage == null)
+			{
+				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationLifetimeStorage)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new PersistentInMemoryPairStorage() });
+			}
+
+			// As the ribbon's Find opens the dialog: the user types the text and clicks the search button.
+			using (var form = new SearchForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				((Control)field(form, "searchForComboBox")).Text = "Kontakt";
+				((MySimpleButton)field(form, "buttonSearch")).PerformClick();
+				for (var until = DateTime.Now.AddSeconds(20); field(form, "_state").ToString() != "Finished" && DateTime.Now < until; Thread.Sleep(50))
+				{
+					Application.DoEvents();
+				}
+
+				var results = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)field(form, "resultGridControl")).MainView;
+				Assert.Contains(results.Columns.Where(c => c.Visible), c => results.GetRowCellDisplayText(0, c) == "Kontakt");
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void TheQrCodeCopiedTwiceStaysReadableOnTheClipboard()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Kontakt";
+			page.Store();
+
+			// The main window's page tree, with the project's pages and the first one selected.
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			using (var mainForm = new MainForm())
+			{
+				context.MainForm = mainForm;
+				var pages = mainForm.PageTreeControl;
+				pages.SetHeader(new Panel());
+				pages.Refill();
+				Assert.Equal("Kontakt", pages.TreeView.SelectedPage.Name);
+
+				// The user answers each "copied" notice; the next right-click reads the clipboard again.
+				EventHandler idle = (s, e) => Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault(f => f.Visible)?.Close();
+				Application.Idle += idle;
+				try
+				{
+					for (var i = 0; i < 2; i++)
+					{
+						typeof(MainPageTreeUserControl).GetMethod("buttonCopyQRCode_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pages, new object[] { null, null });
+					}
+				}
+				finally
+				{
+					Application.Idle -= idle;
+				}
+
+				Assert.True(System.Windows.Forms.Clipboard.ContainsImage());
+				// The dialogs of the tests after this one find no closed main window.
+				context.MainForm = null;
+			}
 		}
 
 		private static System.Collections.Generic.IEnumerable<MySimpleButton> allButtons(Control parent)

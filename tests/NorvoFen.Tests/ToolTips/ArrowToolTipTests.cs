@@ -41,6 +41,35 @@ namespace NorvoFen.Tests.ToolTips
             }
         }
 
+        [Theory]
+        [InlineData(ArrowToolTipDisplaySide.Below)]
+        [InlineData(ArrowToolTipDisplaySide.RightOf)]
+        public void ItsButtonsAndTextStayInsideTheBalloonItShrinksTo(ArrowToolTipDisplaySide side)
+        {
+            using (var owner = new Form { StartPosition = FormStartPosition.Manual, Left = 200, Top = 300, Width = 400, Height = 300 })
+            {
+                var button = new Button { Left = 50, Top = 50 };
+                owner.Controls.Add(button);
+                owner.Show();
+                ArrowToolTipController.ShowToolTip(button,
+                    new ArrowToolTipInformation { Title = "Tip", Text = "Click here to publish.", HasNextButton = true, HasPrevButton = true }, side);
+                Application.DoEvents();
+
+                var tip = owner.OwnedForms.OfType<ArrowToolTipForm>().Single();
+                // The text is short: the balloon is made lower than the designer's.
+                Assert.True(tip.Height < 140, $"height {tip.Height}");
+                var panel = Child<Panel>(tip, "panel1");
+                foreach (var name in new[] { "buttonNext", "buttonPrev", "closeLabel", "textLabel" })
+                {
+                    var part = Child<Control>(tip, name);
+                    Assert.True(panel.ClientRectangle.Contains(part.Bounds), $"{name} {part.Bounds} outside {panel.ClientRectangle}");
+                }
+                var text = Child<Label>(tip, "textLabel");
+                Assert.True(text.Height >= TextRenderer.MeasureText(text.Text, text.Font).Height, $"text {text.Height} high");
+                tip.Close();
+            }
+        }
+
         [Fact]
         public void WithoutTitleTheTextTakesItsPlaceAndCloseCanBeRefused()
         {
