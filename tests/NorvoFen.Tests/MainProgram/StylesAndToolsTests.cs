@@ -225,15 +225,14 @@ namespace NorvoFen.Tests.MainProgram
 					{
 						typeof(MainPageTreeUserControl).GetMethod("buttonCopyQRCode_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pages, new object[] { null, null });
 					}
+					Assert.True(System.Windows.Forms.Clipboard.ContainsImage());
 				}
 				finally
 				{
 					Application.Idle -= idle;
+					// The dialogs of the tests after this one find no closed main window.
+					context.MainForm = null;
 				}
-
-				Assert.True(System.Windows.Forms.Clipboard.ContainsImage());
-				// The dialogs of the tests after this one find no closed main window.
-				context.MainForm = null;
 			}
 		}
 
