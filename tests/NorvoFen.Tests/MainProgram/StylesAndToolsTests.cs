@@ -15,6 +15,7 @@ using NorvoFen.Main.PageContent.Articles.Styles.Storing;
 using NorvoFen.Main.Tools.SearchAndReplace;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
@@ -164,6 +165,72 @@ namespace NorvoFen.Tests.MainProgram
 			}
 
 			Assert.Equal("Servus Welt", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+		}
+
+		[Fact]
+		public void TheLayoutDesignerOpensOnTheShippedLayoutAndItsColourChangeIsWhatTheProjectUses()
+		{
+			// The Designer menu asks whether the project's layout may be copied into the project (its licence).
+			var layout = _project.GetLayout(true);
+			var select = typeof(MainForm).Assembly.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers.LayoutDesignerLayoutAndVariantSelectController");
+			Assert.True((bool)select.GetMethod("CanCopyLayoutLocally", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { layout, _project }));
+
+			// "Edit layout": the designer's editor and its working copy of the project's layouts folder, which a new project lacks.
+			using (new NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.FullEditor())
+			{
+			}
+
+			var contextType = select.Assembly.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers.LayoutEditingTemporaryContext");
+			var context = Activator.CreateInstance(contextType, _project, layout, _project.GetVariant(true));
+			contextType.GetMethod("Create").Invoke(context, null);
+			var temporary = (ZlpDirectoryInfo)contextType.GetProperty("AutomaticVariantTemporaryFolderPath").GetValue(context);
+			try
+			{
+				// Saving a changed colour of the program's own layout records the project's automatic variant, as the designer does.
+				var variant = _project.GetVariant(true);
+				variant.Values["color-background"] = "#ffeecc";
+				var recorded = new NorvoFen.RuntimeBusinessLogic.Layouts.Variants.LayoutVariant(
+					NorvoFen.RuntimeBusinessLogic.Layouts.Variants.LayoutVariantController.RecordAutomaticVariant(layout, variant, temporary));
+				contextType.GetMethod("CopyBack").Invoke(context, null);
+				_project.SettingsLayout.VariantFolderName = recorded.FolderNameIntelligent;
+				_project.SettingsLayout.Store();
+			}
+			finally
+			{
+				contextType.GetMethod("Destroy").Invoke(context, null);
+			}
+
+			_project.ClearInMemoryCache();
+			Assert.Equal("#ffeecc", _project.GetVariant(true).Values["color-background"]);
+		}
+
+		[Fact]
+		public void AFieldOfAWidgetIsRenamedInItsEditDialogAndKept()
+		{
+			var style = new WebArticleStyle("Teaser") { UIName = "Anreißer" };
+			style.AddFieldDefinition(new NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.WebStyleFieldDefinitionTextBoxSingleLine { Name = "Text", Label = "Text" });
+			answerStoreLocation(FolderScope.PersonalLayout);
+			var storer = typeof(ArticleStylesForm).Assembly.GetType("NorvoFen.Main.PageContent.Articles.Styles.EditStyle.ArticleStyleStorer");
+			Assert.True((bool)storer.GetMethod("Store").Invoke(null, new object[] { style, OpenFor.New, null }));
+			_project.ClearInMemoryCache();
+
+			// The widgets dialog's edit button opens the widget's dialog: its fields list shows the widget's fields.
+			using (var form = new NorvoFen.Main.PageContent.Articles.Styles.EditStyle.ArticleStyleEditForm())
+			{
+				form.Initialize(_project.StyleManager.GetArticleStyleByName("Teaser"), OpenFor.Normal);
+				form.Show();
+				Application.DoEvents();
+				var fields = field(field(field(form, "widgetContent"), "_styleFieldsEditControl"), "elementsTreeList");
+				Assert.Equal(1, ((dynamic)fields).Nodes.Count);
+
+				// The field's edit dialog renames it; OK stores the widget.
+				var copy = (WebArticleStyle)form.GetType().GetProperty("_styleWorkingCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+				copy.FieldDefinitions[0].Label = "Haupttext";
+				((IButtonControl)field(form, "buttonOK")).PerformClick();
+			}
+
+			_project.ClearInMemoryCache();
+			Assert.Equal("Haupttext", _project.StyleManager.GetArticleStyleByName("Teaser").FieldDefinitions[0].Label);
 		}
 
 		private static System.Collections.Generic.IEnumerable<MySimpleButton> allButtons(Control parent)

@@ -22,7 +22,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Configuration
 		public int Version { get; set; }
 
 		[JsonConverter(typeof(StringEnumConverter))]
-		public MinimumLayoutLicense MinLic { get; set; }
+		public MinimumLayoutLicense MinLic { get; set; } = MinimumLayoutLicense.Automatic;
 
 		/// <summary>Whether the layout came from the layout library (and is checked there for updates).</summary>
 		public bool WasDownloaded { get; set; }

@@ -7,7 +7,6 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Configuration
 	{
 		[Description(@"Kostenlos")]
 		Free,
-		Default,
 		Automatic,
 		FreeLayout,
 		AllLicenses,
@@ -24,7 +23,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Configuration
 		Feature_Designer,
 
 		/// <summary>The name the new-website wizard uses for a project template that needs no licence.</summary>
-		None = Basic
+		None = Basic,
+
+		/// <summary>The name the layout lists' licence banner uses for a layout that needs no licence.</summary>
+		Default = Automatic
 	}
 
 	public static class MinimumLayoutLicenseExtensions

@@ -8,7 +8,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 	/// <summary>
 	/// The folders of one scope for one kind of thing:
 	/// <list type="bullet">
-	/// <item>layouts: "Layouts" in the project's folder (<see cref="FolderScope.Local"/>), the user's
+	/// <item>layouts: "layouts" in the project's folder (<see cref="FolderScope.Local"/>), the user's
 	/// layouts folder (<see cref="FolderScope.Global"/>), "Layouts" in the program's folder
 	/// (<see cref="FolderScope.Product"/>, where the default layout ships);</item>
 	/// <item>article styles (widgets): "Widgets" in the project's folder (<see cref="FolderScope.PersonalLayout"/>),
@@ -20,8 +20,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 	/// </summary>
 	public class FolderScopeController
 	{
-		/// <summary>The sub folder with the layouts, in the project's and the program's folder.</summary>
+		/// <summary>The sub folder with the layouts in the program's folder.</summary>
 		public const string LayoutsFolderName = @"Layouts";
+
+		/// <summary>The sub folder with the project's own layouts and variants (the name the layout designer copies).</summary>
+		public const string ProjectLayoutsFolderName = @"layouts";
 
 		/// <summary>The sub folder with the article styles, in the project's folder and in a layout.</summary>
 		public const string StylesFolderName = @"Widgets";
@@ -73,7 +76,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Scopes
 					switch (scope)
 					{
 						case FolderScope.Local:
-							return project?.BaseFolderPath.CombineDirectory(LayoutsFolderName);
+							return project?.BaseFolderPath.CombineDirectory(ProjectLayoutsFolderName);
 						case FolderScope.Global:
 							return storage?.GlobalLayoutsFolder;
 						case FolderScope.Product:

@@ -19,17 +19,43 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Variants
 		/// <summary>The variants in the layout's "Variants" folder, by folder name; they take the layout's scope.</summary>
 		public List<LayoutVariant> ReadAllVariants(Layout layout)
 		{
+			// The project's own variants (the automatic variants that the layout designer records)
+			// stand in the project's "layouts" folder and come before the layout's own.
+			var project = _context?.Project;
+			var result = project == null || layout == null
+				? new List<LayoutVariant>()
+				: ReadVariantsBeside(project.BaseFolderPath.CombineDirectory(FolderScopeController.ProjectLayoutsFolderName), layout, FolderScope.Automatic);
+
 			var folder = layout?.VariantsFolderPath;
-			if (folder == null || !folder.Exists)
+			if (folder != null && folder.Exists)
 			{
-				return new List<LayoutVariant>();
+				result.AddRange(folder.GetDirectories()
+					.Where(d => d.CombineFile(LayoutVariant.ValuesFileName).Exists)
+					.Where(d => result.All(r => !string.Equals(r.FolderNameIntelligent, d.Name, System.StringComparison.OrdinalIgnoreCase)))
+					.OrderBy(d => d.Name, System.StringComparer.OrdinalIgnoreCase)
+					.Select(d => new LayoutVariant(d) { Scope = layout.Scope }));
 			}
 
-			return folder.GetDirectories()
-				.Where(d => d.CombineFile(LayoutVariant.ValuesFileName).Exists)
-				.OrderBy(d => d.Name, System.StringComparer.OrdinalIgnoreCase)
-				.Select(d => new LayoutVariant(d) { Scope = layout.Scope })
-				.ToList();
+			return result;
+		}
+
+		/// <summary>
+		/// The variants of the layout's folder inside another layouts folder (its variants folder
+		/// named in any case), with the given scope.
+		/// </summary>
+		internal static List<LayoutVariant> ReadVariantsBeside(ZlpDirectoryInfo layoutsFolder, Layout layout, FolderScope scope)
+		{
+			var layoutFolder = layoutsFolder?.CombineDirectory(layout.FolderNameIntelligent);
+			var variantsFolder = layoutFolder != null && layoutFolder.Exists
+				? layoutFolder.GetDirectories().FirstOrDefault(d => string.Equals(d.Name, Layout.VariantsFolderName, System.StringComparison.OrdinalIgnoreCase))
+				: null;
+			return variantsFolder == null
+				? new List<LayoutVariant>()
+				: variantsFolder.GetDirectories()
+					.Where(d => d.CombineFile(LayoutVariant.ValuesFileName).Exists)
+					.OrderBy(d => d.Name, System.StringComparer.OrdinalIgnoreCase)
+					.Select(d => new LayoutVariant(d) { Scope = scope })
+					.ToList();
 		}
 
 		public bool HasAnyVariants(Layout layout)

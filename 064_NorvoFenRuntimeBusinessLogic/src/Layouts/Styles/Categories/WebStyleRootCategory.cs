@@ -55,8 +55,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Categories
 		{
 			if (!filePath.Exists)
 			{
-				// The styles that name no category (all of them, without a file) stand in the default category.
-				return new List<WebStyleRootCategory> { new WebStyleRootCategory(webProject) { InternalName = DefaultName, UIName = DefaultName, IsDefaultCategory = true } };
+				// The styles that name no category (all of them, without a file) stand in the default category and its default sub category.
+				return new List<WebStyleRootCategory> { new WebStyleRootCategory(webProject) { InternalName = DefaultName, UIName = DefaultName, IsDefaultCategory = true,
+					ChildCategories = { new WebStyleChildCategory { InternalName = WebStyleChildCategory.DefaultName, UIName = WebStyleChildCategory.DefaultName, IsDefaultChildCategory = true } } } };
 			}
 
 			var categories = JsonConvert.DeserializeObject<List<WebStyleRootCategory>>(filePath.ReadAllText()) ?? new List<WebStyleRootCategory>();

@@ -43,18 +43,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Locator
 
 		protected override List<LayoutVariant> ReadAllVariants(Layout layout)
 		{
-			var result = new List<LayoutVariant>();
-			var layoutFolder = _alternativeFolder?.CombineDirectory(layout.FolderNameIntelligent);
-			var variantsFolder = layoutFolder != null && layoutFolder.Exists
-				? layoutFolder.GetDirectories().FirstOrDefault(d => string.Equals(d.Name, Layout.VariantsFolderName, StringComparison.OrdinalIgnoreCase))
-				: null;
-			if (variantsFolder != null)
-			{
-				result.AddRange(variantsFolder.GetDirectories()
-					.Where(d => d.CombineFile(LayoutVariant.ValuesFileName).Exists)
-					.OrderBy(d => d.Name, StringComparer.OrdinalIgnoreCase)
-					.Select(d => new LayoutVariant(d) { Scope = FolderScope.Memory }));
-			}
+			var result = ScopedVariantReadController.ReadVariantsBeside(_alternativeFolder, layout, FolderScope.Memory);
 
 			result.AddRange(new ScopedVariantReadController(null).ReadAllVariants(layout)
 				.Where(v => result.All(r => !string.Equals(r.FolderNameIntelligent, v.FolderNameIntelligent, StringComparison.OrdinalIgnoreCase))));

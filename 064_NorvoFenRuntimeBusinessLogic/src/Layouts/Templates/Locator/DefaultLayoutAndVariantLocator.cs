@@ -57,7 +57,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Locator
 
 		protected override List<LayoutVariant> ReadAllVariants(Layout layout)
 		{
-			return new ScopedVariantReadController(_searchContext).ReadAllVariants(layout);
+			return new ScopedVariantReadController(_searchContext ?? new FolderScopeSearchContext(
+				Project?.Context.GlobalFolderEnvironment, null, null, Project, null, null)).ReadAllVariants(layout);
 		}
 	}
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Windows.Forms;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration.Skins;
 using DevExpress.XtraEditors.Controls;
@@ -26,6 +28,14 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors
 			grid.ViewBackColor = appearanceInfos.TextBoxAppearanceInfos.DialogTextBoxBackgroundColor;
 			grid.CategoryForeColor = appearanceInfos.DialogElementTextColor;
 			grid.CommandsForeColor = appearanceInfos.DialogElementTextColor;
+
+			// Mono's property grid has none of the following colours; calling them would fail the
+			// whole method there, so they stand in a method of their own.
+			if (Type.GetType(@"Mono.Runtime") == null) applyColorsMonoLacks(grid, appearanceInfos);
+		}
+
+		private static void applyColorsMonoLacks(MyBorderColorPropertyGridControl grid, MyDialogElementAppearanceInfos appearanceInfos)
+		{
 			grid.SelectedItemWithFocusForeColor = appearanceInfos.DialogElementTextColor;
 			grid.DisabledItemForeColor = appearanceInfos.DisabledTextColor;
 			grid.SelectedItemWithFocusBackColor = appearanceInfos.SelectedItemBackgroundColor;

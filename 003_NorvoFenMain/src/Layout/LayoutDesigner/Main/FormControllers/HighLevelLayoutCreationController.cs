@@ -20,6 +20,11 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 
 			ZlpDirectoryInfo layoutsFolder = webProject.Context.GlobalFolderEnvironment.FolderStorageManager.GlobalLayoutsFolder;
 			ZlpDirectoryInfo newFolder = new ZlpDirectoryInfo(ProducerFileHelper.GetUniqueFolderNameInFolder(layoutsFolder.FullName, sourceLayout.FolderName));
+			// The project finds its layout by folder name in every scope, so the copy must not keep the name of the layout it copies.
+			if (string.Equals(newFolder.Name, sourceLayout.FolderName, System.StringComparison.OrdinalIgnoreCase))
+			{
+				newFolder = new ZlpDirectoryInfo(ProducerFileHelper.GetUniqueFolderNameInFolder(layoutsFolder.FullName, sourceLayout.FolderName + " (2)"));
+			}
 			ProducerFileHelper.CopyFolderTree(sourceLayout.BaseFolderPath, newFolder);
 
 			RuntimeBusinessLogic.Layouts.Core.Layout newLayout = new RuntimeBusinessLogic.Layouts.Core.Layout(newFolder);

@@ -81,7 +81,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 			// refused.
 			if (WorkingCopyOfLayout != null || WorkingCopyOfVariant?.Value != null)
 				throw new ZpMainException(Resources.LayoutEditingTemporaryContext_CreateTwice);
-			var originalLayoutAndVariantFolder = _project.BaseFolderPath.CombineDirectory("layouts");
+			var originalLayoutAndVariantFolder = _project.BaseFolderPath.CombineDirectory("layouts").CheckCreate();
 			ZlpSafeFileExtensions.SafeDelete(AutomaticVariantTemporaryFolderPath);
 			AutomaticVariantTemporaryFolderPath =
 				ZlpExtensions.CheckCreate(ZlpExtensions.CombineDirectory(ZlpDirectoryInfo.GetTemp(), $"ZP-LayoutEditor-{DateTime.Now.Ticks}"));

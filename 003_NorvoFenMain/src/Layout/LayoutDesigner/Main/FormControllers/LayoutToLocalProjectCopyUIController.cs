@@ -14,7 +14,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 {
 	/// <summary>
 	/// Copies the project's layout from the user's or the program's layouts into the project's own
-	/// "Layouts" folder. The project keeps the layout's folder name, so from then on the copy in the
+	/// "layouts" folder. The project keeps the layout's folder name, so from then on the copy in the
 	/// project is found first.
 	/// </summary>
 	internal static class LayoutToLocalProjectCopyUIController
@@ -36,7 +36,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 			using (new WaitCursor(owner))
 			{
 				ZlpDirectoryInfo destinationFolder = webProject.BaseFolderPath
-					.CombineDirectory(FolderScopeController.LayoutsFolderName)
+					.CombineDirectory(FolderScopeController.ProjectLayoutsFolderName)
 					.CombineDirectory(layout.FolderName);
 				ProducerFileHelper.CopyFolderTree(layout.BaseFolderPath, destinationFolder);
 

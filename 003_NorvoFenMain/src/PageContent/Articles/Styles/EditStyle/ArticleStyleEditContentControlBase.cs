@@ -35,7 +35,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyle
 
         internal WebArticleStyle Style => Owner?._styleWorkingCopy;
 
-        public void Initialize(ArticleStyleEditForm owner)
+        public virtual void Initialize(ArticleStyleEditForm owner)
         {
             Owner = owner;
         }

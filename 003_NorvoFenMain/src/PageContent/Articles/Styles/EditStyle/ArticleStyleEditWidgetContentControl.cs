@@ -71,11 +71,16 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyle
             _styleFieldsEditControl.PerformUpdateUI();
         }
 
+        /// <summary>The fields list fills itself from the style when it loads, so it gets the style here, before that.</summary>
+        public override void Initialize(ArticleStyleEditForm owner)
+        {
+            base.Initialize(owner);
+            _styleFieldsEditControl.Initialize(Style);
+        }
+
         public override void InitiallyFillLists()
         {
             base.InitiallyFillLists();
-            _styleFieldsEditControl.Initialize(Style);
-            _styleFieldsEditControl.InitiallyFillLists();
 
             _ignoreRootCategoryChanged = true;
             _rootCategoryComboBox.Properties.Items.Clear();
