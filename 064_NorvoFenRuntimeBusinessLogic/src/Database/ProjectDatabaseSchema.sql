@@ -231,3 +231,6 @@ CREATE TABLE [Symlink] (
 ALTER TABLE [Page] ADD [ModifyDate] TEXT;
 ALTER TABLE [Page] ADD [FieldValues] TEXT;
 ALTER TABLE [Page] ADD [TemplatePageID] INTEGER NOT NULL DEFAULT 0;
+
+-- Page keywords (Webbing/Pages/WebPageKeywordsHelper.cs): the words a page's content uses most.
+ALTER TABLE [Page] ADD [Keywords] TEXT;

@@ -13,13 +13,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 
 	/// <summary>
 	/// Brings a project of an older version to the current database schema: the schema file is
-	/// append-only, so an older project's database lacks the tables and indexes added since; the
-	/// upgrade runs their statements as written. The database's "user_version" holds the version a
+	/// append-only, so an older project's database lacks the tables, indexes and columns added since;
+	/// the upgrade runs their statements as written. The database's "user_version" holds the version a
 	/// project was forced to (<see cref="ForceDbVersion"/>); 0 means none was recorded.
 	/// </summary>
 	public static class WebProjectUpgradeController
 	{
 		private static readonly Regex SchemaObjectName = new Regex(@"^CREATE\s+(?:TABLE|INDEX)\s+\[([^\]]+)\]", RegexOptions.IgnoreCase);
+		private static readonly Regex SchemaColumnName = new Regex(@"^ALTER\s+TABLE\s+\[([^\]]+)\]\s+ADD\s+\[([^\]]+)\]", RegexOptions.IgnoreCase);
 
 		/// <summary>The current database version: the number of schema statements.</summary>
 		public static int CurrentDbVersion => readSchemaStatements().Count;
@@ -155,17 +156,28 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 			}
 		}
 
+		/// <summary>Whether the table or index of the name, or the column of a "table.column" name, is there.</summary>
 		private static bool hasSchemaObject(SqliteConnection connection, string name)
 		{
+			var dot = name.IndexOf('.');
 			using (var command = connection.CreateCommand())
 			{
-				command.CommandText = "SELECT COUNT(*) FROM sqlite_master WHERE name = @name";
-				command.Parameters.AddWithValue("@name", name);
+				if (dot < 0)
+				{
+					command.CommandText = "SELECT COUNT(*) FROM sqlite_master WHERE name = @name";
+					command.Parameters.AddWithValue("@name", name);
+				}
+				else
+				{
+					command.CommandText = "SELECT COUNT(*) FROM pragma_table_info(@table) WHERE name = @column";
+					command.Parameters.AddWithValue("@table", name.Substring(0, dot));
+					command.Parameters.AddWithValue("@column", name.Substring(dot + 1));
+				}
 				return Convert.ToInt32(command.ExecuteScalar()) > 0;
 			}
 		}
 
-		/// <summary>The schema's CREATE statements by the name of what they create, in order.</summary>
+		/// <summary>The schema's CREATE statements by the name of what they create, and its ALTER TABLE ... ADD statements by "table.column", in order.</summary>
 		private static Dictionary<string, string> readSchemaStatements()
 		{
 			string schema;
@@ -180,9 +192,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 			{
 				var statement = string.Join("\n", part.Split('\n').Where(l => !l.TrimStart().StartsWith("--"))).Trim();
 				var match = SchemaObjectName.Match(statement);
+				var column = SchemaColumnName.Match(statement);
 				if (match.Success)
 				{
 					result[match.Groups[1].Value] = statement;
+				}
+				else if (column.Success)
+				{
+					result[column.Groups[1].Value + "." + column.Groups[2].Value] = statement;
 				}
 			}
 			return result;

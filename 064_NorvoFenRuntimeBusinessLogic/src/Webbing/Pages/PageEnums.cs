@@ -97,6 +97,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 	{
 		All = 0,
 		Any = All,
+		AcceptAll = All,
 
 		/// <summary>Only pages that must be rendered again.</summary>
 		Dirty = 1,

@@ -196,6 +196,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			return result;
 		}
 
+		/// <summary>Every page below a project folder, at any depth, by the active and dirty modes.</summary>
+		public List<WebPage> GetAllProjectFolderPagesDeep(int projectFolderID, PageActiveMode activeMode, PageDirtyMode dirtyMode, StoreInformation storeInformation)
+		{
+			return GetPagesWithIDs(GetAllChildPageIDsDeep(projectFolderID, activeMode, dirtyMode, storeInformation).ToArray());
+		}
+
 		public IntCollection GetAllProjectFolderIDs(PageActiveMode activeMode, PageVisibleMode visibleMode)
 		{
 			return new IntCollection(GetAllProjectFolders(activeMode, visibleMode).Select(f => f.ID));

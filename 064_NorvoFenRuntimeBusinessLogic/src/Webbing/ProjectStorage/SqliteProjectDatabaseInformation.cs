@@ -2,7 +2,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.ProjectStorage
 {
 	using NorvoFen.RuntimeBusinessLogic.Database;
 
-	/// <summary>A project database kept as a SQLite file in the project folder.</summary>
+	/// <summary>A project database kept as a file in the project folder (<see cref="WebDatabaseType.SqlCe"/>), a SQLite file here.</summary>
 	public sealed class SqliteProjectDatabaseInformation : ProjectDatabaseInformationBase
 	{
 		private readonly ProjectDataQuerier _querier;
@@ -13,7 +13,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.ProjectStorage
 			ConfigurationFileSettings = new ProjectDatabaseConfigurationFileSettings { ConfigFilePath = querier.DatabaseFilePath };
 		}
 
-		public override WebDatabaseType DatabaseType => WebDatabaseType.Sqlite;
+		public override WebDatabaseType DatabaseType => WebDatabaseType.SqlCe;
 
 		public string DatabaseFilePath => _querier.DatabaseFilePath;
 

@@ -2,11 +2,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.ProjectStorage
 {
 	public enum WebDatabaseType
 	{
+		/// <summary>The database file in the project folder (here a SQLite file; what new projects get).</summary>
 		SqlCe,
 		SqlServer,
-		AccessMdb,
-
-		/// <summary>A SQLite file in the project folder (what new projects get here).</summary>
-		Sqlite
+		AccessMdb
 	}
 }

@@ -44,9 +44,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Bran
 	}
 
 	/// <summary>
-	/// Exports the content of a project (its database with pages, containers and articles, and its
-	/// media) with a description, as a folder or as one archive, so that new websites can start
-	/// from it.
+	/// Exports the content of a project (its database with pages, containers and articles, its
+	/// media and its logo) with a description, as a folder or as one archive, so that new websites
+	/// can start from it (<see cref="BranchContentImportController.Import"/>).
 	/// </summary>
 	public static class BranchContentExportController
 	{
@@ -78,6 +78,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Bran
 				if (media.Exists)
 				{
 					copyFolder(media, work.CombineDirectory(@"Media"));
+				}
+
+				var logo = BranchContentLogo.GetLogo(project);
+				if (logo != null)
+				{
+					logo.CopyTo(work.CombineFile(BranchContentLogo.GetBranchFileName(logo)).FullName, true);
 				}
 
 				if (information.ExportAsSingleFile)
