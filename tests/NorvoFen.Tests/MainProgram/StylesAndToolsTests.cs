@@ -12,6 +12,7 @@ using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.PageContent.Articles.Styles.Overview;
 using NorvoFen.Main.PageContent.Articles.Styles.Storing;
+using NorvoFen.Main.Project.Moving;
 using NorvoFen.Main.Tools.SearchAndReplace;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
@@ -26,7 +27,7 @@ using ZetaLongPaths;
 namespace NorvoFen.Tests.MainProgram
 {
 	/// <summary>
-	/// The widgets dialog and the replace dialog of the main program, on a project the program's host has open
+	/// The widgets dialog, the replace dialog and the move-database wizard of the main program, on a project the program's host has open
 	/// (made by the runtime as the new-website wizard makes it).
 	/// </summary>
 	[Collection("Skin")]
@@ -164,6 +165,22 @@ namespace NorvoFen.Tests.MainProgram
 			}
 
 			Assert.Equal("Servus Welt", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+		}
+
+		[Fact]
+		public void MoveDatabaseWizardShowsTheProjectsDatabaseFileAsSqlCe()
+		{
+			// As the options dialog's "Datenbank verschieben" action opens it on the open project.
+			using (var form = new MoveProjectFromToSqlServerSkinnedWizardForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				var welcome = (MoveProjectFromToSqlServerWelcomeWizardPageContentControl)field(form, "welcomeContent");
+				Assert.Equal("Datenbank ist zurzeit Microsoft SQL Server CE.", ((Control)field(welcome, "currentDatabaseTypeLabel")).Text);
+				// Already SQL CE, and the freeware edition lacks the SQL Server feature: there is nothing to move to.
+				Assert.False(welcome.CanNext());
+				form.Close();
+			}
 		}
 
 		private static System.Collections.Generic.IEnumerable<MySimpleButton> allButtons(Control parent)
