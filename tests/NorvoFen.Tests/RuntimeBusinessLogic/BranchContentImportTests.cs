@@ -5,6 +5,9 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using System.Linq;
 	using System.Xml;
 	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Branches;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
@@ -12,7 +15,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using Xunit;
 	using ZetaLongPaths;
 
-	/// <summary>The page import of the shop filling (003 Shop/Filling).</summary>
+	/// <summary>The page import of the shop filling (003 Shop/Filling), and a branch brought back into a project.</summary>
 	public sealed class BranchContentImportTests : IDisposable, IGlobalFolderEnvironment
 	{
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), "bci-tests-" + Guid.NewGuid().ToString("N"));
@@ -24,14 +27,20 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
 		}
 
-		[Fact]
-		public void ImportPagesOnlyCreatesThePageTreeOnceWhenExistingPagesAreSkipped()
+		private WebProject makeProject(string name)
 		{
 			var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
-				.CreateProject(new WebProjectCreateInformation2 { WebName = "Bci", GlobalFolderEnvironment = this })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = name, GlobalFolderEnvironment = this })
 				.ProjectFileOrFolderPath;
 			var project = new WebProject(new WebProjectContext());
 			project.Load(path);
+			return project;
+		}
+
+		[Fact]
+		public void ImportPagesOnlyCreatesThePageTreeOnceWhenExistingPagesAreSkipped()
+		{
+			var project = makeProject("Bci");
 			var doc = new XmlDocument();
 			doc.LoadXml("<articleGroup><pages><page ObjectID=\"shop\" Name=\"Shop\" FileName=\"shop\">" +
 			            "<page ObjectID=\"cart\" Name=\"Warenkorb\" FileName=\"cart\" /></page></pages></articleGroup>");
@@ -44,6 +53,33 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			Assert.Equal(project.PageManager.GetFirstProjectFolder().ID, shop.ParentID);
 			Assert.Equal(new[] { "Warenkorb" }, project.PageManager.GetPageChildPages(shop).Select(p => p.Name).ToArray());
 			Assert.Single(project.PageManager.GetPageChildPages(shop.ParentPage).Where(p => p.Name == "Shop"));
+		}
+
+		[Fact]
+		public void BranchExportedAsAFolderIsReadFromItsDescriptionFileAndALayoutWithoutLogoTakesNone()
+		{
+			var source = makeProject("Source");
+			var page = source.PageManager.FactorNewPage();
+			page.Name = "Team";
+			page.Store();
+			var export = new BranchContentExportInformation { WebProject = source, Name = "Club", DestinationFolderPath = _folder, ExportAsSingleFile = false };
+			BranchContentExportController.Export(export);
+			// A logo in the branch, as a project whose layout has one exports it.
+			File.WriteAllText(Path.Combine(export.GetDestinationFilePathIntelligent().Directory.FullName, "logo.png"), "logo");
+			var target = makeProject("Target");
+			var programVariant = FolderScopeController.ProductLayoutsFolder.CombineDirectory("Standard", "Variants", "Standard");
+			var variantFiles = Directory.GetFiles(programVariant.FullName, "*", SearchOption.AllDirectories).Length;
+
+			var information = new BranchContentImportInformation { SourcePath = new ZlpFileOrDirectoryInfo(export.GetDestinationFilePathIntelligent()), WebProject = target, ClearAllBefore = true };
+			BranchContentImportController.Import(information);
+			BranchContentImportController.ImportLogoOnly(information);
+
+			Assert.Equal(new[] { "Team" }, target.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All).Select(p => p.Name));
+			// The project uses the program's layout "Standard", which has no logo: its variant is not changed, the logo stays hidden.
+			Assert.Equal(variantFiles, Directory.GetFiles(programVariant.FullName, "*", SearchOption.AllDirectories).Length);
+			Assert.Equal(string.Empty, target.AttributeManager.GetGlobalAttribute("show_web_logo", string.Empty, true, true));
+			source.Close();
+			target.Close();
 		}
 	}
 }
