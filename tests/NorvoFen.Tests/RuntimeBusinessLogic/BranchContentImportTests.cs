@@ -8,6 +8,8 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Branches;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
@@ -56,12 +58,18 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		}
 
 		[Fact]
-		public void BranchExportedAsAFolderIsReadFromItsDescriptionFileAndALayoutWithoutLogoTakesNone()
+		public void BranchExportedAsAFolderComesBackWithItsPicturesAndALayoutWithoutLogoTakesNone()
 		{
 			var source = makeProject("Source");
 			var page = source.PageManager.FactorNewPage();
 			page.Name = "Team";
 			page.Store();
+			// A picture of the branch, as the image manager adds one.
+			var picture = Path.Combine(_folder, "team.png");
+			File.WriteAllText(picture, "team picture");
+			var image = new WebImageAsset(source) { Name = "Team", CategoryID = source.AssetManager.GetImageAssetAutoImportedCategory(StoreInformation.All).ID };
+			WebImageAssetImportController.Copy(image, new ZlpFileInfo(picture));
+			image.Store();
 			var export = new BranchContentExportInformation { WebProject = source, Name = "Club", DestinationFolderPath = _folder, ExportAsSingleFile = false };
 			BranchContentExportController.Export(export);
 			// A logo in the branch, as a project whose layout has one exports it.
@@ -75,6 +83,10 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			BranchContentImportController.ImportLogoOnly(information);
 
 			Assert.Equal(new[] { "Team" }, target.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All).Select(p => p.Name));
+			// The picture came along under its ObjectID, by which the articles name it.
+			var imported = target.AssetManager.GetImageAssetByObjectID(image.ObjectID);
+			Assert.Equal("team picture", File.ReadAllText(imported.GetFilePath()));
+			Assert.Equal(WebAssetManager.AutoImportedCategoryName, imported.Category.Name);
 			// The project uses the program's layout "Standard", which has no logo: its variant is not changed, the logo stays hidden.
 			Assert.Equal(variantFiles, Directory.GetFiles(programVariant.FullName, "*", SearchOption.AllDirectories).Length);
 			Assert.Equal(string.Empty, target.AttributeManager.GetGlobalAttribute("show_web_logo", string.Empty, true, true));

@@ -45,7 +45,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Bran
 
 	/// <summary>
 	/// Exports the content of a project (its database with pages, containers and articles, its
-	/// media and its logo) with a description, as a folder or as one archive, so that new websites
+	/// media, its images and files, and its logo) with a description, as a folder or as one archive, so that new websites
 	/// can start from it (<see cref="BranchContentImportController.Import"/>).
 	/// </summary>
 	public static class BranchContentExportController
@@ -74,10 +74,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Bran
 			{
 				File.WriteAllText(work.CombineFile(BranchContentExportInformation.DescriptionFileName).FullName, description);
 				File.Copy(WebProject.GetDatabaseFilePath(project.BaseFolderPath).FullName, work.CombineFile(WebProject.DatabaseFileName).FullName, true);
-				var media = project.BaseFolderPath.CombineDirectory(@"Media");
-				if (media.Exists)
+				foreach (var name in new[] { @"Media", @"Assets" })
 				{
-					copyFolder(media, work.CombineDirectory(@"Media"));
+					var files = project.BaseFolderPath.CombineDirectory(name);
+					if (files.Exists)
+					{
+						copyFolder(files, work.CombineDirectory(name));
+					}
 				}
 
 				var logo = BranchContentLogo.GetLogo(project);

@@ -6,6 +6,7 @@
 namespace NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Branches
 {
 	using System;
+	using System.Collections.Generic;
 	using System.IO;
 	using System.IO.Compression;
 	using System.Linq;
@@ -14,6 +15,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Bran
 	using NorvoFen.RuntimeBase.Files;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.Header;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
@@ -43,7 +48,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Bran
 		/// <summary>
 		/// Brings the pages of the branch (with their child pages and content) into the project:
 		/// the pages of the branch's n-th project folder go below the project's n-th one (its first
-		/// when it has fewer), after its last page, and are marked to be built.
+		/// when it has fewer), after its last page, and are marked to be built. The branch's images
+		/// and files that the project lacks come with them (<see cref="importAssets"/>).
 		/// </summary>
 		public static void Import(BranchContentImportInformation information)
 		{
@@ -60,6 +66,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Bran
 						}
 					}
 				}
+
+				importAssets(branch.Project, project);
 
 				var folders = project.PageManager.GetAllProjectFolders();
 				var branchFolders = branch.Project.PageManager.GetAllProjectFolders();
@@ -140,6 +148,43 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Bran
 			{
 				importPage(project, page, child, skipExistingPages);
 			}
+		}
+
+		/// <summary>
+		/// Copies the branch's images and files whose ObjectID the project does not have, keeping
+		/// that ObjectID (by which the articles name them), into the project's category of the same
+		/// type and name (made when missing).
+		/// </summary>
+		private static void importAssets(WebProject branch, WebProject project)
+		{
+			var categories = new Dictionary<int, int>();
+			foreach (var category in branch.AssetManager.GetAllAssetCategories())
+			{
+				var same = project.AssetManager.GetAssetCategoriesByType(category.Type).FirstOrDefault(c => c.Name == category.Name);
+				if (same == null)
+				{
+					same = new WebAssetCategory(project) { Type = category.Type, Name = category.Name };
+					same.Store();
+				}
+
+				categories[category.ID] = same.ID;
+			}
+
+			foreach (var image in branch.AssetManager.GetAllImageAssets().Where(a => project.AssetManager.GetAssetByObjectID(a.ObjectID) == null))
+			{
+				storeCopy(image, WebImageAssetImportController.Import(image, null, project, categories, StoreInformation.All));
+			}
+
+			foreach (var file in branch.AssetManager.GetAllFileAssets().Where(a => project.AssetManager.GetAssetByObjectID(a.ObjectID) == null))
+			{
+				storeCopy(file, new WebFileAssetController(file).ImportFileAssetToOtherWebProject(null, project, categories, StoreInformation.All));
+			}
+		}
+
+		private static void storeCopy(WebAsset source, WebAsset copy)
+		{
+			copy.ObjectID = source.ObjectID;
+			copy.Store();
 		}
 
 		private static string attribute(XmlNode node, string name)
