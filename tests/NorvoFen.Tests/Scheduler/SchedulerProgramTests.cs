@@ -260,7 +260,7 @@ namespace NorvoFen.Tests.Scheduler
 		private static void useLogoLayout(SchedulerProject site, byte[] logo)
 		{
 			ProducerFileHelper.CopyFolderTree(FolderScopeController.ProductLayoutsFolder.CombineDirectory("Standard"),
-				site.Project.BaseFolderPath.CombineDirectory("Layouts", "Logo"));
+				site.Project.BaseFolderPath.CombineDirectory(FolderScopeController.ProjectLayoutsFolderName, "Logo"));
 			site.Project.SettingsLayout.LayoutFolderName = "Logo";
 			site.Project.SettingsLayout.Store();
 			var layout = site.Project.GetLayout(true);

@@ -19,21 +19,23 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Variants
 		/// <summary>The variants in the layout's "Variants" folder, by folder name; they take the layout's scope.</summary>
 		public List<LayoutVariant> ReadAllVariants(Layout layout)
 		{
-			// The project's own variants (the automatic variants that the layout designer records)
-			// stand in the project's "layouts" folder and come before the layout's own.
-			var project = _context?.Project;
-			var result = project == null || layout == null
-				? new List<LayoutVariant>()
-				: ReadVariantsBeside(project.BaseFolderPath.CombineDirectory(FolderScopeController.ProjectLayoutsFolderName), layout, FolderScope.Automatic);
-
+			var result = new List<LayoutVariant>();
 			var folder = layout?.VariantsFolderPath;
 			if (folder != null && folder.Exists)
 			{
 				result.AddRange(folder.GetDirectories()
 					.Where(d => d.CombineFile(LayoutVariant.ValuesFileName).Exists)
-					.Where(d => result.All(r => !string.Equals(r.FolderNameIntelligent, d.Name, System.StringComparison.OrdinalIgnoreCase)))
 					.OrderBy(d => d.Name, System.StringComparer.OrdinalIgnoreCase)
 					.Select(d => new LayoutVariant(d) { Scope = layout.Scope }));
+			}
+
+			// The project's own variants of a layout from elsewhere (the automatic variants that the
+			// layout designer records) stand in the project's "layouts" folder.
+			var project = _context?.Project;
+			if (project != null && layout != null)
+			{
+				result.AddRange(ReadVariantsBeside(project.BaseFolderPath.CombineDirectory(FolderScopeController.ProjectLayoutsFolderName), layout, FolderScope.Automatic)
+					.Where(v => result.All(r => !string.Equals(r.FolderNameIntelligent, v.FolderNameIntelligent, System.StringComparison.OrdinalIgnoreCase))));
 			}
 
 			return result;
