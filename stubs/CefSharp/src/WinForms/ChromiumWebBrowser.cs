@@ -2,17 +2,20 @@
 // control that paints the address it shows on the engine's background colour. It becomes
 // initialized when its window is made, loads by asking the request handler, then taking the
 // new address and raising the address and loading events, keeps the objects bound for scripts, and answers script calls
-// with a failed response, as it has no JavaScript engine.
+// with a failed response, as it has no JavaScript engine. The program's HTML editor page gets a
+// plain text surface in its place, which takes that page's calls (EditorPageSurface).
 namespace CefSharp.WinForms
 {
     using System;
     using System.Drawing;
+    using System.Threading.Tasks;
     using System.Windows.Forms;
 
     public class ChromiumWebBrowser : Control, IWebBrowser
     {
         private readonly BrowserStandIn _browser;
         private bool _isLoading;
+        private EditorPageSurface _surface;
 
         public ChromiumWebBrowser(string address, IRequestContext requestContext = null)
         {
@@ -34,7 +37,7 @@ namespace CefSharp.WinForms
 
         public bool IsLoading => _isLoading;
 
-        public bool CanExecuteJavascriptInMainFrame => false;
+        public bool CanExecuteJavascriptInMainFrame => _surface != null;
 
         public IJavascriptObjectRepository JavascriptObjectRepository { get; }
 
@@ -64,6 +67,8 @@ namespace CefSharp.WinForms
 
         public IBrowser GetBrowser() => _browser;
 
+        internal EditorPageSurface Surface => _surface;
+
         /// <summary>
         /// Asks the request handler, which may cancel, then shows the address; the loading
         /// events follow once the message loop runs again. Before the control is initialized
@@ -83,6 +88,11 @@ namespace CefSharp.WinForms
             }
 
             Address = url;
+            if (_surface != null)
+            {
+                _surface.Dispose();
+                _surface = null;
+            }
 
             setLoading(true);
             AddressChanged?.Invoke(this, new AddressChangedEventArgs(_browser, url));
@@ -91,6 +101,10 @@ namespace CefSharp.WinForms
             {
                 TitleChanged?.Invoke(this, new TitleChangedEventArgs(url));
                 setLoading(false);
+                if (EditorPageSurface.MayShow(url, (JavascriptObjectRepository)JavascriptObjectRepository))
+                {
+                    Task.Run(() => EditorPageSurface.Read(url, (JavascriptObjectRepository)JavascriptObjectRepository)).ContinueWith(read => showSurface(url, read.Result), TaskContinuationOptions.OnlyOnRanToCompletion);
+                }
             }));
         }
 
@@ -128,6 +142,39 @@ namespace CefSharp.WinForms
             TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle,
                 BackColor.GetBrightness() < 0.5 ? Color.Gainsboro : Color.DimGray,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis);
+        }
+
+        /// <summary>
+        /// Shows the editor page's surface, read in the background, unless another address was
+        /// loaded meanwhile or the control is gone.
+        /// </summary>
+        private void showSurface(string url, EditorPageSurface surface)
+        {
+            if (surface == null)
+            {
+                return;
+            }
+
+            try
+            {
+                BeginInvoke((Action)(() =>
+                {
+                    if (IsDisposed || Address != url || _surface != null)
+                    {
+                        surface.Dispose();
+                        return;
+                    }
+
+                    _surface = surface;
+                    Controls.Add(surface);
+                    surface.ReportShown();
+                }));
+            }
+            catch (InvalidOperationException)
+            {
+                // The control's window is gone: there is no page to show.
+                surface.Dispose();
+            }
         }
 
         private void setLoading(bool isLoading)

@@ -530,7 +530,9 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
 
             _inlineEditingBaseFolderPath = layout.GetInlineEditingFolder(ffsManager.InlineEditingFolder).FullName;
             _sourceEditingBaseFolderPath = ffsManager.SourceEditingFolder.FullName;
-            _htmlEditingBaseFolderPath = ffsManager.HtmlEditingFolder.FullName;
+            // The user's copy of the editor page (first start, updates), else the one shipped in the packaging folder, used in place.
+            var htmlEditingFolder = ffsManager.HtmlEditingFolder;
+            _htmlEditingBaseFolderPath = (htmlEditingFolder.CombineFile("index.html").Exists ? htmlEditingFolder : ffsManager.PackagingFolder.CombineDirectory(@"HtmlEditing")).FullName;
             _externalPreviewingSuplementalBaseFolderPath = ffsManager.ExternalPreviewingFolder.FullName;
         }
 
