@@ -30,7 +30,7 @@ namespace NorvoFen.Tests.MainProgram
 	/// (made by the runtime as the new-website wizard makes it).
 	/// </summary>
 	[Collection("Skin")]
-	public sealed class StylesAndToolsTests : IDisposable
+	public sealed partial class StylesAndToolsTests : IDisposable
 	{
 		private readonly WebProject _project;
 		private readonly string _folder;
@@ -149,7 +149,7 @@ namespace NorvoFen.Tests.MainProgram
 					var box = Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault(f => f.Visible);
 					if (box == null) return;
 					Application.Idle -= idle;
-					allButtons(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
+					all<MySimpleButton>(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
 				};
 				Application.Idle += idle;
 				((MySimpleButton)field(form, "buttonSearch")).PerformClick();
@@ -166,12 +166,12 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Equal("Servus Welt", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
 		}
 
-		private static System.Collections.Generic.IEnumerable<MySimpleButton> allButtons(Control parent)
+		private static System.Collections.Generic.IEnumerable<T> all<T>(Control parent) where T : Control
 		{
 			foreach (Control c in parent.Controls)
 			{
-				if (c is MySimpleButton b) yield return b;
-				foreach (var inner in allButtons(c)) yield return inner;
+				if (c is T t) yield return t;
+				foreach (var inner in all<T>(c)) yield return inner;
 			}
 		}
 	}
