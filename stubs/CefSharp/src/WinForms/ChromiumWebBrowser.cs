@@ -103,7 +103,7 @@ namespace CefSharp.WinForms
                 setLoading(false);
                 if (EditorPageSurface.MayShow(url, (JavascriptObjectRepository)JavascriptObjectRepository))
                 {
-                    Task.Run(() => EditorPageSurface.Read(url, (JavascriptObjectRepository)JavascriptObjectRepository)).ContinueWith(read => showSurface(url, read.Result), TaskContinuationOptions.OnlyOnRanToCompletion);
+                    Task.Run(() => EditorPageSurface.ReadEditableArea(url)).ContinueWith(read => showSurface(url, read.Result), TaskContinuationOptions.OnlyOnRanToCompletion);
                 }
             }));
         }
@@ -145,12 +145,12 @@ namespace CefSharp.WinForms
         }
 
         /// <summary>
-        /// Shows the editor page's surface, read in the background, unless another address was
-        /// loaded meanwhile or the control is gone.
+        /// Shows the editor page's surface with the editable area read in the background, unless
+        /// another address was loaded meanwhile or the control is gone.
         /// </summary>
-        private void showSurface(string url, EditorPageSurface surface)
+        private void showSurface(string url, string editableArea)
         {
-            if (surface == null)
+            if (editableArea == null)
             {
                 return;
             }
@@ -161,19 +161,17 @@ namespace CefSharp.WinForms
                 {
                     if (IsDisposed || Address != url || _surface != null)
                     {
-                        surface.Dispose();
                         return;
                     }
 
-                    _surface = surface;
-                    Controls.Add(surface);
-                    surface.ReportShown();
+                    _surface = new EditorPageSurface((JavascriptObjectRepository)JavascriptObjectRepository, editableArea);
+                    Controls.Add(_surface);
+                    _surface.ReportShown();
                 }));
             }
             catch (InvalidOperationException)
             {
                 // The control's window is gone: there is no page to show.
-                surface.Dispose();
             }
         }
 

@@ -8,7 +8,7 @@
 //   "getText", answered with the text, and "setLanguage2" with {"text": ...};
 // - every change the user types is reported as "textChanged" with {"text": <the whole text>}.
 // It has no toolbar and no spell checking: the page's other calls (fontsChanged and those of its
-// picture, link and font dialogs) are not made, and the language is only kept.
+// picture, link and font dialogs) are not made, and the language is not used.
 namespace CefSharp.WinForms
 {
     using System;
@@ -37,7 +37,7 @@ namespace CefSharp.WinForms
         private volatile string _text;
         private bool _settingText;
 
-        private EditorPageSurface(JavascriptObjectRepository boundObjects, string html)
+        public EditorPageSurface(JavascriptObjectRepository boundObjects, string html)
         {
             _boundObjects = boundObjects;
             Multiline = true;
@@ -51,11 +51,6 @@ namespace CefSharp.WinForms
         }
 
         /// <summary>
-        /// The language of the text, as the host sets it.
-        /// </summary>
-        public string Language { get; private set; }
-
-        /// <summary>
         /// Whether a document at the address may be the editor page: one of this machine's web
         /// servers, with the page's object bound.
         /// </summary>
@@ -67,10 +62,10 @@ namespace CefSharp.WinForms
         }
 
         /// <summary>
-        /// Reads the document at the address; the surface for it when it holds an editable area,
-        /// else null.
+        /// Reads the document at the address: the HTML of its editable area, or null when it has
+        /// none.
         /// </summary>
-        public static EditorPageSurface Read(string url, JavascriptObjectRepository boundObjects)
+        public static string ReadEditableArea(string url)
         {
             string source;
             try
@@ -85,8 +80,7 @@ namespace CefSharp.WinForms
 
             var document = new HtmlDocument();
             document.LoadHtml(source);
-            var area = document.DocumentNode.SelectSingleNode("//*[@contenteditable and @contenteditable!='false']");
-            return area == null ? null : new EditorPageSurface(boundObjects, area.InnerHtml);
+            return document.DocumentNode.SelectSingleNode("//*[@contenteditable and @contenteditable!='false']")?.InnerHtml;
         }
 
         /// <summary>
@@ -113,7 +107,7 @@ namespace CefSharp.WinForms
                 case "getText":
                     return new JavascriptResponse { Success = true, Result = _text };
                 case "setLanguage2":
-                    Language = readText(json);
+                    // The page gives its spell checking the language; the box has none.
                     return new JavascriptResponse { Success = true };
                 default:
                     return new JavascriptResponse { Success = false, Message = $"The editor has no call \"{name}\"." };
