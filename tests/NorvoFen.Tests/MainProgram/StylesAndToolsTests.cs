@@ -9,12 +9,15 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.PageContent.Articles.Styles.Overview;
 using NorvoFen.Main.PageContent.Articles.Styles.Storing;
+using NorvoFen.Main.Project.Moving;
 using NorvoFen.Main.Tools.SearchAndReplace;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
@@ -26,11 +29,11 @@ using ZetaLongPaths;
 namespace NorvoFen.Tests.MainProgram
 {
 	/// <summary>
-	/// The widgets dialog and the replace dialog of the main program, on a project the program's host has open
+	/// The widgets dialog, the replace dialog and the move-database wizard of the main program, on a project the program's host has open
 	/// (made by the runtime as the new-website wizard makes it).
 	/// </summary>
 	[Collection("Skin")]
-	public sealed class StylesAndToolsTests : IDisposable
+	public sealed partial class StylesAndToolsTests : IDisposable
 	{
 		private readonly WebProject _project;
 		private readonly string _folder;
@@ -155,7 +158,7 @@ namespace NorvoFen.Tests.MainProgram
 					var box = Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault(f => f.Visible);
 					if (box == null) return;
 					Application.Idle -= idle;
-					allButtons(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
+					all<MySimpleButton>(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
 				};
 				Application.Idle += idle;
 				((MySimpleButton)field(form, "buttonSearch")).PerformClick();
@@ -172,12 +175,163 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Equal("Servus Welt", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
 		}
 
-		private static System.Collections.Generic.IEnumerable<MySimpleButton> allButtons(Control parent)
+		[Fact]
+		public void FindListsTheMatchesOfItsFirstSearch()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Kontakt";
+			page.Store();
+
+			// As the host's start makes it: where dialogs keep their place while the program runs.
+			if (MainHost.Instance.ApplicationLifetimeStorage == null)
+			{
+				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationLifetimeStorage)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new PersistentInMemoryPairStorage() });
+			}
+
+			// As the ribbon's Find opens the dialog: the user types the text and clicks the search button.
+			using (var form = new SearchForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				((Control)field(form, "searchForComboBox")).Text = "Kontakt";
+				((MySimpleButton)field(form, "buttonSearch")).PerformClick();
+				for (var until = DateTime.Now.AddSeconds(20); field(form, "_state").ToString() != "Finished" && DateTime.Now < until; Thread.Sleep(50))
+				{
+					Application.DoEvents();
+				}
+
+				var results = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)field(form, "resultGridControl")).MainView;
+				Assert.Contains(results.Columns.Where(c => c.Visible), c => results.GetRowCellDisplayText(0, c) == "Kontakt");
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void TheLayoutDesignerOpensOnTheShippedLayoutAndItsColourChangeIsWhatTheProjectUses()
+		{
+			// The Designer menu asks whether the project's layout may be copied into the project (its licence).
+			var layout = _project.GetLayout(true);
+			var select = typeof(MainForm).Assembly.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers.LayoutDesignerLayoutAndVariantSelectController");
+			Assert.True((bool)select.GetMethod("CanCopyLayoutLocally", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { layout, _project }));
+
+			// "Edit layout": the designer's editor and its working copy of the project's layouts folder, which a new project lacks.
+			using (new NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.FullEditor())
+			{
+			}
+
+			var contextType = select.Assembly.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers.LayoutEditingTemporaryContext");
+			var context = Activator.CreateInstance(contextType, _project, layout, _project.GetVariant(true));
+			contextType.GetMethod("Create").Invoke(context, null);
+			var temporary = (ZlpDirectoryInfo)contextType.GetProperty("AutomaticVariantTemporaryFolderPath").GetValue(context);
+			try
+			{
+				// Saving a changed colour of the program's own layout records the project's automatic variant, as the designer does.
+				var variant = _project.GetVariant(true);
+				variant.Values["color-background"] = "#ffeecc";
+				var recorded = new NorvoFen.RuntimeBusinessLogic.Layouts.Variants.LayoutVariant(
+					NorvoFen.RuntimeBusinessLogic.Layouts.Variants.LayoutVariantController.RecordAutomaticVariant(layout, variant, temporary));
+				contextType.GetMethod("CopyBack").Invoke(context, null);
+				_project.SettingsLayout.VariantFolderName = recorded.FolderNameIntelligent;
+				_project.SettingsLayout.Store();
+			}
+			finally
+			{
+				contextType.GetMethod("Destroy").Invoke(context, null);
+			}
+
+			_project.ClearInMemoryCache();
+			Assert.Equal("#ffeecc", _project.GetVariant(true).Values["color-background"]);
+		}
+
+		[Fact]
+		public void AFieldOfAWidgetIsRenamedInItsEditDialogAndKept()
+		{
+			var style = new WebArticleStyle("Teaser") { UIName = "Anreißer" };
+			style.AddFieldDefinition(new NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.WebStyleFieldDefinitionTextBoxSingleLine { Name = "Text", Label = "Text" });
+			answerStoreLocation(FolderScope.PersonalLayout);
+			var storer = typeof(ArticleStylesForm).Assembly.GetType("NorvoFen.Main.PageContent.Articles.Styles.EditStyle.ArticleStyleStorer");
+			Assert.True((bool)storer.GetMethod("Store").Invoke(null, new object[] { style, OpenFor.New, null }));
+			_project.ClearInMemoryCache();
+
+			// The widgets dialog's edit button opens the widget's dialog: its fields list shows the widget's fields.
+			using (var form = new NorvoFen.Main.PageContent.Articles.Styles.EditStyle.ArticleStyleEditForm())
+			{
+				form.Initialize(_project.StyleManager.GetArticleStyleByName("Teaser"), OpenFor.Normal);
+				form.Show();
+				Application.DoEvents();
+				var fields = field(field(field(form, "widgetContent"), "_styleFieldsEditControl"), "elementsTreeList");
+				Assert.Equal(1, ((dynamic)fields).Nodes.Count);
+
+				// The field's edit dialog renames it; OK stores the widget.
+				var copy = (WebArticleStyle)form.GetType().GetProperty("_styleWorkingCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+				copy.FieldDefinitions[0].Label = "Haupttext";
+				((IButtonControl)field(form, "buttonOK")).PerformClick();
+			}
+
+			_project.ClearInMemoryCache();
+			Assert.Equal("Haupttext", _project.StyleManager.GetArticleStyleByName("Teaser").FieldDefinitions[0].Label);
+		}
+
+		[Fact]
+		public void MoveDatabaseWizardShowsTheProjectsDatabaseFileAsSqlCe()
+		{
+			// As the options dialog's "Datenbank verschieben" action opens it on the open project.
+			using (var form = new MoveProjectFromToSqlServerSkinnedWizardForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				var welcome = (MoveProjectFromToSqlServerWelcomeWizardPageContentControl)field(form, "welcomeContent");
+				Assert.Equal("Datenbank ist zurzeit Microsoft SQL Server CE.", ((Control)field(welcome, "currentDatabaseTypeLabel")).Text);
+				// Already SQL CE, and the freeware edition lacks the SQL Server feature: there is nothing to move to.
+				Assert.False(welcome.CanNext());
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void TheQrCodeCopiedTwiceStaysReadableOnTheClipboard()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Kontakt";
+			page.Store();
+
+			// The main window's page tree, with the project's pages and the first one selected.
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			using (var mainForm = new MainForm())
+			{
+				context.MainForm = mainForm;
+				var pages = mainForm.PageTreeControl;
+				pages.SetHeader(new Panel());
+				pages.Refill();
+				Assert.Equal("Kontakt", pages.TreeView.SelectedPage.Name);
+
+				// The user answers each "copied" notice; the next right-click reads the clipboard again.
+				EventHandler idle = (s, e) => Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault(f => f.Visible)?.Close();
+				Application.Idle += idle;
+				try
+				{
+					for (var i = 0; i < 2; i++)
+					{
+						typeof(MainPageTreeUserControl).GetMethod("buttonCopyQRCode_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pages, new object[] { null, null });
+					}
+					Assert.True(System.Windows.Forms.Clipboard.ContainsImage());
+				}
+				finally
+				{
+					Application.Idle -= idle;
+					// The dialogs of the tests after this one find no closed main window.
+					context.MainForm = null;
+				}
+			}
+		}
+
+		private static System.Collections.Generic.IEnumerable<T> all<T>(Control parent) where T : Control
 		{
 			foreach (Control c in parent.Controls)
 			{
-				if (c is MySimpleButton b) yield return b;
-				foreach (var inner in allButtons(c)) yield return inner;
+				if (c is T t) yield return t;
+				foreach (var inner in all<T>(c)) yield return inner;
 			}
 		}
 	}
