@@ -13,6 +13,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 	using NorvoFen.Main.AppHost;
 	using NorvoFen.Main.Main.MainWindow.Core;
+	using NorvoFen.Main.Shop.Articles;
 	using NorvoFen.Main.Shop.CategoriesAndArticles.Main;
 	using NorvoFen.Main.Shop.Filling;
 	using NorvoFen.Main.Shop.Settings;
@@ -144,7 +145,7 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
-		public void TheArticlesDialogListsTheCategoriesAndTheArticlesOfTheOneChosen()
+		public void TheArticlesDialogListsTheArticlesOfTheChosenCategoryAndMakesANamedArticleInIt()
 		{
 			fill();
 
@@ -160,6 +161,30 @@ namespace NorvoFen.Tests.Shop
 				Application.DoEvents();
 				var grid = (DevExpress.XtraGrid.GridControl)field(field(form, "articlesControl"), "articlesGridControl");
 				Assert.Equal(2, ((IList)grid.DataSource).Count);
+
+				// "Neuer Artikel": the article dialog has the chosen category checked, and its OK waits for a name.
+				var okWithoutName = true;
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					var edit = Application.OpenForms.OfType<ShopArticleEditForm>().FirstOrDefault(f => f.Visible);
+					if (edit == null) return;
+					Application.Idle -= idle;
+					var core = field(edit, "editControl");
+					((Control)field(core, "articleNumberTextBox")).Text = "T-1";
+					Application.DoEvents();
+					var ok = (MySimpleButton)field(edit, "CmdOK");
+					okWithoutName = ok.Enabled;
+					((Control)field(core, "nameTextBox")).Text = "Tasse";
+					Application.DoEvents();
+					if (ok.Enabled) ok.PerformClick(); else edit.DialogResult = DialogResult.Cancel;
+				};
+				Application.Idle += idle;
+				((CoreArticlesControl)field(form, "articlesControl")).PerformNewArticle();
+
+				Assert.False(okWithoutName);
+				Assert.Contains("Tasse", new ShopArticleInListController(MainHost.Instance.ShopContext)
+					.GetArticlesInCategory(new ShopCategoryInListController(MainHost.Instance.ShopContext).GetRootCategories().Single().Id).Select(a => a.Name));
 				form.Close();
 			}
 		}

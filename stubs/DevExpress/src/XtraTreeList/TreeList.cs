@@ -188,7 +188,9 @@ namespace DevExpress.XtraTreeList
 		public bool EnableAppearanceEvenRow { get; set; }
 		public bool ShareLookAndFeelWithChildren { get; set; } = true;
 		public bool EnableTransparentBackColor { get; set; }
-		public bool ShowCheckBoxes { get; set; }
+		bool showCheckBoxes;
+		/// <summary>Also on with the check box style Check (the newer switch).</summary>
+		public bool ShowCheckBoxes { get { return showCheckBoxes || CheckBoxStyle == DefaultNodeCheckBoxStyle.Check; } set { showCheckBoxes = value; } }
 		public bool AutoWidth { get; set; } = true;
 		public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
 		public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
@@ -663,8 +665,14 @@ namespace DevExpress.XtraTreeList.Nodes
 		public bool Expanded { get { return ExpandedCore; } set { TreeList.SetExpanded(this, value); } }
 		public bool Focused { get { return TreeList.FocusedNode == this; } set { if (value) TreeList.FocusedNode = this; } }
 		public bool Selected { get { return TreeList.Selection.Contains(this); } set { if (value) TreeList.Selection.Add(this); else TreeList.Selection.Remove(this); } }
-		public CheckState CheckState { get { return checkState; } set { checkState = value; TreeList.RaiseAfterCheckNode(this); } }
-		public bool Checked { get { return checkState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
+		/// <summary>With bound check boxes in virtual mode the data source holds the state (IsCheckState cell values).</summary>
+		bool BoundCheck { get { return TreeList.VirtualData != null && TreeList.OptionsBehavior.AllowBoundCheckBoxesInVirtualMode; } }
+		public CheckState CheckState
+		{
+			get { if (!BoundCheck) return checkState; var info = new VirtualTreeGetCellValueInfo(Tag, null, true); TreeList.VirtualData.VirtualTreeGetCellValue(info); return info.CellData is bool && (bool)info.CellData ? CheckState.Checked : CheckState.Unchecked; }
+			set { if (BoundCheck) TreeList.VirtualData.VirtualTreeSetCellValue(new VirtualTreeSetCellValueInfo(Tag, null, Checked, value == CheckState.Checked, true)); else checkState = value; TreeList.RaiseAfterCheckNode(this); }
+		}
+		public bool Checked { get { return CheckState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
 		public TreeListNode NextNode { get { var i = Owner.IndexOf(this); return i + 1 < Owner.Count ? Owner[i + 1] : null; } }
 		public TreeListNode PrevNode { get { var i = Owner.IndexOf(this); return i > 0 ? Owner[i - 1] : null; } }
 		public TreeListNode FirstNode { get { return Nodes.Count > 0 ? Nodes[0] : null; } }
