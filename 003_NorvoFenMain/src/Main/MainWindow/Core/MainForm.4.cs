@@ -346,9 +346,9 @@ namespace NorvoFen.Main.Main.MainWindow.Core
       generateAndPublishWebsiteConfigurableToolStripMenuItem.SetVisible(showDebugPublishers);
 
       WebProject webProject = MainHost.Instance.Project;
-      // The server check button is both disabled and hidden when the publishing server cannot
-      // check requirements.
-      bool can = webProject.SettingsPublishing.PublishingServer.CanCheckServerRequirements();
+      // The server check button is both disabled and hidden when no publishing server is set up
+      // yet or it cannot check requirements.
+      bool can = webProject.SettingsPublishing.PublishingServer?.CanCheckServerRequirements() == true;
       buttonCheckServerRequirements.Enabled = can;
       buttonCheckServerRequirements.SetVisible(can);
     }
