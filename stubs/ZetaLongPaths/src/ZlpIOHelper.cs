@@ -78,8 +78,10 @@ namespace ZetaLongPaths
             => GetDirectories(directoryPath, "*", searchOption);
 
         /// <summary>
-        /// Opens the file the way CreateFile does and hands out its handle, to be owned by the FileStream the
-        /// caller wraps around it.
+        /// Opens the file the way CreateFile does and hands out its handle, which owns the file, for the
+        /// FileStream the caller wraps around it. Mono's FileStream does not close a handle it was given when
+        /// it is disposed (the handle closes when it is collected), so the file is opened to be shared for
+        /// reading, writing and deleting: a file the caller is done with never blocks the next writer.
         /// </summary>
         public static SafeFileHandle CreateFileHandle(
             string filePath,
@@ -103,15 +105,11 @@ namespace ZetaLongPaths
             var access = read && write ? System.IO.FileAccess.ReadWrite
                 : write ? System.IO.FileAccess.Write : System.IO.FileAccess.Read;
 
-            var share = System.IO.FileShare.None;
-            if ((fileShare & Native.FileShare.Read) != 0) share |= System.IO.FileShare.Read;
-            if ((fileShare & Native.FileShare.Write) != 0) share |= System.IO.FileShare.Write;
-            if ((fileShare & Native.FileShare.Delete) != 0) share |= System.IO.FileShare.Delete;
-
-            var stream = new FileStream(filePath, mode, access, share, 4096, useAsync);
-            // The handle now belongs to the caller's FileStream; this one must not close it when collected.
+            var stream = new FileStream(filePath, mode, access,
+                System.IO.FileShare.ReadWrite | System.IO.FileShare.Delete, 4096, useAsync);
+            // The file now belongs to the handle handed out; this stream must not close it when collected.
             GC.SuppressFinalize(stream);
-            return stream.SafeFileHandle;
+            return new SafeFileHandle(stream.SafeFileHandle.DangerousGetHandle(), true);
         }
     }
 }
