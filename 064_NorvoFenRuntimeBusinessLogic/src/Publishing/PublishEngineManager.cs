@@ -132,6 +132,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 			{
 				parameters.MarkPublished(file);
 			}
+			_project.WasEverPublished = true;
 
 			_gui?.SetCompleteProgressText($"{files.Length} file(s) published.");
 			_events?.OnPublished(new PublishedEventArgs

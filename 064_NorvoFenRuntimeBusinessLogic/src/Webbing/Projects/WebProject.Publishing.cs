@@ -6,11 +6,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 	{
 		/// <summary>
 		/// Forgets what was sent to the web server (e.g. after everything was removed from it), so
-		/// that the next publishing sends the whole website again.
+		/// that the next publishing sends the whole website again and the website counts as never published.
 		/// </summary>
 		public void MarkAsNeverPublished()
 		{
 			PublishFileOperationManager.ClearCacheAll(this);
+			WasEverPublished = false;
 		}
 	}
 }
