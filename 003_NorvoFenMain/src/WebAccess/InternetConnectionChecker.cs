@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Runtime.InteropServices;
 using EltaTor.Common;
 using EltaTor.Logging;
+using EltaTor.Tools.Storage;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.MiscHelper;
 using NorvoFen.RuntimeBase.Http;
@@ -25,8 +26,16 @@ namespace NorvoFen.Main.WebAccess
         /// </summary>
         private const int CheckEverySeconds = 120;
 
-        private const string GoogleUrl = "http://www.google.de";
-        private const string RalvenorUrl = "https://backend.vendor-site.example";
+        // Each address is a setting of the same name (app.config, command line) where one names it.
+        private static string ConnectionCheckUrl => checkUrl("connectionCheckUrl", "http://www.vendor-site.example");
+        private static string GoogleUrl => checkUrl("publicHttpCheckUrl", "http://www.google.de");
+        private static string RalvenorUrl => checkUrl("makerHttpCheckUrl", "https://backend.vendor-site.example");
+
+        private static string checkUrl(string settingName, string defaultUrl)
+        {
+            var url = ConvertHelper.ToString(PersistanceHelper.RestoreValue(settingName, null), null);
+            return string.IsNullOrEmpty(url) ? defaultUrl : url;
+        }
 
         #endregion
 
@@ -92,6 +101,19 @@ namespace NorvoFen.Main.WebAccess
         [DllImport("wininet.dll")]
         private static extern bool InternetGetConnectedState(out int description, int reservedValue);
 
+        /// <summary>Where there is no WinINet (mono), the HTTP request decides.</summary>
+        private static bool winInetConnectedState()
+        {
+            try
+            {
+                return InternetGetConnectedState(out _, 0);
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
+        }
+
         #endregion
 
         #region Public Core static methods
@@ -119,8 +141,7 @@ namespace NorvoFen.Main.WebAccess
                 {
                     _lastInternetConnectionCheck = DateTime.Now;
 
-                    int desc;
-                    if (InternetGetConnectedState(out desc, 0))
+                    if (winInetConnectedState())
                     {
                         _lastInternetConnectionCheckResult = true;
                     }
@@ -131,7 +152,7 @@ namespace NorvoFen.Main.WebAccess
                         try
                         {
                             using (var c = WebServiceManager.Current.NewWebClient())
-                            using (c.OpenRead("http://www.vendor-site.example"))
+                            using (c.OpenRead(ConnectionCheckUrl))
                             {
                                 _lastInternetConnectionCheckResult = true;
                             }

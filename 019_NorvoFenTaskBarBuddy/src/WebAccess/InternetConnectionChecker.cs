@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using EltaTor.Common;
 using EltaTor.Logging;
+using EltaTor.Tools.Storage;
 using NorvoFen.TaskBarBuddy.AppHost;
 using NorvoFen.TaskBarBuddy.Web_References.BackendCommunication;
 
@@ -125,8 +126,7 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
                 if (forceCheck || _lastInternetConnectionCheck.AddSeconds(CheckEverySeconds) <= DateTime.Now)
                 {
                     _lastInternetConnectionCheck = DateTime.Now;
-                    int desc;
-                    if (InternetGetConnectedState(out desc, 0))
+                    if (winInetConnectedState())
                     {
                         _lastInternetConnectionCheckResult = true;
                     }
@@ -135,7 +135,7 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
                         try
                         {
                             using (var wc = WebServiceManager.Current.NewWebClient())
-                            using (wc.OpenRead("http://www.product-site.example"))
+                            using (wc.OpenRead(ConnectionCheckUrl))
                             {
                                 _lastInternetConnectionCheckResult = true;
                             }
@@ -297,8 +297,10 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
             }
         }
 
-        private const string GoogleUrl = @"http://www.google.de";
-        private const string ZetaUrl = @"https://backend.product-site.example";
+        // Each address is a setting of the same name (app.config, command line) where one names it.
+        private static string ConnectionCheckUrl => checkUrl("connectionCheckUrl", @"http://www.product-site.example");
+        private static string GoogleUrl => checkUrl("publicHttpCheckUrl", @"http://www.google.de");
+        private static string ZetaUrl => checkUrl("makerHttpCheckUrl", @"https://backend.product-site.example");
         private const int CheckEverySeconds = 120;
         private static readonly object TypeLock = new object();
         private static DateTime _lastInternetConnectionCheck = DateTime.MinValue;
@@ -312,5 +314,24 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
 
         [DllImport("wininet.dll")]
         private static extern bool InternetGetConnectedState(out int description, int reservedValue);
+
+        private static string checkUrl(string settingName, string defaultUrl)
+        {
+            var url = ConvertHelper.ToString(PersistanceHelper.RestoreValue(settingName, null), null);
+            return string.IsNullOrEmpty(url) ? defaultUrl : url;
+        }
+
+        /// <summary>Where there is no WinINet (mono), the HTTP request decides.</summary>
+        private static bool winInetConnectedState()
+        {
+            try
+            {
+                return InternetGetConnectedState(out _, 0);
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
+        }
     }
 }

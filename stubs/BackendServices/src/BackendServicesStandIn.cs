@@ -1,13 +1,14 @@
 // Stand-in for the maker's backend web services that the tray companion calls (SOAP 1.1, document/literal):
 // "NorvoFenBuddyCommunication.CallFunction" with the functions Ping, GetPollInterval, GetNews, ConfirmNews,
 // GetLinkCheckInterval and GetTimePlanningCheckInterval, and "MiscHelper" GetFreewareVersionNotify and Call.
-// It listens on 127.0.0.1 only and answers from a data folder:
+// It listens on 127.0.0.1 only, answers a GET of any page (the programs' internet checks) and answers from a data folder:
 //   intervals.txt           "PollIntervalSeconds=5" etc. (a function whose value is missing answers none)
 //   news/<id>.txt           one news item, "Name=Value" lines: Title, Text, Footer, Url, Timer, ImageFileName,
 //                           ImageFileData (base64); GetNews hands out the oldest item not yet confirmed
 //   news/confirmed.txt      written by ConfirmNews: "<id> TAB <client id> TAB <close reason>" a line
 //   freeware-notice.txt     "AnchorTemplate=...", "AnchorText=<text>|<nofollow>|<count>", "LinkDestination=<url>|<count>"
 //   calls/<function>.txt    the "Key=Value" lines MiscHelper.Call answers for Values "Function=<function>"
+//   additional-client-settings.txt   the file MiscHelper.GetAdditionalClientSettings hands the main program to store
 // The online libraries of the main program (layouts, widgets, article groups, project templates) are
 // answered by BackendServicesStandIn.Libraries.cs from library/<kind>/<folder name>/, its update check
 // ("CheckUpdate.IsUpdatePresent") by BackendServicesStandIn.Updates.cs from update.txt, the online image library by
@@ -98,6 +99,12 @@ namespace NorvoFen.BackendServices
 
         private void answer(HttpListenerContext context)
         {
+            if (context.Request.HttpMethod == "GET")
+            {
+                // A page of the backend's site, which the programs' internet checks open.
+                write(context, 200, "<ok/>");
+                return;
+            }
             try
             {
                 XDocument request;
@@ -120,7 +127,7 @@ namespace NorvoFen.BackendServices
             }
             catch (Exception x)
             {
-                var fault = new XDocument(new XElement(Soap + "Envelope", new XElement(Soap + "Body",
+                var fault = new XDocument(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body",
                     new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", x.Message)))));
                 write(context, 500, fault.ToString(SaveOptions.DisableFormatting));
             }
@@ -146,6 +153,11 @@ namespace NorvoFen.BackendServices
                             new XElement(S + "NorvoFenBuddyPair", new XElement(S + "Name", p.Key), new XElement(S + "Value", p.Value))))));
                 case "GetFreewareVersionNotify":
                     return new XElement(S + "GetFreewareVersionNotifyResponse", freewareNotice());
+                case "GetAdditionalClientSettings":
+                    var settingsFile = Path.Combine(DataFolderPath, "additional-client-settings.txt");
+                    return new XElement(S + "GetAdditionalClientSettingsResponse", new XElement(S + "GetAdditionalClientSettingsResult",
+                        new XElement(S + "ShouldStore", File.Exists(settingsFile) ? "true" : "false"),
+                        File.Exists(settingsFile) ? new XElement(S + "FileContent", File.ReadAllText(settingsFile)) : null));
                 case "Call":
                     return new XElement(S + "CallResponse", new XElement(S + "CallResult",
                         new XElement(S + "Values", miscCall(call).Select(p => new XElement(S + "ObjectValue",
