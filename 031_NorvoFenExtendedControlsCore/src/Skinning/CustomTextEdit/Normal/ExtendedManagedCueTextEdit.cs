@@ -83,7 +83,12 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal
         {
             base.OnClick(e);
             if (_owner != null)
+            {
+                // Where the hit test does not pass the click on to the text box below (mono), it
+                // reaches this label: the click puts the focus into the text box as it would there.
+                _owner.Focus();
                 InvokeOnClick(_owner, EventArgs.Empty);
+            }
         }
     }
 
