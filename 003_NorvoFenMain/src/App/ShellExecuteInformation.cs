@@ -39,6 +39,12 @@ namespace NorvoFen.Main.App
                 Verb = Verb ?? string.Empty,
                 UseShellExecute = true
             };
+            if (Environment.OSVersion.Platform == PlatformID.Unix && string.IsNullOrEmpty(Arguments))
+            {
+                // Mono's shell execution does not start xdg-open here (it fails before starting it):
+                // the file or address is handed to xdg-open, which opens it as the desktop would.
+                info = new ProcessStartInfo("xdg-open", "\"" + fileName + "\"") { UseShellExecute = false };
+            }
             Process.Start(info);
         }
 
