@@ -1,13 +1,18 @@
 using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomSplitContainer;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
@@ -75,6 +80,28 @@ namespace NorvoFen.Tests.Controls
 				Assert.Equal(2, control.Processed);
 				// Every PerformUpdateUI tells the owner, the dropped nested one too.
 				Assert.Equal(4, needUpdate);
+			}
+		}
+
+		[Fact]
+		public void AClickOnAnEmptyTextBoxPutsTheFocusIntoIt()
+		{
+			using (var form = new Form())
+			{
+				var first = new MyTextEdit { Location = new Point(10, 10), Width = 200 };
+				var server = new MyTextEdit { Location = new Point(10, 50), Width = 200, CueText = "ftp.mywebsite.com" };
+				form.Controls.Add(first);
+				form.Controls.Add(server);
+				form.Show();
+				first.Focus();
+				Application.DoEvents();
+
+				// The user clicks into the empty field, where its cue text lies over it.
+				var cue = form.Controls.OfType<LabelControl>().Single(l => l.Bounds.IntersectsWith(server.Bounds));
+				typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cue, new object[] { EventArgs.Empty });
+				Application.DoEvents();
+
+				Assert.True(server.ContainsFocus);
 			}
 		}
 

@@ -9,9 +9,11 @@ using System.Text;
 using System.Threading;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 using NorvoFen.Tests.Scheduler;
 using Xunit;
+using ZetaLongPaths;
 
 namespace NorvoFen.Tests.MainProgram
 {
@@ -135,6 +137,32 @@ namespace NorvoFen.Tests.MainProgram
         }
 
         [Fact]
+        public void PreviewAddressOpenedInTheBrowserReachesTheDesktopsBrowser()
+        {
+            // Debian's xdg-open hands it on to the browser that BROWSER names: here a script that notes what it got.
+            var folder = Path.Combine(Path.GetTempPath(), "browser-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var noted = Path.Combine(folder, "opened.txt");
+            var browser = Path.Combine(folder, "browser.sh");
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > \"" + noted + ".part\" && mv \"" + noted + ".part\" \"" + noted + "\"\n");
+            Process.Start("chmod", "+x \"" + browser + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", browser);
+            try
+            {
+                // As "Open website preview in browser" opens the preview root with the page's address.
+                new NorvoFen.Main.App.ShellExecuteInformation { FileName = "http://127.0.0.1:1/?url=" + Uri.EscapeDataString("http://127.0.0.1:1/external-preview/index.html") }.Execute();
+
+                for (var watch = Stopwatch.StartNew(); !File.Exists(noted) && watch.Elapsed < TimeSpan.FromSeconds(20);) Thread.Sleep(100);
+                Assert.Contains("http://127.0.0.1:1/external-preview/index.html", File.ReadAllText(File.ReadAllText(noted).Trim()));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BROWSER", null);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void PublishCopiesTheWebsiteToTheConfiguredFolder()
         {
             using (var site = new SchedulerProject())
@@ -155,6 +183,9 @@ namespace NorvoFen.Tests.MainProgram
                 runProgram(site, "-publish -quit");
 
                 Assert.Contains("Hello <b>world</b>", File.ReadAllText(page));
+                // "Show live website" is offered once the website was published.
+                site.Project.Load(new ZlpFileOrDirectoryInfo(WebProjectHelper.NormalizeWebProjectPath(site.ProjectPath)));
+                Assert.True(site.Project.WasEverPublished);
             }
         }
     }

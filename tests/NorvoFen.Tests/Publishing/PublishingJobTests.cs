@@ -91,6 +91,8 @@ namespace NorvoFen.Tests.Publishing
 
                 Assert.Equal(3, sink.EndUploads.Count);
                 Assert.Equal(File.ReadAllBytes(Path.Combine(site.Site, "index.html")), File.ReadAllBytes(Path.Combine(remoteRoot, "index.html")));
+                // The next build writes the sent files again: the upload left none of them open.
+                File.WriteAllText(Path.Combine(site.Site, "index.html"), "built again");
                 removeFolder(engine, remoteRoot);
                 Assert.False(Directory.Exists(remoteRoot));
 

@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using EltaTor.Tools.Storage;
+using NorvoFen.BackendServices;
+using NorvoFen.Main.CheckUpdate;
+using NorvoFen.Main.WebAccess;
+using Xunit;
+
+namespace NorvoFen.Tests.MainProgram
+{
+	/// <summary>
+	/// The main program's internet checks and update check, their addresses set to the backend stand-in on this machine
+	/// as the shipped producer-core.exe.config sets them. They run in an application domain of their own whose
+	/// configuration lacks the test process's "simulateOffline" switch, as the program's does.
+	/// </summary>
+	public sealed class OnlineChecksTests : IDisposable
+	{
+		private readonly string _data = Path.Combine(Path.GetTempPath(), "online-checks-" + Guid.NewGuid().ToString("N"));
+		private readonly AppDomain _program;
+
+		public OnlineChecksTests()
+		{
+			Directory.CreateDirectory(_data);
+			var config = Path.Combine(_data, "program.config");
+			File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings /></configuration>");
+			_program = AppDomain.CreateDomain("program", null, new AppDomainSetup
+			{
+				ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+				ConfigurationFile = config
+			});
+		}
+
+		public void Dispose()
+		{
+			AppDomain.Unload(_program);
+			if (Directory.Exists(_data)) Directory.Delete(_data, true);
+		}
+
+		/// <summary>Runs in the program's domain: the settings point at the backend, then the checks run.</summary>
+		private static void check()
+		{
+			var domain = AppDomain.CurrentDomain;
+			PersistanceHelper.Storage = new PersistentInMemoryPairStorage();
+			foreach (var name in new[] { "connectionCheckUrl", "publicHttpCheckUrl", "makerHttpCheckUrl", "backendUrl" })
+			{
+				PersistanceHelper.SaveValue(name, domain.GetData("url"));
+			}
+			domain.SetData("online", InternetConnectionChecker.IsRalvenorWebServerAvailable(true, false));
+			if ((bool)domain.GetData("online"))
+			{
+				var result = WebServiceManager.Current.CheckUpdateWS.IsUpdatePresent(new UpdatePresentCheckInformation { CurrentVersionStringToCheckAgainst = "2.0.0.0" });
+				domain.SetData("update", result.IsPresent ? result.NewVersionNumber : "up to date");
+			}
+		}
+
+		private (bool online, string update) runChecks(BackendServicesStandIn backend)
+		{
+			_program.SetData("url", backend.BaseUrl);
+			_program.DoCallBack(check);
+			return ((bool)_program.GetData("online"), (string)_program.GetData("update"));
+		}
+
+		[Fact]
+		public void UpdateCheckIsOnlineWithTheBackendStandInAndOffersOnlyANewerVersion()
+		{
+			using (var backend = new BackendServicesStandIn(_data, 0, TimeSpan.FromMinutes(2)))
+			{
+				File.WriteAllText(Path.Combine(_data, "update.txt"), "NewVersionNumber=2.1.0.0\n");
+				Assert.Equal((true, "2.1.0.0"), runChecks(backend));
+
+				File.WriteAllText(Path.Combine(_data, "update.txt"), "NewVersionNumber=2.0.0.0\n");
+				Assert.Equal((true, "up to date"), runChecks(backend));
+
+				backend.Dispose();
+				Assert.False(runChecks(backend).online);
+			}
+		}
+	}
+}
