@@ -126,16 +126,18 @@ namespace NorvoFen.Tests.MainProgram
 		[Fact]
 		public void PublishMenuOpensOnANewProjectWithItsServerCheckHidden()
 		{
-			// The project has no publishing server yet, as a new one.
-			var context = new MainApplicationContext();
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
-			using (var form = new MainForm())
+			// The project has no publishing server yet, as a new one. The main window stays, as in the running program.
+			var form = MainHost.Instance.ApplicationContext?.MainForm as MainForm;
+			if (form == null || form.IsDisposed)
 			{
-				context.MainForm = form;
-				// As the publish menu asks for its items when it opens.
-				typeof(MainForm).GetMethod("buttonPublishMenu_GetItemData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-				Assert.False(((DevExpress.XtraBars.BarItem)field(form, "buttonCheckServerRequirements")).Enabled);
+				var context = new MainApplicationContext();
+				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+				context.MainForm = form = new MainForm();
 			}
+
+			// As the publish menu asks for its items when it opens.
+			typeof(MainForm).GetMethod("buttonPublishMenu_GetItemData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+			Assert.False(((DevExpress.XtraBars.BarItem)field(form, "buttonCheckServerRequirements")).Enabled);
 		}
 
 		[Fact]
