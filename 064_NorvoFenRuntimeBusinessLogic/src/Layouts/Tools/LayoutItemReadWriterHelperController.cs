@@ -22,9 +22,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Tools
 
 		public ProfilerInfos ProfilerInfos { get; }
 
-		/// <summary>The variant's value of the item, else the item's default value; null for an unknown item.</summary>
+		/// <summary>The variant's value of the item, else the item's default value; null for an unknown item or none named.</summary>
 		public string GetItemFromLayout(string uniqueID)
 		{
+			if (string.IsNullOrEmpty(uniqueID))
+			{
+				return null;
+			}
+
 			if (_variant != null && _variant.Values.TryGetValue(uniqueID, out var value))
 			{
 				return value;

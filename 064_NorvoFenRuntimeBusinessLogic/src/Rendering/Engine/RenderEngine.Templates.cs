@@ -3,15 +3,20 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
+	using System.Reflection;
 	using System.Text;
 	using System.Text.RegularExpressions;
 	using System.Web;
 	using EltaTor.Common;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Files;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.HtmlForm;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
@@ -19,8 +24,16 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	/// Rendering from the layout: a page is its layout's page template, an article its style's item
 	/// template. The templates name what they show in script calls <c>&lt;$= ... $&gt;</c>:
 	/// <c>page.title</c>, <c>page.menu()</c>, <c>page.area("Name", "Readable name")</c>,
-	/// <c>project.title</c>, <c>variant.value("id")</c>; in item templates <c>article.headline</c>
-	/// and <c>article.value("Field")</c>. A call the renderer does not know gives nothing.
+	/// <c>project.title</c>, <c>variant.value("id")</c>; in item templates <c>article.headline</c>,
+	/// <c>article.value("Field")</c> (the style's default when the article has none) and
+	/// <c>article.form("Property")</c> (a setting of a form article). An item template repeats the
+	/// part between <c>&lt;$ for x in article.items("count field") $&gt;</c> and <c>&lt;$ end $&gt;</c>
+	/// for each of a list's entries (<c>x.value("Field")</c> is the entry's value "Field-N"),
+	/// <c>article.album("field")</c> for each picture of the album the field names (<c>x.src</c>,
+	/// <c>x.name</c>, <c>x.description</c>) and <c>article.formfields()</c> for each field of a form
+	/// (<c>x.label</c>, <c>x.input</c>). A picture, file or page that a value names
+	/// (<c>oid://image/…</c>) is written as the address of its file in the output, relative to the page.
+	/// A call the renderer does not know gives nothing.
 	/// </summary>
 	public partial class RenderEngine
 	{
@@ -30,6 +43,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			@"^(?<object>\w+)\.(?<member>\w+)\s*(\((?<args>.*)\))?$", RegexOptions.Singleline | RegexOptions.Compiled);
 
 		private static readonly Regex ArgumentRegex = new Regex(@"""(?<value>[^""]*)""|'(?<value>[^']*)'", RegexOptions.Compiled);
+
+		private static readonly Regex LoopRegex = new Regex(
+			@"<\$\s*for\s+(?<name>\w+)\s+in\s+(?<expr>.*?)\s*\$>(?<body>.*?)<\$\s*end\s*\$>", RegexOptions.Singleline | RegexOptions.Compiled);
+
+		private static readonly Regex ObjectIDRegex = new Regex(@"oid://(image|file|page)/[\w-]+", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
 		/// <summary>The page rendered from its layout's page template; null when the layout has none.</summary>
 		public static string RenderPageFromTemplate(WebProject project, WebPage page)
@@ -41,10 +59,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			var variant = project.GetVariant();
 			var articles = project.ArticleManager.GetArticles(page, true);
 
-			return ScriptRegex.Replace(template.FilePath.ReadAllText(), m =>
+			return renderCalls(template.FilePath.ReadAllText(), (obj, member, args) =>
 			{
-				if (!tryParseCall(m.Groups[@"expr"].Value, out var obj, out var member, out var args)) return string.Empty;
-
 				switch (obj + @"." + member)
 				{
 					case @"page.title":
@@ -80,20 +96,16 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				return RenderArticleHtml(article);
 			}
 
-			var html = ScriptRegex.Replace(itemTemplate.TextCode, m =>
+			var toRoot = article.Page == null ? string.Empty : getPathToRoot(article.Page);
+			var html = LoopRegex.Replace(itemTemplate.TextCode, loop =>
 			{
-				if (!tryParseCall(m.Groups[@"expr"].Value, out var obj, out var member, out var args)) return string.Empty;
-
-				switch (obj + @"." + member)
-				{
-					case @"article.headline":
-						return HttpUtility.HtmlEncode(article.HeadlineInformation?.Text);
-					case @"article.value":
-						return args.Length == 0 ? string.Empty : getArticleValue(article, args[0]);
-					default:
-						return string.Empty;
-				}
+				var name = loop.Groups[@"name"].Value.ToLowerInvariant();
+				return tryParseCall(loop.Groups[@"expr"].Value, out var obj, out var member, out var args) && obj == @"article"
+					? string.Concat(getArticleItems(article, member, args, toRoot).Select(item => renderCalls(loop.Groups[@"body"].Value,
+						(o, m, a) => o == name ? item(m, a) : getArticleCall(article, o + @"." + m, a, toRoot))))
+					: string.Empty;
 			});
+			html = renderCalls(html, (obj, member, args) => getArticleCall(article, obj + @"." + member, args, toRoot));
 
 			return @"<div id=""" + RenderingHelper.MakeAnchor(article) + @""">" + Environment.NewLine + html + Environment.NewLine + @"</div>";
 		}
@@ -107,10 +119,138 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			return match.Success;
 		}
 
-		private static string getArticleValue(WebArticle article, string name)
+		/// <summary>Each script call of the text replaced by what <paramref name="call"/> gives for its object, member and arguments.</summary>
+		private static string renderCalls(string text, Func<string, string, string[], string> call)
+		{
+			return ScriptRegex.Replace(text, m =>
+				tryParseCall(m.Groups[@"expr"].Value, out var obj, out var member, out var args) ? call(obj, member, args) : string.Empty);
+		}
+
+		private static string getArticleCall(WebArticle article, string call, string[] args, string toRoot)
+		{
+			switch (call)
+			{
+				case @"article.headline":
+					return HttpUtility.HtmlEncode(article.HeadlineInformation?.Text);
+				case @"article.value":
+					return args.Length == 0 ? string.Empty : getArticleValue(article, args[0], toRoot);
+				case @"article.form":
+					var setting = args.Length == 0 ? null : typeof(HtmlFormModel).GetProperty(args[0], BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+					return setting == null
+						? string.Empty
+						: HttpUtility.HtmlAttributeEncode(resolveObjectIDs(article, ConvertHelper.ToString(setting.GetValue(HtmlFormController.GetModelFromArticle(article.Values)), string.Empty), toRoot));
+				default:
+					return string.Empty;
+			}
+		}
+
+		/// <summary>What a loop of an item template repeats over; each entry answers the calls on the loop's name (member, arguments).</summary>
+		private static IEnumerable<Func<string, string[], string>> getArticleItems(WebArticle article, string member, string[] args, string toRoot)
+		{
+			switch (member)
+			{
+				case @"items":
+					var count = args.Length == 0 ? 0 : ConvertHelper.ToInt32(getArticleValue(article, args[0], toRoot), 0);
+					return Enumerable.Range(1, Math.Max(count, 0)).Select(index => (Func<string, string[], string>)((m, a) =>
+						m == @"value" && a.Length > 0 ? getArticleValue(article, a[0] + @"-" + index, toRoot) : string.Empty));
+				case @"album":
+					var assets = article.WebProject.AssetManager;
+					var category = args.Length == 0 ? null : assets.GetAssetCategoryByIDOrObjectID(getArticleValue(article, args[0], toRoot));
+					return (category == null ? Enumerable.Empty<Webbing.Assets.Images.WebImageAsset>() : assets.GetImageAssetsByCategoryID(category.ID))
+						.Select(image => (Func<string, string[], string>)((m, a) =>
+						{
+							switch (m)
+							{
+								case @"src":
+									return toRoot + HttpUtility.UrlPathEncode(RenderFileOperationManager.GetImageOutputRelativePath(image));
+								case @"name":
+									return HttpUtility.HtmlEncode(image.Name);
+								case @"description":
+									return HttpUtility.HtmlEncode(image.Description);
+								default:
+									return string.Empty;
+							}
+						}));
+				case @"formfields":
+					return HtmlFormController.GetModelsFromArticle(article.Values).Select(field => (Func<string, string[], string>)((m, a) =>
+						m == @"label" ? getFormFieldLabel(field) : m == @"input" ? getFormFieldInput(field) : string.Empty));
+				default:
+					return Enumerable.Empty<Func<string, string[], string>>();
+			}
+		}
+
+		/// <summary>The value of an article's field (the style's default for an empty one), with the objects it names as their addresses.</summary>
+		private static string getArticleValue(WebArticle article, string name, string toRoot)
 		{
 			var pair = article.Values.FirstOrDefault(p => string.Equals(p.Key, name, StringComparison.OrdinalIgnoreCase));
-			return pair.Key == null ? string.Empty : ConvertHelper.ToString(pair.Value, string.Empty);
+			var value = pair.Key == null ? string.Empty : ConvertHelper.ToString(pair.Value, string.Empty);
+			return resolveObjectIDs(article, string.IsNullOrEmpty(value) ? StyleDefaultHelper.GetDefault(article.GetStyle(), name) ?? string.Empty : value, toRoot);
+		}
+
+		/// <summary>Each picture, file and page that the text names by its object ID string as the address of its file in the output (as it stands when it is not found).</summary>
+		private static string resolveObjectIDs(WebArticle article, string text, string toRoot)
+		{
+			var project = article.WebProject;
+			return ObjectIDRegex.Replace(text, m =>
+			{
+				string path;
+				switch (WebHelper.DetectObjectType(m.Value, out var objectID))
+				{
+					case ObjectType.Image:
+						var image = project.AssetManager.GetImageAssetByObjectID(objectID);
+						path = image == null ? null : RenderFileOperationManager.GetImageOutputRelativePath(image);
+						break;
+					case ObjectType.File:
+						path = project.AssetManager.GetFileAssetByObjectID(objectID)?.CalculateRelativeVirtualOutputFilePath().TrimStart('/');
+						break;
+					default: // a page
+						var page = project.PageManager.GetPageByObjectID(objectID);
+						path = page == null ? null : GetPageFileRelativePath(page).Replace('\\', '/');
+						break;
+				}
+
+				return path == null ? m.Value : toRoot + HttpUtility.UrlPathEncode(path);
+			});
+		}
+
+		private static string getFormFieldLabel(HtmlFormElementModel field)
+		{
+			return field.Type == HtmlFormElementType.Description || field.Type == HtmlFormElementType.Separator || field.Type == HtmlFormElementType.Hidden
+				? string.Empty
+				: HttpUtility.HtmlEncode(field.Name);
+		}
+
+		/// <summary>The field of a form as its HTML input (a list's and radio buttons' options are its value, separated by semicolons or lines).</summary>
+		private static string getFormFieldInput(HtmlFormElementModel field)
+		{
+			var name = @" name=""" + HttpUtility.HtmlAttributeEncode(field.Name) + @"""";
+			var more = (field.IsRequired ? @" required" : string.Empty) + (string.IsNullOrWhiteSpace(field.Attributes) ? string.Empty : @" " + field.Attributes.Trim());
+			var options = (field.Value ?? string.Empty).Split(new[] { ';', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(o => o.Trim()).ToArray();
+			switch (field.Type)
+			{
+				case HtmlFormElementType.TextSingleLine:
+					return @"<input type=""text""" + name + @" value=""" + HttpUtility.HtmlAttributeEncode(field.DefaultValue) + @"""" + more + @" />";
+				case HtmlFormElementType.TextMultiLine:
+					return @"<textarea" + name + more + @">" + HttpUtility.HtmlEncode(field.DefaultValue) + @"</textarea>";
+				case HtmlFormElementType.List:
+					return @"<select" + name + (field.IsMultiLine ? @" multiple" : string.Empty) + (field.Height > 1 ? @" size=""" + field.Height + @"""" : string.Empty) + more + @">" + string.Concat(options.Select(o =>
+						@"<option" + (o == field.DefaultValue ? @" selected" : string.Empty) + @">" + HttpUtility.HtmlEncode(o) + @"</option>")) + @"</select>";
+				case HtmlFormElementType.RadioButton:
+					return string.Concat(options.Select(o => @"<label><input type=""radio""" + name + @" value=""" + HttpUtility.HtmlAttributeEncode(o) + @"""" +
+						(o == field.DefaultValue ? @" checked" : string.Empty) + more + @" /> " + HttpUtility.HtmlEncode(o) + @"</label> "));
+				case HtmlFormElementType.CheckBox:
+					return @"<input type=""checkbox""" + name + more + @" />";
+				case HtmlFormElementType.Hidden:
+					return @"<input type=""hidden""" + name + @" value=""" + HttpUtility.HtmlAttributeEncode(field.Value) + @""" />";
+				case HtmlFormElementType.Description:
+					return HttpUtility.HtmlEncode(field.Value);
+				case HtmlFormElementType.Separator:
+					return @"<hr />";
+				case HtmlFormElementType.FileUpload:
+					return @"<input type=""file""" + name + more + @" />";
+				default:
+					return string.Empty;
+			}
 		}
 
 		internal static string getVariantValue(Layout layout, Dictionary<string, string> values, string uniqueID)
@@ -128,8 +268,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 		private static string renderMenu(WebProject project, WebPage page)
 		{
 			var manager = project.PageManager;
-			var ownPath = GetPageFileRelativePath(page).Replace('\\', '/');
-			var toRoot = string.Concat(Enumerable.Repeat(@"../", ownPath.Count(c => c == '/')));
+			var toRoot = getPathToRoot(page);
 
 			var html = new StringBuilder(@"<ul>");
 			foreach (var item in manager.GetPageChildPages(manager.GetFirstProjectFolder(), PageActiveMode.ActiveOnly, PageVisibleMode.VisibleOnly))
@@ -140,6 +279,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			}
 			html.Append(@"</ul>");
 			return html.ToString();
+		}
+
+		/// <summary>The way from the page's file up to the output folder ("../" for each folder it stands in).</summary>
+		private static string getPathToRoot(WebPage page)
+		{
+			return string.Concat(Enumerable.Repeat(@"../", GetPageFileRelativePath(page).Replace('\\', '/').Count(c => c == '/')));
 		}
 	}
 }

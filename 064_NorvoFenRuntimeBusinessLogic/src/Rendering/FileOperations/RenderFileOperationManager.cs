@@ -9,6 +9,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations
 	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 
@@ -70,7 +71,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations
 				var path = image.GetFilePath();
 				if (path != null && File.Exists(path))
 				{
-					jobs.Add(makeCopyJob(FileOperationOriginalType.ImageAsset, image.ID, path, ImagesOutputFolderName + @"/" + image.GetVisualOutputFileName(null), image.Name));
+					jobs.Add(makeCopyJob(FileOperationOriginalType.ImageAsset, image.ID, path, GetImageOutputRelativePath(image), image.Name));
 				}
 			}
 
@@ -84,6 +85,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations
 			}
 
 			return jobs;
+		}
+
+		/// <summary>Where the image's file goes below the output folder.</summary>
+		public static string GetImageOutputRelativePath(WebImageAsset image)
+		{
+			return ImagesOutputFolderName + @"/" + image.GetVisualOutputFileName(null);
 		}
 
 		/// <summary>Takes the jobs that stem from the given kinds off the queue (all jobs when none is given).</summary>

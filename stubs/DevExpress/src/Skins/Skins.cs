@@ -52,9 +52,11 @@ namespace DevExpress.Skins
 			var h = Image.Height / Math.Max(1, ImageCount);
 			return new Rectangle(0, h * index, Image.Width, h);
 		}
+		/// <summary>The images of the strip; without skin payload a blank placeholder for each button state (normal, hot, pressed, selected, disabled).</summary>
 		public ImageCollection GetImages()
 		{
 			var c = new ImageCollection();
+			for (int i = 0; Image == null && i < 5; i++) c.Images.Add(new Bitmap(1, 1));
 			for (int i = 0; Image != null && i < ImageCount; i++)
 			{
 				var r = GetImageBounds(i);

@@ -219,7 +219,9 @@ namespace DevExpress.XtraEditors
 		public new DropDownButtonViewInfo GetViewInfo() { return (DropDownButtonViewInfo)ViewInfo; }
 		protected override void OnClick(EventArgs e)
 		{
-			if (ActAsDropDown || DropDownArrowStyle == DropDownArrowStyle.SplitButton && PointToClient(Cursor.Position).X > Width - 18)
+			// Without a split part (arrow shown inside the button, or hidden) the whole button opens the drop-down.
+			if (ActAsDropDown || (DropDownArrowStyle == DropDownArrowStyle.Show || DropDownArrowStyle == DropDownArrowStyle.Hide) && DropDownControl != null ||
+			    DropDownArrowStyle == DropDownArrowStyle.SplitButton && PointToClient(Cursor.Position).X > Width - 18)
 			{
 				if (ArrowButtonClick != null) ArrowButtonClick(this, e);
 				ShowDropDown();

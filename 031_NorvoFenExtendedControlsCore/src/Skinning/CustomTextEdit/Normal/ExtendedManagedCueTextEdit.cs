@@ -83,7 +83,12 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal
         {
             base.OnClick(e);
             if (_owner != null)
+            {
+                // Where the click is not passed through (WM_NCHITTEST is Windows' own), the cue
+                // text still leads the click into its text box.
+                _owner.Focus();
                 InvokeOnClick(_owner, EventArgs.Empty);
+            }
         }
     }
 

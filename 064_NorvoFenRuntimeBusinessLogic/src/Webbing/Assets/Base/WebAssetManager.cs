@@ -11,6 +11,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images.Usages;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 
 	/// <summary>Finds the assets and asset categories of a project in its database.</summary>
@@ -49,11 +50,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base
 			return readAssets(@"WHERE [ID]=@p", id).OfType<WebImageAsset>().FirstOrDefault();
 		}
 
+		/// <summary>The image of an object ID, or of an object ID string ("oid://image/…") as article values keep it.</summary>
 		public WebImageAsset GetImageAssetByObjectID(string objectID)
 		{
 			return string.IsNullOrEmpty(objectID)
 				? null
-				: readAssets(@"WHERE [ObjectID]=@p", objectID).OfType<WebImageAsset>().FirstOrDefault();
+				: readAssets(@"WHERE [ObjectID]=@p", WebHelper.ExtractObjectIDString(objectID, ObjectType.Image)).OfType<WebImageAsset>().FirstOrDefault();
 		}
 
 		/// <summary>As <see cref="GetImageAssetByObjectID"/>; the asset is read at once.</summary>

@@ -49,7 +49,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 			{ StyleFieldType.SingleLine, typeof(WebStyleFieldDefinitionTextBoxSingleLine) },
 			{ StyleFieldType.SingleLineEdit, typeof(WebStyleFieldDefinitionTextBoxSingleLine) },
 			{ StyleFieldType.SingleLineString, typeof(WebStyleFieldDefinitionTextBoxSingleLine) },
-			{ StyleFieldType.TextString, typeof(WebStyleFieldDefinitionTextBoxSingleLine) },
+			{ StyleFieldType.TextString, typeof(WebStyleFieldDefinitionTextBoxMultiLine) },
 			{ StyleFieldType.MultiLine, typeof(WebStyleFieldDefinitionTextBoxMultiLine) },
 			{ StyleFieldType.MultiLineEdit, typeof(WebStyleFieldDefinitionTextBoxMultiLine) },
 			{ StyleFieldType.DropDownList, typeof(WebStyleFieldDefinitionList) },
