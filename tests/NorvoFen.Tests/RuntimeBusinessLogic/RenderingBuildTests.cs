@@ -1,14 +1,23 @@
 namespace NorvoFen.Tests.RuntimeBusinessLogic
 {
 	using System.Collections.Generic;
+	using System.Drawing;
+	using System.Drawing.Imaging;
 	using System.IO;
 	using System.Linq;
+	using NorvoFen.CommonInterfaces;
+	using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.GenericListArticleEditor.BusinessLogic;
 	using NorvoFen.RuntimeBusinessLogic.BuildPublish;
 	using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.HtmlForm;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.Tests.Scheduler;
 	using Xunit;
 	using ZetaLongPaths;
@@ -25,6 +34,139 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			engine.PublishJobsAdded += (s, e) => written.AddRange(e.Infos.Select(j => j.RelativePath));
 			engine.Process(info);
 			return written;
+		}
+
+		/// <summary>An article of the shipped layout's widget on the page's content area, with the values its dialog stores.</summary>
+		private static WebArticle addWidget(SchedulerProject site, WebPage page, string styleName, params (string Name, object Value)[] values)
+		{
+			var article = site.Project.ArticleManager.GetArticles(page, true).First();
+			var widget = new WebArticle(page)
+			{
+				Name = styleName, StyleName = styleName, AreaName = article.AreaName, Container = article.Container,
+				Paragraph = article.Paragraph, ParagraphColumn = article.ParagraphColumn, OrderPosition = article.OrderPosition + 1
+			};
+			foreach (var (name, value) in values) widget.Values[name] = value;
+			widget.Store();
+			return widget;
+		}
+
+		/// <summary>A picture of the project's image management, as its import stores it.</summary>
+		private static WebImageAsset importPicture(SchedulerProject site, string name, Color color, int categoryID = 0, int position = 0)
+		{
+			var file = Path.Combine(site.Folder, name + ".png");
+			using (var bitmap = new Bitmap(40, 30))
+			{
+				using (var g = Graphics.FromImage(bitmap)) g.Clear(color);
+				bitmap.Save(file, ImageFormat.Png);
+			}
+			var image = new WebImageAsset(site.Project) { Name = name, CategoryID = categoryID, OrderPosition = position };
+			WebImageAssetImportController.Copy(image, new ZlpFileInfo(file));
+			image.Store();
+			return image;
+		}
+
+		private static string builtPage(SchedulerProject site, WebPage page)
+		{
+			return File.ReadAllText(Path.Combine(RenderEngine.GetOutputFolderPath(site.Project).FullName, RenderEngine.GetPageFileRelativePath(page)));
+		}
+
+		[Fact]
+		public void PicturesOfTextSingleImageAndAlbumAreWrittenAsTheirFilesInTheOutputRelativeToThePage()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var page = site.Project.PageManager.FactorNewPage();
+				page.FolderName = "galerie";
+				page = site.AddPage(page, "Galerie", "Text");
+				var red = importPicture(site, "Rot", Color.Red);
+				// As the HTML editor puts a picture of the image management into the text.
+				var text = site.Project.ArticleManager.GetArticles(page, true).Single();
+				text.StyleName = "Text";
+				text.Values["text"] = @"<p>Vorher</p><img src=""" + red.BuildObjectIDString() + @""" alt="""">";
+				text.Store();
+				// As the image field stores its picture.
+				addWidget(site, page, "Image", ("image", red.BuildObjectIDString()), ("caption", "Rot & schön"));
+				var album = new WebAssetCategory(site.Project) { Type = AssetType.Image, Name = "Farben" };
+				album.Store();
+				importPicture(site, "Gruen", Color.Green, album.ID, 2);
+				importPicture(site, "Blau", Color.Blue, album.ID, 1);
+				// As the album dialog stores its album and the thumbnails' size.
+				addWidget(site, page, "ImageAlbum", ("album", album.ObjectID), ("width", 120m));
+
+				build(site);
+
+				var html = builtPage(site, page);
+				var output = RenderEngine.GetOutputFolderPath(site.Project).FullName;
+				Assert.Contains(@"<p>Vorher</p><img src=""../media/images/Rot.png"" alt="""">", html);
+				Assert.Contains(@"<img src=""../media/images/Rot.png"" alt=""Rot & schön"" />", html);
+				Assert.Matches(@"src=""../media/images/Blau.png""[^>]*max-width: 120px[\s\S]*src=""../media/images/Gruen.png""", html);
+				Assert.DoesNotContain("oid://", html);
+				foreach (var name in new[] { "Rot", "Gruen", "Blau" })
+				{
+					Assert.True(File.Exists(Path.Combine(output, "media", "images", name + ".png")), name);
+				}
+			}
+		}
+
+		[Fact]
+		public void EntriesOfPageHeaderTabsAndListAreWrittenThroughTheirItemTemplates()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var picture = importPicture(site, "Kopf", Color.Orange);
+				// As the page header and tabs dialogs store their entries: a count and numbered values.
+				addWidget(site, site.Home, "PageHeader", ("header-count", 2),
+					("header-title-1", "Willkommen"), ("header-description-1", "Erstes Bild"), ("header-image-1", picture.BuildObjectIDString()),
+					("header-title-2", "Zweites"), ("header-description-2", null), ("header-image-2", null));
+				addWidget(site, site.Home, "Tabs", ("tab-count", 2), ("tab-title-1", "Eins"), ("tab-content-1", "<p>Inhalt eins</p>"),
+					("tab-title-2", "Zwei"), ("tab-content-2", "<p>Inhalt zwei</p>"), ("color_border", "#ff0000"));
+				addWidget(site, site.Home, "GenericHtml", ("html", @"<p class=""eigen"">Eigenes HTML</p>"));
+				// The list dialog's entries, put into the article by its own code.
+				var list = addWidget(site, site.Home, "GenericList", ("header-count", 2));
+				LocalValuesGenerator.FillFromLocalToArticle(list, new StringObjectDictionary { { "title", "Apfel" }, { "text", "rund" }, { "image", picture.BuildObjectIDString() } }, 0);
+				LocalValuesGenerator.FillFromLocalToArticle(list, new StringObjectDictionary { { "title", "Birne" }, { "text", "länglich" } }, 1);
+				list.Store();
+
+				build(site);
+
+				var html = builtPage(site, site.Home);
+				Assert.Matches(@"<img src=""media/images/Kopf.png"" alt=""Willkommen"" />\s*<h2>Willkommen</h2>\s*<p>Erstes Bild</p>[\s\S]*<h2>Zweites</h2>", html);
+				Assert.Matches(@"border: 1px solid #ff0000; background: #ffffff;[^>]*>\s*<h3>Eins</h3>\s*<div><p>Inhalt eins</p></div>[\s\S]*<h3>Zwei</h3>", html);
+				Assert.Contains(@"<p class=""eigen"">Eigenes HTML</p>", html);
+				Assert.Matches(@"<img src=""media/images/Kopf.png"" alt="""" />\s*<strong>Apfel</strong>\s*<p>rund</p>[\s\S]*<strong>Birne</strong>\s*<p>länglich</p>", html);
+			}
+		}
+
+		[Fact]
+		public void FormArticleIsWrittenAsAFormOfItsFieldsSentAsTheDialogSetIt()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var form = addWidget(site, site.Home, "HtmlForm");
+				// As the form dialog keeps its settings and fields.
+				HtmlFormController.PutModelToArticle(form.Values, new HtmlFormModel
+				{
+					EmailAddress = "info@example.org", EmailSubject = "Anfrage", ActionUrl = "mailto:",
+					SuccessPageUrl = "https://www.example.org/danke.html", ErrorPageUrl = "https://www.example.org/fehler.html"
+				});
+				HtmlFormController.PutModelsToArticle(form.Values, new[]
+				{
+					new HtmlFormElementModel { Type = HtmlFormElementType.TextSingleLine, Name = "Name", IsRequired = true },
+					new HtmlFormElementModel { Type = HtmlFormElementType.List, Name = "Anliegen", Value = "Frage;Lob", DefaultValue = "Lob" },
+					new HtmlFormElementModel { Type = HtmlFormElementType.Separator, Name = "—" },
+					new HtmlFormElementModel { Type = HtmlFormElementType.TextMultiLine, Name = "Nachricht", DefaultValue = "<Text>" }
+				});
+				form.Store();
+
+				build(site);
+
+				var html = builtPage(site, site.Home);
+				Assert.Contains(@"<form method=""post"" enctype=""text/plain"" action=""mailto:info@example.org?subject=Anfrage"">", html);
+				Assert.Contains(@"<label>Name <input type=""text"" name=""Name"" value="""" required /></label>", html);
+				Assert.Contains(@"<select name=""Anliegen""><option>Frage</option><option selected>Lob</option></select>", html);
+				Assert.Contains(@"<label> <hr /></label>", html);
+				Assert.Contains(@"<textarea name=""Nachricht"">&lt;Text&gt;</textarea>", html);
+			}
 		}
 
 		[Fact]
