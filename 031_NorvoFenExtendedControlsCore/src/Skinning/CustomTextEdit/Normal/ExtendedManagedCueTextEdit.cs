@@ -84,8 +84,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal
             base.OnClick(e);
             if (_owner != null)
             {
-                // Where the click is not passed through (WM_NCHITTEST is Windows' own), the cue
-                // text still leads the click into its text box.
+                // The click lands on the label where HTTRANSPARENT is not honoured (mono): give the box the focus it would get.
                 _owner.Focus();
                 InvokeOnClick(_owner, EventArgs.Empty);
             }
