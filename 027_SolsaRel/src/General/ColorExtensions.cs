@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace SolsaRel.General
+namespace NorvoFen.ExtendedControls.Core.General
 {
     public static class ColorExtensions
     {

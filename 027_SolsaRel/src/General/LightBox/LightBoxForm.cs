@@ -3,7 +3,7 @@
  */
 using System.Windows.Forms;
 
-namespace SolsaRel.General.LightBox
+namespace NorvoFen.ExtendedControls.Core.General.LightBox
 {
   internal class LightBoxForm : Form
   {

@@ -8,7 +8,7 @@ using DevExpress.XtraBars.Controls;
 using DevExpress.XtraBars.ViewInfo;
 using DevExpress.XtraEditors;
 
-namespace SolsaRel.Skinning.CustomBar
+namespace NorvoFen.ExtendedControls.Core.Skinning.CustomBar
 {
     public class MyDockedBarControlViewInfo : SkinDockedBarControlViewInfo
     {

@@ -1,8 +1,9 @@
-namespace SolsaRel.Skinning.CustomPropertyGrid
+namespace NorvoFen.ExtendedControls.Core.Skinning.CustomPropertyGrid
 {
     #region Using Directives
 
     using DevExpress.XtraVerticalGrid;
+    using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 
     #endregion
 
@@ -20,7 +21,7 @@ namespace SolsaRel.Skinning.CustomPropertyGrid
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            this.Font = SkinHelper.DialogNormalControlFont;
+            this.Font = ProducerSkinManager.Instance.Common.DialogNormalControlFont;
         }
         #endregion
     }

@@ -3,7 +3,7 @@
  */
 using System;
 
-namespace SolsaRel.Specialized.NewWebsiteWizard
+namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard
 {
     public class SimpleNavigationBarTopClickEventArgs : EventArgs
     {

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Diagnostics;
 
-namespace SolsaRel.Specialized.NewWebsiteWizard
+namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard
 {
 	[DebuggerDisplay("Key = \"{_key}\", value = \"{_value}\"")]
 	public class ScriptValueGetEventArgs : EventArgs

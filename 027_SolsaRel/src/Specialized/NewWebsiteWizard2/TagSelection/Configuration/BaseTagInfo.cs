@@ -1,6 +1,6 @@
 using System;
 
-namespace SolsaRel.Specialized.NewWebsiteWizard2.TagSelection.Configuration
+namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.TagSelection.Configuration
 {
   public class BaseTagInfo
   {
