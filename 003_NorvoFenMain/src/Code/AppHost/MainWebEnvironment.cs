@@ -1,14 +1,4 @@
-using Zeta.EnterpriseLibrary.Common;
-using ZetaLongPaths;
-using NorvoFen.RuntimeBusinessLogic.Common;
-using NorvoFen.RuntimeBusinessLogic.Common.IO.Versioning;
-using NorvoFen.RuntimeBusinessLogic.Common.Licensing;
-using NorvoFen.RuntimeBusinessLogic.Common.Localization;
-using NorvoFen.RuntimeBusinessLogic.Webbing;
-using NorvoFen.RuntimeBusinessLogic.Webbing.IO.Globals;
-using NorvoFen.RuntimeBusinessLogic.Webbing.IO.Runtime;
-using NorvoFen.RuntimeBusinessLogic.Webbing.SessionContext;
-using NorvoFenHtmlCompiler.Impl.Context;
+using NorvoFen.Main.AppHost;
 
 namespace NorvoFen.Main.Code.AppHost
 {

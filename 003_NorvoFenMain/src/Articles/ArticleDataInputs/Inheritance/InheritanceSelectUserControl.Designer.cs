@@ -9,7 +9,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.Inheritance
 
     using NorvoFen.Main.Properties;
 
-    using SolsaRel.Skinning.CustomCheckEdit;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
 
     public partial class InheritanceSelectUserControl
     {

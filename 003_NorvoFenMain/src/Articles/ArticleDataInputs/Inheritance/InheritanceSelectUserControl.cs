@@ -19,9 +19,9 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.Inheritance {
     using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
     using NorvoFen.RuntimeGui.MiscControls;
 
-    using SolsaRel.Skinning.CustomTextEdit;
-    using SolsaRel.Skinning.CustomTextEdit.Normal;
-    using SolsaRel.Skinning.CustomUserControl;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
+    using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 
     [Designer(typeof(MyButtonCustomerDesigner))]
     public partial class InheritanceSelectUserControl : DevExpressXtraUserControlBase, IGetSetValue, IModifyAware {
