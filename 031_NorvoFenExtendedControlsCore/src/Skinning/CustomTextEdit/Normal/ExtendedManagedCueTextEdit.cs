@@ -84,8 +84,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal
             base.OnClick(e);
             if (_owner != null)
             {
-                // Where the hit test does not pass the click on to the text box below (mono), it
-                // reaches this label: the click puts the focus into the text box as it would there.
+                // The click lands on the label where HTTRANSPARENT is not honoured (mono): give the box the focus it would get.
                 _owner.Focus();
                 InvokeOnClick(_owner, EventArgs.Empty);
             }
