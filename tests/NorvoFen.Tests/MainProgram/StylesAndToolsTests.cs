@@ -218,6 +218,26 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheRestoreWizardClosedOnItsSuccessPageHandsTheRestoredProjectOn()
+		{
+			using (var form = new NorvoFen.Main.Backup.RestoreBackupSkinnedWizardForm())
+			{
+				// The restore has finished: the user closes the wizard on its success page, which opens the restored project.
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					if (!form.Visible) return;
+					Application.Idle -= idle;
+					var wizard = (NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade.MyWizardTabControl)field(form, "wizardControl");
+					wizard.SelectedTabPage = (NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade.MyWizardTabPage)field(form, "successWizardPage");
+					wizard.CancelButton.PerformClick();
+				};
+				Application.Idle += idle;
+				Assert.Equal(DialogResult.OK, form.ShowDialog());
+			}
+		}
+
+		[Fact]
 		public void TheLayoutDesignerOpensOnTheShippedLayoutAndItsColourChangeIsWhatTheProjectUses()
 		{
 			// The Designer menu asks whether the project's layout may be copied into the project (its licence).

@@ -169,9 +169,10 @@ namespace DevExpress.XtraEditors
 		public void PerformClick() { if (CanSelect || Enabled) OnClick(EventArgs.Empty); }
 		protected override void OnClick(EventArgs e)
 		{
-			base.OnClick(e);
+			// As a Windows Forms button: the form takes the button's result first, so a Click handler can change it.
 			var form = FindForm();
 			if (form != null && DialogResult != DialogResult.None) form.DialogResult = DialogResult;
+			base.OnClick(e);
 		}
 		protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); if (e.KeyCode == Keys.Space) PerformClick(); }
 		protected override bool ProcessDialogKey(Keys keyData) { if (keyData == Keys.Enter && Focused) { PerformClick(); return true; } return base.ProcessDialogKey(keyData); }
