@@ -131,6 +131,23 @@ namespace NorvoFen.Tests.MainProgram
 			}
 		}
 		[Fact]
+		public void PublishMenuOpensOnANewProjectWithItsServerCheckHidden()
+		{
+			// The project has no publishing server yet, as a new one. The main window stays, as in the running program.
+			var form = MainHost.Instance.ApplicationContext?.MainForm as MainForm;
+			if (form == null || form.IsDisposed)
+			{
+				var context = new MainApplicationContext();
+				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+				context.MainForm = form = new MainForm();
+			}
+
+			// As the publish menu asks for its items when it opens.
+			typeof(MainForm).GetMethod("buttonPublishMenu_GetItemData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+			Assert.False(((DevExpress.XtraBars.BarItem)field(form, "buttonCheckServerRequirements")).Enabled);
+		}
+
+		[Fact]
 		public void ReplaceChangesTheTextOfTheProjectsArticles()
 		{
 			var page = _project.PageManager.FactorNewPage();
@@ -203,6 +220,26 @@ namespace NorvoFen.Tests.MainProgram
 				var results = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)field(form, "resultGridControl")).MainView;
 				Assert.Contains(results.Columns.Where(c => c.Visible), c => results.GetRowCellDisplayText(0, c) == "Kontakt");
 				form.Close();
+			}
+		}
+
+		[Fact]
+		public void TheRestoreWizardClosedOnItsSuccessPageHandsTheRestoredProjectOn()
+		{
+			using (var form = new NorvoFen.Main.Backup.RestoreBackupSkinnedWizardForm())
+			{
+				// The restore has finished: the user closes the wizard on its success page, which opens the restored project.
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					if (!form.Visible) return;
+					Application.Idle -= idle;
+					var wizard = (NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade.MyWizardTabControl)field(form, "wizardControl");
+					wizard.SelectedTabPage = (NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade.MyWizardTabPage)field(form, "successWizardPage");
+					wizard.CancelButton.PerformClick();
+				};
+				Application.Idle += idle;
+				Assert.Equal(DialogResult.OK, form.ShowDialog());
 			}
 		}
 
