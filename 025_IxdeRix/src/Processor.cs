@@ -16,8 +16,8 @@ namespace IxdeRix {
             QuickLogger.Log("Starting to terminate Taskbar Buddy.");
             try {
                 var tbbProcesses = new System.Collections.Generic.List<System.Diagnostics.Process>();
-                foreach (var process in System.Diagnostics.Process.GetProcessesByName(ProcessName)) {
-                    if (!process.HasExited) {
+                foreach (var process in System.Diagnostics.Process.GetProcesses()) {
+                    if (isTaskBarBuddy(process)) {
                         tbbProcesses.Add(process);
                     }
                 }
@@ -27,7 +27,7 @@ namespace IxdeRix {
                 // for first, try to gracefully terminate using the terminate files
                 foreach (var process in tbbProcesses) {
                     if (!process.HasExited) {
-                        var terminateFilePath = System.IO.Path.ChangeExtension(process.MainModule.FileName, string.Format(".{0}.terminate", process.Id));
+                        var terminateFilePath = System.IO.Path.ChangeExtension(monoProgramFilePath(process) ?? process.MainModule.FileName, string.Format(".{0}.terminate", process.Id));
                         QuickLogger.Log("About to write terminate-file for Taskbar Buddy process at location '" + terminateFilePath + "'.");
                         System.IO.File.WriteAllText(terminateFilePath, Guid.NewGuid().ToString("N"));
                     }
@@ -53,6 +53,25 @@ namespace IxdeRix {
             }
 
             QuickLogger.Log("Finished terminating Taskbar Buddy.");
+        }
+
+        private static bool isTaskBarBuddy(System.Diagnostics.Process process) {
+            try {
+                return (process.ProcessName == ProcessName || System.IO.Path.GetFileNameWithoutExtension(monoProgramFilePath(process)) == ProcessName) && !process.HasExited;
+            } catch (Exception x) when (x is InvalidOperationException || x is System.IO.IOException) {
+                return false; // ended since the list was taken
+            }
+        }
+
+        // Mono lists another process that runs a managed program as "mono"/"mono-sgen", its main module the
+        // mono binary: the program is the first ".exe" on its command line, from its working folder.
+        private static string monoProgramFilePath(System.Diagnostics.Process process) {
+            var procFolderPath = "/proc/" + process.Id + "/";
+            if (!process.ProcessName.StartsWith("mono") || !System.IO.File.Exists(procFolderPath + "cmdline")) {
+                return null;
+            }
+            var program = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Skip(System.IO.File.ReadAllText(procFolderPath + "cmdline").Split('\0'), 1), a => a.EndsWith(".exe"));
+            return program == null ? null : System.IO.Path.Combine(procFolderPath + "cwd", program);
         }
     }
 }

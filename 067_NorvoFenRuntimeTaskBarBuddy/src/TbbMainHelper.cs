@@ -3,7 +3,11 @@ namespace NorvoFen.RuntimeTaskBarBuddy
 	using System;
 	using System.Collections.Generic;
 	using System.Diagnostics;
+	using System.IO;
 	using System.Linq;
+	using System.Reflection;
+	using System.Runtime.InteropServices;
+	using System.Text;
 	using EltaTor.Common;
 	using EltaTor.Logging;
 	using EltaTor.Tools.Storage;
@@ -32,7 +36,7 @@ namespace NorvoFen.RuntimeTaskBarBuddy
 		{
 			get
 			{
-				var mainExe = new ZlpFileInfo(Process.GetCurrentProcess().MainModule.FileName);
+				var mainExe = new ZlpFileInfo(Assembly.GetEntryAssembly().Location);
 				return mainExe.Directory.CombineFile(ProcessName + ".exe");
 			}
 		}
@@ -76,8 +80,53 @@ namespace NorvoFen.RuntimeTaskBarBuddy
 
 		private static IEnumerable<Process> getRunningProcesses()
 		{
-			return Process.GetProcessesByName(ProcessName).Where(p => !p.HasExited).ToArray();
+			return GetProcessesByProgramName(ProcessName);
 		}
+
+		/// <summary>The running processes of a program ("producer-core"), native or under mono.</summary>
+		public static Process[] GetProcessesByProgramName(string programName)
+		{
+			return Process.GetProcesses().Where(p => GetProgramName(p).EqualsNoCase(programName) && !p.HasExited).ToArray();
+		}
+
+		/// <summary>The name of the program a process runs; null for one that ended since the list of processes was taken.</summary>
+		public static string GetProgramName(Process process)
+		{
+			try
+			{
+				return monoProgramFilePath(process) is string filePath ? Path.GetFileNameWithoutExtension(filePath) : process.ProcessName;
+			}
+			catch (Exception x) when (x is InvalidOperationException || x is IOException || x is UnauthorizedAccessException)
+			{
+				return null;
+			}
+		}
+
+		/// <summary>The program file a process runs (its main module, the mono binary for a program under mono).</summary>
+		public static string GetProgramFilePath(Process process)
+		{
+			return monoProgramFilePath(process) ?? process.MainModule.FileName;
+		}
+
+		/// <summary>
+		/// Mono lists another process that runs a managed program as "mono"/"mono-sgen": the program is the
+		/// first ".exe" on its command line, taken from its working folder. Null for any other process.
+		/// </summary>
+		private static string monoProgramFilePath(Process process)
+		{
+			var procFolderPath = "/proc/" + process.Id + "/";
+			if (!process.ProcessName.StartsWith("mono", StringComparison.OrdinalIgnoreCase) || !File.Exists(procFolderPath + "cmdline"))
+			{
+				return null;
+			}
+			var program = File.ReadAllText(procFolderPath + "cmdline").Split('\0').Skip(1).FirstOrDefault(a => a.EndsWith(".exe", StringComparison.OrdinalIgnoreCase));
+			var buffer = new byte[4096];
+			var length = program == null ? -1 : readlink(procFolderPath + "cwd", buffer, buffer.Length);
+			return length < 0 ? null : Path.GetFullPath(Path.Combine(Encoding.UTF8.GetString(buffer, 0, length), program));
+		}
+
+		[DllImport("libc", SetLastError = true)]
+		private static extern int readlink(string path, byte[] buffer, int size);
 	}
 
 	/// <summary>

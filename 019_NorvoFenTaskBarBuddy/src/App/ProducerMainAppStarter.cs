@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 
 using EltaTor.Common;
 using EltaTor.Logging;
@@ -27,11 +28,11 @@ namespace NorvoFen.TaskBarBuddy.App
 		/// </summary>
 		public static void OpenExistingOrNewNorvoFenInstance()
 		{
-			ZlpFileInfo taskBuddyExe = new ZlpFileInfo(Process.GetCurrentProcess().MainModule.FileName);
+			ZlpFileInfo taskBuddyExe = new ZlpFileInfo(Assembly.GetEntryAssembly().Location);
 			ZlpFileInfo producerExe = taskBuddyExe.Directory.CombineFile(
 			 "producer-core.exe");
-			var runningProdProcess = Process.GetProcessesByName("producer-core").FirstOrDefault(
-			 p => ((!p.HasExited) && (producerExe.EqualsNoCase(p.MainModule.FileName))));
+			var runningProdProcess = TbbProcessHelper.GetProcessesByProgramName("producer-core").FirstOrDefault(
+			 p => ((!p.HasExited) && (producerExe.EqualsNoCase(TbbProcessHelper.GetProgramFilePath(p)))));
 
 			if (runningProdProcess == null) {
 				var prodMainAppExe = taskBuddyExe.Directory.CombineFile("producer.exe");
@@ -59,12 +60,12 @@ namespace NorvoFen.TaskBarBuddy.App
 		public static void OpenExistingOrNewNorvoFenInstanceForProject(
 		 string webProjectFolderPath, string commandToSend)
 		{
-			ZlpFileInfo taskBuddyExe = new ZlpFileInfo(Process.GetCurrentProcess().MainModule.FileName);
+			ZlpFileInfo taskBuddyExe = new ZlpFileInfo(Assembly.GetEntryAssembly().Location);
 			ZlpFileInfo producerExe = taskBuddyExe.Directory.CombineFile(
 			 "producer-core.exe");
 
-			var runningProdProcess = Process.GetProcessesByName("producer-core").FirstOrDefault(p => {
-				if (!p.HasExited && producerExe.EqualsNoCase(p.MainModule.FileName)) {
+			var runningProdProcess = TbbProcessHelper.GetProcessesByProgramName("producer-core").FirstOrDefault(p => {
+				if (!p.HasExited && producerExe.EqualsNoCase(TbbProcessHelper.GetProgramFilePath(p))) {
 					int ipcPort = GetIpcPort(p);
 					if (ipcPort > 0) {
 						IpcClient client = new IpcClient();

@@ -24,10 +24,15 @@ namespace NorvoFen.TaskBarBuddy.Helper
         {
             Interaction.AppActivate( process.Id);
             IntPtr handle = process.MainWindowHandle;
-            ShowWindow(handle, SW_RESTORE);
-            ShowWindow(handle, SW_SHOW);
-            SetForegroundWindow(handle);
-            SwitchToThisWindow(handle, true);// true to give AppActivate a max chance.
+            try {
+                ShowWindow(handle, SW_RESTORE);
+                ShowWindow(handle, SW_SHOW);
+                SetForegroundWindow(handle);
+                SwitchToThisWindow(handle, true);// true to give AppActivate a max chance.
+            }
+            catch (TypeLoadException) {
+                // no user32 (mono): the main program's "ShowMainWindow", sent next, brings its window forward
+            }
         }
 
     }
