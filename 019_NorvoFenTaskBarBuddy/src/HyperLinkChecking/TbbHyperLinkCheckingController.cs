@@ -56,6 +56,8 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
             var i = new NeedConvertInputParameter()
             {
                 MainVersion = ProducerAssemblyInformation.EntryAssemblyVersion,
+                // as the main program asks: no project writes a "ProducerVersion" setting
+                ProjectBaseFolderPath = project.BaseFolderPath.FullName,
                 ProjectDynamicSettings =
                     project.SettingsDynamic.GetAll().ToStringStringDictionary()
             };

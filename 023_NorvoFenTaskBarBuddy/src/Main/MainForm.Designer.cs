@@ -9,6 +9,9 @@ namespace NorvoFen.TaskBarBuddy.Main
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // Mono's NotifyIcon(IContainer) does not join the container; left to its finalizer, the
+                // icon in a tray waits for the X server for ever when the program exits.
+                notifyIcon.Dispose();
             }
             base.Dispose(disposing);
         }
