@@ -37,7 +37,8 @@ namespace NorvoFen.Tests.MainProgram
             WebProjectCloseAndOpenController.FullyCloseWebProject(site.Project);
             var home = Path.Combine(site.Folder, "home");
             Directory.CreateDirectory(home);
-            var info = new ProcessStartInfo("mono", $"producer-core.exe \"{site.ProjectPath}\" {commands}")
+            // Without starting the tray companion beside it, which would outlive the test.
+            var info = new ProcessStartInfo("mono", $"producer-core.exe -AutoStartTaskBarBuddy false \"{site.ProjectPath}\" {commands}")
             {
                 WorkingDirectory = ProgramFolder,
                 UseShellExecute = false,

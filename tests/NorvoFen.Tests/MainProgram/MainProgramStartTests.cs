@@ -20,7 +20,8 @@ namespace NorvoFen.Tests.MainProgram
         {
             var home = Path.Combine(Path.GetTempPath(), "main-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
-            var info = new ProcessStartInfo("mono", "producer-core.exe")
+            // Without starting the tray companion beside it, which would outlive the test.
+            var info = new ProcessStartInfo("mono", "producer-core.exe -AutoStartTaskBarBuddy false")
             {
                 WorkingDirectory = ProgramFolder,
                 UseShellExecute = false,

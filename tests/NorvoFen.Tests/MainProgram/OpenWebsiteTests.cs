@@ -58,7 +58,8 @@ namespace NorvoFen.Tests.MainProgram
 		{
 			var home = Path.Combine(_folder, "home");
 			Directory.CreateDirectory(home);
-			var info = new ProcessStartInfo("mono", "producer-core.exe \"" + string.Join("\" \"", args) + "\"")
+			// Without starting the tray companion beside it, which would outlive the test.
+			var info = new ProcessStartInfo("mono", "producer-core.exe -AutoStartTaskBarBuddy false \"" + string.Join("\" \"", args) + "\"")
 			{
 				WorkingDirectory = ProgramFolder,
 				UseShellExecute = false,

@@ -8,7 +8,7 @@ namespace NorvoFen.Tests.RalroVik
 {
     /// <summary>
     /// The link-scheme handler run as a user would: RalroVik.exe with a link on its command line, a recording
-    /// "producer.exe" (the main program) beside it.
+    /// "producer.exe" (the main program's start) or the real producer.exe and a recording "producer-core.exe" beside it.
     /// </summary>
     public class RalroVikTests
     {
@@ -50,9 +50,9 @@ namespace NorvoFen.Tests.RalroVik
             }
         }
 
-        private static string argumentsReceived(string folder)
+        private static string argumentsReceived(string folder, string program = "producer.exe")
         {
-            string path = Path.Combine(folder, "producer.exe.args");
+            string path = Path.Combine(folder, program + ".args");
             for (int i = 0; i < 100 && !File.Exists(path); i++) Thread.Sleep(100);
             Thread.Sleep(200);
             return File.Exists(path) ? File.ReadAllText(path) : null;
@@ -68,6 +68,19 @@ namespace NorvoFen.Tests.RalroVik
             Assert.Equal(0, exitCode);
             Assert.Equal("NorvoFen16://enterlicensenumber/abc?x=1\n", argumentsReceived(folder));
             Assert.Contains($"Starting process „{Path.Combine(folder, "producer.exe")}“.", log);
+        }
+
+        [Fact]
+        public void ReachesTheMainProgramThroughItsStartBesideIt()
+        {
+            string folder = programFolder();
+            File.Move(Path.Combine(folder, "producer.exe"), Path.Combine(folder, "producer-core.exe"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "producer.exe"), Path.Combine(folder, "producer.exe"));
+
+            var (exitCode, _) = run(folder, "NorvoFen16://aboutform");
+
+            Assert.Equal(0, exitCode);
+            Assert.Equal("NorvoFen16://aboutform\n", argumentsReceived(folder, "producer-core.exe"));
         }
 
         [Theory]

@@ -5,15 +5,27 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using NorvoFen.BackendServices;
+using NorvoFen.RuntimeBusinessLogic.FolderStorages;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
+using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
+using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
 using NorvoFen.TaskBarBuddy.Web_References.BackendCommunication;
 using NorvoFen.TaskBarBuddy.WebAccess;
 using Xunit;
+using ZetaLongPaths;
 
 namespace NorvoFen.Tests.TaskBarBuddy
 {
     /// <summary>
     /// The tray companion run as a user would (producer-tbb.exe under mono on the test's display), its
-    /// backend the local stand-in answering from a folder of news items.
+    /// backend the local stand-in answering from a folder of news items; the programs it finds (the main
+    /// program, the quitter) are the ones beside it. Debian's trayer gives the display a system tray and
+    /// xdotool clicks the tray icon and the pop-ups as a user does.
     /// </summary>
     public class TaskBarBuddyTests
     {
@@ -71,6 +83,56 @@ namespace NorvoFen.Tests.TaskBarBuddy
             {
                 return false;
             }
+        }
+
+        private sealed class Tray : IDisposable
+        {
+            public Process Process = Process.Start(new ProcessStartInfo("trayer", "--edge bottom --align right --widthtype pixel --width 32 --heighttype pixel --height 32") { UseShellExecute = false });
+
+            public void Dispose()
+            {
+                Process.Kill();
+                Process.Dispose();
+            }
+
+            /// <summary>Double-clicks the icon in the tray, at the bottom right corner of the display.</summary>
+            public void DoubleClickIcon()
+            {
+                var size = xdotool("getdisplaygeometry").Split(' ').Select(int.Parse).ToArray();
+                xdotool($"mousemove {size[0] - 16} {size[1] - 16} click --repeat 2 --delay 80 1");
+            }
+        }
+
+        private static string xdotool(string arguments)
+        {
+            using (var process = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                var output = process.StandardOutput.ReadToEnd().Trim();
+                process.WaitForExit();
+                return output;
+            }
+        }
+
+        /// <summary>A running program of this folder (started by another one), found by its command line.</summary>
+        private static Process runningProgram(string fileName, string commandLinePart = "")
+        {
+            var programPath = Path.Combine(ProgramFolder, fileName);
+            foreach (var folder in Directory.GetDirectories("/proc").Where(f => Path.GetFileName(f).All(char.IsDigit)))
+            {
+                try
+                {
+                    var commandLine = File.ReadAllText(Path.Combine(folder, "cmdline")).Replace('\0', ' ');
+                    if (commandLine.Contains(programPath) && commandLine.Contains(commandLinePart))
+                    {
+                        return Process.GetProcessById(int.Parse(Path.GetFileName(folder)));
+                    }
+                }
+                catch (Exception x) when (x is IOException || x is ArgumentException)
+                {
+                    // ended meanwhile
+                }
+            }
+            return null;
         }
 
         private static BackendServicesStandIn backend(out string dataFolder)
@@ -137,6 +199,156 @@ namespace NorvoFen.Tests.TaskBarBuddy
                 File.WriteAllText(first.TerminateFilePath, string.Empty);
                 first.Process.WaitForExit(30000);
             }
+        }
+
+        [Fact]
+        public void EndsByItsTerminateFileWithATrayPresent()
+        {
+            using (var server = backend(out _))
+            using (new Tray())
+            using (var buddy = start(server.BaseUrl))
+            {
+                waitFor(() => tryLog(buddy, "Taskbar Buddy is enabled by settings, starting now."), 60, "The tray companion did not start.");
+                Thread.Sleep(3000);
+
+                File.WriteAllText(buddy.TerminateFilePath, string.Empty);
+
+                Assert.True(buddy.Process.WaitForExit(30000), "The tray companion did not end with a tray present.");
+                // as its terminate path always ends (README); an exception in the tray icon's finalizer ends it with 255
+                Assert.Equal(1, buddy.Process.ExitCode);
+            }
+        }
+
+        [Fact]
+        public void ItsIconStartsTheMainProgramBesideItAndThenBringsTheRunningOneForward()
+        {
+            using (var server = backend(out _))
+            using (var tray = new Tray())
+            using (var buddy = start(server.BaseUrl))
+            {
+                waitFor(() => tryLog(buddy, "Taskbar Buddy is enabled by settings, starting now."), 60, "The tray companion did not start.");
+                Thread.Sleep(3000);
+                Process main = null;
+                try
+                {
+                    tray.DoubleClickIcon();
+                    waitFor(() => (main = runningProgram("producer-core.exe")) != null, 60, "The main program did not start.");
+                    var settingsFolder = Path.Combine(buddy.Home, ".config", "NorvoFen", "Settings");
+                    waitFor(() => Directory.Exists(settingsFolder) && Directory.GetFiles(settingsFolder, $"*.{main.Id}.ipc").Any(), 90, "The main program did not start its IPC server.");
+
+                    tray.DoubleClickIcon();
+
+                    waitFor(() => tryLog(buddy, "Received reply from main window: ''."), 30, "The running main program was not asked to come forward.");
+                    Assert.Equal(main.Id, runningProgram("producer-core.exe").Id);
+                }
+                finally
+                {
+                    main?.Kill();
+                    File.WriteAllText(buddy.TerminateFilePath, string.Empty);
+                    buddy.Process.WaitForExit(30000);
+                }
+            }
+        }
+
+        [Fact]
+        public void EndsByTheQuitterBesideIt()
+        {
+            using (var server = backend(out _))
+            using (var buddy = start(server.BaseUrl))
+            {
+                waitFor(() => tryLog(buddy, "Taskbar Buddy is enabled by settings, starting now."), 60, "The tray companion did not start.");
+
+                using (var quitter = Process.Start(new ProcessStartInfo("mono", "IxdeRix.exe") { WorkingDirectory = ProgramFolder, UseShellExecute = false }))
+                {
+                    Assert.True(quitter.WaitForExit(60000), "IxdeRix did not end.");
+                }
+
+                Assert.True(buddy.Process.WaitForExit(30000), "The quitter did not end the tray companion.");
+                // the quitter writes the terminate file beside producer-tbb.exe and then ends it at once (mono does not wait for a process it did not start)
+                Assert.True(File.Exists(buddy.TerminateFilePath) || tryLog(buddy, "because of terminate-file"), "The terminate file was not written beside the tray companion.");
+                File.Delete(buddy.TerminateFilePath);
+            }
+        }
+
+        [Fact]
+        public void TheMainProgramStartsItBesideItself()
+        {
+            var home = Path.Combine(Path.GetTempPath(), "tbb-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(home);
+            var info = new ProcessStartInfo("mono", "producer-core.exe") { WorkingDirectory = ProgramFolder, UseShellExecute = false };
+            info.EnvironmentVariables["HOME"] = home;
+            using (var main = Process.Start(info))
+            {
+                Process buddy = null;
+                try
+                {
+                    waitFor(() => (buddy = runningProgram("producer-tbb.exe")) != null, 90, "The main program did not start the tray companion.");
+                }
+                finally
+                {
+                    main.Kill();
+                    if (buddy != null)
+                    {
+                        File.WriteAllText(Path.Combine(ProgramFolder, $"producer-tbb.{buddy.Id}.terminate"), string.Empty);
+                        waitFor(() => runningProgram("producer-tbb.exe") == null, 30, "The tray companion did not end on its terminate file.");
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void ChecksTheLinksOfAWizardProjectAndItsPopUpOpensTheProjectInTheMainProgram()
+        {
+            using (var server = backend(out var dataFolder))
+            {
+                File.WriteAllText(Path.Combine(dataFolder, "intervals.txt"), "PollIntervalSeconds=3600\nLinkCheckIntervalSeconds=1\nTimePlanningCheckIntervalSeconds=3600\n");
+                var home = Path.Combine(Path.GetTempPath(), "tbb-test-" + Guid.NewGuid().ToString("N"));
+                var projectPath = newWebsiteWithALink(home, server.BaseUrl + "gone");
+                using (var buddy = start(server.BaseUrl, home))
+                {
+                    Process main = null;
+                    try
+                    {
+                        var badLinks = Path.Combine(projectPath, "linkcheck-bad.txt");
+                        waitFor(() => File.Exists(badLinks) && File.ReadAllText(badLinks).Contains(server.BaseUrl + "gone"), 90, "The project's links were not checked.");
+                        waitFor(() => tryLog(buddy, "weil sie zurzeit schon angezeigt wird"), 30, "The pop-up did not show.");
+
+                        xdotool("search --name \"Links gefunden\" mousemove --window %1 160 75 click 1");
+
+                        waitFor(() => (main = runningProgram("producer-core.exe", "show-check-hyperlinks-dialog " + projectPath)) != null, 60, "The pop-up did not open the project in the main program.");
+                    }
+                    finally
+                    {
+                        main?.Kill();
+                        File.WriteAllText(buddy.TerminateFilePath, string.Empty);
+                        buddy.Process.WaitForExit(30000);
+                    }
+                }
+            }
+        }
+
+        /// <summary>A website as the new-website wizard makes it (the shipped template "Standard") in the user's projects folder, an article of its home page linking to the address.</summary>
+        private static string newWebsiteWithALink(string home, string url)
+        {
+            var environment = new FolderEnvironment { FolderStorageManager = new FolderStorageManager(new ZlpDirectoryInfo(Path.Combine(home, ".config", "NorvoFen"))) };
+            var folders = new FolderScopeSearchHelper(new FolderScopeSearchContext(environment, null, null, null)).GetFolders(FolderKind.ProjectTemplates, FolderSortOrder.PerScope);
+            var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+                .CreateProject(new WebProjectCreateInformation2 { WebName = "Meine Website", GlobalFolderEnvironment = environment, ProjectTemplate = ProjectTemplateSelectionController.GetAllProjectTemplates(folders, false).Single() })
+                .ProjectFileOrFolderPath;
+            var project = new WebProject(new WebProjectContext());
+            project.Load(path);
+            var page = project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All).Single(p => p.Name == "Startseite");
+            var article = new WebArticle(page) { Name = "Links", AreaName = "content" };
+            article.Values["text"] = "<a href=\"" + url + "\">weg</a>";
+            article.Store();
+            var folderPath = project.BaseFolderPath.FullName;
+            project.Close();
+            return folderPath;
+        }
+
+        private sealed class FolderEnvironment : IGlobalFolderEnvironment
+        {
+            public FolderStorageManager FolderStorageManager { get; set; }
         }
 
         [Fact]
