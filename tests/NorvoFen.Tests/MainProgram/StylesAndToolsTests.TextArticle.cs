@@ -40,8 +40,8 @@ namespace NorvoFen.Tests.MainProgram
 			// The user waits for the editor to show the article's text, types two paragraphs instead and clicks OK.
 			var typed = "<p>Erster Absatz.</p>" + Environment.NewLine + "<p>Zweiter \"Absatz\".</p>";
 			var until = DateTime.Now.AddSeconds(30);
-			EventHandler idle = null;
-			idle = (s, e) =>
+			var ticker = new System.Windows.Forms.Timer { Interval = 100 };
+			ticker.Tick += (s, e) =>
 			{
 				var form = Application.OpenForms.OfType<ArticleEditFormBase>().FirstOrDefault(f => f.Visible);
 				if (form == null) return;
@@ -52,11 +52,11 @@ namespace NorvoFen.Tests.MainProgram
 					return;
 				}
 
-				Application.Idle -= idle;
+				ticker.Stop();
 				surface.Text = typed;
 				((MySimpleButton)field(form, "buttonOK")).PerformClick();
 			};
-			Application.Idle += idle;
+			ticker.Start();
 			bool edited;
 			try
 			{
@@ -67,7 +67,7 @@ namespace NorvoFen.Tests.MainProgram
 			}
 			finally
 			{
-				Application.Idle -= idle;
+				ticker.Dispose();
 				MainHost.Instance.PreviewWebServer.Uninitialize();
 			}
 

@@ -229,17 +229,33 @@ namespace NorvoFen.Tests.MainProgram
 			using (var form = new NorvoFen.Main.Backup.RestoreBackupSkinnedWizardForm())
 			{
 				// The restore has finished: the user closes the wizard on its success page, which opens the restored project.
-				EventHandler idle = null;
-				idle = (s, e) =>
+				Exception fault = null;
+				var until = DateTime.Now.AddSeconds(30);
+				using (var ticker = new System.Windows.Forms.Timer { Interval = 100 })
 				{
-					if (!form.Visible) return;
-					Application.Idle -= idle;
-					var wizard = (NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade.MyWizardTabControl)field(form, "wizardControl");
-					wizard.SelectedTabPage = (NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade.MyWizardTabPage)field(form, "successWizardPage");
-					wizard.CancelButton.PerformClick();
-				};
-				Application.Idle += idle;
-				Assert.Equal(DialogResult.OK, form.ShowDialog());
+					ticker.Tick += (s, e) =>
+					{
+						if (!form.Visible) return;
+						var wizard = (NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade.MyWizardTabControl)field(form, "wizardControl");
+						var success = (NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade.MyWizardTabPage)field(form, "successWizardPage");
+						if (DateTime.Now > until)
+						{
+							ticker.Stop();
+							fault = new TimeoutException("The wizard did not close.");
+							form.Close();
+						}
+						else if (wizard.SelectedTabPage != success) wizard.SelectedTabPage = success;
+						else if (wizard.CancelButton.Visible && wizard.CancelButton.Enabled)
+						{
+							ticker.Stop();
+							wizard.CancelButton.PerformClick();
+						}
+					};
+					ticker.Start();
+					var result = form.ShowDialog();
+					Assert.Null(fault);
+					Assert.Equal(DialogResult.OK, result);
+				}
 			}
 		}
 
