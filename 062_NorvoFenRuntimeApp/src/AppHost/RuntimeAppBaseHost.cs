@@ -66,6 +66,8 @@ namespace NorvoFen.RuntimeApp.AppHost
 				{
 					var folder = getSettingsFolderPath(Environment.SpecialFolder.ApplicationData, RuntimeBaseConfiguration.ApplicationTitle);
 					_folderStorageManager = new FolderStorageManager(new ZlpDirectoryInfo(folder), GetAlternativeFolderPath);
+					// The log folders name it as ${CurrentUserStorageBaseFolderPath}, which LogCentral expands from the environment.
+					Environment.SetEnvironmentVariable(@"CurrentUserStorageBaseFolderPath", folder);
 				}
 				return _folderStorageManager;
 			}

@@ -9,17 +9,21 @@ namespace NorvoFen.Tests.MainProgram
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 	using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
+	using NorvoFen.Tests.HtmlImporter;
+	using NorvoFen.Tests.HtmlSpider;
 	using Xunit;
 	using ZetaLongPaths;
 
 	/// <summary>
 	/// The new-website wizard's path over what ships beside the program: the first tag of
 	/// "Layouts/layout-tags.txt", the project templates that carry it, the project created from the
-	/// one chosen, and that project opened again as the main window opens it.
+	/// one chosen, and that project opened again as the main window opens it; and its import of a
+	/// website, which starts from the shipped import template.
 	/// </summary>
 	public sealed class NewWebsiteTests : IDisposable, IGlobalFolderEnvironment
 	{
@@ -56,6 +60,34 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Contains(project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All), p => p.Name == "Startseite");
 			Assert.Equal("Standard", project.GetLayout(true).Name);
 			project.Close();
+		}
+
+		[Fact]
+		public void SiteOnLocalhostIsImportedFromTheShippedImportTemplateAsAProjectOfItsThreePages()
+		{
+			var files = new[] { "index", "about", "contact" }.ToDictionary(n => "/" + n + ".html", n => ("text/html",
+				SiteFolder.Page("<title>" + n + "</title>", "<a href=\"index.html\">index</a> <a href=\"about.html\">about</a> <a href=\"contact.html\">contact</a><p>Text " + n + "</p>")));
+			var folders = new FolderScopeSearchHelper(new FolderScopeSearchContext(this, null, null, null))
+				.GetFolders(FolderKind.ProjectTemplates, FolderSortOrder.PerScope);
+			// The Websites dialog stops with "Keine Import-Projektvorlage gefunden." without it.
+			var template = ProjectTemplateSelectionController.GetImportBoilerplateProjectTemplate(folders, true);
+			Assert.NotNull(template);
+
+			using (var site = new LocalSite(files))
+			{
+				var modules = new ZlpDirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+				var path = new WebsiteImportController().Import(StoreInformation.All, new WebProjectImportInformation
+				{
+					SourceUrl = new Uri(site.BaseUri, "index.html").AbsoluteUri, TempPath = Path.Combine(_folder, "download"), ProjectTemplate = template,
+					Context = new WebProjectContext { GlobalFolderEnvironment = this }, HtmlSpiderModuleDownloader = () => modules, HtmlImportModuleDownloader = () => modules
+				}).ProjectFileOrFolderPath;
+
+				Assert.False(WebProjectUpgradeController.CheckUpdate(new WebProjectUpgradeCheckInformation { WebProjectBaseFolderPath = path.FullName }).NeedUpgrade);
+				var project = new WebProject(new WebProjectContext());
+				project.Load(path);
+				Assert.Equal(3, new WebProjectStatistics(project).TotalPagesCount);
+				project.Close();
+			}
 		}
 	}
 }
