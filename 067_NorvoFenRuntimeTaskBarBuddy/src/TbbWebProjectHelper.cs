@@ -45,6 +45,9 @@ namespace NorvoFen.RuntimeTaskBarBuddy
 			}
 		}
 
+		/// <summary>Whether the watched projects were chosen (the list is stored); until then every project in the projects folder is watched.</summary>
+		public static bool IsProjectListStored => monitoredListFile(RuntimeAppBaseHost.Current).Exists;
+
 		public static bool IsProjectMonitored(string projectFolderPath)
 		{
 			return AllProjectsToMonitor.Contains(projectFolderPath, StringComparer.OrdinalIgnoreCase);

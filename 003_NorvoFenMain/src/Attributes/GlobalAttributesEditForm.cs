@@ -21,7 +21,7 @@ namespace NorvoFen.Main.Attributes
         public GlobalAttributesEditForm()
         {
             attributesEditUserControl = new AttributesEditUserControl { Dock = DockStyle.Fill, Name = "attributesEditUserControl" };
-            buttonClose = new MySimpleButton { Text = Resources.SR_Close, DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Name = "buttonClose" };
+            buttonClose = new MySimpleButton { Text = Resources.SR_Close, DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Name = "buttonClose", Size = new Size(100, 30) };
             formBottomPanel = new FormBottomPanel { Dock = DockStyle.Bottom, Height = 48, Name = "formBottomPanel" };
             formBottomPanel.Controls.Add(buttonClose);
 

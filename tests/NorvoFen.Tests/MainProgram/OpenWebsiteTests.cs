@@ -143,6 +143,28 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void MonitoringSwitchedOffStaysOffWhenTheProjectOpensAgain()
+		{
+			var path = makeProject("Home");
+			// As the web settings store "Projektzustand überwachen" switched off: the watched projects' list without it.
+			var list = Path.Combine(_folder, "home", ".config", "NorvoFen", "Settings", "monitored-projects.txt");
+			Directory.CreateDirectory(Path.GetDirectoryName(list));
+			File.WriteAllText(list, string.Empty);
+			var output = new StringBuilder();
+			var process = start(output, "-quit", path);
+			try
+			{
+				Assert.True(process.WaitForExit(90000), "the program did not end: " + output);
+				Assert.Contains("ExtendedTreeListControl.OnAfterSelect 'Home'", output.ToString());
+				Assert.DoesNotContain(path, File.ReadAllText(list));
+			}
+			finally
+			{
+				stop(process);
+			}
+		}
+
+		[Fact]
 		public void AFolderWithoutAProjectIsRefusedAndTheProgramStaysOpen()
 		{
 			var empty = Path.Combine(_folder, "empty");

@@ -9,11 +9,14 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Attributes;
 using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Main.MainWindow.Core;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
 using NorvoFen.Main.PageContent.Articles.Styles.Overview;
 using NorvoFen.Main.PageContent.Articles.Styles.Storing;
 using NorvoFen.Main.Project.Moving;
+using NorvoFen.Main.Project.TimePlanning;
 using NorvoFen.Main.Tools.SearchAndReplace;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
@@ -22,6 +25,8 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
+using NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.General;
+using NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.Reminders;
 using EltaTor.Tools.Storage;
 using Xunit;
 using ZetaLongPaths;
@@ -360,6 +365,70 @@ namespace NorvoFen.Tests.MainProgram
 					// The dialogs of the tests after this one find no closed main window.
 					context.MainForm = null;
 				}
+			}
+		}
+
+		[Fact]
+		public void AGlobalAttributeAddedInTheAttributesDialogIsStoredWithItsValue()
+		{
+			// The user types the new attribute's name and value and clicks OK.
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				var form = Application.OpenForms.OfType<AttributeEditForm>().FirstOrDefault(f => f.Visible);
+				if (form == null) return;
+				Application.Idle -= idle;
+				((Control)field(field(form, "contentControl"), "nameTextEdit")).Text = "firma";
+				all<MoreExtendedTextBox>(form).Single().Text = "Muster GmbH";
+				((MySimpleButton)field(form, "buttonOK")).PerformClick();
+				if (form.Visible) form.Close();
+			};
+			// As the main window's "Edit attributes" opens the dialog (on the program's STA thread), whose "Neu" adds an attribute.
+			Exception error = null;
+			var thread = new Thread(() =>
+			{
+				DesignModeHelper.TurnOffDesignMode();
+				Application.Idle += idle;
+				try
+				{
+					using (var form = new GlobalAttributesEditForm())
+					{
+						form.Show();
+						Application.DoEvents();
+						((DevExpress.XtraBars.BarItem)field(field(form, "attributesEditUserControl"), "buttonNew")).PerformClick();
+						form.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					error = ex;
+				}
+				finally
+				{
+					Application.Idle -= idle;
+				}
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			thread.Join();
+			Assert.Null(error);
+
+			Assert.Equal("Muster GmbH", _project.AttributeManager.GetAttributes().Single(a => a.Name == "firma").Value);
+		}
+
+		[Fact]
+		public void AStoredReminderShowsInTheTimePlanningOverview()
+		{
+			new TimePlanningReminderController(_project).StoreReminder(new TimePlanningReminderModel { Title = "Impressum prüfen", Due = DateTime.Now.AddDays(3) });
+
+			// As the main window's "Reminders" opens the overview.
+			using (var form = new TimePlanningOverviewForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				var rows = (System.Collections.IEnumerable)((DevExpress.XtraGrid.GridControl)field(field(form, "overviewUserControl"), "itemsGridControl")).DataSource;
+				form.Close();
+				Assert.Contains("Impressum prüfen", rows?.Cast<TimePlanningGeneralItemViewModel>().Select(r => r.Title) ?? new string[0]);
 			}
 		}
 

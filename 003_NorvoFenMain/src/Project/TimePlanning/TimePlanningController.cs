@@ -6,7 +6,8 @@ namespace NorvoFen.Main.Project.TimePlanning
 {
     /// <summary>
     /// Reminders are told by the tray companion, which watches only the projects in its list; a
-    /// project that gets reminders is put into that list.
+    /// project is put into that list while none is stored, a stored list (the user's choice in the
+    /// web settings or the options) is kept.
     /// </summary>
     internal static class TimePlanningController
     {
@@ -15,7 +16,7 @@ namespace NorvoFen.Main.Project.TimePlanning
             if (project == null || !project.IsLoaded) return;
 
             var folder = project.BaseFolderPath.FullName;
-            if (!TbbWebProjectHelper.IsProjectMonitored(folder))
+            if (!TbbWebProjectHelper.IsProjectListStored && !TbbWebProjectHelper.IsProjectMonitored(folder))
             {
                 TbbWebProjectHelper.EnsureProjectMonitored(folder);
             }

@@ -27,6 +27,12 @@ namespace NorvoFen.Main.Project.TimePlanning
         /// <summary>The item the user chose to go to; null when the dialog was closed without one.</summary>
         public TimePlanningGeneralItemViewModel ModelToGoTo => overviewUserControl.ModelToGoTo;
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            overviewUserControl.InitiallyFillLists();
+        }
+
         private void InitializeComponent()
         {
             overviewUserControl = new TimePlanningOverviewUserControl();

@@ -112,9 +112,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 			return distinctCategories(GetAllCumulatedEffectiveAttributes());
 		}
 
+		/// <summary>The categories of the attributes that count for the page; those of the project for null.</summary>
 		public string[] GetDistinctCategories(WebPage page)
 		{
-			return distinctCategories(GetAllCumulatedEffectiveAttributes(page));
+			return distinctCategories(page == null ? GetAllCumulatedEffectiveAttributes() : GetAllCumulatedEffectiveAttributes(page));
 		}
 
 		/// <summary>The value of the global attribute of the name; null when there is none.</summary>

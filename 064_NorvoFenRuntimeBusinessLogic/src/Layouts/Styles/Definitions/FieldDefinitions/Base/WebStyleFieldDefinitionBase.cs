@@ -63,8 +63,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		/// <summary>The width of the input: below 1 a share of the editor's width (0.5 is half), else pixels.</summary>
 		public double Width { get; set; }
 
-		/// <summary>The height of the input: in pixels when <see cref="TreatHeightAsPixel"/>, else in rows.</summary>
-		public double Height { get; set; }
+		/// <summary>The height of the input: in pixels when <see cref="TreatHeightAsPixel"/>, else in rows (one row unless set).</summary>
+		public double Height { get; set; } = 1;
 
 		/// <summary>The fields of a group field.</summary>
 		public List<WebStyleFieldDefinitionBase> Children { get; set; } = new List<WebStyleFieldDefinitionBase>();

@@ -81,7 +81,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		MultiLine,
 		HtmlEditor,
 		Padding2_lr,
+		[StyleFieldTypeInformation(@"Text (einzeilig)", IsUsableInAttributes = true)]
 		SingleLineString,
+		[StyleFieldTypeInformation(@"Text (mehrzeilig)", IsUsableInAttributes = true)]
 		TextString,
 		HtmlString,
 		[StyleFieldTypeInformation(@"Liste", IsUsableInAttributes = true)]
@@ -113,9 +115,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		Padding2Lr,
 		Padding2Tb,
 		WebStyleFieldType_Container_BackgroundColorWithOpacity,
-		[StyleFieldTypeInformation(@"Text (einzeilig)", IsUsableInAttributes = true)]
 		TextBoxSingleLine,
-		[StyleFieldTypeInformation(@"Text (mehrzeilig)", IsUsableInAttributes = true)]
 		TextBoxMultiLine,
 		TextBoxHtml,
 		[StyleFieldTypeInformation(@"HTML-Editor (erweitert)")]

@@ -9,13 +9,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 	{
 		public WebStyleFieldDefinitionTextBoxMultiLine()
 		{
-			FieldType = StyleFieldType.TextBoxMultiLine;
+			FieldType = StyleFieldType.TextString;
 		}
 
 		public WebStyleFieldDefinitionTextBoxMultiLine(IArticleStyleLike style)
 			: base(style)
 		{
-			FieldType = StyleFieldType.TextBoxMultiLine;
+			FieldType = StyleFieldType.TextString;
 		}
 
 		/// <summary>The gray hint shown in the empty input.</summary>

@@ -9,13 +9,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 	{
 		public WebStyleFieldDefinitionTextBoxSingleLine()
 		{
-			FieldType = StyleFieldType.TextBoxSingleLine;
+			FieldType = StyleFieldType.SingleLineString;
 		}
 
 		public WebStyleFieldDefinitionTextBoxSingleLine(IArticleStyleLike style)
 			: base(style)
 		{
-			FieldType = StyleFieldType.TextBoxSingleLine;
+			FieldType = StyleFieldType.SingleLineString;
 		}
 
 		/// <summary>The most characters allowed; 0 for any number.</summary>
