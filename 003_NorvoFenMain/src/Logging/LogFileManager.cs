@@ -180,10 +180,15 @@ namespace NorvoFen.Main.Logging
       /// </summary>
       public static void Initialize()
       {
-         LogCentral.FindConfigurationFilePath += _ => new LogCentralFindConfigurationFilePathResult
+         LogCentral.FindConfigurationFilePath += _ =>
          {
-            LogFileConfigurationPath         = LogConfigurationFilePath.FullName,
-            FinishSearchingEvenIfConfigurationFileDoesNotExists = true,
+            // LogCentral.ExpandFilePathMacros (and log4net) take ${CurrentUserStorageBaseFolderPath} from the process environment.
+            Environment.SetEnvironmentVariable("CurrentUserStorageBaseFolderPath", ((IGlobalFolderEnvironment)MainHost.Instance).FolderStorageManager.CurrentUserStorageBaseFolderPath.FullName);
+            return new LogCentralFindConfigurationFilePathResult
+            {
+               LogFileConfigurationPath         = LogConfigurationFilePath.FullName,
+               FinishSearchingEvenIfConfigurationFileDoesNotExists = true,
+            };
          };
 
          Logger.GloballyDisablePasswordProtection = true;
