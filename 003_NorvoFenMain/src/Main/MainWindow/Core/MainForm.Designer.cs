@@ -1415,6 +1415,7 @@ namespace NorvoFen.Main.Main.MainWindow.Core {
             // 
             // MainForm
             // 
+            this.AllowDrop = true;
             this.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(247)))), ((int)(((byte)(247)))));
             this.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(54)))), ((int)(((byte)(59)))), ((int)(((byte)(67)))));
             this.Appearance.Options.UseBackColor = true;
