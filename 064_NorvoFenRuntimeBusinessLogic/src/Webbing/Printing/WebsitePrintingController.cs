@@ -42,7 +42,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Printing
 				? information.UrlMapper.MapLocalFilePathToHttpUrl(documentFile.FullName, (information.BaseUrl ?? @"/") + documentFile.Name)
 				: new Uri(documentFile.FullName).AbsoluteUri;
 
-			var engine = findEngine(information.PrintingEngineExeFolderPath);
+			var engine = FindEngine(information.PrintingEngineExeFolderPath);
 			var pdfFile = folder.CombineFile(makeFileName(information.Title ?? project.SettingsGeneral.Title) + @".pdf");
 
 			information.Cancelable?.CheckThrowCancel(@"PDF wird erstellt…");
@@ -126,7 +126,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Printing
 			return depth;
 		}
 
-		private static string findEngine(ZlpDirectoryInfo folder)
+		internal static string FindEngine(ZlpDirectoryInfo folder)
 		{
 			var engine = folder != null && folder.Exists
 				? Directory.GetFiles(folder.FullName).FirstOrDefault(f => f.EndsWith(@".exe", StringComparison.OrdinalIgnoreCase) || string.IsNullOrEmpty(Path.GetExtension(f)))

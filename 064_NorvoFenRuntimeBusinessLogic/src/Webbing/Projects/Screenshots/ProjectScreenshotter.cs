@@ -1,12 +1,10 @@
 namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Screenshots
 {
 	using System;
-	using System.Drawing;
-	using System.Drawing.Imaging;
-	using System.Threading;
-	using System.Windows.Forms;
+	using System.Diagnostics;
 	using EltaTor.Logging;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Printing;
 	using NorvoFen.SuperSlimScriptingEngineProfiler.Helper;
 	using ZetaLongPaths;
 
@@ -36,8 +34,6 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Screenshots
 	{
 		public const string ScreenshotFileName = @"screenshot.png";
 
-		private static readonly Size PageSize = new Size(1280, 960);
-		private static readonly Size PictureSize = new Size(320, 240);
 		private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(20);
 
 		public static ZlpFileInfo GetScreenshotFilePath(WebProject project)
@@ -57,57 +53,24 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Screenshots
 				}
 
 				var filePath = GetScreenshotFilePath(project);
-				Exception error = null;
 
-				// The browser control needs a thread of its own with a message loop.
-				var thread = new Thread(() =>
+				// The printing module draws the page into the picture, as it makes the website's PDF.
+				using (var process = Process.Start(new ProcessStartInfo(WebsitePrintingController.FindEngine(information.PrintingEngineExeFolderPath), $"\"{url}\" \"{filePath.FullName}\"")
 				{
-					try
-					{
-						using (var browser = new WebBrowser { ScrollBarsEnabled = false, ScriptErrorsSuppressed = true, Size = PageSize })
-						{
-							var done = false;
-							browser.DocumentCompleted += (s, e) => done = true;
-							browser.Navigate(url);
-
-							var until = DateTime.UtcNow + Timeout;
-							while (!done && DateTime.UtcNow < until)
-							{
-								Application.DoEvents();
-								Thread.Sleep(50);
-							}
-
-							if (!done)
-							{
-								throw new TimeoutException($@"The start page „{url}“ did not load within {Timeout.TotalSeconds} seconds.");
-							}
-
-							using (var page = new Bitmap(PageSize.Width, PageSize.Height))
-							using (var picture = new Bitmap(PictureSize.Width, PictureSize.Height))
-							{
-								browser.DrawToBitmap(page, new Rectangle(Point.Empty, PageSize));
-								using (var g = Graphics.FromImage(picture))
-								{
-									g.DrawImage(page, new Rectangle(Point.Empty, PictureSize));
-								}
-
-								picture.Save(filePath.FullName, ImageFormat.Png);
-							}
-						}
-					}
-					catch (Exception x)
-					{
-						error = x;
-					}
-				});
-				thread.SetApartmentState(ApartmentState.STA);
-				thread.IsBackground = true;
-				thread.Start();
-				thread.Join();
-
-				if (error != null)
+					UseShellExecute = false,
+					CreateNoWindow = true
+				}))
 				{
-					throw error;
+					if (!process.WaitForExit((int)Timeout.TotalMilliseconds))
+					{
+						process.Kill();
+						throw new TimeoutException($@"The start page „{url}“ was not drawn within {Timeout.TotalSeconds} seconds.");
+					}
+
+					if (process.ExitCode != 0 || !filePath.Exists)
+					{
+						throw new InvalidOperationException($"The printing module ended with code {process.ExitCode} without making the picture '{filePath.FullName}'.");
+					}
 				}
 
 				LogCentral.Current.Info($@"Screenshot of project '{project.BaseFolderPath.FullName}' saved to '{filePath.FullName}'.");
