@@ -1,8 +1,15 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using EltaTor.Logging;
+using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Logging;
+using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using Xunit;
+using ZetaLongPaths;
 
 namespace NorvoFen.Tests.MainProgram
 {
@@ -46,6 +53,56 @@ namespace NorvoFen.Tests.MainProgram
                 var output = errors.IsCompleted ? errors.Result : "";
                 Assert.False(exited, "the program ended: " + output);
                 Assert.DoesNotContain("Exception", output);
+            }
+        }
+
+        [Fact]
+        public void WithLoggingSwitchedOnTheNextStartWritesItsLogIntoTheUsersLogFilesFolder()
+        {
+            var storage = Path.Combine(Path.GetTempPath(), "main-logging-" + Guid.NewGuid().ToString("N"));
+            // LogCentral reads its configuration once per process: each start runs in an AppDomain of its own.
+            foreach (var switchLoggingOn in new[] { true, false })
+            {
+                var domain = AppDomain.CreateDomain("start", null, AppDomain.CurrentDomain.SetupInformation);
+                try
+                {
+                    ((ProgramStart)domain.CreateInstanceAndUnwrap(typeof(ProgramStart).Assembly.FullName, typeof(ProgramStart).FullName)).Run(storage, switchLoggingOn);
+                }
+                finally
+                {
+                    AppDomain.Unload(domain);
+                }
+            }
+
+            try
+            {
+                var log = Directory.GetFiles(Path.Combine(storage, "LogFiles"), "* zp.log").Single();
+                Assert.Contains("INFO  - Application started.", File.ReadAllText(log));
+            }
+            finally
+            {
+                Directory.Delete(storage, true);
+            }
+        }
+
+        public sealed class ProgramStart : MarshalByRefObject
+        {
+            /// <summary>As Main and the host's start: the user's storage folder, then the first log line; optionally the Options page's OK with logging ticked.</summary>
+            public void Run(string storage, bool switchLoggingOn)
+            {
+                var host = Activator.CreateInstance(typeof(MainHost), true);
+                typeof(MainHost).GetProperty(nameof(MainHost.Instance)).GetSetMethod(true).Invoke(null, new[] { host });
+                typeof(MainHost).BaseType.GetField("_folderStorageManager", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(host, new FolderStorageManager(new ZlpDirectoryInfo(storage)));
+                LogFileManager.Initialize();
+                LogCentral.Current.Info("Application started.");
+                LogCentral.Current.Flush();
+                if (switchLoggingOn)
+                {
+                    // The Options page also switches the tray companion's log on, in the user's documents: left as it was.
+                    var trayConfigExisted = NorvoFen.RuntimeTaskBarBuddy.Logging.LoggingHelper.LogConfigurationFilePath.Exists;
+                    LogFileManager.SetLoggingActive();
+                    if (!trayConfigExisted) NorvoFen.RuntimeTaskBarBuddy.Logging.LoggingHelper.SetLoggingInactive();
+                }
             }
         }
     }

@@ -363,6 +363,65 @@ namespace NorvoFen.Tests.MainProgram
 			}
 		}
 
+		[Fact]
+		public void AProjectFolderDroppedOntoTheMainWindowOpensThere()
+		{
+			var dropped = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = "Dropped " + Guid.NewGuid().ToString("N"), GlobalFolderEnvironment = MainHost.Instance })
+				.ProjectFileOrFolderPath;
+			// As the host's start does: the worker threads that run the project's queued work (which a close waits for),
+			// the application context and the list of recent projects an opened one joins.
+			NorvoFen.RuntimeBase.ThreadPooling.ThreadPoolManager.Instance.Start();
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			typeof(MainHost).GetProperty(nameof(MainHost.MruController)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new NorvoFen.Main.Main.MainWindow.Mru.MruController(PersistanceHelper.Storage, "MRU") });
+			try
+			{
+				using (var form = new MainForm())
+				{
+					context.MainForm = form;
+					// The window takes drops; Xvfb cannot drag, so the drop comes as the form's own drop event.
+					Assert.True(form.AllowDrop);
+					var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dropped.FullName }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+					typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { drop });
+					Assert.Equal(dropped.FullName, MainHost.Instance.Project.BaseFolderPath.FullName);
+				}
+			}
+			finally
+			{
+				context.MainForm = null;
+				MainHost.Instance.Project.Close();
+				Directory.Delete(dropped.FullName, true);
+			}
+		}
+
+		[Fact]
+		public void ClosingTheProjectDoesNotWaitForAPictureOfItsStartPage()
+		{
+			// As the host's start and the project's loading do: the worker threads that run the project's queued work
+			// (which a close waits for) and the preview web server that shows the start page.
+			NorvoFen.RuntimeBase.ThreadPooling.ThreadPoolManager.Instance.Start();
+			MainHost.Instance.PreviewWebServer.Initialize(_project);
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			using (var form = new MainForm())
+			{
+				context.MainForm = form;
+				try
+				{
+					// Without the printing module no picture can be taken: the close goes on at once.
+					var watch = System.Diagnostics.Stopwatch.StartNew();
+					form.CloseWebProject();
+					Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "the close took " + watch.Elapsed);
+					Assert.False(_project.IsLoaded);
+				}
+				finally
+				{
+					context.MainForm = null;
+				}
+			}
+		}
+
 		private static System.Collections.Generic.IEnumerable<T> all<T>(Control parent) where T : Control
 		{
 			foreach (Control c in parent.Controls)
