@@ -60,7 +60,6 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		Label,
 		[StyleFieldTypeInformation(@"Info-Symbol")]
 		InfoIcon,
-		[StyleFieldTypeInformation(@"HTML-Quelltext", IsUsableInAttributes = true)]
 		HtmlSourceCodeEditor,
 		[StyleFieldTypeInformation(@"Artikel")]
 		ArticleSelect,
@@ -89,6 +88,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		[StyleFieldTypeInformation(@"Liste", IsUsableInAttributes = true)]
 		List,
 		CheckList,
+		[StyleFieldTypeInformation(@"HTML-Quelltext", IsUsableInAttributes = true)]
 		HtmlSourceCode,
 		WebSoapServiceCall,
 		StyleGroupExpandSimple,

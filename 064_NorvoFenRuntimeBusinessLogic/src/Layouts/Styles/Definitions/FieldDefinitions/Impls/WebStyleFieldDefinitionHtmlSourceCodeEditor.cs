@@ -9,13 +9,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 	{
 		public WebStyleFieldDefinitionHtmlSourceCodeEditor()
 		{
-			FieldType = StyleFieldType.HtmlSourceCodeEditor;
+			FieldType = StyleFieldType.HtmlSourceCode;
 		}
 
 		public WebStyleFieldDefinitionHtmlSourceCodeEditor(IArticleStyleLike style)
 			: base(style)
 		{
-			FieldType = StyleFieldType.HtmlSourceCodeEditor;
+			FieldType = StyleFieldType.HtmlSourceCode;
 		}
 
 		/// <summary>The language the code is highlighted as ("html", "css", "javascript").</summary>
