@@ -1,10 +1,12 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CefSharp.WinForms;
 using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.BackendBase;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.PageContent.Articles.Helper;
@@ -14,19 +16,65 @@ using Xunit;
 namespace NorvoFen.Tests.MainProgram
 {
 	/// <summary>
-	/// The text article's editor (the browser-based HTML editor, on this machine the browser stand-in's surface
-	/// for the editor page the preview web server serves).
+	/// The article editors: the text article's (the browser-based HTML editor, on this machine the browser stand-in's
+	/// surface for the editor page the preview web server serves) and the list widget's.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
 	{
 		[Fact]
 		public void TextTypedIntoTheTextArticleIsStoredWithIt()
 		{
+			// The user waits for the editor to show the article's text, types two paragraphs instead and clicks OK.
+			var typed = "<p>Erster Absatz.</p>" + Environment.NewLine + "<p>Zweiter \"Absatz\".</p>";
+			var stored = editArticle("Text", "Text", "<p>Alt</p>", form =>
+			{
+				var surface = all<TextBox>(form).FirstOrDefault(t => t.Parent is ChromiumWebBrowser);
+				if (surface?.Text != "<p>Alt</p>") return false;
+				surface.Text = typed;
+				((MySimpleButton)field(form, "buttonOK")).PerformClick();
+				return true;
+			});
+
+			Assert.Equal(typed, stored?.Values["Text"]);
+		}
+
+		[Fact]
+		public void ThePlusOfTheListWidgetsDialogAddsASecondEntry()
+		{
+			// The user points at the "+" beside the list's entries (its tip shows), clicks it (xdotool, as on the
+			// display), names the second entry once it shows and clicks OK.
+			var step = 0;
+			var stored = editArticle("GenericList", "title-1", "Erster Eintrag", form =>
+			{
+				var entries = (TopSelectionRootControl)((Control)field(form, "itemsSelectControl")).Controls[0];
+				var plus = entries.RectangleToScreen(entries.GetPlusRect());
+				if (step == 0) xdotool($"mousemove {plus.X + plus.Width / 2} {plus.Y + plus.Height / 2}");
+				else if (step == 1 && (bool)field(entries, "_hoverAdd")) xdotool("click 1");
+				else if (step == 2 && entries.ItemCount == 2)
+				{
+					all<DevExpress.XtraEditors.TextEdit>((Control)field(form, "localTempControl")).First().Text = "Zweiter Eintrag";
+					((MySimpleButton)field(form, "buttonOK")).PerformClick();
+				}
+				else return false;
+				return ++step == 3;
+			});
+
+			Assert.Equal("2", Convert.ToString(stored?.Values["header-count"]));
+			Assert.Equal("Zweiter Eintrag", stored.Values["title-2"]);
+		}
+
+		/// <summary>
+		/// An article of the widget on a new page, opened in its dialog as the column view's edit command does. Each idle
+		/// turn hands the shown dialog to <paramref name="user"/> until it returns true; after 30 seconds the dialog is
+		/// closed. Returns the article as stored afterwards, or null when the dialog was not confirmed.
+		/// </summary>
+		private WebArticle editArticle(string styleName, string fieldName, string value, Func<ArticleEditFormBase, bool> user)
+		{
 			var page = _project.PageManager.FactorNewPage();
 			page.Name = "Home";
 			page.Store();
-			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true };
-			article.Values["Text"] = "<p>Alt</p>";
+			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = styleName, IsActive = true };
+			article.Values[fieldName] = value;
 			article.Store();
 			// As the host's start and the project's loading do: the application context, the dialogs' in-memory
 			// storage, the preview web server.
@@ -37,42 +85,37 @@ namespace NorvoFen.Tests.MainProgram
 			}
 			MainHost.Instance.PreviewWebServer.Initialize(_project);
 
-			// The user waits for the editor to show the article's text, types two paragraphs instead and clicks OK.
-			var typed = "<p>Erster Absatz.</p>" + Environment.NewLine + "<p>Zweiter \"Absatz\".</p>";
 			var until = DateTime.Now.AddSeconds(30);
 			EventHandler idle = null;
 			idle = (s, e) =>
 			{
 				var form = Application.OpenForms.OfType<ArticleEditFormBase>().FirstOrDefault(f => f.Visible);
 				if (form == null) return;
-				var surface = all<TextBox>(form).FirstOrDefault(t => t.Parent is ChromiumWebBrowser);
-				if (surface?.Text != "<p>Alt</p>")
-				{
-					if (DateTime.Now > until) form.Close();
-					return;
-				}
-
-				Application.Idle -= idle;
-				surface.Text = typed;
-				((MySimpleButton)field(form, "buttonOK")).PerformClick();
+				if (user(form)) Application.Idle -= idle;
+				else if (DateTime.Now > until) form.Close();
 			};
 			Application.Idle += idle;
-			bool edited;
 			try
 			{
 				var controller = typeof(MainForm).Assembly.GetType("NorvoFen.Main.Main.ContentOperations.Article.Edit.ArticleEditController");
-				edited = (bool)controller.GetMethod("EditArticle").Invoke(
+				var edited = (bool)controller.GetMethod("EditArticle").Invoke(
 					Activator.CreateInstance(controller, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { null }, null),
 					new object[] { article, 0L });
+				return edited ? _project.ArticleManager.GetArticleByID(article.ID) : null;
 			}
 			finally
 			{
 				Application.Idle -= idle;
 				MainHost.Instance.PreviewWebServer.Uninitialize();
 			}
+		}
 
-			Assert.True(edited);
-			Assert.Equal(typed, _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+		private static void xdotool(string arguments)
+		{
+			using (var process = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false }))
+			{
+				process.WaitForExit();
+			}
 		}
 	}
 }

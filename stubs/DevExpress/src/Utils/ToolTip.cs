@@ -165,7 +165,9 @@ namespace DevExpress.Utils
 			{
 				viewInfo = vi;
 				vi.Calculate();
+				// A tip takes no clicks: where it would open under the mouse pointer it opens below it, so a click reaches the control.
 				Bounds = new Rectangle(location, vi.ToolTipSize);
+				if (Bounds.Contains(Cursor.Position)) Top = Cursor.Position.Y + 20;
 				Invalidate();
 				if (!Visible) Show();
 			}
