@@ -233,6 +233,9 @@ namespace NorvoFen.Tests.MainProgram
 		[Fact]
 		public void TheRestoreWizardClosedOnItsSuccessPageHandsTheRestoredProjectOn()
 		{
+			// Design mode is off per thread (as the program's Main turns it off), and a test may run on another thread than
+			// its class's constructor: off, the wizard connects its buttons.
+			DesignModeHelper.TurnOffDesignMode();
 			using (var form = new NorvoFen.Main.Backup.RestoreBackupSkinnedWizardForm())
 			{
 				// The restore has finished: the user closes the wizard on its success page, which opens the restored project.
