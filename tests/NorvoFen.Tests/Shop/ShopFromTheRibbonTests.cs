@@ -2,10 +2,13 @@ namespace NorvoFen.Tests.Shop
 {
 	using System;
 	using System.Collections;
+	using System.Collections.Generic;
 	using System.IO;
 	using System.Linq;
 	using System.Reflection;
 	using System.Windows.Forms;
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraEditors.Controls;
 	using DevExpress.XtraTreeList;
 	using global::EltaTor.Tools.Storage;
 	using NorvoFen.ExtendedControls.Core;
@@ -17,10 +20,12 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.Main.Shop.CategoriesAndArticles.Main;
 	using NorvoFen.Main.Shop.Filling;
 	using NorvoFen.Main.Shop.Settings;
+	using NorvoFen.Main.Shop.ShipmentCosts;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Optimized;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
@@ -187,6 +192,34 @@ namespace NorvoFen.Tests.Shop
 					.GetArticlesInCategory(new ShopCategoryInListController(MainHost.Instance.ShopContext).GetRootCategories().Single().Id).Select(a => a.Name));
 				form.Close();
 			}
+		}
+
+		[Fact]
+		public void TheShipmentMethodDialogOffersTheCountriesThatShipBesideTheProgram()
+		{
+			fill();
+			var entity = new ShopLegalEntityController(MainHost.Instance.ShopContext).GetDefaultEntity();
+
+			// As "Neue Versandart" in the shop configuration opens it; its country list reads shop-countries.db.
+			var countries = new List<string>();
+			using (var form = new ShopShipmentCostSetEditForm())
+			{
+				form.Initialize(new ShopShipmentCostSetModel { LegalEntity = entity, LegalEntityId = entity.Id.GetValueOrDefault(), Name = "Versandart" });
+				EventHandler idle = null;
+				var timeout = DateTime.Now.AddSeconds(30);
+				idle = (s, e) =>
+				{
+					if (!form.Visible && DateTime.Now < timeout) return;
+					Application.Idle -= idle;
+					var countriesComboBox = (CheckedComboBoxEdit)field(field(field(form, "_editControl"), "countriesSelectControl"), "countriesComboBox");
+					countries.AddRange(countriesComboBox.Properties.Items.Cast<CheckedListBoxItem>().Select(i => Convert.ToString(i.Value)));
+					form.DialogResult = DialogResult.Cancel;
+				};
+				Application.Idle += idle;
+				form.ShowDialog();
+			}
+
+			Assert.Equal(new[] { "Deutschland", "Österreich", "Schweiz" }, countries);
 		}
 	}
 }
