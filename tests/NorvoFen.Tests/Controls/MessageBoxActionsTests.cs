@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using Xunit;
@@ -59,6 +60,20 @@ namespace NorvoFen.Tests.Controls
 			Assert.Equal(1, clicked);
 			// The skinned button shows its text in capitals.
 			Assert.Contains(texts, t => t.StartsWith("LATER (") && t.EndsWith(")"));
+		}
+
+		[Fact]
+		public void TextLabelStandsBesideTheIconAndInsideTheBox()
+		{
+			using (var form = new MyMessageBoxTemplateForm())
+			{
+				form.Initialize(new MyMessageBoxInformation { Text = "Having latest version", Icon = MessageBoxIcon.Information });
+				var icon = form.Controls.OfType<PictureBox>().Single();
+				var label = form.Controls.OfType<MyLabelControl>().Single();
+
+				Assert.True(label.Left >= icon.Right, $"label {label.Bounds} under icon {icon.Bounds}");
+				Assert.True(label.Right <= form.ClientSize.Width, $"label {label.Bounds} outside {form.ClientSize}");
+			}
 		}
 	}
 }

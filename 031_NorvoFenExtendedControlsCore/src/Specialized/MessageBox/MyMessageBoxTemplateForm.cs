@@ -124,7 +124,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
 
         private void layoutControls(MyMessageBoxInformation info)
         {
-            int textLeft = _iconBox.Visible ? Gap + _iconBox.Width + Gap : Gap;
+            // Visible reads false until the form shows, so the icon's presence is taken from its image.
+            int textLeft = _iconBox.Image != null ? Gap + _iconBox.Width + Gap : Gap;
             var textSize = TextMeasurer.MeasureText(this, info.Text, new Size(480, 600), ProducerSkinManager.Instance.Common?.DialogNormalControlFont);
             int buttonsWidth = _buttonPanel.Controls.Count * 106 + 2 * Gap;
             int width = Math.Max(textLeft + textSize.Width + Gap, buttonsWidth);
