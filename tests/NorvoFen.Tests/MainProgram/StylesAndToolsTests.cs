@@ -336,6 +336,42 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheWidgetPageStillShowsItsControlsWhileAFieldIsEdited()
+		{
+			var style = new WebArticleStyle("Teaser") { UIName = "Anreißer" };
+			style.AddFieldDefinition(new NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.WebStyleFieldDefinitionTextBoxSingleLine { Name = "Text", Label = "Text" });
+			using (var form = new NorvoFen.Main.PageContent.Articles.Styles.EditStyle.ArticleStyleEditForm())
+			{
+				form.Initialize(style, OpenFor.Normal);
+				form.Show();
+				Application.DoEvents();
+				// The user clicks the field in the widget page's list, then its edit button.
+				var page = (ScrollableControl)field(form, "widgetContent");
+				var fields = field(page, "_styleFieldsEditControl");
+				dynamic tree = field(fields, "elementsTreeList");
+				((Control)tree).Focus();
+				tree.Selection.Set(tree.Nodes[0]);
+				var seen = System.Drawing.Rectangle.Empty;
+				var until = DateTime.Now.AddSeconds(20);
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					var dialog = Application.OpenForms.OfType<NorvoFen.Main.PageContent.Articles.Styles.EditStyleField.ArticleStyleFieldEditForm>().FirstOrDefault(f => f.Visible);
+					if (dialog == null && DateTime.Now < until) return;
+					Application.Idle -= idle;
+					seen = page.Controls[0].Bounds;
+					if (dialog != null) dialog.DialogResult = DialogResult.Cancel;
+				};
+				Application.Idle += idle;
+				((IButtonControl)field(fields, "buttonEdit")).PerformClick();
+
+				// The page's rows stay in its view: it scrolled no further than its end.
+				Assert.True(seen.Bottom >= page.ClientSize.Height, $"rows at {seen} in {page.ClientSize}");
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void MoveDatabaseWizardShowsTheProjectsDatabaseFileAsSqlCe()
 		{
 			// As the options dialog's "Datenbank verschieben" action opens it on the open project.

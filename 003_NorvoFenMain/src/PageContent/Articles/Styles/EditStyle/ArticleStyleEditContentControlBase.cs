@@ -33,6 +33,15 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyle
 
         internal ArticleStyleEditForm Owner { get; private set; }
 
+        // A layout keeps the page where it was scrolled: mono's layout scrolls the active control into view from its own
+        // parent's coordinates, which beneath the table runs the page away past its end.
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            var position = AutoScrollPosition;
+            base.OnLayout(e);
+            AutoScrollPosition = new Point(-position.X, -position.Y);
+        }
+
         internal WebArticleStyle Style => Owner?._styleWorkingCopy;
 
         public virtual void Initialize(ArticleStyleEditForm owner)
