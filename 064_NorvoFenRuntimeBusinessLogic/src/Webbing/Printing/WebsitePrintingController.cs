@@ -42,35 +42,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Printing
 				? information.UrlMapper.MapLocalFilePathToHttpUrl(documentFile.FullName, (information.BaseUrl ?? @"/") + documentFile.Name)
 				: new Uri(documentFile.FullName).AbsoluteUri;
 
-			var engine = FindEngine(information.PrintingEngineExeFolderPath);
 			var pdfFile = folder.CombineFile(makeFileName(information.Title ?? project.SettingsGeneral.Title) + @".pdf");
 
 			information.Cancelable?.CheckThrowCancel(@"PDF wird erstellt…");
-			LogCentral.Current.Info($"[Printing] Running '{engine}' for '{url}' to '{pdfFile.FullName}'.");
-			using (var process = Process.Start(new ProcessStartInfo(engine, $"\"{url}\" \"{pdfFile.FullName}\"")
-			{
-				UseShellExecute = false,
-				CreateNoWindow = true
-			}))
-			{
-				while (!process.WaitForExit(500))
-				{
-					try
-					{
-						information.Cancelable?.CheckThrowCancel(null);
-					}
-					catch (OperationCanceledException)
-					{
-						process.Kill();
-						throw;
-					}
-				}
-
-				if (process.ExitCode != 0 || !pdfFile.Exists)
-				{
-					throw new InvalidOperationException($"The printing module ended with code {process.ExitCode} without making the PDF '{pdfFile.FullName}'.");
-				}
-			}
+			RunEngine(information.PrintingEngineExeFolderPath, url, pdfFile, () => information.Cancelable?.CheckThrowCancel(null));
 
 			return new WebsitePrintingResult(pdfFile);
 		}
@@ -126,7 +101,42 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Printing
 			return depth;
 		}
 
-		internal static string FindEngine(ZlpDirectoryInfo folder)
+		/// <summary>
+		/// Runs the printing module of the folder, which draws the page at the address into the file (a PDF or a
+		/// picture, by its extension). <paramref name="whileRunning"/> is called twice a second until it ends; what it
+		/// throws ends the module and is thrown on.
+		/// </summary>
+		internal static void RunEngine(ZlpDirectoryInfo folder, string url, ZlpFileInfo outputFile, Action whileRunning)
+		{
+			var engine = findEngine(folder);
+			LogCentral.Current.Info($"[Printing] Running '{engine}' for '{url}' to '{outputFile.FullName}'.");
+			using (var process = Process.Start(new ProcessStartInfo(engine, $"\"{url}\" \"{outputFile.FullName}\"")
+			{
+				UseShellExecute = false,
+				CreateNoWindow = true
+			}))
+			{
+				while (!process.WaitForExit(500))
+				{
+					try
+					{
+						whileRunning();
+					}
+					catch
+					{
+						process.Kill();
+						throw;
+					}
+				}
+
+				if (process.ExitCode != 0 || !outputFile.Exists)
+				{
+					throw new InvalidOperationException($"The printing module ended with code {process.ExitCode} without making '{outputFile.FullName}'.");
+				}
+			}
+		}
+
+		private static string findEngine(ZlpDirectoryInfo folder)
 		{
 			var engine = folder != null && folder.Exists
 				? Directory.GetFiles(folder.FullName).FirstOrDefault(f => f.EndsWith(@".exe", StringComparison.OrdinalIgnoreCase) || string.IsNullOrEmpty(Path.GetExtension(f)))

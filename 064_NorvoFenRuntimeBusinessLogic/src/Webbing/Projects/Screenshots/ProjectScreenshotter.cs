@@ -1,7 +1,6 @@
 namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Screenshots
 {
 	using System;
-	using System.Diagnostics;
 	using EltaTor.Logging;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Printing;
@@ -55,23 +54,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Screenshots
 				var filePath = GetScreenshotFilePath(project);
 
 				// The printing module draws the page into the picture, as it makes the website's PDF.
-				using (var process = Process.Start(new ProcessStartInfo(WebsitePrintingController.FindEngine(information.PrintingEngineExeFolderPath), $"\"{url}\" \"{filePath.FullName}\"")
+				var until = DateTime.UtcNow + Timeout;
+				WebsitePrintingController.RunEngine(information.PrintingEngineExeFolderPath, url, filePath, () =>
 				{
-					UseShellExecute = false,
-					CreateNoWindow = true
-				}))
-				{
-					if (!process.WaitForExit((int)Timeout.TotalMilliseconds))
+					if (DateTime.UtcNow > until)
 					{
-						process.Kill();
 						throw new TimeoutException($@"The start page „{url}“ was not drawn within {Timeout.TotalSeconds} seconds.");
 					}
-
-					if (process.ExitCode != 0 || !filePath.Exists)
-					{
-						throw new InvalidOperationException($"The printing module ended with code {process.ExitCode} without making the picture '{filePath.FullName}'.");
-					}
-				}
+				});
 
 				LogCentral.Current.Info($@"Screenshot of project '{project.BaseFolderPath.FullName}' saved to '{filePath.FullName}'.");
 			}
