@@ -48,7 +48,7 @@ namespace NorvoFen.Tests.MainProgram
 			domain.SetData("online", InternetConnectionChecker.IsRalvenorWebServerAvailable(true, false));
 			if ((bool)domain.GetData("online"))
 			{
-				var result = WebServiceManager.Current.CheckUpdateWS.IsUpdatePresent(new UpdatePresentCheckInformation { CurrentVersionStringToCheckAgainst = "2.0.0.0" });
+				var result = WebServiceManager.Current.CheckUpdateWS.IsUpdatePresent(new UpdatePresentCheckInformation { CurrentVersionStringToCheckAgainst = typeof(NorvoFen.Main.AppHost.MainHost).Assembly.GetName().Version.ToString() });
 				domain.SetData("update", result.IsPresent ? result.NewVersionNumber : "up to date");
 			}
 		}
@@ -61,14 +61,14 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
-		public void UpdateCheckIsOnlineWithTheBackendStandInAndOffersOnlyANewerVersion()
+		public void UpdateCheckIsOnlineWithTheBackendStandInAndOffersOnlyAVersionNewerThanTheProducts()
 		{
 			using (var backend = new BackendServicesStandIn(_data, 0, TimeSpan.FromMinutes(2)))
 			{
-				File.WriteAllText(Path.Combine(_data, "update.txt"), "NewVersionNumber=2.1.0.0\n");
-				Assert.Equal((true, "2.1.0.0"), runChecks(backend));
+				File.WriteAllText(Path.Combine(_data, "update.txt"), "NewVersionNumber=16.8.0.0\n");
+				Assert.Equal((true, "16.8.0.0"), runChecks(backend));
 
-				File.WriteAllText(Path.Combine(_data, "update.txt"), "NewVersionNumber=2.0.0.0\n");
+				File.WriteAllText(Path.Combine(_data, "update.txt"), "NewVersionNumber=" + NorvoFen.AppVersion.AppVersionInfo.Version + "\n");
 				Assert.Equal((true, "up to date"), runChecks(backend));
 
 				backend.Dispose();
