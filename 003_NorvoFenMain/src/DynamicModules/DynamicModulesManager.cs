@@ -41,14 +41,14 @@ public static class DynamicModulesManager
                 info.HaveVersionDate = versionFile.LastWriteTime;
             }
         }
-        cancelable.CheckThrowCancel();
+        cancelable?.CheckThrowCancel();
         var ws = WebServiceManager.Current.DynamicCodeLoaderWS;
         DynamicCodeLoaderResult result = ws.CheckDownloadModule(info);
-        cancelable.CheckThrowCancel();
+        cancelable?.CheckThrowCancel();
         folderForModule.CheckCreate();
         if (!result.YourVersionIsUpToDate)
         {
-            cancelable.CheckThrowCancel("Downloade " + StringHelper.FormatFileSize(result.ContentFileSize, (d, _, _) => Math.Round(d, 0)) + "…");
+            cancelable?.CheckThrowCancel("Downloade " + StringHelper.FormatFileSize(result.ContentFileSize, (d, _, _) => Math.Round(d, 0)) + "…");
             using (var temp = WebServiceManager.Current.DownloadTemporaryFile(result.DirectDownloadFromUrl, cancelable))
             {
                 if (result.ContentFileName.EndsWithNoCase(".zip"))
@@ -66,7 +66,7 @@ public static class DynamicModulesManager
                     ZlpIOHelper.CopyFile(temp.FilePath, destPath, true);
                 }
             }
-            cancelable.CheckThrowCancel(string.Empty);
+            cancelable?.CheckThrowCancel(string.Empty);
         }
         return folderForModule;
     }

@@ -12,7 +12,8 @@
 // The online libraries of the main program (layouts, widgets, article groups, project templates) are
 // answered by BackendServicesStandIn.Libraries.cs from library/<kind>/<folder name>/, its update check
 // ("CheckUpdate.IsUpdatePresent") by BackendServicesStandIn.Updates.cs from update.txt, the online image library by
-// BackendServicesStandIn.Images.cs from library/images/.
+// BackendServicesStandIn.Images.cs from library/images/, the program modules by BackendServicesStandIn.DynamicCode.cs
+// from modules/.
 // It stops by itself after its lifetime, or when disposed.
 using System;
 using System.Collections.Generic;
@@ -101,8 +102,11 @@ namespace NorvoFen.BackendServices
         {
             if (context.Request.HttpMethod == "GET")
             {
-                // A page of the backend's site, which the programs' internet checks open.
-                write(context, 200, "<ok/>");
+                // A page of the backend's site, which the programs' internet checks open; or a module's zip.
+                if (!moduleDownload(context))
+                {
+                    write(context, 200, "<ok/>");
+                }
                 return;
             }
             try
@@ -163,7 +167,7 @@ namespace NorvoFen.BackendServices
                         new XElement(S + "Values", miscCall(call).Select(p => new XElement(S + "ObjectValue",
                             new XElement(S + "Key", p.Key), new XElement(S + "Value", new XAttribute(Xsi + "type", "xsd:string"), p.Value))))));
                 default:
-                    return libraryCall(call) ?? updateCall(call) ?? imageCall(call) ?? throw new InvalidOperationException("Unknown method '" + call.Name.LocalName + "'.");
+                    return libraryCall(call) ?? updateCall(call) ?? imageCall(call) ?? moduleCall(call) ?? throw new InvalidOperationException("Unknown method '" + call.Name.LocalName + "'.");
             }
         }
 

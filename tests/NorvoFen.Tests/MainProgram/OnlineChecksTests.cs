@@ -3,6 +3,7 @@ using System.IO;
 using EltaTor.Tools.Storage;
 using NorvoFen.BackendServices;
 using NorvoFen.Main.CheckUpdate;
+using NorvoFen.Main.DynamicModules;
 using NorvoFen.Main.WebAccess;
 using Xunit;
 
@@ -53,6 +54,14 @@ namespace NorvoFen.Tests.MainProgram
 			}
 		}
 
+		/// <summary>Runs in the program's domain: the website import's call for the spider module, without a cancel object as the wizard makes it.</summary>
+		private static void fetchSpider()
+		{
+			StylesAndToolsTests.EnsureHost();
+			PersistanceHelper.SaveValue("backendUrl", AppDomain.CurrentDomain.GetData("url"));
+			AppDomain.CurrentDomain.SetData("folder", DynamicModulesManager.CheckAndDownloadModule("htmlspider", null).FullName);
+		}
+
 		private (bool online, string update) runChecks(BackendServicesStandIn backend)
 		{
 			_program.SetData("url", backend.BaseUrl);
@@ -73,6 +82,21 @@ namespace NorvoFen.Tests.MainProgram
 
 				backend.Dispose();
 				Assert.False(runChecks(backend).online);
+			}
+		}
+
+		[Fact]
+		public void WebsiteImportGetsTheSpiderModuleFromTheBackendStandInWhenTheConfigNamesNoFolderForIt()
+		{
+			var module = Directory.CreateDirectory(Path.Combine(_data, "modules", "htmlspider")).FullName;
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "obrizo.exe"), Path.Combine(module, "obrizo.exe"));
+			using (var backend = new BackendServicesStandIn(_data, 0, TimeSpan.FromMinutes(2)))
+			{
+				_program.SetData("url", backend.BaseUrl);
+				_program.DoCallBack(fetchSpider);
+				var folder = (string)_program.GetData("folder");
+				Assert.True(File.Exists(Path.Combine(folder, "obrizo.exe")));
+				Directory.Delete(folder, true);
 			}
 		}
 	}
