@@ -1,13 +1,20 @@
 namespace NorvoFen.Tests.MainProgram
 {
 	using System;
+	using System.Collections.Generic;
+	using System.Drawing;
+	using System.Drawing.Imaging;
 	using System.IO;
 	using System.Linq;
+	using NorvoFen.RuntimeBusinessLogic.BuildPublish;
+	using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
 	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
 	using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
@@ -86,6 +93,42 @@ namespace NorvoFen.Tests.MainProgram
 				var project = new WebProject(new WebProjectContext());
 				project.Load(path);
 				Assert.Equal(3, new WebProjectStatistics(project).TotalPagesCount);
+				project.Close();
+			}
+		}
+
+		[Fact]
+		public void ImportedPictureAndLinksBetweenThePagesPointAtTheProjectsImageAndPagesInTheBuild()
+		{
+			var template = ProjectTemplateSelectionController.GetImportBoilerplateProjectTemplate(
+				new FolderScopeSearchHelper(new FolderScopeSearchContext(this, null, null, null)).GetFolders(FolderKind.ProjectTemplates, FolderSortOrder.PerScope), true);
+			using (var site = new SiteFolder(new Dictionary<string, string>
+			{
+				["index.html"] = SiteFolder.Page("<title>Start</title>", "<p>Unsere <a href=\"pflanzen.html\">Pflanzen</a></p><p><img src=\"img/blume.png\"></p>"),
+				["pflanzen.html"] = SiteFolder.Page("<title>Pflanzen</title>", "<p>Zur <a href=\"index.html\">Startseite</a></p>")
+			}))
+			{
+				Directory.CreateDirectory(Path.Combine(site.Path, "img"));
+				using (var bitmap = new Bitmap(40, 30)) bitmap.Save(Path.Combine(site.Path, "img", "blume.png"), ImageFormat.Png);
+				var modules = new ZlpDirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+				var path = new WebsiteImportController().Import(StoreInformation.All, new WebProjectImportInformation
+				{
+					SourceUrl = site.Path, ProjectTemplate = template, Context = new WebProjectContext { GlobalFolderEnvironment = this }, HtmlImportModuleDownloader = () => modules
+				}).ProjectFileOrFolderPath;
+
+				var project = new WebProject(new WebProjectContext());
+				project.Load(path);
+				var info = new BuildParameterInfo(project, StoreInformation.All, true, null);
+				info.AutoConfigureForRebuild(null, ProgressGuiMode.Full);
+				new RenderEngine(new RenderEngineContext { WebProject = project }).Process(info);
+				var output = RenderEngine.GetOutputFolderPath(project).FullName;
+				var pages = project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All).Where(p => p.Title != null).ToDictionary(p => p.Title);
+				var image = RenderFileOperationManager.GetImageOutputRelativePath(project.AssetManager.GetAllImageAssets().Single());
+				var start = File.ReadAllText(Path.Combine(output, RenderEngine.GetPageFileRelativePath(pages["Start"])));
+				Assert.Contains("<img src=\"" + image + "\"", start);
+				Assert.True(File.Exists(Path.Combine(output, image)));
+				Assert.Contains("href=\"" + RenderEngine.GetPageFileRelativePath(pages["Pflanzen"]) + "\"", start);
+				Assert.Contains("href=\"" + RenderEngine.GetPageFileRelativePath(pages["Start"]) + "\">Startseite", File.ReadAllText(Path.Combine(output, RenderEngine.GetPageFileRelativePath(pages["Pflanzen"]))));
 				project.Close();
 			}
 		}

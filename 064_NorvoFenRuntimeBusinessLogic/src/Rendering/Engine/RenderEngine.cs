@@ -139,11 +139,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			gui?.SetCompleteProgressText($"{pages.Count} page(s) built.");
 		}
 
-		/// <summary>An article as it stands on its page: its text in an element named by its anchor.</summary>
+		/// <summary>An article as it stands on its page: its text (the objects it names as their addresses) in an element named by its anchor.</summary>
 		public static string RenderArticleHtml(WebArticle article)
 		{
 			return @"<div id=""" + RenderingHelper.MakeAnchor(article) + @""">" + Environment.NewLine +
-			       (article.Values.TryGetValue(@"text", out var text) ? ConvertHelper.ToString(text, string.Empty) : string.Empty) + Environment.NewLine +
+			       (article.Values.TryGetValue(@"text", out var text) ? resolveObjectIDs(article, ConvertHelper.ToString(text, string.Empty), article.Page == null ? string.Empty : getPathToRoot(article.Page)) : string.Empty) + Environment.NewLine +
 			       @"</div>";
 		}
 

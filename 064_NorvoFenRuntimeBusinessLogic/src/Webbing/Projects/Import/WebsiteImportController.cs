@@ -17,6 +17,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 	using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
@@ -103,7 +105,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 	/// Imports an existing website as a new project: the site spider downloads its files, a new
 	/// project is made from the project template, the site importer reads pages, menus and articles
 	/// from the files, and each page becomes a page of the project (in the menu's order) with its
-	/// articles as text articles.
+	/// articles as text articles, and its pictures become images of the project.
 	/// </summary>
 	public class WebsiteImportController
 	{
@@ -215,9 +217,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 		}
 
 		/// <summary>
-		/// Writes what the site importer read into the (open) project: the pages below the project's
-		/// first project folder, in the order of the menu (pages not in the menu after it), each
-		/// page's articles as text articles in its content area. Returns the pages made.
+		/// Writes what the site importer read into the (open) project: its pictures as images, the pages
+		/// below the project's first project folder, in the order of the menu (pages not in the menu
+		/// after it), each page's articles as text articles in its content area, their links to the
+		/// imported pages and pictures pointing at the project's ("oid://page/…", "oid://image/…").
+		/// Returns the pages made.
 		/// </summary>
 		public static List<WebPage> WriteToProject(WebProject project, ImportedModel model, StoreInformation storeInformation, Cancelable cancelable)
 		{
@@ -226,6 +230,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 			var articles = (model.AllArticles ?? new ImportedArticleModel[0]).Where(a => a.UniqueImportID != null)
 				.GroupBy(a => a.UniqueImportID).ToDictionary(g => g.Key, g => g.First());
 			var written = new List<WebPage>();
+			var writtenFrom = new List<ImportedPageModel>();
+			var objectIDStrings = importImages(project, model, storeInformation);
 			var done = new HashSet<string>();
 
 			void writePage(ImportedPageModel imported, WebPage parent)
@@ -245,25 +251,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 				page.OrderPosition = written.Count + 1;
 				page.Store(storeInformation);
 				written.Add(page);
-
-				var order = 0;
-				foreach (var id in imported.ArticleUniqueImportIDs ?? new string[0])
-				{
-					if (!articles.TryGetValue(id, out var importedArticle))
-					{
-						continue;
-					}
-
-					var article = new WebArticle(page)
-					{
-						Name = importedArticle.Heading,
-						AreaName = ContentAreaName,
-						IsActive = true,
-						OrderPosition = ++order
-					};
-					article.Values[@"text"] = importedArticle.HtmlContent;
-					article.Store(storeInformation);
-				}
+				writtenFrom.Add(imported);
+				objectIDStrings[imported.UniqueImportID] = page.BuildObjectIDString();
 
 				foreach (var childId in imported.ChildPageUniqueImportIDs ?? new string[0])
 				{
@@ -283,7 +272,78 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 				writePage(root, null);
 			}
 
+			// The articles once every page has its object ID, so that they can link any of them.
+			for (var i = 0; i < written.Count; i++)
+			{
+				var order = 0;
+				foreach (var id in writtenFrom[i].ArticleUniqueImportIDs ?? new string[0])
+				{
+					if (!articles.TryGetValue(id, out var importedArticle))
+					{
+						continue;
+					}
+
+					var article = new WebArticle(written[i])
+					{
+						Name = importedArticle.Heading,
+						AreaName = ContentAreaName,
+						IsActive = true,
+						OrderPosition = ++order
+					};
+					article.Values[@"text"] = linkText(importedArticle, model, objectIDStrings);
+					article.Store(storeInformation);
+				}
+			}
+
 			return written;
+		}
+
+		/// <summary>
+		/// Imports the site's pictures as images of the project, into its category of automatically
+		/// imported images, as a picture inserted by hand is imported. Returns their object ID strings
+		/// by the pictures' import IDs.
+		/// </summary>
+		private static Dictionary<string, string> importImages(WebProject project, ImportedModel model, StoreInformation storeInformation)
+		{
+			var result = new Dictionary<string, string>();
+			var category = project.AssetManager.GetImageAssetAutoImportedCategory(storeInformation);
+			foreach (var resource in (model.AllResources ?? new ImportedResourceModel[0])
+				.Where(r => r.UniqueImportID != null && r.Type == @"Image" && File.Exists(r.FilePath)))
+			{
+				var asset = new WebImageAsset(project)
+				{
+					CategoryID = category.ID,
+					OrderPosition = category.HighestAssetOrderPosition + 1,
+					Compression = project.SettingsImages.DefaultCompression
+				};
+				var format = new WebImageImportFormat { DstType = ImageImportDestinationFormat.SameAsSrcOrPng, SetMaxWidth = true, MaxWidth = project.SettingsImages.MaxOriginalImageWidth };
+				WebImageAssetImportController.SafeImport(storeInformation, asset, new ZlpFileInfo(resource.FilePath), resource.FileName, format, true, null);
+				result[resource.UniqueImportID] = asset.BuildObjectIDString();
+			}
+
+			return result;
+		}
+
+		/// <summary>
+		/// The article's text with the addresses (as written in the site) of the pages and pictures it
+		/// links replaced by the object ID strings of the project's pages and images.
+		/// </summary>
+		private static string linkText(ImportedArticleModel article, ImportedModel model, Dictionary<string, string> objectIDStrings)
+		{
+			var linked = new HashSet<string>((article.LinkedPageUniqueImportIDs ?? new string[0]).Concat(article.LinkedResourceUniqueImportIDs ?? new string[0]));
+			var addresses = (model.AllPages ?? new ImportedPageModel[0]).Select(p => (p.UniqueImportID, p.AllVirtualUrlsSorted))
+				.Concat((model.AllResources ?? new ImportedResourceModel[0]).Select(r => (r.UniqueImportID, r.AllVirtualUrlsSorted)))
+				.Where(t => t.UniqueImportID != null && linked.Contains(t.UniqueImportID) && objectIDStrings.ContainsKey(t.UniqueImportID))
+				.SelectMany(t => (t.AllVirtualUrlsSorted ?? new string[0]).Where(u => !string.IsNullOrEmpty(u)).Select(u => (Url: u, ObjectIDString: objectIDStrings[t.UniqueImportID])))
+				.OrderByDescending(a => a.Url.Length);
+			var text = article.HtmlContent ?? string.Empty;
+			foreach (var address in addresses)
+			{
+				text = text.Replace(@"""" + address.Url + @"""", @"""" + address.ObjectIDString + @"""")
+					.Replace(@"'" + address.Url + @"'", @"'" + address.ObjectIDString + @"'");
+			}
+
+			return text;
 		}
 
 		private static string makeWebName(string source)
