@@ -98,6 +98,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 				// currently ticked, not as last saved.
 				storeToPublishingServerObject(server);
 				server.ServerName = this.PublishingServer.ServerName;
+				server.Port = this.PublishingServer.Port;
 				server.ServerFolder = this.PublishingServer.ServerFolder;
 				server.UserName = this.PublishingServer.UserName;
 				server.Password = this.PublishingServer.Password;

@@ -1,0 +1,57 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.Main.Project.PublishingSettings;
+using NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs;
+using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
+using NorvoFen.Tests.Publishing;
+using Xunit;
+
+namespace NorvoFen.Tests.MainProgram
+{
+	/// <summary>The publishing wizard's connection test ("Testen") against the local servers.</summary>
+	public sealed partial class StylesAndToolsTests
+	{
+		/// <summary>The wizard form the pages sit on; it holds the website's address.</summary>
+		private sealed class WizardForm : Form, IWwwAddressHolder
+		{
+			public string WwwAddress { get; set; }
+		}
+
+		[Fact]
+		public void AdvancedSftpPageTestsTheServerOnTheEnteredPort()
+		{
+			// As the pages before it filled the server in: the SFTP server on its own port (2222).
+			var page = new WSPConnectionDetailsAdvancedSFTPPage2 { PublishingServer = new WebPublishingServer(_project)
+			{
+				WebPublishingProtocol = WebPublishingProtocolType.Sftp, ServerName = LocalServers.Host, Port = LocalServers.SftpPort,
+				ServerFolder = LocalServers.HomeFolder, UserName = LocalServers.UserName, Password = LocalServers.Password
+			} };
+			bool? failed = null;
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				var dialog = Application.OpenForms.OfType<TestConnectionForm>().FirstOrDefault(f => f.Visible);
+				if (dialog == null || ((BackgroundWorker)field(dialog, "testingBackgroundWorker")).IsBusy) return;
+				Application.Idle -= idle;
+				failed = dialog.TestFailed;
+				dialog.Close();
+			};
+			Application.Idle += idle;
+
+			using (new LocalServers())
+			using (var form = new WizardForm())
+			{
+				form.Controls.Add(page);
+				page.Initialize();
+				form.Show();
+				((MySimpleButton)field(page, "buttonTestFtpConnection")).PerformClick();
+			}
+
+			Assert.False(failed);
+		}
+	}
+}
