@@ -96,7 +96,7 @@ namespace NorvoFen.Main.App
             else
             {
                 // Other systems' file managers take no selection: the containing folder is opened.
-                Process.Start(new ProcessStartInfo { FileName = ZlpPathHelper.GetDirectoryPathNameFromFilePath(filePath), UseShellExecute = true });
+                new ShellExecuteInformation { FileName = ZlpPathHelper.GetDirectoryPathNameFromFilePath(filePath) }.Execute();
             }
         }
     }

@@ -140,6 +140,14 @@ namespace NorvoFen.Tests.MainProgram
         [Fact]
         public void PreviewAddressOpenedInTheBrowserReachesTheDesktopsBrowser()
         {
+            // As "Open website preview in browser" opens the preview root with the page's address.
+            var opened = OpenedByTheDesktop(() => new NorvoFen.Main.App.ShellExecuteInformation { FileName = "http://127.0.0.1:1/?url=" + Uri.EscapeDataString("http://127.0.0.1:1/external-preview/index.html") }.Execute());
+            Assert.Contains("http://127.0.0.1:1/external-preview/index.html", File.ReadAllText(opened));
+        }
+
+        /// <summary>What the desktop was handed to open while <paramref name="open"/> ran.</summary>
+        internal static string OpenedByTheDesktop(Action open)
+        {
             // Debian's xdg-open hands it on to the browser that BROWSER names: here a script that notes what it got.
             var folder = Path.Combine(Path.GetTempPath(), "browser-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -150,11 +158,9 @@ namespace NorvoFen.Tests.MainProgram
             Environment.SetEnvironmentVariable("BROWSER", browser);
             try
             {
-                // As "Open website preview in browser" opens the preview root with the page's address.
-                new NorvoFen.Main.App.ShellExecuteInformation { FileName = "http://127.0.0.1:1/?url=" + Uri.EscapeDataString("http://127.0.0.1:1/external-preview/index.html") }.Execute();
-
+                open();
                 for (var watch = Stopwatch.StartNew(); !File.Exists(noted) && watch.Elapsed < TimeSpan.FromSeconds(20);) Thread.Sleep(100);
-                Assert.Contains("http://127.0.0.1:1/external-preview/index.html", File.ReadAllText(File.ReadAllText(noted).Trim()));
+                return File.ReadAllText(noted).Trim();
             }
             finally
             {

@@ -131,10 +131,10 @@ namespace NorvoFen.Main.Project.Import
             buttonCancel.Location = new Point(332, 12);
             buttonCancel.Size = new Size(100, 30);
             buttonCancel.Text = "Abbrechen";
+            formBottomPanel.Size = new Size(444, 54);
             formBottomPanel.Controls.Add(buttonOK);
             formBottomPanel.Controls.Add(buttonCancel);
             formBottomPanel.Dock = DockStyle.Bottom;
-            formBottomPanel.Size = new Size(444, 54);
             AcceptButton = buttonOK;
             CancelButton = buttonCancel;
             ClientSize = new Size(444, 300);
