@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
@@ -100,7 +101,7 @@ namespace NorvoFen.Main.Attributes
 			_ignoreTypeControlChanges = true;
 
 			var typesList = new List<MyTuple<string, StyleFieldType>>();
-			foreach (StyleFieldType type in Enum.GetValues(typeof(StyleFieldType)))
+			foreach (StyleFieldType type in Enum.GetValues(typeof(StyleFieldType)).Cast<StyleFieldType>().Distinct())
 			{
 				if (type == StyleFieldType.None)
 					continue;

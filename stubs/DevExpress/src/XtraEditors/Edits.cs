@@ -571,7 +571,7 @@ namespace DevExpress.XtraEditors
 			get { return Equals(EditValue, Properties.ValueChecked) ? CheckState.Checked : Properties.AllowGrayed && Equals(EditValue, Properties.ValueGrayed) ? CheckState.Indeterminate : CheckState.Unchecked; }
 			set { EditValue = value == CheckState.Checked ? Properties.ValueChecked : value == CheckState.Indeterminate && Properties.AllowGrayed ? Properties.ValueGrayed : Properties.ValueUnchecked; }
 		}
-		public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; LayoutChanged(); } }
+		public override string Text { get { return Properties.Caption ?? string.Empty; } set { Properties.Caption = value; LayoutChanged(); } }
 		protected override void OnEditValueChanged()
 		{
 			base.OnEditValueChanged();

@@ -23,7 +23,6 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 				case StyleFieldType.TextString:
 					return new FieldCreationImplTextBoxMultiLine(fieldDefinition);
 				case StyleFieldType.HtmlString:
-				case StyleFieldType.HtmlWysiwygEditor:
 					return new FieldCreationImplHtmlWysiwygEditor(fieldDefinition);
 				case StyleFieldType.DateTime:
 					return new FieldCreationImplDateTime(fieldDefinition);
@@ -43,10 +42,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Creation
 					return new FieldCreationImplSingleLineUpDown(fieldDefinition);
 				case StyleFieldType.ImageCategorySelect:
 					return new FieldCreationImplImageCategorySelect(fieldDefinition);
-				// StyleGroup fields are edited with a plain check box, while
-				// StyleGroupExpandSimple gets the style group implementation; the two names are
-				// easy to swap by mistake.
-				case StyleFieldType.StyleGroup:
+				case StyleFieldType.CheckBox:
 					return new FieldCreationImplCheckBox(fieldDefinition);
 				case StyleFieldType.LinkLabel:
 					return new FieldCreationImplLinkLabel(fieldDefinition);

@@ -22,8 +22,6 @@ namespace NorvoFen.Main.PageContent.Articles.Common.DataExchange
                 case StyleFieldType.Html:
                 case StyleFieldType.SingleLineEdit:
                 case StyleFieldType.MultiLineEdit:
-                case StyleFieldType.SingleLineString:
-                case StyleFieldType.TextString:
                 case StyleFieldType.Numeric:
                 case StyleFieldType.Checkbox:
                 case StyleFieldType.SingleChoice:

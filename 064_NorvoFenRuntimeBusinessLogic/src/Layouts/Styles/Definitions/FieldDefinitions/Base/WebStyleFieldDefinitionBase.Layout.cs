@@ -66,14 +66,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 				{
 					case StyleFieldType.TextBoxMultiLine:
 					case StyleFieldType.MultiLine:
-					case StyleFieldType.MultiLineEdit:
 					case StyleFieldType.TextString:
 					case StyleFieldType.HtmlWysiwygEditor:
 					case StyleFieldType.HtmlWysiwygEditor2:
 					case StyleFieldType.WysiwygEditorSimple:
 					case StyleFieldType.HtmlEditor:
-					case StyleFieldType.HtmlString:
-					case StyleFieldType.Html:
 					case StyleFieldType.TextBoxHtml:
 					case StyleFieldType.HtmlSourceCodeEditor:
 					case StyleFieldType.HtmlSourceCode:
@@ -82,7 +79,6 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 					case StyleFieldType.TabularData:
 					case StyleFieldType.WebBrowser:
 					case StyleFieldType.CheckedList:
-					case StyleFieldType.CheckList:
 					case StyleFieldType.MultiChoice:
 					case StyleFieldType.TokenEdit:
 						return true;

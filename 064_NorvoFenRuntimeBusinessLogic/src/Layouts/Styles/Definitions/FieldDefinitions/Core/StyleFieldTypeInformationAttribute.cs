@@ -1,6 +1,7 @@
 namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core
 {
 	using System;
+	using System.Linq;
 	using System.Reflection;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
@@ -26,11 +27,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		/// <summary>The type the attribute was read for.</summary>
 		public StyleFieldType FieldType { get; private set; }
 
-		/// <summary>The information of a field type; for a type without it, its name as title and not usable in attributes.</summary>
+		/// <summary>The information of a field type (under whichever of its names it stands); for a type without it, its name as title and not usable in attributes.</summary>
 		public static StyleFieldTypeInformationAttribute Get(StyleFieldType fieldType)
 		{
-			var field = typeof(StyleFieldType).GetField(fieldType.ToString(), BindingFlags.Public | BindingFlags.Static);
-			var read = field?.GetCustomAttribute<StyleFieldTypeInformationAttribute>();
+			var read = typeof(StyleFieldType).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => fieldType.Equals(f.GetValue(null)))
+				.Select(f => f.GetCustomAttribute<StyleFieldTypeInformationAttribute>()).FirstOrDefault(a => a != null);
 			return new StyleFieldTypeInformationAttribute(read?.TypeTitle ?? fieldType.ToString())
 			{
 				IsUsableInAttributes = read?.IsUsableInAttributes ?? false,

@@ -47,24 +47,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 			{ StyleFieldType.ArticleSelect, typeof(WebStyleFieldDefinitionArticleSelect) },
 			{ StyleFieldType.SoapCall, typeof(WebStyleFieldDefinitionSoapCall) },
 			{ StyleFieldType.SingleLine, typeof(WebStyleFieldDefinitionTextBoxSingleLine) },
-			{ StyleFieldType.SingleLineEdit, typeof(WebStyleFieldDefinitionTextBoxSingleLine) },
 			{ StyleFieldType.SingleLineString, typeof(WebStyleFieldDefinitionTextBoxSingleLine) },
 			{ StyleFieldType.TextString, typeof(WebStyleFieldDefinitionTextBoxMultiLine) },
 			{ StyleFieldType.MultiLine, typeof(WebStyleFieldDefinitionTextBoxMultiLine) },
-			{ StyleFieldType.MultiLineEdit, typeof(WebStyleFieldDefinitionTextBoxMultiLine) },
 			{ StyleFieldType.DropDownList, typeof(WebStyleFieldDefinitionList) },
-			{ StyleFieldType.SingleChoice, typeof(WebStyleFieldDefinitionList) },
-			{ StyleFieldType.CheckList, typeof(WebStyleFieldDefinitionCheckedList) },
 			{ StyleFieldType.MultiChoice, typeof(WebStyleFieldDefinitionCheckedList) },
 			{ StyleFieldType.HtmlEditor, typeof(WebStyleFieldDefinitionHtmlWysiwygEditor) },
-			{ StyleFieldType.Html, typeof(WebStyleFieldDefinitionHtmlWysiwygEditor) },
 			{ StyleFieldType.TextBoxHtml, typeof(WebStyleFieldDefinitionHtmlWysiwygEditor) },
 			{ StyleFieldType.WysiwygEditorSimple, typeof(WebStyleFieldDefinitionHtmlWysiwygEditor) },
-			{ StyleFieldType.Checkbox, typeof(WebStyleFieldDefinitionCheckBox) },
-			{ StyleFieldType.Numeric, typeof(WebStyleFieldDefinitionSingleLineUpDown) },
-			{ StyleFieldType.HtmlSourceCode, typeof(WebStyleFieldDefinitionHtmlSourceCodeEditor) },
-			{ StyleFieldType.WebSoapServiceCall, typeof(WebStyleFieldDefinitionSoapCall) },
-			{ StyleFieldType.DateTimeSelect, typeof(WebStyleFieldDefinitionDateTime) }
+			{ StyleFieldType.HtmlSourceCode, typeof(WebStyleFieldDefinitionHtmlSourceCodeEditor) }
 		};
 
 		/// <summary>The class of a field type; the base class for a type without one of its own.</summary>
