@@ -94,7 +94,7 @@ namespace NorvoFen.Tests.Layouts
 		public void ProjectFindsTheLayoutVariantAndStylesItNamesAfterReopening()
 		{
 			var layoutFolder = copyDefaultLayoutToGlobal("Blue");
-			new LayoutVariant(layoutFolder.CombineDirectory("Variants").CombineDirectory("Dark")).Store("Dunkel");
+			new LayoutVariant(layoutFolder.CombineDirectory("variants").CombineDirectory("Dark")).Store("Dunkel");
 			var project = openNewProject();
 			var path = new ZlpFileOrDirectoryInfo(project.BaseFolderPath);
 
@@ -210,7 +210,7 @@ namespace NorvoFen.Tests.Layouts
 		public void WebFontsChangeIsNoticedOnceAndTemporaryFontsCount()
 		{
 			var layoutFolder = copyDefaultLayoutToGlobal("Fonts");
-			var variant = new LayoutVariant(layoutFolder.CombineDirectory("Variants").CombineDirectory("Standard"));
+			var variant = new LayoutVariant(layoutFolder.CombineDirectory("variants").CombineDirectory("Standard"));
 			variant.Values["font-family"] = "Roboto";
 			variant.Store();
 			var project = openNewProject();

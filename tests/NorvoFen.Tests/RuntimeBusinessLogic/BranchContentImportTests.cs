@@ -75,7 +75,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			// A logo in the branch, as a project whose layout has one exports it.
 			File.WriteAllText(Path.Combine(export.GetDestinationFilePathIntelligent().Directory.FullName, "logo.png"), "logo");
 			var target = makeProject("Target");
-			var programVariant = FolderScopeController.ProductLayoutsFolder.CombineDirectory("Standard", "Variants", "Standard");
+			var programVariant = FolderScopeController.ProductLayoutsFolder.CombineDirectory("Standard", "variants", "Standard");
 			var variantFiles = Directory.GetFiles(programVariant.FullName, "*", SearchOption.AllDirectories).Length;
 
 			var information = new BranchContentImportInformation { SourcePath = new ZlpFileOrDirectoryInfo(export.GetDestinationFilePathIntelligent()), WebProject = target, ClearAllBefore = true };

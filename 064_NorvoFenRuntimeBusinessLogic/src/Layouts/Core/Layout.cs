@@ -11,7 +11,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Core
 	/// <item><see cref="LayoutConfiguration.FileName"/>, its configuration;</item>
 	/// <item>"Templates", the page templates (HTML files that mark the areas for the articles);</item>
 	/// <item>"Widgets", the article styles that come with it;</item>
-	/// <item>"Variants", one sub folder per variant (its values of the layout's items);</item>
+	/// <item>"variants", one sub folder per variant (its values of the layout's items);</item>
 	/// <item>"Assets" (files copied to the site as they are) and "StockImages";</item>
 	/// <item>"preview.png", its picture in the layout selection.</item>
 	/// </list>
@@ -19,7 +19,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Core
 	public partial class Layout
 	{
 		public const string TemplatesFolderName = @"Templates";
-		public const string VariantsFolderName = @"Variants";
+		public const string VariantsFolderName = @"variants";
 		public const string PreviewLargeImageFileName = @"preview.png";
 
 		private LayoutConfiguration _configuration;

@@ -81,10 +81,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Variants
 			NotifyValueChanged();
 		}
 
-		/// <summary>Keeps the values read so far and writes them to another folder from now on.</summary>
+		/// <summary>Keeps the values read so far and writes them to another folder from now on, under that folder's name (a renamed variant).</summary>
 		public void ChangeBaseFolderPath(ZlpDirectoryInfo folderPath)
 		{
 			var keep = values;
+			keep.Name = folderPath.Name;
 			BaseFolderPath = folderPath;
 			_values = keep;
 		}

@@ -7,7 +7,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Variants
 	using ZetaLongPaths;
 
 	/// <summary>
-	/// A variant of a layout: a sub folder of the layout's "Variants" folder that holds
+	/// A variant of a layout: a sub folder of the layout's "variants" folder that holds
 	/// <see cref="ValuesFileName"/> (its name, colour and values of the layout's items, by their
 	/// unique ID), its "Assets" and its "preview.png".
 	/// </summary>

@@ -16,7 +16,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Variants
 			_context = context;
 		}
 
-		/// <summary>The variants in the layout's "Variants" folder, by folder name; they take the layout's scope.</summary>
+		/// <summary>The variants in the layout's "variants" folder, by folder name; they take the layout's scope.</summary>
 		public List<LayoutVariant> ReadAllVariants(Layout layout)
 		{
 			var result = new List<LayoutVariant>();

@@ -470,12 +470,13 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 
         /// <summary>
         /// Names are read from the automatic temporary folder for the current layout ("variants"
-        /// subfolder), not from the layout itself. With allowSelf, the working variant's own folder
-        /// name is left out so it stays usable.
+        /// subfolder), not from the layout itself; the editing copy holds that folder only for a
+        /// layout that has one in the project, so it is made for the others. With allowSelf, the
+        /// working variant's own folder name is left out so it stays usable.
         /// </summary>
         private ICollection<string> getForbiddenVariantFolderNames(bool allowSelf)
         {
-            ZlpDirectoryInfo dir = _information.EditingContext.AutomaticVariantTemporaryFolderPath.CombineDirectory(_information.EditingContext.WorkingCopyOfLayout.Value.FolderNameIntelligent, "variants");
+            ZlpDirectoryInfo dir = _information.EditingContext.AutomaticVariantTemporaryFolderPath.CombineDirectory(_information.EditingContext.WorkingCopyOfLayout.Value.FolderNameIntelligent, "variants").CheckCreate();
 
             IEnumerable<ZlpDirectoryInfo>? existingDirs = allowSelf ? dir.GetDirectories().Where(d => !d.Name.EqualsNoCase(_information.EditingContext.WorkingCopyOfVariant.Value.BaseFolderPath.Name)) : dir.GetDirectories();
 
