@@ -73,9 +73,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Core
 
 		public ZlpDirectoryInfo StockImagesFolderPath => BaseFolderPath.CombineDirectory(@"StockImages");
 
+		/// <summary>The layout's picture in the layout selection; null when it has none.</summary>
 		public ZlpFileInfo GetPreviewLargeImageFilePath()
 		{
-			return BaseFolderPath.CombineFile(PreviewLargeImageFileName);
+			var file = BaseFolderPath.CombineFile(PreviewLargeImageFileName);
+			return file.Exists ? file : null;
 		}
 
 		/// <summary>Reads the configuration again from the layout's layout.json on its next use.</summary>

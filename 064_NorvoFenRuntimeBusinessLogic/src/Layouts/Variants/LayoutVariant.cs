@@ -61,9 +61,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Variants
 		/// <summary>The variant's values of the layout's items, by their unique ID.</summary>
 		public Dictionary<string, string> Values => values.Values;
 
+		/// <summary>The variant's picture in the layout selection; null when it has none.</summary>
 		public ZlpFileInfo GetPreviewLargeImageFilePath()
 		{
-			return BaseFolderPath.CombineFile(@"preview.png");
+			var file = BaseFolderPath.CombineFile(@"preview.png");
+			return file.Exists ? file : null;
 		}
 
 		/// <summary>Only variants that the user keeps (not the program's own) may be edited by a user.</summary>
