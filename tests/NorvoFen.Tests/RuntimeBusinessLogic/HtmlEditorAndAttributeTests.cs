@@ -3,7 +3,10 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using System;
 	using System.IO;
 	using System.Linq;
+	using NorvoFen.Main.PageContent.Articles.Common.Creation;
+	using NorvoFen.Main.PageContent.Articles.Common.DataExchange;
 	using NorvoFen.RuntimeBusinessLogic.FolderStorages;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Attributes;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.HtmlFragments;
@@ -13,7 +16,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using Xunit;
 	using ZetaLongPaths;
 
-	/// <summary>The HTML editor's fragments menu and the attribute dialog (003 Html/, Attributes/).</summary>
+	/// <summary>The HTML editor's fragments menu and the attribute dialog (003 Html/, Attributes/, the field factories it uses).</summary>
 	public sealed class HtmlEditorAndAttributeTests : IDisposable, IGlobalFolderEnvironment
 	{
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), "rbl-tests-" + Guid.NewGuid().ToString("N"));
@@ -49,6 +52,29 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			attribute.Store();
 
 			Assert.Equal("new", project.AttributeManager.GetAttributeByName("slogan").Value);
+		}
+
+		[Fact]
+		public void EachTypeTheAttributesDialogOffersIsCreatedExchangedAndKept()
+		{
+			var project = createProject();
+			// As the dialog's type list: the kinds usable in attributes, each once.
+			var offered = Enum.GetValues(typeof(StyleFieldType)).Cast<StyleFieldType>().Distinct()
+				.Where(t => StyleFieldTypeInformationAttribute.Get(t).IsUsableInAttributes).ToList();
+			Assert.Equal(14, offered.Count);
+			Assert.Contains(StyleFieldType.Checkbox, offered);
+
+			foreach (var type in offered)
+			{
+				var attribute = new WebAttribute(project) { Name = "a" + (int)type, Value = "1" };
+				var field = StyleFieldTypeInformationAttribute.Get(type).CreateWebStyleFieldDefinitionInstance(attribute.FieldStyle);
+				Assert.NotNull(FieldCreationImplFactory.FactorizeImplementation(field));
+				Assert.NotNull(DataExchangeImplFactory.FactorizeImplementation(field));
+				attribute.FieldStyle.DeleteAllFieldDefinitions();
+				attribute.FieldStyle.AddFieldDefinition(field);
+				attribute.Store();
+				Assert.Equal(type, project.AttributeManager.GetAttributeByName(attribute.Name).FieldStyle.FieldDefinitions[0].FieldType);
+			}
 		}
 
 		[Fact]

@@ -64,5 +64,36 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			Assert.Equal("#ff0000", copy.Values["fg"]);
 			Assert.Equal(System.Drawing.Color.Red.ToArgb(), copy.GuiColor.ToArgb());
 		}
+
+		[Fact]
+		public void ALayoutAndItsVariantNameAPreviewPictureOnlyWhereTheyHaveOne()
+		{
+			var layout = createLayout();
+			var variant = new LayoutVariant(layout.VariantsFolderPath.CombineDirectory("Blue"));
+			variant.Store("Blau");
+			Assert.Null(layout.GetPreviewLargeImageFilePath());
+			Assert.Null(variant.GetPreviewLargeImageFilePath());
+
+			File.WriteAllBytes(Path.Combine(variant.BaseFolderPath.FullName, "preview.png"), new byte[] { 1 });
+			Assert.True(variant.GetPreviewLargeImageFilePath().Exists);
+		}
+
+		[Fact]
+		public void AVariantRenamedAsTheDesignerDoesIsKeptUnderItsNewName()
+		{
+			// The designer names a layout's variants folder "variants" (its editing copy, its rename and copy).
+			var layout = createLayout();
+			Assert.Equal("variants", layout.VariantsFolderPath.Name);
+			var variant = new LayoutVariant(layout.VariantsFolderPath.CombineDirectory("Blue"));
+			variant.Store("Blau");
+
+			// Umbenennen: the folder moves, the variant follows it and is stored.
+			var renamed = layout.VariantsFolderPath.CombineDirectory("Hell");
+			variant.BaseFolderPath.MoveTo(renamed, false);
+			variant.ChangeBaseFolderPath(renamed);
+			variant.Store();
+
+			Assert.Equal("Hell", new LayoutVariant(layout.VariantsFolderPath.GetDirectories().Single()).Name);
+		}
 	}
 }
