@@ -1,11 +1,12 @@
-// Stand-in for the script of the program's HTML editor page (html-editing/index.html), which this
-// browser stand-in cannot run: a page of the program's own web server (on this machine) whose
+// Stand-in for the script of the program's HTML and code editor pages (html-editing/index.html,
+// source-editing/index.html), which this browser stand-in cannot run: a page of the program's own web server (on this machine) whose
 // document holds an editable area (an element marked contenteditable) and that has the page's object
 // bound for its script gets this plain text box as its editing surface. The box holds the area's
 // HTML as typed, and it does the page's side of the page's contract with the host:
 // - once shown it calls "initialized" through the bound object's dispatchScriptCall;
 // - it takes the host's calls of the page function notifyFromHost: "setText" with {"text": ...},
-//   "getText", answered with the text, and "setLanguage2" with {"text": ...};
+//   "getText", answered with the text, and "setLanguage2" with {"text": ...} (the code editor's
+//   "setSyntaxLanguage" with {"syntaxLanguage": ...});
 // - every change the user types is reported as "textChanged" with {"text": <the whole text>}.
 // It has no toolbar and no spell checking: the page's other calls (fontsChanged and those of its
 // picture, link and font dialogs) are not made, and the language is not used.
@@ -107,7 +108,8 @@ namespace CefSharp.WinForms
                 case "getText":
                     return new JavascriptResponse { Success = true, Result = _text };
                 case "setLanguage2":
-                    // The page gives its spell checking the language; the box has none.
+                case "setSyntaxLanguage":
+                    // The page gives its spell checking (the code editor: its colouring) the language; the box has none.
                     return new JavascriptResponse { Success = true };
                 default:
                     return new JavascriptResponse { Success = false, Message = $"The editor has no call \"{name}\"." };

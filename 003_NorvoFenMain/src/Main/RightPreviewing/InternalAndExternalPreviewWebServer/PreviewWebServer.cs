@@ -529,11 +529,15 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
             _externalPreviewBaseFolderPath = ZlpPathHelper.SetBackSlashEnd(project.SettingsOutput.GetOutputBaseFolder().CheckCreate().FullName, true);
 
             _inlineEditingBaseFolderPath = layout.GetInlineEditingFolder(ffsManager.InlineEditingFolder).FullName;
-            _sourceEditingBaseFolderPath = ffsManager.SourceEditingFolder.FullName;
-            // The user's copy of the editor page (first start, updates), else the one shipped in the packaging folder, used in place.
-            var htmlEditingFolder = ffsManager.HtmlEditingFolder;
-            _htmlEditingBaseFolderPath = (htmlEditingFolder.CombineFile("index.html").Exists ? htmlEditingFolder : ffsManager.PackagingFolder.CombineDirectory(@"HtmlEditing")).FullName;
+            // The user's copy of each editor page (first start, updates), else the one shipped in the packaging folder (the HTML editor's, which is the code editor too), used in place.
+            _sourceEditingBaseFolderPath = editorPageFolder(ffsManager.SourceEditingFolder, ffsManager.PackagingFolder.CombineDirectory(@"HtmlEditing"));
+            _htmlEditingBaseFolderPath = editorPageFolder(ffsManager.HtmlEditingFolder, ffsManager.PackagingFolder.CombineDirectory(@"HtmlEditing"));
             _externalPreviewingSuplementalBaseFolderPath = ffsManager.ExternalPreviewingFolder.FullName;
+        }
+
+        private static string editorPageFolder(ZlpDirectoryInfo usersFolder, ZlpDirectoryInfo shippedFolder)
+        {
+            return (usersFolder.CombineFile("index.html").Exists ? usersFolder : shippedFolder).FullName;
         }
 
         private sealed class PreviewWebServerModule : MyHttpModule
