@@ -78,6 +78,18 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		}
 
 		[Fact]
+		public void AListAttributesEntriesAreSetInItsFieldSettings()
+		{
+			// The field settings dialog (the attribute dialog's button beside the type) shows the list's entries.
+			var list = new NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.WebStyleFieldDefinitionList();
+			var entries = System.ComponentModel.TypeDescriptor.GetProperties(list.PropertyGridProvider)["Entries"];
+			entries.SetValue(list.PropertyGridProvider, "Rot; Grün=g;");
+
+			Assert.Equal(new[] { "Rot:Rot", "Grün:g" }, list.Values.Select(v => v.Item1 + ":" + v.Item2));
+			Assert.Equal("Rot;Grün=g", entries.GetValue(list.PropertyGridProvider));
+		}
+
+		[Fact]
 		public void FragmentsComeFromProjectAndUserFoldersProjectFirst()
 		{
 			var project = createProject();

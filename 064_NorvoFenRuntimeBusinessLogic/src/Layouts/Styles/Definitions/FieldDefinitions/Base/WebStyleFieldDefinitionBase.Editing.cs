@@ -13,7 +13,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 	{
 		/// <summary>What the style editor's property grid shows of the field; editing it changes the field.</summary>
 		[JsonIgnore]
-		public StyleFieldDefinitionPropertyGridProviderBase PropertyGridProvider => new StyleFieldDefinitionPropertyGridProviderBase(this);
+		public virtual StyleFieldDefinitionPropertyGridProviderBase PropertyGridProvider => new StyleFieldDefinitionPropertyGridProviderBase(this);
 
 		/// <summary>
 		/// Whether the style's author may delete the field: not the field the style's dedicated

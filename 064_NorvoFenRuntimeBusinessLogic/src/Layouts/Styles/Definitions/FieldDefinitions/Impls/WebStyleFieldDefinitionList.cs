@@ -6,6 +6,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitionsGridProvider.Base;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitionsGridProvider.Impls;
 
 	/// <summary>One value of a list; each entry shows its first value and stands for its second.</summary>
 	public class WebStyleFieldDefinitionList : WebStyleFieldDefinitionBase
@@ -22,5 +24,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 		}
 
 		public List<MyTuple<string, string>> Values { get; set; } = new List<MyTuple<string, string>>();
+
+		/// <summary>Its settings with its entries.</summary>
+		[Newtonsoft.Json.JsonIgnore]
+		public override StyleFieldDefinitionPropertyGridProviderBase PropertyGridProvider => new StyleFieldDefinitionPropertyGridProviderList(this);
 	}
 }
