@@ -102,7 +102,7 @@ namespace NorvoFen.Tests.MainProgram
                 .Select(f => Convert.ToInt32(f[1].Substring(9), 16));
         }
 
-        private static string tryGet(string url)
+        private static string tryGet(string url, string type = "text/html")
         {
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.Timeout = request.ReadWriteTimeout = 3000;
@@ -111,7 +111,7 @@ namespace NorvoFen.Tests.MainProgram
                 using (var response = (HttpWebResponse)request.GetResponse())
                 using (var reader = new StreamReader(response.GetResponseStream()))
                 {
-                    return response.ContentType.StartsWith("text/html") ? reader.ReadToEnd() : null;
+                    return response.ContentType.StartsWith(type) ? reader.ReadToEnd() : null;
                 }
             }
             catch (WebException)
@@ -134,6 +134,25 @@ namespace NorvoFen.Tests.MainProgram
 
                 Assert.Contains("<title>Home</title>", html);
                 Assert.Contains("Hello <b>world</b>", html);
+            }
+        }
+
+        [Fact]
+        public void PreviewServesItsFramePageAndJQuery()
+        {
+            using (var site = new SchedulerProject())
+            {
+                string frame = null, jquery = null;
+                // The preview pane's frame page, as it loads it, and the jquery.js that the previewed pages name.
+                Func<int, bool> fetch = port => (frame = tryGet($"http://127.0.0.1:{port}/inline-editing/zp-internal-preview.html?skin=light")) != null &&
+                                                (jquery = tryGet($"http://127.0.0.1:{port}/inline-editing/jquery.js", "text/javascript")) != null;
+                runProgram(site, string.Empty, p => listeningPorts(p.Id).Any(fetch));
+
+                foreach (var call in new[] { "notifyFromHost", "openContentUrl", "loadUrl", "inlineEditingLoadUrl", "pageContentChanged", "widgetContentChanged" })
+                {
+                    Assert.Contains("window." + call + " = ", frame);
+                }
+                Assert.Contains("jQuery JavaScript Library", jquery);
             }
         }
 

@@ -528,12 +528,19 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
             _internalPreviewBaseFolderPath = ZlpPathHelper.SetBackSlashEnd(project.SettingsOutput.GetPreviewBaseFolder().CheckCreate().FullName, true);
             _externalPreviewBaseFolderPath = ZlpPathHelper.SetBackSlashEnd(project.SettingsOutput.GetOutputBaseFolder().CheckCreate().FullName, true);
 
-            _inlineEditingBaseFolderPath = layout.GetInlineEditingFolder(ffsManager.InlineEditingFolder).FullName;
+            _inlineEditingBaseFolderPath = layout.GetInlineEditingFolder(userOrPackagedFolder(ffsManager.InlineEditingFolder, ffsManager.PackagingFolder, "zp-internal-preview.html")).FullName;
             _sourceEditingBaseFolderPath = ffsManager.SourceEditingFolder.FullName;
-            // The user's copy of the editor page (first start, updates), else the one shipped in the packaging folder, used in place.
-            var htmlEditingFolder = ffsManager.HtmlEditingFolder;
-            _htmlEditingBaseFolderPath = (htmlEditingFolder.CombineFile("index.html").Exists ? htmlEditingFolder : ffsManager.PackagingFolder.CombineDirectory(@"HtmlEditing")).FullName;
+            _htmlEditingBaseFolderPath = userOrPackagedFolder(ffsManager.HtmlEditingFolder, ffsManager.PackagingFolder, "index.html").FullName;
             _externalPreviewingSuplementalBaseFolderPath = ffsManager.ExternalPreviewingFolder.FullName;
+        }
+
+        /// <summary>
+        /// The user's copy of a page of the program (first start, updates) when it holds the page, else the one shipped in
+        /// the packaging folder under the same folder name, used in place.
+        /// </summary>
+        private static ZlpDirectoryInfo userOrPackagedFolder(ZlpDirectoryInfo userFolder, ZlpDirectoryInfo packagingFolder, string pageFileName)
+        {
+            return userFolder.CombineFile(pageFileName).Exists ? userFolder : packagingFolder.CombineDirectory(userFolder.Name);
         }
 
         private sealed class PreviewWebServerModule : MyHttpModule
