@@ -10,6 +10,8 @@ using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Attributes;
+using NorvoFen.Main.BuildPublish.Central;
+using NorvoFen.Main.BuildPublish.StatusIndicator;
 using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
@@ -21,6 +23,7 @@ using NorvoFen.Main.Tools.SearchAndReplace;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Tools;
+using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
@@ -197,6 +200,33 @@ namespace NorvoFen.Tests.MainProgram
 			}
 
 			Assert.Equal("Servus Welt", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+		}
+
+		[Fact]
+		public void PageBuiltForThePreviewIsReportedOnceItsFileIsWritten()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Home";
+			page.Store();
+			BuildPublishCentral.MakePagePreviewUrl(out var filePath, out _, page);
+			var reports = new System.Collections.Concurrent.ConcurrentQueue<bool>();
+
+			// As the preview has the page built that it is to show (through the main window's queue), and shows its file when told of the end.
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			using (var form = new MainForm())
+			{
+				var queue = new BuildPublishUIController();
+				typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(form, queue);
+				context.MainForm = form;
+				form.CreateControl();
+				BuildPublishCentralImplementation.GeneratePage(page, new StoreInformation(OutputFlavor.Preview), false, null, info => reports.Enqueue(File.Exists(filePath)));
+				for (var until = DateTime.Now.AddSeconds(30); !(queue.IsIdle && reports.Count > 0) && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+				for (var until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+				context.MainForm = null;
+			}
+
+			Assert.Equal(new[] { true }, reports);
 		}
 
 		[Fact]

@@ -42,7 +42,9 @@ namespace NorvoFen.Main.BuildPublish.Central.BackgroundImplementations.Base
             {
                 this.NotifyStarted();
                 this.Run();
-                ((INonVisualBuildPublishPerformerHost)this).NotifySuccessfullyFinished(null);
+                // A build or publish goes on in its performer after Run has returned: the host is told that Run has ended, the
+                // caller's action waits for the performer's end.
+                if (this is BuildOrPublishOperationItemBase) _performerHost.NotifySuccessfullyFinished(null); else ((INonVisualBuildPublishPerformerHost)this).NotifySuccessfullyFinished(null);
             }
             catch (Exception exception)
             {
