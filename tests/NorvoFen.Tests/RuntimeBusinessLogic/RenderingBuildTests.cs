@@ -5,6 +5,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using System.Drawing.Imaging;
 	using System.IO;
 	using System.Linq;
+	using System.Text.RegularExpressions;
 	using NorvoFen.CommonInterfaces;
 	using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.GenericListArticleEditor.BusinessLogic;
 	using NorvoFen.RuntimeBusinessLogic.BuildPublish;
@@ -134,6 +135,26 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				Assert.Matches(@"border: 1px solid #ff0000; background: #ffffff;[^>]*>\s*<h3>Eins</h3>\s*<div><p>Inhalt eins</p></div>[\s\S]*<h3>Zwei</h3>", html);
 				Assert.Contains(@"<p class=""eigen"">Eigenes HTML</p>", html);
 				Assert.Matches(@"<img src=""media/images/Kopf.png"" alt="""" />\s*<strong>Apfel</strong>\s*<p>rund</p>[\s\S]*<strong>Birne</strong>\s*<p>länglich</p>", html);
+			}
+		}
+
+		[Fact]
+		public void TwoPicturesOfTheSameNameAreWrittenAsTwoFilesEachPageLinkingItsOwn()
+		{
+			using (var site = new SchedulerProject())
+			{
+				// As the image management imports "torte.png" from two folders.
+				var red = importPicture(site, "Torte", Color.Red);
+				var blue = importPicture(site, "Torte", Color.Blue);
+				var page = site.AddPage(site.Project.PageManager.FactorNewPage(), "Zweite", "Text");
+				addWidget(site, site.Home, "Image", ("image", red.BuildObjectIDString()));
+				addWidget(site, page, "Image", ("image", blue.BuildObjectIDString()));
+
+				build(site);
+
+				var colors = new[] { site.Home, page }.Select(p => Regex.Match(builtPage(site, p), @"<img src=""(?:\.\./)?(media/images/Torte[^""]*)""").Groups[1].Value)
+					.Select(src => { using (var b = new Bitmap(Path.Combine(RenderEngine.GetOutputFolderPath(site.Project).FullName, src))) return b.GetPixel(0, 0).ToArgb(); });
+				Assert.Equal(new[] { Color.Red.ToArgb(), Color.Blue.ToArgb() }, colors);
 			}
 		}
 

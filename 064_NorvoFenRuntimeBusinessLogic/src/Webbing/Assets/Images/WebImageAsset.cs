@@ -78,7 +78,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 			}
 		}
 
-		/// <summary>The file name the image gets in the generated website: its name and its file's extension.</summary>
+		/// <summary>
+		/// The file name the image gets in the generated website: its name and its file's extension; an image whose name an
+		/// older image of the project has too gets its ID after the name, so that the two keep two files.
+		/// </summary>
 		public string GetVisualOutputFileName(Enum version)
 		{
 			var baseName = string.IsNullOrEmpty(Name) ? ObjectID : Name;
@@ -87,7 +90,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 				baseName = baseName.Replace(c, '-');
 			}
 
-			return baseName + Path.GetExtension(FileName ?? string.Empty);
+			var nameTaken = DBHelper.ReadFieldInteger(WebProject.Querier.ExecuteScalar(@"SELECT COUNT(*) FROM [Asset] WHERE [Type]=@Type AND [ID]<@ID AND lower([Name])=lower(@Name)",
+				new Dictionary<string, object> { { @"@Type", (int) AssetType.Image }, { @"@ID", ID }, { @"@Name", Name ?? string.Empty } })) > 0;
+			return baseName + (nameTaken ? @"-" + ID : string.Empty) + Path.GetExtension(FileName ?? string.Empty);
 		}
 
 		/// <summary>As <see cref="GetVisualOutputFileName"/>: the output name has no prefix of its own.</summary>
