@@ -135,6 +135,8 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				Assert.Matches(@"border: 1px solid #ff0000; background: #ffffff;[^>]*>\s*<h3>Eins</h3>\s*<div><p>Inhalt eins</p></div>[\s\S]*<h3>Zwei</h3>", html);
 				Assert.Contains(@"<p class=""eigen"">Eigenes HTML</p>", html);
 				Assert.Matches(@"<img src=""media/images/Kopf.png"" alt="""" />\s*<strong>Apfel</strong>\s*<p>rund</p>[\s\S]*<strong>Birne</strong>\s*<p>länglich</p>", html);
+				// The tabs and list dialogs have no headline field: their templates write no headline.
+				Assert.DoesNotMatch(@"<div class=""(tabs|list)"">\s*<h2>", html);
 			}
 		}
 
