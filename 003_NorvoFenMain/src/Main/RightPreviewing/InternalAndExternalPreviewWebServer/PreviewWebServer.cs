@@ -528,16 +528,21 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
             _internalPreviewBaseFolderPath = ZlpPathHelper.SetBackSlashEnd(project.SettingsOutput.GetPreviewBaseFolder().CheckCreate().FullName, true);
             _externalPreviewBaseFolderPath = ZlpPathHelper.SetBackSlashEnd(project.SettingsOutput.GetOutputBaseFolder().CheckCreate().FullName, true);
 
-            _inlineEditingBaseFolderPath = layout.GetInlineEditingFolder(ffsManager.InlineEditingFolder).FullName;
-            // The user's copy of each editor page (first start, updates), else the one shipped in the packaging folder (the HTML editor's, which is the code editor too), used in place.
-            _sourceEditingBaseFolderPath = editorPageFolder(ffsManager.SourceEditingFolder, ffsManager.PackagingFolder.CombineDirectory(@"HtmlEditing"));
-            _htmlEditingBaseFolderPath = editorPageFolder(ffsManager.HtmlEditingFolder, ffsManager.PackagingFolder.CombineDirectory(@"HtmlEditing"));
+            var packagingFolder = ffsManager.PackagingFolder;
+            _inlineEditingBaseFolderPath = layout.GetInlineEditingFolder(userOrPackagedFolder(ffsManager.InlineEditingFolder, packagingFolder.CombineDirectory(@"InlineEditing"), "zp-internal-preview.html")).FullName;
+            // The HTML editor's page is the code editor's too.
+            _sourceEditingBaseFolderPath = userOrPackagedFolder(ffsManager.SourceEditingFolder, packagingFolder.CombineDirectory(@"HtmlEditing"), "index.html").FullName;
+            _htmlEditingBaseFolderPath = userOrPackagedFolder(ffsManager.HtmlEditingFolder, packagingFolder.CombineDirectory(@"HtmlEditing"), "index.html").FullName;
             _externalPreviewingSuplementalBaseFolderPath = ffsManager.ExternalPreviewingFolder.FullName;
         }
 
-        private static string editorPageFolder(ZlpDirectoryInfo usersFolder, ZlpDirectoryInfo shippedFolder)
+        /// <summary>
+        /// The user's copy of a page of the program (first start, updates) when it holds the page, else the one shipped in
+        /// the packaging folder, used in place.
+        /// </summary>
+        private static ZlpDirectoryInfo userOrPackagedFolder(ZlpDirectoryInfo userFolder, ZlpDirectoryInfo shippedFolder, string pageFileName)
         {
-            return (usersFolder.CombineFile("index.html").Exists ? usersFolder : shippedFolder).FullName;
+            return userFolder.CombineFile(pageFileName).Exists ? userFolder : shippedFolder;
         }
 
         private sealed class PreviewWebServerModule : MyHttpModule
