@@ -175,6 +175,7 @@ namespace DevExpress.XtraEditors.Drawing
 			switch (e.Button.Kind)
 			{
 				case ButtonPredefines.Glyph: if (e.Image != null) e.Cache.DrawImage(e.Image, rect); break;
+				case ButtonPredefines.Combo when e.OwnerViewInfo is BaseSpinEditViewInfo: DrawArrow(e, new Rectangle(rect.X, rect.Y - 3, rect.Width, rect.Height), false); DrawArrow(e, new Rectangle(rect.X, rect.Y + 3, rect.Width, rect.Height), true); break;
 				case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: case ButtonPredefines.SpinDown: DrawArrow(e, rect, true); break;
 				case ButtonPredefines.Up: case ButtonPredefines.SpinUp: DrawArrow(e, rect, false); break;
 				default:

@@ -497,9 +497,6 @@ namespace DevExpress.XtraEditors
 	{
 		public SpinEdit()
 		{
-			Properties.Buttons.Clear();
-			Properties.Buttons.Add(new EditorButton(ButtonPredefines.SpinDown));
-			Properties.Buttons.Add(new EditorButton(ButtonPredefines.SpinUp));
 			base.EditValue = 0m;
 		}
 		internal override RepositoryItem CreateDefaultProperties() { return new RepositoryItemSpinEdit(); }
@@ -514,8 +511,9 @@ namespace DevExpress.XtraEditors
 		}
 		protected override void OnClickButton(EditorButtonObjectInfoArgs buttonInfo)
 		{
-			if (buttonInfo.Button.Kind == ButtonPredefines.SpinUp) Value += Properties.Increment;
-			else if (buttonInfo.Button.Kind == ButtonPredefines.SpinDown) Value -= Properties.Increment;
+			var up = buttonInfo.Button.Kind == ButtonPredefines.Combo && PointToClient(MousePosition).Y < buttonInfo.Bounds.Y + buttonInfo.Bounds.Height / 2;
+			if (buttonInfo.Button.Kind == ButtonPredefines.SpinUp || up) Value += Properties.Increment;
+			else if (buttonInfo.Button.Kind == ButtonPredefines.SpinDown || buttonInfo.Button.Kind == ButtonPredefines.Combo) Value -= Properties.Increment;
 			base.OnClickButton(buttonInfo);
 		}
 		protected override void OnKeyDown(KeyEventArgs e)

@@ -345,7 +345,16 @@ namespace DevExpress.XtraEditors.Repository
 
 	public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
 	{
-		public RepositoryItemSpinEdit() { Buttons[0].Kind = ButtonPredefines.SpinUp; }
+		// The default button is the spin button: up in its upper half, down in its lower half.
+		EditorButton defaultButton;
+		public RepositoryItemSpinEdit() { defaultButton = Buttons[0]; defaultButton.Kind = ButtonPredefines.Combo; }
+		// Designer code lists the spin button between BeginInit and EndInit: the first button it adds takes the default's place.
+		protected override void OnButtons_CollectionChanged(object sender, CollectionChangeEventArgs e)
+		{
+			var replaced = IsLoading && e.Action == CollectionChangeAction.Add && e.Element != defaultButton ? defaultButton : null;
+			if (replaced != null) { defaultButton = null; Buttons.Remove(replaced); }
+			base.OnButtons_CollectionChanged(sender, e);
+		}
 		public override string EditorTypeName { get { return "SpinEdit"; } }
 		public decimal MinValue { get; set; }
 		public decimal MaxValue { get; set; }
