@@ -166,7 +166,8 @@ namespace DevExpress.XtraBars.Alerter
 			Show(owner);
 			ViewInfo.Calculate();
 			Invalidate();
-			if (delay > 0) { var t = new Timer { Interval = delay }; t.Tick += (s, e) => { t.Dispose(); Close(); }; t.Start(); }
+			// Mono closes no form that a modal dialog has disabled: the alert closes after its time while one is open too.
+			if (delay > 0) { var t = new Timer { Interval = delay }; t.Tick += (s, e) => { t.Dispose(); Enabled = true; Close(); }; t.Start(); }
 		}
 		protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (IsHandleCreated) ViewInfo.Calculate(); }
 		protected override void OnPaint(PaintEventArgs e)
