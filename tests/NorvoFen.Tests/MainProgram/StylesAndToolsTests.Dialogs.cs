@@ -1,0 +1,150 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Alerter;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit;
+using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Backup;
+using NorvoFen.Main.BuildPublish.StatusIndicator;
+using NorvoFen.Main.BuildPublish.UserInformation;
+using NorvoFen.Main.Pages.Add;
+using NorvoFen.RuntimeBase.App;
+using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
+using Xunit;
+
+namespace NorvoFen.Tests.MainProgram
+{
+	/// <summary>
+	/// Dialogs and their controls as a user meets them: a failed check keeps the add-page dialog open, the backup interval
+	/// takes a typed number, the publish alert closes by itself, the error dialog closes on OK.
+	/// </summary>
+	public sealed partial class StylesAndToolsTests
+	{
+		[Fact]
+		public void TheAddPageDialogStaysOpenOnAnEmptyNameAndThenAddsTheNamedPage()
+		{
+			// As the page tree's add command opens the dialog for a new page. The user clicks OK with no name, reads the
+			// message, types a name and clicks OK again.
+			var page = _project.PageManager.FactorNewPage();
+			ValidationException failure = null;
+			var openAfterFailure = false;
+			using (var form = new AddNewPageForm { ElementToEdit = page, AllowEmpty = false })
+			{
+				var ok = (MySimpleButton)field(form, "buttonOK");
+				var step = 0;
+				var user = new Timer { Interval = 300 };
+				user.Tick += (s, e) =>
+				{
+					if (step++ == 0)
+					{
+						try { ok.PerformClick(); } catch (ValidationException x) { failure = x; }
+						return;
+					}
+					user.Dispose();
+					openAfterFailure = form.Visible;
+					((Control)field(field(form, "contentControl"), "nameTextBox")).Text = "Kontakt";
+					ok.PerformClick();
+				};
+				form.Shown += (s, e) => user.Start();
+				Assert.Equal(DialogResult.OK, showDialogAtMost(form, 20));
+			}
+
+			Assert.NotNull(failure);
+			Assert.True(openAfterFailure);
+			Assert.Equal("Kontakt", page.Name);
+		}
+
+		[Fact]
+		public void TheBackupIntervalShowsItsDigitsAndTakesANumberTyped()
+		{
+			// As Extras → Backup → Configure backup opens the dialog: the user types 3 into the interval and clicks OK.
+			var roomForTwoDigits = false;
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				var form = Application.OpenForms.OfType<BackupConfigurationForm>().FirstOrDefault(f => f.Visible);
+				if (form == null) return;
+				Application.Idle -= idle;
+				var interval = (MySpinEdit)field(form, "BackupFrequencyDaysControl");
+				// The user picks the interval's page first.
+				((DevExpress.XtraTab.XtraTabControl)field(form, "tabControl")).SelectedTabPage = ancestor<DevExpress.XtraTab.XtraTabPage>(interval);
+				Application.DoEvents();
+				roomForTwoDigits = interval.MaskBox.Visible && interval.MaskBox.Width >= TextRenderer.MeasureText("50", interval.MaskBox.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width;
+				interval.MaskBox.Text = "3";
+				((MySimpleButton)field(form, "buttonOK")).PerformClick();
+				if (form.Visible) form.Close();
+			};
+			Application.Idle += idle;
+			BackupUIController.ConfigureBackups(null);
+
+			Assert.True(roomForTwoDigits);
+			Assert.Equal(3, new ProjectBackupSettings(_project, MainHost.Instance).ScheduledBackupFrequencyDays);
+		}
+
+		[Fact]
+		public void ThePublishAlertClosesAfterItsTimeWhileTheProgressDialogIsOpen()
+		{
+			// Publishing shows its alert, then its progress dialog, which stays open longer than the alert's four seconds.
+			if (MainHost.Instance.ApplicationContext == null)
+			{
+				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			}
+			var alertsLeft = -1;
+			using (var progress = new Form())
+			{
+				new BuildPublishAlertController().CheckShowAlert(BuildPublishAlertKind.BeforeBuildAndPublishWebsiteSimple);
+				Assert.Single(Application.OpenForms.OfType<AlertFormCore>());
+				var wait = new Timer { Interval = 6000 };
+				wait.Tick += (s, e) =>
+				{
+					wait.Dispose();
+					alertsLeft = Application.OpenForms.OfType<AlertFormCore>().Count();
+					progress.Close();
+				};
+				wait.Start();
+				progress.ShowDialog();
+			}
+
+			Assert.Equal(0, alertsLeft);
+		}
+
+		[Fact]
+		public void TheErrorDialogShownBesideOtherWindowsClosesOnOK()
+		{
+			// With windows open besides the main window the program shows the error dialog without blocking.
+			using (var main = new Form())
+			using (var other = new Form())
+			{
+				main.Show();
+				other.Show();
+				var controller = typeof(BuildErrorForm).Assembly.GetType("NorvoFen.Main.BuildPublish.UserInformation.BuildErrorFormController");
+				controller.GetMethod("ShowErrorToUser").Invoke(null, new object[] { new InvalidOperationException("Die Variante kann nicht umbenannt werden."), null });
+				// The dialog shows from the message loop.
+				Application.DoEvents();
+				var error = Application.OpenForms.OfType<BuildErrorForm>().Single();
+				all<Button>(error).Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+				Application.DoEvents();
+
+				Assert.True(error.IsDisposed || !error.Visible);
+			}
+		}
+
+		private static T ancestor<T>(Control control) where T : Control
+		{
+			while (control != null && !(control is T)) control = control.Parent;
+			return (T)control;
+		}
+
+		/// <summary>The dialog's result; after <paramref name="seconds"/> it is closed (a dialog left open fails the test).</summary>
+		private static DialogResult showDialogAtMost(Form form, int seconds)
+		{
+			using (var timeout = new Timer { Interval = seconds * 1000 })
+			{
+				timeout.Tick += (s, e) => form.Close();
+				timeout.Start();
+				return form.ShowDialog();
+			}
+		}
+	}
+}
