@@ -85,15 +85,20 @@ namespace NorvoFen.Tests.MainProgram
 		[Fact]
 		public void ThePublishAlertClosesAfterItsTimeWhileTheProgressDialogIsOpen()
 		{
-			// Publishing shows its alert, then its progress dialog, which stays open longer than the alert's four seconds.
-			if (MainHost.Instance.ApplicationContext == null)
-			{
-				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
-			}
+			// Publishing reports its start on the build and publish queue's worker thread, which shows the alert; then a
+			// modal dialog stays open longer than the alert's four seconds.
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
 			var alertsLeft = -1;
+			using (var main = new Form())
 			using (var progress = new Form())
 			{
-				new BuildPublishAlertController().CheckShowAlert(BuildPublishAlertKind.BeforeBuildAndPublishWebsiteSimple);
+				context.MainForm = main;
+				main.Show();
+				var worker = new System.Threading.Thread(() => new BuildPublishAlertController().CheckShowAlert(BuildPublishAlertKind.BeforeBuildAndPublishWebsiteSimple));
+				worker.Start();
+				worker.Join();
+				Application.DoEvents();
 				Assert.Single(Application.OpenForms.OfType<AlertFormCore>());
 				var wait = new Timer { Interval = 6000 };
 				wait.Tick += (s, e) =>
@@ -103,7 +108,7 @@ namespace NorvoFen.Tests.MainProgram
 					progress.Close();
 				};
 				wait.Start();
-				progress.ShowDialog();
+				progress.ShowDialog(main);
 			}
 
 			Assert.Equal(0, alertsLeft);

@@ -119,6 +119,8 @@ namespace DevExpress.XtraBars.Alerter
 		public void Show(Form owner, string caption, string text, string hotTrackedText) { Show(owner, new AlertInfo(caption, text, hotTrackedText)); }
 		public void Show(Form owner, AlertInfo info)
 		{
+			// Shown from a worker thread (a build or publish reports its start there), the alert opens on its owner's thread, whose message loop runs its timer.
+			if (owner != null && owner.IsHandleCreated && owner.InvokeRequired) { owner.BeginInvoke(new Action(() => Show(owner, info))); return; }
 			var screen = owner != null ? Screen.FromControl(owner).WorkingArea : Screen.PrimaryScreen.WorkingArea;
 			var size = new Size(320, 100);
 			var loc = FormLocation == AlertFormLocation.TopLeft ? screen.Location : FormLocation == AlertFormLocation.TopRight ? new Point(screen.Right - size.Width, screen.Top) : FormLocation == AlertFormLocation.BottomLeft ? new Point(screen.Left, screen.Bottom - size.Height) : new Point(screen.Right - size.Width, screen.Bottom - size.Height);
