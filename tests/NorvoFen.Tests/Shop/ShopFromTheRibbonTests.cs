@@ -21,6 +21,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.Main.Shop.Filling;
 	using NorvoFen.Main.Shop.Settings;
 	using NorvoFen.Main.Shop.ShipmentCosts;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Optimized;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
@@ -94,9 +95,9 @@ namespace NorvoFen.Tests.Shop
 			var category = new ShopCategoryInListController(ctx).GetRootCategories().Single();
 			Assert.Equal(2, new ShopArticleInListController(ctx).GetArticlesInCategory(category.Id).Count());
 			// The pages the template brings are the ones its legal entity links as terms, withdrawal and shipment costs.
-			var pages = _project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All)
-				.Select(p => p.BuildObjectIDString()).ToList();
-			Assert.Empty(new[] { entity.AgbPageOid, entity.RevocationPageOid, entity.ShipmentCostsPageOid }.Except(pages));
+			var pages = _project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All).ToList();
+			Assert.Empty(new[] { entity.AgbPageOid, entity.RevocationPageOid, entity.ShipmentCostsPageOid }.Except(pages.Select(p => p.BuildObjectIDString())));
+			Assert.Contains("agb.html", pages.Select(p => Path.GetFileName(RenderEngine.GetPageFileRelativePath(p))));
 		}
 
 		[Fact]
