@@ -151,9 +151,12 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
-		public void TheArticlesDialogListsTheArticlesOfTheChosenCategoryAndMakesANamedArticleInIt()
+		public void TheArticlesDialogListsTheArticlesOfTheChosenCategoryAndMakesANamedArticleInItWithItsPrice()
 		{
 			fill();
+			// The program runs in German: the price field's 19,90 is kept as 19.90, not 1990.
+			var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
 
 			using (var form = new CombinedCategoryArticleManagementForm())
 			{
@@ -182,15 +185,21 @@ namespace NorvoFen.Tests.Shop
 					var ok = (MySimpleButton)field(edit, "CmdOK");
 					okWithoutName = ok.Enabled;
 					((Control)field(core, "nameTextBox")).Text = "Tasse";
+					((NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit)field(core, "priceControl")).Value = 19.90m;
 					Application.DoEvents();
 					if (ok.Enabled) ok.PerformClick(); else edit.DialogResult = DialogResult.Cancel;
 				};
 				Application.Idle += idle;
 				((CoreArticlesControl)field(form, "articlesControl")).PerformNewArticle();
 
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 				Assert.False(okWithoutName);
-				Assert.Contains("Tasse", new ShopArticleInListController(MainHost.Instance.ShopContext)
-					.GetArticlesInCategory(new ShopCategoryInListController(MainHost.Instance.ShopContext).GetRootCategories().Single().Id).Select(a => a.Name));
+				var ctx = MainHost.Instance.ShopContext;
+				var tasse = new ShopArticleInListController(ctx)
+					.GetArticlesInCategory(new ShopCategoryInListController(ctx).GetRootCategories().Single().Id).Single(a => a.Name == "Tasse");
+				Assert.Equal(19.90m, tasse.Price);
+				// The categories tab linked the new article only once it had its id.
+				Assert.Empty(new ShopArticleController(ctx).GetCategoriesForArticle(0));
 				form.Close();
 			}
 		}

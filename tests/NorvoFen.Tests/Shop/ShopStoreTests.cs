@@ -288,7 +288,7 @@ namespace NorvoFen.Tests.Shop
 			var texts = article.ToMultiLanguageText(ctx);
 			texts["Name"]["de"].Text = "Hemd";
 			texts["Name"]["en"].Text = "Shirt";
-			texts["Price"]["de"].Text = 12.5m.ToString(System.Globalization.CultureInfo.CurrentCulture);
+			texts["Price"]["de"].Text = "12.5"; // as the price field writes it
 
 			article.FromMultiLanguageText(texts, ctx);
 			new ShopArticleController(ctx).Store(article);

@@ -205,9 +205,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 			}
 		}
 
-		/// <summary>The article then stands in exactly these categories; positions it has in categories it keeps stay.</summary>
+		/// <summary>
+		/// The article then stands in exactly these categories; positions it has in categories it keeps stay.
+		/// An article not stored yet (a new one) is stored first, so that its links name its id.
+		/// </summary>
 		public void SetCategoriesForArticle(ShopArticleModel article, ShopCategoryModel[] categories)
 		{
+			if (article.Id == null) Store(article);
 			var articleId = article.Id.GetValueOrDefault();
 			var categoryIds = categories.Select(c => c.Id.GetValueOrDefault()).ToArray();
 			using (var db = ShopDatabase.Open(_context))

@@ -69,7 +69,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.MultiLanguage
 				var text = group[property.Name];
 				foreach (var language in Languages)
 				{
-					text[language.LanguageCode].Text = Convert.ToString(property.GetValue(language), CultureInfo.CurrentCulture);
+					text[language.LanguageCode].Text = Convert.ToString(property.GetValue(language), CultureInfo.InvariantCulture);
 				}
 			}
 			return group;
@@ -90,7 +90,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.MultiLanguage
 					}
 					else
 					{
-						property.SetValue(language, decimal.TryParse(item.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out var number) ? number : (decimal?)null);
+						property.SetValue(language, decimal.TryParse(item.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out var number) ? number : (decimal?)null);
 					}
 				}
 			}
