@@ -11,6 +11,8 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
@@ -166,6 +168,35 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				Assert.Contains(@"<select name=""Anliegen""><option>Frage</option><option selected>Lob</option></select>", html);
 				Assert.Contains(@"<label> <hr /></label>", html);
 				Assert.Contains(@"<textarea name=""Nachricht"">&lt;Text&gt;</textarea>", html);
+			}
+		}
+
+		[Fact]
+		public void BuildWritesTheDataFilesOfASwitchedOnShopAndAgainAfterAShopChange()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var ctx = site.Project.CreateShopContext();
+				var articles = Path.Combine(RenderEngine.GetOutputFolderPath(site.Project).FullName, "_zpshop", "data", "articles.json");
+				build(site);
+				Assert.False(File.Exists(articles));
+
+				new ShopSettingsController(ctx).WantOnlineShop = true;
+				new ShopLegalEntityController(ctx).Store(new ShopLegalEntityModel { LanguageCode = "de", CurrencyCode = "EUR" });
+				var article = new ShopArticleModel().Initialize(ctx);
+				article.GetLanguage("de", ctx).Name = "Tasse";
+				article.GetLanguage("de", ctx).Price = 19.90m;
+				new ShopArticleController(ctx).Store(article);
+
+				Assert.Contains("_zpshop/data/articles.json", build(site));
+				Assert.Contains("\"Price\": 19.90", File.ReadAllText(articles));
+
+				// A change of the shop is built by the next build (as after each shop dialog), no change by none.
+				article.GetLanguage("de", ctx).Price = 24.50m;
+				new ShopArticleController(ctx).Store(article);
+				build(site);
+				Assert.Contains("\"Price\": 24.50", File.ReadAllText(articles));
+				Assert.Empty(build(site));
 			}
 		}
 

@@ -14,6 +14,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	using NorvoFen.RuntimeBusinessLogic.Gui;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Rendering;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
@@ -23,7 +24,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	/// Builds the website: writes each page (from its layout's page template, see
 	/// <see cref="RenderPageFromTemplate"/>; a project without one gets its title and the texts of its articles) of <see cref="BuildParameterInfo.PagesToBuild"/> (and of
 	/// <see cref="RenderEngineParameterInfo.PageIDs"/>) as an HTML file into the project's output folder
-	/// and marks it as built, and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/>. A page is its title and the text of
+	/// and marks it as built, and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/> (with the data files of a
+	/// switched-on shop, see <see cref="ShopGenerator"/>). A page is its title and the text of
 	/// its active articles, area by area.
 	/// </summary>
 	public partial class RenderEngine
@@ -113,6 +115,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 
 			if (parameters.WantProcessCopyJobs)
 			{
+				new ShopGenerator(new MySimplyShopDummyRenderingCentral(project.CreateShopContext(), OutputFlavor.Output), OutputFlavor.Output, parameters).CheckGenerate(parameters.IsRebuild);
 				foreach (var job in parameters.JobsToCopy)
 				{
 					gui?.CheckAsyncStopProcessing();

@@ -6,7 +6,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage
 	using Mono.Data.Sqlite;
 	using Newtonsoft.Json;
 	using NorvoFen.RuntimeBusinessLogic.Database;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Rendering;
 
 	/// <summary>
 	/// The shop database of a project (shop.db): one table per kind of model, each row the model as JSON
@@ -32,12 +35,14 @@ CREATE TABLE IF NOT EXISTS [ShopTexts] ([Key] TEXT NOT NULL, [LanguageCode] TEXT
 CREATE TABLE IF NOT EXISTS [ShopDirtyItems] ([Flavor] TEXT NOT NULL, [Item] TEXT NOT NULL, [Message] TEXT, [Date] TEXT, PRIMARY KEY ([Flavor], [Item]));";
 
 		private readonly string _path;
+		private readonly ShopContext _context;
 		private SqliteConnection _connection;
 		private bool _inMemory;
 
-		private ShopDatabase(string path)
+		private ShopDatabase(string path, ShopContext context)
 		{
 			_path = path;
+			_context = context;
 		}
 
 		/// <summary>
@@ -46,7 +51,7 @@ CREATE TABLE IF NOT EXISTS [ShopDirtyItems] ([Flavor] TEXT NOT NULL, [Item] TEXT
 		/// </summary>
 		public static ShopDatabase Open(ShopContext context)
 		{
-			var db = new ShopDatabase(new ShopLocalStorageController(context).GetDbFilePath().FullName);
+			var db = new ShopDatabase(new ShopLocalStorageController(context).GetDbFilePath().FullName, context);
 			db.connect(!File.Exists(db._path));
 			return db;
 		}
@@ -122,6 +127,7 @@ CREATE TABLE IF NOT EXISTS [ShopDirtyItems] ([Flavor] TEXT NOT NULL, [Item] TEXT
 				setId(id.Value);
 			}
 			Execute($@"UPDATE [{table}] SET [Data]=@p0 WHERE [Id]=@p1", JsonConvert.SerializeObject(model), id.Value);
+			setDirty(table);
 		}
 
 		/// <summary>A new id for a part kept inside another model (an article's variants, options, pictures).</summary>
@@ -134,6 +140,14 @@ CREATE TABLE IF NOT EXISTS [ShopDirtyItems] ([Flavor] TEXT NOT NULL, [Item] TEXT
 		public void Delete(string table, int id)
 		{
 			Execute($@"DELETE FROM [{table}] WHERE [Id]=@p0", id);
+			setDirty(table);
+		}
+
+		/// <summary>A model stored or deleted: the next build of a switched-on shop writes its data (or settings) files again.</summary>
+		private void setDirty(string table)
+		{
+			new ShopDirtyController(_context, false).SetDirty(OutputFlavor.Output, true,
+				table == ShopSettingsController.Table ? ShopDirtyItem.SettingsImport : ShopDirtyItem.BackDataImport, table);
 		}
 
 		private SqliteCommand createCommand(string sql, object[] values)

@@ -12,8 +12,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Rendering
 	using ZetaLongPaths;
 
 	/// <summary>
-	/// Where the shop's generated files of one output are made, for a build that renders no pages
-	/// (e.g. when the shop is switched on or off): a folder of the project per output.
+	/// Where the shop's generated files of one output are made (by the build, and when the shop is
+	/// switched on or off): a folder of the project per output.
 	/// </summary>
 	public class MySimplyShopDummyRenderingCentral
 	{
