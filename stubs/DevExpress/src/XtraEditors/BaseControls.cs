@@ -167,12 +167,23 @@ namespace DevExpress.XtraEditors
 		public virtual void NotifyDefault(bool value) { IsDefault = value; Invalidate(); }
 		public bool IsDefault { get; private set; }
 		public void PerformClick() { if (CanSelect || Enabled) OnClick(EventArgs.Empty); }
+		// Mono's form closes the moment its DialogResult is set, so the button's result is held in the form's field while the Click handlers run.
+		static readonly System.Reflection.FieldInfo formDialogResultField = typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 		protected override void OnClick(EventArgs e)
 		{
-			// As a Windows Forms button: the form takes the button's result first, so a Click handler can change it.
+			// As a Windows Forms button: the form holds the button's result while the Click handlers run and closes with it
+			// after them, unless a handler reset it, closed the form itself or threw.
 			var form = FindForm();
-			if (form != null && DialogResult != DialogResult.None) form.DialogResult = DialogResult;
-			base.OnClick(e);
+			if (form == null || DialogResult == DialogResult.None) { base.OnClick(e); return; }
+			var before = form.DialogResult;
+			var closedByHandler = false;
+			FormClosingEventHandler closing = (s, a) => closedByHandler = true;
+			form.FormClosing += closing;
+			if (formDialogResultField != null) formDialogResultField.SetValue(form, DialogResult); else form.DialogResult = DialogResult;
+			try { base.OnClick(e); }
+			catch { if (!closedByHandler && formDialogResultField != null) formDialogResultField.SetValue(form, before); throw; }
+			finally { form.FormClosing -= closing; }
+			if (!closedByHandler && form.DialogResult == DialogResult) form.DialogResult = DialogResult;
 		}
 		protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); if (e.KeyCode == Keys.Space) PerformClick(); }
 		protected override bool ProcessDialogKey(Keys keyData) { if (keyData == Keys.Enter && Focused) { PerformClick(); return true; } return base.ProcessDialogKey(keyData); }
