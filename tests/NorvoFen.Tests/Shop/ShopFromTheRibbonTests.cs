@@ -26,6 +26,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Optimized;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Helper;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
@@ -205,16 +206,21 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
-		public void TheShipmentMethodDialogOffersTheCountriesThatShipBesideTheProgram()
+		public void TheShipmentMethodDialogOffersTheCountriesThatShipBesideTheProgramAndKeepsTheTickedOneAfterOneOK()
 		{
 			fill();
-			var entity = new ShopLegalEntityController(MainHost.Instance.ShopContext).GetDefaultEntity();
+			var ctx = MainHost.Instance.ShopContext;
+			var entity = new ShopLegalEntityController(ctx).GetDefaultEntity();
+			// A new shipment method with a price range: its list's "+" stores the method first.
+			var set = new ShopShipmentCostSetModel { LegalEntity = entity, LegalEntityId = entity.Id.GetValueOrDefault(), Name = "Versandart" };
+			new ShopShipmentCostSetController(ctx).Store(set);
+			new ShopShipmentCostController(ctx).Store(new ShopShipmentCostModel().Initialize(ShopShipmentCostKind.PriceBased, set, _project));
 
 			// As "Neue Versandart" in the shop configuration opens it; its country list reads shop-countries.db.
 			var countries = new List<string>();
 			using (var form = new ShopShipmentCostSetEditForm())
 			{
-				form.Initialize(new ShopShipmentCostSetModel { LegalEntity = entity, LegalEntityId = entity.Id.GetValueOrDefault(), Name = "Versandart" });
+				form.Initialize(set);
 				EventHandler idle = null;
 				var timeout = DateTime.Now.AddSeconds(30);
 				idle = (s, e) =>
@@ -223,13 +229,19 @@ namespace NorvoFen.Tests.Shop
 					Application.Idle -= idle;
 					var countriesComboBox = (CheckedComboBoxEdit)field(field(field(form, "_editControl"), "countriesSelectControl"), "countriesComboBox");
 					countries.AddRange(countriesComboBox.Properties.Items.Cast<CheckedListBoxItem>().Select(i => Convert.ToString(i.Value)));
-					form.DialogResult = DialogResult.Cancel;
+					// The user ticks Österreich in the list's drop-down and clicks OK.
+					countriesComboBox.ShowPopup();
+					countriesComboBox.PopupForm.Controls.OfType<CheckedListBoxControl>().Single().SetItemChecked(countries.IndexOf("Österreich"), true);
+					countriesComboBox.ClosePopup();
+					((MySimpleButton)form.Controls.Find("CmdOK", true).Single()).PerformClick();
+					if (form.Visible) form.DialogResult = DialogResult.Cancel;
 				};
 				Application.Idle += idle;
 				form.ShowDialog();
 			}
 
 			Assert.Equal(new[] { "Deutschland", "Österreich", "Schweiz" }, countries);
+			Assert.Equal(new[] { "AT" }, new ShopShipmentCostSetController(ctx).GetById(set.Id.Value).CountryCodes);
 		}
 	}
 }
