@@ -21,10 +21,12 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.Main.Shop.Filling;
 	using NorvoFen.Main.Shop.Settings;
 	using NorvoFen.Main.Shop.ShipmentCosts;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Optimized;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Helper;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
@@ -94,9 +96,9 @@ namespace NorvoFen.Tests.Shop
 			var category = new ShopCategoryInListController(ctx).GetRootCategories().Single();
 			Assert.Equal(2, new ShopArticleInListController(ctx).GetArticlesInCategory(category.Id).Count());
 			// The pages the template brings are the ones its legal entity links as terms, withdrawal and shipment costs.
-			var pages = _project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All)
-				.Select(p => p.BuildObjectIDString()).ToList();
-			Assert.Empty(new[] { entity.AgbPageOid, entity.RevocationPageOid, entity.ShipmentCostsPageOid }.Except(pages));
+			var pages = _project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All).ToList();
+			Assert.Empty(new[] { entity.AgbPageOid, entity.RevocationPageOid, entity.ShipmentCostsPageOid }.Except(pages.Select(p => p.BuildObjectIDString())));
+			Assert.Contains("agb.html", pages.Select(p => Path.GetFileName(RenderEngine.GetPageFileRelativePath(p))));
 		}
 
 		[Fact]
@@ -150,9 +152,12 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
-		public void TheArticlesDialogListsTheArticlesOfTheChosenCategoryAndMakesANamedArticleInIt()
+		public void TheArticlesDialogListsTheArticlesOfTheChosenCategoryAndMakesANamedArticleInItWithItsPrice()
 		{
 			fill();
+			// The program runs in German: the price field's 19,90 is kept as 19.90, not 1990.
+			var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
 
 			using (var form = new CombinedCategoryArticleManagementForm())
 			{
@@ -181,30 +186,41 @@ namespace NorvoFen.Tests.Shop
 					var ok = (MySimpleButton)field(edit, "CmdOK");
 					okWithoutName = ok.Enabled;
 					((Control)field(core, "nameTextBox")).Text = "Tasse";
+					((NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit)field(core, "priceControl")).Value = 19.90m;
 					Application.DoEvents();
 					if (ok.Enabled) ok.PerformClick(); else edit.DialogResult = DialogResult.Cancel;
 				};
 				Application.Idle += idle;
 				((CoreArticlesControl)field(form, "articlesControl")).PerformNewArticle();
 
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 				Assert.False(okWithoutName);
-				Assert.Contains("Tasse", new ShopArticleInListController(MainHost.Instance.ShopContext)
-					.GetArticlesInCategory(new ShopCategoryInListController(MainHost.Instance.ShopContext).GetRootCategories().Single().Id).Select(a => a.Name));
+				var ctx = MainHost.Instance.ShopContext;
+				var tasse = new ShopArticleInListController(ctx)
+					.GetArticlesInCategory(new ShopCategoryInListController(ctx).GetRootCategories().Single().Id).Single(a => a.Name == "Tasse");
+				Assert.Equal(19.90m, tasse.Price);
+				// The categories tab linked the new article only once it had its id.
+				Assert.Empty(new ShopArticleController(ctx).GetCategoriesForArticle(0));
 				form.Close();
 			}
 		}
 
 		[Fact]
-		public void TheShipmentMethodDialogOffersTheCountriesThatShipBesideTheProgram()
+		public void TheShipmentMethodDialogOffersTheCountriesThatShipBesideTheProgramAndKeepsTheTickedOneAfterOneOK()
 		{
 			fill();
-			var entity = new ShopLegalEntityController(MainHost.Instance.ShopContext).GetDefaultEntity();
+			var ctx = MainHost.Instance.ShopContext;
+			var entity = new ShopLegalEntityController(ctx).GetDefaultEntity();
+			// A new shipment method with a price range: its list's "+" stores the method first.
+			var set = new ShopShipmentCostSetModel { LegalEntity = entity, LegalEntityId = entity.Id.GetValueOrDefault(), Name = "Versandart" };
+			new ShopShipmentCostSetController(ctx).Store(set);
+			new ShopShipmentCostController(ctx).Store(new ShopShipmentCostModel().Initialize(ShopShipmentCostKind.PriceBased, set, _project));
 
 			// As "Neue Versandart" in the shop configuration opens it; its country list reads shop-countries.db.
 			var countries = new List<string>();
 			using (var form = new ShopShipmentCostSetEditForm())
 			{
-				form.Initialize(new ShopShipmentCostSetModel { LegalEntity = entity, LegalEntityId = entity.Id.GetValueOrDefault(), Name = "Versandart" });
+				form.Initialize(set);
 				EventHandler idle = null;
 				var timeout = DateTime.Now.AddSeconds(30);
 				idle = (s, e) =>
@@ -213,13 +229,19 @@ namespace NorvoFen.Tests.Shop
 					Application.Idle -= idle;
 					var countriesComboBox = (CheckedComboBoxEdit)field(field(field(form, "_editControl"), "countriesSelectControl"), "countriesComboBox");
 					countries.AddRange(countriesComboBox.Properties.Items.Cast<CheckedListBoxItem>().Select(i => Convert.ToString(i.Value)));
-					form.DialogResult = DialogResult.Cancel;
+					// The user ticks Österreich in the list's drop-down and clicks OK.
+					countriesComboBox.ShowPopup();
+					countriesComboBox.PopupForm.Controls.OfType<CheckedListBoxControl>().Single().SetItemChecked(countries.IndexOf("Österreich"), true);
+					countriesComboBox.ClosePopup();
+					((MySimpleButton)form.Controls.Find("CmdOK", true).Single()).PerformClick();
+					if (form.Visible) form.DialogResult = DialogResult.Cancel;
 				};
 				Application.Idle += idle;
 				form.ShowDialog();
 			}
 
 			Assert.Equal(new[] { "Deutschland", "Österreich", "Schweiz" }, countries);
+			Assert.Equal(new[] { "AT" }, new ShopShipmentCostSetController(ctx).GetById(set.Id.Value).CountryCodes);
 		}
 	}
 }
