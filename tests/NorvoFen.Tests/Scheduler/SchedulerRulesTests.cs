@@ -1,6 +1,7 @@
 namespace NorvoFen.Tests.Scheduler
 {
 	using System.IO;
+	using System.Linq;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
@@ -22,11 +23,20 @@ namespace NorvoFen.Tests.Scheduler
 				Assert.Single(site.Published);
 
 				site.Published.Clear();
-				site.AddPage(site.Project.PageManager.FactorNewPage(), "News", "Fresh");
+				var news = site.AddPage(site.Project.PageManager.FactorNewPage(), "News", "Fresh");
+				build(site, false);
+				publish(site, false);
+				// The new page, and the start page whose menu shows it.
+				Assert.Equal(2, site.Published.Count);
+				Assert.Single(site.Published, p => p.EndsWith("index.html"));
+
+				site.Published.Clear();
+				var article = site.Project.ArticleManager.GetArticles(news, true).Single();
+				article.Values["text"] = "Fresher";
+				article.Store();
 				build(site, false);
 				publish(site, false);
 				Assert.Single(site.Published);
-				Assert.EndsWith(".html", site.Published[0]);
 				Assert.DoesNotContain("index.html", site.Published[0]);
 
 				site.Published.Clear();

@@ -1,5 +1,6 @@
 namespace NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies
 {
+	using System.Linq;
 	using EltaTor.Logging;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
@@ -27,6 +28,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies
 
 			LogCentral.Current.Info($"Page {page.ID} set dirty: {reason}");
 			WebProject.PageManager.StorePageBuildState(page, PageBuildState.Dirty, storeInformation);
+
+			// Every page's menu shows the pages right below the project folder: a change of one, as it is or as it was stored, changes them all.
+			if (menuCacheRelevance != MenuCacheRelevance.Independent &&
+			    new[] { page, WebProject.PageManager.GetPageByID(page.ID) }.Any(p => p != null && p.ParentID == p.ProjectFolderID))
+			{
+				SetAllPagesDirty(reason, PageSetDirtyMode.UntilLastChange);
+			}
 		}
 
 		/// <summary>Marks every page below a page to be rendered again by the next build, with the reason in the log.</summary>

@@ -6,7 +6,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent
 	using EltaTor.Data.Caching;
 	using NorvoFen.CommonInterfaces;
 	using NorvoFen.Data;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
@@ -105,6 +107,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent
 						string.Join(@", ", columns.Keys.Select(k => @"[" + k + @"]=@" + k))),
 					cacheInformation, parameters);
 			}
+
+			WebProject.DependencyManager.SetPageDirty(Page, StoreInformation.All, @"A " + TableName + @" of the page was stored.", WebDependencyManager.MenuCacheRelevance.Independent);
 		}
 
 		public void StoreOrderPosition()

@@ -7,6 +7,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 	using NorvoFen.Data;
 	using NorvoFen.RuntimeBase.Model;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
@@ -144,6 +145,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 				ObjectID = Guid.NewGuid().ToString(@"N");
 			}
 
+			WebProject.DependencyManager.SetPageDirty(this, storeInformation, @"The page was stored.", WebDependencyManager.MenuCacheRelevance.Relevant);
 			var parameters = new Dictionary<string, object>
 			{
 				{ @"@ObjectID", ObjectID },
@@ -195,6 +197,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 		/// <summary>Writes only the position among the siblings.</summary>
 		public void StoreOrderPosition()
 		{
+			WebProject.DependencyManager.SetPageDirty(this, StoreInformation.All, @"The page's position was stored.", WebDependencyManager.MenuCacheRelevance.Relevant);
 			WebProject.Querier.ExecuteNonQuery(
 				@"UPDATE [Page] SET [OrderPosition]=@OrderPosition WHERE [ID]=@ID",
 				new DataCacheInformation(@"Page"),
@@ -209,6 +212,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 				return;
 			}
 
+			WebProject.DependencyManager.SetPageDirty(this, StoreInformation.All, @"The page was deleted.", WebDependencyManager.MenuCacheRelevance.Relevant);
 			foreach (var child in PageManager.GetPageChildPages(this, PageActiveMode.All, PageVisibleMode.All))
 			{
 				child.Delete();

@@ -12,6 +12,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 	using NorvoFen.Data;
 	using NorvoFen.RuntimeBase.Model;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
@@ -243,6 +244,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 					WHERE [ID]=@ID",
 					cacheInformation, parameters);
 			}
+
+			WebProject.DependencyManager.SetPageDirty(Page, storeInformation, @"An article of the page was stored.", WebDependencyManager.MenuCacheRelevance.Independent);
 		}
 
 		/// <summary>Writes only the position in the area.</summary>
@@ -261,6 +264,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 				return;
 			}
 
+			WebProject.DependencyManager.SetPageDirty(Page, StoreInformation.All, @"An article of the page was deleted.", WebDependencyManager.MenuCacheRelevance.Independent);
 			deleteSymlinksOfDeleted();
 			WebProject.Querier.ExecuteNonQuery(
 				@"DELETE FROM [PageItem] WHERE [ID]=@ID",
