@@ -5,6 +5,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using System.Drawing.Imaging;
 	using System.IO;
 	using System.Linq;
+	using System.Text;
 	using NorvoFen.CommonInterfaces;
 	using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.GenericListArticleEditor.BusinessLogic;
 	using NorvoFen.RuntimeBusinessLogic.BuildPublish;
@@ -214,6 +215,49 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				Assert.Contains("<title>Home</title>", home);
 				// The menu links every top page.
 				Assert.Contains(@"<a href=""" + RenderEngine.GetPageFileRelativePath(about).Replace('\\', '/') + @""">About</a>", home);
+			}
+		}
+
+		private static string fileOf(WebPage page) => RenderEngine.GetPageFileRelativePath(page).Replace('\\', '/');
+
+		[Fact]
+		public void APageBelowAPageIsBuiltAloneAndATopPageMovedBelowAPageWithEveryPageForItsMenu()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var about = site.AddPage(site.Project.PageManager.FactorNewPage(), "About", "About us");
+				build(site);
+
+				// A page below a page is in no menu.
+				var team = site.AddPage(WebPageManager.FactorNewPage(site.Home), "Team", "We");
+				Assert.Equal(new[] { fileOf(team) }, build(site));
+
+				// As the page tree moves a top page below another page: it leaves every menu.
+				about.ParentPage = site.Home;
+				about.Store();
+				Assert.Equal(new[] { site.Home, about, team }.Select(fileOf).OrderBy(f => f), build(site).OrderBy(f => f));
+				Assert.DoesNotContain(">About</a>", builtPage(site, site.Home));
+			}
+		}
+
+		[Fact]
+		public void BuildWritesTheBomAndCompressesTheHtmlOnlyAsTheProjectsSettingsSay()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var file = Path.Combine(RenderEngine.GetOutputFolderPath(site.Project).FullName, fileOf(site.Home));
+				build(site);
+				// Off by default: no BOM, the HTML as the template has it.
+				Assert.Equal((byte) '<', File.ReadAllBytes(file)[0]);
+				Assert.Contains("<html>\n<head>", File.ReadAllText(file).Replace("\r", ""));
+
+				site.Project.SettingsGeneral.WriteTextFilesWithBomIfApplicable = true;
+				site.Project.SettingsGeneral.CompressHtmlFiles = true;
+				site.Project.DependencyManager.SetAllPagesDirty("Kodierungs-Einstellungen wurden geändert.");
+				build(site);
+				var bytes = File.ReadAllBytes(file);
+				Assert.Equal(new byte[] { 0xEF, 0xBB, 0xBF }, bytes.Take(3));
+				Assert.StartsWith(@"<!DOCTYPE html><html><head><meta charset=""utf-8"" /><title>Home</title><style>", Encoding.UTF8.GetString(bytes, 3, bytes.Length - 3));
 			}
 		}
 	}

@@ -17,6 +17,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+	using NUglify;
+	using NUglify.Html;
 	using ZetaLongPaths;
 
 	/// <summary>
@@ -103,7 +105,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				var relativePath = GetPageFileRelativePath(page);
 				var file = new ZlpFileInfo(ZlpPathHelper.Combine(output.FullName, relativePath));
 				file.Directory.Create();
-				File.WriteAllText(file.FullName, RenderPageFromTemplate(project, page) ?? renderPage(project, page), Encoding.UTF8);
+				File.WriteAllText(file.FullName, compress(project, RenderPageFromTemplate(project, page) ?? renderPage(project, page)),
+					new UTF8Encoding(project.SettingsGeneral.WriteTextFilesWithBomIfApplicable));
 				project.PageManager.StorePageBuildState(page, PageBuildState.NoBuildRequired, new StoreInformation(OutputFlavor.Output));
 				written.Add(relativePath.Replace('\\', '/'));
 
@@ -137,6 +140,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			}
 
 			gui?.SetCompleteProgressText($"{pages.Count} page(s) built.");
+		}
+
+		/// <summary>The page's HTML with its white space and comments taken out when the project's settings say so (its inline CSS and JavaScript as theirs say).</summary>
+		private static string compress(WebProject project, string html)
+		{
+			var settings = project.SettingsGeneral;
+			return !settings.CompressHtmlFiles ? html : Uglify.Html(html, new HtmlSettings
+			{
+				RemoveOptionalTags = false, RemoveAttributeQuotes = false,
+				MinifyCss = settings.CompressCssInline, MinifyCssAttributes = settings.CompressCssInline, MinifyJs = settings.CompressJavaScriptInline
+			}).Code;
 		}
 
 		/// <summary>An article as it stands on its page: its text in an element named by its anchor.</summary>
