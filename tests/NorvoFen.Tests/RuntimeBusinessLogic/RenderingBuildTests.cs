@@ -230,6 +230,9 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 
 				// A page below a page is in no menu.
 				var team = site.AddPage(WebPageManager.FactorNewPage(site.Home), "Team", "We");
+				// As the preview shows the new page: built for the preview, it stays to be built for the website.
+				var preview = new BuildParameterInfo(site.Project, new StoreInformation(OutputFlavor.Preview), false, null) { PageID = team.ID };
+				new RenderEngine(new RenderEngineContext { WebProject = site.Project }).Process(preview);
 				Assert.Equal(new[] { fileOf(team) }, build(site));
 
 				// As the page tree moves a top page below another page: it leaves every menu.

@@ -25,7 +25,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	/// Builds the website: writes each page (from its layout's page template, see
 	/// <see cref="RenderPageFromTemplate"/>; a project without one gets its title and the texts of its articles) of <see cref="BuildParameterInfo.PagesToBuild"/> (and of
 	/// <see cref="RenderEngineParameterInfo.PageIDs"/>) as an HTML file into the project's output folder
-	/// and marks it as built, and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/>. A page is its title and the text of
+	/// and marks it as built (a page built for the preview stays to be built for the website), and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/>. A page is its title and the text of
 	/// its active articles, area by area.
 	/// </summary>
 	public partial class RenderEngine
@@ -107,7 +107,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				file.Directory.Create();
 				File.WriteAllText(file.FullName, compress(project, RenderPageFromTemplate(project, page) ?? renderPage(project, page)),
 					new UTF8Encoding(project.SettingsGeneral.WriteTextFilesWithBomIfApplicable));
-				project.PageManager.StorePageBuildState(page, PageBuildState.NoBuildRequired, new StoreInformation(OutputFlavor.Output));
+				project.PageManager.StorePageBuildState(page, PageBuildState.NoBuildRequired,
+					parameters.StoreInformation?.OutputFlavor == OutputFlavor.Preview ? parameters.StoreInformation : new StoreInformation(OutputFlavor.Output));
 				written.Add(relativePath.Replace('\\', '/'));
 
 				LogCentral.Current.Info($"Built page '{page.TitleOrName}' to '{file.FullName}'.");
