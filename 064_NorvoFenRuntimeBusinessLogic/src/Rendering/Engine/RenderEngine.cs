@@ -18,13 +18,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+	using NUglify;
+	using NUglify.Html;
 	using ZetaLongPaths;
 
 	/// <summary>
 	/// Builds the website: writes each page (from its layout's page template, see
 	/// <see cref="RenderPageFromTemplate"/>; a project without one gets its title and the texts of its articles) of <see cref="BuildParameterInfo.PagesToBuild"/> (and of
 	/// <see cref="RenderEngineParameterInfo.PageIDs"/>) as an HTML file into the project's output folder
-	/// and marks it as built, and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/> (with the data files of a
+	/// and marks it as built (a page built for the preview stays to be built for the website), and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/> (with the data files of a
 	/// switched-on shop, see <see cref="ShopGenerator"/>). A page is its title and the text of
 	/// its active articles, area by area.
 	/// </summary>
@@ -105,8 +107,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				var relativePath = GetPageFileRelativePath(page);
 				var file = new ZlpFileInfo(ZlpPathHelper.Combine(output.FullName, relativePath));
 				file.Directory.Create();
-				File.WriteAllText(file.FullName, RenderPageFromTemplate(project, page) ?? renderPage(project, page), Encoding.UTF8);
-				project.PageManager.StorePageBuildState(page, PageBuildState.NoBuildRequired, new StoreInformation(OutputFlavor.Output));
+				File.WriteAllText(file.FullName, compress(project, RenderPageFromTemplate(project, page) ?? renderPage(project, page)),
+					new UTF8Encoding(project.SettingsGeneral.WriteTextFilesWithBomIfApplicable));
+				project.PageManager.StorePageBuildState(page, PageBuildState.NoBuildRequired,
+					parameters.StoreInformation?.OutputFlavor == OutputFlavor.Preview ? parameters.StoreInformation : new StoreInformation(OutputFlavor.Output));
 				written.Add(relativePath.Replace('\\', '/'));
 
 				LogCentral.Current.Info($"Built page '{page.TitleOrName}' to '{file.FullName}'.");
@@ -140,6 +144,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			}
 
 			gui?.SetCompleteProgressText($"{pages.Count} page(s) built.");
+		}
+
+		/// <summary>The page's HTML with its white space and comments taken out when the project's settings say so (its inline CSS and JavaScript as theirs say).</summary>
+		private static string compress(WebProject project, string html)
+		{
+			var settings = project.SettingsGeneral;
+			return !settings.CompressHtmlFiles ? html : Uglify.Html(html, new HtmlSettings
+			{
+				RemoveOptionalTags = false, RemoveAttributeQuotes = false,
+				MinifyCss = settings.CompressCssInline, MinifyCssAttributes = settings.CompressCssInline, MinifyJs = settings.CompressJavaScriptInline
+			}).Code;
 		}
 
 		/// <summary>An article as it stands on its page: its text (the objects it names as their addresses) in an element named by its anchor.</summary>
