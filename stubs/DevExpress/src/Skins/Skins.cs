@@ -179,10 +179,23 @@ namespace DevExpress.Skins
 		public static Skin GetSkin(ISkinProvider provider)
 		{
 			var skin = SkinManager.Default.GetSkin("Grid", provider);
-			// The expand button of a tree node has two pictures (closed, opened): blank placeholders.
+			// The expand button of a tree node has two pictures (closed, opened): a plain plus and minus.
 			var plusMinus = skin[SkinPlusMinus].Image;
-			if (plusMinus.Image == null) { plusMinus.ImageCount = 2; plusMinus.Image = new Bitmap(9, 18); }
+			if (plusMinus.Image == null)
+			{
+				var strip = new Bitmap(9, 18);
+				using (var g = Graphics.FromImage(strip)) for (int i = 0; i < 2; i++) DrawPlusMinus(g, Pens.DimGray, new Point(0, 9 * i), i == 1);
+				plusMinus.ImageCount = 2; plusMinus.Image = strip;
+			}
 			return skin;
+		}
+		/// <summary>Draws a plus (closed) or minus (opened) in a box of 9 x 9 pixels at the given place.</summary>
+		internal static void DrawPlusMinus(Graphics g, Pen pen, Point location, bool opened)
+		{
+			var r = new Rectangle(location, new Size(8, 8));
+			g.DrawRectangle(pen, r);
+			g.DrawLine(pen, r.X + 2, r.Y + 4, r.Right - 2, r.Y + 4);
+			if (!opened) g.DrawLine(pen, r.X + 4, r.Y + 2, r.X + 4, r.Bottom - 2);
 		}
 	}
 

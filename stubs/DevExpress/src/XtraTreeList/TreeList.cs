@@ -813,11 +813,7 @@ namespace DevExpress.XtraTreeList.Painter
 		public virtual void DrawOpenCloseButton(CustomDrawNodeButtonEventArgs e)
 		{
 			var b = e.Bounds; var c = new Point(b.X + b.Width / 2, b.Y + b.Height / 2);
-			var r = new Rectangle(c.X - 4, c.Y - 4, 8, 8);
-			var pen = e.Cache.GetPen(SystemColors.ControlDarkDark);
-			e.Cache.DrawRectangle(pen, r);
-			e.Cache.DrawLine(pen, new Point(r.X + 2, c.Y), new Point(r.Right - 2, c.Y));
-			if (!e.Node.Expanded) e.Cache.DrawLine(pen, new Point(c.X, r.Y + 2), new Point(c.X, r.Bottom - 2));
+			DevExpress.Skins.GridSkins.DrawPlusMinus(e.Graphics, e.Cache.GetPen(SystemColors.ControlDarkDark), new Point(c.X - 4, c.Y - 4), e.Node.Expanded);
 		}
 		protected virtual void DrawNodeImageCore(CustomDrawNodeImagesEventArgs e, Rectangle bounds, Point location, object imageList, int imageIndex)
 		{
@@ -861,7 +857,9 @@ namespace DevExpress.XtraTreeList.Painter
 				tl.RaiseCustomDrawNodeIndent(indent);
 				if (!r.ButtonBounds.IsEmpty && n.HasChildren && tl.OptionsView.ShowButtons)
 				{
-					var be = new CustomDrawNodeButtonEventArgs(cache, r.ButtonBounds, appearance, n, new OpenCloseButtonInfoArgs { Cache = cache, Bounds = r.ButtonBounds, Expanded = n.Expanded }, new OpenCloseButtonObjectPainter(tl.LookAndFeel.ActiveLookAndFeel));
+					// The button is as large as the skin's picture, in the middle of its place in the row.
+					var bb = RectangleHelper.GetCenterBounds(r.ButtonBounds, DevExpress.Skins.GridSkins.GetSkin(tl.LookAndFeel.ActiveLookAndFeel)[DevExpress.Skins.GridSkins.SkinPlusMinus].Image.GetImageBounds(0).Size);
+					var be = new CustomDrawNodeButtonEventArgs(cache, bb, appearance, n, new OpenCloseButtonInfoArgs { Cache = cache, Bounds = bb, Expanded = n.Expanded }, new OpenCloseButtonObjectPainter(tl.LookAndFeel.ActiveLookAndFeel));
 					tl.RaiseCustomDrawNodeButton(be);
 					if (!be.Handled) PaintHelper.DrawOpenCloseButton(be);
 				}
