@@ -77,8 +77,12 @@ namespace DevExpress.XtraEditors.ViewInfo
 	public class LabelControlViewInfo : BaseStyleControlViewInfo
 	{
 		LabelControlObjectPainter labelPainter;
+		readonly AppearanceObject appearance = new AppearanceObject();
 		public LabelControlViewInfo(BaseStyleControl owner) : base(owner) { }
 		public new LabelControl OwnerControl { get { return (LabelControl)base.OwnerControl; } }
+		/// <summary>The view info's copy of the label's appearance, taken again at each layout: a colour a painter writes here lasts one paint.</summary>
+		public override AppearanceObject Appearance { get { return appearance; } }
+		protected override void UpdatePaintAppearance() { appearance.Assign(OwnerControl.Appearance); base.UpdatePaintAppearance(); }
 		/// <summary>Created on first use, so that a derived view info has set its own fields before UpdatePainters runs.</summary>
 		public LabelControlObjectPainter LabelPainter { get { if (labelPainter == null) UpdatePainters(); return labelPainter; } }
 		protected internal override BorderStyles ActiveBorderStyle { get { return BorderStyles.NoBorder; } }
