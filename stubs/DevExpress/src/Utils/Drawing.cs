@@ -128,6 +128,8 @@ namespace DevExpress.Utils.Drawing
 		public BaseCheckObjectInfoArgs(AppearanceObject appearance) { Appearance = appearance; }
 		public System.Windows.Forms.CheckState CheckState { get; set; }
 		public string Caption { get; set; }
+		/// <summary>Whether the caption is drawn as HTML (without its tags, bold where it says).</summary>
+		public bool AllowHtmlString { get; set; }
 		public Rectangle CaptionRect { get; set; }
 		public Rectangle GlyphRect { get; set; }
 		public int TextGlyphIndent { get; set; } = 3;
@@ -196,7 +198,9 @@ namespace DevExpress.Utils.Drawing
 			System.Windows.Forms.ControlPaint.DrawCheckBox(e.Graphics, glyph, c.CheckState == System.Windows.Forms.CheckState.Checked ? System.Windows.Forms.ButtonState.Checked : System.Windows.Forms.ButtonState.Normal);
 			var cap = CalcCaptionRect(c, e.Bounds);
 			c.CaptionRect = cap;
-			if (!string.IsNullOrEmpty(c.Caption)) e.Cache.DrawString(c.Caption, c.Appearance.Font, c.Appearance.GetForeBrush(e.Cache), cap, c.Appearance.GetStringFormat());
+			if (string.IsNullOrEmpty(c.Caption)) return;
+			if (c.AllowHtmlString) HtmlText.Draw(e.Graphics, c.Caption, c.Appearance.Font, c.Appearance.GetForeBrush(e.Cache), cap, c.Appearance.GetStringFormat());
+			else e.Cache.DrawString(c.Caption, c.Appearance.Font, c.Appearance.GetForeBrush(e.Cache), cap, c.Appearance.GetStringFormat());
 		}
 		protected virtual Rectangle CalcCaptionRect(BaseCheckObjectInfoArgs ee, Rectangle bounds, Rectangle caption, Rectangle glyph) { return new Rectangle(glyph.Right + 3, bounds.Y + (bounds.Height - caption.Height) / 2, Math.Max(0, bounds.Right - glyph.Right - 3), caption.Height); }
 		protected Rectangle CalcCaptionRect(BaseCheckObjectInfoArgs ee, Rectangle bounds) { var h = ee.Appearance.Font.Height; return CalcCaptionRect(ee, bounds, new Rectangle(bounds.X, bounds.Y, bounds.Width, h), new Rectangle(bounds.X, bounds.Y, 13, bounds.Height)); }
@@ -224,6 +228,81 @@ namespace DevExpress.Utils.Drawing
 		Color GetForeColor();
 		void OnCustomDrawCaption(DevExpress.XtraEditors.GroupCaptionCustomDrawEventArgs e);
 	}
+	/// <summary>Draws a caption with HTML tags as an HTML label or check box shows it: without its tags, entities read, &lt;br&gt; breaks the line,
+	/// &lt;b&gt;, &lt;i&gt;, &lt;u&gt; and links style their text (links underlined). A line in one style wraps as the format says; a line that mixes styles is drawn run by run on one line.</summary>
+	internal static class HtmlText
+	{
+		static readonly System.Text.RegularExpressions.Regex Tag = new System.Text.RegularExpressions.Regex(@"<\s*(/?)\s*(\w+)[^>]*>");
+
+		/// <summary>The lines of the text, each its runs of text in the font style their tags give.</summary>
+		internal static List<List<KeyValuePair<string, FontStyle>>> GetLines(string html)
+		{
+			var lines = new List<List<KeyValuePair<string, FontStyle>>> { new List<KeyValuePair<string, FontStyle>>() };
+			var style = FontStyle.Regular;
+			Action<string> add = text =>
+			{
+				var parts = System.Net.WebUtility.HtmlDecode(text).Replace("\r", string.Empty).Split('\n');
+				for (int i = 0; i < parts.Length; i++)
+				{
+					if (i > 0) lines.Add(new List<KeyValuePair<string, FontStyle>>());
+					if (parts[i].Length > 0) lines[lines.Count - 1].Add(new KeyValuePair<string, FontStyle>(parts[i], style));
+				}
+			};
+			html = html ?? string.Empty;
+			var at = 0;
+			foreach (System.Text.RegularExpressions.Match m in Tag.Matches(html))
+			{
+				add(html.Substring(at, m.Index - at));
+				at = m.Index + m.Length;
+				var name = m.Groups[2].Value.ToLowerInvariant();
+				var tagStyle = name == "b" ? FontStyle.Bold : name == "i" ? FontStyle.Italic : name == "u" || name == "a" || name == "href" ? FontStyle.Underline : FontStyle.Regular;
+				if (name == "br") add("\n");
+				else style = m.Groups[1].Length > 0 ? style & ~tagStyle : style | tagStyle;
+			}
+			add(html.Substring(at));
+			return lines;
+		}
+
+		/// <summary>Lays the text out in the bounds (a width of 0 does not wrap), draws it when a brush is given, and returns its size.</summary>
+		internal static SizeF Draw(Graphics g, string html, Font font, Brush brush, RectangleF bounds, StringFormat format)
+		{
+			var width = bounds.Width > 0 ? bounds.Width : float.MaxValue;
+			var run = new StringFormat(StringFormat.GenericTypographic) { FormatFlags = StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap };
+			var layout = new List<Action<float>>();
+			var fonts = new List<Font>();
+			Func<FontStyle, Font> styled = style => { var f = new Font(font, font.Style | style); fonts.Add(f); return f; };
+			float height = 0, widest = 0;
+			foreach (var line in GetLines(html))
+			{
+				var top = height;
+				if (line.Count <= 1 || line.TrueForAll(r => r.Value == line[0].Value))
+				{
+					var text = string.Concat(line.ConvertAll(r => r.Key));
+					var f = styled(line.Count == 0 ? FontStyle.Regular : line[0].Value);
+					var size = width == float.MaxValue ? g.MeasureString(text, f, PointF.Empty, format) : g.MeasureString(text, f, (int)width, format);
+					size.Height = Math.Max(size.Height, f.Height);
+					layout.Add(y => g.DrawString(text, f, brush, new RectangleF(bounds.X, y + top, bounds.Width > 0 ? bounds.Width : size.Width, size.Height), new StringFormat(format) { LineAlignment = StringAlignment.Near }));
+					height += size.Height; widest = Math.Max(widest, size.Width);
+					continue;
+				}
+				float x = 0, lineHeight = 0;
+				foreach (var r in line)
+				{
+					var f = styled(r.Value);
+					var left = x;
+					x += g.MeasureString(r.Key, f, PointF.Empty, run).Width;
+					lineHeight = Math.Max(lineHeight, f.Height);
+					layout.Add(y => g.DrawString(r.Key, f, brush, bounds.X + left, y + top, run));
+				}
+				height += lineHeight; widest = Math.Max(widest, x);
+			}
+			var start = format.LineAlignment == StringAlignment.Center ? bounds.Y + (bounds.Height - height) / 2 : format.LineAlignment == StringAlignment.Far ? bounds.Bottom - height : bounds.Y;
+			if (brush != null) foreach (var draw in layout) draw(start);
+			fonts.ForEach(f => f.Dispose());
+			return new SizeF(widest, height);
+		}
+	}
+
 	/// <summary>Tints images towards one colour (a colour matrix on the image attributes).</summary>
 	public static class ImageColorizer
 	{

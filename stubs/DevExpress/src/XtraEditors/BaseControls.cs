@@ -120,9 +120,18 @@ namespace DevExpress.XtraEditors
 			using (var g = CreateGraphics())
 			{
 				var width = autoSizeMode == LabelAutoSizeMode.Vertical ? Width - Padding.Horizontal : 0;
-				var s = Size.Ceiling(Appearance.CalcTextSize(g, string.IsNullOrEmpty(Text) ? " " : Text, width));
+				var text = string.IsNullOrEmpty(Text) ? " " : Text;
+				var s = Size.Ceiling(AllowHtmlString ? HtmlText.Draw(g, text, Appearance.Font, null, new RectangleF(0, 0, width, 0), GetTextFormat(Appearance)) : Appearance.CalcTextSize(g, text, width));
 				return new Size(autoSizeMode == LabelAutoSizeMode.Vertical ? Width : s.Width + Padding.Horizontal, s.Height + Padding.Vertical);
 			}
+		}
+		/// <summary>The format the text is drawn with: cut with an ellipsis when AutoEllipsis, wrapped when the label grows downwards.</summary>
+		internal StringFormat GetTextFormat(AppearanceObject appearance)
+		{
+			var f = appearance.GetStringFormat();
+			if (AutoEllipsis) f.Trimming = StringTrimming.EllipsisCharacter;
+			if (autoSizeMode == LabelAutoSizeMode.Vertical) f.FormatFlags &= ~StringFormatFlags.NoWrap;
+			return f;
 		}
 		void AdjustSize()
 		{

@@ -52,7 +52,7 @@ namespace DevExpress.XtraEditors.Drawing
 		}
 	}
 
-	/// <summary>Draws a label's text (plain; the stand-in reads no HTML markup).</summary>
+	/// <summary>Draws a label's text: a mnemonic underlined, or with AllowHtmlString without its tags (bold where they say).</summary>
 	public class LabelControlObjectPainter : ObjectPainter
 	{
 		public override void DrawObject(ObjectInfoArgs e)
@@ -65,12 +65,15 @@ namespace DevExpress.XtraEditors.Drawing
 		protected virtual void DrawSimpleString(LabelInfoArgs le)
 		{
 			var a = le.PaintAppearance;
-			var f = a.GetStringFormat();
-			if (le.ViewInfo.OwnerControl.AutoEllipsis) f.Trimming = StringTrimming.EllipsisCharacter;
-			if (le.ViewInfo.OwnerControl.AutoSizeMode == LabelAutoSizeMode.Vertical) f.FormatFlags &= ~StringFormatFlags.NoWrap;
+			var f = le.ViewInfo.OwnerControl.GetTextFormat(a);
+			f.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
 			le.Cache.DrawString(le.Text, a.Font, a.GetForeBrush(le.Cache), le.TextRect, f);
 		}
-		protected virtual void DrawHtmlString(LabelInfoArgs le) { DrawSimpleString(le); }
+		protected virtual void DrawHtmlString(LabelInfoArgs le)
+		{
+			var a = le.PaintAppearance;
+			HtmlText.Draw(le.Graphics, le.Text, a.Font, a.GetForeBrush(le.Cache), le.TextRect, le.ViewInfo.OwnerControl.GetTextFormat(a));
+		}
 	}
 	public class LabelControlSkinObjectPainter : LabelControlObjectPainter
 	{
@@ -152,6 +155,7 @@ namespace DevExpress.XtraEditors.Drawing
 				{
 					var a = GetStyle(e);
 					var f = a.GetStringFormat();
+					f.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
 					if (a.TextOptions.HAlignment == HorzAlignment.Default) f.Alignment = StringAlignment.Center;
 					var arrow = e.DrawDropDownArrow ? CalcDropDownArrowSize(e).Width + 6 : 0;
 					var tr = Rectangle.FromLTRB(r.Left, r.Top, r.Right - arrow, r.Bottom);

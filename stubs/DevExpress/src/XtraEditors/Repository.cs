@@ -356,7 +356,7 @@ namespace DevExpress.XtraEditors.Repository
 
 	public class RepositoryItemCheckEdit : RepositoryItem
 	{
-		/// <summary>Whether the caption may hold HTML tags (a drawing setting the stand-in keeps).</summary>
+		/// <summary>Whether the caption may hold HTML tags: drawn without them, bold where they say.</summary>
 		public DevExpress.Utils.DefaultBoolean AllowHtmlDraw { get; set; }
 		string caption = "Check";
 		public override string EditorTypeName { get { return "CheckEdit"; } }
