@@ -228,7 +228,14 @@ namespace DevExpress.XtraTreeList
 		public bool SelectNodesOnRightClick { get; set; }
 	}
 	public class TreeListOptionsMenu { public bool ShowAutoFilterRowItem { get; set; } = true; public bool EnableNodeMenu { get; set; } = true; public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; }
-	public class TreeListOptionsDragAndDrop { public DragNodesMode DragNodesMode { get; set; } public DropNodesMode DropNodesMode { get; set; } }
+	public class TreeListOptionsDragAndDrop
+	{
+		DragNodesMode dragNodesMode;
+		internal Control Owner { get; set; }
+		/// <summary>A tree whose nodes can be dragged also takes drops, so that its drag handlers run.</summary>
+		public DragNodesMode DragNodesMode { get { return dragNodesMode; } set { dragNodesMode = value; if (Owner != null) Owner.AllowDrop = value != DragNodesMode.None; } }
+		public DropNodesMode DropNodesMode { get; set; }
+	}
 	public enum DragNodesMode { None, Single, Multiple }
 
 	public class TreeListAppearanceCollection
@@ -295,7 +302,8 @@ namespace DevExpress.XtraTreeList
 	{
 		TreeListViewInfo viewInfo;
 		TreeListPainter painter;
-		TreeListNode focusedNode;
+		TreeListNode focusedNode, dragNode;
+		Point dragStart;
 		int topVisibleNodeIndex, updateCount, nextId;
 		readonly VScrollBar vscroll = new VScrollBar { Dock = DockStyle.Right, Visible = false };
 		readonly DevExpress.XtraTreeList.Scrolling.ScrollInfo scrollInfo = new DevExpress.XtraTreeList.Scrolling.ScrollInfo();
@@ -306,6 +314,7 @@ namespace DevExpress.XtraTreeList
 			Columns = new TreeListColumnCollection(this);
 			Selection = new TreeListMultiSelection(this);
 			NodesIterator = new TreeListNodesIterator(this);
+			OptionsDragAndDrop = new TreeListOptionsDragAndDrop { Owner = this };
 			SetStyle(ControlStyles.Selectable, true);
 			vscroll.Scroll += (s, e) => { topVisibleNodeIndex = vscroll.Value; Invalidate(); };
 			Controls.Add(vscroll);
@@ -320,7 +329,7 @@ namespace DevExpress.XtraTreeList
 		public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
 		public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
 		public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
-		public TreeListOptionsDragAndDrop OptionsDragAndDrop { get; } = new TreeListOptionsDragAndDrop();
+		public TreeListOptionsDragAndDrop OptionsDragAndDrop { get; }
 		public object SelectImageList { get; set; }
 		public object StateImageList { get; set; }
 		public int RowHeight { get; set; } = -1;
@@ -456,7 +465,7 @@ namespace DevExpress.XtraTreeList
 		public event CalcNodeDragImageIndexEventHandler CalcNodeDragImageIndex;
 		public event GetSelectImageEventHandler GetSelectImage;
 		internal int GetSelectImageCore(TreeListNode node, bool focused, int index) { if (GetSelectImage == null) return index; var e = new GetSelectImageEventArgs(node, focused, index); GetSelectImage(this, e); return e.NodeImageIndex; }
-		// Rows of the stand-in are all RowHeight high and it starts no node drags, so these two are not raised.
+		// Rows of the stand-in are all RowHeight high, so this is not raised.
 		public event CalcNodeHeightEventHandler CalcNodeHeight;
 		public event BeforeDragNodeEventHandler BeforeDragNode;
 		protected virtual void RaiseBeforeDragNode(BeforeDragNodeEventArgs e) { if (BeforeDragNode != null) BeforeDragNode(this, e); }
@@ -583,7 +592,23 @@ namespace DevExpress.XtraTreeList
 			if (e.Button == MouseButtons.Right && PopupMenuShowing != null) PopupMenuShowing(this, new PopupMenuShowingEventArgs(e.Location, hi));
 			if (OptionsSelection.MultiSelect && (ModifierKeys & Keys.Control) != 0) { Selection.AddRemove(hi.Node); focusedNode = hi.Node; Invalidate(); }
 			else FocusedNode = hi.Node;
+			if (e.Button == MouseButtons.Left && OptionsDragAndDrop.DragNodesMode != DragNodesMode.None) { dragNode = hi.Node; dragStart = e.Location; }
 		}
+		/// <summary>A node pressed and moved past the drag size is dragged (as data of type TreeListNode) unless BeforeDragNode says no.</summary>
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			base.OnMouseMove(e);
+			var node = dragNode;
+			if (node == null || e.Button != MouseButtons.Left || Math.Abs(e.X - dragStart.X) <= SystemInformation.DragSize.Width / 2 && Math.Abs(e.Y - dragStart.Y) <= SystemInformation.DragSize.Height / 2) return;
+			dragNode = null;
+			var before = new BeforeDragNodeEventArgs(node, OptionsDragAndDrop.DragNodesMode == DragNodesMode.Multiple ? Selection.ToList() : new List<TreeListNode> { node });
+			RaiseBeforeDragNode(before);
+			if (!before.CanDrag) return;
+			var data = new DataObject();
+			data.SetData(typeof(TreeListNode), node);
+			DoDragDrop(data, DragDropEffects.Move | DragDropEffects.Copy);
+		}
+		protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); dragNode = null; }
 		protected override void OnMouseDoubleClick(MouseEventArgs e)
 		{
 			base.OnMouseDoubleClick(e);

@@ -20,19 +20,31 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 		/// <summary>
 		/// Puts every field where its <see cref="WebStyleFieldDefinitionBase.Parent"/> names: a
 		/// field without a parent at the style's top level, the others in their group, each list
-		/// keeping the order the fields had (after the editor moved fields between groups).
+		/// in the order of the fields' <see cref="WebStyleFieldDefinitionBase.OrderPosition"/> (which
+		/// the editor's tree sets when a field is dragged), numbered again from 0.
 		/// </summary>
 		public void EnsureOrderPositions()
 		{
 			var all = _fieldDefinitions.GetAllFlat();
 			var groups = all.OfType<WebStyleFieldDefinitionStyleGroup>().ToList();
 
-			_fieldDefinitions = all.Where(f => f.Parent == null || !groups.Contains(f.Parent)).ToList();
+			_fieldDefinitions = inOrder(all.Where(f => f.Parent == null || !groups.Contains(f.Parent)));
 			_fieldDefinitions.ForEach(f => f.Parent = null);
 			foreach (var group in groups)
 			{
-				group.Children = all.Where(f => ReferenceEquals(f.Parent, group)).ToList();
+				group.Children = inOrder(all.Where(f => ReferenceEquals(f.Parent, group)));
 			}
+		}
+
+		private static List<WebStyleFieldDefinitionBase> inOrder(IEnumerable<WebStyleFieldDefinitionBase> fields)
+		{
+			var list = fields.OrderBy(f => f.OrderPosition).ToList();
+			for (var i = 0; i < list.Count; i++)
+			{
+				list[i].OrderPosition = i;
+			}
+
+			return list;
 		}
 
 		/// <summary>

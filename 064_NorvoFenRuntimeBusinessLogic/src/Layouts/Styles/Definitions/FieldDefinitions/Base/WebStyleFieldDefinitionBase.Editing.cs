@@ -9,8 +9,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitionsGridProvider.Base;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 
-	public partial class WebStyleFieldDefinitionBase
+	public partial class WebStyleFieldDefinitionBase : ZetaAsync.IOrderPosition
 	{
+		/// <summary>The field's place among its siblings in the style editor's tree; the style orders its lists by it.</summary>
+		[JsonIgnore]
+		public int OrderPosition { get; set; }
+
+		/// <summary>The place is kept in the order of the style's lists, which the style stores as a whole.</summary>
+		public void StoreOrderPosition(ZetaAsync.OrderPositionStoreInformation information)
+		{
+		}
+
 		/// <summary>What the style editor's property grid shows of the field; editing it changes the field.</summary>
 		[JsonIgnore]
 		public StyleFieldDefinitionPropertyGridProviderBase PropertyGridProvider => new StyleFieldDefinitionPropertyGridProviderBase(this);
