@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.Main.AppHost;
@@ -424,15 +425,8 @@ namespace NorvoFen.Tests.MainProgram
 			page.Name = "Kontakt";
 			page.Store();
 
-			// The main window's page tree, with the project's pages and the first one selected.
-			var context = new MainApplicationContext();
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
-			using (var mainForm = new MainForm())
+			withPageTree(pages =>
 			{
-				context.MainForm = mainForm;
-				var pages = mainForm.PageTreeControl;
-				pages.SetHeader(new Panel());
-				pages.Refill();
 				Assert.Equal("Kontakt", pages.TreeView.SelectedPage.Name);
 
 				// The user answers each "copied" notice; the next right-click reads the clipboard again.
@@ -449,10 +443,57 @@ namespace NorvoFen.Tests.MainProgram
 				finally
 				{
 					Application.Idle -= idle;
+				}
+			});
+		}
+
+		/// <summary>The main window's page tree, with the project's pages and the first one selected.</summary>
+		private static void withPageTree(Action<MainPageTreeUserControl> act)
+		{
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			using (var mainForm = new MainForm())
+			{
+				context.MainForm = mainForm;
+				mainForm.PageTreeControl.SetHeader(new Panel());
+				mainForm.PageTreeControl.Refill();
+				try
+				{
+					act(mainForm.PageTreeControl);
+				}
+				finally
+				{
 					// The dialogs of the tests after this one find no closed main window.
 					context.MainForm = null;
 				}
 			}
+		}
+
+		[Fact]
+		public void APageDroppedInTheMainWindowsPageTreeIsStoredUnderItsNewParentAndPlace()
+		{
+			var pages = new[] { "Alpha", "Beta", "Gamma" }.Select(name =>
+			{
+				var page = _project.PageManager.FactorNewPage();
+				page.Name = name;
+				page.Store();
+				return page;
+			}).ToArray();
+
+			withPageTree(tree =>
+			{
+				// The user drags Gamma before Alpha, then Beta onto Alpha (as the tree's drop hands it to the target's node tag).
+				Action<int, int, ExtendedTreeDropOperationType> drop = (source, target, op) =>
+				{
+					var targetTag = tree.TreeView.GetNodeByPage(pages[target]).Tag;
+					targetTag.GetType().GetMethod("HandleDropOntoMe").Invoke(targetTag, new[] { tree.TreeView.GetNodeByPage(pages[source]).Tag, op });
+				};
+				drop(2, 0, ExtendedTreeDropOperationType.Before);
+				drop(1, 0, ExtendedTreeDropOperationType.IntoBefore);
+			});
+
+			Assert.Equal(new[] { "Gamma", "Alpha" }, _project.PageManager.GetPageChildPages(pages[0].ParentPage).Select(p => p.Name));
+			Assert.Equal(new[] { "Beta" }, _project.PageManager.GetPageChildPages(pages[0]).Select(p => p.Name));
 		}
 
 		[Fact]
