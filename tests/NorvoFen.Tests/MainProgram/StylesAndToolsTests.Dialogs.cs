@@ -1,23 +1,28 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Alerter;
+using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit;
 using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Assets.Images.GenericSelection;
 using NorvoFen.Main.Backup;
 using NorvoFen.Main.BuildPublish.StatusIndicator;
 using NorvoFen.Main.BuildPublish.UserInformation;
 using NorvoFen.Main.Pages.Add;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using Xunit;
 
 namespace NorvoFen.Tests.MainProgram
 {
 	/// <summary>
 	/// Dialogs and their controls as a user meets them: a failed check keeps the add-page dialog open, the backup interval
-	/// takes a typed number, the publish alert closes by itself, the error dialog closes on OK.
+	/// takes a typed number, the publish alert closes by itself, the error dialog closes on OK, the picture browser lists a
+	/// picture made while it is open.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
 	{
@@ -133,6 +138,39 @@ namespace NorvoFen.Tests.MainProgram
 
 				Assert.True(error.IsDisposed || !error.Visible);
 			}
+		}
+
+		[Fact]
+		public void APictureMadeWhileThePictureBrowserIsOpenIsListedAndTaken()
+		{
+			// As a Bild article's Bild → Auswählen opens the browser on the last folder: the user makes a picture there, picks it
+			// from the list and clicks OK.
+			var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "bilder-" + Guid.NewGuid().ToString("N"))).FullName;
+			PersistanceHelper.SaveValue("QuickImportImage-LastFolderPath", folder);
+			// Opened with no main window (an earlier test's one is closed).
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			var ticks = 0;
+			var user = new Timer { Interval = 200 };
+			user.Tick += (s, e) =>
+			{
+				var form = Application.OpenForms.OfType<GenericImageSelectionForm>().FirstOrDefault(f => f.Visible);
+				if (form == null) return;
+				var list = all<ListView>(form).Single();
+				if (ticks++ == 0) using (var picture = new System.Drawing.Bitmap(40, 30)) picture.Save(Path.Combine(folder, "foto.png"));
+				else if (list.Items.Count > 0 || ticks > 50)
+				{
+					user.Dispose();
+					if (list.Items.Count > 0) list.Items[0].Selected = true;
+					((MySimpleButton)field(form, "buttonOK")).PerformClick();
+					if (form.Visible) form.Close();
+				}
+			};
+			user.Start();
+			var helper = typeof(GenericImageSelectionForm).Assembly.GetType("NorvoFen.Main.Assets.Images.Other.AssetManagementImagesUIHelper");
+			var asset = (WebImageAsset)helper.GetMethods().Single(m => m.Name == "QuickImportImageNew" && m.GetParameters()[0].ParameterType == typeof(bool)).Invoke(null, new object[] { true, null });
+			Directory.Delete(folder, true);
+
+			Assert.Equal("foto", asset?.Name);
 		}
 
 		private static T ancestor<T>(Control control) where T : Control

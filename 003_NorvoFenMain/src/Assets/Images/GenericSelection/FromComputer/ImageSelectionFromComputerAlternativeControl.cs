@@ -36,9 +36,19 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromComputer
         private ColumnHeader sizeColumnHeader;
         private ColumnHeader modifiedColumnHeader;
 
+        // As in a shell folder view, the list follows the pictures added, changed, renamed or removed in the shown folder.
+        private readonly FileSystemWatcher _folderWatcher = new FileSystemWatcher();
+
         public ImageSelectionFromComputerAlternativeControl()
         {
             InitializeComponent();
+
+            _folderWatcher.SynchronizingObject = this;
+            _folderWatcher.Created += (s, e) => UpdateContent();
+            _folderWatcher.Changed += (s, e) => UpdateContent();
+            _folderWatcher.Deleted += (s, e) => UpdateContent();
+            _folderWatcher.Renamed += (s, e) => UpdateContent();
+            Disposed += (s, e) => _folderWatcher.Dispose();
         }
 
         /// <summary>
@@ -281,6 +291,12 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromComputer
                 {
                     return;
                 }
+
+                if (_folderWatcher.Path != _currentFolderPath)
+                {
+                    _folderWatcher.Path = _currentFolderPath;
+                }
+                _folderWatcher.EnableRaisingEvents = true;
 
                 IEnumerable<FileInfo> files;
                 try
