@@ -20,6 +20,9 @@ namespace NorvoFen.Main.BuildPublish.Central.BackgroundImplementations.Base
         /// <summary>Created on first use, in <see cref="CommonOperationItemBase"/>'s Run of the derived job.</summary>
         protected NonVisualBuildPublishPerformer Performer => _performer ?? (_performer = new NonVisualBuildPublishPerformer(this));
 
+        /// <summary>The performer goes on after Run has returned and reports its end to this item.</summary>
+        protected override bool FinishesAfterRun => true;
+
         /// <summary>Asks the running performer to stop; nothing happens before the job has started.</summary>
         protected override void NotifyWantCancel(string reason)
         {

@@ -22,6 +22,9 @@ namespace NorvoFen.Main.BuildPublish.Central.BackgroundImplementations.Base
         }
 
         protected abstract void Run();
+
+        /// <summary>Whether the work goes on after Run has returned and reports its end itself (a build or publish in its performer).</summary>
+        protected virtual bool FinishesAfterRun => false;
         protected abstract void NotifyWantCancel(string reason);
 
         string INonVisualBuildPublishPerformerClient.GetUniqueContentID() => GetUniqueContentID();
@@ -42,9 +45,9 @@ namespace NorvoFen.Main.BuildPublish.Central.BackgroundImplementations.Base
             {
                 this.NotifyStarted();
                 this.Run();
-                // A build or publish goes on in its performer after Run has returned: the host is told that Run has ended, the
-                // caller's action waits for the performer's end.
-                if (this is BuildOrPublishOperationItemBase) _performerHost.NotifySuccessfullyFinished(null); else ((INonVisualBuildPublishPerformerHost)this).NotifySuccessfullyFinished(null);
+                // The host is told that Run has ended; where the work goes on after it, the caller's action waits for its end.
+                if (FinishesAfterRun) _performerHost.NotifySuccessfullyFinished(null);
+                else ((INonVisualBuildPublishPerformerHost)this).NotifySuccessfullyFinished(null);
             }
             catch (Exception exception)
             {
