@@ -29,7 +29,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	/// <summary>The build as 003's build jobs run it: pages and the project's files go into the output folder.</summary>
 	public class RenderingBuildTests
 	{
-		private static List<string> build(SchedulerProject site)
+		internal static List<string> build(SchedulerProject site)
 		{
 			var info = new BuildParameterInfo(site.Project, StoreInformation.All, false, null);
 			info.AutoConfigureForBuild(site, ProgressGuiMode.Complete);
@@ -41,7 +41,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		}
 
 		/// <summary>An article of the shipped layout's widget on the page's content area, with the values its dialog stores.</summary>
-		private static WebArticle addWidget(SchedulerProject site, WebPage page, string styleName, params (string Name, object Value)[] values)
+		internal static WebArticle addWidget(SchedulerProject site, WebPage page, string styleName, params (string Name, object Value)[] values)
 		{
 			var article = site.Project.ArticleManager.GetArticles(page, true).First();
 			var widget = new WebArticle(page)
@@ -69,7 +69,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			return image;
 		}
 
-		private static string builtPage(SchedulerProject site, WebPage page)
+		internal static string builtPage(SchedulerProject site, WebPage page)
 		{
 			return File.ReadAllText(Path.Combine(RenderEngine.GetOutputFolderPath(site.Project).FullName, RenderEngine.GetPageFileRelativePath(page)));
 		}

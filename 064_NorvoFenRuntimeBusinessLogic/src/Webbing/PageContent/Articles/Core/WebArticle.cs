@@ -231,6 +231,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 			}
 			else
 			{
+				// An article moved from another page changes the page it was stored on, too.
+				var storedPageID = WebProject.ArticleManager.GetArticleByID(ID)?.PageID ?? 0;
+				if (storedPageID != PageID)
+				{
+					WebProject.DependencyManager.SetPageDirty(WebProject.PageManager.GetPageByID(storedPageID), storeInformation, @"An article of the page was moved to another page.", WebDependencyManager.MenuCacheRelevance.Independent);
+				}
+
 				parameters[@"@ID"] = ID;
 				querier.ExecuteNonQuery(
 					@"UPDATE [PageItem] SET [ObjectID]=@ObjectID, [PageID]=@PageID, [ParagraphID]=@ParagraphID,
