@@ -32,5 +32,23 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				Assert.Contains("Hello <b>world</b>", RenderingBuildTests.builtPage(site, about));
 			}
 		}
+
+		[Fact]
+		public void BuildWritesThePagesInTheProjectsEncodingAndNamesItInTheirCharset()
+		{
+			using (var site = new SchedulerProject())
+			{
+				site.AddPage(WebPageManager.FactorNewPage(site.Home), "Über", "Grüße");
+				site.Project.SettingsGeneral.RawWrittenTextFileEncoding = "iso-8859-1";
+				RenderingBuildTests.build(site);
+
+				var page = site.Project.PageManager.GetPageChildPages(site.Home, PageActiveMode.All, PageVisibleMode.All).Single();
+				var bytes = File.ReadAllBytes(Path.Combine(RenderEngine.GetOutputFolderPath(site.Project).FullName, RenderEngine.GetPageFileRelativePath(page)));
+				var html = Encoding.GetEncoding("iso-8859-1").GetString(bytes);
+				Assert.Contains("Grüße", html);
+				Assert.Contains(@"<meta charset=""iso-8859-1"" />", html);
+				Assert.Equal(html.Length, bytes.Length);
+			}
+		}
 	}
 }

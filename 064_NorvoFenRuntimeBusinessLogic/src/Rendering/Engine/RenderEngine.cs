@@ -7,6 +7,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	using System.Text;
 	using System.Web;
 	using EltaTor.Common;
+	using EltaTor.Common.IO.Compression;
 	using EltaTor.Logging;
 	using NorvoFen.RuntimeBusinessLogic.BuildPublish;
 	using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
@@ -107,8 +108,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				var relativePath = GetPageFileRelativePath(page);
 				var file = new ZlpFileInfo(ZlpPathHelper.Combine(output.FullName, relativePath));
 				file.Directory.Create();
-				File.WriteAllText(file.FullName, compress(project, RenderPageFromTemplate(project, page) ?? renderPage(project, page)),
-					new UTF8Encoding(project.SettingsGeneral.WriteTextFilesWithBomIfApplicable));
+				UnicodeString.WriteTextFile(file, compress(project, RenderPageFromTemplate(project, page) ?? renderPage(project, page)),
+					Encoding.GetEncoding(project.SettingsGeneral.RawWrittenTextFileEncoding), project.SettingsGeneral.WriteTextFilesWithBomIfApplicable, UnicodeString.HtmlCharSetChange.Change);
 				project.PageManager.StorePageBuildState(page, PageBuildState.NoBuildRequired,
 					parameters.StoreInformation?.OutputFlavor == OutputFlavor.Preview ? parameters.StoreInformation : new StoreInformation(OutputFlavor.Output));
 				written.Add(relativePath.Replace('\\', '/'));
