@@ -50,5 +50,20 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				Assert.Equal(html.Length, bytes.Length);
 			}
 		}
+
+		[Fact]
+		public void APictureWithoutHeadlineWritesNoEmptyHeadline()
+		{
+			using (var site = new SchedulerProject())
+			{
+				// The picture dialog has no headline field.
+				RenderingBuildTests.addWidget(site, site.Home, "Image", ("caption", "Torte"));
+				RenderingBuildTests.build(site);
+
+				var html = RenderingBuildTests.builtPage(site, site.Home);
+				Assert.Matches(@"<figure class=""image"">\s*<img ", html);
+				Assert.DoesNotContain("<h2></h2>", html);
+			}
+		}
 	}
 }
