@@ -119,9 +119,15 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
                 try
                 {
                     _performerEnded.Reset();
-                    _current.Client.Run();
-                    // A build or publish goes on in its performer after Run has returned: the next operation waits for its end.
-                    if (_current.Client is Central.BackgroundImplementations.Base.BuildOrPublishOperationItemBase) _performerEnded.Wait();
+                    // A build or publish starts its performer on the UI thread, where the performer's worker reports its end (and the caller's actions run);
+                    // it goes on after Run has returned: the next operation waits for its end.
+                    var client = _current.Client;
+                    if (client is Central.BackgroundImplementations.Base.BuildOrPublishOperationItemBase)
+                    {
+                        MainHost.Instance.ApplicationContext.MainForm.SyncOrAsyncInvoke(AsyncMode.Synchronous, client.Run);
+                        _performerEnded.Wait();
+                    }
+                    else client.Run();
                 }
                 catch (Exception x)
                 {

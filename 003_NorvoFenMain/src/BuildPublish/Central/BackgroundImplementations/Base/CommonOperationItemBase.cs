@@ -23,7 +23,7 @@ namespace NorvoFen.Main.BuildPublish.Central.BackgroundImplementations.Base
 
         protected abstract void Run();
 
-        /// <summary>Whether the work goes on after Run has returned and reports its end itself (a build or publish in its performer).</summary>
+        /// <summary>Whether the work goes on after Run has returned and reports its start and end itself (a build or publish in its performer).</summary>
         protected virtual bool FinishesAfterRun => false;
         protected abstract void NotifyWantCancel(string reason);
 
@@ -43,11 +43,10 @@ namespace NorvoFen.Main.BuildPublish.Central.BackgroundImplementations.Base
         {
             try
             {
-                this.NotifyStarted();
+                // Where a performer goes on after Run, it reports its start and end to this item itself.
+                if (!FinishesAfterRun) this.NotifyStarted();
                 this.Run();
-                // The host is told that Run has ended; where the work goes on after it, the caller's action waits for its end.
-                if (FinishesAfterRun) _performerHost.NotifySuccessfullyFinished(null);
-                else ((INonVisualBuildPublishPerformerHost)this).NotifySuccessfullyFinished(null);
+                if (!FinishesAfterRun) ((INonVisualBuildPublishPerformerHost)this).NotifySuccessfullyFinished(null);
             }
             catch (Exception exception)
             {

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using NorvoFen.Main.AppHost;
+using NorvoFen.Main.BuildPublish.Central;
+using NorvoFen.Main.BuildPublish.StatusIndicator;
+using NorvoFen.Main.Main.MainWindow.Core;
+using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
+using Xunit;
+
+namespace NorvoFen.Tests.MainProgram
+{
+	/// <summary>The main window's queue of background builds and publishings, on a project the program's host has open.</summary>
+	[Collection("Skin")]
+	public sealed class BuildPublishQueueTests : IDisposable
+	{
+		private readonly WebProject _project;
+
+		public BuildPublishQueueTests()
+		{
+			StylesAndToolsTests.EnsureHost();
+			var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = "Site " + Guid.NewGuid().ToString("N"), GlobalFolderEnvironment = MainHost.Instance })
+				.ProjectFileOrFolderPath;
+			_project = MainHost.Instance.Project;
+			_project.Load(path);
+		}
+
+		public void Dispose()
+		{
+			var folder = _project.BaseFolderPath.FullName;
+			_project.Close();
+			if (Directory.Exists(folder)) Directory.Delete(folder, true);
+		}
+
+		[Fact]
+		public void AQueuedBuildRunsItsCallersActionsOnceEachOnTheUIThread()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Home";
+			page.Store();
+			var calls = new ConcurrentQueue<string>();
+
+			// As the preview has its page built through the main window's queue: an alert before, the preview shown after (both touch forms).
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			var uiThread = Thread.CurrentThread.ManagedThreadId;
+			using (var form = new MainForm())
+			{
+				var queue = new BuildPublishUIController();
+				typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(form, queue);
+				context.MainForm = form;
+				// The main window is shown: its handle exists, so work can be handed to its thread.
+				Assert.NotEqual(IntPtr.Zero, form.Handle);
+				BuildPublishCentralImplementation.GeneratePage(page, new StoreInformation(OutputFlavor.Preview), false,
+					() => calls.Enqueue("before on UI " + (Thread.CurrentThread.ManagedThreadId == uiThread)),
+					info => calls.Enqueue("after on UI " + (Thread.CurrentThread.ManagedThreadId == uiThread)));
+				for (var until = DateTime.Now.AddSeconds(60); !(queue.IsIdle && calls.Count > 1) && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+				for (var until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+				context.MainForm = null;
+			}
+
+			Assert.Equal(new[] { "before on UI True", "after on UI True" }, calls);
+		}
+	}
+}
