@@ -167,8 +167,7 @@ namespace NorvoFen.Tests.Shop
 				var tree = (TreeList)field(field(form, "categoriesControl"), "categoriesTreeList");
 				Assert.Equal(new[] { "Alle Artikel", "Produkte" }, tree.Nodes.Select(n => n.GetDisplayText(tree.Columns.ColumnByFieldName("Name"))));
 
-				tree.FocusedNode = tree.Nodes[1];
-				Application.DoEvents();
+				// The first category comes chosen, its articles listed without a pick.
 				var grid = (DevExpress.XtraGrid.GridControl)field(field(form, "articlesControl"), "articlesGridControl");
 				Assert.Equal(2, ((IList)grid.DataSource).Count);
 

@@ -689,7 +689,7 @@ namespace DevExpress.XtraTreeList.Nodes
 		public int Level { get { int l = 0; for (var p = ParentNode; p != null; p = p.ParentNode) l++; return l; } }
 		public bool Expanded { get { return ExpandedCore; } set { TreeList.SetExpanded(this, value); } }
 		public bool Focused { get { return TreeList.FocusedNode == this; } set { if (value) TreeList.FocusedNode = this; } }
-		public bool Selected { get { return TreeList.Selection.Contains(this); } set { if (value) TreeList.Selection.Add(this); else TreeList.Selection.Remove(this); } }
+		public bool Selected { get { return TreeList.Selection.Contains(this); } set { if (value && !TreeList.OptionsSelection.MultiSelect) TreeList.FocusedNode = this; else if (value) TreeList.Selection.Add(this); else TreeList.Selection.Remove(this); } }
 		/// <summary>With bound check boxes in virtual mode the data source holds the state (IsCheckState cell values).</summary>
 		bool BoundCheck { get { return TreeList.VirtualData != null && TreeList.OptionsBehavior.AllowBoundCheckBoxesInVirtualMode; } }
 		public CheckState CheckState
