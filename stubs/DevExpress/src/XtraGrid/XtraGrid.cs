@@ -740,10 +740,18 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 		public List<GridCellInfo> Cells { get; } = new List<GridCellInfo>();
 		public List<Rectangle> RowBounds { get; } = new List<Rectangle>();
 		internal int HeaderHeight { get { return View.OptionsView.ShowColumnHeaders ? View.Appearance.HeaderPanel.Font.Height + 8 : 0; } }
-		internal int RowHeightCore { get { return View.RowHeight > 0 ? View.RowHeight : Math.Max(CalcMinColumnRowHeight(), CalcRowHeight(null, 0, 0, -1, 0, 0)); } }
+		internal int RowHeightCore { get { return View.RowHeight > 0 ? View.RowHeight : Math.Max(Math.Max(CalcMinColumnRowHeight(), CalcRowHeight(null, 0, 0, -1, 0, 0)), pictureRowHeight()); } }
 		public virtual int CalcMinColumnRowHeight() { return View.Appearance.Row.Font.Height + 4; }
 		public virtual int CalcRowHeight(Graphics graphics, int rowHandle, int rowVisibleIndex, int min, int level, bool useCache, bool isGroup) { return CalcRowHeight(graphics, rowHandle, min, level, 0, 0); }
 		public virtual int CalcRowHeight(Graphics graphics, int rowHandle, int min, int level, int indentWidth, int dummy) { return View.Appearance.Row.Font.Height + 4 + View.UserCellPadding.Vertical; }
+		/// <summary>With RowAutoHeight the rows are as high as the tallest picture of a picture-edit column (one height for all rows here, from the rows that can show).</summary>
+		int pictureRowHeight()
+		{
+			if (!View.OptionsView.RowAutoHeight) return 0;
+			var cols = View.Columns.Where(c => c.Visible && c.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit).ToList();
+			var shown = Math.Min(View.RowCount - View.TopRowIndex, (View.GridControl?.ClientSize.Height ?? 0) / Math.Max(1, CalcMinColumnRowHeight()) + 1);
+			return cols.Count == 0 ? 0 : Enumerable.Range(View.TopRowIndex, Math.Max(0, shown)).SelectMany(r => cols.Select(c => View.GetRowCellValue(r, c) as Image)).Where(i => i != null).Select(i => i.Height + 4 + View.UserCellPadding.Vertical).DefaultIfEmpty(0).Max();
+		}
 		internal void Calc(Rectangle bounds)
 		{
 			Bounds = bounds; ColumnsInfo.Clear(); Cells.Clear(); RowBounds.Clear();
@@ -833,7 +841,18 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
 			if (!a.BackColor.IsEmpty) e.Cache.FillRectangle(a.BackColor, cell.Bounds);
 			var p = v.UserCellPadding;
 			var r = Rectangle.FromLTRB(cell.Bounds.Left + p.Left + 2, cell.Bounds.Top + p.Top, cell.Bounds.Right - p.Right - 2, cell.Bounds.Bottom - p.Bottom);
-			e.Cache.DrawString(ce.DisplayText, a.Font, a.GetForeBrush(e.Cache), r, new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap });
+			var check = cell.Column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit;
+			if (cell.Column.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit || cell.CellValue is Image)
+			{
+				// A picture edit (also the default editor of a picture value) shows the picture, made smaller to fit the cell.
+				if (!(cell.CellValue is Image img)) return;
+				var f = Math.Min(1f, Math.Min((float)r.Width / img.Width, (float)r.Height / img.Height));
+				int w = (int)(img.Width * f), h = (int)(img.Height * f);
+				e.Cache.Graphics.DrawImage(img, r.X + (r.Width - w) / 2, r.Y + (r.Height - h) / 2, w, h);
+			}
+			// A check edit (also the default editor of a bool value) shows a check box, ticked for its checked value.
+			else if (check != null || cell.CellValue is bool) ControlPaint.DrawCheckBox(e.Cache.Graphics, r.X + (r.Width - 13) / 2, r.Y + (r.Height - 13) / 2, 13, 13, (Equals(cell.CellValue, check?.ValueChecked ?? true) ? ButtonState.Checked : ButtonState.Normal) | ButtonState.Flat);
+			else e.Cache.DrawString(ce.DisplayText, a.Font, a.GetForeBrush(e.Cache), r, new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap });
 		}
 	}
 }
