@@ -212,6 +212,22 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void NewArticleIsLinkedToItsCategoriesOnlyWhenItIsStored()
+		{
+			var ctx = _project.CreateShopContext();
+			var category = storeCategory(ctx, "Tassen", 0);
+			var article = new ShopArticleModel().Initialize(ctx, null);
+			var articles = new ShopArticleController(ctx);
+
+			// The article dialog's categories tab of a new article, before OK or Cancel: nothing is stored yet.
+			articles.SetCategoriesForArticle(article, new[] { category });
+			Assert.Empty(articles.GetAll());
+
+			articles.Store(article);
+			Assert.Equal(category.Id, articles.GetCategoriesForArticle(article.Id.Value).Single().Id);
+		}
+
+		[Fact]
 		public void SettingCategoriesOfArticleKeepsPositionInKeptCategoryAndAppendsToNewOne()
 		{
 			var ctx = _project.CreateShopContext();

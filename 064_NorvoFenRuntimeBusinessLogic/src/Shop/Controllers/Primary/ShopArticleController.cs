@@ -52,6 +52,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 					db.Store(Table, model, model.Id, id => model.Id = id);
 				}
 			}
+			if (model.CategoriesToStore != null) SetCategoriesForArticle(model, model.CategoriesToStore);
+			model.CategoriesToStore = null;
 		}
 
 		public void Delete(ShopArticleModel model)
@@ -207,11 +209,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 
 		/// <summary>
 		/// The article then stands in exactly these categories; positions it has in categories it keeps stay.
-		/// An article not stored yet (a new one) is stored first, so that its links name its id.
+		/// An article not stored yet (a new one) keeps them until it is stored, so that its links name its id.
 		/// </summary>
 		public void SetCategoriesForArticle(ShopArticleModel article, ShopCategoryModel[] categories)
 		{
-			if (article.Id == null) Store(article);
+			if (article.Id == null) { article.CategoriesToStore = categories; return; }
 			var articleId = article.Id.GetValueOrDefault();
 			var categoryIds = categories.Select(c => c.Id.GetValueOrDefault()).ToArray();
 			using (var db = ShopDatabase.Open(_context))

@@ -46,6 +46,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary
 		[JsonIgnore]
 		public ShopArticleAttributeSetModel AttributeSet { get; set; }
 
+		/// <summary>The categories of a new article, linked once it is stored and has its id.</summary>
+		[JsonIgnore]
+		public ShopCategoryModel[] CategoriesToStore { get; set; }
+
 		/// <summary>Forgets the scaled previews of the article's pictures, e.g. after its pictures changed.</summary>
 		public void InvalidateImageCache(IGenericImageCachingContext cachingContext, ShopContext context)
 		{
