@@ -29,7 +29,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	/// <summary>The build as 003's build jobs run it: pages and the project's files go into the output folder.</summary>
 	public class RenderingBuildTests
 	{
-		private static List<string> build(SchedulerProject site)
+		internal static List<string> build(SchedulerProject site)
 		{
 			var info = new BuildParameterInfo(site.Project, StoreInformation.All, false, null);
 			info.AutoConfigureForBuild(site, ProgressGuiMode.Complete);

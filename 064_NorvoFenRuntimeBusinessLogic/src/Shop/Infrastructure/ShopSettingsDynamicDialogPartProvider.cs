@@ -66,6 +66,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure
 				{
 					db.Execute(@"INSERT OR REPLACE INTO [ShopOptionValues] ([Key], [Value]) VALUES (@p0, @p1)", KeyPrefix + pair.Key, pair.Value?.ToString());
 					_storedValues[pair.Key] = pair.Value;
+					db.SetDirty(@"ShopOptionValues");
 				}
 			}
 		}

@@ -127,7 +127,7 @@ CREATE TABLE IF NOT EXISTS [ShopDirtyItems] ([Flavor] TEXT NOT NULL, [Item] TEXT
 				setId(id.Value);
 			}
 			Execute($@"UPDATE [{table}] SET [Data]=@p0 WHERE [Id]=@p1", JsonConvert.SerializeObject(model), id.Value);
-			setDirty(table);
+			SetDirty(table);
 		}
 
 		/// <summary>A new id for a part kept inside another model (an article's variants, options, pictures).</summary>
@@ -140,11 +140,14 @@ CREATE TABLE IF NOT EXISTS [ShopDirtyItems] ([Flavor] TEXT NOT NULL, [Item] TEXT
 		public void Delete(string table, int id)
 		{
 			Execute($@"DELETE FROM [{table}] WHERE [Id]=@p0", id);
-			setDirty(table);
+			SetDirty(table);
 		}
 
-		/// <summary>A model stored or deleted: the next build of a switched-on shop writes its data (or settings) files again.</summary>
-		private void setDirty(string table)
+		/// <summary>
+		/// A model stored or deleted (or a table written directly: texts, options, the articles' places in categories): the
+		/// next build of a switched-on shop writes its data (or settings) files again.
+		/// </summary>
+		public void SetDirty(string table)
 		{
 			new ShopDirtyController(_context, false).SetDirty(OutputFlavor.Output, true,
 				table == ShopSettingsController.Table ? ShopDirtyItem.SettingsImport : ShopDirtyItem.BackDataImport, table);

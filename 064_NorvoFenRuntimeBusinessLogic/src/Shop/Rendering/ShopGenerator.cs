@@ -8,6 +8,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Rendering
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.OptionValues;
 	using ZetaLongPaths;
 
@@ -31,8 +32,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Rendering
 	}
 
 	/// <summary>
-	/// Generates the files the online shop reads its data from (categories, articles, legal entities,
-	/// settings, options and texts) and has the build copy them below "_zpshop/data" of the output.
+	/// Generates the files the online shop reads its data from (categories, articles, legal entities with
+	/// their payment methods and shipment costs, the articles' places in categories, settings, options and texts) and has the build copy them below "_zpshop/data" of the output.
 	/// A shop that is switched off gets none.
 	/// </summary>
 	public class ShopGenerator
@@ -84,8 +85,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Rendering
 		{
 			yield return new KeyValuePair<string, System.Func<object>>(@"settings", () => new ShopSettingsController(context).GetSettings().CoreModel);
 			yield return new KeyValuePair<string, System.Func<object>>(@"legal-entities", () => new ShopLegalEntityController(context).GetAll());
+			// Kept beside the legal entities (their lists are not part of an entity's JSON): the active payment methods, and the
+			// active shipment cost sets with their active price or weight steps, each naming its legal entity or set.
+			System.Func<IEnumerable<ShopShipmentCostSetModel>> sets = () => new ShopLegalEntityController(context).GetAll().SelectMany(e => e.ShipmentCostSets).Where(s => s.IsActive);
+			yield return new KeyValuePair<string, System.Func<object>>(@"payment-methods", () => new ShopLegalEntityController(context).GetAll()
+				.SelectMany(e => e.PaymentMethods).Where(m => m.IsActive).ToList());
+			yield return new KeyValuePair<string, System.Func<object>>(@"shipment-cost-sets", () => sets().ToList());
+			yield return new KeyValuePair<string, System.Func<object>>(@"shipment-costs", () => sets().SelectMany(s => s.ShipmentCosts).Where(c => c.IsActive).ToList());
 			yield return new KeyValuePair<string, System.Func<object>>(@"categories", () => new ShopCategoryController(context).GetAll().Where(c => c.IsActive).ToList());
 			yield return new KeyValuePair<string, System.Func<object>>(@"articles", () => new ShopArticleController(context).GetAll().Where(a => a.IsActive).ToList());
+			// Which article stands in which category, and at which position there.
+			yield return new KeyValuePair<string, System.Func<object>>(@"articles-categories", () => new ShopArticlesCategoriesController(context).GetAll());
 			yield return new KeyValuePair<string, System.Func<object>>(@"options", () => new ShopOptionValueController(context).GetAllOptionValues()
 				.ToDictionary(o => o.Model.Key, o => o.ValueFullIntelli));
 			yield return new KeyValuePair<string, System.Func<object>>(@"texts", () => new ShopTextController(context).GetAll());

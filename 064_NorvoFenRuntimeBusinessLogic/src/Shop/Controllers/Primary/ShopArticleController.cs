@@ -230,6 +230,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 					db.Execute(@"INSERT OR IGNORE INTO [ShopArticlesCategories] ([ArticleId], [CategoryId], [OrderPosition])
 						SELECT @p0, @p1, IFNULL(MAX([OrderPosition]), 0) + 1 FROM [ShopArticlesCategories] WHERE [CategoryId]=@p1", articleId, categoryId);
 				}
+				db.SetDirty(@"ShopArticlesCategories");
 			}
 		}
 
@@ -244,6 +245,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 				{
 					db.Execute(@"INSERT INTO [ShopArticlesCategories] ([ArticleId], [CategoryId], [OrderPosition]) VALUES (@p0, @p1, @p2)", articleIds[i], categoryId, i + 1);
 				}
+				db.SetDirty(@"ShopArticlesCategories");
 			}
 		}
 	}

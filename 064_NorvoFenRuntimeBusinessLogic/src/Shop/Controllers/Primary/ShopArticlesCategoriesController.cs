@@ -30,15 +30,31 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 			{
 				return db.Query(@"SELECT [Id], [ArticleId], [CategoryId], [OrderPosition] FROM [ShopArticlesCategories] WHERE [ArticleId]=@p0 AND [CategoryId]=@p1",
 						article.Id.GetValueOrDefault(), category.Id.GetValueOrDefault())
-					.Select(r => new ShopArticlesCategoriesModel
-					{
-						Id = (int)(long)r[0],
-						ArticleId = (int)(long)r[1],
-						CategoryId = (int)(long)r[2],
-						OrderPosition = (int)(long)r[3]
-					})
+					.Select(toModel)
 					.FirstOrDefault();
 			}
+		}
+
+		/// <summary>All places of articles in categories, by category and position.</summary>
+		public ShopArticlesCategoriesModel[] GetAll()
+		{
+			using (var db = ShopDatabase.Open(_context))
+			{
+				return db.Query(@"SELECT [Id], [ArticleId], [CategoryId], [OrderPosition] FROM [ShopArticlesCategories] ORDER BY [CategoryId], [OrderPosition]")
+					.Select(toModel)
+					.ToArray();
+			}
+		}
+
+		private static ShopArticlesCategoriesModel toModel(object[] r)
+		{
+			return new ShopArticlesCategoriesModel
+			{
+				Id = (int)(long)r[0],
+				ArticleId = (int)(long)r[1],
+				CategoryId = (int)(long)r[2],
+				OrderPosition = (int)(long)r[3]
+			};
 		}
 
 		public void Store(ShopArticlesCategoriesModel model)
@@ -49,6 +65,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 					model.ArticleId, model.CategoryId, model.OrderPosition);
 				model.Id = (int)(long)db.Query(@"SELECT [Id] FROM [ShopArticlesCategories] WHERE [ArticleId]=@p0 AND [CategoryId]=@p1",
 					model.ArticleId, model.CategoryId)[0][0];
+				db.SetDirty(@"ShopArticlesCategories");
 			}
 		}
 

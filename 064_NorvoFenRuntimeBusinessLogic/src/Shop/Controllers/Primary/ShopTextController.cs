@@ -43,6 +43,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 				{
 					db.Execute(@"INSERT INTO [ShopTexts] ([Key], [LanguageCode], [Value]) VALUES (@p0, @p1, @p2)", model.Key, language.LanguageCode, language.Value);
 				}
+				db.SetDirty(@"ShopTexts");
 			}
 		}
 	}

@@ -47,6 +47,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.OptionValues
 				{
 					db.Execute(@"INSERT OR REPLACE INTO [ShopOptionValues] ([Key], [Value]) VALUES (@p0, @p1)", model.Key, model.Value);
 				}
+				db.SetDirty(@"ShopOptionValues");
 			}
 		}
 
