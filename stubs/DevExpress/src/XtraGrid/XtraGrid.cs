@@ -842,16 +842,16 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
 			var p = v.UserCellPadding;
 			var r = Rectangle.FromLTRB(cell.Bounds.Left + p.Left + 2, cell.Bounds.Top + p.Top, cell.Bounds.Right - p.Right - 2, cell.Bounds.Bottom - p.Bottom);
 			var check = cell.Column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit;
-			if (cell.Column.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit || cell.CellValue is Image)
+			if (cell.Column.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit || cell.Column.ColumnEdit == null && cell.CellValue is Image)
 			{
-				// A picture edit (also the default editor of a picture value) shows the picture, made smaller to fit the cell.
+				// A picture edit (also the default editor of a picture value in a column without one) shows the picture, made smaller to fit the cell.
 				if (!(cell.CellValue is Image img)) return;
 				var f = Math.Min(1f, Math.Min((float)r.Width / img.Width, (float)r.Height / img.Height));
 				int w = (int)(img.Width * f), h = (int)(img.Height * f);
 				e.Cache.Graphics.DrawImage(img, r.X + (r.Width - w) / 2, r.Y + (r.Height - h) / 2, w, h);
 			}
-			// A check edit (also the default editor of a bool value) shows a check box, ticked for its checked value.
-			else if (check != null || cell.CellValue is bool) ControlPaint.DrawCheckBox(e.Cache.Graphics, r.X + (r.Width - 13) / 2, r.Y + (r.Height - 13) / 2, 13, 13, (Equals(cell.CellValue, check?.ValueChecked ?? true) ? ButtonState.Checked : ButtonState.Normal) | ButtonState.Flat);
+			// A check edit (also the default editor of a bool value in a column without one) shows a check box, ticked for its checked value.
+			else if (check != null || cell.Column.ColumnEdit == null && cell.CellValue is bool) ControlPaint.DrawCheckBox(e.Cache.Graphics, r.X + (r.Width - 13) / 2, r.Y + (r.Height - 13) / 2, 13, 13, (Equals(cell.CellValue, check?.ValueChecked ?? true) ? ButtonState.Checked : ButtonState.Normal) | ButtonState.Flat);
 			else e.Cache.DrawString(ce.DisplayText, a.Font, a.GetForeBrush(e.Cache), r, new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap });
 		}
 	}
