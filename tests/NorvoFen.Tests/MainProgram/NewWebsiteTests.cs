@@ -98,14 +98,17 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
-		public void ImportedPictureAndLinksBetweenThePagesPointAtTheProjectsImageAndPagesInTheBuild()
+		public void ImportedPagesAtTheMenusLevelWithHeadingsPictureFileAndLinksPointingAtTheProjectsInTheBuild()
 		{
 			var template = ProjectTemplateSelectionController.GetImportBoilerplateProjectTemplate(
 				new FolderScopeSearchHelper(new FolderScopeSearchContext(this, null, null, null)).GetFolders(FolderKind.ProjectTemplates, FolderSortOrder.PerScope), true);
+			const string menu = "<ul><li><a href=\"index.html\">Start</a></li><li><a href=\"pflanzen.html\">Pflanzen</a></li><li><a href=\"kontakt.html\">Kontakt</a></li></ul>";
 			using (var site = new SiteFolder(new Dictionary<string, string>
 			{
-				["index.html"] = SiteFolder.Page("<title>Start</title>", "<p>Unsere <a href=\"pflanzen.html\">Pflanzen</a></p><p><img src=\"img/blume.png\"></p>"),
-				["pflanzen.html"] = SiteFolder.Page("<title>Pflanzen</title>", "<p>Zur <a href=\"index.html\">Startseite</a></p>")
+				["index.html"] = SiteFolder.Page("<title>Start</title>", menu + "<h1>Willkommen</h1><p>Unsere <a href=\"pflanzen.html\">Pflanzen</a>, der <a href=\"docs/katalog.pdf\">Katalog</a></p><p><img src=\"img/blume.png\"></p>"),
+				["pflanzen.html"] = SiteFolder.Page("<title>Pflanzen</title>", menu + "<p>Zur <a href=\"index.html\">Startseite</a></p>"),
+				["kontakt.html"] = SiteFolder.Page("<title>Kontakt</title>", menu + "<p>Gartenweg 1</p>"),
+				["docs/katalog.pdf"] = "%PDF-1.4"
 			}))
 			{
 				Directory.CreateDirectory(Path.Combine(site.Path, "img"));
@@ -129,6 +132,11 @@ namespace NorvoFen.Tests.MainProgram
 				Assert.True(File.Exists(Path.Combine(output, image)));
 				Assert.Contains("href=\"" + RenderEngine.GetPageFileRelativePath(pages["Pflanzen"]) + "\"", start);
 				Assert.Contains("href=\"" + RenderEngine.GetPageFileRelativePath(pages["Start"]) + "\">Startseite", File.ReadAllText(Path.Combine(output, RenderEngine.GetPageFileRelativePath(pages["Pflanzen"]))));
+				Assert.Contains("<a href=\"" + RenderEngine.GetPageFileRelativePath(pages["Kontakt"]) + "\">Kontakt</a>", start);
+				Assert.Contains("<h2>Willkommen</h2>", start);
+				var file = project.AssetManager.GetAllFileAssets().Single().CalculateRelativeVirtualOutputFilePath().TrimStart('/');
+				Assert.Contains("href=\"" + file + "\">Katalog", start);
+				Assert.True(File.Exists(Path.Combine(output, file)));
 				project.Close();
 			}
 		}

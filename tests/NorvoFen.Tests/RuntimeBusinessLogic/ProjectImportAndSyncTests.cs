@@ -72,7 +72,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				Assert.Contains(project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All), p => p.Name == "About us");
 				var articles = project.ArticleManager.GetArticles(home, true).OrderBy(a => a.OrderPosition).ToList();
 				Assert.Equal(new[] { "Fresh bread", "Opening hours" }, articles.Select(a => a.Name));
-				Assert.Contains("Every morning.", (string) articles[0].Values["text"]);
+				Assert.Contains("Every morning.", (string) articles[0].Values["Text"]);
 				Assert.Equal(2, new WebProjectStatistics(project).TotalPagesCount);
 			}
 			finally

@@ -161,7 +161,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 		public static string RenderArticleHtml(WebArticle article)
 		{
 			return @"<div id=""" + RenderingHelper.MakeAnchor(article) + @""">" + Environment.NewLine +
-			       (article.Values.TryGetValue(@"text", out var text) ? resolveObjectIDs(article, ConvertHelper.ToString(text, string.Empty), article.Page == null ? string.Empty : getPathToRoot(article.Page)) : string.Empty) + Environment.NewLine +
+			       getArticleValue(article, @"text", article.Page == null ? string.Empty : getPathToRoot(article.Page)) + Environment.NewLine +
 			       @"</div>";
 		}
 

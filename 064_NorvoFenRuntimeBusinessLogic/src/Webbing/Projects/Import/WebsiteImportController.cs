@@ -17,6 +17,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 	using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
@@ -104,13 +106,16 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 	/// <summary>
 	/// Imports an existing website as a new project: the site spider downloads its files, a new
 	/// project is made from the project template, the site importer reads pages, menus and articles
-	/// from the files, and each page becomes a page of the project (in the menu's order) with its
-	/// articles as text articles, and its pictures become images of the project.
+	/// from the files, and each page becomes a page of the project (at the menu's level, in its order)
+	/// with its articles as text articles, and its pictures and linked files become images and files
+	/// of the project.
 	/// </summary>
 	public class WebsiteImportController
 	{
 		private const int Stages = 3;
 		private const string ContentAreaName = @"content";
+		private const string TextArticleStyleName = @"Text";
+		private const string TextField = @"Text";
 
 		public WebProjectImportResult Import(StoreInformation storeInformation, WebProjectImportInformation information)
 		{
@@ -217,10 +222,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 		}
 
 		/// <summary>
-		/// Writes what the site importer read into the (open) project: its pictures as images, the pages
-		/// below the project's first project folder, in the order of the menu (pages not in the menu
-		/// after it), each page's articles as text articles in its content area, their links to the
-		/// imported pages and pictures pointing at the project's ("oid://page/…", "oid://image/…").
+		/// Writes what the site importer read into the (open) project: its pictures as images and its linked
+		/// files as files, the pages below the project's first project folder at the levels and in the
+		/// order of the menu (pages not in the menu below the page the importer found them on), each
+		/// page's articles as text articles in its content area, their links to the imported pages,
+		/// pictures and files pointing at the project's ("oid://page/…", "oid://image/…", "oid://file/…").
 		/// Returns the pages made.
 		/// </summary>
 		public static List<WebPage> WriteToProject(WebProject project, ImportedModel model, StoreInformation storeInformation, Cancelable cancelable)
@@ -231,14 +237,16 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 				.GroupBy(a => a.UniqueImportID).ToDictionary(g => g.Key, g => g.First());
 			var written = new List<WebPage>();
 			var writtenFrom = new List<ImportedPageModel>();
-			var objectIDStrings = importImages(project, model, storeInformation);
+			var objectIDStrings = importResources(project, model, storeInformation);
 			var done = new HashSet<string>();
+			var menuItems = (model.AllMenuItems ?? new ImportedMenuModel[0]).Where(m => m.UniqueImportID != null)
+				.GroupBy(m => m.UniqueImportID).ToDictionary(g => g.Key, g => g.First());
 
-			void writePage(ImportedPageModel imported, WebPage parent)
+			WebPage writePage(ImportedPageModel imported, WebPage parent)
 			{
 				if (!done.Add(imported.UniqueImportID))
 				{
-					return;
+					return null;
 				}
 
 				cancelable?.CheckThrowCancel(imported.Title);
@@ -253,14 +261,25 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 				written.Add(page);
 				writtenFrom.Add(imported);
 				objectIDStrings[imported.UniqueImportID] = page.BuildObjectIDString();
+				return page;
+			}
 
-				foreach (var childId in imported.ChildPageUniqueImportIDs ?? new string[0])
+			void writeMenuItem(string id, WebPage parent)
+			{
+				if (menuItems.TryGetValue(id, out var item))
 				{
-					if (pages.TryGetValue(childId, out var child))
+					var imported = pages.Values.FirstOrDefault(p => p.AbsoluteUrl != null && p.AbsoluteUrl == item.AbsoluteUrl);
+					var page = imported == null ? null : writePage(imported, parent);
+					foreach (var childId in item.ChildItemUniqueImportIDs ?? new string[0])
 					{
-						writePage(child, page);
+						writeMenuItem(childId, page ?? parent);
 					}
 				}
+			}
+
+			foreach (var id in model.RootMenuItemUniqueImportIDs ?? new string[0])
+			{
+				writeMenuItem(id, null);
 			}
 
 			var roots = (model.RootPageUniqueImportIDs ?? new string[0]).Where(pages.ContainsKey).Select(id => pages[id])
@@ -270,6 +289,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 			foreach (var root in roots)
 			{
 				writePage(root, null);
+			}
+
+			for (var i = 0; i < written.Count; i++)
+			{
+				foreach (var childId in writtenFrom[i].ChildPageUniqueImportIDs ?? new string[0])
+				{
+					if (pages.TryGetValue(childId, out var child))
+					{
+						writePage(child, written[i]);
+					}
+				}
 			}
 
 			// The articles once every page has its object ID, so that they can link any of them.
@@ -286,11 +316,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 					var article = new WebArticle(written[i])
 					{
 						Name = importedArticle.Heading,
+						StyleName = TextArticleStyleName,
 						AreaName = ContentAreaName,
 						IsActive = true,
 						OrderPosition = ++order
 					};
-					article.Values[@"text"] = linkText(importedArticle, model, objectIDStrings);
+					article.Values[TextField] = linkText(importedArticle, model, objectIDStrings);
 					article.Store(storeInformation);
 				}
 			}
@@ -300,10 +331,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 
 		/// <summary>
 		/// Imports the site's pictures as images of the project, into its category of automatically
-		/// imported images, as a picture inserted by hand is imported. Returns their object ID strings
-		/// by the pictures' import IDs.
+		/// imported images, as a picture inserted by hand is imported, and the other files that the
+		/// articles link as files of the project, into its first file category, as a file inserted by
+		/// hand is. Returns their object ID strings by the resources' import IDs.
 		/// </summary>
-		private static Dictionary<string, string> importImages(WebProject project, ImportedModel model, StoreInformation storeInformation)
+		private static Dictionary<string, string> importResources(WebProject project, ImportedModel model, StoreInformation storeInformation)
 		{
 			var result = new Dictionary<string, string>();
 			var category = project.AssetManager.GetImageAssetAutoImportedCategory(storeInformation);
@@ -321,6 +353,16 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 				result[resource.UniqueImportID] = asset.BuildObjectIDString();
 			}
 
+			var linked = new HashSet<string>((model.AllArticles ?? new ImportedArticleModel[0]).SelectMany(a => (a.LinkedResourceUniqueImportIDs ?? new string[0]).Concat(a.LinkedOtherUniqueImportIDs ?? new string[0])));
+			foreach (var resource in (model.AllResources ?? new ImportedResourceModel[0])
+				.Where(r => r.UniqueImportID != null && r.Type == @"File" && linked.Contains(r.UniqueImportID) && File.Exists(r.FilePath)))
+			{
+				var file = new WebFileAsset(project);
+				WebFileAssetImportController.PerformFileOperation_Import(file, new ZlpFileInfo(resource.FilePath), project.AssetManager.GetRootAssetCategories(AssetType.File)[0]);
+				file.Store(storeInformation);
+				result[resource.UniqueImportID] = file.BuildObjectIDString();
+			}
+
 			return result;
 		}
 
@@ -330,7 +372,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 		/// </summary>
 		private static string linkText(ImportedArticleModel article, ImportedModel model, Dictionary<string, string> objectIDStrings)
 		{
-			var linked = new HashSet<string>((article.LinkedPageUniqueImportIDs ?? new string[0]).Concat(article.LinkedResourceUniqueImportIDs ?? new string[0]));
+			var linked = new HashSet<string>((article.LinkedPageUniqueImportIDs ?? new string[0]).Concat(article.LinkedResourceUniqueImportIDs ?? new string[0]).Concat(article.LinkedOtherUniqueImportIDs ?? new string[0]));
 			var addresses = (model.AllPages ?? new ImportedPageModel[0]).Select(p => (p.UniqueImportID, p.AllVirtualUrlsSorted))
 				.Concat((model.AllResources ?? new ImportedResourceModel[0]).Select(r => (r.UniqueImportID, r.AllVirtualUrlsSorted)))
 				.Where(t => t.UniqueImportID != null && linked.Contains(t.UniqueImportID) && objectIDStrings.ContainsKey(t.UniqueImportID))
