@@ -167,12 +167,13 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemButtonEdit : RepositoryItemTextEdit
 	{
 		TextEditStyles textEditStyle;
+		EditorButton defaultButton;
 		public RepositoryItemButtonEdit()
 		{
 			Buttons.CollectionChanged += OnButtons_CollectionChanged;
 			CreateDefaultButton();
 		}
-		public virtual void CreateDefaultButton() { Buttons.Add(new EditorButton()); }
+		public virtual void CreateDefaultButton() { Buttons.Add(defaultButton = new EditorButton()); }
 		public override string EditorTypeName { get { return "ButtonEdit"; } }
 		public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
 		public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
@@ -180,7 +181,13 @@ namespace DevExpress.XtraEditors.Repository
 		public BorderStyles ButtonsBorderStyle { get; set; }
 		public event ButtonPressedEventHandler ButtonClick;
 		public event ButtonPressedEventHandler ButtonPressed;
-		protected virtual void OnButtons_CollectionChanged(object sender, CollectionChangeEventArgs e) { OnPropertiesChanged(); }
+		// Designer code lists every button between BeginInit and EndInit: the first button it adds takes the default's place.
+		protected virtual void OnButtons_CollectionChanged(object sender, CollectionChangeEventArgs e)
+		{
+			var replaced = IsLoading && e.Action == CollectionChangeAction.Add && e.Element != defaultButton ? defaultButton : null;
+			if (replaced != null) { defaultButton = null; Buttons.Remove(replaced); }
+			OnPropertiesChanged();
+		}
 		protected internal void RaiseButtonClick(ButtonPressedEventArgs e) { if (ButtonClick != null) ButtonClick(OwnerEdit, e); }
 		protected internal void RaiseButtonPressed(ButtonPressedEventArgs e) { if (ButtonPressed != null) ButtonPressed(OwnerEdit, e); }
 		public override BaseEditViewInfo CreateViewInfo() { return new ButtonEditViewInfo(this); }
@@ -346,15 +353,7 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
 	{
 		// The default button is the spin button: up in its upper half, down in its lower half.
-		EditorButton defaultButton;
-		public RepositoryItemSpinEdit() { defaultButton = Buttons[0]; defaultButton.Kind = ButtonPredefines.Combo; }
-		// Designer code lists the spin button between BeginInit and EndInit: the first button it adds takes the default's place.
-		protected override void OnButtons_CollectionChanged(object sender, CollectionChangeEventArgs e)
-		{
-			var replaced = IsLoading && e.Action == CollectionChangeAction.Add && e.Element != defaultButton ? defaultButton : null;
-			if (replaced != null) { defaultButton = null; Buttons.Remove(replaced); }
-			base.OnButtons_CollectionChanged(sender, e);
-		}
+		public RepositoryItemSpinEdit() { Buttons[0].Kind = ButtonPredefines.Combo; }
 		public override string EditorTypeName { get { return "SpinEdit"; } }
 		public decimal MinValue { get; set; }
 		public decimal MaxValue { get; set; }

@@ -1,0 +1,65 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Alerter;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using EltaTor.Tools.Storage;
+using EltaTor.WinForms.Common;
+using NorvoFen.ExtendedControls.Core;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomAlert;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using NorvoFen.Main.ColorSelection;
+using NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs;
+using NorvoFen.Tests.MainProgram;
+using Xunit;
+
+namespace NorvoFen.Tests.Controls
+{
+	/// <summary>What the dialogs show and where a click lands, laid out as the program lays them out.</summary>
+	[Collection("Skin")]
+	public class DialogLayoutTests
+	{
+		public DialogLayoutTests()
+		{
+			DesignModeHelper.TurnOffDesignMode();
+			if (ProducerSkinManager.Instance.CurrentSkin == null)
+				ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
+		}
+
+		private static void Mouse(Control control, string method, Point p) =>
+			control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null)
+				.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+
+		[Fact]
+		public void TheColourFieldsResetButtonResetsTheColourAndOpensNoPopup()
+		{
+			StylesAndToolsTests.EnsureHost();
+			using (var form = new Form { ClientSize = new Size(300, 100) })
+			{
+				var field = new ColorSelectWithPopupUserControl();
+				form.Controls.Add(field);
+				field.SetAllowReset("#FFFFFF");
+				((IGetSetValue)field).ControlValue = "#123456";
+				form.Show();
+				var edit = field.Controls.OfType<PopupContainerEdit>().Single();
+				edit.Refresh();
+
+				// The designer lists the reset button first: it is the rightmost one.
+				var reset = edit.ViewInfo.RightButtons.First().Bounds;
+				var p = new Point(reset.X + reset.Width / 2, reset.Y + reset.Height / 2);
+				Mouse(edit, "OnMouseDown", p);
+				Mouse(edit, "OnMouseUp", p);
+
+				Assert.False(edit.IsPopupOpen);
+				Assert.Equal("#FFFFFF", ((IGetSetValue)field).ControlValue);
+			}
+		}
+	}
+}
