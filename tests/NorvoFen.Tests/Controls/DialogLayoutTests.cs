@@ -61,5 +61,35 @@ namespace NorvoFen.Tests.Controls
 				Assert.Equal("#FFFFFF", ((IGetSetValue)field).ControlValue);
 			}
 		}
+
+		[Fact]
+		public void TheWizardFootersButtonsLieInsideTheFooter()
+		{
+			// As the publishing wizard's designer sets the footer up.
+			using (var footer = new MyWizardFooterPanelControl())
+			{
+				footer.Appearance.Font = new Font("Segoe UI", 14F);
+				footer.Size = new Size(507, 44);
+				Assert.True(footer.ClientRectangle.Contains(footer.NextButton.Bounds), $"{footer.NextButton.Bounds} outside {footer.ClientRectangle}");
+			}
+		}
+
+		[Fact]
+		public void TheProtocolChoicesShowTheirWholeCaptions()
+		{
+			StylesAndToolsTests.EnsureHost();
+			using (var form = new Form { ClientSize = new Size(500, 300) })
+			{
+				var page = new WSPProtocolChooserDetailPageControl();
+				form.Controls.Add(page);
+				form.Show();
+				foreach (var check in page.Controls[0].Controls.OfType<MyCheckEdit>())
+				{
+					var caption = Regex.Replace(check.Properties.Caption, "<[^>]+>", string.Empty);
+					using (var g = check.CreateGraphics())
+						Assert.True(g.MeasureString(caption, check.Properties.Appearance.Font).Width + 16 <= check.Width, $"{caption}: {check.Width}");
+				}
+			}
+		}
 	}
 }

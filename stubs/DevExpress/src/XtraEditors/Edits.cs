@@ -587,8 +587,16 @@ namespace DevExpress.XtraEditors
 		protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); if (e.KeyCode == Keys.Space) Toggle(); }
 		public override Size GetPreferredSize(Size proposedSize)
 		{
-			using (var g = CreateGraphics()) { var s = Size.Ceiling(g.MeasureString(Properties.Caption ?? string.Empty, Font)); return new Size(s.Width + 22, Math.Max(19, s.Height + 4)); }
+			using (var g = CreateGraphics())
+			{
+				var font = Properties.Appearance.Options.UseFont ? Properties.Appearance.Font : Font;
+				var s = Size.Ceiling(Properties.AllowHtmlDraw == DefaultBoolean.True ? HtmlText.Draw(g, Properties.Caption, font, null, RectangleF.Empty, StringFormat.GenericDefault) : g.MeasureString(Properties.Caption ?? string.Empty, font));
+				return new Size(s.Width + 22, Math.Max(19, s.Height + 4));
+			}
 		}
+		// With AutoWidth the editor is as wide as its caption.
+		public override void LayoutChanged() { base.LayoutChanged(); if (Properties.AutoWidth && IsHandleCreated) Width = GetPreferredSize(Size.Empty).Width; }
+		protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); LayoutChanged(); }
 	}
 
 	/// <summary>Tokens in a line: typing text and a separator adds a token; EditValue joins the tokens.</summary>

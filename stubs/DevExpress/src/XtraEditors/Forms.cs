@@ -49,7 +49,14 @@ namespace DevExpress.XtraEditors
 		UserLookAndFeel lookAndFeel;
 		public XtraUserControl()
 		{
-			Appearance.Changed += (s, e) => { if (Appearance.Options.UseBackColor) base.BackColor = Appearance.BackColor; if (Appearance.Options.UseFont) base.Font = Appearance.Font; if (Appearance.Options.UseForeColor) base.ForeColor = Appearance.ForeColor; };
+			Appearance.Changed += (s, e) => { if (Appearance.Options.UseBackColor) base.BackColor = Appearance.BackColor; if (Appearance.Options.UseFont) SetFontUnscaled(Appearance.Font); if (Appearance.Options.UseForeColor) base.ForeColor = Appearance.ForeColor; };
+		}
+		// Mono fixes the scaling dimensions when AutoScaleMode is set and scales at every later font change; Windows Forms
+		// takes them at the first font change when the designer stored none, so the font a parent's designer gives does not scale the control.
+		void SetFontUnscaled(Font font)
+		{
+			if (AutoScaleMode != AutoScaleMode.Font) { base.Font = font; return; }
+			AutoScaleMode = AutoScaleMode.None; base.Font = font; AutoScaleMode = AutoScaleMode.Font;
 		}
 		public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
