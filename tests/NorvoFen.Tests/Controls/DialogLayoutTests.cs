@@ -91,5 +91,38 @@ namespace NorvoFen.Tests.Controls
 				}
 			}
 		}
+
+		[Fact]
+		public void AMessageBoxWrapsALongTextInsideItsLabel()
+		{
+			using (var form = new MyMessageBoxTemplateForm())
+			{
+				form.Initialize(new MyMessageBoxInformation { Text = string.Join(" ", Enumerable.Repeat("Die Website wurde veröffentlicht.", 6)), Icon = MessageBoxIcon.Information });
+				var label = form.Controls.OfType<MyLabelControl>().Single();
+				using (var g = label.CreateGraphics())
+				{
+					var size = label.Appearance.CalcTextSize(g, label.Text, label.Width);
+					Assert.True(size.Width <= label.Width && size.Height <= label.Height, $"{size} in {label.Size}");
+				}
+			}
+		}
+
+		[Fact]
+		public void AnAlertIsHighEnoughForItsTextAndClosesOnItsCloseButton()
+		{
+			// As the publishing alerts are shown: 300 wide, as high as their text.
+			var alerts = new MyAlertControl { AutoHeight = true, AutoFormDelay = 0 };
+			alerts.BeforeFormShow += (s, e) => e.AlertForm.Size = new Size(300, 100);
+			var closedBy = (AlertFormCloseReason?)null;
+			alerts.FormClosing += (s, e) => closedBy = e.CloseReason;
+			alerts.Show(null, "Veröffentlichen", "Die Website wird erstellt und veröffentlicht.\nBitte warten.");
+			var alert = Application.OpenForms.OfType<MyAlertForm>().Single();
+
+			Assert.True(alert.ViewInfo.TextRectangle.Bottom <= alert.ClientSize.Height, $"{alert.ViewInfo.TextRectangle} in {alert.ClientSize}");
+			var close = alert.Buttons.Single(b => b.Predefined).Bounds;
+			Mouse(alert, "OnMouseClick", new Point(close.X + close.Width / 2, close.Y + close.Height / 2));
+			Assert.Equal(AlertFormCloseReason.CloseClick, closedBy);
+			Assert.DoesNotContain(alert, Application.OpenForms.OfType<MyAlertForm>());
+		}
 	}
 }

@@ -34,6 +34,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
             KeyPreview = true;
 
             _textLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            // The text is measured wrapped at the label's width, so the label wraps it too.
+            _textLabel.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             Controls.Add(_buttonPanel);
             Controls.Add(_iconBox);
             Controls.Add(_textLabel);

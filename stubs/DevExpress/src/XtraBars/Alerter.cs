@@ -1,4 +1,4 @@
-// Stand-in for DevExpress (XtraBars.Alerter): alert windows that pop up in the screen corner with caption, text and image, laid out by their view info.
+// Stand-in for DevExpress (XtraBars.Alerter): alert windows that pop up in the screen corner with caption, text, image and close button, laid out by their view info.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -134,7 +134,12 @@ namespace DevExpress.XtraBars.Alerter
 			var form = CreateAlertForm(loc, this, info);
 			form.Size = size;
 			var closeReason = AlertFormCloseReason.TimeUp;
-			form.Click += (s, e) => { closeReason = AlertFormCloseReason.UserClosing; RaiseAlertClick(new AlertClickEventArgs(info, form)); };
+			form.MouseClick += (s, e) =>
+			{
+				var button = form.Buttons.FirstOrDefault(b => b.Visible && b.Bounds.Contains(e.Location));
+				if (button == null) { closeReason = AlertFormCloseReason.UserClosing; RaiseAlertClick(new AlertClickEventArgs(info, form)); }
+				else if (button.Predefined) { closeReason = AlertFormCloseReason.CloseClick; form.Close(); }
+			};
 			form.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) { closeReason = AlertFormCloseReason.CloseClick; form.Close(); } };
 			form.FormClosing += (s, e) => { if (FormClosing != null) FormClosing(this, new AlertFormClosingEventArgs(form, closeReason)); };
 			if (BeforeFormShow != null) BeforeFormShow(this, new AlertFormEventArgs(form));
@@ -154,10 +159,14 @@ namespace DevExpress.XtraBars.Alerter
 			FormBorderStyle = FormBorderStyle.None; ShowInTaskbar = false; StartPosition = FormStartPosition.Manual; TopMost = true;
 			SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
 			BackColor = SystemColors.Info;
+			// The predefined close button (ShowCloseButton) comes before the control's own buttons.
+			var alertControl = control as AlertControl;
+			if (alertControl != null && alertControl.ShowCloseButton) Buttons.Add(new AlertButton { Predefined = true });
+			if (alertControl != null) foreach (var b in alertControl.Buttons) Buttons.Add(b);
 		}
 		internal IAlertControl AlertControl { get; }
 		public AlertInfo Info { get; }
-		public AlertButtonCollection Buttons { get { var c = AlertControl as AlertControl; return c == null ? null : c.Buttons; } }
+		public AlertButtonCollection Buttons { get; } = new AlertButtonCollection();
 		public AlertFormControlBoxPosition ControlBoxPosition { get { return AlertControl.ControlBoxPosition; } }
 		public bool AllowHtmlText { get { return AlertControl.AllowHtmlText; } }
 		public AlertViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
@@ -231,6 +240,12 @@ namespace DevExpress.XtraBars.Alerter
 			if (Info.Image != null) cache.DrawImage(Info.Image, imageRectangle);
 			cache.DrawString(Info.Caption, appearanceCaption.Font, appearanceCaption.GetForeBrush(cache), captionRectangle, appearanceCaption.GetStringFormat());
 			cache.DrawString(Info.Text, appearanceText.Font, appearanceText.GetForeBrush(cache), textRectangle, appearanceText.GetStringFormat());
+			foreach (var b in Owner.Buttons.Where(b => b.Visible && b.Predefined && !b.Bounds.IsEmpty))
+			{
+				var x = Rectangle.Inflate(b.Bounds, -4, -4);
+				cache.DrawLine(cache.GetPen(SystemColors.ControlDark), x.Location, new Point(x.Right, x.Bottom));
+				cache.DrawLine(cache.GetPen(SystemColors.ControlDark), new Point(x.Right, x.Top), new Point(x.Left, x.Bottom));
+			}
 		}
 	}
 
