@@ -52,6 +52,12 @@ namespace NorvoFen.Main.Tools.About
             buttonClose.Text = "Schließen";
             buttonClose.DialogResult = DialogResult.Cancel;
             buttonClose.Location = new Point(320, 190);
+            buttonClose.Size = new Size(90, 26);
+            foreach (var link in new[] { onlineLink, creditsLink, supportLink })
+            {
+                link.Properties.BorderStyle = BorderStyles.NoBorder;
+                link.AllowAutoWidth = true;
+            }
 
             onlineLink.OpenLink += onlineLink_OpenLink;
             creditsLink.OpenLink += creditsLink_OpenLink;
