@@ -70,6 +70,7 @@ namespace DevExpress.XtraEditors
 		public bool IsModified { get; set; }
 		public string ErrorText { get; set; }
 		public bool ReadOnly { get { return fProperties.ReadOnly; } set { fProperties.ReadOnly = value; OnPropertiesChanged(); } }
+		public override BorderStyles BorderStyle { get { return fProperties.BorderStyle; } set { fProperties.BorderStyle = value; OnPropertiesChanged(); } }
 
 		protected virtual void OnEditValueChanging(ChangingEventArgs e)
 		{
