@@ -21,7 +21,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
             _owner = owner;
         }
 
-        public T Add<T>(string caption, T control, int width = 260) where T : Control
+        public T Add<T>(string caption, T control, int width = 240) where T : Control
         {
             if (!string.IsNullOrEmpty(caption))
             {
@@ -35,7 +35,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
         }
 
         /// <summary>A control over the whole width (a check box, a note).</summary>
-        public T AddFull<T>(T control, int width = 430) where T : Control
+        public T AddFull<T>(T control, int width = 410) where T : Control
         {
             control.Location = new Point(0, _top);
             control.Width = width;
