@@ -379,7 +379,8 @@ namespace DevExpress.XtraEditors
 		protected override void OnClick(EventArgs e)
 		{
 			base.OnClick(e);
-			if (Properties.TextEditStyle == TextEditStyles.DisableTextEditor && !IsPopupOpen) ShowPopup();
+			// A click on one of the buttons (Click comes before MouseUp) does that button's job only.
+			if (Properties.TextEditStyle == TextEditStyles.DisableTextEditor && !IsPopupOpen && ViewInfo.PressedButton == null) ShowPopup();
 		}
 		protected override PopupBaseForm CreatePopupForm() { return new PopupListBoxForm(this); }
 		protected override void OnKeyDown(KeyEventArgs e)
