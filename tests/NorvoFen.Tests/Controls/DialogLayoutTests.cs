@@ -1,0 +1,128 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Alerter;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using EltaTor.Tools.Storage;
+using EltaTor.WinForms.Common;
+using NorvoFen.ExtendedControls.Core;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomAlert;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using NorvoFen.Main.ColorSelection;
+using NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs;
+using NorvoFen.Tests.MainProgram;
+using Xunit;
+
+namespace NorvoFen.Tests.Controls
+{
+	/// <summary>What the dialogs show and where a click lands, laid out as the program lays them out.</summary>
+	[Collection("Skin")]
+	public class DialogLayoutTests
+	{
+		public DialogLayoutTests()
+		{
+			DesignModeHelper.TurnOffDesignMode();
+			if (ProducerSkinManager.Instance.CurrentSkin == null)
+				ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
+		}
+
+		private static void Mouse(Control control, string method, Point p) =>
+			control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null)
+				.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+
+		[Fact]
+		public void TheColourFieldsResetButtonResetsTheColourAndOpensNoPopup()
+		{
+			StylesAndToolsTests.EnsureHost();
+			using (var form = new Form { ClientSize = new Size(300, 100) })
+			{
+				var field = new ColorSelectWithPopupUserControl();
+				form.Controls.Add(field);
+				field.SetAllowReset("#FFFFFF");
+				((IGetSetValue)field).ControlValue = "#123456";
+				form.Show();
+				var edit = field.Controls.OfType<PopupContainerEdit>().Single();
+				edit.Refresh();
+
+				// The designer lists the reset button first: it is the rightmost one.
+				var reset = edit.ViewInfo.RightButtons.First().Bounds;
+				var p = new Point(reset.X + reset.Width / 2, reset.Y + reset.Height / 2);
+				Mouse(edit, "OnMouseDown", p);
+				Mouse(edit, "OnMouseUp", p);
+
+				Assert.False(edit.IsPopupOpen);
+				Assert.Equal("#FFFFFF", ((IGetSetValue)field).ControlValue);
+			}
+		}
+
+		[Fact]
+		public void TheWizardFootersButtonsLieInsideTheFooter()
+		{
+			// As the publishing wizard's designer sets the footer up.
+			using (var footer = new MyWizardFooterPanelControl())
+			{
+				footer.Appearance.Font = new Font("Segoe UI", 14F);
+				footer.Size = new Size(507, 44);
+				Assert.True(footer.ClientRectangle.Contains(footer.NextButton.Bounds), $"{footer.NextButton.Bounds} outside {footer.ClientRectangle}");
+			}
+		}
+
+		[Fact]
+		public void TheProtocolChoicesShowTheirWholeCaptions()
+		{
+			StylesAndToolsTests.EnsureHost();
+			using (var form = new Form { ClientSize = new Size(500, 300) })
+			{
+				var page = new WSPProtocolChooserDetailPageControl();
+				form.Controls.Add(page);
+				form.Show();
+				foreach (var check in page.Controls[0].Controls.OfType<MyCheckEdit>())
+				{
+					var caption = Regex.Replace(check.Properties.Caption, "<[^>]+>", string.Empty);
+					using (var g = check.CreateGraphics())
+						Assert.True(g.MeasureString(caption, check.Properties.Appearance.Font).Width + 16 <= check.Width, $"{caption}: {check.Width}");
+				}
+			}
+		}
+
+		[Fact]
+		public void AMessageBoxWrapsALongTextInsideItsLabel()
+		{
+			using (var form = new MyMessageBoxTemplateForm())
+			{
+				form.Initialize(new MyMessageBoxInformation { Text = string.Join(" ", Enumerable.Repeat("Die Website wurde veröffentlicht.", 6)), Icon = MessageBoxIcon.Information });
+				var label = form.Controls.OfType<MyLabelControl>().Single();
+				using (var g = label.CreateGraphics())
+				{
+					var size = label.Appearance.CalcTextSize(g, label.Text, label.Width);
+					Assert.True(size.Width <= label.Width && size.Height <= label.Height, $"{size} in {label.Size}");
+				}
+			}
+		}
+
+		[Fact]
+		public void AnAlertIsHighEnoughForItsTextAndClosesOnItsCloseButton()
+		{
+			// As the publishing alerts are shown: 300 wide, as high as their text.
+			var alerts = new MyAlertControl { AutoHeight = true, AutoFormDelay = 0 };
+			alerts.BeforeFormShow += (s, e) => e.AlertForm.Size = new Size(300, 100);
+			var closedBy = (AlertFormCloseReason?)null;
+			alerts.FormClosing += (s, e) => closedBy = e.CloseReason;
+			alerts.Show(null, "Veröffentlichen", "Die Website wird erstellt und veröffentlicht.\nBitte warten.");
+			var alert = Application.OpenForms.OfType<MyAlertForm>().Single();
+
+			Assert.True(alert.ViewInfo.TextRectangle.Bottom <= alert.ClientSize.Height, $"{alert.ViewInfo.TextRectangle} in {alert.ClientSize}");
+			var close = alert.Buttons.Single(b => b.Predefined).Bounds;
+			Mouse(alert, "OnMouseClick", new Point(close.X + close.Width / 2, close.Y + close.Height / 2));
+			Assert.Equal(AlertFormCloseReason.CloseClick, closedBy);
+			Assert.DoesNotContain(alert, Application.OpenForms.OfType<MyAlertForm>());
+		}
+	}
+}
