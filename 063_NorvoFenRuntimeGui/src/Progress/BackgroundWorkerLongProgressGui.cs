@@ -108,8 +108,8 @@ namespace NorvoFen.RuntimeGui.Progress
 
 			_worker.RunWorkerAsync(_parameters.Argument);
 
-			// The completion is posted to this thread's message queue when it has one.
-			var messageLoop = SynchronizationContext.Current is WindowsFormsSynchronizationContext;
+			// The completion is posted through this thread's context, to its message queue when it has one.
+			var messageLoop = SynchronizationContext.Current != null;
 			if (!messageLoop)
 			{
 				_done.WaitOne();

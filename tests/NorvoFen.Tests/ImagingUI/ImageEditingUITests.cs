@@ -83,40 +83,13 @@ namespace NorvoFen.Tests.ImagingUI
             });
         }
 
-        // The editor's background work reports back through this thread's message loop, as in the program
-        // (mono's own WinForms context, which its controls install, posts to the thread that first made one,
-        // which may be another test's).
+        // The editor's background work reports back through this thread's message loop, as in the program.
         private static void OnThisThreadsLoop(Action work)
         {
-            var outer = SynchronizationContext.Current;
-            var autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            using (var context = new ThisThreadContext())
+            using (new ThisThreadsLoop())
             {
-                SynchronizationContext.SetSynchronizationContext(context);
-                try
-                {
-                    work();
-                }
-                finally
-                {
-                    SynchronizationContext.SetSynchronizationContext(outer);
-                    WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
-                }
+                work();
             }
-        }
-
-        private sealed class ThisThreadContext : SynchronizationContext, IDisposable
-        {
-            private readonly Control _control = new Control();
-
-            public ThisThreadContext() => _control.CreateControl();
-
-            public override void Post(SendOrPostCallback d, object state) => _control.BeginInvoke(d, state);
-
-            public override void Send(SendOrPostCallback d, object state) => _control.Invoke(d, state);
-
-            public void Dispose() => _control.Dispose();
         }
 
         // The full editor's parts as EditImageForm lays them out: tabs, the tab's edit strip, the picture.

@@ -20,6 +20,7 @@ namespace NorvoFen.Tests.MainProgram
 	public sealed class BuildPublishQueueTests : IDisposable
 	{
 		private readonly WebProject _project;
+		private readonly ThisThreadsLoop _loop = new ThisThreadsLoop();
 
 		public BuildPublishQueueTests()
 		{
@@ -36,17 +37,19 @@ namespace NorvoFen.Tests.MainProgram
 			var folder = _project.BaseFolderPath.FullName;
 			_project.Close();
 			if (Directory.Exists(folder)) Directory.Delete(folder, true);
+			_loop.Dispose();
 		}
 
 		[Fact]
-		public void AQueuedBuildRunsItsCallersActionsOnceEachOnTheUIThread()
+		public void AQueuedBuildRunsItsCallersActionsOnceEachOnTheUIThreadAndAfterThePagesFileIsWritten()
 		{
 			var page = _project.PageManager.FactorNewPage();
 			page.Name = "Home";
 			page.Store();
+			BuildPublishCentral.MakePagePreviewUrl(out var filePath, out _, page);
 			var calls = new ConcurrentQueue<string>();
 
-			// As the preview has its page built through the main window's queue: an alert before, the preview shown after (both touch forms).
+			// As the preview has its page built through the main window's queue: an alert before, the page's file shown after (both touch forms).
 			var context = new MainApplicationContext();
 			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
 			var uiThread = Thread.CurrentThread.ManagedThreadId;
@@ -59,13 +62,13 @@ namespace NorvoFen.Tests.MainProgram
 				Assert.NotEqual(IntPtr.Zero, form.Handle);
 				BuildPublishCentralImplementation.GeneratePage(page, new StoreInformation(OutputFlavor.Preview), false,
 					() => calls.Enqueue("before on UI " + (Thread.CurrentThread.ManagedThreadId == uiThread)),
-					info => calls.Enqueue("after on UI " + (Thread.CurrentThread.ManagedThreadId == uiThread)));
+					info => calls.Enqueue("after on UI " + (Thread.CurrentThread.ManagedThreadId == uiThread) + ", file written " + File.Exists(filePath)));
 				for (var until = DateTime.Now.AddSeconds(60); !(queue.IsIdle && calls.Count > 1) && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
 				for (var until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
 				context.MainForm = null;
 			}
 
-			Assert.Equal(new[] { "before on UI True", "after on UI True" }, calls);
+			Assert.Equal(new[] { "before on UI True", "after on UI True, file written True" }, calls);
 		}
 	}
 }

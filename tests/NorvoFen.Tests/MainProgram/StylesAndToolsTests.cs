@@ -46,6 +46,7 @@ namespace NorvoFen.Tests.MainProgram
 	{
 		private readonly WebProject _project;
 		private readonly string _folder;
+		private readonly ThisThreadsLoop _loop = new ThisThreadsLoop();
 
 		public StylesAndToolsTests()
 		{
@@ -89,6 +90,7 @@ namespace NorvoFen.Tests.MainProgram
 		{
 			_project.Close();
 			if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
+			_loop.Dispose();
 		}
 
 		private static object field(object owner, string name)
@@ -201,33 +203,6 @@ namespace NorvoFen.Tests.MainProgram
 			}
 
 			Assert.Equal("Servus Welt", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
-		}
-
-		[Fact]
-		public void PageBuiltForThePreviewIsReportedOnceItsFileIsWritten()
-		{
-			var page = _project.PageManager.FactorNewPage();
-			page.Name = "Home";
-			page.Store();
-			BuildPublishCentral.MakePagePreviewUrl(out var filePath, out _, page);
-			var reports = new System.Collections.Concurrent.ConcurrentQueue<bool>();
-
-			// As the preview has the page built that it is to show (through the main window's queue), and shows its file when told of the end.
-			var context = new MainApplicationContext();
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
-			using (var form = new MainForm())
-			{
-				var queue = new BuildPublishUIController();
-				typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(form, queue);
-				context.MainForm = form;
-				form.CreateControl();
-				BuildPublishCentralImplementation.GeneratePage(page, new StoreInformation(OutputFlavor.Preview), false, null, info => reports.Enqueue(File.Exists(filePath)));
-				for (var until = DateTime.Now.AddSeconds(30); !(queue.IsIdle && reports.Count > 0) && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
-				for (var until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
-				context.MainForm = null;
-			}
-
-			Assert.Equal(new[] { true }, reports);
 		}
 
 		[Fact]

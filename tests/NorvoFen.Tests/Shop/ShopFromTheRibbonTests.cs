@@ -45,6 +45,7 @@ namespace NorvoFen.Tests.Shop
 	public sealed class ShopFromTheRibbonTests : IDisposable
 	{
 		private readonly WebProject _project;
+		private readonly ThisThreadsLoop _loop = new ThisThreadsLoop();
 
 		public ShopFromTheRibbonTests()
 		{
@@ -65,6 +66,7 @@ namespace NorvoFen.Tests.Shop
 			var folder = _project.BaseFolderPath.FullName;
 			_project.Close();
 			if (Directory.Exists(folder)) Directory.Delete(folder, true);
+			_loop.Dispose();
 		}
 
 		private static object field(object owner, string name)
