@@ -142,11 +142,9 @@ namespace NorvoFen.Main.Project.Deletion
         {
             getAffectedOiDs(to);
 
-            // For files the singular and plural resources are picked in the reverse order from the
-            // other overloads.
             infoLabel.Text = _objectIDs.Count == 1
-                ? Resources.Str_UIMain_TheFollowingElementsContainAReferenceToTheFilesAboutToDelete
-                : Resources.Str_UIMain_TheFollowingElementsContainAReferenceToTheFileAboutToDelete;
+                ? Resources.Str_UIMain_TheFollowingElementsContainAReferenceToTheFileAboutToDelete
+                : Resources.Str_UIMain_TheFollowingElementsContainAReferenceToTheFilesAboutToDelete;
 
             _singular = Resources.DeleteUsedElementForm_File;
             _plural = Resources.DeleteUsedElementForm_Files;
