@@ -1,13 +1,14 @@
 /*
- * A link editor that, with AllowAutoWidth, sizes its width to its caption: text width plus the
- * image with its indent, plus what GetAddToWidth adds. The width follows changes of text, font,
- * image and creation. CalcMinHeight gives the height that shows one line of its caption.
+ * A link editor without border that, with AllowAutoWidth (on by default), sizes its width to its
+ * caption: text width plus the image with its indent, plus what GetAddToWidth adds. The width
+ * follows changes of text, font, image and creation. CalcMinHeight gives the height that shows one line of its caption.
  */
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 
 namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
 {
@@ -18,13 +19,23 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
       RepositoryItemAutoWidthHyperLinkEdit.Register();
     }
 
+    /// <summary>
+    /// A new link is as wide as its caption and has no border; the designer code of the forms
+    /// writes AllowAutoWidth either way and NoBorder for every link.
+    /// </summary>
+    public AutoWidthHyperLinkEdit()
+    {
+      base.Properties.BorderStyle = BorderStyles.NoBorder;
+      AllowAutoWidth = true;
+    }
+
     public override string EditorTypeName => RepositoryItemAutoWidthHyperLinkEdit.EditorName;
 
     public new RepositoryItemAutoWidthHyperLinkEdit Properties => base.Properties as RepositoryItemAutoWidthHyperLinkEdit ?? new RepositoryItemAutoWidthHyperLinkEdit();
 
     private bool _allowAutoWidth;
 
-    [DefaultValue(false)]
+    [DefaultValue(true)]
     public bool AllowAutoWidth
     {
       get { return _allowAutoWidth; }
