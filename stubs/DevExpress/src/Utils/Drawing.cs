@@ -127,6 +127,8 @@ namespace DevExpress.Utils.Drawing
 		public BaseCheckObjectInfoArgs() { }
 		public BaseCheckObjectInfoArgs(AppearanceObject appearance) { Appearance = appearance; }
 		public System.Windows.Forms.CheckState CheckState { get; set; }
+		/// <summary>Radio draws a round glyph; the other styles a check box.</summary>
+		public DevExpress.XtraEditors.Controls.CheckStyles CheckStyle { get; set; }
 		public string Caption { get; set; }
 		/// <summary>Whether the caption is drawn as HTML (without its tags, bold where it says).</summary>
 		public bool AllowHtmlString { get; set; }
@@ -195,7 +197,9 @@ namespace DevExpress.Utils.Drawing
 		{
 			var c = (BaseCheckObjectInfoArgs)e;
 			var glyph = new Rectangle(e.Bounds.X, e.Bounds.Y + (e.Bounds.Height - 13) / 2, 13, 13);
-			System.Windows.Forms.ControlPaint.DrawCheckBox(e.Graphics, glyph, c.CheckState == System.Windows.Forms.CheckState.Checked ? System.Windows.Forms.ButtonState.Checked : System.Windows.Forms.ButtonState.Normal);
+			var state = c.CheckState == System.Windows.Forms.CheckState.Checked ? System.Windows.Forms.ButtonState.Checked : System.Windows.Forms.ButtonState.Normal;
+			if (c.CheckStyle == DevExpress.XtraEditors.Controls.CheckStyles.Radio) System.Windows.Forms.ControlPaint.DrawRadioButton(e.Graphics, glyph, state);
+			else System.Windows.Forms.ControlPaint.DrawCheckBox(e.Graphics, glyph, state);
 			var cap = CalcCaptionRect(c, e.Bounds);
 			c.CaptionRect = cap;
 			if (string.IsNullOrEmpty(c.Caption)) return;

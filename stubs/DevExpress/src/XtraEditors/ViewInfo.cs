@@ -397,6 +397,7 @@ namespace DevExpress.XtraEditors.ViewInfo
 			CheckInfo.Appearance = PaintAppearance;
 			CheckInfo.Bounds = ContentRect;
 			CheckInfo.Caption = Item.Caption;
+			CheckInfo.CheckStyle = Item.CheckStyle;
 			CheckInfo.AllowHtmlString = Item.AllowHtmlDraw == DefaultBoolean.True;
 			CheckInfo.State = State;
 			CheckInfo.CheckState = OwnerEdit is CheckEdit ? ((CheckEdit)OwnerEdit).CheckState : CheckState.Unchecked;
