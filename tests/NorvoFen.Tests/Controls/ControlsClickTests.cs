@@ -5,7 +5,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
@@ -84,6 +88,55 @@ namespace NorvoFen.Tests.Controls
 				Assert.True(root.Checked);
 				Assert.True(child.Checked);
 				Assert.NotNull(tree.ViewInfo.RowsInfo[child]);
+			}
+		}
+
+		[Fact]
+		public void ALinkMadeInCodeIsAsWideAsItsCaptionAndHasNoBorder()
+		{
+			using (var form = new Form { ClientSize = new Size(400, 60) })
+			{
+				// As the publishing wizard makes its "Neue Konfiguration" link: no width, no border set.
+				var link = new MyHyperLinkEdit();
+				form.Controls.Add(link);
+				link.Text = "Neue Konfiguration";
+				form.Show();
+				Pump();
+
+				Assert.Equal(BorderStyles.NoBorder, link.Properties.BorderStyle);
+				Assert.True(link.Width > 100);
+				Assert.True(link.Width >= TextRenderer.MeasureText(link.Text, link.Properties.Appearance.Font).Width);
+			}
+		}
+
+		[Fact]
+		public void AClickOnTheFirstArticleAfterTheListWasFilledSelectsItBeforeTheClickOpensIt()
+		{
+			using (var form = new Form { ClientSize = new Size(400, 200) })
+			{
+				var grid = new MyGridControl { Dock = DockStyle.Fill };
+				var view = new MyGridView { WantHotTrack = true };
+				grid.MainView = view;
+				view.OptionsBehavior.Editable = false;
+				view.OptionsSelection.MultiSelect = true;
+				var name = new GridColumn { FieldName = "Name", Caption = "Name", Visible = true };
+				view.Columns.Add(name);
+				form.Controls.Add(grid);
+				form.Show();
+				// As the shop's articles control fills its list: the preserver restores the empty selection, the first row keeps the focus.
+				using (new GridViewSelectionPreserver(view))
+					grid.DataSource = new[] { new { Name = "Beispielartikel 1" }, new { Name = "Beispielartikel 2" } };
+				grid.Refresh();
+				Pump();
+				var selectedAtClick = -1;
+				view.SingleClick += (s, e) => selectedAtClick = view.SelectedRowsCount;
+
+				var cell = view.GetViewInfo().GetGridCellInfo(0, name).Bounds;
+				Invoke(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + cell.Height / 2, 0));
+
+				// The articles control opens the article on SingleClick only when one row is selected.
+				Assert.Equal(1, selectedAtClick);
+				Assert.True(view.IsRowSelected(0));
 			}
 		}
 	}

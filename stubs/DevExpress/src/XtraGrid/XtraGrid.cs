@@ -859,7 +859,7 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
 
 namespace DevExpress.XtraGrid.Views.Grid.Handler
 {
-	/// <summary>Clicks focus a row (Ctrl adds to the selection) and raise RowCellClick; arrow keys move the focus.</summary>
+	/// <summary>Clicks focus and select a row (Ctrl adds to the selection) and raise RowCellClick; arrow keys move the focus.</summary>
 	public class GridHandler : BaseViewHandler
 	{
 		public GridHandler(GridView view) : base(view) { }
@@ -870,6 +870,8 @@ namespace DevExpress.XtraGrid.Views.Grid.Handler
 			if (hi.InRow)
 			{
 				if (View.OptionsSelection.MultiSelect && (Control.ModifierKeys & Keys.Control) != 0) { if (View.IsRowSelected(hi.RowHandle)) View.UnselectRow(hi.RowHandle); else View.SelectRow(hi.RowHandle); }
+				// A plain click on the row that has the focus already selects that row alone as well.
+				else if (View.FocusedRowHandle == hi.RowHandle && (View.SelectedRowsCount != 1 || !View.IsRowSelected(hi.RowHandle))) { View.ClearSelection(); View.SelectRow(hi.RowHandle); }
 				View.FocusedRowHandle = hi.RowHandle;
 				if (hi.InRowCell) View.RaiseRowCellClickCore(new RowCellClickEventArgs(e, hi.RowHandle, hi.Column));
 				if (e.Button == MouseButtons.Right) View.RaisePopupMenuShowing(e.Location);
