@@ -204,7 +204,13 @@ namespace DevExpress.Utils.Drawing
 			c.CaptionRect = cap;
 			if (string.IsNullOrEmpty(c.Caption)) return;
 			if (c.AllowHtmlString) HtmlText.Draw(e.Graphics, c.Caption, c.Appearance.Font, c.Appearance.GetForeBrush(e.Cache), cap, c.Appearance.GetStringFormat());
-			else e.Cache.DrawString(c.Caption, c.Appearance.Font, c.Appearance.GetForeBrush(e.Cache), cap, c.Appearance.GetStringFormat());
+			else
+			{
+				// A mnemonic '&' underlines its letter, as a check box's caption shows it.
+				var f = (StringFormat)c.Appearance.GetStringFormat().Clone();
+				f.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
+				e.Cache.DrawString(c.Caption, c.Appearance.Font, c.Appearance.GetForeBrush(e.Cache), cap, f);
+			}
 		}
 		protected virtual Rectangle CalcCaptionRect(BaseCheckObjectInfoArgs ee, Rectangle bounds, Rectangle caption, Rectangle glyph) { return new Rectangle(glyph.Right + 3, bounds.Y + (bounds.Height - caption.Height) / 2, Math.Max(0, bounds.Right - glyph.Right - 3), caption.Height); }
 		protected Rectangle CalcCaptionRect(BaseCheckObjectInfoArgs ee, Rectangle bounds) { var h = ee.Appearance.Font.Height; return CalcCaptionRect(ee, bounds, new Rectangle(bounds.X, bounds.Y, bounds.Width, h), new Rectangle(bounds.X, bounds.Y, 13, bounds.Height)); }
