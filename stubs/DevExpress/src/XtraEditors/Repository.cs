@@ -365,7 +365,7 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemCheckEdit : RepositoryItem
 	{
 		/// <summary>Whether the caption may hold HTML tags: drawn without them, bold where they say.</summary>
-		public DevExpress.Utils.DefaultBoolean AllowHtmlDraw { get; set; }
+		public DevExpress.Utils.DefaultBoolean AllowHtmlDraw { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
 		string caption = "Check";
 		public override string EditorTypeName { get { return "CheckEdit"; } }
 		public string Caption { get { return caption; } set { caption = value; OnPropertiesChanged(); } }
