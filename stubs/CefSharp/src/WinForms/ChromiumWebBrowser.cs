@@ -16,6 +16,7 @@ namespace CefSharp.WinForms
         private readonly BrowserStandIn _browser;
         private bool _isLoading;
         private EditorPageSurface _surface;
+        private Task<string> _reading = Task.FromResult<string>(null);
 
         public ChromiumWebBrowser(string address, IRequestContext requestContext = null)
         {
@@ -76,6 +77,10 @@ namespace CefSharp.WinForms
         /// </summary>
         public void Load(string url)
         {
+            // As a browser ends its request before it goes on, the page still being read for the last address is read to its
+            // end first, and a load that another followed reads none: no request is open when its server stops (e.g. when
+            // the project closes), which mono's HttpListener answers by ending the process.
+            Task.WaitAny(_reading);
             if (!IsBrowserInitialized)
             {
                 Address = url;
@@ -101,9 +106,9 @@ namespace CefSharp.WinForms
             {
                 TitleChanged?.Invoke(this, new TitleChangedEventArgs(url));
                 setLoading(false);
-                if (EditorPageSurface.MayShow(url, (JavascriptObjectRepository)JavascriptObjectRepository))
+                if (Address == url && EditorPageSurface.MayShow(url, (JavascriptObjectRepository)JavascriptObjectRepository))
                 {
-                    Task.Run(() => EditorPageSurface.ReadEditableArea(url)).ContinueWith(read => showSurface(url, read.Result), TaskContinuationOptions.OnlyOnRanToCompletion);
+                    (_reading = Task.Run(() => EditorPageSurface.ReadEditableArea(url))).ContinueWith(read => showSurface(url, read.Result), TaskContinuationOptions.OnlyOnRanToCompletion);
                 }
             }));
         }
