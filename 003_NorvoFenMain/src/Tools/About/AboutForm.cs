@@ -53,11 +53,6 @@ namespace NorvoFen.Main.Tools.About
             buttonClose.DialogResult = DialogResult.Cancel;
             buttonClose.Location = new Point(320, 190);
             buttonClose.Size = new Size(90, 26);
-            foreach (var link in new[] { onlineLink, creditsLink, supportLink })
-            {
-                link.Properties.BorderStyle = BorderStyles.NoBorder;
-                link.AllowAutoWidth = true;
-            }
 
             onlineLink.OpenLink += onlineLink_OpenLink;
             creditsLink.OpenLink += creditsLink_OpenLink;
