@@ -10,6 +10,7 @@ using EltaTor.Tools.Storage;
 using EltaTor.WinForms.Common;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomAlert;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
@@ -104,6 +105,26 @@ namespace NorvoFen.Tests.Controls
 					var size = label.Appearance.CalcTextSize(g, label.Text, label.Width);
 					Assert.True(size.Width <= label.Width && size.Height <= label.Height, $"{size} in {label.Size}");
 				}
+			}
+		}
+
+		[Fact]
+		public void AMessageBoxButtonIsAsWideAsItsCaptionAndTheBoxHoldsThem()
+		{
+			// As the options' actions ask before a new server key is made.
+			using (var form = new MyMessageBoxTemplateForm())
+			{
+				form.Initialize(new MyMessageBoxInformation { Text = "Neuen Schlüssel generieren?", Buttons = MessageBoxButtons.YesNo }
+					.SetButtonText(DialogResult.Yes, "Schlüssel generieren").SetButtonText(DialogResult.No, "Abbrechen"));
+				form.Show();
+				var panel = form.Controls.OfType<FlowLayoutPanel>().Single();
+				foreach (var button in panel.Controls.OfType<MySimpleButton>())
+				{
+					using (var g = button.CreateGraphics())
+						Assert.True(g.MeasureString(button.Text, button.Appearance.Font).Width + 4 <= button.Width, $"{button.Text}: {button.Width}");
+					Assert.True(panel.ClientRectangle.Contains(button.Bounds), $"{button.Bounds} outside {panel.ClientRectangle}");
+				}
+				form.Close();
 			}
 		}
 

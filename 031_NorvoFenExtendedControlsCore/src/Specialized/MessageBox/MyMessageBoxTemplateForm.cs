@@ -6,6 +6,7 @@
  */
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
@@ -58,7 +59,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
             for (int i = results.Length - 1; i >= 0; i--)
             {
                 var result = results[i];
-                buttons[i] = new MySimpleButton { Text = info.GetButtonText(result) ?? getButtonText(result), DialogResult = result, Width = 100, Height = 30 };
+                buttons[i] = new MySimpleButton { Text = info.GetButtonText(result) ?? getButtonText(result), DialogResult = result, Height = 30 };
+                buttons[i].Width = getButtonWidth(buttons[i].Text);
                 _buttonPanel.Controls.Add(buttons[i]);
             }
 
@@ -71,7 +73,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
 
             foreach (var action in info.DropDownActions ?? new MyMessageBoxInformation.DropDownAction[0])
             {
-                var button = new MySimpleButton { Text = action.Name, Width = 100, Height = 30 };
+                var button = new MySimpleButton { Text = action.Name, Height = 30 };
+                button.Width = getButtonWidth(button.Text);
                 button.Click += (s, e) => action.Click?.Invoke(action);
                 _buttonPanel.Controls.Add(button);
             }
@@ -129,7 +132,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
             // Visible reads false until the form shows, so the icon's presence is taken from its image.
             int textLeft = _iconBox.Image != null ? Gap + _iconBox.Width + Gap : Gap;
             var textSize = TextMeasurer.MeasureText(this, info.Text, new Size(480, 600), ProducerSkinManager.Instance.Common?.DialogNormalControlFont);
-            int buttonsWidth = _buttonPanel.Controls.Count * 106 + 2 * Gap;
+            int buttonsWidth = _buttonPanel.Controls.Cast<Control>().Sum(b => b.Width + b.Margin.Horizontal) + 2 * Gap;
             int width = Math.Max(textLeft + textSize.Width + Gap, buttonsWidth);
             int height = Math.Max(textSize.Height, _iconBox.Height) + 2 * Gap;
 
@@ -137,6 +140,19 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
             _textLabel.Location = new Point(textLeft, Gap);
             _textLabel.Size = new Size(width - textLeft - Gap, Math.Max(textSize.Height, _iconBox.Height));
             ClientSize = new Size(Math.Max(width, 260), height + _buttonPanel.Height);
+        }
+
+        /// <summary>
+        /// As wide as the (upper-case) caption in the button font with a gap on either side, at
+        /// least 100 px.
+        /// </summary>
+        private int getButtonWidth(string caption)
+        {
+            using (var graphics = CreateGraphics())
+            {
+                var width = graphics.MeasureString(caption ?? string.Empty, ProducerSkinManager.Instance.Common?.DialogButtonFont ?? Font).Width;
+                return Math.Max(100, (int)Math.Ceiling(width) + 2 * Gap);
+            }
         }
 
         private static DialogResult[] getResults(MessageBoxButtons buttons)
