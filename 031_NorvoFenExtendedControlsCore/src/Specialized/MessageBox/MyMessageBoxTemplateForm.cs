@@ -84,6 +84,12 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
                 _textLabel.HyperlinkClick += info.HyperlinkClick;
             }
 
+            // A visible count-down shows its seconds behind the default button's caption.
+            if (info.CloseCountDown > TimeSpan.Zero && info.VisualCloseCountDown)
+            {
+                _defaultButton.Width = getButtonWidth($@"{_defaultButton.Text} ({(int)Math.Ceiling(info.CloseCountDown.TotalSeconds)})");
+            }
+
             layoutControls(info);
 
             if (info.CloseCountDown > TimeSpan.Zero)
