@@ -16,7 +16,7 @@ namespace NorvoFen.Tests.Shop
 	public class ShopBuildTests
 	{
 		[Fact]
-		public void BuildWritesTheActivePaymentAndShipmentMethodsAndAgainWhenOnlyTheArticlesOrderChanged()
+		public void BuildWritesTheActivePaymentAndShipmentMethodsAndArticlePlacesAndAgainWhenOnlyTheArticlesOrderChanged()
 		{
 			using (var site = new SchedulerProject())
 			{
@@ -37,15 +37,20 @@ namespace NorvoFen.Tests.Shop
 				new ShopShipmentCostController(ctx).Store(cost);
 				var category = new ShopCategoryModel().Initialize(ctx, 0);
 				new ShopCategoryController(ctx).Store(category);
+				var hidden = new ShopCategoryModel().Initialize(ctx, 0);
+				hidden.IsActive = false;
+				new ShopCategoryController(ctx).Store(hidden);
 				var articles = new ShopArticleController(ctx);
 				var ids = new List<int?>();
-				foreach (var name in new[] { "Becher", "Tasse" })
+				// Only the places of the written (active) articles in the written categories are written.
+				foreach (var name in new[] { "Becher", "Kanne", "Tasse" })
 				{
 					var article = new ShopArticleModel().Initialize(ctx);
 					article.GetLanguage("de", ctx).Name = name;
+					article.IsActive = name != "Kanne";
 					articles.Store(article);
-					articles.SetCategoriesForArticle(article, new[] { category });
-					ids.Add(article.Id);
+					articles.SetCategoriesForArticle(article, new[] { category, hidden });
+					if (article.IsActive) ids.Add(article.Id);
 				}
 
 				RenderingBuildTests.build(site);

@@ -92,10 +92,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Rendering
 				.SelectMany(e => e.PaymentMethods).Where(m => m.IsActive).ToList());
 			yield return new KeyValuePair<string, System.Func<object>>(@"shipment-cost-sets", () => sets().ToList());
 			yield return new KeyValuePair<string, System.Func<object>>(@"shipment-costs", () => sets().SelectMany(s => s.ShipmentCosts).Where(c => c.IsActive).ToList());
-			yield return new KeyValuePair<string, System.Func<object>>(@"categories", () => new ShopCategoryController(context).GetAll().Where(c => c.IsActive).ToList());
-			yield return new KeyValuePair<string, System.Func<object>>(@"articles", () => new ShopArticleController(context).GetAll().Where(a => a.IsActive).ToList());
-			// Which article stands in which category, and at which position there.
-			yield return new KeyValuePair<string, System.Func<object>>(@"articles-categories", () => new ShopArticlesCategoriesController(context).GetAll());
+			System.Func<List<ShopCategoryModel>> categories = () => new ShopCategoryController(context).GetAll().Where(c => c.IsActive).ToList();
+			System.Func<List<ShopArticleModel>> articles = () => new ShopArticleController(context).GetAll().Where(a => a.IsActive).ToList();
+			yield return new KeyValuePair<string, System.Func<object>>(@"categories", () => categories());
+			yield return new KeyValuePair<string, System.Func<object>>(@"articles", () => articles());
+			// Which of the written articles stands in which of the written categories, and at which position there.
+			yield return new KeyValuePair<string, System.Func<object>>(@"articles-categories", () =>
+			{
+				var articleIds = articles().Select(a => a.Id).ToList();
+				var categoryIds = categories().Select(c => c.Id).ToList();
+				return new ShopArticlesCategoriesController(context).GetAll().Where(l => articleIds.Contains(l.ArticleId) && categoryIds.Contains(l.CategoryId)).ToArray();
+			});
 			yield return new KeyValuePair<string, System.Func<object>>(@"options", () => new ShopOptionValueController(context).GetAllOptionValues()
 				.ToDictionary(o => o.Model.Key, o => o.ValueFullIntelli));
 			yield return new KeyValuePair<string, System.Func<object>>(@"texts", () => new ShopTextController(context).GetAll());
