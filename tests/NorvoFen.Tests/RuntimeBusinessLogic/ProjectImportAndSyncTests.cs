@@ -70,7 +70,8 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			{
 				var home = project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All).Single(p => p.Name == "Home");
 				Assert.Contains(project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All), p => p.Name == "About us");
-				var articles = project.ArticleManager.GetArticles(home, true).OrderBy(a => a.OrderPosition).ToList();
+				// Where the column view lists them: in a container, paragraph and column of the layout's area "Content".
+				var articles = home.GetContainers("Content").Single().Paragraphs.Single().Columns.Single().GetArticles();
 				Assert.Equal(new[] { "Fresh bread", "Opening hours" }, articles.Select(a => a.Name));
 				Assert.Contains("Every morning.", (string) articles[0].Values["Text"]);
 				Assert.Equal(2, new WebProjectStatistics(project).TotalPagesCount);

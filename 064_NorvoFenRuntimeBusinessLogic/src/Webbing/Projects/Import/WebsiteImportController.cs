@@ -14,6 +14,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 	using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Downloading;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.Downloading;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Files;
 	using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
@@ -21,7 +22,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
 	using NorvoFen.SuperSlimScriptingEngineProfiler.Helper;
@@ -113,7 +118,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 	public class WebsiteImportController
 	{
 		private const int Stages = 3;
-		private const string ContentAreaName = @"content";
+		private const string ContentAreaName = @"Content";
 		private const string TextArticleStyleName = @"Text";
 		private const string TextField = @"Text";
 
@@ -302,10 +307,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 				}
 			}
 
-			// The articles once every page has its object ID, so that they can link any of them.
+			// The articles once every page has its object ID, so that they can link any of them. Each is
+			// made as the column view's "Neuer Artikel" makes a Text article: the first in a container,
+			// paragraph and column of its own in the layout's content area, each further one below it in
+			// that column.
+			var style = project.StyleManager.GetArticleStyleByName(TextArticleStyleName);
 			for (var i = 0; i < written.Count; i++)
 			{
 				var order = 0;
+				var areaName = PageTemplateFileManager.GetPageTemplateInfo(written[i]).AreaInfos.Select(a => a.Name)
+					.FirstOrDefault(n => string.Equals(n, ContentAreaName, StringComparison.OrdinalIgnoreCase)) ?? ContentAreaName;
+				WebParagraphColumn column = null;
 				foreach (var id in writtenFrom[i].ArticleUniqueImportIDs ?? new string[0])
 				{
 					if (!articles.TryGetValue(id, out var importedArticle))
@@ -313,14 +325,29 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 						continue;
 					}
 
+					if (column == null)
+					{
+						var container = new WebContainer(project) { AreaName = areaName, Page = written[i] };
+						container.Store(storeInformation);
+						var paragraph = new WebParagraph(project) { AreaName = areaName, Page = written[i], Container = container };
+						paragraph.Store(storeInformation);
+						column = new WebParagraphColumn(project) { AreaName = areaName, Page = written[i], Container = container, Paragraph = paragraph };
+						column.Store(storeInformation);
+					}
+
 					var article = new WebArticle(written[i])
 					{
 						Name = importedArticle.Heading,
 						StyleName = TextArticleStyleName,
-						AreaName = ContentAreaName,
+						AreaName = areaName,
 						IsActive = true,
-						OrderPosition = ++order
+						OrderPosition = ++order,
+						ContainerID = column.ContainerID,
+						ParagraphID = column.ParagraphID,
+						ParagraphColumnID = column.ID
 					};
+					article.FillThingsFromStyle(style);
+					WebArticleManager.FillDefaultValuesFromStyle(article, style);
 					article.Values[TextField] = linkText(importedArticle, model, objectIDStrings);
 					article.Store(storeInformation);
 				}
