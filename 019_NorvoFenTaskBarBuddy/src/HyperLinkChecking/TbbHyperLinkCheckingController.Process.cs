@@ -3,6 +3,7 @@ using EltaTor.Logging;
 using NorvoFen.RuntimeApp.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Webbing.LinkChecking;
 using NorvoFen.RuntimeBusinessLogic.Webbing.LinkChecking.Persisting;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.ProjectLocking;
 using ZetaLongPaths;
@@ -34,8 +35,7 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
                 }
 
                 var texts =
-                    from folder in project.PageManager.GetAllProjectFolders()
-                    from page in project.PageManager.GetPageChildPages(folder)
+                    from page in project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, null)
                     from article in project.ArticleManager.GetArticles(page, true)
                     from value in article.Values.Values
                     select value as string;

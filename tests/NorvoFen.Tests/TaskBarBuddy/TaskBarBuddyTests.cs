@@ -303,7 +303,7 @@ namespace NorvoFen.Tests.TaskBarBuddy
             {
                 File.WriteAllText(Path.Combine(dataFolder, "intervals.txt"), "PollIntervalSeconds=3600\nLinkCheckIntervalSeconds=1\nTimePlanningCheckIntervalSeconds=3600\n");
                 var home = Path.Combine(Path.GetTempPath(), "tbb-test-" + Guid.NewGuid().ToString("N"));
-                var projectPath = newWebsiteWithALink(home, server.BaseUrl + "gone");
+                var projectPath = newWebsiteWithALink(home, server.BaseUrl + "gone", server.BaseUrl + "lost");
                 using (var buddy = start(server.BaseUrl, home))
                 {
                     Process main = null;
@@ -311,6 +311,7 @@ namespace NorvoFen.Tests.TaskBarBuddy
                     {
                         var badLinks = Path.Combine(projectPath, "linkcheck-bad.txt");
                         waitFor(() => File.Exists(badLinks) && File.ReadAllText(badLinks).Contains(server.BaseUrl + "gone"), 90, "The project's links were not checked.");
+                        Assert.Contains(server.BaseUrl + "lost", File.ReadAllText(badLinks));
                         waitFor(() => tryLog(buddy, "weil sie zurzeit schon angezeigt wird"), 30, "The pop-up did not show.");
 
                         xdotool("search --name \"Links gefunden\" mousemove --window %1 160 75 click 1");
@@ -327,8 +328,8 @@ namespace NorvoFen.Tests.TaskBarBuddy
             }
         }
 
-        /// <summary>A website as the new-website wizard makes it (the shipped template "Standard") in the user's projects folder, an article of its home page linking to the address.</summary>
-        private static string newWebsiteWithALink(string home, string url)
+        /// <summary>A website as the new-website wizard makes it (the shipped template "Standard") in the user's projects folder, an article of its home page linking to the address and one of a page below it to the second.</summary>
+        private static string newWebsiteWithALink(string home, string url, string subPageUrl)
         {
             var environment = new FolderEnvironment { FolderStorageManager = new FolderStorageManager(new ZlpDirectoryInfo(Path.Combine(home, ".config", "NorvoFen"))) };
             var folders = new FolderScopeSearchHelper(new FolderScopeSearchContext(environment, null, null, null)).GetFolders(FolderKind.ProjectTemplates, FolderSortOrder.PerScope);
@@ -341,6 +342,12 @@ namespace NorvoFen.Tests.TaskBarBuddy
             var article = new WebArticle(page) { Name = "Links", AreaName = "content" };
             article.Values["text"] = "<a href=\"" + url + "\">weg</a>";
             article.Store();
+            var subPage = WebPageManager.FactorNewPage(page);
+            subPage.Name = "Unterseite";
+            subPage.Store();
+            var subArticle = new WebArticle(subPage) { Name = "Links", AreaName = "content" };
+            subArticle.Values["text"] = "<a href=\"" + subPageUrl + "\">verloren</a>";
+            subArticle.Store();
             var folderPath = project.BaseFolderPath.FullName;
             project.Close();
             return folderPath;
