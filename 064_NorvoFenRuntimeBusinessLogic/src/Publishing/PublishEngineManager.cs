@@ -107,7 +107,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 				information.Files.Add(new SingleSendFileInformation
 				{
 					LocalFilePath = parameters.GetLocalFilePath(file),
-					RemoteFolderPath = combineRemote(server.ServerFolder, slash < 0 ? string.Empty : file.Substring(0, slash))
+					RemoteFolderPath = CombineRemote(server.ServerFolder, slash < 0 ? string.Empty : file.Substring(0, slash))
 				});
 			}
 
@@ -137,11 +137,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 			_gui?.SetCompleteProgressText($"{files.Length} file(s) published.");
 			_events?.OnPublished(new PublishedEventArgs
 			{
-				RemoteFilePaths = information.Files.Select((f, i) => combineRemote(f.RemoteFolderPath, System.IO.Path.GetFileName(files[i]))).ToArray()
+				RemoteFilePaths = information.Files.Select((f, i) => CombineRemote(f.RemoteFolderPath, System.IO.Path.GetFileName(files[i]))).ToArray()
 			});
 		}
 
-		private static string combineRemote(string folder, string relative)
+		/// <summary>A path below a server folder, with '/' between them.</summary>
+		internal static string CombineRemote(string folder, string relative)
 		{
 			if (string.IsNullOrEmpty(relative)) return folder ?? string.Empty;
 			if (string.IsNullOrEmpty(folder)) return relative;

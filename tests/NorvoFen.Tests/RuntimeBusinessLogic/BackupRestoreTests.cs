@@ -14,10 +14,14 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
+	using NorvoFen.Tests.Publishing;
+	using SyvaZa.Runtime.Protocols.Base;
 	using Xunit;
 	using ZetaLongPaths;
 
-	/// <summary>A project backed up into an archive and restored from it as a new project.</summary>
+	/// <summary>A project backed up into an archive (also onto its FTP server, tests/NorvoFen.Tests/Publishing/local-servers.sh) and restored from it as a new project.</summary>
+	[Collection("LocalServers")]
 	public sealed class BackupRestoreTests : IDisposable, IGlobalFolderEnvironment, IBackupEnvironment
 	{
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), "rbl-backup-" + Guid.NewGuid().ToString("N"));
@@ -67,6 +71,40 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			var pages = copy.PageManager.GetPageChildPages(copy.PageManager.GetFirstProjectFolder(), PageActiveMode.All, PageVisibleMode.All);
 			Assert.Equal(new[] { "Home" }, pages.Select(p => p.Name));
 			copy.Close();
+		}
+
+		[Fact]
+		public void ScheduledBackupGoesToTheFtpServerOfTheProjectOnlyWithItsOption()
+		{
+			var project = new WebProject(new WebProjectContext());
+			project.Load(new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = "Sent", GlobalFolderEnvironment = this })
+				.ProjectFileOrFolderPath);
+			var folder = LocalServers.HomeFolder + "/backup-" + Guid.NewGuid().ToString("N");
+			project.SettingsPublishing.PublishingServer = new WebPublishingServer
+			{
+				Protocol = WebPublishingProtocolType.Ftp,
+				ServerName = LocalServers.Host,
+				Port = LocalServers.FtpPort,
+				UserName = LocalServers.UserName,
+				Password = LocalServers.Password,
+				PassiveMode = PassiveMode.Passive,
+				ServerFolder = folder
+			};
+			project.SettingsPublishing.Store();
+			var settings = new ProjectBackupSettings(project, this) { DestinationFolderPath = FolderStorageManager.BackupFolder };
+			var controller = new ProjectBackupController(project, this, null);
+
+			controller.CreateScheduledBackup(null);
+			Assert.False(Directory.Exists(folder));
+
+			settings.PublishToFtp = true;
+			var backup = controller.CreateScheduledBackup(null);
+			project.Close();
+
+			var sent = Path.Combine(folder, "Backups", Path.GetFileName(backup.ResultingFileOrFolderPath));
+			Assert.Equal(File.ReadAllBytes(backup.ResultingFileOrFolderPath), File.ReadAllBytes(sent));
+			Directory.Delete(folder, true);
 		}
 
 		[Fact]

@@ -9,16 +9,19 @@ namespace NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup
 	using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup.Targets;
 	using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Cloud;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Locator;
+	using NorvoFen.RuntimeBusinessLogic.Publishing;
 	using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+	using SyvaZa.Runtime.Main;
 	using ZetaLongPaths;
 
 	/// <summary>
 	/// Backs a project up: the files of its folder (its database, and as chosen its media and its
 	/// built website) go through a <see cref="IBackupTargetWriter"/> into an archive in the
-	/// destination folder, and a copy of the archive into each chosen cloud folder.
+	/// destination folder, and a copy of the archive into each chosen cloud folder and, when wanted,
+	/// onto the project's publishing server.
 	/// </summary>
 	public sealed class CoreBackupController
 	{
@@ -26,6 +29,9 @@ namespace NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup
 		internal const string FileNameDateFormat = @"yyyy-MM-dd HH-mm-ss";
 
 		private const string AssetsFolderName = @"Assets";
+
+		/// <summary>The folder below the publishing server's folder that takes the archives (named as the local backup folder).</summary>
+		private const string WebServerBackupFolderName = @"Backups";
 
 		private readonly WebProject _project;
 		private readonly IBackupEnvironment _backupEnvironment;
@@ -106,7 +112,43 @@ namespace NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup
 				result.DidLocalCloudBackup = true;
 			}
 
+			if (information.WantPublishToWebServer)
+			{
+				publishToWebServer(archive);
+			}
+
 			return result;
+		}
+
+		/// <summary>Sends the archive to the project's publishing server through the engine that publishes the website.</summary>
+		private void publishToWebServer(ZlpFileInfo archive)
+		{
+			var server = _project.SettingsPublishing.PublishingServer;
+			if (server == null)
+			{
+				LogCentral.Current.Info($@"Backup of project '{_project.BaseFolderPath.FullName}' not sent to a web server: no publishing server is set up.");
+				return;
+			}
+
+			var remoteFolderPath = PublishEngineManager.CombineRemote(server.ServerFolder, WebServerBackupFolderName);
+			var information = new SendFileInformation();
+			information.Files.Add(new SingleSendFileInformation { LocalFilePath = archive.FullName, RemoteFolderPath = remoteFolderPath });
+
+			using (var manager = new PublishEngineManager(_project, null, null, null))
+			using (var engine = manager.CreateEngine(server))
+			{
+				engine.Open(new OpenInformation());
+				try
+				{
+					engine.SendFile(information);
+				}
+				finally
+				{
+					engine.Close(new CloseInformation());
+				}
+			}
+
+			LogCentral.Current.Info($@"Backup '{archive.FullName}' sent to '{remoteFolderPath}' of the publishing server.");
 		}
 
 		/// <summary>The files to back up by their paths relative to the project folder.</summary>
