@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 using SyvaZa.Runtime.Main;
 using SyvaZa.Runtime.Protocols.Base;
 using Xunit;
@@ -34,6 +35,18 @@ namespace NorvoFen.Tests.Publishing
             runScript("start");
             _started = true;
         }
+
+        /// <summary>A project's publishing server on the local FTP server, publishing into the folder.</summary>
+        public static WebPublishingServer FtpPublishingServer(string serverFolder) => new WebPublishingServer
+        {
+            Protocol = WebPublishingProtocolType.Ftp,
+            ServerName = Host,
+            Port = FtpPort,
+            UserName = UserName,
+            Password = Password,
+            PassiveMode = PassiveMode.Passive,
+            ServerFolder = serverFolder
+        };
 
         public static bool Answers(int port)
         {

@@ -14,9 +14,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
-	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 	using NorvoFen.Tests.Publishing;
-	using SyvaZa.Runtime.Protocols.Base;
 	using Xunit;
 	using ZetaLongPaths;
 
@@ -81,16 +79,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				.CreateProject(new WebProjectCreateInformation2 { WebName = "Sent", GlobalFolderEnvironment = this })
 				.ProjectFileOrFolderPath);
 			var folder = LocalServers.HomeFolder + "/backup-" + Guid.NewGuid().ToString("N");
-			project.SettingsPublishing.PublishingServer = new WebPublishingServer
-			{
-				Protocol = WebPublishingProtocolType.Ftp,
-				ServerName = LocalServers.Host,
-				Port = LocalServers.FtpPort,
-				UserName = LocalServers.UserName,
-				Password = LocalServers.Password,
-				PassiveMode = PassiveMode.Passive,
-				ServerFolder = folder
-			};
+			project.SettingsPublishing.PublishingServer = LocalServers.FtpPublishingServer(folder);
 			project.SettingsPublishing.Store();
 			var settings = new ProjectBackupSettings(project, this) { DestinationFolderPath = FolderStorageManager.BackupFolder };
 			var controller = new ProjectBackupController(project, this, null);

@@ -10,7 +10,6 @@ namespace NorvoFen.Tests.Scheduler
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 	using NorvoFen.Tests.Publishing;
-	using SyvaZa.Runtime.Protocols.Base;
 	using Xunit;
 
 	/// <summary>The scheduler's jobs as its BuildController runs them: build, then publish through the engine the project names.</summary>
@@ -105,16 +104,7 @@ namespace NorvoFen.Tests.Scheduler
 			using (var site = new SchedulerProject())
 			{
 				var folder = LocalServers.HomeFolder + "/scheduler-" + Guid.NewGuid().ToString("N");
-				SchedulerJobTests.setServer(site, new WebPublishingServer
-				{
-					Protocol = WebPublishingProtocolType.Ftp,
-					ServerName = LocalServers.Host,
-					Port = LocalServers.FtpPort,
-					UserName = LocalServers.UserName,
-					Password = LocalServers.Password,
-					PassiveMode = PassiveMode.Passive,
-					ServerFolder = folder
-				});
+				SchedulerJobTests.setServer(site, LocalServers.FtpPublishingServer(folder));
 
 				SchedulerJobTests.build(site, false);
 				SchedulerJobTests.publish(site, false);
