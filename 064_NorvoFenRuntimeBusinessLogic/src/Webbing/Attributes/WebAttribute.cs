@@ -95,7 +95,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 			var valid = !string.IsNullOrWhiteSpace(Name);
 			if (!valid && throwOnError)
 			{
-				throw new ValidationException(@"Please enter a name for the attribute.");
+				throw new ValidationException(@"Bitte geben Sie einen Namen für das Attribut ein.");
 			}
 
 			return valid;

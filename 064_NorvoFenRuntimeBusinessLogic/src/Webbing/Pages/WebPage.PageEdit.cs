@@ -90,7 +90,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			var valid = !string.IsNullOrWhiteSpace(Name);
 			if (!valid && throwOnError)
 			{
-				throw new ValidationException(@"Please enter a name for the page.");
+				throw new ValidationException(@"Bitte geben Sie einen Namen für die Seite ein.");
 			}
 
 			return valid;

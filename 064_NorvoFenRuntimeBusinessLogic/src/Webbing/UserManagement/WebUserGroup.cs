@@ -54,7 +54,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement
 			var valid = !string.IsNullOrWhiteSpace(Name);
 			if (!valid && throwOnError)
 			{
-				throw new ValidationException(@"Please enter a name for the group.");
+				throw new ValidationException(@"Bitte geben Sie einen Namen für die Gruppe ein.");
 			}
 
 			return valid;
