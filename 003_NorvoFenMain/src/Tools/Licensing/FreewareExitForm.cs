@@ -14,22 +14,22 @@ namespace NorvoFen.Main.Tools.Licensing
 	{
 		public FreewareExitForm()
 		{
-			Text = "Thank you for using the free edition";
+			Text = "Vielen Dank, dass Sie die Freeware-Version verwenden";
 			ClientSize = new Size(420, 140);
 			StartPosition = FormStartPosition.CenterScreen;
 			ShowInTaskbar = true;
 
 			var label = new Label
 			{
-				Text = "You have been using the free edition. The full edition offers more features.",
+				Text = "Sie haben die Freeware-Version verwendet. Die Vollversion bietet Ihnen weitere Funktionen.",
 				Dock = DockStyle.Top,
 				Height = 50,
 				Padding = new Padding(8)
 			};
-			var buyLink = new LinkLabel { Text = "Buy the full edition", Dock = DockStyle.Top, Padding = new Padding(8, 0, 0, 0) };
+			var buyLink = new LinkLabel { Text = "Jetzt die Vollversion kaufen", Dock = DockStyle.Top, Padding = new Padding(8, 0, 0, 0) };
 			buyLink.LinkClicked += (s, e) => MainHost.Instance.ExecuteOnlineCommand("DesktopBuyFromFreewareVersion");
 
-			var close = new Button { Text = "Close", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+			var close = new Button { Text = "Schließen", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
 			// Shown without an owner (Application.Run) the form is not modal, so DialogResult alone does not close it.
 			close.Click += (s, e) => Close();
 
