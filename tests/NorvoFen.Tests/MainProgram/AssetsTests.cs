@@ -18,7 +18,7 @@ namespace NorvoFen.Tests.MainProgram
 
 	/// <summary>
 	/// Pictures and files of a new website (made as the new-website wizard makes it), imported as the main
-	/// window's "Manage files" and "Manage images" dialogs import them and listed as they list them.
+	/// window's "Dateien verwalten" and "Bilder verwalten" dialogs import them and listed as they list them.
 	/// </summary>
 	public sealed class AssetsTests : IDisposable, IGlobalFolderEnvironment
 	{
@@ -46,13 +46,13 @@ namespace NorvoFen.Tests.MainProgram
 				var picture = Path.Combine(_folder, "Sonne.png");
 				using (var bitmap = new Bitmap(40, 30)) bitmap.Save(picture, ImageFormat.Png);
 
-				// "Manage files": the tree's first root folder is selected; Import (as QuickImportFile) goes into it.
+				// "Dateien verwalten": the tree's first root folder is selected; Import (as QuickImportFile) goes into it.
 				var root = project.AssetManager.GetRootAssetCategories(AssetType.File)[0];
 				var fileAsset = new WebFileAsset(project);
 				WebFileAssetImportController.PerformFileOperation_Import(fileAsset, new ZlpFileInfo(file), root);
 				fileAsset.Store();
 
-				// "Manage images": "New album", then Import into it.
+				// "Bilder verwalten": "New album", then Import into it.
 				var album = new WebAssetCategory(project) { Type = AssetType.Image, Name = "Urlaub", UIName = "Urlaub" };
 				album.Store();
 				var image = new WebImageAsset(project) { CategoryID = album.ID, OrderPosition = album.HighestAssetOrderPosition + 1 };

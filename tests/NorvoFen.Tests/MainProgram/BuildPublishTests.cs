@@ -128,7 +128,7 @@ namespace NorvoFen.Tests.MainProgram
                 var path = "/external-preview/" + RenderEngine.GetPageFileRelativePath(site.Home).Replace('\\', '/');
                 string html = null;
 
-                // What "Open website preview in browser" hands the browser: the preview root with the page's address.
+                // What "Vorschau im Browser" hands the browser: the preview root with the page's address.
                 Func<int, string> browse = port => tryGet($"http://127.0.0.1:{port}/?url=" + Uri.EscapeDataString($"http://127.0.0.1:{port}{path}"));
                 runProgram(site, string.Empty, p => (html = listeningPorts(p.Id).Select(browse).FirstOrDefault(h => h != null)) != null);
 
@@ -159,7 +159,7 @@ namespace NorvoFen.Tests.MainProgram
         [Fact]
         public void PreviewAddressOpenedInTheBrowserReachesTheDesktopsBrowser()
         {
-            // As "Open website preview in browser" opens the preview root with the page's address.
+            // As "Vorschau im Browser" opens the preview root with the page's address.
             var opened = OpenedByTheDesktop(() => new NorvoFen.Main.App.ShellExecuteInformation { FileName = "http://127.0.0.1:1/?url=" + Uri.EscapeDataString("http://127.0.0.1:1/external-preview/index.html") }.Execute());
             Assert.Contains("http://127.0.0.1:1/external-preview/index.html", File.ReadAllText(opened));
         }
@@ -209,7 +209,7 @@ namespace NorvoFen.Tests.MainProgram
                 runProgram(site, "-publish -quit");
 
                 Assert.Contains("Hello <b>world</b>", File.ReadAllText(page));
-                // "Show live website" is offered once the website was published.
+                // "Live-Website anzeigen" is offered once the website was published.
                 site.Project.Load(new ZlpFileOrDirectoryInfo(WebProjectHelper.NormalizeWebProjectPath(site.ProjectPath)));
                 Assert.True(site.Project.WasEverPublished);
             }

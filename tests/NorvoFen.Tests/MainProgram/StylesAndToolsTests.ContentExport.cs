@@ -9,7 +9,7 @@ using Xunit;
 
 namespace NorvoFen.Tests.MainProgram
 {
-	/// <summary>The content export (Extras → Designer → "Export branch") of the open project.</summary>
+	/// <summary>The content export (Extras → Designer → "Inhalte exportieren") of the open project.</summary>
 	public sealed partial class StylesAndToolsTests
 	{
 		[Fact]

@@ -63,7 +63,7 @@ namespace NorvoFen.Tests.MainProgram
 		[Fact]
 		public void TheBackupIntervalShowsItsDigitsAndTakesANumberTyped()
 		{
-			// As Extras → Backup → Configure backup opens the dialog: the user types 3 into the interval and clicks OK.
+			// As Extras → Backup → Backup konfigurieren opens the dialog: the user types 3 into the interval and clicks OK.
 			var roomForTwoDigits = false;
 			EventHandler idle = null;
 			idle = (s, e) =>

@@ -283,7 +283,7 @@ namespace NorvoFen.Tests.MainProgram
 			var select = typeof(MainForm).Assembly.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers.LayoutDesignerLayoutAndVariantSelectController");
 			Assert.True((bool)select.GetMethod("CanCopyLayoutLocally", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { layout, _project }));
 
-			// "Edit layout": the designer's editor and its working copy of the project's layouts folder, which a new project lacks.
+			// "Layout bearbeiten": the designer's editor and its working copy of the project's layouts folder, which a new project lacks.
 			using (new NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.FullEditor())
 			{
 			}
@@ -486,7 +486,7 @@ namespace NorvoFen.Tests.MainProgram
 				((MySimpleButton)field(form, "buttonOK")).PerformClick();
 				if (form.Visible) form.Close();
 			};
-			// As the main window's "Edit attributes" opens the dialog (on the program's STA thread), whose "Neu" adds an attribute.
+			// As the main window's "Attribute bearbeiten" opens the dialog (on the program's STA thread), whose "Neu" adds an attribute.
 			Exception error = null;
 			var thread = new Thread(() =>
 			{
@@ -524,7 +524,7 @@ namespace NorvoFen.Tests.MainProgram
 		{
 			new TimePlanningReminderController(_project).StoreReminder(new TimePlanningReminderModel { Title = "Impressum prüfen", Due = DateTime.Now.AddDays(3) });
 
-			// As the main window's "Reminders" opens the overview.
+			// As the main window's "Erinnerungen" opens the overview.
 			using (var form = new TimePlanningOverviewForm())
 			{
 				form.Show();

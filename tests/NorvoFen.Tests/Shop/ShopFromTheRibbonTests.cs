@@ -38,7 +38,7 @@ namespace NorvoFen.Tests.Shop
 	using ZetaLongPaths;
 
 	/// <summary>
-	/// The shop as the main window's ribbon reaches it, on a project the program's host has open: "Shop fill"
+	/// The shop as the main window's ribbon reaches it, on a project the program's host has open: "Shop einrichten"
 	/// from the template that ships beside the program, then the shop's configuration and articles dialogs.
 	/// </summary>
 	[Collection("Skin")]
@@ -84,7 +84,7 @@ namespace NorvoFen.Tests.Shop
 		public void TheShippedTemplateFillsTheShopAndSwitchesItOnWithTheGivenEMail()
 		{
 			var ctx = MainHost.Instance.ShopContext;
-			// The main window has read the shop settings: still no database, so "Shop fill" shows the wizard.
+			// The main window has read the shop settings: still no database, so "Shop einrichten" shows the wizard.
 			Assert.False(new ShopSettingsController(ctx).WantOnlineShop);
 			Assert.False(new ShopLocalStorageController(ctx).GetDbFilePath().SafeExists());
 
@@ -130,7 +130,7 @@ namespace NorvoFen.Tests.Shop
 			fill();
 			var pagesBefore = new ShopLegalEntityController(MainHost.Instance.ShopContext).GetDefaultEntity().AgbPageOid;
 
-			// As the ribbon's "Shop configuration" opens it; the user fills the first tab and clicks OK.
+			// As the ribbon's "Shop-Einstellungen" opens it; the user fills the first tab and clicks OK.
 			using (var form = new ShopSettingsEditForm())
 			{
 				form.Show();

@@ -80,7 +80,7 @@ namespace NorvoFen.Tests.Shop
 		[Fact]
 		public void AShopNeverWrittenIsReadWithoutADatabaseFileUntilItsFirstWrite()
 		{
-			// The main window reads the shop settings on each update; "Shop fill" takes an existing
+			// The main window reads the shop settings on each update; "Shop einrichten" takes an existing
 			// shop.db for a shop filled before.
 			var ctx = _project.CreateShopContext();
 			var file = new ShopLocalStorageController(ctx).GetDbFilePath();
