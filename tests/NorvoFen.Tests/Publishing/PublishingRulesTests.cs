@@ -3,8 +3,12 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
+using EltaTor.Common.IO;
 using GarleVo.ClientRuntime.Main;
 using GarleVo.ClientRuntime.Parmeters;
+using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 using NorvoFen.SatelliteServers;
 using SyvaZa.Runtime.Main;
 using SyvaZa.Runtime.Protocols.Base;
@@ -231,6 +235,22 @@ namespace NorvoFen.Tests.Publishing
                 Assert.Equal("640", stat(Path.Combine(remoteRoot, "index.html")));
                 Directory.Delete(remoteRoot, true);
             }
+        }
+
+        [Fact]
+        public void Sftp_connection_test_on_the_ftp_servers_port_ends_when_cancelled()
+        {
+            var test = new ConnectionTestController(null, new WebPublishingServer
+            {
+                WebPublishingProtocol = WebPublishingProtocolType.Sftp, ServerName = LocalServers.Host, Port = LocalServers.FtpPort,
+                UserName = LocalServers.UserName, Password = LocalServers.Password
+            }, null, null);
+            var asked = 0;
+            var testing = Task.Run(() => test.Test(new Cancelable(state => ++asked > 3 ? CancelMode.Cancel : CancelMode.Continue), false, false));
+
+            Assert.True(testing.Wait(TimeSpan.FromSeconds(10)), "The connect still waits for the FTP server.");
+            Assert.False(testing.Result);
+            Assert.IsType<OperationCanceledException>(test.FailedError);
         }
 
         [Fact]

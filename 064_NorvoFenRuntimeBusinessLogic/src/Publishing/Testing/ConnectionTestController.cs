@@ -4,12 +4,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing.Testing
 	using System.IO;
 	using System.Net;
 	using System.Text;
+	using System.Threading;
+	using System.Threading.Tasks;
 	using EltaTor.Common.IO;
 	using EltaTor.Logging;
 	using NorvoFen.RuntimeBase.AppHost;
 	using NorvoFen.RuntimeBusinessLogic.Publishing.Requirements;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 	using SyvaZa.Runtime.Main;
+	using SyvaZa.Runtime.Protocols.Base;
 
 	/// <summary>
 	/// Tests a publishing server as the wizard configured it: connects, sends a small test file into
@@ -65,7 +68,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing.Testing
 			using (var engine = factory.GetConfiguredPublishingEngine())
 			{
 				checkCancel(cancelable);
-				engine.Open(new OpenInformation());
+				open(engine, cancelable);
 				try
 				{
 					checkCancel(cancelable);
@@ -120,6 +123,50 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing.Testing
 				finally
 				{
 					engine.Close(new CloseInformation());
+				}
+			}
+		}
+
+		/// <summary>
+		/// Opens the engine while another thread asks the cancelable; once it cancels, that thread
+		/// closes the engine until the open has ended, which stops a connect that waits for the server.
+		/// </summary>
+		private void open(BasePublishingEngine engine, Cancelable cancelable)
+		{
+			using (var opened = new ManualResetEvent(false))
+			{
+				var cancelled = false;
+				var watching = Task.Run(() =>
+				{
+					while (!opened.WaitOne(200))
+					{
+						if (!cancelled)
+						{
+							try
+							{
+								checkCancel(cancelable);
+								continue;
+							}
+							catch (OperationCanceledException)
+							{
+								cancelled = true;
+							}
+						}
+						engine.Close(new CloseInformation());
+					}
+				});
+				try
+				{
+					engine.Open(new OpenInformation());
+				}
+				catch (Exception) when (cancelled)
+				{
+					throw new OperationCanceledException();
+				}
+				finally
+				{
+					opened.Set();
+					watching.Wait();
 				}
 			}
 		}

@@ -1,7 +1,9 @@
 // Stand-in for Rebex (paid component, not used): the SFTP client as the publishing engine calls it,
 // with its settings, event arguments, proxy, private key and exception. The work is handed to
 // SSH.NET. Connect checks that the server answers; Login opens the SSH.NET session (password
-// and keyboard-interactive, or a private key). SSH.NET's errors come out as SftpException.
+// and keyboard-interactive, or a private key) within the session time limit, SSH.NET's own Timeout,
+// which its blocking reads do not keep under mono; Disconnect stops a login that still waits. SSH.NET's
+// errors come out as SftpException.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,6 +11,8 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using Rebex.IO;
 using Renci.SshNet;
 using Renci.SshNet.Common;
@@ -18,6 +22,8 @@ namespace Rebex.Net
     public enum SftpState
     {
         Disconnected,
+        /// <summary>Connected to the server, not logged in yet.</summary>
+        Connected,
         Ready
     }
 
@@ -27,7 +33,8 @@ namespace Rebex.Net
         ProtocolError,
         NotConnected,
         ConnectionClosed,
-        OperationFailure
+        OperationFailure,
+        Timeout
     }
 
     public enum SshHostKeyAlgorithm
@@ -193,6 +200,7 @@ namespace Rebex.Net
         private SftpClient _client;
         private string _host;
         private int _port;
+        private volatile ManualResetEvent _stopLogin;
 
         public event EventHandler<SshMessageEventArgs> BannerReceived;
         public event EventHandler<SftpCommandSentEventArgs> CommandSent;
@@ -212,7 +220,8 @@ namespace Rebex.Net
         /// <summary>SSH.NET sends file names as UTF-8.</summary>
         public Encoding Encoding { get; set; } = Encoding.UTF8;
 
-        public SftpState State => _client != null && _client.IsConnected ? SftpState.Ready : SftpState.Disconnected;
+        public SftpState State => _client != null && _client.IsConnected ? SftpState.Ready
+            : _host != null ? SftpState.Connected : SftpState.Disconnected;
 
         public ConnectionState GetConnectionState() => new ConnectionState(_client != null && _client.IsConnected);
 
@@ -263,6 +272,8 @@ namespace Rebex.Net
 
         private void login(string userName, params AuthenticationMethod[] methods)
         {
+            var stop = new ManualResetEvent(false);
+            _stopLogin = stop;
             if (_host == null)
                 throw new SftpException("Not connected to the server.", SftpExceptionStatus.NotConnected);
 
@@ -293,9 +304,23 @@ namespace Rebex.Net
                 e.CanTrust = args.Accept;
             };
             info.AuthenticationBanner += (sender, e) => BannerReceived?.Invoke(this, new SshMessageEventArgs { Message = e.BannerMessage });
+            // SSH.NET's read of the server's greeting outlasts its Timeout under mono (a server of
+            // another kind, such as FTP, never sends one), so the login waits here for its end, its
+            // time limit or Disconnect; a connect left behind ends when the server closes it.
+            var connecting = Task.Factory.StartNew(client.Connect, CancellationToken.None, TaskCreationOptions.LongRunning, TaskScheduler.Default);
+            var ended = WaitHandle.WaitAny(new[] { ((IAsyncResult)connecting).AsyncWaitHandle, stop }, info.Timeout);
+            _stopLogin = null;
+            if (ended != 0)
+            {
+                connecting.ContinueWith(t => client.Dispose());
+                if (ended == WaitHandle.WaitTimeout)
+                    throw new SftpException("Timeout exceeded: the server '" + info.Host + ":" + info.Port + "' did not open an SSH session within " +
+                        info.Timeout.TotalSeconds + " seconds.", SftpExceptionStatus.Timeout);
+                throw new SftpException("The connection was closed while logging in.", SftpExceptionStatus.ConnectionClosed);
+            }
             try
             {
-                client.Connect();
+                connecting.GetAwaiter().GetResult();
             }
             catch (Exception ex)
             {
@@ -331,6 +356,7 @@ namespace Rebex.Net
             var client = _client;
             _client = null;
             _host = null;
+            _stopLogin?.Set();
             if (client == null)
                 return;
             try
