@@ -21,7 +21,7 @@ namespace NorvoFen.Tests.MainProgram
 {
 	/// <summary>
 	/// Dialogs and their controls as a user meets them: a failed check keeps the add-page dialog open, the backup interval
-	/// takes a typed number, the publish alert closes by itself, the error dialog closes on OK, the picture browser lists a
+	/// takes the digits typed, the publish alert closes by itself, the error dialog closes on OK, the picture browser lists a
 	/// picture made while it is open.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
@@ -61,10 +61,11 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
-		public void TheBackupIntervalShowsItsDigitsAndTakesANumberTyped()
+		public void TheBackupIntervalShowsItsDigitsAndTakesOnlyTheDigitsTyped()
 		{
-			// As Extras → Backup → Configure backup opens the dialog: the user types 3 into the interval and clicks OK.
+			// As Extras → Backup → Configure backup opens the dialog: the user types "1x,4" into the emptied interval and clicks OK.
 			var roomForTwoDigits = false;
+			string typedText = null;
 			EventHandler idle = null;
 			idle = (s, e) =>
 			{
@@ -76,7 +77,11 @@ namespace NorvoFen.Tests.MainProgram
 				((DevExpress.XtraTab.XtraTabControl)field(form, "tabControl")).SelectedTabPage = ancestor<DevExpress.XtraTab.XtraTabPage>(interval);
 				Application.DoEvents();
 				roomForTwoDigits = interval.MaskBox.Visible && interval.MaskBox.Width >= TextRenderer.MeasureText("50", interval.MaskBox.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width;
-				interval.MaskBox.Text = "3";
+				interval.MaskBox.Text = "";
+				var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				foreach (var typed in "1x,4")
+					wndProc.Invoke(interval.MaskBox, new object[] { Message.Create(interval.MaskBox.Handle, 0x0102 /* WM_CHAR */, (IntPtr)typed, IntPtr.Zero) });
+				typedText = interval.MaskBox.Text;
 				((MySimpleButton)field(form, "buttonOK")).PerformClick();
 				if (form.Visible) form.Close();
 			};
@@ -84,7 +89,8 @@ namespace NorvoFen.Tests.MainProgram
 			BackupUIController.ConfigureBackups(null);
 
 			Assert.True(roomForTwoDigits);
-			Assert.Equal(3, new ProjectBackupSettings(_project, MainHost.Instance).ScheduledBackupFrequencyDays);
+			Assert.Equal("14", typedText);
+			Assert.Equal(14, new ProjectBackupSettings(_project, MainHost.Instance).ScheduledBackupFrequencyDays);
 		}
 
 		[Fact]

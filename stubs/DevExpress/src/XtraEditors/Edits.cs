@@ -524,6 +524,17 @@ namespace DevExpress.XtraEditors
 			if (e.KeyCode == Keys.Up) { Value += Properties.Increment; e.Handled = true; }
 			else if (e.KeyCode == Keys.Down) { Value -= Properties.Increment; e.Handled = true; }
 		}
+		// Typed characters as the numeric mask takes them: digits and control keys, the decimal separator for a float value, the minus sign where MinValue (or no range) allows below zero.
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			base.OnKeyPress(e);
+			if (e.Handled || char.IsControl(e.KeyChar) || e.KeyChar >= '0' && e.KeyChar <= '9') return;
+			var format = CultureInfo.CurrentCulture.NumberFormat;
+			var typed = e.KeyChar.ToString();
+			if (Properties.IsFloatValue && typed == format.NumberDecimalSeparator) return;
+			if (typed == format.NegativeSign && (Properties.MinValue < 0 || Properties.MaxValue <= Properties.MinValue)) return;
+			e.Handled = true;
+		}
 	}
 
 	/// <summary>A link: click (or Ctrl+click unless SingleClick) raises OpenLink, then starts the link when nobody handled it.</summary>
