@@ -207,6 +207,31 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void TheCategorysMenuSortsItsArticlesByTheSubMenuItemClicked()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			var category = new ShopCategoryInListController(ctx).GetRootCategories().Single().Id;
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				// The chosen category's menu → "Artikel sortieren" → "Nach Preis absteigend", as the menu shows it.
+				var menu = (DevExpress.XtraBars.PopupMenu)field(field(form, "categoriesControl"), "popupMenu");
+				menu.ShowPopup(form.PointToScreen(System.Drawing.Point.Empty));
+				var strip = (ContextMenuStrip)typeof(DevExpress.XtraBars.PopupMenuBase).GetField("strip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
+				var sort = strip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text.StartsWith("Artikel sortieren"));
+				sort.ShowDropDown();
+				sort.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Nach Preis absteigend").PerformClick();
+				menu.HidePopup();
+				form.Close();
+			}
+
+			Assert.Equal(new[] { 20m, 10m }, new ShopArticleInListController(ctx).GetArticlesInCategory(category).Select(a => a.Price));
+		}
+
+		[Fact]
 		public void TheShipmentMethodDialogOffersTheCountriesThatShipBesideTheProgramAndKeepsTheTickedOneAfterOneOK()
 		{
 			fill();
