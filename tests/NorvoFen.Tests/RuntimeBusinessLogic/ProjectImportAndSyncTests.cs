@@ -52,7 +52,8 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			var site = Path.Combine(_folder, "site");
 			Directory.CreateDirectory(site);
 			File.WriteAllText(Path.Combine(site, "index.html"), page("Home", post(1, "Fresh bread", "Every morning.") + post(2, "Opening hours", "From seven.")));
-			File.WriteAllText(Path.Combine(site, "about.html"), page("About us", post(3, "Our history", "Since 1920.")));
+			File.WriteAllText(Path.Combine(site, "about.html"), page("About us", post(3, "Our history", "Since 1920, see <a href=\"team.html\">our team</a>.")));
+			File.WriteAllText(Path.Combine(site, "team.html"), page("Team", post(4, "Our team", "Five bakers.")));
 			var stages = new List<int>();
 
 			var result = new WebsiteImportController().Import(StoreInformation.All, new WebProjectImportInformation
@@ -68,13 +69,16 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			project.Load(result.ProjectFileOrFolderPath);
 			try
 			{
-				var home = project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All).Single(p => p.Name == "Home");
-				Assert.Contains(project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All), p => p.Name == "About us");
+				var pages = project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All).ToDictionary(p => p.Name);
+				var home = pages["Home"];
+				// The levels of the site's menu: About us beside Home; Team, linked only from About us's text, below it.
+				Assert.Equal(home.ParentID, pages["About us"].ParentID);
+				Assert.Equal(pages["About us"].ID, pages["Team"].ParentID);
 				// Where the column view lists them: in a container, paragraph and column of the layout's area "Content".
 				var articles = home.GetContainers("Content").Single().Paragraphs.Single().Columns.Single().GetArticles();
 				Assert.Equal(new[] { "Fresh bread", "Opening hours" }, articles.Select(a => a.Name));
 				Assert.Contains("Every morning.", (string) articles[0].Values["Text"]);
-				Assert.Equal(2, new WebProjectStatistics(project).TotalPagesCount);
+				Assert.Equal(3, new WebProjectStatistics(project).TotalPagesCount);
 			}
 			finally
 			{
