@@ -61,7 +61,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Variants
 			var folderName = MakeValidFolderName(name);
 			if (!overwriteExisting)
 			{
-				folderName = ProducerFileHelper.GetUniqueFolderNameInFolder(parent.FullName, folderName);
+				folderName = ZlpPathHelper.GetFileNameFromFilePath(ProducerFileHelper.GetUniqueFolderNameInFolder(parent.FullName, folderName));
 			}
 
 			var newFolder = parent.CombineDirectory(folderName);
