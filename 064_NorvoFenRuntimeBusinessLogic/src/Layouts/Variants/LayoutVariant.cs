@@ -68,10 +68,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Variants
 			return file.Exists ? file : null;
 		}
 
-		/// <summary>Only variants that the user keeps (not the program's own) may be edited by a user.</summary>
+		/// <summary>
+		/// Only variants that the user keeps (not the program's own) may be edited by a user: also
+		/// the layout designer's copies in its temporary tree (Memory as the working copy, Project in its list).
+		/// </summary>
 		public bool CanNormalUserEdit()
 		{
-			return Scope == FolderScope.Local || Scope == FolderScope.Global;
+			return Scope == FolderScope.Local || Scope == FolderScope.Global || Scope == FolderScope.Memory || Scope == FolderScope.Project;
 		}
 
 		/// <summary>Sets the variant's name and writes its values file.</summary>
