@@ -245,6 +245,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles
 				fieldDefinition.ID = Guid.NewGuid();
 			}
 
+			// A new field goes after the others (EnsureOrderPositions sorts by the position).
+			fieldDefinition.OrderPosition = _fieldDefinitions.Count == 0 ? 0 : _fieldDefinitions.Max(f => f.OrderPosition) + 1;
 			fieldDefinition.Parent = null;
 			_fieldDefinitions.Add(fieldDefinition);
 		}

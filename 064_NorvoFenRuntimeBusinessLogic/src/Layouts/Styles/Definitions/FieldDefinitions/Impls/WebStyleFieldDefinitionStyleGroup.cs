@@ -1,6 +1,7 @@
 namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls
 {
 	using System;
+	using System.Linq;
 	using Newtonsoft.Json;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
@@ -52,6 +53,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefiniti
 				fieldDefinition.ID = Guid.NewGuid();
 			}
 
+			fieldDefinition.OrderPosition = Children.Count == 0 ? 0 : Children.Max(f => f.OrderPosition) + 1;
 			fieldDefinition.Parent = this;
 			Children.Add(fieldDefinition);
 		}
