@@ -157,6 +157,24 @@ namespace NorvoFen.Tests.Layouts
 		}
 
 		[Fact]
+		public void FieldsAddedToAReadStyleStandLastInTheOrderAdded()
+		{
+			var style = new WebArticleStyle("Liste");
+			style.AddFieldDefinition(new WebStyleFieldDefinitionTextBoxSingleLine(style) { Name = "A" });
+			style.AddFieldDefinition(new WebStyleFieldDefinitionTextBoxSingleLine(style) { Name = "B" });
+			var jsonFile = Path.Combine(_folder, "Liste", WebArticleStyle.JsonFileName);
+			style.StoreToJsonFile(jsonFile, false);
+
+			// As the style fields editor adds two fields to a copied style, which is then stored.
+			var read = WebArticleStyle.ReadFromJsonFile(new ZlpFileInfo(jsonFile), FolderScope.Local);
+			read.AddFieldDefinition(new WebStyleFieldDefinitionTextBoxSingleLine(read) { Name = "C" });
+			read.AddFieldDefinition(new WebStyleFieldDefinitionTextBoxSingleLine(read) { Name = "D" });
+			read.EnsureOrderPositions();
+
+			Assert.Equal(new[] { "A", "B", "C", "D" }, read.FieldDefinitions.Select(f => f.Name));
+		}
+
+		[Fact]
 		public void MissingNamedLayoutThrowsOnlyWhenAsked()
 		{
 			var project = openNewProject();

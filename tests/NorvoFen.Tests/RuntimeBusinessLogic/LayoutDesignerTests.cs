@@ -7,6 +7,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using NorvoFen.RuntimeBase.Sys;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Configuration;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Variants;
 	using Xunit;
 	using ZetaLongPaths;
@@ -59,7 +60,10 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 
 			var recorded = LayoutVariantController.RecordVariant(layout, variant, "Red / dark", System.Drawing.Color.Red, false, false,
 				new ZlpDirectoryInfo(Path.Combine(_folder, "temp")));
-			var copy = new LayoutVariant(recorded);
+			Assert.Equal(Path.Combine(_folder, "temp", "MyLayout", "variants", "Red _ dark"), recorded.FullName);
+			// The designer's copy (Variante kopieren) is one the user may rename and delete.
+			var copy = new LayoutVariant(recorded) { Scope = FolderScope.Memory };
+			Assert.True(copy.CanNormalUserEdit());
 			Assert.Equal("Red / dark", copy.Name);
 			Assert.Equal("#ff0000", copy.Values["fg"]);
 			Assert.Equal(System.Drawing.Color.Red.ToArgb(), copy.GuiColor.ToArgb());
