@@ -11,6 +11,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.BuildPublish.Central;
 using NorvoFen.Main.BuildPublish.Common;
+using NorvoFen.Main.BuildPublish.UserInformation;
 
 namespace NorvoFen.Main.BuildPublish.StatusIndicator
 {
@@ -258,6 +259,8 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
         {
             log(LogLevel.Error, error.Message);
             onUI(() => logForm.NotifyError());
+            // The error dialog shows on the main window's thread; its button opens the protocol window.
+            onUI(() => BuildErrorBeautifyController.ShowErrorToUser(error, () => logForm.ShowIntelligent(true)));
             finished();
             _performerEnded.Set();
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using EltaTor.Logging;
 using NorvoFen.Main.AppHost;
@@ -42,10 +43,14 @@ namespace NorvoFen.Main.Main.MainWindow.Core
             }
         }
 
-        /// <summary>The build and publish jobs run in the main window's queue: the commands are done once it is idle again.</summary>
+        /// <summary>
+        /// The build and publish jobs run in the main window's queue: the commands are done once it is idle again and
+        /// the dialog a job ended with (a failed publish's error) is closed (mono's Application.Exit ends only the
+        /// innermost message loop, so quitting from within the dialog would leave the program running).
+        /// </summary>
         private void raiseWhenJobsFinished()
         {
-            if ((_owner as MainForm)?.IsBackgroundRenderingPublishingIdle == false)
+            if ((_owner as MainForm)?.IsBackgroundRenderingPublishingIdle == false || Application.OpenForms.Cast<Form>().Any(form => form.Modal))
             {
                 new GuiTimer(GuiTimer.ShortDelay, raiseWhenJobsFinished, null);
             }
