@@ -18,6 +18,7 @@ namespace NorvoFen.RuntimeGui.ExtendedControls
 	{
 		private static readonly Regex LinkRegex = new Regex(@"<a\s[^>]*?href\s*=\s*[""']([^""']*)[""'][^>]*>(.*?)</a\s*>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 		private static readonly Regex BreakRegex = new Regex(@"<br\s*/?>|</p\s*>|</div\s*>|</li\s*>|</h[1-6]\s*>", RegexOptions.IgnoreCase);
+		private static readonly Regex HiddenRegex = new Regex(@"<(head|style|script)\b[^>]*>.*?</\1\s*>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 		private static readonly Regex TagRegex = new Regex(@"<[^>]*>", RegexOptions.Singleline);
 		private static readonly Regex SpaceRegex = new Regex(@"[ \t\r\n]+");
 
@@ -112,7 +113,9 @@ namespace NorvoFen.RuntimeGui.ExtendedControls
 
 		private static string plain(string html)
 		{
-			var s = SpaceRegex.Replace(html, " ");
+			// What a browser does not show (a whole document's head, style and script blocks) is no text of the label.
+			var s = HiddenRegex.Replace(html, string.Empty);
+			s = SpaceRegex.Replace(s, " ");
 			s = BreakRegex.Replace(s, "\n");
 			s = TagRegex.Replace(s, string.Empty);
 			s = WebUtility.HtmlDecode(s);
