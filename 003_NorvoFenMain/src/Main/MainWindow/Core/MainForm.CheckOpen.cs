@@ -19,7 +19,9 @@ namespace NorvoFen.Main.Main.MainWindow.Core
     {
         /// <summary>
         /// After the project was closed: the host gets a fresh empty project (keeping the event
-        /// handlers), and the main controls are cleared.
+        /// handlers). The main controls were cleared when the project closed (webProject_Closing);
+        /// with no project open (at the start) there is nothing to clear, and the start shows the
+        /// logging bar itself.
         /// </summary>
         private void afterWebProjectClosed()
         {
@@ -28,7 +30,6 @@ namespace NorvoFen.Main.Main.MainWindow.Core
                 delegate
                 {
                     MainHost.Instance.ClearWebProject();
-                    clearMainControls();
                     PerformUpdateUI();
                 });
         }
