@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.BuildPublish.Central;
 using NorvoFen.Main.BuildPublish.StatusIndicator;
+using NorvoFen.Main.BuildPublish.UserInformation;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
@@ -69,6 +71,42 @@ namespace NorvoFen.Tests.MainProgram
 			}
 
 			Assert.Equal(new[] { "before on UI True", "after on UI True, file written True" }, calls);
+		}
+
+		[Fact]
+		public void AFailedOperationShowsTheErrorDialogWhoseButtonOpensTheProtocolWindow()
+		{
+			// As a publish to a server that refuses ends: its performer reports the error to the main window's queue.
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			string message = null;
+			var protocolShown = false;
+			using (var form = new MainForm())
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				var queue = new BuildPublishUIController();
+				context.MainForm = form;
+				Assert.NotEqual(IntPtr.Zero, form.Handle);
+				// The error dialog is modal: the user reads it, clicks "Protokoll anzeigen", then OK.
+				timer.Tick += (s, e) =>
+				{
+					var dialog = Application.OpenForms.OfType<BuildErrorForm>().FirstOrDefault();
+					if (dialog == null) return;
+					timer.Stop();
+					message = StylesAndToolsTests.all<Label>(dialog).Single().Text;
+					StylesAndToolsTests.all<Button>(dialog).Single(b => b.Text == "Protokoll anzeigen").PerformClick();
+					protocolShown = Application.OpenForms.OfType<BackgroundBuildPublishLogForm>().Any(f => f.Visible);
+					StylesAndToolsTests.all<Button>(dialog).Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+				};
+				timer.Start();
+				((INonVisualBuildPublishPerformerHost)queue).NotifyError(new Exception("Failed to login: Connection refused."));
+				for (var until = DateTime.Now.AddSeconds(30); message == null && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+				foreach (var protocol in Application.OpenForms.OfType<BackgroundBuildPublishLogForm>().ToList()) protocol.Dispose();
+				context.MainForm = null;
+			}
+
+			Assert.Contains("Failed to login: Connection refused.", message);
+			Assert.True(protocolShown);
 		}
 	}
 }

@@ -12,6 +12,7 @@ using NorvoFen.Main.Backup;
 using NorvoFen.Main.BuildPublish.StatusIndicator;
 using NorvoFen.Main.BuildPublish.UserInformation;
 using NorvoFen.Main.Pages.Add;
+using NorvoFen.Main.Snapshots.Create;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
@@ -21,8 +22,8 @@ namespace NorvoFen.Tests.MainProgram
 {
 	/// <summary>
 	/// Dialogs and their controls as a user meets them: a failed check keeps the add-page dialog open, the backup interval
-	/// takes a typed number, the publish alert closes by itself, the error dialog closes on OK, the picture browser lists a
-	/// picture made while it is open.
+	/// takes a typed number, the publish alert closes by itself, the error dialog closes on OK, the snapshot wizard's hint shows
+	/// as text, the picture browser lists a picture made while it is open.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
 	{
@@ -137,6 +138,18 @@ namespace NorvoFen.Tests.MainProgram
 				Application.DoEvents();
 
 				Assert.True(error.IsDisposed || !error.Visible);
+			}
+		}
+
+		[Fact]
+		public void TheSnapshotWizardsFirstPageShowsItsHintWithoutTheStylesOfItsDocument()
+		{
+			// As "Snapshot erstellen" opens the wizard: its first page lays the hint out as a whole HTML document.
+			using (var page = new CreateSnapshotWelcomeWizardPageContentControl())
+			{
+				var hint = all<LinkLabel>(page).Single();
+				Assert.Equal("Ein Snapshot speichert den aktuellen Zustand Ihres Projekts. Weitere Infos", hint.Text);
+				Assert.Equal("Weitere Infos", hint.Text.Substring(hint.Links[0].Start, hint.Links[0].Length));
 			}
 		}
 

@@ -8,6 +8,7 @@ using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.Specialized.NotifyBar;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Attributes;
@@ -566,6 +567,37 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void OpeningAProjectWithNoneOpenLeavesTheMainWindowsBarsStanding()
+		{
+			// The start opens the last project with none open and then shows the logging bar itself: the opening is not to
+			// clear the window once more, or a second bar stands below the first.
+			_project.Close();
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			typeof(MainHost).GetProperty(nameof(MainHost.MruController)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new NorvoFen.Main.Main.MainWindow.Mru.MruController(PersistanceHelper.Storage, "MRU") });
+			try
+			{
+				using (var form = new MainForm())
+				{
+					context.MainForm = form;
+					var bar = NotifyBarController.ShowNotificationBar(form.GetNotifyBarLocationInfo(), new NotifyBarContentInformation
+					{
+						UniqueID = "logging", Icon = NotifyBarIcon.Warning, Text = "Protokollierung ist zurzeit aktiv. Dadurch arbeitet NorvoFen langsamer.",
+					});
+					// The bar is on screen (a bar without a window is not taken down).
+					Assert.NotEqual(IntPtr.Zero, bar.Handle);
+					form.LoadProject(form, new ZlpFileOrDirectoryInfo(_folder));
+					Assert.Single(all<GeneralNotifyBar>(form));
+				}
+			}
+			finally
+			{
+				context.MainForm = null;
+				MainHost.Instance.Project.Close();
+			}
+		}
+
+		[Fact]
 		public void ClosingTheProjectDoesNotWaitForAPictureOfItsStartPage()
 		{
 			// As the project's loading does: the preview web server that shows the start page.
@@ -590,7 +622,7 @@ namespace NorvoFen.Tests.MainProgram
 			}
 		}
 
-		private static System.Collections.Generic.IEnumerable<T> all<T>(Control parent) where T : Control
+		internal static System.Collections.Generic.IEnumerable<T> all<T>(Control parent) where T : Control
 		{
 			foreach (Control c in parent.Controls)
 			{
