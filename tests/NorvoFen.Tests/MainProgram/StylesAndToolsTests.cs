@@ -542,26 +542,19 @@ namespace NorvoFen.Tests.MainProgram
 			var dropped = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
 				.CreateProject(new WebProjectCreateInformation2 { WebName = "Dropped " + Guid.NewGuid().ToString("N"), GlobalFolderEnvironment = MainHost.Instance })
 				.ProjectFileOrFolderPath;
-			// As the host's start does: the application context and the list of recent projects an opened one joins.
-			var context = new MainApplicationContext();
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
-			typeof(MainHost).GetProperty(nameof(MainHost.MruController)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new NorvoFen.Main.Main.MainWindow.Mru.MruController(PersistanceHelper.Storage, "MRU") });
 			try
 			{
-				using (var form = new MainForm())
+				inMainWindow(form =>
 				{
-					context.MainForm = form;
 					// The window takes drops; Xvfb cannot drag, so the drop comes as the form's own drop event.
 					Assert.True(form.AllowDrop);
 					var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dropped.FullName }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
 					typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { drop });
 					Assert.Equal(dropped.FullName, MainHost.Instance.Project.BaseFolderPath.FullName);
-				}
+				});
 			}
 			finally
 			{
-				context.MainForm = null;
-				MainHost.Instance.Project.Close();
 				Directory.Delete(dropped.FullName, true);
 			}
 		}
@@ -572,6 +565,25 @@ namespace NorvoFen.Tests.MainProgram
 			// The start opens the last project with none open and then shows the logging bar itself: the opening is not to
 			// clear the window once more, or a second bar stands below the first.
 			_project.Close();
+			inMainWindow(form =>
+			{
+				var bar = NotifyBarController.ShowNotificationBar(form.GetNotifyBarLocationInfo(), new NotifyBarContentInformation
+				{
+					UniqueID = "logging", Icon = NotifyBarIcon.Warning, Text = "Protokollierung ist zurzeit aktiv. Dadurch arbeitet NorvoFen langsamer.",
+				});
+				// The bar is on screen (a bar without a window is not taken down).
+				Assert.NotEqual(IntPtr.Zero, bar.Handle);
+				form.LoadProject(form, new ZlpFileOrDirectoryInfo(_folder));
+				Assert.Single(all<GeneralNotifyBar>(form));
+			});
+		}
+
+		/// <summary>
+		/// As the host's start does: the application context and the list of recent projects an opened one joins, then the
+		/// main window; the project it opened is closed afterwards.
+		/// </summary>
+		private static void inMainWindow(Action<MainForm> use)
+		{
 			var context = new MainApplicationContext();
 			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
 			typeof(MainHost).GetProperty(nameof(MainHost.MruController)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new NorvoFen.Main.Main.MainWindow.Mru.MruController(PersistanceHelper.Storage, "MRU") });
@@ -580,14 +592,7 @@ namespace NorvoFen.Tests.MainProgram
 				using (var form = new MainForm())
 				{
 					context.MainForm = form;
-					var bar = NotifyBarController.ShowNotificationBar(form.GetNotifyBarLocationInfo(), new NotifyBarContentInformation
-					{
-						UniqueID = "logging", Icon = NotifyBarIcon.Warning, Text = "Protokollierung ist zurzeit aktiv. Dadurch arbeitet NorvoFen langsamer.",
-					});
-					// The bar is on screen (a bar without a window is not taken down).
-					Assert.NotEqual(IntPtr.Zero, bar.Handle);
-					form.LoadProject(form, new ZlpFileOrDirectoryInfo(_folder));
-					Assert.Single(all<GeneralNotifyBar>(form));
+					use(form);
 				}
 			}
 			finally
