@@ -107,7 +107,7 @@ namespace NorvoFen.RuntimeGui.ExtendedWebBrowser
 				return;
 			}
 
-			var size = PromptForm.Ask(this, "Table", "Rows x columns:", "2 x 2");
+			var size = PromptForm.Ask(this, "Tabelle einfügen", "Zeilen x Spalten:", "2 x 2");
 			var m = size == null ? Match.Empty : Regex.Match(size, @"(\d+)\D+(\d+)");
 			if (!m.Success)
 			{
@@ -224,18 +224,18 @@ namespace NorvoFen.RuntimeGui.ExtendedWebBrowser
 				return;
 			}
 
-			var attributes = PromptForm.Ask(this, caption, "Attributes:", element.Attributes.Trim());
+			var attributes = PromptForm.Ask(this, caption, "HTML-Attribute:", element.Attributes.Trim());
 			if (attributes != null)
 			{
 				SetOpenTag(element, element.Name, attributes);
 			}
 		}
 
-		public void ExecuteTableProperties() => editAttributes(IsEditable ? FindEnclosing("table") : null, "Table properties");
+		public void ExecuteTableProperties() => editAttributes(IsEditable ? FindEnclosing("table") : null, "Tabelleneigenschaften");
 
-		public void ExecuteTableRowProperties() => editAttributes(IsEditable ? FindEnclosing("tr") : null, "Row properties");
+		public void ExecuteTableRowProperties() => editAttributes(IsEditable ? FindEnclosing("tr") : null, "Zeileneigenschaften");
 
-		public void ExecuteTableCellProperties() => editAttributes(IsEditable ? FindEnclosing("td", "th") : null, "Cell properties");
+		public void ExecuteTableCellProperties() => editAttributes(IsEditable ? FindEnclosing("td", "th") : null, "Zelleneigenschaften");
 
 		/// <summary>Gives every cell of the current column the attributes entered for it.</summary>
 		public void ExecuteTableColumnProperties()
@@ -246,7 +246,7 @@ namespace NorvoFen.RuntimeGui.ExtendedWebBrowser
 			}
 
 			var current = children(rows[r], "td", "th")[c];
-			var attributes = PromptForm.Ask(this, "Column properties", "Attributes:", current.Attributes.Trim());
+			var attributes = PromptForm.Ask(this, "Spalteneigenschaften", "HTML-Attribute:", current.Attributes.Trim());
 			if (attributes == null)
 			{
 				return;
@@ -330,7 +330,7 @@ namespace NorvoFen.RuntimeGui.ExtendedWebBrowser
 				return;
 			}
 
-			using (var dialog = new OpenFileDialog {Filter = "Images|*.png;*.jpg;*.jpeg;*.gif;*.bmp;*.svg;*.webp|*.*|*.*"})
+			using (var dialog = new OpenFileDialog {Filter = "Bilder|*.png;*.jpg;*.jpeg;*.gif;*.bmp;*.svg;*.webp|*.*|*.*"})
 			{
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 				{
@@ -364,7 +364,7 @@ namespace NorvoFen.RuntimeGui.ExtendedWebBrowser
 			}
 
 			var element = new TagElement(this, start);
-			var width = PromptForm.Ask(this, "Resize image", "Width in pixels (empty for the original size):",
+			var width = PromptForm.Ask(this, "Größe ändern", "Breite in Pixel (leer für die Originalgröße):",
 				element.GetAttribute("width") ?? string.Empty);
 			if (width != null)
 			{
@@ -379,7 +379,7 @@ namespace NorvoFen.RuntimeGui.ExtendedWebBrowser
 			if (start >= 0)
 			{
 				var m = ImgRx.Match(_surface.Text, start);
-				var attributes = PromptForm.Ask(this, "Image properties", "Attributes:",
+				var attributes = PromptForm.Ask(this, "Bildeigenschaften", "HTML-Attribute:",
 					m.Value.Substring(4).TrimEnd('>').TrimEnd('/').Trim());
 				if (attributes != null)
 				{
@@ -519,7 +519,7 @@ namespace NorvoFen.RuntimeGui.ExtendedWebBrowser
 			_text.SetBounds(10, 32, 400, 22);
 			_text.Text = value ?? string.Empty;
 			var ok = new Button {Text = "OK", DialogResult = DialogResult.OK, Left = 254, Top = 62, Width = 75};
-			var cancel = new Button {Text = "Cancel", DialogResult = DialogResult.Cancel, Left = 335, Top = 62, Width = 75};
+			var cancel = new Button {Text = "Abbrechen", DialogResult = DialogResult.Cancel, Left = 335, Top = 62, Width = 75};
 			Controls.AddRange(new Control[] {l, _text, ok, cancel});
 			AcceptButton = ok;
 			CancelButton = cancel;

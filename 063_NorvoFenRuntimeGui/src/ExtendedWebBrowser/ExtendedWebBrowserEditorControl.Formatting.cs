@@ -519,7 +519,7 @@ namespace NorvoFen.RuntimeGui.ExtendedWebBrowser
 			}
 
 			var link = FindEnclosing("a");
-			var url = PromptForm.Ask(this, "Hyperlink", "Address (empty removes the link):",
+			var url = PromptForm.Ask(this, "Hyperlink", "Adresse (leer entfernt den Link):",
 				link == null ? "http://" : getAttribute(link.Attributes, "href"));
 			if (url == null)
 			{

@@ -351,7 +351,7 @@ namespace NorvoFen.RuntimeGui.ExtendedWebBrowser
 		{
 			var text = System.Text.RegularExpressions.Regex.Replace(_surface.Text, "<[^>]*>", " ");
 			var words = text.Split(new[] {' ', '\r', '\n', '\t'}, StringSplitOptions.RemoveEmptyEntries).Length;
-			MessageBox.Show(FindForm(), $"{words} words, {_surface.TextLength} characters of HTML.", Text,
+			MessageBox.Show(FindForm(), $"{words} Wörter, {_surface.TextLength} Zeichen HTML.", Text,
 				MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
