@@ -13,14 +13,14 @@ namespace NorvoFen.Main.Tools.SpellChecking.ForNorvoFen {
         private SpellCheckerFormInput _input;
 
         public SpellCheckerForm() {
-            Text = "Spell check";
+            Text = "Rechtschreibprüfung";
             ClientSize = new Size(560, 360);
             StartPosition = FormStartPosition.CenterParent;
 
             _textControl = new RichTextBox { Dock = DockStyle.Fill };
 
             var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right, Width = 90 };
-            var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right, Width = 90 };
+            var cancel = new Button { Text = "Abbrechen", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right, Width = 90 };
             var bottom = new Panel { Dock = DockStyle.Bottom, Height = 32 };
             bottom.Controls.Add(ok);
             bottom.Controls.Add(cancel);
