@@ -111,7 +111,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 				});
 			}
 
-			_gui?.SetProgressText($"Publishing {files.Length} file(s) to '{server.ServerName ?? server.ServerFolder}'...");
+			_gui?.SetProgressText($"{files.Length} Datei(en) werden nach „{server.ServerName ?? server.ServerFolder}“ veröffentlicht …");
 			((IDisposable) _engine)?.Dispose();
 			_engine = CreateEngine(server);
 			if (files.Length > 0)
@@ -134,7 +134,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 			}
 			_project.WasEverPublished = true;
 
-			_gui?.SetCompleteProgressText($"{files.Length} file(s) published.");
+			_gui?.SetCompleteProgressText($"{files.Length} Datei(en) veröffentlicht.");
 			_events?.OnPublished(new PublishedEventArgs
 			{
 				RemoteFilePaths = information.Files.Select((f, i) => CombineRemote(f.RemoteFolderPath, System.IO.Path.GetFileName(files[i]))).ToArray()

@@ -112,13 +112,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing.Requirements
 			}
 			catch (Exception)
 			{
-				result.FetchError = @"The server did not run the PHP test script.";
+				result.FetchError = @"Der Server hat das PHP-Testskript nicht ausgeführt.";
 				return result;
 			}
 
 			if ((string) json[@"marker"] != ScriptMarker)
 			{
-				result.FetchError = @"The server did not run the PHP test script.";
+				result.FetchError = @"Der Server hat das PHP-Testskript nicht ausgeführt.";
 				return result;
 			}
 

@@ -144,7 +144,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				PublishJobsAdded?.Invoke(this, new PublishJobsAddedEventArgs(written.Distinct().Select(publishParameters.MakeJob)));
 			}
 
-			gui?.SetCompleteProgressText($"{pages.Count} page(s) built.");
+			gui?.SetCompleteProgressText($"{pages.Count} Seite(n) erstellt.");
 		}
 
 		/// <summary>The page's HTML with its white space and comments taken out when the project's settings say so (its inline CSS and JavaScript as theirs say).</summary>

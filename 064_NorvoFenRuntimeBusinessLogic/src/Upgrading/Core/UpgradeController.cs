@@ -14,7 +14,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.Core
 	{
 		public static UpgradeResult UpgradeEverything(UpgradeInformation information)
 		{
-			information.Progress?.CheckThrowCancel(@"Checking the project.");
+			information.Progress?.CheckThrowCancel(@"Das Projekt wird geprüft …");
 
 			var check = WebProjectUpgradeController.CheckUpdate(new WebProjectUpgradeCheckInformation
 			{
@@ -35,7 +35,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.Core
 				: information.DestinationProjectBaseFolderPath;
 			if (!information.NoMoveBeforeAndAfterConverting && !samePath(destination, information.CurrentProjectBaseFolderPath))
 			{
-				information.Progress?.CheckThrowCancel(@"Copying the project.");
+				information.Progress?.CheckThrowCancel(@"Das Projekt wird kopiert …");
 				copyFolder(information.CurrentProjectBaseFolderPath, destination);
 			}
 
@@ -45,7 +45,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.Core
 				return result;
 			}
 
-			information.Progress?.CheckThrowCancel(@"Upgrading the project database.");
+			information.Progress?.CheckThrowCancel(@"Die Projektdatenbank wird aktualisiert …");
 			var performed = WebProjectUpgradeController.UpgradeDatabase(destination);
 			result.Exceptions.AddRange(performed.Exceptions);
 			foreach (var added in performed.AddedSchemaObjects)

@@ -34,7 +34,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement
 
 			if (!user.IsActive)
 			{
-				additionalHint = @"The user account is deactivated.";
+				additionalHint = @"Das Benutzerkonto ist deaktiviert.";
 				return false;
 			}
 

@@ -29,12 +29,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 			if (template != null && WebProject.GetDatabaseFilePath(template.ProjectFolderPath).Exists)
 			{
 				// The new project starts as a copy of the template's project.
-				report(string.Format(@"Copying the project template „{0}“...", template.Name));
+				report(string.Format(@"Die Projektvorlage „{0}“ wird kopiert …", template.Name));
 				copyFolder(template.ProjectFolderPath, folder);
 			}
 			else
 			{
-				report(@"Creating the project database...");
+				report(@"Die Projektdatenbank wird erstellt …");
 				ProjectDataQuerier.CreateDatabase(WebProject.GetDatabaseFilePath(folder).FullName);
 			}
 
@@ -43,7 +43,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 			project.Load(new ZlpFileOrDirectoryInfo(folder));
 			try
 			{
-				report(@"Writing the settings...");
+				report(@"Die Einstellungen werden geschrieben …");
 				project.SettingsGeneral.Title = information.WebName;
 				project.SettingsGeneral.Store();
 

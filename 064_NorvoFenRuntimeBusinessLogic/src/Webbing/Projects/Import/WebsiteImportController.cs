@@ -134,7 +134,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 			}
 			else
 			{
-				report(information, 1, @"Downloading the website…", source);
+				report(information, 1, @"Die Website wird heruntergeladen …", source);
 				Directory.CreateDirectory(information.TempPath);
 				Exception spiderException = null;
 				HtmlSpiderManager.Process(new HtmlSpiderProcessInformation
@@ -143,7 +143,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 					DownloadUrl = source,
 					DestinationFolderPath = information.TempPath,
 					LogFolderLocation = information.LoggingInfos?.LogFolderBasePath,
-					ProgressAction = values => progress(information, 1, @"Downloading the website…", values),
+					ProgressAction = values => progress(information, 1, @"Die Website wird heruntergeladen …", values),
 					NotifyAboutCmsTypeDetected = cmsType =>
 					{
 						result.SourceCmsType = cmsType;
@@ -161,12 +161,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 			}
 
 			// 2. The new project.
-			report(information, 2, @"Creating the project…", null);
+			report(information, 2, @"Das Projekt wird erstellt …", null);
 			var webName = makeWebName(source);
 			var created = new WebProjectCreationController(new WebProjectCreateContext
 			{
 				Context = information.Context,
-				ProgressAction = message => report(information, 2, @"Creating the project…", message),
+				ProgressAction = message => report(information, 2, @"Das Projekt wird erstellt …", message),
 				ParentWindowHandle = information.ParentWindowHandle,
 				UpgradeModuleDownloader = information.UpgradeModuleDownloader,
 				LayoutDownloader = information.LayoutDownloader,
@@ -184,7 +184,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 			result.ProjectFileOrFolderPath = created.ProjectFileOrFolderPath;
 
 			// 3. The pages and articles.
-			report(information, 3, @"Importing the pages…", null);
+			report(information, 3, @"Die Seiten werden importiert …", null);
 			ImportedModel model = null;
 			Exception importerException = null;
 			HtmlImporterManager.Process(new HtmlImporterProcessInformation
@@ -192,7 +192,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 				ExecutableFolderPath = information.HtmlImportModuleDownloader().FullName,
 				SourceFolderPath = result.DownloadedToFolderPath,
 				LogFolderLocation = information.LoggingInfos?.LogFolderBasePath,
-				ProgressAction = values => progress(information, 3, @"Importing the pages…", values),
+				ProgressAction = values => progress(information, 3, @"Die Seiten werden importiert …", values),
 				FinishedImporting = json => model = JsonConvert.DeserializeObject<ImportedModel>(json),
 				NeedDownload = (url, folder) => download(information, url, folder),
 				NotifyAboutException = x => importerException = importerException ?? x

@@ -154,7 +154,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Moving
 			var localDestination = _destination as SqlCeMoveConfiguration;
 			if (localDestination != null && string.Equals(Path.GetFullPath(localDestination.DatabaseFilePath), Path.GetFullPath(sourcePath), StringComparison.OrdinalIgnoreCase))
 			{
-				report(@"The project's database already is its database file.");
+				report(@"Die Datenbank des Projekts ist bereits seine Datenbankdatei.");
 				return;
 			}
 
@@ -178,7 +178,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Moving
 
 				foreach (var table in tableNames(source))
 				{
-					report(string.Format(@"Moving table „{0}“…", table));
+					report(string.Format(@"Die Tabelle „{0}“ wird verschoben …", table));
 					copyTable(source, destination, table, targetPath == null);
 				}
 			}
