@@ -99,7 +99,7 @@ namespace NorvoFen.Tests.Publishing
                 var wrong = new FtpEngine(null);
                 wrong.Configure(ftpConfiguration("wrong-password"));
                 var error = Assert.Throws<PublishingException>(() => wrong.Open(new OpenInformation()));
-                Assert.Equal("Failed to login: Invalid user name or password.", error.Message);
+                Assert.Equal("Die Anmeldung ist fehlgeschlagen: Der Benutzername oder das Kennwort ist falsch.", error.Message);
             }
         }
 

@@ -162,7 +162,7 @@ namespace NorvoFen.Tests.Publishing
             configuration.Port = 1;
             unreachable.Configure(configuration);
             var error = Assert.Throws<PublishingException>(() => unreachable.Open(new OpenInformation()));
-            Assert.Equal("Failed to login: Unknown server or DNS problem, could not initialize object.", error.Message);
+            Assert.Equal($"Die Anmeldung ist fehlgeschlagen: Der Server „{LocalServers.Host}“ ist unbekannt oder der Name konnte nicht aufgelöst werden.", error.Message);
 
             using (var site = new SiteFolder())
             {
