@@ -93,7 +93,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 			var server = _project.SettingsPublishing.PublishingServer;
 			if (server == null)
 			{
-				throw new PublishingException("No publishing server is set up for the project.");
+				throw new PublishingException("Für das Projekt ist keine Veröffentlichung eingerichtet.");
 			}
 
 			parameters.PreAction?.Invoke(_project);

@@ -131,7 +131,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 					return result;
 				}
 				default:
-					throw new PublishingException($"The publishing protocol '{server.Protocol}' is not supported.");
+					throw new PublishingException($"Das Veröffentlichungsprotokoll „{server.Protocol}“ wird nicht unterstützt.");
 			}
 		}
 
@@ -161,7 +161,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 					engine = new ExternalEngine(_eventSink);
 					break;
 				default:
-					throw new PublishingException($"The publishing protocol '{_server.Protocol}' is not supported.");
+					throw new PublishingException($"Das Veröffentlichungsprotokoll „{_server.Protocol}“ wird nicht unterstützt.");
 			}
 
 			engine.Configure(configuration);
@@ -172,7 +172,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 		{
 			if (string.IsNullOrWhiteSpace(wwwAddress))
 			{
-				throw new PublishingException("The web address of the website is not set.");
+				throw new PublishingException("Die Internetadresse der Website ist nicht eingetragen.");
 			}
 
 			var address = wwwAddress.Trim();

@@ -167,7 +167,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing.Requirements
 		{
 			if (string.IsNullOrWhiteSpace(wwwAddress))
 			{
-				throw new PublishingException(@"The web address of the website is not set.");
+				throw new PublishingException(@"Die Internetadresse der Website ist nicht eingetragen.");
 			}
 
 			var address = wwwAddress.Trim();

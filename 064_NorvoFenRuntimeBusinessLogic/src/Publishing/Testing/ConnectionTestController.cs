@@ -94,7 +94,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing.Testing
 							var fetched = fetch(url);
 							if (fetched?.Trim() != content.Trim())
 							{
-								throw new PublishingException($"The test file was sent, but the web address '{url}' does not deliver it. Please check the web address and the folder on the server.");
+								throw new PublishingException($"Die Testdatei wurde übertragen, aber die Internetadresse „{url}“ liefert sie nicht aus. Bitte prüfen Sie die Internetadresse und den Ordner auf dem Server.");
 							}
 						}
 					}

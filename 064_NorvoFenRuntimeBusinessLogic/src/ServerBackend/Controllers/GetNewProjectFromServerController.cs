@@ -82,7 +82,7 @@ namespace NorvoFen.RuntimeBusinessLogic.ServerBackend.Controllers
 
 			if (!answer.TryGetValue(@"projectZip", out var zip) || !(zip is string base64) || base64.Length == 0)
 			{
-				throw new ServerBackendException(@"The server backend holds no project for this token.");
+				throw new ServerBackendException(@"Auf dem Server ist für diesen Zugangscode kein Projekt gespeichert.");
 			}
 
 			_information.ProgressReporter?.Invoke(true, @"Unpacking the project…");
@@ -118,7 +118,7 @@ namespace NorvoFen.RuntimeBusinessLogic.ServerBackend.Controllers
 
 				if (!WebProject.GetDatabaseFilePath(folder).Exists)
 				{
-					throw new ServerBackendException(@"The project from the server backend holds no project database.");
+					throw new ServerBackendException(@"Das Projekt vom Server enthält keine Projektdatenbank.");
 				}
 			}
 			catch

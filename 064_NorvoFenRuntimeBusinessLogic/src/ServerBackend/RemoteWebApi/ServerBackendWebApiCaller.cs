@@ -45,7 +45,7 @@ namespace NorvoFen.RuntimeBusinessLogic.ServerBackend.RemoteWebApi
 			var www = _information.WwwAddressWithProtocol ?? project?.SettingsGeneral.WwwAddressWithProtocol;
 			if (string.IsNullOrEmpty(www))
 			{
-				throw new ServerBackendException(@"The website has no address, so its server backend cannot be reached.");
+				throw new ServerBackendException(@"Die Website hat keine Internetadresse, daher ist ihr Server nicht erreichbar.");
 			}
 
 			var settings = project == null ? null : new ServerBackendSettingsController(project, _information.GlobalFolderEnvironment);
@@ -90,7 +90,7 @@ namespace NorvoFen.RuntimeBusinessLogic.ServerBackend.RemoteWebApi
 
 			if (answer.Value<bool?>(@"isException") == true)
 			{
-				throw new ServerBackendException(answer.Value<string>(@"exceptionMessage") ?? @"The server backend reported an error.");
+				throw new ServerBackendException(answer.Value<string>(@"exceptionMessage") ?? @"Der Server hat einen Fehler gemeldet.");
 			}
 
 			var result = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);

@@ -73,7 +73,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.RemoteWebApi
 			var www = context.Project.SettingsGeneral.WwwAddressWithProtocol;
 			if (string.IsNullOrEmpty(www))
 			{
-				throw new InvalidOperationException(@"The website has no address, so its online shop cannot be reached.");
+				throw new InvalidOperationException(@"Die Website hat keine Internetadresse, daher ist ihr Online-Shop nicht erreichbar.");
 			}
 
 			var settings = new ShopSettingsController(context).GetSettings().CoreModel;
@@ -98,7 +98,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.RemoteWebApi
 			var answer = JObject.Parse(response ?? @"{}");
 			if (answer.Value<bool?>(@"isException") == true)
 			{
-				throw new InvalidOperationException(answer.Value<string>(@"exceptionMessage") ?? @"The online shop reported an error.");
+				throw new InvalidOperationException(answer.Value<string>(@"exceptionMessage") ?? @"Der Online-Shop hat einen Fehler gemeldet.");
 			}
 			return answer;
 		}

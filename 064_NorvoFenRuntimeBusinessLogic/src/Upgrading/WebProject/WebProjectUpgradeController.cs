@@ -125,7 +125,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 			var upgraderPath = info.UpgradeModuleDownloader?.Invoke();
 			if (string.IsNullOrEmpty(upgraderPath) || !File.Exists(upgraderPath))
 			{
-				result.Exceptions.Add(new InvalidOperationException("The upgrade module is not available."));
+				result.Exceptions.Add(new InvalidOperationException("Das Modul zum Aktualisieren ist nicht verfügbar."));
 				return result;
 			}
 
@@ -134,7 +134,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 				process.WaitForExit();
 				if (process.ExitCode != 0)
 				{
-					result.Exceptions.Add(new InvalidOperationException("The upgrade module ended with code " + process.ExitCode + "."));
+					result.Exceptions.Add(new InvalidOperationException("Das Modul zum Aktualisieren wurde mit dem Code " + process.ExitCode + " beendet."));
 				}
 			}
 			return result;

@@ -128,11 +128,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject
 
 		public string MakeFullText()
 		{
-			var lines = new List<string> { "Project: " + ProjectBasePath };
-			lines.AddRange(AddedSchemaObjects.Select(o => "Added: " + o));
-			lines.AddRange(Exceptions.Select(x => "Error: " + x.Message));
-			if (Cancelled) lines.Add("Cancelled.");
-			if (RebuildSuggestion == RebuildType.WantRebuild) lines.Add("The website should be rebuilt.");
+			var lines = new List<string> { "Projekt: " + ProjectBasePath };
+			lines.AddRange(AddedSchemaObjects.Select(o => "Hinzugefügt: " + o));
+			lines.AddRange(Exceptions.Select(x => "Fehler: " + x.Message));
+			if (Cancelled) lines.Add("Abgebrochen.");
+			if (RebuildSuggestion == RebuildType.WantRebuild) lines.Add("Die Website sollte neu erstellt werden.");
 			return string.Join(Environment.NewLine, lines);
 		}
 	}

@@ -131,7 +131,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Printing
 
 				if (process.ExitCode != 0 || !outputFile.Exists)
 				{
-					throw new InvalidOperationException($"The printing module ended with code {process.ExitCode} without making '{outputFile.FullName}'.");
+					throw new InvalidOperationException($"Das Druckmodul wurde mit dem Code {process.ExitCode} beendet, ohne „{outputFile.FullName}“ zu erstellen.");
 				}
 			}
 		}
@@ -143,7 +143,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Printing
 				: null;
 			if (engine == null)
 			{
-				throw new InvalidOperationException($"The printing module is not installed (no program in '{folder?.FullName}').");
+				throw new InvalidOperationException($"Das Druckmodul ist nicht installiert (kein Programm in „{folder?.FullName}“).");
 			}
 			return engine;
 		}

@@ -200,7 +200,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 			rethrow(importerException);
 			if (model == null)
 			{
-				throw new WebProjectException(@"The site importer returned no pages.");
+				throw new WebProjectException(@"Beim Import wurden keine Seiten gefunden.");
 			}
 
 			var project = new WebProject(information.Context, ReadOnlyMode.IgnoreReadOnly);

@@ -101,7 +101,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Moving
 		{
 			if (string.IsNullOrEmpty(_configFilePath))
 			{
-				throw new WebProjectException(@"The project's database configuration is unknown.");
+				throw new WebProjectException(@"Die Datenbankeinstellungen des Projekts sind unbekannt.");
 			}
 
 			return new SqlCeMoveConfiguration(Path.Combine(Path.GetDirectoryName(_configFilePath), WebProject.DatabaseFileName));
