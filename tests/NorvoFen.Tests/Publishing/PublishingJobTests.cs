@@ -221,7 +221,7 @@ namespace NorvoFen.Tests.Publishing
                 Assert.False(File.Exists(Path.Combine(remoteRoot, "style.css")));
 
                 var error = Assert.Throws<PublishingException>(() => engine.RemoveFile(remove));
-                Assert.Equal("Error removing file \"" + Path.Combine(remoteRoot, "style.css") + "\".", error.Message);
+                Assert.Equal("Fehler beim Löschen der Datei „" + Path.Combine(remoteRoot, "style.css") + "“.", error.Message);
                 engine.Close(new CloseInformation());
             }
         }
