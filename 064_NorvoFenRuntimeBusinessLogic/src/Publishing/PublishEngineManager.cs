@@ -93,7 +93,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 			var server = _project.SettingsPublishing.PublishingServer;
 			if (server == null)
 			{
-				throw new PublishingException("No publishing server is set up for the project.");
+				throw new PublishingException("Für das Projekt ist keine Veröffentlichung eingerichtet.");
 			}
 
 			parameters.PreAction?.Invoke(_project);
@@ -111,7 +111,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 				});
 			}
 
-			_gui?.SetProgressText($"Publishing {files.Length} file(s) to '{server.ServerName ?? server.ServerFolder}'...");
+			_gui?.SetProgressText($"{files.Length} Datei(en) werden nach „{server.ServerName ?? server.ServerFolder}“ veröffentlicht …");
 			((IDisposable) _engine)?.Dispose();
 			_engine = CreateEngine(server);
 			if (files.Length > 0)
@@ -134,7 +134,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 			}
 			_project.WasEverPublished = true;
 
-			_gui?.SetCompleteProgressText($"{files.Length} file(s) published.");
+			_gui?.SetCompleteProgressText($"{files.Length} Datei(en) veröffentlicht.");
 			_events?.OnPublished(new PublishedEventArgs
 			{
 				RemoteFilePaths = information.Files.Select((f, i) => CombineRemote(f.RemoteFolderPath, System.IO.Path.GetFileName(files[i]))).ToArray()

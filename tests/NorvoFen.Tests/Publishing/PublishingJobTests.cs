@@ -99,7 +99,7 @@ namespace NorvoFen.Tests.Publishing
                 var wrong = new FtpEngine(null);
                 wrong.Configure(ftpConfiguration("wrong-password"));
                 var error = Assert.Throws<PublishingException>(() => wrong.Open(new OpenInformation()));
-                Assert.Equal("Failed to login: Invalid user name or password.", error.Message);
+                Assert.Equal("Die Anmeldung ist fehlgeschlagen: Der Benutzername oder das Kennwort ist falsch.", error.Message);
             }
         }
 
@@ -221,7 +221,7 @@ namespace NorvoFen.Tests.Publishing
                 Assert.False(File.Exists(Path.Combine(remoteRoot, "style.css")));
 
                 var error = Assert.Throws<PublishingException>(() => engine.RemoveFile(remove));
-                Assert.Equal("Error removing file \"" + Path.Combine(remoteRoot, "style.css") + "\".", error.Message);
+                Assert.Equal("Fehler beim Löschen der Datei „" + Path.Combine(remoteRoot, "style.css") + "“.", error.Message);
                 engine.Close(new CloseInformation());
             }
         }

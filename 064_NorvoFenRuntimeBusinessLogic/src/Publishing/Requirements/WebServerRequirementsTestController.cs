@@ -112,13 +112,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing.Requirements
 			}
 			catch (Exception)
 			{
-				result.FetchError = @"The server did not run the PHP test script.";
+				result.FetchError = @"Der Server hat das PHP-Testskript nicht ausgeführt.";
 				return result;
 			}
 
 			if ((string) json[@"marker"] != ScriptMarker)
 			{
-				result.FetchError = @"The server did not run the PHP test script.";
+				result.FetchError = @"Der Server hat das PHP-Testskript nicht ausgeführt.";
 				return result;
 			}
 
@@ -167,7 +167,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing.Requirements
 		{
 			if (string.IsNullOrWhiteSpace(wwwAddress))
 			{
-				throw new PublishingException(@"The web address of the website is not set.");
+				throw new PublishingException(@"Die Internetadresse der Website ist nicht eingetragen.");
 			}
 
 			var address = wwwAddress.Trim();

@@ -101,7 +101,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Moving
 		{
 			if (string.IsNullOrEmpty(_configFilePath))
 			{
-				throw new WebProjectException(@"The project's database configuration is unknown.");
+				throw new WebProjectException(@"Die Datenbankeinstellungen des Projekts sind unbekannt.");
 			}
 
 			return new SqlCeMoveConfiguration(Path.Combine(Path.GetDirectoryName(_configFilePath), WebProject.DatabaseFileName));
@@ -154,7 +154,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Moving
 			var localDestination = _destination as SqlCeMoveConfiguration;
 			if (localDestination != null && string.Equals(Path.GetFullPath(localDestination.DatabaseFilePath), Path.GetFullPath(sourcePath), StringComparison.OrdinalIgnoreCase))
 			{
-				report(@"The project's database already is its database file.");
+				report(@"Die Datenbank des Projekts ist bereits seine Datenbankdatei.");
 				return;
 			}
 
@@ -178,7 +178,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Moving
 
 				foreach (var table in tableNames(source))
 				{
-					report(string.Format(@"Moving table „{0}“…", table));
+					report(string.Format(@"Die Tabelle „{0}“ wird verschoben …", table));
 					copyTable(source, destination, table, targetPath == null);
 				}
 			}
