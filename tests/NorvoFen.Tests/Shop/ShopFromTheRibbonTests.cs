@@ -223,7 +223,11 @@ namespace NorvoFen.Tests.Shop
 				var strip = (ContextMenuStrip)typeof(DevExpress.XtraBars.PopupMenuBase).GetField("strip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
 				var sort = strip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text.StartsWith("Artikel sortieren"));
 				sort.ShowDropDown();
-				sort.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Nach Preis absteigend").PerformClick();
+				// The pointer passes the first item on its way down; the press and release on the item come with no move of their own.
+				var byPrice = sort.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Nach Preis absteigend");
+				var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+				foreach (var (message, item) in new[] { (0x0200 /* WM_MOUSEMOVE */, sort.DropDownItems[0]), (0x0201 /* WM_LBUTTONDOWN */, byPrice), (0x0202 /* WM_LBUTTONUP */, byPrice) })
+					wndProc.Invoke(sort.DropDown, new object[] { Message.Create(sort.DropDown.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), (IntPtr)((item.Bounds.Top + item.Bounds.Height / 2) << 16 | item.Bounds.Left + 10)) });
 				menu.HidePopup();
 				form.Close();
 			}

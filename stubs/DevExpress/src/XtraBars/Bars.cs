@@ -450,6 +450,7 @@ namespace DevExpress.XtraBars
 				if (container != null)
 				{
 					var dd = toolBar ? (ToolStripDropDownItem)new ToolStripDropDownButton(link.Caption) : new ToolStripMenuItem(link.Caption);
+					dd.DropDown = new PressedItemDropDownMenu();
 					dd.DropDownItems.Add(new ToolStripMenuItem());
 					dd.DropDownOpening += (s, e) => { container.RaisePopup(); dd.DropDownItems.Clear(); Fill(dd.DropDownItems, container.ItemLinks, false); };
 					dd.DropDownClosed += (s, e) => container.RaiseCloseUp();
@@ -479,6 +480,13 @@ namespace DevExpress.XtraBars
 		}
 	}
 
+	/// <summary>
+	/// Mono's menus click the item that their last mouse move was over, and a move that quickly follows the one entering a
+	/// menu can be lost (the pointer passes the first item of a sub-menu on its way down): a press takes the item under it first.
+	/// </summary>
+	internal sealed class PressedItemDropDownMenu : ToolStripDropDownMenu { protected override void OnMouseDown(MouseEventArgs e) { OnMouseMove(e); base.OnMouseDown(e); } }
+	internal sealed class PressedItemContextMenuStrip : ContextMenuStrip { protected override void OnMouseDown(MouseEventArgs e) { OnMouseMove(e); base.OnMouseDown(e); } }
+
 	/// <summary>A context menu: its links become a ContextMenuStrip at ShowPopup.</summary>
 	public class PopupMenuBase : Component, ISupportInitialize
 	{
@@ -505,7 +513,7 @@ namespace DevExpress.XtraBars
 			var e = new CancelEventArgs();
 			OnBeforePopup(e);
 			if (e.Cancel) return;
-			if (strip == null) { strip = new ContextMenuStrip(); strip.Closed += (s, a) => { if (Manager != null) Manager.ShownMenus.Remove(this); if (CloseUp != null) CloseUp(this, EventArgs.Empty); }; }
+			if (strip == null) { strip = new PressedItemContextMenuStrip(); strip.Closed += (s, a) => { if (Manager != null) Manager.ShownMenus.Remove(this); if (CloseUp != null) CloseUp(this, EventArgs.Empty); }; }
 			strip.Items.Clear();
 			MenuBuilder.Fill(strip.Items, ItemLinks, false);
 			if (strip.Items.Count == 0) return;
