@@ -106,6 +106,9 @@ public sealed class MainPageTreeEnabler
 
     private void treeView_MouseLeave(object? sender, EventArgs e)
     {
+        // The pointer going onto the hover icon (a child of the tree) leaves the tree, but the icon still belongs to the hovered node.
+        if (_infoLabel is not null && _infoLabel.Visible && _infoLabel.Bounds.Contains(_treeView.PointToClient(Control.MousePosition))) return;
+
         hideIconTipForNode();
 
         var oldNode = _hoverNode;
