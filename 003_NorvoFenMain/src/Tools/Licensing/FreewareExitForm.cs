@@ -26,7 +26,7 @@ namespace NorvoFen.Main.Tools.Licensing
 				Height = 50,
 				Padding = new Padding(8)
 			};
-			var buyLink = new LinkLabel { Text = "Jetzt die Vollversion kaufen", Dock = DockStyle.Top, Padding = new Padding(8, 0, 0, 0) };
+			var buyLink = new LinkLabel { Text = "Jetzt die Vollversion kaufen", Location = new Point(8, 50), AutoSize = true };
 			buyLink.LinkClicked += (s, e) => MainHost.Instance.ExecuteOnlineCommand("DesktopBuyFromFreewareVersion");
 
 			var close = new Button { Text = "Schließen", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
