@@ -236,6 +236,33 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void TheHoverIconOfTheChosenCategoryOpensThatCategorysMenu()
+		{
+			fill();
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				var control = field(form, "categoriesControl");
+				var tree = (DevExpress.XtraTreeList.TreeList)field(control, "categoriesTreeList");
+				var row = tree.ViewInfo.RowsInfo[tree.Selection[0]].Bounds;
+				var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+				// The pointer comes onto the category's row, then onto its hover icon, which the tree takes as leaving it; then the click.
+				wndProc.Invoke(tree, new object[] { Message.Create(tree.Handle, 0x0200 /* WM_MOUSEMOVE */, IntPtr.Zero, (IntPtr)((row.Top + row.Height / 2) << 16 | row.Left + 10)) });
+				var icon = tree.Controls.OfType<PictureBox>().Single(p => p.Visible);
+				Cursor.Position = icon.PointToScreen(new System.Drawing.Point(icon.Width / 2, icon.Height / 2));
+				wndProc.Invoke(tree, new object[] { Message.Create(tree.Handle, 0x02A3 /* WM_MOUSELEAVE */, IntPtr.Zero, IntPtr.Zero) });
+				typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(icon, new object[] { EventArgs.Empty });
+				var menu = (DevExpress.XtraBars.PopupMenu)field(control, "popupMenu");
+				var strip = (ContextMenuStrip)typeof(DevExpress.XtraBars.PopupMenuBase).GetField("strip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
+				Assert.Contains(strip.Items.Cast<ToolStripItem>(), i => i.Text.StartsWith("Artikel sortieren") && i.Enabled);
+				menu.HidePopup();
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void TheShipmentMethodDialogOffersTheCountriesThatShipBesideTheProgramAndKeepsTheTickedOneAfterOneOK()
 		{
 			fill();
