@@ -170,6 +170,9 @@ namespace CefSharp.WinForms
                     }
 
                     _surface = new EditorPageSurface((JavascriptObjectRepository)JavascriptObjectRepository, editableArea);
+                    // The browser's context menu in place of the text box's own (mono's English one).
+                    _surface.ContextMenu = null;
+                    _surface.ContextMenuStrip = new ContextMenuStandIn(this, _surface);
                     Controls.Add(_surface);
                     _surface.ReportShown();
                 }));
