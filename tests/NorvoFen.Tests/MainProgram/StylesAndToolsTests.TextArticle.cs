@@ -40,6 +40,41 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheTextEditorsContextMenuDeletesTheSelectedText()
+		{
+			// The user selects "Alt", right-clicks in the editor (xdotool, as on the display), clicks "Löschen" in the
+			// browser's menu that shows and clicks OK once the text shows without it.
+			var step = 0;
+			var stored = editArticle("Text", "Text", "<p>Alt</p>", form =>
+			{
+				var surface = all<TextBox>(form).FirstOrDefault(t => t.Parent is ChromiumWebBrowser);
+				var delete = surface?.ContextMenuStrip?.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == "&Löschen");
+				if (step == 0 && surface?.Text == "<p>Alt</p>")
+				{
+					surface.Focus();
+					surface.Select(3, 3);
+					var middle = surface.RectangleToScreen(surface.ClientRectangle);
+					xdotool($"mousemove {middle.X + middle.Width / 2} {middle.Y + middle.Height / 2} click 3");
+				}
+				else if (step == 1 && delete != null && delete.Owner.Visible)
+				{
+					var item = delete.Owner.RectangleToScreen(delete.Bounds);
+					xdotool($"mousemove {item.X + item.Width / 2} {item.Y + item.Height / 2} click 1");
+				}
+				else if (step == 2 && surface.Text == "<p></p>") ((MySimpleButton)field(form, "buttonOK")).PerformClick();
+				else
+				{
+					// Another menu than the browser's (mono's own, which holds the dialog while open) is closed.
+					if (step == 1 && surface.ContextMenuStrip == null) xdotool("key Escape");
+					return false;
+				}
+				return ++step == 3;
+			});
+
+			Assert.Equal("<p></p>", stored?.Values["Text"]);
+		}
+
+		[Fact]
 		public void ThePlusOfTheListWidgetsDialogAddsASecondEntry()
 		{
 			// The user points at the "+" beside the list's entries (its tip shows), clicks it (xdotool, as on the
