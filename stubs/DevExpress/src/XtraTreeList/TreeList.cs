@@ -465,8 +465,9 @@ namespace DevExpress.XtraTreeList
 		public event CalcNodeDragImageIndexEventHandler CalcNodeDragImageIndex;
 		public event GetSelectImageEventHandler GetSelectImage;
 		internal int GetSelectImageCore(TreeListNode node, bool focused, int index) { if (GetSelectImage == null) return index; var e = new GetSelectImageEventArgs(node, focused, index); GetSelectImage(this, e); return e.NodeImageIndex; }
-		// Rows of the stand-in are all RowHeight high, so this is not raised.
+		/// <summary>Asked for each row's height as the rows are laid out; NodeHeight comes set to RowHeight.</summary>
 		public event CalcNodeHeightEventHandler CalcNodeHeight;
+		internal int NodeHeightCore(TreeListNode node) { var e = new CalcNodeHeightEventArgs(node, RowHeightCore); if (CalcNodeHeight != null) CalcNodeHeight(this, e); return e.NodeHeight; }
 		public event BeforeDragNodeEventHandler BeforeDragNode;
 		protected virtual void RaiseBeforeDragNode(BeforeDragNodeEventArgs e) { if (BeforeDragNode != null) BeforeDragNode(this, e); }
 		public void BeginUpdate() { updateCount++; }
@@ -484,7 +485,8 @@ namespace DevExpress.XtraTreeList
 		public TreeListNode GetNodeByVisibleIndex(int index) { var v = VisibleNodes; return index >= 0 && index < v.Count ? v[index] : null; }
 		public int GetVisibleIndexByNode(TreeListNode node) { return VisibleNodes.IndexOf(node); }
 		public int VisibleNodesCount { get { return VisibleNodes.Count; } }
-		int VisibleRowCount { get { return Math.Max(1, (ClientSize.Height - HeaderHeight) / RowHeightCore); } }
+		/// <summary>How many rows fit at the end of the list, each as high as CalcNodeHeight makes it.</summary>
+		int VisibleRowCount { get { var v = VisibleNodes; int n = 0, space = ClientSize.Height - HeaderHeight; for (int i = v.Count - 1; i >= 0 && (space -= NodeHeightCore(v[i])) >= 0; i--) n++; return Math.Max(1, n); } }
 		internal int HeaderHeight { get { return OptionsView.ShowColumns && Columns.Count > 0 ? RowHeightCore : 0; } }
 		public void MakeNodeVisible(TreeListNode node)
 		{
@@ -800,7 +802,7 @@ namespace DevExpress.XtraTreeList.ViewInfo
 			var imgSize = ImageCollection.GetImageListSize(tl.SelectImageList);
 			for (int i = top; i < nodes.Count && y < client.Bottom; i++, y += h)
 			{
-				var n = nodes[i];
+				var n = nodes[i]; h = tl.NodeHeightCore(n);
 				var indent = (n.Level + (tl.OptionsView.ShowRoot ? 1 : 0)) * lw;
 				var r = new RowInfo { Node = n, Bounds = new Rectangle(client.X, y, client.Width, h) };
 				r.IndentBounds = new Rectangle(client.X, y, Math.Max(0, indent - lw), h);
