@@ -42,5 +42,13 @@ namespace NorvoFen.ExtendedControls.Core.General
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public override Size MaximumSize { get => new Size(16384, 1); set => base.MaximumSize = value; }
+
+        /// <summary>
+        /// A line is its colour alone: the Text the designers give it (its name) is not drawn, which
+        /// the panel would do as one pixel row of letters.
+        /// </summary>
+        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        {
+        }
     }
 }
