@@ -578,6 +578,41 @@ namespace NorvoFen.Tests.MainProgram
 			});
 		}
 
+		[Fact]
+		public void AnArticleRowOfTheColumnViewIsAsHighAsItsDrawingAsks()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Startseite";
+			page.Store();
+			// An article as the column view's "Neuer Artikel" stores it: in a container, a row and a column of the page's area.
+			var container = new NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core.WebContainer(_project) { AreaName = "Content", Page = page };
+			container.Store();
+			var paragraph = new NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core.WebParagraph(_project) { AreaName = "Content", Page = page, Container = container };
+			paragraph.Store();
+			var column = new NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core.WebParagraphColumn(_project) { AreaName = "Content", Page = page, Container = container, Paragraph = paragraph };
+			column.Store();
+			new WebArticle(page) { AreaName = "Content", StyleName = "Text", Name = "Erster Artikel", IsActive = true, ContainerID = container.ID, ParagraphID = paragraph.ID, ParagraphColumnID = column.ID }.Store();
+
+			// The column view (F8) of the main window shows the page the page tree hands it.
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			using (var form = new Form { Width = 800, Height = 700 })
+			{
+				var view = new NorvoFen.Main.Main.RightAreaSection.Combined.CombinedAreaListsUserControl { Dock = DockStyle.Fill };
+				form.Controls.Add(view);
+				form.Show();
+				view.SetSelectionInfo(new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.Page, page.ID, null));
+				Application.DoEvents();
+				var tree = all<NorvoFen.Main.Main.RightAreaSection.Combined.CoreList.CoreAreaArticleListControlNew>(form).First(t => t.Nodes.Count > 0);
+				tree.Refresh();
+				var row = tree.ViewInfo.RowsInfo.Single(r => r.Node.Nodes.Count == 0);
+				// The article's drawing lays its name, excerpt and info lines into the height its calculator gives the row.
+				var calculator = field(tree, "_calculator");
+				var asked = calculator.GetType().GetMethod("CheckGetCalculator").Invoke(calculator, new[] { row.Node.Tag });
+				Assert.Equal((int)asked.GetType().GetProperty("RowHeight").GetValue(asked), row.Bounds.Height);
+				form.Close();
+			}
+		}
+
 		/// <summary>
 		/// As the host's start does: the application context and the list of recent projects an opened one joins, then the
 		/// main window; the project it opened is closed afterwards.
