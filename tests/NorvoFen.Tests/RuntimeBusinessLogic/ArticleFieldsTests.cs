@@ -62,6 +62,19 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		}
 
 		[Fact]
+		public void StoredArticleKeepsExcerptOfItsTextOrOfTheEditorsSummary()
+		{
+			var article = createArticle();
+			article.Values["text"] = "<p>Hello <b>world</b></p><p>again</p>";
+			article.Store();
+			Assert.Equal("Hello world again", article.WebProject.ArticleManager.GetArticleByID(article.ID).Excerpt);
+
+			article.Values[ArticleEditorTypeDetailsAttribute.DefaultFormatStringFieldName] = "3 Einträge";
+			article.Store();
+			Assert.Equal("3 Einträge", article.WebProject.ArticleManager.GetArticleByID(article.ID).Excerpt);
+		}
+
+		[Fact]
 		public void PaddingFieldExpandsCssShorthandAndWritesItBack()
 		{
 			var values = new StringObjectDictionary { { "padding", "10px 1.5em" } };

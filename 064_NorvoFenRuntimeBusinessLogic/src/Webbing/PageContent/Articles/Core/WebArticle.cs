@@ -10,9 +10,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 	using NorvoFen.RuntimeBase.Sys;
 	using NorvoFen.CommonInterfaces;
 	using NorvoFen.Data;
+	using NorvoFen.RuntimeBase.Html;
 	using NorvoFen.RuntimeBase.Model;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
@@ -186,6 +188,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 
 			// The search (and replace) looks through the text of the article's fields.
 			Index = string.Join(@" ", Values.Values.OfType<string>());
+
+			// The lists of the main window show the summary a dedicated editor writes into its field, else the text of the fields without tags.
+			Excerpt = getValue(ArticleEditorTypeDetailsAttribute.Get(GetStyle()?.EditorType ?? ArticleEditorType.Normal).FormatStringFieldName) ??
+			          ProducerStringHelper.MakeSingleLine(ProducerHtmlHelper.ConvertHtmlToPlainText(Index));
 
 			var parameters = new Dictionary<string, object>
 			{
