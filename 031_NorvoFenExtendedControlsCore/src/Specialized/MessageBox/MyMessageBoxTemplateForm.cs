@@ -154,11 +154,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
         /// </summary>
         private int getButtonWidth(string caption)
         {
-            using (var graphics = CreateGraphics())
-            {
-                var width = graphics.MeasureString(caption ?? string.Empty, ProducerSkinManager.Instance.Common?.DialogButtonFont ?? Font).Width;
-                return Math.Max(100, (int)Math.Ceiling(width) + 2 * Gap);
-            }
+            var size = TextMeasurer.MeasureText(this, caption, new Size(480, 600), ProducerSkinManager.Instance.Common?.DialogButtonFont ?? Font);
+            return Math.Max(100, size.Width + 2 * Gap);
         }
 
         private static DialogResult[] getResults(MessageBoxButtons buttons)

@@ -92,15 +92,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Rendering
 				.SelectMany(e => e.PaymentMethods).Where(m => m.IsActive).ToList());
 			yield return new KeyValuePair<string, System.Func<object>>(@"shipment-cost-sets", () => sets().ToList());
 			yield return new KeyValuePair<string, System.Func<object>>(@"shipment-costs", () => sets().SelectMany(s => s.ShipmentCosts).Where(c => c.IsActive).ToList());
-			System.Func<List<ShopCategoryModel>> categories = () => new ShopCategoryController(context).GetAll().Where(c => c.IsActive).ToList();
-			System.Func<List<ShopArticleModel>> articles = () => new ShopArticleController(context).GetAll().Where(a => a.IsActive).ToList();
-			yield return new KeyValuePair<string, System.Func<object>>(@"categories", () => categories());
-			yield return new KeyValuePair<string, System.Func<object>>(@"articles", () => articles());
+			var categories = new System.Lazy<List<ShopCategoryModel>>(() => new ShopCategoryController(context).GetAll().Where(c => c.IsActive).ToList());
+			var articles = new System.Lazy<List<ShopArticleModel>>(() => new ShopArticleController(context).GetAll().Where(a => a.IsActive).ToList());
+			yield return new KeyValuePair<string, System.Func<object>>(@"categories", () => categories.Value);
+			yield return new KeyValuePair<string, System.Func<object>>(@"articles", () => articles.Value);
 			// Which of the written articles stands in which of the written categories, and at which position there.
 			yield return new KeyValuePair<string, System.Func<object>>(@"articles-categories", () =>
 			{
-				var articleIds = articles().Select(a => a.Id).ToList();
-				var categoryIds = categories().Select(c => c.Id).ToList();
+				var articleIds = articles.Value.Select(a => a.Id).ToList();
+				var categoryIds = categories.Value.Select(c => c.Id).ToList();
 				return new ShopArticlesCategoriesController(context).GetAll().Where(l => articleIds.Contains(l.ArticleId) && categoryIds.Contains(l.CategoryId)).ToArray();
 			});
 			yield return new KeyValuePair<string, System.Func<object>>(@"options", () => new ShopOptionValueController(context).GetAllOptionValues()

@@ -189,8 +189,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 			// The search (and replace) looks through the text of the article's fields.
 			Index = string.Join(@" ", Values.Values.OfType<string>());
 
-			// The lists of the main window show the summary a dedicated editor writes into its field, else the text of the fields without tags.
-			Excerpt = getValue(ArticleEditorTypeDetailsAttribute.Get(GetStyle()?.EditorType ?? ArticleEditorType.Normal).FormatStringFieldName) ??
+			// The lists of the main window show the summary a dedicated editor writes into its field (every editor type's
+			// FormatStringFieldName is the default, so no style is read for it), else the text of the fields without tags.
+			Excerpt = getValue(ArticleEditorTypeDetailsAttribute.DefaultFormatStringFieldName) ??
 			          ProducerStringHelper.MakeSingleLine(ProducerHtmlHelper.ConvertHtmlToPlainText(Index));
 
 			var parameters = new Dictionary<string, object>
