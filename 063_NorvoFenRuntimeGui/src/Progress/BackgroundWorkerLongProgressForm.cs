@@ -49,8 +49,10 @@ namespace NorvoFen.RuntimeGui.Progress
 			{
 				if (_isDone())
 				{
+					// Not Close(): a window that another modal window has disabled or deactivated
+					// (a progress window opened meanwhile) would ignore it, and then stay open.
 					_timer.Stop();
-					Close();
+					DialogResult = DialogResult.OK;
 				}
 			};
 			_timer.Start();

@@ -4,6 +4,7 @@ namespace NorvoFen.Tests.RuntimeGui
 	using System.ComponentModel;
 	using System.Net;
 	using System.Text;
+	using System.Threading;
 	using System.Windows.Forms;
 	using HttpServer.HttpModules;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Core;
@@ -66,6 +67,46 @@ namespace NorvoFen.Tests.RuntimeGui
 				}
 				Assert.IsType<OperationCanceledException>(completed.Error);
 			}
+		}
+
+		[Fact]
+		public void AProgressWindowClosesWhenItsJobEndsUnderAnotherJobsWindow()
+		{
+			// A job started while another's progress window shows (a click, a timer) shows its own window over it; the
+			// first one ends while the second window is open, and both windows close.
+			var secondStarted = new ManualResetEvent(false);
+			var firstEnded = new ManualResetEvent(false);
+			var thread = new Thread(() =>
+			{
+				using (new ThisThreadsLoop())
+				using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+				{
+					timer.Tick += (sender, e) =>
+					{
+						timer.Stop();
+						runWithWindow((s, a) =>
+						{
+							secondStarted.Set();
+							firstEnded.WaitOne(10000);
+							Thread.Sleep(300);
+						});
+					};
+					timer.Start();
+					runWithWindow((s, a) =>
+					{
+						secondStarted.WaitOne(10000);
+						firstEnded.Set();
+					});
+				}
+			}) { IsBackground = true };
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			Assert.True(thread.Join(30000));
+		}
+
+		private static void runWithWindow(DoWorkEventHandler worker)
+		{
+			new BackgroundWorkerLongProgressGui(new BackgroundWorkerLongProgressGuiParameters { Worker = worker, ShowIfWorksLongerThan = TimeSpan.Zero }).Dispose();
 		}
 
 		[Fact]
