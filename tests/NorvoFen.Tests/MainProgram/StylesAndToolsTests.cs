@@ -314,6 +314,42 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void AColourGivenToADesignerCopyIsKeptWhenAnotherVariantIsChosen()
+		{
+			// The designer's working copy is a copy of the shipped variant ("+", "Rot"), given another colour.
+			var layout = _project.GetLayout(true);
+			var main = typeof(MainForm).Assembly;
+			var contextType = main.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers.LayoutEditingTemporaryContext");
+			var context = contextType.GetMethod("Create").Invoke(Activator.CreateInstance(contextType, _project, layout, _project.GetVariant(true)), null);
+			try
+			{
+				var working = (NorvoFen.RuntimeBase.Sys.Ref<NorvoFen.RuntimeBusinessLogic.Layouts.Variants.LayoutVariant>)contextType.GetProperty("WorkingCopyOfVariant").GetValue(context);
+				var copy = NorvoFen.RuntimeBusinessLogic.Layouts.Variants.LayoutVariantController.RecordVariant(layout, working.Value, "Rot", null, false, false,
+					(ZlpDirectoryInfo)contextType.GetProperty("AutomaticVariantTemporaryFolderPath").GetValue(context));
+				working.Value = new NorvoFen.RuntimeBusinessLogic.Layouts.Variants.LayoutVariant(copy) { Scope = FolderScope.Memory };
+				var information = Activator.CreateInstance(main.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.LayoutEditorInformation"));
+				information.GetType().GetProperty("EditingContext").SetValue(information, context);
+				var modification = (NorvoFen.Main.Layout.LayoutDesigner.Main.Helper.ModificationController)Activator.CreateInstance(
+					typeof(NorvoFen.Main.Layout.LayoutDesigner.Main.Helper.ModificationController), BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { information }, null);
+				information.GetType().GetProperty("ModificationController").SetValue(information, modification);
+				working.Value.Values["color-background"] = "#cc0000";
+				modification.MarkAsModified(true);
+
+				// A click on another variant of the strip: the working copy is read anew from its folder when that one is applied.
+				var select = Activator.CreateInstance(main.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers.LayoutDesignerLayoutAndVariantSelectController"));
+				select.GetType().GetField("_information", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(select, information);
+				select.GetType().GetMethod("variantSelectControl_SelectedVariantChanging", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, new object[] { null, null });
+
+				Assert.Equal("#cc0000", new NorvoFen.RuntimeBusinessLogic.Layouts.Variants.LayoutVariant(copy).Values["color-background"]);
+				Assert.False(modification.IsModified);
+			}
+			finally
+			{
+				contextType.GetMethod("Destroy").Invoke(context, null);
+			}
+		}
+
+		[Fact]
 		public void AFieldOfAWidgetIsRenamedInItsEditDialogAndKept()
 		{
 			var style = new WebArticleStyle("Teaser") { UIName = "Anreißer" };

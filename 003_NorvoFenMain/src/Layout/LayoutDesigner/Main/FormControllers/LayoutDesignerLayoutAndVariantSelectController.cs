@@ -665,6 +665,13 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 
         private void variantSelectControl_SelectedVariantChanging(object? sender, SelectedVariantChangingEventArgs? e)
         {
+            // Applying another variant reads the working copy anew from its folder, so a change not
+            // stored yet is kept first, as SPEICHERN keeps it. On a layout change the working copy
+            // belongs to the other layout and is left as it is.
+            if (_needApplyLayout == null && _information.EditingContext.WorkingCopyOfVariant?.Value != null && _information.ModificationController.IsModified)
+            {
+                new StateMachineControllerHelperHelper(_information).EnsureEditableVariantCreatedAndWorkingCopy();
+            }
         }
 
         private void variantSelectControl_SelectedVariantChanged(object sender, SelectedVariantChangedEventArgs e)
