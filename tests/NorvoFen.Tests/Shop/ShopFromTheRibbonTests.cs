@@ -18,6 +18,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.Main.Main.MainWindow.Core;
 	using NorvoFen.Main.Shop.Articles;
 	using NorvoFen.Main.Shop.CategoriesAndArticles.Main;
+	using NorvoFen.Main.Shop.Discounts;
 	using NorvoFen.Main.Shop.Filling;
 	using NorvoFen.Main.Shop.Settings;
 	using NorvoFen.Main.Shop.ShipmentCosts;
@@ -151,6 +152,25 @@ namespace NorvoFen.Tests.Shop
 			Assert.Equal("Mein Laden", settings.ShopName);
 			Assert.Equal("laden@example.org", settings.EMailAddress);
 			Assert.Equal(pagesBefore, new ShopLegalEntityController(ctx).GetDefaultEntity().AgbPageOid);
+		}
+
+		[Fact]
+		public void TheNewVoucherDialogShowsItsValidityPeriodAtItsOpeningSize()
+		{
+			fill();
+			// As "NEUER GUTSCHEIN" opens it: the period (from, until, "Kein Enddatum") lies inside the visible edit control.
+			using (var form = new ShopDiscountEditForm())
+			{
+				form.Initialize(new ShopDiscountModel().Initialize(MainHost.Instance.ShopContext));
+				form.Show();
+				Application.DoEvents();
+				var control = (Control)field(form, "_editControl");
+				foreach (var name in new[] { "validFromControl", "validUntilControl", "validUntilCheckBox" })
+				{
+					Assert.True(control.ClientRectangle.Contains(((Control)field(control, name)).Bounds), name);
+				}
+				form.Close();
+			}
 		}
 
 		[Fact]

@@ -16,8 +16,9 @@ namespace NorvoFen.Main.Shop.Discounts
 
         public void Initialize(ShopDiscountModel model)
         {
-            _editControl.Initialize(model);
-            SetContent(_editControl, "Gutschein", new Size(520, 480), () => _editControl.CanStore);
+            // The control is laid out 540x600, less the legal entity row it hides; the panel pads it by 24 on each side above the buttons (45).
+            var shrunk = _editControl.Initialize(model);
+            SetContent(_editControl, "Gutschein", new Size(540 + 48, 600 + 48 + 45 - shrunk), () => _editControl.CanStore);
         }
     }
 }
