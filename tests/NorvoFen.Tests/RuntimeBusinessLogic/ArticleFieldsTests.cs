@@ -72,6 +72,13 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			article.Values[ArticleEditorTypeDetailsAttribute.DefaultFormatStringFieldName] = "3 Einträge";
 			article.Store();
 			Assert.Equal("3 Einträge", article.WebProject.ArticleManager.GetArticleByID(article.ID).Excerpt);
+
+			// A Bild article (the Standard layout's Image widget): its caption, not its picture's object address.
+			var picture = new WebArticle(article.Page) { AreaName = "content", StyleName = "Image" };
+			picture.Values["image"] = "oid://image/1dcdc0f2";
+			picture.Values["caption"] = "Ein Farbverlauf";
+			picture.Store();
+			Assert.Equal("Ein Farbverlauf", picture.WebProject.ArticleManager.GetArticleByID(picture.ID).Excerpt);
 		}
 
 		[Fact]

@@ -16,6 +16,7 @@ namespace NorvoFen.Tests.Scheduler
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.BranchesContentImportExport.Branches;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.ProjectStorage;
@@ -220,7 +221,12 @@ namespace NorvoFen.Tests.Scheduler
 		{
 			using (var site = new SchedulerProject())
 			{
-				site.AddPage(site.Project.PageManager.FactorNewPage(), "Garden", "<p>Roses and tulips: our <b>roses</b> bloom in the garden, the roses&nbsp;smell.</p>");
+				var garden = site.AddPage(site.Project.PageManager.FactorNewPage(), "Garden", "<p>Roses and tulips: our <b>roses</b> bloom in the garden, the roses&nbsp;smell.</p>");
+				// A Bild article: its caption counts, its picture's object address does not.
+				var picture = new WebArticle(garden) { AreaName = "content", StyleName = "Image" };
+				picture.Values["image"] = "oid://image/1dcdc0f2";
+				picture.Values["caption"] = "Tulips";
+				picture.Store();
 				// As a project from the shipped template, made before pages kept keywords: the upgrade on open adds the column.
 				site.Project.DataQuerier.ExecuteNonQuery("ALTER TABLE [Page] DROP COLUMN [Keywords]");
 				var folder = site.Project.BaseFolderPath.FullName;

@@ -9,7 +9,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 
 	/// <summary>
 	/// The keywords of a page, worked out from its content: the words that its active articles' text
-	/// (<see cref="PageContent.Articles.Core.WebArticle.Index"/>, without HTML) uses most, kept in
+	/// (<see cref="PageContent.Articles.Core.WebArticle.GetReadableText"/>, without HTML) uses most, kept in
 	/// [Page].[Keywords].
 	/// </summary>
 	public static class WebPageKeywordsHelper
@@ -36,7 +36,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 		/// <summary>Works the page's keywords out from its content and stores them with the page.</summary>
 		public static void UpdateKeywords(WebPage page)
 		{
-			var text = string.Join(@" ", page.PageManager.GetArticles(page, PageActiveMode.ActiveOnly).Select(a => a.Index));
+			var text = string.Join(@" ", page.PageManager.GetArticles(page, PageActiveMode.ActiveOnly).Select(a => a.GetReadableText()));
 
 			page.WebProject.Querier.ExecuteNonQuery(
 				@"UPDATE [Page] SET [Keywords]=@Keywords WHERE [ID]=@ID",

@@ -1,7 +1,10 @@
 namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 {
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
+	using System.Linq;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Reading;
 
 	public partial class WebArticle
@@ -20,5 +23,20 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 
 		/// <summary>The article's style; see <see cref="GetStyle"/>.</summary>
 		public WebArticleStyle ArticleStyle => GetStyle();
+
+		/// <summary>
+		/// The article's readable text: the values of the fields its style gives a text box or an HTML editor (the text types
+		/// of 003's FieldCreationImplFactory), so no settings (a form's JSON) and no object addresses (a picture's oid://);
+		/// the text of all its fields (<see cref="Index"/>) when its style is not found.
+		/// </summary>
+		public string GetReadableText()
+		{
+			var style = GetStyle();
+			return style == null
+				? Index
+				: string.Join(@" ", style.FieldDefinitions.GetAllFlat()
+					.Where(f => f.FieldType == StyleFieldType.SingleLineString || f.FieldType == StyleFieldType.TextString || f.FieldType == StyleFieldType.HtmlString)
+					.Select(f => getValue(f.Name)));
+		}
 	}
 }

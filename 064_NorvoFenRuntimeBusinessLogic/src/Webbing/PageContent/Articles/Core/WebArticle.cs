@@ -190,9 +190,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 			Index = string.Join(@" ", Values.Values.OfType<string>());
 
 			// The lists of the main window show the summary a dedicated editor writes into its field (every editor type's
-			// FormatStringFieldName is the default, so no style is read for it), else the text of the fields without tags.
+			// FormatStringFieldName is the default, so no style is read for it), else its readable text without tags.
 			Excerpt = getValue(ArticleEditorTypeDetailsAttribute.DefaultFormatStringFieldName) ??
-			          ProducerStringHelper.MakeSingleLine(ProducerHtmlHelper.ConvertHtmlToPlainText(Index));
+			          ProducerStringHelper.MakeSingleLine(ProducerHtmlHelper.ConvertHtmlToPlainText(GetReadableText()));
 
 			var parameters = new Dictionary<string, object>
 			{
