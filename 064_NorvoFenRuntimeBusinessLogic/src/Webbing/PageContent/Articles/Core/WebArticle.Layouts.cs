@@ -1,7 +1,7 @@
 namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 {
-	using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 	using System.Linq;
+	using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Core;
