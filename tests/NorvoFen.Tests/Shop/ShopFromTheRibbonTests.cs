@@ -10,13 +10,17 @@ namespace NorvoFen.Tests.Shop
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraEditors.Controls;
 	using DevExpress.XtraTreeList;
+	using DevExpress.XtraTreeList.Nodes;
 	using global::EltaTor.Tools.Storage;
 	using NorvoFen.ExtendedControls.Core;
 	using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+	using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
+	using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
 	using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 	using NorvoFen.Main.AppHost;
 	using NorvoFen.Main.Main.MainWindow.Core;
 	using NorvoFen.Main.Shop.Articles;
+	using NorvoFen.Main.Shop.Categories;
 	using NorvoFen.Main.Shop.CategoriesAndArticles.Main;
 	using NorvoFen.Main.Shop.Filling;
 	using NorvoFen.Main.Shop.Settings;
@@ -202,6 +206,50 @@ namespace NorvoFen.Tests.Shop
 				Assert.Equal(19.90m, tasse.Price);
 				// The categories tab linked the new article only once it had its id.
 				Assert.Empty(new ShopArticleController(ctx).GetCategoriesForArticle(0));
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void ANewSubCategoryShowsChosenBelowItsParentAtOnceAndOnceAfterReopening()
+		{
+			fill();
+			Func<TreeListNode, string> name = n => n.GetDisplayText(n.TreeList.Columns.ColumnByFieldName("Name"));
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				var control = (CoreCategoriesControl)field(form, "categoriesControl");
+				var tree = (ExtendedTreeListControl)field(control, "categoriesTreeList");
+				// "Neue Unterkategorie" on the chosen "Produkte": the user names it "Tassen" and clicks OK.
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					var edit = Application.OpenForms.OfType<ShopCategoryEditForm>().FirstOrDefault(f => f.Visible);
+					if (edit == null) return;
+					Application.Idle -= idle;
+					((Control)field(edit, "categoryControl")).Controls.OfType<MyTextEdit>().First().Text = "Tassen";
+					Application.DoEvents();
+					var ok = (MySimpleButton)field(edit, "CmdOK");
+					if (ok.Enabled) ok.PerformClick(); else edit.DialogResult = DialogResult.Cancel;
+				};
+				Application.Idle += idle;
+				control.PerformNewChildCategory();
+
+				Assert.Equal("Tassen", name(tree.SelectedNode));
+				Assert.Equal("Produkte", name(tree.SelectedNode.ParentNode));
+				form.Close();
+			}
+
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				var tree = (TreeList)field(field(form, "categoriesControl"), "categoriesTreeList");
+				Assert.Equal(new[] { "Alle Artikel", "Produkte" }, tree.Nodes.Select(name));
+				Assert.Equal(new[] { "Tassen" }, tree.Nodes[1].Nodes.Select(name));
 				form.Close();
 			}
 		}

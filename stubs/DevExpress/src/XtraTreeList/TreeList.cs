@@ -358,8 +358,12 @@ namespace DevExpress.XtraTreeList
 			void VirtualTreeSetCellValue(VirtualTreeSetCellValueInfo info);
 		}
 		internal IVirtualTreeListData VirtualData { get { return dataSource as IVirtualTreeListData; } }
+		/// <summary>A list of records that the tree follows: the node that it lies below (null for the roots) and the nodes made from its records, in its order.</summary>
+		sealed class BoundList { public TreeListNode Parent; public readonly List<TreeListNode> Nodes = new List<TreeListNode>(); }
+		readonly Dictionary<IBindingList, BoundList> boundLists = new Dictionary<IBindingList, BoundList>();
 		void LoadVirtualData()
 		{
+			UnbindLists(null);
 			var v = VirtualData;
 			if (v == null) return;
 			BeginUpdate();
@@ -372,10 +376,47 @@ namespace DevExpress.XtraTreeList
 			// A list data source holds the root records itself; each record is asked for its children.
 			if (parent == null && record is IList) info.Children = (IList)record; else v.VirtualTreeGetChildNodes(info);
 			if (info.Children == null || depth > 64) return;
+			// A list that tells of its changes is followed: records added, removed or reset there show at once.
+			var bindingList = info.Children as IBindingList;
+			BoundList bound = null;
+			if (bindingList != null && !boundLists.ContainsKey(bindingList)) { boundLists.Add(bindingList, bound = new BoundList { Parent = parent }); bindingList.ListChanged += BoundList_ListChanged; }
 			foreach (var child in info.Children)
 			{
 				var node = AppendNode(null, parent, child);
+				if (bound != null) bound.Nodes.Add(node);
 				AddVirtualChildren(v, child, node, depth + 1);
+			}
+		}
+		void BoundList_ListChanged(object sender, ListChangedEventArgs e)
+		{
+			BoundList bound;
+			var v = VirtualData;
+			if (v == null || !boundLists.TryGetValue((IBindingList)sender, out bound)) return;
+			if (e.ListChangedType == ListChangedType.ItemAdded)
+			{
+				var record = ((IList)sender)[e.NewIndex];
+				var node = AppendNode(null, bound.Parent, record);
+				var next = e.NewIndex < bound.Nodes.Count ? bound.Nodes[e.NewIndex] : null;
+				if (next != null && next.Owner == node.Owner) SetNodeIndex(node, GetNodeIndex(next));
+				bound.Nodes.Insert(e.NewIndex, node);
+				AddVirtualChildren(v, record, node, node.Level + 1);
+			}
+			else if (e.ListChangedType == ListChangedType.ItemDeleted && e.NewIndex < bound.Nodes.Count)
+			{
+				var node = bound.Nodes[e.NewIndex];
+				bound.Nodes.RemoveAt(e.NewIndex);
+				UnbindLists(node);
+				DeleteNode(node);
+			}
+			else Invalidate();
+		}
+		/// <summary>Stops following the lists below the node and its descendants (all lists for null).</summary>
+		void UnbindLists(TreeListNode node)
+		{
+			foreach (var pair in boundLists.Where(p => node == null || p.Value.Parent == node || IsDescendant(p.Value.Parent, node)).ToList())
+			{
+				pair.Key.ListChanged -= BoundList_ListChanged;
+				boundLists.Remove(pair.Key);
 			}
 		}
 		internal object GetVirtualValue(TreeListNode node, TreeListColumn column)

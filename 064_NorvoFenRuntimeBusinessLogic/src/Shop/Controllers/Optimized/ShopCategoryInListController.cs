@@ -16,13 +16,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Optimized
 			_context = context;
 		}
 
-		/// <summary>
-		/// The categories from the roots down, by position; the tree that shows them links each to its
-		/// parent by the parent id.
-		/// </summary>
+		/// <summary>The categories at the top of the tree, by position; the tree asks each for its children.</summary>
 		public List<ShopCategoryInListModel> GetRootCategories()
 		{
-			return new ShopCategoryController(_context).GetAll().OrderBy(c => c.OrderPosition).Select(toInList).ToList();
+			return new ShopCategoryController(_context).GetRootCategories().Select(toInList).ToList();
 		}
 
 		/// <summary>The categories directly below the given one, by position.</summary>
