@@ -207,6 +207,61 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void GrundpreisDropsDownItsInputsWhichTakeKeysAndTheArticleKeepsItsUnitPrice()
+		{
+			fill();
+			var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			var ctx = MainHost.Instance.ShopContext;
+			bool inputsInPopUp = false, containerBack = false;
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					var edit = Application.OpenForms.OfType<ShopArticleEditForm>().FirstOrDefault(f => f.Visible);
+					if (edit == null) return;
+					Application.Idle -= idle;
+					var core = (Control)field(edit, "editControl");
+					((Control)field(core, "nameTextBox")).Text = "Kaffee";
+					((Control)field(core, "articleNumberTextBox")).Text = "K-1";
+					((NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit.MySpinEdit)field(core, "priceControl")).Value = 4.95m;
+					// GRUNDPREIS drops its pop-up down: the unit price's inputs show in it and take a typed key.
+					var button = (DropDownButton)field(core, "buttonGrundpreis");
+					button.PerformClick();
+					var container = (Control)field(core, "grundpreisDropDownContainer");
+					NorvoFen.Main.Shop.Grundpreis.IGrundpreisControl unit = (ShopArticleGrundpreisControl)container.Controls[0];
+					var value = unit.GrundpreisMasseinheitValueControl;
+					inputsInPopUp = container.TopLevelControl.Visible && container.TopLevelControl.Bounds.Contains(value.RectangleToScreen(value.ClientRectangle));
+					var key = Message.Create(value.MaskBox.Handle, 0x0100 /* WM_KEYDOWN */, (IntPtr)Keys.D5, IntPtr.Zero);
+					value.MaskBox.PreProcessMessage(ref key);
+					// 500 g at 4,95 (the base quantity follows the unit: 1 kg); the pop-up closes, its inputs back in the dialog, then OK.
+					unit.GrundpreisCheckEdit.Checked = true;
+					value.Value = 500;
+					unit.GrundpreisMasseinheitUnitControl.SelectedIndex = unit.GrundpreisMasseinheitUnitControl.Properties.Items.IndexOf("g");
+					button.HideDropDown();
+					containerBack = container.Parent == core && !container.Visible;
+					Application.DoEvents();
+					var ok = (MySimpleButton)field(edit, "CmdOK");
+					if (ok.Enabled) ok.PerformClick(); else edit.DialogResult = DialogResult.Cancel;
+				};
+				Application.Idle += idle;
+				((CoreArticlesControl)field(form, "articlesControl")).PerformNewArticle();
+				form.Close();
+			}
+			System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+
+			Assert.True(inputsInPopUp);
+			Assert.True(containerBack);
+			var kaffee = new ShopArticleInListController(ctx).GetArticlesInCategory(new ShopCategoryInListController(ctx).GetRootCategories().Single().Id).Single(a => a.Name == "Kaffee");
+			var stored = new ShopArticleController(ctx).GetArticleById(kaffee.Id);
+			Assert.Equal(new object[] { true, 500m, "g", 1m, "kg", 9.90m }, new object[] { stored.UseGrundpreis, stored.GrundpreisMasseinheitValue, stored.GrundpreisMasseinheitUnit, stored.GrundpreisBasiseinheitValue, stored.GrundpreisBasiseinheitUnit, stored.LatestCalculationResultValue1 });
+		}
+
+		[Fact]
 		public void TheCategorysMenuSortsItsArticlesByTheSubMenuItemClicked()
 		{
 			fill();

@@ -535,10 +535,18 @@ namespace DevExpress.XtraBars
 		public string MenuCaption { get; set; }
 	}
 
-	/// <summary>A panel shown as a drop-down (ShowPopup) under a control.</summary>
-	public class PopupControlContainer : DevExpress.XtraEditors.PanelControl
+	/// <summary>
+	/// A panel shown as a pop-up (ShowPopup) under a control: a borderless pop-up form takes it out of its parent and shows it at
+	/// its corner; a mouse press outside it and the pop-ups it opened (CloseOnOuterMouseClick) or HidePopup closes it, and the
+	/// panel goes back to its parent, at its place there. A form, not a tool strip drop-down: mono's menu items take the top-level
+	/// control of a typed key's control for a form, so each key typed into an input on a drop-down throws.
+	/// </summary>
+	public class PopupControlContainer : DevExpress.XtraEditors.PanelControl, IMessageFilter
 	{
-		ToolStripDropDown dropDown;
+		DevExpress.XtraBars.Forms.PopupContainerForm popupForm;
+		Control home;
+		Point homeLocation;
+		int homeIndex;
 		public PopupControlContainer() { Visible = false; }
 		public BarManager Manager { get; set; }
 		public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
@@ -550,19 +558,42 @@ namespace DevExpress.XtraBars
 		public event EventHandler CloseUp;
 		public void ShowPopup(Point screenPoint)
 		{
-			if (dropDown == null)
+			if (popupForm == null)
 			{
-				dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = CloseOnOuterMouseClick };
-				dropDown.Closed += (s, e) => { if (CloseUp != null) CloseUp(this, EventArgs.Empty); };
+				popupForm = new DevExpress.XtraBars.Forms.PopupContainerForm { StartPosition = FormStartPosition.Manual };
+				popupForm.VisibleChanged += (s, e) => { if (!popupForm.Visible) closed(); };
 			}
+			if (Parent != null && Parent != popupForm) { home = Parent; homeLocation = Location; homeIndex = home.Controls.GetChildIndex(this); }
+			popupForm.Controls.Add(this);
+			Location = Point.Empty;
 			Visible = true;
-			dropDown.Items.Clear();
-			dropDown.Items.Add(new ToolStripControlHost(this) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = Size });
+			// Kept on the screen, as a drop-down is.
+			var area = Screen.FromPoint(screenPoint).WorkingArea;
+			popupForm.Bounds = new Rectangle(Math.Max(area.Left, Math.Min(screenPoint.X, area.Right - Width)), Math.Max(area.Top, Math.Min(screenPoint.Y, area.Bottom - Height)), Width, Height);
 			if (Popup != null) Popup(this, EventArgs.Empty);
-			dropDown.Show(screenPoint);
+			if (!popupForm.Visible && CloseOnOuterMouseClick) Application.AddMessageFilter(this);
+			popupForm.Show(home == null ? null : home.FindForm());
+			popupForm.Activate();
+		}
+		bool IMessageFilter.PreFilterMessage(ref Message m)
+		{
+			// A press of a mouse button (WM_LBUTTONDOWN, WM_RBUTTONDOWN, WM_MBUTTONDOWN, and on a frame) outside closes the pop-up.
+			if (m.Msg != 0x201 && m.Msg != 0x204 && m.Msg != 0x207 && m.Msg != 0xA1 && m.Msg != 0xA4 && m.Msg != 0xA7) return false;
+			var c = Control.FromHandle(m.HWnd);
+			for (var f = c == null ? null : c.TopLevelControl as Form; f != null; f = f.Owner) if (f == popupForm) return false;
+			HidePopup();
+			return false;
+		}
+		void closed()
+		{
+			Application.RemoveMessageFilter(this);
+			if (home != null && !home.IsDisposed) { Visible = false; home.Controls.Add(this); home.Controls.SetChildIndex(this, homeIndex); Location = homeLocation; }
+			home = null;
+			if (CloseUp != null) CloseUp(this, EventArgs.Empty);
 		}
 		public void ShowPopup(BarManager manager, Point screenPoint) { Manager = manager; ShowPopup(screenPoint); }
-		public void HidePopup() { if (dropDown != null) dropDown.Close(); }
+		public void HidePopup() { if (popupForm != null && popupForm.Visible) popupForm.Hide(); }
+		protected override void Dispose(bool disposing) { if (disposing && popupForm != null && Parent != popupForm) popupForm.Dispose(); base.Dispose(disposing); }
 	}
 
 	public class BarItemCustomDrawEventArgs : EventArgs
