@@ -571,8 +571,11 @@ namespace DevExpress.XtraBars
 			var area = Screen.FromPoint(screenPoint).WorkingArea;
 			popupForm.Bounds = new Rectangle(Math.Max(area.Left, Math.Min(screenPoint.X, area.Right - Width)), Math.Max(area.Top, Math.Min(screenPoint.Y, area.Bottom - Height)), Width, Height);
 			if (Popup != null) Popup(this, EventArgs.Empty);
-			if (!popupForm.Visible && CloseOnOuterMouseClick) Application.AddMessageFilter(this);
-			popupForm.Show(home == null ? null : home.FindForm());
+			if (!popupForm.Visible)
+			{
+				if (CloseOnOuterMouseClick) Application.AddMessageFilter(this);
+				popupForm.Show(home == null ? null : home.FindForm());
+			}
 			popupForm.Activate();
 		}
 		bool IMessageFilter.PreFilterMessage(ref Message m)
