@@ -16,10 +16,12 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 	using NorvoFen.Main.AppHost;
 	using NorvoFen.Main.Main.MainWindow.Core;
+	using NorvoFen.Main.Shop.ArticleVariants;
 	using NorvoFen.Main.Shop.Articles;
 	using NorvoFen.Main.Shop.CategoriesAndArticles.Main;
 	using NorvoFen.Main.Shop.Discounts;
 	using NorvoFen.Main.Shop.Filling;
+	using NorvoFen.Main.Shop.Helper;
 	using NorvoFen.Main.Shop.Settings;
 	using NorvoFen.Main.Shop.ShipmentCosts;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
@@ -72,7 +74,7 @@ namespace NorvoFen.Tests.Shop
 
 		private static object field(object owner, string name)
 		{
-			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
 		}
 
 		/// <summary>What the fill wizard's Start runs, with the e-mail address the user typed.</summary>
@@ -155,21 +157,36 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
-		public void TheNewVoucherDialogShowsItsValidityPeriodAtItsOpeningSize()
+		public void TheShopDialogsShowTheirInputsAtTheirOpeningSize()
 		{
 			fill();
-			// As "NEUER GUTSCHEIN" opens it: the period (from, until, "Kein Enddatum") lies inside the visible edit control.
-			using (var form = new ShopDiscountEditForm())
+			var ctx = MainHost.Instance.ShopContext;
+			var voucher = new ShopDiscountEditForm();
+			voucher.Initialize(new ShopDiscountModel().Initialize(ctx));
+			var step = new ShopShipmentCostPriceBasedEditForm();
+			step.Initialize(new ShopShipmentCostModel().Initialize(ShopShipmentCostKind.PriceBased, new ShopShipmentCostSetModel(), _project));
+			var optionsOfArticle = new ShopArticleOptionsForm();
+			optionsOfArticle.Initialize(new ShopArticleController(ctx).GetAll().First());
+			// As the program opens each one (e.g. "NEUER GUTSCHEIN", a shipment cost range, "Neue Option"): its inputs lie inside its visible edit control.
+			foreach (var check in new[]
 			{
-				form.Initialize(new ShopDiscountModel().Initialize(MainHost.Instance.ShopContext));
-				form.Show();
-				Application.DoEvents();
-				var control = (Control)field(form, "_editControl");
-				foreach (var name in new[] { "validFromControl", "validUntilControl", "validUntilCheckBox" })
+				Tuple.Create((Form)voucher, "_editControl", new[] { "validFromControl", "validUntilControl", "validUntilCheckBox" }),
+				Tuple.Create((Form)step, "_editControl", new[] { "_nameTextBox", "_activeCheckEdit" }),
+				Tuple.Create((Form)new ShopNameInputForm("Neue Option", "Name", string.Empty, "Werte (einer je Zeile)"), "_input", new[] { "NameTextBox", "LinesMemo" }),
+				Tuple.Create((Form)optionsOfArticle, "_control", new[] { "OptionsListBox" }),
+			})
+			{
+				using (var form = check.Item1)
 				{
-					Assert.True(control.ClientRectangle.Contains(((Control)field(control, name)).Bounds), name);
+					form.Show();
+					Application.DoEvents();
+					var control = (Control)field(form, check.Item2);
+					foreach (var name in check.Item3)
+					{
+						Assert.True(control.ClientRectangle.Contains(((Control)field(control, name)).Bounds), form.Name + "." + name);
+					}
+					form.Close();
 				}
-				form.Close();
 			}
 		}
 

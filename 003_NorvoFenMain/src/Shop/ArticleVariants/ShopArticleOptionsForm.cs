@@ -29,6 +29,8 @@ namespace NorvoFen.Main.Shop.ArticleVariants
 
             public OptionsControl()
             {
+                // Sized first: an anchored input keeps its distance from the edge of this size, not of the default 150x150.
+                Size = new Size(440, 264);
                 ButtonNew.Text = "Neue Option";
                 ButtonNew.Bounds = new Rectangle(0, 0, 130, 26);
                 ButtonEdit.Text = "Bearbeiten";
@@ -39,7 +41,6 @@ namespace NorvoFen.Main.Shop.ArticleVariants
                 OptionsListBox.IntegralHeight = false;
                 OptionsListBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                 Controls.AddRange(new Control[] { ButtonNew, ButtonEdit, ButtonDelete, OptionsListBox });
-                Size = new Size(440, 264);
             }
         }
 

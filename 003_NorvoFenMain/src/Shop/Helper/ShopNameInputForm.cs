@@ -17,6 +17,8 @@ namespace NorvoFen.Main.Shop.Helper
 
             public InputControl(string nameLabel, string linesLabel)
             {
+                // Sized first: an anchored input keeps its distance from the edge of this size, not of the default 150x150.
+                Size = new Size(430, linesLabel == null ? 30 : 196);
                 Controls.Add(new MyLabelControl { Text = nameLabel + ":", Location = new Point(0, 6), AutoSize = true });
                 NameTextBox.Location = new Point(140, 0);
                 NameTextBox.Width = 290;
@@ -36,7 +38,6 @@ namespace NorvoFen.Main.Shop.Helper
                     LinesMemo.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     Controls.Add(LinesMemo);
                 }
-                Size = new Size(430, linesLabel == null ? 30 : 196);
             }
         }
 

@@ -23,6 +23,8 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
 
         public ShopShipmentCostCoreEditControl()
         {
+            // Sized first: an anchored input keeps its distance from the edge of this size, not of the default 150x150.
+            Size = new Size(448, 140);
             var nameLabel = new MyLabelControl { Text = "Name:", Location = new Point(0, 6), AutoSize = true };
             var amountLabel = new MyLabelControl { Text = "Versandkosten:", Location = new Point(0, 78), AutoSize = true };
             _valueLabel.Location = new Point(0, 42);
@@ -51,7 +53,6 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
 
             Controls.AddRange(new Control[] { nameLabel, _nameTextBox, _valueLabel, _valueControl, amountLabel, _amountControl, _activeCheckEdit });
             Name = "ShopShipmentCostCoreEditControl";
-            Size = new Size(448, 140);
         }
 
         public void Initialize(ShopShipmentCostModel model)
