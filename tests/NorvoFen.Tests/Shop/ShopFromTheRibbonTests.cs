@@ -22,6 +22,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.Main.Shop.Discounts;
 	using NorvoFen.Main.Shop.Filling;
 	using NorvoFen.Main.Shop.Helper;
+	using NorvoFen.Main.Shop.OptionValues;
 	using NorvoFen.Main.Shop.Settings;
 	using NorvoFen.Main.Shop.ShipmentCosts;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
@@ -30,6 +31,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Helper;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Models.OptionValues;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
@@ -167,6 +169,8 @@ namespace NorvoFen.Tests.Shop
 			step.Initialize(new ShopShipmentCostModel().Initialize(ShopShipmentCostKind.PriceBased, new ShopShipmentCostSetModel(), _project));
 			var optionsOfArticle = new ShopArticleOptionsForm();
 			optionsOfArticle.Initialize(new ShopArticleController(ctx).GetAll().First());
+			var text = new MainShopOptionValueEditSingleLineForm();
+			text.Initialize(new ShopOptionValueController(ctx).GetAllOptionValues().First(o => o.Info.Kind == ShopOptionValueKind.TextSingleLine));
 			// As the program opens each one (e.g. "NEUER GUTSCHEIN", a shipment cost range, "Neue Option"): its inputs lie inside its visible edit control.
 			foreach (var check in new[]
 			{
@@ -174,6 +178,7 @@ namespace NorvoFen.Tests.Shop
 				Tuple.Create((Form)step, "_editControl", new[] { "_nameTextBox", "_activeCheckEdit" }),
 				Tuple.Create((Form)new ShopNameInputForm("Neue Option", "Name", string.Empty, "Werte (einer je Zeile)"), "_input", new[] { "NameTextBox", "LinesMemo" }),
 				Tuple.Create((Form)optionsOfArticle, "_control", new[] { "OptionsListBox" }),
+				Tuple.Create((Form)text, "_editControl", new[] { "_textBox" }),
 			})
 			{
 				using (var form = check.Item1)

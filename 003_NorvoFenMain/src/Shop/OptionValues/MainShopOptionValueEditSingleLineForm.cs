@@ -17,7 +17,7 @@ namespace NorvoFen.Main.Shop.OptionValues
         public void Initialize(ShopOptionValueViewModel model)
         {
             _editControl.Initialize(model);
-            SetContent(_editControl, model.Name, new Size(480,120), () => _editControl.CanStore);
+            SetContent(_editControl, model.Name, new Size(480, 30 + 48 + 45), () => _editControl.CanStore);
         }
     }
 }
