@@ -19,11 +19,14 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 	using NorvoFen.Main.AppHost;
 	using NorvoFen.Main.Main.MainWindow.Core;
+	using NorvoFen.Main.Shop.ArticleVariants;
 	using NorvoFen.Main.Shop.Articles;
 	using NorvoFen.Main.Shop.Categories;
 	using NorvoFen.Main.Shop.CategoriesAndArticles.Main;
 	using NorvoFen.Main.Shop.Discounts;
 	using NorvoFen.Main.Shop.Filling;
+	using NorvoFen.Main.Shop.Helper;
+	using NorvoFen.Main.Shop.OptionValues;
 	using NorvoFen.Main.Shop.Settings;
 	using NorvoFen.Main.Shop.ShipmentCosts;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
@@ -32,6 +35,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.LocalStorage;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Helper;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Models.OptionValues;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
@@ -76,7 +80,7 @@ namespace NorvoFen.Tests.Shop
 
 		private static object field(object owner, string name)
 		{
-			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
 		}
 
 		/// <summary>What the fill wizard's Start runs, with the e-mail address the user typed.</summary>
@@ -159,21 +163,39 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
-		public void TheNewVoucherDialogShowsItsValidityPeriodAtItsOpeningSize()
+		public void TheShopDialogsShowTheirInputsAtTheirOpeningSize()
 		{
 			fill();
-			// As "NEUER GUTSCHEIN" opens it: the period (from, until, "Kein Enddatum") lies inside the visible edit control.
-			using (var form = new ShopDiscountEditForm())
+			var ctx = MainHost.Instance.ShopContext;
+			var voucher = new ShopDiscountEditForm();
+			voucher.Initialize(new ShopDiscountModel().Initialize(ctx));
+			var step = new ShopShipmentCostPriceBasedEditForm();
+			step.Initialize(new ShopShipmentCostModel().Initialize(ShopShipmentCostKind.PriceBased, new ShopShipmentCostSetModel(), _project));
+			var optionsOfArticle = new ShopArticleOptionsForm();
+			optionsOfArticle.Initialize(new ShopArticleController(ctx).GetAll().First());
+			var text = new MainShopOptionValueEditSingleLineForm();
+			text.Initialize(new ShopOptionValueController(ctx).GetAllOptionValues().First(o => o.Info.Kind == ShopOptionValueKind.TextSingleLine));
+			// As the program opens each one (e.g. "NEUER GUTSCHEIN", a shipment cost range, "Neue Option"): its inputs lie inside its visible edit control.
+			foreach (var check in new[]
 			{
-				form.Initialize(new ShopDiscountModel().Initialize(MainHost.Instance.ShopContext));
-				form.Show();
-				Application.DoEvents();
-				var control = (Control)field(form, "_editControl");
-				foreach (var name in new[] { "validFromControl", "validUntilControl", "validUntilCheckBox" })
+				Tuple.Create((Form)voucher, "_editControl", new[] { "validFromControl", "validUntilControl", "validUntilCheckBox" }),
+				Tuple.Create((Form)step, "_editControl", new[] { "_nameTextBox", "_activeCheckEdit" }),
+				Tuple.Create((Form)new ShopNameInputForm("Neue Option", "Name", string.Empty, "Werte (einer je Zeile)"), "_input", new[] { "NameTextBox", "LinesMemo" }),
+				Tuple.Create((Form)optionsOfArticle, "_control", new[] { "OptionsListBox" }),
+				Tuple.Create((Form)text, "_editControl", new[] { "_textBox" }),
+			})
+			{
+				using (var form = check.Item1)
 				{
-					Assert.True(control.ClientRectangle.Contains(((Control)field(control, name)).Bounds), name);
+					form.Show();
+					Application.DoEvents();
+					var control = (Control)field(form, check.Item2);
+					foreach (var name in check.Item3)
+					{
+						Assert.True(control.ClientRectangle.Contains(((Control)field(control, name)).Bounds), form.Name + "." + name);
+					}
+					form.Close();
 				}
-				form.Close();
 			}
 		}
 
