@@ -39,6 +39,8 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
 
         public MainShopShipmentCostSetsControl()
         {
+            // Sized first: an anchored input keeps its distance from the edge of this size, not of the default 150x150.
+            Size = new Size(440, 234);
             _buttonNew.Text = "Neue Versandart";
             _buttonNew.Location = new Point(0, 0);
             _buttonNew.Size = new Size(160, 26);
@@ -61,7 +63,6 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
 
             Controls.AddRange(new Control[] { _buttonNew, _buttonEdit, _buttonDelete, _setsListBox });
             Name = "MainShopShipmentCostSetsControl";
-            Size = new Size(440, 234);
         }
 
         /// <summary>Also fills the list: the shop settings form shows this control without filling it.</summary>
