@@ -197,6 +197,11 @@ namespace NorvoFen.Tests.Shop
 					form.Close();
 				}
 			}
+			// "Neue Kategorie" (name, description, language switch) and the settings' Versandarten page (its list): inside their control.
+			foreach (var page in new Control[] { new ShopCategoryCoreEditControl(), new MainShopShipmentCostSetsControl() })
+			{
+				Assert.All(page.Controls.Cast<Control>(), c => Assert.True(page.ClientRectangle.Contains(c.Bounds), page.Name + "." + c.GetType().Name));
+			}
 		}
 
 		[Fact]

@@ -44,6 +44,8 @@ namespace NorvoFen.Main.Shop.Helper
         protected ShopMultiLanguageTextsEditControl(params Field[] fields)
         {
             _fields = fields;
+            // As wide first as it ends: an anchored input keeps its distance from the edge of this width, not of the default 150.
+            Width = 449;
 
             var top = 0;
             foreach (var field in fields)
