@@ -99,6 +99,8 @@ namespace NorvoFen.Main.ProjectUpgrading
 			this.panelControl1.Dock = DockStyle.Fill;
 			this.panelControl1.Name = "panelControl1";
 			this.panelControl1.Padding = new Padding(24);
+			// Sized before its layout resumes: the anchored name keeps its distance from the edge of this size, not of 0x0.
+			this.panelControl1.Size = new Size(372, 106);
 
 			this.ProjectNameLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			this.ProjectNameLabel.Appearance.Font = new Font("Segoe UI", 14F, FontStyle.Bold, GraphicsUnit.Pixel);

@@ -19,6 +19,10 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 	using NorvoFen.Main.AppHost;
 	using NorvoFen.Main.Main.MainWindow.Core;
+	using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.HtmlForm.Elements;
+	using NorvoFen.Main.Project.PublishingSettings;
+	using NorvoFen.Main.ProjectUpgrading;
+	using NorvoFen.Main.Shop.ArticleAttributes;
 	using NorvoFen.Main.Shop.ArticleVariants;
 	using NorvoFen.Main.Shop.Articles;
 	using NorvoFen.Main.Shop.Categories;
@@ -26,9 +30,11 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.Main.Shop.Discounts;
 	using NorvoFen.Main.Shop.Filling;
 	using NorvoFen.Main.Shop.Helper;
+	using NorvoFen.Main.Shop.LegalEntities;
 	using NorvoFen.Main.Shop.OptionValues;
 	using NorvoFen.Main.Shop.Settings;
 	using NorvoFen.Main.Shop.ShipmentCosts;
+	using NorvoFen.Main.Shop.Texts;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Optimized;
@@ -197,8 +203,11 @@ namespace NorvoFen.Tests.Shop
 					form.Close();
 				}
 			}
-			// "Neue Kategorie" (name, description, language switch) and the settings' Versandarten page (its list): inside their control.
-			foreach (var page in new Control[] { new ShopCategoryCoreEditControl(), new MainShopShipmentCostSetsControl() })
+			// "Neue Kategorie" (name, description, language switch), the settings' Versandarten and Rechnungen pages (list, page choices), the Attributsätze
+			// and Texte dialogs' lists, a form field's editor, the proxy dialog's buttons and the upgrade question's project name: inside their control.
+			foreach (var page in new Control[] { new ShopCategoryCoreEditControl(), new MainShopShipmentCostSetsControl(), new MainShopArticleAttributeSetsControl(),
+				new MainShopTextsControl(), new ShopLegalEntityMoreEditControl(), new FormElementEditHiddenUserControl(),
+				(Control)field(new WebSettingsPublishingProxyServerAdvancedForm(), "formBottomPanel"), (Control)field(new AboutToUpgradeMinorForm(), "panelControl1") })
 			{
 				Assert.All(page.Controls.Cast<Control>(), c => Assert.True(page.ClientRectangle.Contains(c.Bounds), page.Name + "." + c.GetType().Name));
 			}

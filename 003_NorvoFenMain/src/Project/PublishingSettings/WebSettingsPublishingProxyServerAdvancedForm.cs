@@ -114,10 +114,11 @@ namespace NorvoFen.Main.Project.PublishingSettings
             buttonCancel.Location = new Point(340, 12);
             buttonCancel.Size = new Size(100, 30);
             buttonCancel.Text = "Abbrechen";
+            // Sized first: an anchored button keeps its distance from the edge of this size, not of the panel's default 200x100.
+            formBottomPanel.Size = new Size(454, 54);
             formBottomPanel.Controls.Add(buttonOK);
             formBottomPanel.Controls.Add(buttonCancel);
             formBottomPanel.Dock = DockStyle.Bottom;
-            formBottomPanel.Size = new Size(454, 54);
             AcceptButton = buttonOK;
             CancelButton = buttonCancel;
             ClientSize = new Size(454, 250);

@@ -29,6 +29,8 @@ namespace NorvoFen.Main.Shop.ArticleAttributes
 
         public MainShopArticleAttributeSetsControl()
         {
+            // Sized first: an anchored input keeps its distance from the edge of this size, not of the default 150x150.
+            Size = new Size(452, 352);
             _buttonNew.Text = "Neuer Attributsatz";
             _buttonNew.Bounds = new Rectangle(0, 0, 150, 26);
             _buttonNew.Click += buttonNew_Click;
@@ -50,7 +52,6 @@ namespace NorvoFen.Main.Shop.ArticleAttributes
 
             Controls.AddRange(new Control[] { _buttonNew, _buttonRename, _buttonAttributes, _buttonDelete, _setsListBox });
             Name = "MainShopArticleAttributeSetsControl";
-            Size = new Size(452, 352);
             Load += mainShopArticleAttributeSetsControl_Load;
         }
 

@@ -36,6 +36,8 @@ namespace NorvoFen.Main.Shop.LegalEntities
 
         public ShopLegalEntityMoreEditControl()
         {
+            // As wide first as it ends: an anchored input keeps its distance from the edge of this width, not of the default 150.
+            Width = 448;
             var y = 0;
             foreach (var (label, comboBox) in new[]
                      {

@@ -25,6 +25,8 @@ namespace NorvoFen.Main.Shop.Texts
 
         public MainShopTextsControl()
         {
+            // Sized first: an anchored input keeps its distance from the edge of this size, not of the default 150x150.
+            Size = new Size(520, 364);
             _filterTextBox.Bounds = new Rectangle(0, 0, 300, 26);
             _filterTextBox.CueText = "Filtern";
             _filterTextBox.EditValueChanged += (sender, args) => fillList();
@@ -45,7 +47,6 @@ namespace NorvoFen.Main.Shop.Texts
 
             Controls.AddRange(new Control[] { _filterTextBox, _buttonEdit, _textsListView });
             Name = "MainShopTextsControl";
-            Size = new Size(520, 364);
             Load += mainShopTextsControl_Load;
         }
 

@@ -31,6 +31,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
         {
             BackColor = Color.FromArgb(250, 250, 250);
             Font = new Font("Segoe UI", 14F, FontStyle.Regular, GraphicsUnit.Pixel);
+            // As wide first as its inputs end: an anchored input keeps its distance from the edge of this width, not of the default 150.
+            Width = InputLeft + 195;
 
             if (hasName)
             {
