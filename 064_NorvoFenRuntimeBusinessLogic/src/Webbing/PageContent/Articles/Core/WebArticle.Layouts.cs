@@ -27,11 +27,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 		/// <summary>
 		/// The article's readable text: the values of the fields its style gives a text box or an HTML editor (the text types
 		/// of 003's FieldCreationImplFactory), so no settings (a form's JSON) and no object addresses (a picture's oid://);
-		/// the text of all its fields (<see cref="Index"/>) when its style is not found.
+		/// the text of all its fields (<see cref="Index"/>) when its style is not found. The style comes from the project's
+		/// style manager, which reads the styles once (and a style again when its file changed), as each store and each
+		/// page's keywords ask for it.
 		/// </summary>
 		public string GetReadableText()
 		{
-			var style = GetStyle();
+			var style = WebProject == null || string.IsNullOrEmpty(StyleName) ? null : WebProject.StyleManager.GetArticleStyleByName(StyleName);
 			return style == null
 				? Index
 				: string.Join(@" ", style.FieldDefinitions.GetAllFlat()
