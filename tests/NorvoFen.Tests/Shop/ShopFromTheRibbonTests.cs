@@ -14,6 +14,7 @@ namespace NorvoFen.Tests.Shop
 	using global::EltaTor.Tools.Storage;
 	using NorvoFen.ExtendedControls.Core;
 	using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+	using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 	using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 	using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
 	using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
@@ -181,7 +182,8 @@ namespace NorvoFen.Tests.Shop
 			optionsOfArticle.Initialize(new ShopArticleController(ctx).GetAll().First());
 			var text = new MainShopOptionValueEditSingleLineForm();
 			text.Initialize(new ShopOptionValueController(ctx).GetAllOptionValues().First(o => o.Info.Kind == ShopOptionValueKind.TextSingleLine));
-			// As the program opens each one (e.g. "NEUER GUTSCHEIN", a shipment cost range, "Neue Option"): its inputs lie inside its visible edit control.
+			// As the program opens each one (e.g. "NEUER GUTSCHEIN", a shipment cost range, "Neue Option"): its inputs lie inside its visible edit control,
+			// and no label of it paints over them (the values box's first line).
 			foreach (var check in new[]
 			{
 				Tuple.Create((Form)voucher, "_editControl", new[] { "validFromControl", "validUntilControl", "validUntilCheckBox" }),
@@ -198,7 +200,9 @@ namespace NorvoFen.Tests.Shop
 					var control = (Control)field(form, check.Item2);
 					foreach (var name in check.Item3)
 					{
-						Assert.True(control.ClientRectangle.Contains(((Control)field(control, name)).Bounds), form.Name + "." + name);
+						var input = (Control)field(control, name);
+						Assert.True(control.ClientRectangle.Contains(input.Bounds), form.Name + "." + name);
+						Assert.DoesNotContain(control.Controls.OfType<MyLabelControl>(), l => l.Bounds.IntersectsWith(input.Bounds));
 					}
 					form.Close();
 				}

@@ -33,8 +33,9 @@ namespace NorvoFen.Main.Shop.Helper
                 if (linesLabel != null)
                 {
                     Controls.Add(new MyLabelControl { Text = linesLabel + ":", Location = new Point(0, 42), AutoSize = true });
-                    LinesMemo.Location = new Point(140, 36);
-                    LinesMemo.Size = new Size(290, 160);
+                    // Below its label, which is wider than the 140 px before the name box.
+                    LinesMemo.Location = new Point(0, 62);
+                    LinesMemo.Size = new Size(430, 134);
                     LinesMemo.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     Controls.Add(LinesMemo);
                 }
