@@ -43,6 +43,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Helper;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.OptionValues;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
+	using NorvoFen.RuntimeBusinessLogic.Shop.ViewModels;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
@@ -211,6 +212,53 @@ namespace NorvoFen.Tests.Shop
 			{
 				Assert.All(page.Controls.Cast<Control>(), c => Assert.True(page.ClientRectangle.Contains(c.Bounds), page.Name + "." + c.GetType().Name));
 			}
+		}
+
+		[Fact]
+		public void ATextsEditorOpensWithTheTextInForceKeepsAChangeAndStoresNothingForAnUnchangedText()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			var shown = new List<string>();
+			// "Texte" → a text → "Bearbeiten": the editor shows the text; the user clicks OK, or types a new text first.
+			Action<string, string> edit = (key, typed) =>
+			{
+				using (var form = new ShopTextsEditForm())
+				{
+					form.Show();
+					Application.DoEvents();
+					var texts = field(form, "mainShopTextsControl1");
+					var list = (ListView)field(texts, "_textsListView");
+					list.Items.Cast<ListViewItem>().Single(i => ((ShopTextViewModel)i.Tag).Model.Key == key).Selected = true;
+					EventHandler idle = null;
+					idle = (s, e) =>
+					{
+						var editor = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Name.StartsWith("MainShopTextEdit"));
+						if (editor == null) return;
+						Application.Idle -= idle;
+						var box = (Control)field(editor, "textTextBox");
+						shown.Add(box.Text);
+						if (typed != null) box.Text = typed;
+						((MySimpleButton)field(editor, "CmdOK")).PerformClick();
+					};
+					Application.Idle += idle;
+					((MySimpleButton)field(texts, "_buttonEdit")).PerformClick();
+					shown.Add(list.SelectedItems[0].SubItems[1].Text);
+					form.Close();
+				}
+			};
+			Func<string, string[]> stored = key => new ShopTextController(ctx).GetAll().Single(t => t.Key == key).Languages.Select(l => l.Value).ToArray();
+
+			edit("basket-title", null);
+			edit("order-thanks-html", null);
+			Assert.Empty(stored("basket-title"));
+			Assert.Empty(stored("order-thanks-html"));
+			edit("basket-title", "Ihr Korb");
+			edit("basket-title", null);
+
+			Assert.Equal(new[] { "Warenkorb", "Warenkorb", "<p>Vielen Dank für Ihre Bestellung.</p>", "<p>Vielen Dank für Ihre Bestellung.</p>",
+				"Warenkorb", "Ihr Korb", "Ihr Korb", "Ihr Korb" }, shown);
+			Assert.Equal(new[] { "Ihr Korb" }, stored("basket-title"));
 		}
 
 		[Fact]

@@ -52,12 +52,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary
 
 		public ShopTextInfo Info => _infos.FirstOrDefault(i => string.Equals(i.Key, Key, StringComparison.OrdinalIgnoreCase));
 
-		/// <summary>Gives each language of the shop's legal entities its entry.</summary>
+		/// <summary>Gives each language of the shop's legal entities its entry; one without stored text starts with the default text.</summary>
 		public ShopTextModel Initialize(ShopContext context)
 		{
 			foreach (var entity in new Controllers.Primary.ShopLegalEntityController(context).GetAll())
 			{
-				GetLanguage(entity.LanguageCode, context);
+				var language = GetLanguage(entity.LanguageCode, context);
+				if (string.IsNullOrEmpty(language.Value)) language.Value = Info?.DefaultValue;
 			}
 			return this;
 		}
