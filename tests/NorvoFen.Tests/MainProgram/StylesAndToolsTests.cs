@@ -365,8 +365,13 @@ namespace NorvoFen.Tests.MainProgram
 				form.Initialize(_project.StyleManager.GetArticleStyleByName("Teaser"), OpenFor.Normal);
 				form.Show();
 				Application.DoEvents();
-				var fields = field(field(field(form, "widgetContent"), "_styleFieldsEditControl"), "elementsTreeList");
-				Assert.Equal(1, ((dynamic)fields).Nodes.Count);
+				var fields = (DevExpress.XtraTreeList.TreeList)field(field(field(form, "widgetContent"), "_styleFieldsEditControl"), "elementsTreeList");
+				Assert.Equal(1, fields.Nodes.Count);
+				// Each of its columns paints its cell: the field's name under "Element", beside it its type under "Typ".
+				var painted = new System.Collections.Generic.List<string>();
+				fields.CustomDrawNodeCell += (s, e) => painted.Add(e.Column.Caption + ": " + e.CellText);
+				fields.Refresh();
+				Assert.Equal(new[] { "Element: Text", "Typ: " + style.FieldDefinitions[0].TypeAsString }, painted);
 
 				// The field's edit dialog renames it; OK stores the widget.
 				var copy = (WebArticleStyle)form.GetType().GetProperty("_styleWorkingCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);

@@ -683,8 +683,10 @@ namespace DevExpress.XtraTreeList.Columns
 		public string Caption { get; set; }
 		public string FieldName { get; set; }
 		public string Name { get; set; }
-		public bool Visible { get; set; } = true;
-		public int VisibleIndex { get; set; }
+		// Hidden until shown, as in the library; a visible index of 0 or more shows it.
+		public bool Visible { get; set; }
+		int visibleIndex;
+		public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; Visible = value >= 0; } }
 		public int Width { get; set; } = 100;
 		public int MinWidth { get; set; }
 		public int AbsoluteIndex { get; internal set; }
@@ -919,7 +921,8 @@ namespace DevExpress.XtraTreeList.Painter
 				var focused = n.Focused; var selected = n.Selected;
 				if (focused && tl.OptionsSelection.EnableAppearanceFocusedRow) { appearance.BackColor = tl.Appearance.FocusedRow.Options.UseBackColor ? tl.Appearance.FocusedRow.BackColor : SystemColors.Highlight; appearance.ForeColor = tl.Appearance.FocusedRow.Options.UseForeColor ? tl.Appearance.FocusedRow.ForeColor : SystemColors.HighlightText; }
 				else if (selected) { appearance.BackColor = tl.Appearance.SelectedRow.Options.UseBackColor ? tl.Appearance.SelectedRow.BackColor : Color.FromArgb(80, SystemColors.Highlight); }
-				appearance = tl.RaiseGetCustomNodeCellStyle(new GetCustomNodeCellStyleEventArgs(col, n, appearance)) ?? appearance;
+				var rowAppearance = appearance;
+				appearance = tl.RaiseGetCustomNodeCellStyle(new GetCustomNodeCellStyleEventArgs(col, n, new AppearanceObject(rowAppearance))) ?? appearance;
 
 				var indent = new CustomDrawNodeIndentEventArgs(cache, r.IndentBounds, appearance, n);
 				tl.RaiseCustomDrawNodeIndent(indent);
@@ -945,9 +948,14 @@ namespace DevExpress.XtraTreeList.Painter
 					var idx = tl.GetSelectImageCore(n, focused, focused && n.SelectImageIndex >= 0 ? n.SelectImageIndex : n.ImageIndex);
 					if (ph != null) ph.DrawNodeImage(ie, tl.SelectImageList, idx);
 				}
-				var ce = new CustomDrawNodeCellEventArgs(cache, r.CellBounds, appearance, n, col, n.GetDisplayText(col)) { Focused = focused, Selected = selected };
-				tl.RaiseCustomDrawNodeCell(ce);
-				if (!ce.Handled) PaintHelper.DrawNodeCell(ce);
+				// Each displayed column's cell, with the style the tree gives that cell.
+				foreach (var cell in r.Cells)
+				{
+					var cellAppearance = cell.Column == col ? appearance : tl.RaiseGetCustomNodeCellStyle(new GetCustomNodeCellStyleEventArgs(cell.Column, n, new AppearanceObject(rowAppearance)));
+					var ce = new CustomDrawNodeCellEventArgs(cache, cell.Bounds, cellAppearance, n, cell.Column, n.GetDisplayText(cell.Column)) { Focused = focused, Selected = selected };
+					tl.RaiseCustomDrawNodeCell(ce);
+					if (!ce.Handled) PaintHelper.DrawNodeCell(ce);
+				}
 				if (focused && tl.Focused && tl.OptionsView.FocusRectStyle != DrawFocusRectStyle.None) XPaint.Graphics.DrawFocusRectangle(cache.Graphics, r.CellBounds, appearance.ForeColor, appearance.BackColor);
 			}
 			var last = vi.RowsInfo.Count == 0 ? vi.HeaderRect.Bottom : vi.RowsInfo[vi.RowsInfo.Count - 1].Bounds.Bottom;
