@@ -7,6 +7,7 @@ namespace NorvoFen.Tests.Shop
 	using System.Linq;
 	using System.Reflection;
 	using System.Windows.Forms;
+	using DevExpress.XtraBars;
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraEditors.Controls;
 	using DevExpress.XtraTreeList;
@@ -17,6 +18,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 	using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 	using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
+	using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 	using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 	using NorvoFen.Main.AppHost;
 	using NorvoFen.Main.Main.MainWindow.Core;
@@ -319,7 +321,7 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
-		public void ANewSubCategoryShowsChosenBelowItsParentAtOnceAndOnceAfterReopening()
+		public void ANewSubCategoryShowsChosenBelowItsParentAtOnceAndOnceAfterReopeningAndDeletedHandsTheChoiceOn()
 		{
 			fill();
 			Func<TreeListNode, string> name = n => n.GetDisplayText(n.TreeList.Columns.ColumnByFieldName("Name"));
@@ -355,9 +357,29 @@ namespace NorvoFen.Tests.Shop
 				form.Initialize(null, false);
 				form.Show();
 				Application.DoEvents();
-				var tree = (TreeList)field(field(form, "categoriesControl"), "categoriesTreeList");
+				var control = (CoreCategoriesControl)field(form, "categoriesControl");
+				var tree = (ExtendedTreeListControl)field(control, "categoriesTreeList");
 				Assert.Equal(new[] { "Alle Artikel", "Produkte" }, tree.Nodes.Select(name));
 				Assert.Equal(new[] { "Tassen" }, tree.Nodes[1].Nodes.Select(name));
+
+				// "Löschen" on the chosen "Tassen", confirmed: the node above it is chosen and can be edited at once.
+				tree.SelectedNode = tree.Nodes[1].Nodes[0];
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					var box = Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault(f => f.Visible);
+					if (box == null) return;
+					Application.Idle -= idle;
+					StylesAndToolsTests.all<MySimpleButton>(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
+				};
+				Application.Idle += idle;
+				control.PerformDeleteCategory();
+				Application.DoEvents();
+
+				Assert.Equal(new[] { "Alle Artikel", "Produkte" }, tree.Nodes.Select(name));
+				Assert.Empty(tree.Nodes[1].Nodes);
+				Assert.Same(tree.Nodes[1], tree.FocusedNode);
+				Assert.True(((BarItem)field(form, "buttonEditCategory")).Enabled);
 				form.Close();
 			}
 		}

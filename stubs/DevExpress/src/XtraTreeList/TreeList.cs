@@ -487,7 +487,18 @@ namespace DevExpress.XtraTreeList
 			LayoutChangedCore();
 			return node;
 		}
-		public void DeleteNode(TreeListNode node) { if (node == null) return; node.Owner.RemoveCore(node); if (focusedNode == node || IsDescendant(focusedNode, node)) FocusedNode = null; Selection.Remove(node); LayoutChangedCore(); }
+		public void DeleteNode(TreeListNode node) { DeleteNode(node, true); }
+		/// <summary>A focus on the removed node or within it moves on to the next visible node, else the previous, else the parent (clearing all nodes leaves none).</summary>
+		internal void DeleteNode(TreeListNode node, bool handOnFocus)
+		{
+			if (node == null) return;
+			var focusLost = focusedNode == node || IsDescendant(focusedNode, node);
+			var v = focusLost && handOnFocus ? VisibleNodes : new List<TreeListNode>(); var i = v.IndexOf(node);
+			var next = i < 0 ? node.ParentNode : v.Skip(i + 1).FirstOrDefault(n => !IsDescendant(n, node)) ?? (i > 0 ? v[i - 1] : node.ParentNode);
+			node.Owner.RemoveCore(node);
+			if (focusLost) FocusedNode = handOnFocus ? next : null;
+			Selection.Remove(node); LayoutChangedCore();
+		}
 		public void ClearNodes() { Nodes.Clear(); }
 		static bool IsDescendant(TreeListNode n, TreeListNode ancestor) { for (var p = n == null ? null : n.ParentNode; p != null; p = p.ParentNode) if (p == ancestor) return true; return false; }
 		public object GetDataRecordByNode(TreeListNode node) { return node == null ? null : node.Tag; }
@@ -784,7 +795,7 @@ namespace DevExpress.XtraTreeList.Nodes
 		public TreeListNode Add(object nodeData) { return TreeList.AppendNode(nodeData, ParentNode); }
 		public TreeListNode Add(object[] nodeData) { return TreeList.AppendNode(nodeData, ParentNode); }
 		public void Remove(TreeListNode node) { TreeList.DeleteNode(node); }
-		public void Clear() { foreach (var n in list.ToList()) TreeList.DeleteNode(n); }
+		public void Clear() { foreach (var n in list.ToList()) TreeList.DeleteNode(n, false); }
 		public int IndexOf(TreeListNode node) { return list.IndexOf(node); }
 		public bool Contains(TreeListNode node) { return list.Contains(node); }
 		internal void AddCore(TreeListNode node) { node.Owner = this; node.ParentNode = ParentNode; list.Add(node); }
