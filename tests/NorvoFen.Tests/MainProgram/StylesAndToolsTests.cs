@@ -8,6 +8,7 @@ using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.Specialized.MainForm.CustomTreeFooter;
 using NorvoFen.ExtendedControls.Core.Specialized.NotifyBar;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.Main.AppHost;
@@ -16,6 +17,7 @@ using NorvoFen.Main.BuildPublish.Central;
 using NorvoFen.Main.BuildPublish.StatusIndicator;
 using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Main.MainWindow.Core;
+using NorvoFen.Main.Pages.Add;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
 using NorvoFen.Main.PageContent.Articles.Styles.Overview;
 using NorvoFen.Main.PageContent.Articles.Styles.Storing;
@@ -616,6 +618,35 @@ namespace NorvoFen.Tests.MainProgram
 				Assert.NotEqual(IntPtr.Zero, bar.Handle);
 				form.LoadProject(form, new ZlpFileOrDirectoryInfo(_folder));
 				Assert.Single(all<GeneralNotifyBar>(form));
+			});
+		}
+
+		[Fact]
+		public void TheNewPageButtonBelowThePageTreeShowsWholeAndLooksNormalAfterItsDialog()
+		{
+			withPageTree(tree =>
+			{
+				// The main window at its opening size: the footer below the page tree holds the whole button.
+				var footer = all<MyMainFormTreeFooterControl>(tree.FindForm()).Single();
+				var button = all<MyMainFormTreeFooterButton>(footer).Single();
+				Assert.True(footer.ClientRectangle.Contains(button.Bounds), $"{button.Bounds} outside {footer.ClientRectangle}");
+
+				// The user clicks it; the dialog it opens takes the pointer away, and the user cancels it there.
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					var dialog = Application.OpenForms.OfType<AddNewPageForm>().FirstOrDefault(f => f.Visible);
+					if (dialog == null) return;
+					Application.Idle -= idle;
+					Cursor.Position = dialog.PointToScreen(System.Drawing.Point.Empty);
+					dialog.Close();
+				};
+				Application.Idle += idle;
+				var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+				foreach (var message in new[] { 0x0201 /* WM_LBUTTONDOWN */, 0x0202 /* WM_LBUTTONUP */ })
+					wndProc.Invoke(button, new object[] { Message.Create(button.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), (IntPtr)(button.Height / 2 << 16 | button.Width / 2)) });
+				Application.Idle -= idle;
+				Assert.Equal(DevExpress.Utils.Drawing.ObjectState.Normal, button.GetViewInfo().State);
 			});
 		}
 

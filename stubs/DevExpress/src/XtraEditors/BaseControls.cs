@@ -85,7 +85,8 @@ namespace DevExpress.XtraEditors
 		protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); ViewInfo.State = ObjectState.Hot; Invalidate(); }
 		protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); ViewInfo.State = ObjectState.Normal; Invalidate(); }
 		protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); ViewInfo.State = ObjectState.Pressed; Invalidate(); }
-		protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); ViewInfo.State = ClientRectangle.Contains(e.Location) ? ObjectState.Hot : ObjectState.Normal; Invalidate(); }
+		// The Click handlers run before mouse up and may hold a dialog open meanwhile: hot is where the pointer is now.
+		protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); ViewInfo.State = ClientRectangle.Contains(PointToClient(MousePosition)) ? ObjectState.Hot : ObjectState.Normal; Invalidate(); }
 		protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Invalidate(); }
 		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); LayoutChanged(); }
 	}
