@@ -464,6 +464,23 @@ namespace NorvoFen.Tests.MainProgram
 			});
 		}
 
+		[Fact]
+		public void ThePageTreeShowsNoColumnCaptionAboveItsFirstPage()
+		{
+			withPageTree(pages =>
+			{
+				// The tree hides its column header: the top of the first row's indent shows only the tree's background.
+				var tree = pages.TreeView;
+				tree.Size = new System.Drawing.Size(300, 200);
+				using (var bitmap = new System.Drawing.Bitmap(300, 200))
+				{
+					tree.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, 300, 200));
+					var back = tree.Appearance.Empty.BackColor.ToArgb();
+					Assert.All(Enumerable.Range(2, 14).SelectMany(x => Enumerable.Range(0, 6).Select(y => bitmap.GetPixel(x, y).ToArgb())), c => Assert.Equal(back, c));
+				}
+			});
+		}
+
 		/// <summary>The main window's page tree, with the project's pages and the first one selected.</summary>
 		private static void withPageTree(Action<MainPageTreeUserControl> act)
 		{

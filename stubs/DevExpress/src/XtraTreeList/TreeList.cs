@@ -917,7 +917,7 @@ namespace DevExpress.XtraTreeList.Painter
 			var tl = vi.TreeList;
 			var back = tl.Appearance.Empty.BackColor.IsEmpty ? SystemColors.Window : tl.Appearance.Empty.BackColor;
 			cache.FillRectangle(back, vi.ClientRect);
-			if (!vi.HeaderRect.IsEmpty)
+			if (vi.HeaderRect.Height > 0)
 			{
 				cache.FillRectangle(SystemColors.Control, vi.HeaderRect);
 				int x = vi.HeaderRect.X;
