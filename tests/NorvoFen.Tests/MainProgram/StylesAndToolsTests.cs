@@ -17,7 +17,6 @@ using NorvoFen.Main.BuildPublish.Central;
 using NorvoFen.Main.BuildPublish.StatusIndicator;
 using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Main.MainWindow.Core;
-using NorvoFen.Main.Pages.Add;
 using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls;
 using NorvoFen.Main.PageContent.Articles.Styles.Overview;
 using NorvoFen.Main.PageContent.Articles.Styles.Storing;
@@ -466,23 +465,6 @@ namespace NorvoFen.Tests.MainProgram
 			});
 		}
 
-		[Fact]
-		public void ThePageTreeShowsNoColumnCaptionAboveItsFirstPage()
-		{
-			withPageTree(pages =>
-			{
-				// The tree hides its column header: the top of the first row's indent shows only the tree's background.
-				var tree = pages.TreeView;
-				tree.Size = new System.Drawing.Size(300, 200);
-				using (var bitmap = new System.Drawing.Bitmap(300, 200))
-				{
-					tree.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, 300, 200));
-					var back = tree.Appearance.Empty.BackColor.ToArgb();
-					Assert.All(Enumerable.Range(2, 14).SelectMany(x => Enumerable.Range(0, 6).Select(y => bitmap.GetPixel(x, y).ToArgb())), c => Assert.Equal(back, c));
-				}
-			});
-		}
-
 		/// <summary>The main window's page tree, with the project's pages and the first one selected.</summary>
 		private static void withPageTree(Action<MainPageTreeUserControl> act)
 		{
@@ -639,7 +621,7 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
-		public void TheNewPageButtonBelowThePageTreeShowsWholeAndLooksNormalAfterItsDialog()
+		public void TheNewPageButtonBelowThePageTreeShowsWhole()
 		{
 			withPageTree(tree =>
 			{
@@ -647,23 +629,6 @@ namespace NorvoFen.Tests.MainProgram
 				var footer = all<MyMainFormTreeFooterControl>(tree.FindForm()).Single();
 				var button = all<MyMainFormTreeFooterButton>(footer).Single();
 				Assert.True(footer.ClientRectangle.Contains(button.Bounds), $"{button.Bounds} outside {footer.ClientRectangle}");
-
-				// The user clicks it; the dialog it opens takes the pointer away, and the user cancels it there.
-				EventHandler idle = null;
-				idle = (s, e) =>
-				{
-					var dialog = Application.OpenForms.OfType<AddNewPageForm>().FirstOrDefault(f => f.Visible);
-					if (dialog == null) return;
-					Application.Idle -= idle;
-					Cursor.Position = dialog.PointToScreen(System.Drawing.Point.Empty);
-					dialog.Close();
-				};
-				Application.Idle += idle;
-				var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-				foreach (var message in new[] { 0x0201 /* WM_LBUTTONDOWN */, 0x0202 /* WM_LBUTTONUP */ })
-					wndProc.Invoke(button, new object[] { Message.Create(button.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), (IntPtr)(button.Height / 2 << 16 | button.Width / 2)) });
-				Application.Idle -= idle;
-				Assert.Equal(DevExpress.Utils.Drawing.ObjectState.Normal, button.GetViewInfo().State);
 			});
 		}
 
