@@ -76,7 +76,7 @@ namespace NorvoFen.Tests.Controls
 		}
 
 		[Fact]
-		public void TheProtocolChoicesShowTheirWholeCaptions()
+		public void TheProtocolChoicesShowTheirWholeCaptionsAndTheFtpPagesLabelsEndWithTheirText()
 		{
 			StylesAndToolsTests.EnsureHost();
 			using (var form = new Form { ClientSize = new Size(500, 300) })
@@ -89,6 +89,14 @@ namespace NorvoFen.Tests.Controls
 					var caption = Regex.Replace(check.Properties.Caption, "<[^>]+>", string.Empty);
 					using (var g = check.CreateGraphics())
 						Assert.True(g.MeasureString(caption, check.Properties.Appearance.Font).Width + 16 <= check.Width, $"{caption}: {check.Width}");
+				}
+				// The FTP page that follows: a caption's mnemonic '&' takes no room, so "&Benutzername:" lies no further over its box than its text.
+				var ftp = new WSPConnectionDetailsFtpPage();
+				form.Controls.Add(ftp);
+				foreach (var label in ftp.Controls[0].Controls.OfType<MyLabelControl>())
+				{
+					using (var g = label.CreateGraphics())
+						Assert.True(label.Width <= Size.Ceiling(g.MeasureString(label.Text.Replace("&", string.Empty), label.Appearance.Font)).Width, $"{label.Text}: {label.Width}");
 				}
 			}
 		}

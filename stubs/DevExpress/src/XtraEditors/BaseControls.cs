@@ -122,7 +122,10 @@ namespace DevExpress.XtraEditors
 			{
 				var width = autoSizeMode == LabelAutoSizeMode.Vertical ? Width - Padding.Horizontal : 0;
 				var text = string.IsNullOrEmpty(Text) ? " " : Text;
-				var s = Size.Ceiling(AllowHtmlString ? HtmlText.Draw(g, text, Appearance.Font, null, new RectangleF(0, 0, width, 0), GetTextFormat(Appearance)) : Appearance.CalcTextSize(g, text, width));
+				// measured as drawn: a mnemonic '&' takes no room
+				var format = Appearance.GetStringFormat();
+				format.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
+				var s = Size.Ceiling(AllowHtmlString ? HtmlText.Draw(g, text, Appearance.Font, null, new RectangleF(0, 0, width, 0), GetTextFormat(Appearance)) : Appearance.CalcTextSize(g, format, text, width));
 				return new Size(autoSizeMode == LabelAutoSizeMode.Vertical ? Width : s.Width + Padding.Horizontal, s.Height + Padding.Vertical);
 			}
 		}
