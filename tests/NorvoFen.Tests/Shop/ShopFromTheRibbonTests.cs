@@ -211,9 +211,10 @@ namespace NorvoFen.Tests.Shop
 				}
 			}
 			// "Neue Kategorie" (name, description, language switch), the settings' Versandarten and Rechnungen pages (list, page choices), the Attributsätze
-			// and Texte dialogs' lists, a form field's editor, the proxy dialog's buttons and the upgrade question's project name: inside their control.
+			// and Texte dialogs' lists, a form field's editor, the proxy dialog's buttons, the upgrade question's project name and the article's Varianten
+			// page ("Optionen verwalten", right-aligned and as wide as its caption): inside their control.
 			foreach (var page in new Control[] { new ShopCategoryCoreEditControl(), new MainShopShipmentCostSetsControl(), new MainShopArticleAttributeSetsControl(),
-				new MainShopTextsControl(), new ShopLegalEntityMoreEditControl(), new FormElementEditHiddenUserControl(),
+				new MainShopTextsControl(), new ShopLegalEntityMoreEditControl(), new FormElementEditHiddenUserControl(), new MainShopArticleVariantsControl(),
 				(Control)field(new WebSettingsPublishingProxyServerAdvancedForm(), "formBottomPanel"), (Control)field(new AboutToUpgradeMinorForm(), "panelControl1") })
 			{
 				Assert.All(page.Controls.Cast<Control>(), c => Assert.True(page.ClientRectangle.Contains(c.Bounds), page.Name + "." + c.GetType().Name));

@@ -110,7 +110,15 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
       width += GetAddToWidth(width);
       if (Width != width)
       {
-        Width = width;
+        // Anchored to the right only, it grows to the left, as an auto-sized control does.
+        if ((Anchor & (AnchorStyles.Left | AnchorStyles.Right)) == AnchorStyles.Right)
+        {
+          SetBounds(Right - width, Top, width, Height);
+        }
+        else
+        {
+          Width = width;
+        }
       }
     }
 
