@@ -493,10 +493,14 @@ namespace DevExpress.XtraTreeList
 		{
 			if (node == null) return;
 			var focusLost = focusedNode == node || IsDescendant(focusedNode, node);
-			var v = focusLost && handOnFocus ? VisibleNodes : new List<TreeListNode>(); var i = v.IndexOf(node);
-			var next = i < 0 ? node.ParentNode : v.Skip(i + 1).FirstOrDefault(n => !IsDescendant(n, node)) ?? (i > 0 ? v[i - 1] : node.ParentNode);
+			TreeListNode next = null;
+			if (focusLost && handOnFocus)
+			{
+				var v = VisibleNodes; var i = v.IndexOf(node);
+				next = i < 0 ? node.ParentNode : v.Skip(i + 1).FirstOrDefault(n => !IsDescendant(n, node)) ?? (i > 0 ? v[i - 1] : node.ParentNode);
+			}
 			node.Owner.RemoveCore(node);
-			if (focusLost) FocusedNode = handOnFocus ? next : null;
+			if (focusLost) FocusedNode = next;
 			Selection.Remove(node); LayoutChangedCore();
 		}
 		public void ClearNodes() { Nodes.Clear(); }
