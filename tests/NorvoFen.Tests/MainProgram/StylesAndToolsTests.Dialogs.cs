@@ -22,8 +22,8 @@ namespace NorvoFen.Tests.MainProgram
 {
 	/// <summary>
 	/// Dialogs and their controls as a user meets them: a failed check keeps the add-page dialog open, the backup interval
-	/// takes the digits typed, the publish alert closes by itself, the error dialog closes on OK, the snapshot wizard's hint
-	/// shows as text, the picture browser lists a picture made while it is open.
+	/// takes the digits typed, the publish alert closes by itself, the error dialog shows its whole message and closes on OK,
+	/// the snapshot wizard's hint shows as text, the picture browser lists a picture made while it is open.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
 	{
@@ -127,7 +127,7 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
-		public void TheErrorDialogShownBesideOtherWindowsClosesOnOK()
+		public void TheErrorDialogShownBesideOtherWindowsShowsItsWholeMessageAndClosesOnOK()
 		{
 			// With windows open besides the main window the program shows the error dialog without blocking.
 			using (var main = new Form())
@@ -136,13 +136,17 @@ namespace NorvoFen.Tests.MainProgram
 				main.Show();
 				other.Show();
 				var controller = typeof(BuildErrorForm).Assembly.GetType("NorvoFen.Main.BuildPublish.UserInformation.BuildErrorFormController");
-				controller.GetMethod("ShowErrorToUser").Invoke(null, new object[] { new InvalidOperationException("Die Variante kann nicht umbenannt werden."), null });
+				controller.GetMethod("ShowErrorToUser").Invoke(null, new object[] { new InvalidOperationException("Die Anmeldung ist fehlgeschlagen: Der Benutzername oder das Kennwort ist falsch."), null });
 				// The dialog shows from the message loop.
 				Application.DoEvents();
 				var error = Application.OpenForms.OfType<BuildErrorForm>().Single();
+				var message = all<Label>(error).Single();
+				var textHeight = TextRenderer.MeasureText(message.Text, message.Font, new System.Drawing.Size(message.ClientSize.Width - message.Padding.Horizontal, 0), TextFormatFlags.WordBreak | TextFormatFlags.NoPadding).Height;
+				var messageHeight = message.ClientSize.Height - message.Padding.Vertical;
 				all<Button>(error).Single(b => b.DialogResult == DialogResult.OK).PerformClick();
 				Application.DoEvents();
 
+				Assert.True(messageHeight >= textHeight, $"message {messageHeight} high, its text {textHeight}");
 				Assert.True(error.IsDisposed || !error.Visible);
 			}
 		}
