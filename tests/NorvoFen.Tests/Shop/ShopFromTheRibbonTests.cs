@@ -222,6 +222,54 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void ANewArticlesOptionAndVariantAreStoredWithTheArticleOnOKAndNotBeforeIt()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			var articles = new ShopArticleController(ctx);
+			var count = articles.GetAll().Count;
+			// "Neuer Artikel" → Varianten → "Optionen verwalten" → NEUE OPTION "Farbe" with "rot", "blau" → OK → SCHLIESSEN, then ABBRECHEN: nothing stored.
+			var article = new ShopArticleModel().Initialize(ctx);
+			using (var options = new ShopArticleOptionsForm())
+			{
+				options.Initialize(article);
+				options.Show();
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					var input = Application.OpenForms.OfType<ShopNameInputForm>().FirstOrDefault(f => f.Visible);
+					if (input == null) return;
+					Application.Idle -= idle;
+					((Control)field(field(input, "_input"), "NameTextBox")).Text = "Farbe";
+					((Control)field(field(input, "_input"), "LinesMemo")).Text = "rot\r\nblau";
+					((MySimpleButton)input.Controls.Find("CmdOK", true).Single()).PerformClick();
+				};
+				Application.Idle += idle;
+				((MySimpleButton)field(field(options, "_control"), "ButtonNew")).PerformClick();
+				options.Close();
+			}
+			Assert.Equal(count, articles.GetAll().Count);
+
+			// The same with a variant of "blau" made on the Varianten page (its editor shows "blau" again), then OK: read back, the variant chooses "blau".
+			var variant = new ShopArticleVariantModel().Initialize(article, ctx);
+			variant.OptionValues.Add(article.Options.Single().Values[1]);
+			article.Variants.Add(variant);
+			new ShopArticleVariantController(ctx).Store(variant);
+			using (var editor = new ShopArticleVariantEditForm())
+			{
+				editor.Initialize(variant);
+				editor.Show();
+				Application.DoEvents();
+				Assert.Equal("blau", ((Control)field(editor, "optionsControl")).Controls.OfType<ArticleOptionComboBoxEdit>().Single().Text);
+				editor.Close();
+			}
+			articles.Store(article);
+			var stored = articles.GetArticleById(article.Id.Value);
+			Assert.Equal("blau", stored.Variants.Single().OptionValues.Single().GetLanguage(ctx).Name);
+			Assert.Same(stored.Options.Single().Values[1], stored.Variants.Single().OptionValues.Single());
+		}
+
+		[Fact]
 		public void ATextsEditorOpensWithTheTextInForceKeepsAChangeAndStoresNothingForAnUnchangedText()
 		{
 			fill();

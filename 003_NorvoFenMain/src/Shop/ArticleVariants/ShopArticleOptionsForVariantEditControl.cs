@@ -194,14 +194,14 @@ namespace NorvoFen.Main.Shop.ArticleVariants
 				foreach( Models.Primary.ShopArticleOptionModel option in options ) {
 					// Only the first assigned value for each option is used, and options that have
 					// no assigned value keep their default selection.
-					Models.Primary.ShopArticleOptionValueModel assignedOptionValue = optionValues.FirstOrDefault( v => v.ArticleOptionId == option.Id.GetValueOrDefault() );
+					Models.Primary.ShopArticleOptionValueModel assignedOptionValue = optionValues.FirstOrDefault( v => v.ArticleOption == option );
 					if( null !=assignedOptionValue ) {
-						// First throws if no combo carries this option's Id. Combos exist only for
+						// First throws if no combo carries this option. Combos exist only for
 						// options that were present when createControls ran, so options added
 						// afterwards break this lookup.
-						ArticleOptionComboBoxEdit edit = this.Controls.OfType<ArticleOptionComboBoxEdit>().First( c => ((Models.Primary.ShopArticleOptionModel)c.Tag).Id.GetValueOrDefault() == option.Id.GetValueOrDefault() );
+						ArticleOptionComboBoxEdit edit = this.Controls.OfType<ArticleOptionComboBoxEdit>().First( c => c.Tag == option );
 						var comboOptionValue = edit.Properties.Items.Cast<ViewModels.ShopArticleOptionValueViewModel>()
-													.FirstOrDefault( v => v.Model.Id.GetValueOrDefault() == assignedOptionValue.Id.GetValueOrDefault() );
+													.FirstOrDefault( v => v.Model == assignedOptionValue );
 						// An assigned value that is missing from the combo's items falls back to
 						// the first item instead of leaving the earlier selection in place.
 						if( null ==comboOptionValue ) {

@@ -16,7 +16,7 @@ namespace NorvoFen.Main.Shop.ArticleVariants
 {
     /// <summary>
     /// The options of an article (e.g. "Farbe" with "rot, grün") from which its variants are
-    /// combined; named in the default legal entity's language. Each change is stored with the article.
+    /// combined; named in the default legal entity's language. Each change of a stored article is stored with it at once.
     /// </summary>
     public class ShopArticleOptionsForm : ShopContentEditFormBase
     {
@@ -156,8 +156,9 @@ namespace NorvoFen.Main.Shop.ArticleVariants
 
         private void store()
         {
-            // The options (and the ids of new options and values, by which variants refer to them) are stored with the article.
-            ShopStoreHelper.ProtectStore(() => new ShopArticleController(MainHost.Instance.ShopContext).Store(_model));
+            // The options (and the ids of new options and values, by which variants refer to them) are stored with the article;
+            // a new article keeps them in its model until the article dialog's OK stores it.
+            if (_model.Id != null) ShopStoreHelper.ProtectStore(() => new ShopArticleController(MainHost.Instance.ShopContext).Store(_model));
             fillList();
         }
     }
