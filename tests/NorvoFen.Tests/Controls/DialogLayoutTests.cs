@@ -98,6 +98,15 @@ namespace NorvoFen.Tests.Controls
 					using (var g = label.CreateGraphics())
 						Assert.True(label.Width <= Size.Ceiling(g.MeasureString(label.Text.Replace("&", string.Empty), label.Appearance.Font)).Width, $"{label.Text}: {label.Width}");
 				}
+				// "FTP, erweitert": a caption longer than its place breaks onto more lines within it and lies over no box.
+				var advanced = new WSPConnectionDetailsAdvancedFTPPage1();
+				form.Controls.Add(advanced);
+				foreach (var label in advanced.Controls.OfType<MyLabelControl>())
+				{
+					using (var g = label.CreateGraphics())
+						Assert.True(g.MeasureString(label.Text, label.Appearance.Font, label.Width).Height <= label.Height, $"{label.Text}: {label.Size}");
+					Assert.DoesNotContain(advanced.Controls.Cast<Control>(), c => c != label && c.Bounds.IntersectsWith(label.Bounds));
+				}
 			}
 		}
 

@@ -122,8 +122,8 @@ namespace DevExpress.XtraEditors
 			{
 				var width = autoSizeMode == LabelAutoSizeMode.Vertical ? Width - Padding.Horizontal : 0;
 				var text = string.IsNullOrEmpty(Text) ? " " : Text;
-				// measured as drawn: a mnemonic '&' takes no room
-				var format = Appearance.GetStringFormat();
+				// measured as drawn: wrapped when the label grows downwards, a mnemonic '&' takes no room
+				var format = GetTextFormat(Appearance);
 				format.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
 				var s = Size.Ceiling(AllowHtmlString ? HtmlText.Draw(g, text, Appearance.Font, null, new RectangleF(0, 0, width, 0), GetTextFormat(Appearance)) : Appearance.CalcTextSize(g, format, text, width));
 				return new Size(autoSizeMode == LabelAutoSizeMode.Vertical ? Width : s.Width + Padding.Horizontal, s.Height + Padding.Vertical);

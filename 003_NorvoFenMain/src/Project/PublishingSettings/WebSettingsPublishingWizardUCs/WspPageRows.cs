@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 
 namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs
@@ -23,14 +25,18 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 
         public T Add<T>(string caption, T control, int width = 240) where T : Control
         {
+            var rowHeight = RowHeight;
             if (!string.IsNullOrEmpty(caption))
             {
-                _owner.Controls.Add(new MyLabelControl { Text = caption, Location = new Point(0, _top + 4), Size = new Size(CaptionWidth - 10, 20) });
+                // A caption longer than its place breaks onto more lines, and its row is as high as they need.
+                var label = new MyLabelControl { AutoSizeMode = LabelAutoSizeMode.Vertical, Text = caption, Location = new Point(0, _top + 4), Size = new Size(CaptionWidth - 10, 20) };
+                _owner.Controls.Add(label);
+                rowHeight = Math.Max(RowHeight, label.Height + 14);
             }
             control.Location = new Point(CaptionWidth, _top);
             control.Width = width;
             _owner.Controls.Add(control);
-            _top += RowHeight;
+            _top += rowHeight;
             return control;
         }
 
