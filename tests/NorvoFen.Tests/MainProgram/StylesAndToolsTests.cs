@@ -168,43 +168,53 @@ namespace NorvoFen.Tests.MainProgram
 			var page = _project.PageManager.FactorNewPage();
 			page.Name = "Home";
 			page.Store();
-			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true };
-			article.Values["Text"] = "Hallo Welt";
+			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true, Name = "Team Info" };
+			article.Values["Text"] = "Unser Team ist ein gutes Team";
 			article.Store();
+			var other = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true, Name = "Kontakt" };
+			other.Values["Text"] = "Schreiben Sie dem Team";
+			other.Store();
 
-			// The replace dialog is opened from the main window (the options form's action).
-			var context = new MainApplicationContext();
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
-			using (context.MainForm = new MainForm())
-			using (var form = new ReplaceForm())
+			// The replace dialog is opened from the main window (the options form's action), its page tree filled as the program fills it.
+			withPageTree(tree =>
 			{
-				form.Show();
-				Application.DoEvents();
-				((Control)field(form, "searchForComboBox")).Text = "Hallo";
-				((Control)field(form, "replaceWithComboBox")).Text = "Servus";
-
-				// The user confirms the question the replace button asks.
-				EventHandler idle = null;
-				idle = (s, e) =>
+				using (var form = new ReplaceForm())
 				{
-					var box = Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault(f => f.Visible);
-					if (box == null) return;
-					Application.Idle -= idle;
-					all<MySimpleButton>(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
-				};
-				Application.Idle += idle;
-				((MySimpleButton)field(form, "buttonSearch")).PerformClick();
-
-				var until = DateTime.Now.AddSeconds(20);
-				while (field(form, "_state").ToString() != "Finished" && DateTime.Now < until)
-				{
+					form.Show();
 					Application.DoEvents();
-					System.Threading.Thread.Sleep(50);
-				}
-				form.Close();
-			}
+					// Neither "Groß-/Kleinschreibung" nor "Ganze Wörter" ticked: the case of the text searched for does not count.
+					((Control)field(form, "searchForComboBox")).Text = "team";
+					((Control)field(form, "replaceWithComboBox")).Text = "Gruppe";
 
-			Assert.Equal("Servus Welt", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+					// The user confirms the question the replace button asks.
+					EventHandler idle = null;
+					idle = (s, e) =>
+					{
+						var box = Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault(f => f.Visible);
+						if (box == null) return;
+						Application.Idle -= idle;
+						all<MySimpleButton>(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
+					};
+					Application.Idle += idle;
+					((MySimpleButton)field(form, "buttonSearch")).PerformClick();
+
+					var until = DateTime.Now.AddSeconds(20);
+					while (field(form, "_state").ToString() != "Finished" && DateTime.Now < until)
+					{
+						Application.DoEvents();
+						System.Threading.Thread.Sleep(50);
+					}
+
+					// Each result row's values under their columns (the project-folder column is taken out for the simple page tree).
+					var results = (DevExpress.XtraTreeList.TreeList)field(form, "searchAndReplaceResultListView");
+					var rows = results.Nodes.Select(n => string.Join(" | ", new[] { "Anzahl", "Seite", "Element", "Pfad" }.Select(c => n.GetDisplayText(results.Columns.Single(k => k.Caption == c))))).OrderBy(r => r);
+					Assert.Equal(new[] { "1 | Home | Kontakt | Home", "2 | Home | Team Info | Home" }, rows);
+					form.Close();
+				}
+			});
+
+			Assert.Equal("Unser Gruppe ist ein gutes Gruppe", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+			Assert.Equal("Schreiben Sie dem Gruppe", _project.ArticleManager.GetArticleByID(other.ID).Values["Text"]);
 		}
 
 		[Fact]

@@ -2380,6 +2380,7 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 				else
 				{
 					searchForExact = EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor);
+					regexOptions = RegexOptions.Singleline | RegexOptions.IgnoreCase;
 				}
 
 				Regex re = new Regex(searchForExact, regexOptions);

@@ -716,7 +716,10 @@ namespace DevExpress.XtraTreeList.Columns
 	{
 		readonly TreeList owner;
 		internal TreeListColumnCollection(TreeList owner) { this.owner = owner; }
-		protected override void InsertItem(int index, TreeListColumn item) { item.TreeList = owner; item.AbsoluteIndex = Count; base.InsertItem(index, item); owner.Invalidate(); }
+		protected override void InsertItem(int index, TreeListColumn item) { item.TreeList = owner; base.InsertItem(index, item); renumber(); owner.Invalidate(); }
+		protected override void RemoveItem(int index) { base.RemoveItem(index); renumber(); owner.Invalidate(); }
+		// As in the library, a column's absolute index is its place in the collection, also after a removal: a node's values are read by it.
+		void renumber() { for (var i = 0; i < Count; i++) this[i].AbsoluteIndex = i; }
 		public TreeListColumn Add() { var c = new TreeListColumn(); Add(c); return c; }
 		public TreeListColumn AddField(string fieldName) { var c = new TreeListColumn { FieldName = fieldName, Caption = fieldName }; Add(c); return c; }
 		public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
