@@ -107,6 +107,9 @@ namespace NorvoFen.Tests.Controls
 						Assert.True(g.MeasureString(label.Text, label.Appearance.Font, label.Width).Height <= label.Height, $"{label.Text}: {label.Size}");
 					Assert.DoesNotContain(advanced.Controls.Cast<Control>(), c => c != label && c.Bounds.IntersectsWith(label.Bounds));
 				}
+				// Its proxy login button is a button's height and lies whole within the page as the wizard shows it (507×359 less its padding).
+				var proxyLogin = advanced.Controls.OfType<MySimpleButton>().Single();
+				Assert.True(proxyLogin.Height >= 23 && new Rectangle(Point.Empty, new Size(507, 359) - MyWizardDimensions.ContentPadding.Size).Contains(proxyLogin.Bounds), $"{proxyLogin.Bounds}");
 			}
 		}
 

@@ -167,6 +167,7 @@ namespace DevExpress.XtraEditors
 	{
 		bool allowFocus = true;
 		public BaseButton() { SetStyle(ControlStyles.Selectable | ControlStyles.StandardClick, true); ImageOptions = new SimpleButtonImageOptions(this); }
+		protected override Size DefaultSize { get { return new Size(75, 23); } }
 		public SimpleButtonImageOptions ImageOptions { get; }
 		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
 		public ImageLocation ImageLocation { get { return ImageOptions.Location; } set { ImageOptions.Location = value; } }

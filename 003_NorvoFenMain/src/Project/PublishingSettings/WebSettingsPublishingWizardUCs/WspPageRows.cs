@@ -13,7 +13,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
     internal sealed class WspPageRows
     {
         private const int CaptionWidth = 170;
-        private const int RowHeight = 34;
+        private const int RowHeight = 32;
 
         private readonly Control _owner;
         private int _top = 10;
@@ -31,7 +31,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                 // A caption longer than its place breaks onto more lines, and its row is as high as they need.
                 var label = new MyLabelControl { AutoSizeMode = LabelAutoSizeMode.Vertical, Text = caption, Location = new Point(0, _top + 4), Size = new Size(CaptionWidth - 10, 20) };
                 _owner.Controls.Add(label);
-                rowHeight = Math.Max(RowHeight, label.Height + 14);
+                rowHeight = Math.Max(RowHeight, label.Height + 12);
             }
             control.Location = new Point(CaptionWidth, _top);
             control.Width = width;
