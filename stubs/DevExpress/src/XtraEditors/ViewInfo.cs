@@ -250,6 +250,7 @@ namespace DevExpress.XtraEditors.ViewInfo
 		{
 			base.UpdatePaintAppearance();
 			if (OwnerEdit == null) return;
+			if (SourceAppearance != Item.Appearance) AppearanceObject.Combine(PaintAppearance, new[] { Item.Appearance });
 			if (!PaintAppearance.Options.UseFont) PaintAppearance.Font = OwnerEdit.Font;
 			if (!PaintAppearance.Options.UseForeColor) PaintAppearance.ForeColor = OwnerEdit.Enabled ? SystemColors.WindowText : SystemColors.GrayText;
 			if (!PaintAppearance.Options.UseBackColor) PaintAppearance.BackColor = SystemColors.Window;
