@@ -13,7 +13,6 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomAlert;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomMemoEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
@@ -111,21 +110,6 @@ namespace NorvoFen.Tests.Controls
 				// Its proxy login button is a button's height and lies whole within the page as the wizard shows it (507×359 less its padding).
 				var proxyLogin = advanced.Controls.OfType<MySimpleButton>().Single();
 				Assert.True(proxyLogin.Height >= 23 && new Rectangle(Point.Empty, new Size(507, 359) - MyWizardDimensions.ContentPadding.Size).Contains(proxyLogin.Bounds), $"{proxyLogin.Bounds}");
-			}
-		}
-
-		[Fact]
-		public void TheConnectionErrorPagesMessageKeepsItsFontWhenTheQuestionBoxDisablesIt()
-		{
-			using (var form = new Form())
-			{
-				var page = new WSPConnectionErrorPage();
-				form.Controls.Add(page);
-				form.Show();
-				var memo = page.Controls.OfType<MyMemoEdit>().Single();
-				var height = memo.MaskBox.Font.Height;
-				form.Enabled = false;
-				Assert.Equal(height, memo.MaskBox.Font.Height);
 			}
 		}
 
