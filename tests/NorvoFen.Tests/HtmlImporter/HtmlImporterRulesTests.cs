@@ -52,6 +52,23 @@ namespace NorvoFen.Tests.HtmlImporter
         }
 
         [Fact]
+        public void ABareListOfLinksIsNoMenuSoItsPagesStayBelowThePageThatLinksThem()
+        {
+            string list = "<ul><li><a href=\"a.html\">A</a></li><li><a href=\"b.html\">B</a></li></ul>";
+            var result = import(new Dictionary<string, string>
+            {
+                ["index.html"] = SiteFolder.Page("", list + "<p>Home text.</p>"),
+                ["a.html"] = SiteFolder.Page("", list + "<p>A text.</p>"),
+                ["b.html"] = SiteFolder.Page("", list + "<p>B text.</p>"),
+            });
+
+            Assert.Null(result.Menu);
+            var home = result.RootPages.Single();
+            Assert.Equal(new[] { "a.html", "b.html" }, home.ChildPages.Select(page => page.FileName));
+            Assert.Empty(home.ChildPages.SelectMany(page => page.ChildPages));
+        }
+
+        [Fact]
         public void ATypo3SitemapPageGivesTheMenuInsteadOfThePageNavigation()
         {
             string head = "<meta name=\"generator\" content=\"TYPO3 CMS\">";
