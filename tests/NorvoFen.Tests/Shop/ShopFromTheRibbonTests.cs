@@ -144,6 +144,31 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void AShopWebsiteOpenedAgainShowsLayoutAndWireframesOnTheWebsiteTabAtOnce()
+		{
+			fill();
+			var folder = _project.BaseFolderPath.FullName;
+			_project.Close();
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			using (var mainForm = new MainForm())
+			{
+				context.MainForm = mainForm;
+				var ribbon = (Control)field(mainForm, "ribbon");
+				mainForm.PerformUpdateUI();
+				// The website is opened once the main window is up; the UI update shows the shop tab before the layout and
+				// wireframe buttons.
+				_project.Load(new ZlpFileOrDirectoryInfo(folder));
+				mainForm.PerformUpdateUI();
+
+				var shown = ribbon.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Select(i => i.Text).ToList();
+				Assert.Contains("Shop", shown);
+				Assert.Contains("Layout bearbeiten", shown);
+				Assert.Contains("Wireframes", shown);
+			}
+		}
+
+		[Fact]
 		public void TheConfigurationStoresTheShopsNameAndEMailAndKeepsThePagesOfTabsNotShown()
 		{
 			fill();

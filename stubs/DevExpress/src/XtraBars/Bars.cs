@@ -277,6 +277,7 @@ namespace DevExpress.XtraBars
 		internal StateAppearances BarAppearanceCore { get { return barAppearance; } }
 		bool IAppearanceOwner.IsLoading { get { return false; } }
 		internal ToolStrip Strip { get; set; }
+		internal ShownItemsWatch ShownItems { get; set; }
 		public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
 		public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
 		protected virtual void OnItemLinksCollectionChanged(object sender, CollectionChangeEventArgs e) { if (Manager != null) Manager.RefreshBar(this); }
@@ -430,22 +431,25 @@ namespace DevExpress.XtraBars
 			}
 			bar.Strip.Visible = bar.Visible;
 			bar.Strip.Items.Clear();
-			MenuBuilder.Fill(bar.Strip.Items, bar.ItemLinks, bar != MainMenu && bar != StatusBar);
+			if (bar.ShownItems == null) bar.ShownItems = new ShownItemsWatch(() => RefreshBar(bar));
+			bar.ShownItems.Clear();
+			MenuBuilder.Fill(bar.Strip.Items, bar.ItemLinks, bar != MainMenu && bar != StatusBar, bar.ShownItems);
 		}
 	}
 
 	/// <summary>Turns links into tool strip items.</summary>
 	internal static class MenuBuilder
 	{
-		public static void Fill(ToolStripItemCollection target, IEnumerable<BarItemLink> links, bool toolBar)
+		public static void Fill(ToolStripItemCollection target, IEnumerable<BarItemLink> links, bool toolBar, ShownItemsWatch shownItems = null)
 		{
 			foreach (var link in links)
 			{
 				var item = link.Item;
+				if (shownItems != null) shownItems.Add(item);
 				if (!link.Visible || !item.IsVisible) continue;
 				if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
 				var container = item as BarCustomContainerItem;
-				if (item is BarLinkContainerItem) { container.RaisePopup(); Fill(target, container.ItemLinks, toolBar); continue; }
+				if (item is BarLinkContainerItem) { container.RaisePopup(); Fill(target, container.ItemLinks, toolBar, shownItems); continue; }
 				ToolStripItem ti;
 				if (container != null)
 				{
@@ -478,6 +482,20 @@ namespace DevExpress.XtraBars
 				target.Add(ti);
 			}
 		}
+	}
+
+	/// <summary>
+	/// The items a strip was built from and whether each was shown: one shown or hidden later (the main window's UI update)
+	/// rebuilds the strip, as the library shows or hides it at once.
+	/// </summary>
+	internal sealed class ShownItemsWatch
+	{
+		readonly Action rebuild;
+		readonly Dictionary<BarItem, bool> shown = new Dictionary<BarItem, bool>();
+		public ShownItemsWatch(Action rebuild) { this.rebuild = rebuild; }
+		public void Add(BarItem item) { if (shown.ContainsKey(item)) return; shown.Add(item, item.IsVisible); item.Changed += OnChanged; }
+		public void Clear() { foreach (var item in shown.Keys) item.Changed -= OnChanged; shown.Clear(); }
+		void OnChanged(object sender, EventArgs e) { var item = (BarItem)sender; bool was; if (shown.TryGetValue(item, out was) && was != item.IsVisible) rebuild(); }
 	}
 
 	/// <summary>

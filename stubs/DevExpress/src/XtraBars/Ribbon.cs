@@ -91,12 +91,14 @@ namespace DevExpress.XtraBars.Ribbon
 		readonly ToolStrip headerStrip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
 		readonly ToolStrip itemsStrip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), AutoSize = false };
 		RibbonPage selectedPage;
+		readonly ShownItemsWatch shownItems;
 		int initCount;
 		VertAlignment itemsVertAlign = VertAlignment.Center;
 
 		public RibbonControl()
 		{
 			Pages = new RibbonPageCollection(this);
+			shownItems = new ShownItemsWatch(RefreshRibbon);
 			Dock = DockStyle.Top;
 			Height = 110;
 			Controls.Add(itemsStrip);
@@ -160,13 +162,14 @@ namespace DevExpress.XtraBars.Ribbon
 			}
 			headerStrip.Visible = ShowPageHeadersMode != ShowPageHeadersMode.Hide;
 			itemsStrip.Items.Clear();
+			shownItems.Clear();
 			var sel = SelectedPage;
 			if (sel == null) return;
 			foreach (var g in sel.Groups.Where(g => g.Visible))
 			{
 				if (itemsStrip.Items.Count > 0) itemsStrip.Items.Add(new ToolStripSeparator());
 				var before = itemsStrip.Items.Count;
-				MenuBuilder.Fill(itemsStrip.Items, g.ItemLinks, true);
+				MenuBuilder.Fill(itemsStrip.Items, g.ItemLinks, true, shownItems);
 				for (int i = before; i < itemsStrip.Items.Count; i++)
 				{
 					var ti = itemsStrip.Items[i];
