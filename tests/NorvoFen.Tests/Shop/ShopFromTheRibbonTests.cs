@@ -21,6 +21,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 	using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 	using NorvoFen.Main.AppHost;
+	using NorvoFen.Main.BuildPublish.StatusIndicator;
 	using NorvoFen.Main.Main.MainWindow.Core;
 	using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.HtmlForm.Elements;
 	using NorvoFen.Main.Project.PublishingSettings;
@@ -144,7 +145,7 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
-		public void AShopWebsiteOpenedAgainShowsLayoutAndWireframesOnTheWebsiteTabAtOnce()
+		public void AShopWebsiteOpenedAgainShowsLayoutAndWireframesOnTheWebsiteTabAtOnceAndWireframesShowsItsState()
 		{
 			fill();
 			var folder = _project.BaseFolderPath.FullName;
@@ -153,6 +154,7 @@ namespace NorvoFen.Tests.Shop
 			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
 			using (var mainForm = new MainForm())
 			{
+				typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(mainForm, new BuildPublishUIController());
 				context.MainForm = mainForm;
 				var ribbon = (Control)field(mainForm, "ribbon");
 				mainForm.PerformUpdateUI();
@@ -165,6 +167,11 @@ namespace NorvoFen.Tests.Shop
 				Assert.Contains("Shop", shown);
 				Assert.Contains("Layout bearbeiten", shown);
 				Assert.Contains("Wireframes", shown);
+
+				// A click on Wireframes turns the wireframe view on, and the button shows it pressed.
+				var wireframes = ribbon.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripButton>()).Single(i => i.Text == "Wireframes");
+				wireframes.PerformClick();
+				Assert.True(wireframes.Checked);
 			}
 		}
 

@@ -465,7 +465,7 @@ namespace DevExpress.XtraBars
 				{
 					ti = toolBar ? (ToolStripItem)new ToolStripButton(link.Caption) : new ToolStripMenuItem(link.Caption);
 					var check = item as BarCheckItem;
-					if (check != null) { if (ti is ToolStripButton) ((ToolStripButton)ti).Checked = check.Checked; else ((ToolStripMenuItem)ti).Checked = check.Checked; }
+					if (check != null) SetChecked(ti, check.Checked);
 					var l = link;
 					ti.Click += (s, e) => l.Item.OnClick(l);
 					var mi = ti as ToolStripMenuItem;
@@ -473,15 +473,23 @@ namespace DevExpress.XtraBars
 				}
 				ti.Image = item.ImageOptions.GetImage();
 				ti.Enabled = ti.Enabled && item.Enabled;
-				// Enabled set later (the main window's UI update) reaches the shown item too.
+				// Enabled and Checked set later (the main window's UI update, the wireframes toggle) reach the shown item too.
 				EventHandler changed = null;
-				changed = (s, e) => { if (ti.IsDisposed || (ti.Owner == null && ti.OwnerItem == null)) item.Changed -= changed; else ti.Enabled = item.Enabled; };
+				changed = (s, e) =>
+				{
+					if (ti.IsDisposed || (ti.Owner == null && ti.OwnerItem == null)) { item.Changed -= changed; return; }
+					ti.Enabled = item.Enabled;
+					var check = item as BarCheckItem;
+					if (check != null) SetChecked(ti, check.Checked);
+				};
 				if (!(item is BarStaticItem)) item.Changed += changed;
 				ti.ToolTipText = item.Hint;
 				ti.Tag = link;
 				target.Add(ti);
 			}
 		}
+
+		static void SetChecked(ToolStripItem ti, bool value) { if (ti is ToolStripButton) ((ToolStripButton)ti).Checked = value; else ((ToolStripMenuItem)ti).Checked = value; }
 	}
 
 	/// <summary>
