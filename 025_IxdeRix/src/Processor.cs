@@ -36,7 +36,8 @@ namespace IxdeRix {
                 foreach (var process in tbbProcesses) {
                     if (!process.HasExited) {
                         QuickLogger.Log(string.Format("About to wait for {0} milliseconds for Taskbar Buddy process at location '{1}' to exit.", 4000, process.MainModule.FileName));
-                        process.WaitForExit(4000);
+                        // mono's WaitForExit(int) returns at once for a process it did not start; its HasExited follows the process
+                        for (var waited = 0; waited < 4000 && !process.HasExited; waited += 100) System.Threading.Thread.Sleep(100);
                     }
                 }
 

@@ -31,7 +31,15 @@ namespace NorvoFen.Tests.IxdeRix
             string companionPath = Path.Combine(folder, "producer-tbb");
             File.Copy("/bin/sleep", companionPath);
             Process.Start("chmod", $"+x \"{companionPath}\"").WaitForExit();
+            // And one that ends a second after its terminate file appears, within the quitter's wait.
+            string quittingPath = Path.Combine(folder, "quitting", "producer-tbb");
+            Directory.CreateDirectory(Path.GetDirectoryName(quittingPath));
+            File.Copy("/bin/bash", quittingPath);
+            Process.Start("chmod", $"+x \"{quittingPath}\"").WaitForExit();
+            string quittingScript = Path.Combine(folder, "quitting", "quit.sh");
+            File.WriteAllText(quittingScript, $"while [ ! -e \"{quittingPath}.$$.terminate\" ]; do sleep 0.1; done; sleep 1\n");
             using (var companion = Process.Start(new ProcessStartInfo(companionPath, "120") { UseShellExecute = false }))
+            using (var quitting = Process.Start(new ProcessStartInfo(quittingPath, $"\"{quittingScript}\"") { UseShellExecute = false }))
             {
                 try
                 {
@@ -45,11 +53,14 @@ namespace NorvoFen.Tests.IxdeRix
                     Assert.True(companion.WaitForExit(10000), "The companion still runs.");
                     string terminateFilePath = Path.Combine(folder, $"producer-tbb.{companion.Id}.terminate");
                     Assert.Matches(new Regex("^[0-9a-f]{32}$"), File.ReadAllText(terminateFilePath));
-                    Assert.Contains("Found 1 Taskbar Buddy processes.", File.ReadAllText(Path.Combine(folder, "IxdeRix.log")));
+                    Assert.Contains("Found 2 Taskbar Buddy processes.", File.ReadAllText(Path.Combine(folder, "IxdeRix.log")));
+                    Assert.True(quitting.WaitForExit(10000), "The quitting companion still runs.");
+                    Assert.Equal(0, quitting.ExitCode);
                 }
                 finally
                 {
                     if (!companion.HasExited) companion.Kill();
+                    if (!quitting.HasExited) quitting.Kill();
                 }
             }
         }
