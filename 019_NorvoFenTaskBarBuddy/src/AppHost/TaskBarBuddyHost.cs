@@ -270,7 +270,9 @@ public sealed partial class TaskBarBuddyHost : RuntimeAppBaseHost, IMessageBoxPr
 
     public override void ShellExecute(string url)
     {
-        Process.Start(HighLevelExpandParameters(url));
+        // Mono's shell execution fails before it starts xdg-open: there the address is handed to xdg-open, as the main program does.
+        var fileName = HighLevelExpandParameters(url);
+        Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + fileName + "\"") { UseShellExecute = false } : new ProcessStartInfo(fileName));
     }
 
     public override string HighLevelExpandParameters(string url)

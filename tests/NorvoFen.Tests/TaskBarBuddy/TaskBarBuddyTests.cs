@@ -181,6 +181,40 @@ namespace NorvoFen.Tests.TaskBarBuddy
         }
 
         [Fact]
+        public void ItsNewsPopUpOpensTheNewsAddressInTheBrowserAndConfirmsTheClick()
+        {
+            using (var server = backend(out var dataFolder))
+            {
+                File.WriteAllText(Path.Combine(dataFolder, "news", "release-16-8.txt"),
+                    "Title=Neue Version\nText=NorvoFen 16.8 ist erschienen.\nFooter=News\nUrl=" + server.BaseUrl + "news/16-8\nTimer=120\n");
+                RunningBuddy buddy = null;
+                try
+                {
+                    var opened = MainProgram.BuildPublishTests.OpenedByTheDesktop(() =>
+                    {
+                        buddy = start(server.BaseUrl);
+                        waitFor(() => xdotool("search --onlyvisible --name \"^Neue Version$\"").Length > 0, 90, "The news popup did not show.");
+                        xdotool("search --onlyvisible --name \"^Neue Version$\" mousemove --window %1 100 50 mousemove --window %1 110 60 click 1");
+                    });
+
+                    Assert.Equal(server.BaseUrl + "news/16-8", opened);
+                    var confirmed = Path.Combine(dataFolder, "news", "confirmed.txt");
+                    waitFor(() => File.Exists(confirmed), 30, "The click was not confirmed.");
+                    Assert.EndsWith("\tUserClickedOnLink", File.ReadAllLines(confirmed)[0]);
+                }
+                finally
+                {
+                    if (buddy != null)
+                    {
+                        File.WriteAllText(buddy.TerminateFilePath, string.Empty);
+                        buddy.Process.WaitForExit(30000);
+                        buddy.Dispose();
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void RefusesASecondInstance()
         {
             using (var server = backend(out _))

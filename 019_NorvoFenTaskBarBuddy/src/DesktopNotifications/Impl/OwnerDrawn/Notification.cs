@@ -569,15 +569,15 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
         }
 
         /// <summary>
-        /// The callback runs first, then Process.Start opens the trimmed URL with its associated
-        /// handler, and the popup closes with UserClickedOnLink after both.
+        /// The callback runs first, then the host's shell execution opens the trimmed URL with its
+        /// associated handler, and the popup closes with UserClickedOnLink after both.
         /// </summary>
         private void startUrl()
         {
             this._info.UrlClickAction?.Invoke(this._info);
 
             if (!string.IsNullOrWhiteSpace(this._info.Url))
-                Process.Start(this._info.Url.Trim());
+                AppHost.TaskBarBuddyHost.Current.ShellExecute(this._info.Url.Trim());
 
             this.doClose(DesktopNotificationCloseReason.UserClickedOnLink);
         }
