@@ -9,6 +9,7 @@ namespace NorvoFen.RuntimeApp.AppHost
 	using System.Web;
 	using EltaTor.Common;
 	using EltaTor.Tools.Storage;
+	using NorvoFen.BackendRuntime.Code;
 	using NorvoFen.RuntimeBase.App;
 	using NorvoFen.RuntimeBase.AppHost;
 	using NorvoFen.RuntimeBase.Configuration;
@@ -155,11 +156,12 @@ namespace NorvoFen.RuntimeApp.AppHost
 		}
 
 		/// <summary>
-		/// Opens the online command in the browser, with the additional parameters added to its address.
+		/// Opens the online command in the browser, with the additional parameters added to its address;
+		/// the dispatch server and the language are filled in here, as not every host expands them.
 		/// </summary>
 		public virtual void ExecuteOnlineCommand(string command, IDictionary<string, string> additionalParameters = null)
 		{
-			var url = GetOnlineCommandUrl(command);
+			var url = BackendHelper.ExpandBackendUrlPlaceholder(GetOnlineCommandUrl(command)).Replace("{UsedUILanguage2}", UsedUILanguage2);
 			if (additionalParameters != null)
 			{
 				url += string.Concat(additionalParameters.Select(p => "&" + HttpUtility.UrlEncode(p.Key) + "=" + HttpUtility.UrlEncode(p.Value)));

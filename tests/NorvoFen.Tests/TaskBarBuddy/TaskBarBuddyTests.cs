@@ -101,6 +101,17 @@ namespace NorvoFen.Tests.TaskBarBuddy
                 var size = xdotool("getdisplaygeometry").Split(' ').Select(int.Parse).ToArray();
                 xdotool($"mousemove {size[0] - 16} {size[1] - 16} click --repeat 2 --delay 80 1");
             }
+
+            /// <summary>Right-clicks the icon and clicks the item of its menu (the small unnamed window it opens) that lies so far down.</summary>
+            public void ClickMenuItem(int y)
+            {
+                var size = xdotool("getdisplaygeometry").Split(' ').Select(int.Parse).ToArray();
+                xdotool($"mousemove {size[0] - 16} {size[1] - 16} click 3");
+                string menu = null;
+                waitFor(() => (menu = xdotool("search --onlyvisible --maxdepth 1 --name \"\"").Split('\n')
+                    .FirstOrDefault(w => w.Length > 0 && xdotool("getwindowgeometry " + w).Contains("Geometry: 220x"))) != null, 10, "The menu did not show.");
+                xdotool($"mousemove --window {menu} 100 {y - 5} mousemove --window {menu} 100 {y} click 1");
+            }
         }
 
         private static string xdotool(string arguments)
@@ -201,6 +212,37 @@ namespace NorvoFen.Tests.TaskBarBuddy
                     var confirmed = Path.Combine(dataFolder, "news", "confirmed.txt");
                     waitFor(() => File.Exists(confirmed), 30, "The click was not confirmed.");
                     Assert.EndsWith("\tUserClickedOnLink", File.ReadAllLines(confirmed)[0]);
+                }
+                finally
+                {
+                    if (buddy != null)
+                    {
+                        File.WriteAllText(buddy.TerminateFilePath, string.Empty);
+                        buddy.Process.WaitForExit(30000);
+                        buddy.Dispose();
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void ItsMenuOpensHelpAndSupportOnTheDispatchServer()
+        {
+            using (var server = backend(out _))
+            using (var tray = new Tray())
+            {
+                RunningBuddy buddy = null;
+                try
+                {
+                    var opened = MainProgram.BuildPublishTests.OpenedByTheDesktop(() =>
+                    {
+                        buddy = start(server.BaseUrl);
+                        waitFor(() => tryLog(buddy, "Taskbar Buddy is enabled by settings, starting now."), 60, "The tray companion did not start.");
+                        Thread.Sleep(3000);
+                        tray.ClickMenuItem(38); // "Hilfe und Support"
+                    });
+
+                    Assert.StartsWith(server.BaseUrl + "?command=TbbSupport&lang=de&", opened);
                 }
                 finally
                 {
