@@ -614,5 +614,25 @@ namespace NorvoFen.Tests.Shop
 			Assert.Equal(new[] { "Deutschland", "Österreich", "Schweiz" }, countries);
 			Assert.Equal(new[] { "AT" }, new ShopShipmentCostSetController(ctx).GetById(set.Id.Value).CountryCodes);
 		}
+
+		[Fact]
+		public void TheLegalEntitiesDialogListsEachEntityWithItsName()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			var second = new ShopLegalEntityModel().Initialize(ctx);
+			second.Name = "English";
+			second.LanguageCode = "en";
+			new ShopLegalEntityController(ctx).Store(second);
+
+			// As "Mandanten" on the shop tab opens it: a row per entity, under Name, Sprache and Währung.
+			using (var control = new MainShopLegalEntitiesControl())
+			{
+				control.InitiallyFillLists();
+				var view = (DevExpress.XtraGrid.Views.Grid.GridView)field(control, "legalEntitiesGridView");
+				var names = Enumerable.Range(0, view.RowCount).Select(r => view.GetRowCellDisplayText(r, "Name")).ToList();
+				Assert.Equal(new ShopLegalEntityController(ctx).GetAll().Select(e => e.Name), names);
+			}
+		}
 	}
 }

@@ -12,6 +12,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.ViewModels
 
 		public ShopLegalEntityModel Model { get; }
 
+		public string Name => Model.Name;
 		public string LanguageCode => Model.LanguageCode;
 		public string CurrencyCode => Model.CurrencyCode;
 
