@@ -50,7 +50,7 @@ namespace NorvoFen.RuntimeGui.MiscControls
 			var control = page.Controls.OfType<WizardSuccessUserControlSimple>().FirstOrDefault();
 			if (control == null)
 			{
-				control = new WizardSuccessUserControlSimple { Dock = DockStyle.Fill };
+				control = new WizardSuccessUserControlSimple { Dock = DockStyle.Fill, Bounds = page.DisplayRectangle };
 				page.Controls.Add(control);
 				control.BringToFront();
 			}

@@ -288,6 +288,39 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheLinkCheckOfAProjectWithoutBrokenLinksEndsOnItsSuccessPage()
+		{
+			DesignModeHelper.TurnOffDesignMode();
+			using (var form = new NorvoFen.Main.Tools.HyperLinkChecking.CheckHyperlinksSkinnedWizardForm())
+			{
+				// As "Links prüfen" opens it: the user clicks Start and, once the check is done, reads the success page and closes.
+				var wizard = (NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade.MyWizardTabControl)field(form, "wizardControl");
+				var success = (NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade.MyWizardTabPage)field(form, "successWizardPage");
+				string shown = null;
+				var until = DateTime.Now.AddSeconds(30);
+				using (var ticker = new System.Windows.Forms.Timer { Interval = 100 })
+				{
+					ticker.Tick += (s, e) =>
+					{
+						if (!form.Visible) return;
+						if (wizard.SelectedTabPage == (object)field(form, "welcomeWizardPage")) wizard.NextButton.PerformClick();
+						else if (wizard.SelectedTabPage == success || DateTime.Now > until)
+						{
+							ticker.Stop();
+							Application.DoEvents();
+							shown = success.Controls.OfType<NorvoFen.RuntimeGui.MiscControls.WizardSuccessUserControlSimple>().SingleOrDefault()?.Text;
+							form.Close();
+						}
+					};
+					ticker.Start();
+					form.ShowDialog();
+				}
+
+				Assert.Equal("Alle Links sind in Ordnung", shown);
+			}
+		}
+
+		[Fact]
 		public void TheLayoutDesignerOpensOnTheShippedLayoutAndItsColourChangeIsWhatTheProjectUses()
 		{
 			// The Designer menu asks whether the project's layout may be copied into the project (its licence).
