@@ -176,6 +176,45 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void F8RunsSpaltenansichtFromTheWebsiteTabsErweitertMenuBeforeItOpensAndAfterTheRibbonIsRebuilt()
+		{
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			using (var mainForm = new MainForm())
+			{
+				context.MainForm = mainForm;
+				mainForm.PerformUpdateUI();
+				var column = (BarButtonItem)field(mainForm, "buttomColumnMode");
+				var strips = ((Control)field(mainForm, "ribbon")).Controls.OfType<ToolStrip>();
+				// F8 as the form takes a key pressed in it; the item's caption names the view the next press switches to.
+				Action pressF8 = () =>
+				{
+					var msg = Message.Create(mainForm.Handle, 0x100, (IntPtr)Keys.F8, IntPtr.Zero);
+					Assert.True(mainForm.PreProcessMessage(ref msg));
+				};
+
+				// Before "Erweitert" was ever opened.
+				pressF8();
+				Assert.Equal("Vorschauansicht", column.Caption);
+
+				// After the user went to "Extras" and back (the ribbon's items are made anew).
+				strips.SelectMany(s => s.Items.OfType<ToolStripButton>()).Single(i => i.Text == "Extras").PerformClick();
+				strips.SelectMany(s => s.Items.OfType<ToolStripButton>()).Single(i => i.Text == "Website").PerformClick();
+				pressF8();
+				Assert.Equal("Spaltenansicht", column.Caption);
+
+				// After "Erweitert" was opened and closed: one press still switches once.
+				var extended = strips.SelectMany(s => s.Items.OfType<ToolStripDropDownItem>()).Single(i => i.Text == "Erweitert");
+				extended.Owner.PerformLayout();
+				extended.ShowDropDown();
+				Application.DoEvents();
+				extended.HideDropDown();
+				pressF8();
+				Assert.Equal("Vorschauansicht", column.Caption);
+			}
+		}
+
+		[Fact]
 		public void TheConfigurationStoresTheShopsNameAndEMailAndKeepsThePagesOfTabsNotShown()
 		{
 			fill();

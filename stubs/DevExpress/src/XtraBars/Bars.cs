@@ -453,9 +453,10 @@ namespace DevExpress.XtraBars
 				ToolStripItem ti;
 				if (container != null)
 				{
-					var dd = toolBar ? (ToolStripDropDownItem)new ToolStripDropDownButton(link.Caption) : new ToolStripMenuItem(link.Caption);
-					dd.DropDown = new PressedItemDropDownMenu();
-					dd.DropDownItems.Add(new ToolStripMenuItem());
+					var dd = toolBar ? (ToolStripDropDownItem)new PressedItemDropDownButton(link.Caption) : new PressedItemMenuItem(link.Caption);
+					// Filled now, so that the shortcuts of its items run before it is first opened, as the library's manager runs them.
+					Fill(dd.DropDownItems, container.ItemLinks, false);
+					if (dd.DropDownItems.Count == 0) dd.DropDownItems.Add(new ToolStripMenuItem());
 					dd.DropDownOpening += (s, e) => { container.RaisePopup(); dd.DropDownItems.Clear(); Fill(dd.DropDownItems, container.ItemLinks, false); };
 					dd.DropDownClosed += (s, e) => container.RaiseCloseUp();
 					ti = dd;
@@ -511,6 +512,12 @@ namespace DevExpress.XtraBars
 	/// menu can be lost (the pointer passes the first item of a sub-menu on its way down): a press takes the item under it first.
 	/// </summary>
 	internal sealed class PressedItemDropDownMenu : ToolStripDropDownMenu { protected override void OnMouseDown(MouseEventArgs e) { OnMouseMove(e); base.OnMouseDown(e); } }
+	/// <summary>
+	/// Mono gives the items of a drop-down their owner item, by which a shortcut finds its form, only in the drop-down that its
+	/// button makes itself: a drop-down set from outside leaves every shortcut in it dead.
+	/// </summary>
+	internal sealed class PressedItemDropDownButton : ToolStripDropDownButton { public PressedItemDropDownButton(string text) : base(text) { } protected override ToolStripDropDown CreateDefaultDropDown() { return new PressedItemDropDownMenu { OwnerItem = this }; } }
+	internal sealed class PressedItemMenuItem : ToolStripMenuItem { public PressedItemMenuItem(string text) : base(text) { } protected override ToolStripDropDown CreateDefaultDropDown() { return new PressedItemDropDownMenu { OwnerItem = this }; } }
 	internal sealed class PressedItemContextMenuStrip : ContextMenuStrip { protected override void OnMouseDown(MouseEventArgs e) { OnMouseMove(e); base.OnMouseDown(e); } }
 
 	/// <summary>A context menu: its links become a ContextMenuStrip at ShowPopup.</summary>
