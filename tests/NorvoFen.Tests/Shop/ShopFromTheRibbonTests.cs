@@ -176,12 +176,13 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
-		public void F8RunsSpaltenansichtFromTheWebsiteTabsErweitertMenuBeforeItOpensAndAfterTheRibbonIsRebuilt()
+		public void TheWebsiteTabsShortcutsRunTheirItemsBeforeAMenuOpensAndAfterTheRibbonIsRebuilt()
 		{
 			var context = new MainApplicationContext();
 			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
 			using (var mainForm = new MainForm())
 			{
+				typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(mainForm, new BuildPublishUIController());
 				context.MainForm = mainForm;
 				mainForm.PerformUpdateUI();
 				var column = (BarButtonItem)field(mainForm, "buttomColumnMode");
@@ -211,6 +212,29 @@ namespace NorvoFen.Tests.Shop
 				extended.HideDropDown();
 				pressF8();
 				Assert.Equal("Vorschauansicht", column.Caption);
+
+				// Ctrl+O, the shortcut of the tab's own button "Websites", opens the websites dialog (with its list of recent websites);
+				// the user cancels it.
+				typeof(MainHost).GetProperty(nameof(MainHost.MruController)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new NorvoFen.Main.Main.MainWindow.Mru.MruController(PersistanceHelper.Storage, "MRU") });
+				var opened = false;
+				EventHandler idle = (s, e) =>
+				{
+					var dialog = Application.OpenForms.OfType<NorvoFen.Main.Project.Creation.CreateNewWebsiteWizardForm3>().FirstOrDefault(f => f.Visible);
+					if (dialog == null) return;
+					opened = true;
+					dialog.DialogResult = DialogResult.Cancel;
+				};
+				Application.Idle += idle;
+				try
+				{
+					var msg = Message.Create(mainForm.Handle, 0x100, (IntPtr)Keys.O, IntPtr.Zero);
+					Assert.True((bool)typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mainForm, new object[] { msg, Keys.Control | Keys.O }));
+				}
+				finally
+				{
+					Application.Idle -= idle;
+				}
+				Assert.True(opened);
 			}
 		}
 

@@ -487,6 +487,8 @@ namespace DevExpress.XtraBars
 				ti.ToolTipText = item.Hint;
 				ti.Tag = link;
 				target.Add(ti);
+				// A tool bar's button takes no shortcut: a hidden menu item beside it runs the item's, as the library's manager does.
+				if (ti is ToolStripButton && item.ItemShortcut != Keys.None) { var shortcut = new ToolStripMenuItem { ShortcutKeys = item.ItemShortcut, Visible = false, Enabled = ti.Enabled }; shortcut.Click += (s, e) => ((ToolStripButton)ti).PerformClick(); ti.EnabledChanged += (s, e) => shortcut.Enabled = ti.Enabled; target.Add(shortcut); }
 			}
 		}
 
