@@ -457,7 +457,7 @@ namespace DevExpress.XtraBars
 					// Filled now, so that the shortcuts of its items run before it is first opened, as the library's manager runs them.
 					Fill(dd.DropDownItems, container.ItemLinks, false);
 					if (dd.DropDownItems.Count == 0) dd.DropDownItems.Add(new ToolStripMenuItem());
-					dd.DropDownOpening += (s, e) => { container.RaisePopup(); dd.DropDownItems.Clear(); Fill(dd.DropDownItems, container.ItemLinks, false); };
+					dd.DropDownOpening += (s, e) => { container.RaisePopup(); foreach (var old in dd.DropDownItems.Cast<ToolStripItem>().ToList()) old.Dispose(); Fill(dd.DropDownItems, container.ItemLinks, false); };
 					dd.DropDownClosed += (s, e) => container.RaiseCloseUp();
 					ti = dd;
 				}
