@@ -7,8 +7,18 @@ using System.Net;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
+using NorvoFen.Main.AppHost;
+using NorvoFen.Main.BuildPublish.Central;
+using NorvoFen.Main.BuildPublish.StatusIndicator;
+using NorvoFen.Main.CommandRouting;
+using NorvoFen.Main.CommandRouting.Core;
+using NorvoFen.Main.Main.LeftPageSection;
+using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
+using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 using NorvoFen.Tests.Scheduler;
@@ -23,6 +33,7 @@ namespace NorvoFen.Tests.MainProgram
     /// commands that its ribbon buttons carry out ("-rebuild", "-publish" on the command line, then "-quit"
     /// once their jobs have finished).
     /// </summary>
+    [Collection("Skin")]
     public class BuildPublishTests
     {
         private static readonly TimeSpan Limit = TimeSpan.FromSeconds(60);
@@ -162,6 +173,59 @@ namespace NorvoFen.Tests.MainProgram
             // As "Vorschau im Browser" opens the preview root with the page's address.
             var opened = OpenedByTheDesktop(() => new NorvoFen.Main.App.ShellExecuteInformation { FileName = "http://127.0.0.1:1/?url=" + Uri.EscapeDataString("http://127.0.0.1:1/external-preview/index.html") }.Execute());
             Assert.Contains("http://127.0.0.1:1/external-preview/index.html", File.ReadAllText(opened));
+        }
+
+        [Fact]
+        public void PreviewInTheBrowserOfAPageWithNewTextBuildsItBeforeTheBrowserOpens()
+        {
+            StylesAndToolsTests.EnsureHost();
+            using (var site = new SchedulerProject())
+            {
+                WebProjectCloseAndOpenController.FullyCloseWebProject(site.Project);
+                var project = MainHost.Instance.Project;
+                project.Load(new ZlpFileOrDirectoryInfo(WebProjectHelper.NormalizeWebProjectPath(site.ProjectPath)));
+                var page = project.PageManager.GetPageByID(site.Home.ID);
+                var file = Path.Combine(RenderEngine.GetOutputFolderPath(project).FullName, RenderEngine.GetPageFileRelativePath(page));
+                var context = new MainApplicationContext();
+                typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+                using (var form = new MainForm())
+                {
+                    var queue = new BuildPublishUIController();
+                    typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(form, queue);
+                    context.MainForm = form;
+                    Assert.NotEqual(IntPtr.Zero, form.Handle);
+                    // No node of the page tree is selected (the first page of the website is the one shown).
+                    form.AreaTabControl.SetPageTreeSelectionInfo(new ExtendedPageTreeSelectionInformation(TreeSelectionMode.None, null));
+                    Action runUntilIdle = () =>
+                    {
+                        for (var until = DateTime.Now.AddSeconds(2); DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+                        for (var until = DateTime.Now.AddSeconds(60); !queue.IsIdle && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+                        for (var until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+                    };
+                    // The page was built before (its file holds the old text).
+                    BuildPublishCentralImplementation.GeneratePage(page, new StoreInformation(OutputFlavor.Output), false, () => { }, info => { });
+                    runUntilIdle();
+                    Assert.Contains("Hello <b>world</b>", File.ReadAllText(file));
+
+                    // The user puts a new text into the page's article: the page needs a build again.
+                    var article = project.ArticleManager.GetArticles(page, false).Single();
+                    article.Values["text"] = "Neuer Text";
+                    article.Store();
+                    project.PageManager.StorePageBuildState(page, PageBuildState.Dirty, StoreInformation.All);
+
+                    // Then clicks "Vorschau im Browser" (the command reaches the window's build and publish target).
+                    IUICommandRoutingTarget central = new BuildPublishCentral();
+                    OpenedByTheDesktop(() =>
+                    {
+                        central.ExecuteCommand(AppCommandTypes.ShowWebsiteLocalPreview, UICommandArgs.Empty);
+                        runUntilIdle();
+                    });
+                    context.MainForm = null;
+                }
+
+                // The file the browser is pointed at holds the new text.
+                Assert.Contains("Neuer Text", File.ReadAllText(file));
+            }
         }
 
         /// <summary>What the desktop was handed to open while <paramref name="open"/> ran.</summary>

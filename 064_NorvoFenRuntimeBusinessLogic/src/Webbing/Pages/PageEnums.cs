@@ -49,9 +49,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 		DoBuild = BuildRequired,
 		BuildPending = BuildRequired,
 		BuildIntended = BuildRequired,
-		NotBuiltAtAll = BuildRequired,
 		TreeOutputDate = BuildRequired,
-		Building = BuildRequired
+		Building = BuildRequired,
+
+		/// <summary>No output written yet: not a page that needs its build again (<see cref="BuildRequired"/>).</summary>
+		NotBuiltAtAll = 2
 	}
 
 	/// <summary>What a row of the page table is.</summary>
