@@ -94,6 +94,17 @@ namespace NorvoFen.Tests.Shop
 			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
 		}
 
+		/// <summary>The main window as the program's host shows it: the host's context names it, and it has its build queue.</summary>
+		private static MainForm mainWindow()
+		{
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			var mainForm = new MainForm();
+			typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(mainForm, new BuildPublishUIController());
+			context.MainForm = mainForm;
+			return mainForm;
+		}
+
 		/// <summary>What the fill wizard's Start runs, with the e-mail address the user typed.</summary>
 		private static void fill()
 		{
@@ -126,11 +137,8 @@ namespace NorvoFen.Tests.Shop
 		[Fact]
 		public void TheRibbonShowsTheShopTabOnceTheShopIsFilled()
 		{
-			var context = new MainApplicationContext();
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
-			using (var mainForm = new MainForm())
+			using (var mainForm = mainWindow())
 			{
-				context.MainForm = mainForm;
 				var ribbon = (Control)field(mainForm, "ribbon");
 				Func<bool> shopTabShown = () => ribbon.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Any(i => i.Text == "Shop");
 				mainForm.PerformUpdateUI();
@@ -150,12 +158,8 @@ namespace NorvoFen.Tests.Shop
 			fill();
 			var folder = _project.BaseFolderPath.FullName;
 			_project.Close();
-			var context = new MainApplicationContext();
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
-			using (var mainForm = new MainForm())
+			using (var mainForm = mainWindow())
 			{
-				typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(mainForm, new BuildPublishUIController());
-				context.MainForm = mainForm;
 				var ribbon = (Control)field(mainForm, "ribbon");
 				mainForm.PerformUpdateUI();
 				// The website is opened once the main window is up; the UI update shows the shop tab before the layout and
@@ -178,12 +182,8 @@ namespace NorvoFen.Tests.Shop
 		[Fact]
 		public void TheWebsiteTabsShortcutsRunTheirItemsBeforeAMenuOpensAndAfterTheRibbonIsRebuilt()
 		{
-			var context = new MainApplicationContext();
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
-			using (var mainForm = new MainForm())
+			using (var mainForm = mainWindow())
 			{
-				typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(mainForm, new BuildPublishUIController());
-				context.MainForm = mainForm;
 				mainForm.PerformUpdateUI();
 				var column = (BarButtonItem)field(mainForm, "buttomColumnMode");
 				var strips = ((Control)field(mainForm, "ribbon")).Controls.OfType<ToolStrip>();
