@@ -179,6 +179,8 @@ namespace NorvoFen.Tests.MainProgram
         public void PreviewInTheBrowserOfAPageWithNewTextBuildsItBeforeTheBrowserOpens()
         {
             StylesAndToolsTests.EnsureHost();
+            // The queue's operation waits for its worker's completion, which comes through this thread's loop.
+            using (new ThisThreadsLoop())
             using (var site = new SchedulerProject())
             {
                 WebProjectCloseAndOpenController.FullyCloseWebProject(site.Project);
