@@ -4,10 +4,12 @@ using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using EltaTor.Common;
 using EltaTor.Common.InMemoryCaching;
+using EltaTor.Common.IO;
 using EltaTor.Data.Caching;
 using EltaTor.Data.Common;
 using EltaTor.Logging;
@@ -410,8 +412,22 @@ public sealed partial class TaskBarBuddyHost : RuntimeAppBaseHost, IMessageBoxPr
         }
     }
 
+    /// <summary>
+    /// {DefaultAppParams} gets the values the main program's host puts there (those that do not identify the user or the machine).
+    /// </summary>
     public override string ExpandCommonUrlParameters(string url)
     {
+        if (url != null && url.Contains("{DefaultAppParams}"))
+        {
+            var values = new Dictionary<string, string>
+            {
+                [@"app-version"] = ProducerAssemblyInformation.ApplicationBuildVersion.ToString(),
+                [@"version-name"] = LicenseManager.Instance.CurrentVersionName ?? string.Empty,
+                [@"version-type"] = LicenseManager.Instance.CurrentVersion?.VersionType.ToString() ?? string.Empty,
+                [@"website-url"] = WebProject?.SettingsGeneral?.WwwAddress ?? string.Empty
+            };
+            url = url.Replace("{DefaultAppParams}", string.Join("&", values.Select(v => v.Key + "=" + PathHelper.UrlEncode(v.Value, PathHelper.UrlEncoding.RFC, Encoding.Default))));
+        }
         return LogCentral.ExpandFilePathMacros(url);
     }
 

@@ -242,7 +242,9 @@ namespace NorvoFen.Tests.TaskBarBuddy
                         tray.ClickMenuItem(38); // "Hilfe und Support"
                     });
 
-                    Assert.StartsWith(server.BaseUrl + "?command=TbbSupport&lang=de&", opened);
+                    // With the values the main program sends along for a new (freeware) user, who has no website open.
+                    var version = System.Reflection.AssemblyName.GetAssemblyName(Path.Combine(ProgramFolder, "producer-tbb.exe")).Version;
+                    Assert.Equal(server.BaseUrl + $"?command=TbbSupport&lang=de&app-version={version}&version-name=Freeware&version-type={LicensingV16.VersionTypes.Freeware}&website-url=", opened);
                 }
                 finally
                 {
