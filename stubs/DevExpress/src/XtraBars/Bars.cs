@@ -471,6 +471,9 @@ namespace DevExpress.XtraBars
 					ti.Click += (s, e) => l.Item.OnClick(l);
 					var mi = ti as ToolStripMenuItem;
 					if (mi != null && item.ItemShortcut != Keys.None) mi.ShortcutKeys = item.ItemShortcut;
+					// Mono spells a digit key "D1" beside the item, where the library shows "Alt+1".
+					var key = item.ItemShortcut & Keys.KeyCode;
+					if (mi != null && key >= Keys.D0 && key <= Keys.D9) { var text = new KeysConverter().ConvertToString(item.ItemShortcut); mi.ShortcutKeyDisplayString = text.Remove(text.Length - 2) + (char)key; }
 				}
 				ti.Image = item.ImageOptions.GetImage();
 				ti.Enabled = ti.Enabled && item.Enabled;
