@@ -13,6 +13,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using NorvoFen.RuntimeBusinessLogic.Webbing.LinkChecking;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.LinkChecking.Persisting;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
@@ -71,15 +72,8 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 					}
 				}) { IsBackground = true }.Start();
 
-				var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
-					.CreateProject(new WebProjectCreateInformation2 { WebName = "Links", GlobalFolderEnvironment = this })
-					.ProjectFileOrFolderPath;
-				var project = new WebProject(new WebProjectContext());
-				project.Load(path);
-				var page = project.PageManager.FactorNewPage();
-				page.Name = "Home";
-				page.OrderPosition = project.PageManager.GetMaxChildPosition(project.PageManager.GetFirstProjectFolder()) + 1;
-				page.Store();
+				var project = createProject("Links");
+				var page = addPage(project, "Home");
 				var article = new WebArticle(page) { Name = "Links", AreaName = "content" };
 				article.Values["text"] = "<a href=\"" + baseUrl + "ok\">fine</a> <a href=\"" + baseUrl + "gone\">gone</a>";
 				article.Store();
@@ -95,6 +89,46 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				Assert.Equal("Home / Links", calculated.Name);
 				project.Close();
 			}
+		}
+
+		[Fact]
+		public void LinksToADeletedAndAnInactivePageAreReportedAndALivePagesNot()
+		{
+			var project = createProject("Own");
+			var pages = new[] { "Home", "Ziel", "Ruhend", "Live" }.Select(name => addPage(project, name)).ToList();
+			var article = new WebArticle(pages[0]) { Name = "Links", AreaName = "content" };
+			article.Values["text"] = string.Concat(pages.Skip(1).Select(p => "<a href=\"oid://page/" + p.ObjectID + "\">" + p.Name + "</a> "));
+			article.Store();
+			var goneLink = "oid://page/" + pages[1].ObjectID;
+			pages[1].Delete();
+			pages[2].IsActive = false;
+			pages[2].Store();
+
+			new ProjectHyperLinkChecker(this).CheckProject(project, true, false);
+
+			Assert.Equal(new[] { goneLink + " PageNotFound", "oid://page/" + pages[2].ObjectID + " PageInactive" },
+				_reported.Select(r => r.Text + " " + r.Description));
+			Assert.All(_reported, r => Assert.Equal(article.ID, r.ArticleID));
+			project.Close();
+		}
+
+		private WebProject createProject(string name)
+		{
+			var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = name, GlobalFolderEnvironment = this })
+				.ProjectFileOrFolderPath;
+			var project = new WebProject(new WebProjectContext());
+			project.Load(path);
+			return project;
+		}
+
+		private static WebPage addPage(WebProject project, string name)
+		{
+			var page = project.PageManager.FactorNewPage();
+			page.Name = name;
+			page.OrderPosition = project.PageManager.GetMaxChildPosition(project.PageManager.GetFirstProjectFolder()) + 1;
+			page.Store();
+			return page;
 		}
 	}
 }

@@ -182,7 +182,25 @@ namespace NorvoFen.Main.Tools.HyperLinkChecking {
 
             var scanInfo = (ScanInfo)e.Argument;
             _result = new LinkCheckingProcessResult();
-            _result = new ProjectHyperLinkChecker(this).CheckProject(MainHost.Instance.Project, scanInfo.CheckInternalHyperLinks, scanInfo.CheckExternalHyperLinks);
+            _result = new ProjectHyperLinkChecker(this, describeInternalLink).CheckProject(MainHost.Instance.Project, scanInfo.CheckInternalHyperLinks, scanInfo.CheckExternalHyperLinks);
+        }
+
+        /// <summary>
+        /// The message for a broken link to an object of the project (its object ID, and the
+        /// template's name for a template's link).
+        /// </summary>
+        private static string describeInternalLink(InternalLinkFailure failure, string objectID, string templateName) {
+            var format = failure switch {
+                InternalLinkFailure.ImageNotFound => Resources.Str_UITools_ImageLinkNotFound,
+                InternalLinkFailure.FileNotFound => Resources.Str_UITools_FileLinkNotFound,
+                InternalLinkFailure.PageNotFound => Resources.Str_UITools_PageLinkNotFound,
+                InternalLinkFailure.PageInactive => Resources.Str_UITools_PageLinkToAnInactivePage,
+                InternalLinkFailure.ArticleNotFound => Resources.Str_UITools_ArticleLinkNotFound,
+                InternalLinkFailure.ArticleInactive => Resources.Str_UITools_LinkToAnInactiveArticledatabase,
+                InternalLinkFailure.TemplatePageNotFound => Resources.Str_UITools_PageLinkToInTemplateNotFound,
+                _ => Resources.Str_UITools_TemplateProjectLinksToAnInactivePage
+            };
+            return string.Format(format, objectID, templateName);
         }
 
         private void scanningBackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e) {
