@@ -622,6 +622,26 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void APagePublishedUntilADateShowsInTheTimePlanningOverview()
+		{
+			// As the page's Sichtbarkeit "Seite zeitgesteuert veröffentlichen" with only an end date stores it.
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Sommer";
+			page.ActiveEnd = new DateTime(2040, 6, 30);
+			page.Store();
+
+			using (var form = new TimePlanningOverviewForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				var rows = ((System.Collections.IEnumerable)((DevExpress.XtraGrid.GridControl)field(field(form, "overviewUserControl"), "itemsGridControl")).DataSource).Cast<TimePlanningGeneralItemViewModel>().ToList();
+				form.Close();
+				var row = rows.Single(r => r.Type == TimePlanningGeneralItemType.Page);
+				Assert.Equal((page.ID, page.Name, "Seite", string.Empty, new DateTime(2040, 6, 30).ToString("g")), (row.ID, row.Title, row.TypeFormatted, row.ValidFromFormatted, row.ValidToFormatted));
+			}
+		}
+
+		[Fact]
 		public void AProjectFolderDroppedOntoTheMainWindowOpensThere()
 		{
 			var dropped = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })

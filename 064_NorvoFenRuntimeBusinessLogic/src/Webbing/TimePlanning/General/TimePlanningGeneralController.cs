@@ -8,7 +8,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.General
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.Reminders;
 
-	/// <summary>Everything of a project that is planned in time: the scheduled articles and the reminders.</summary>
+	/// <summary>Everything of a project that is planned in time: the scheduled pages and articles and the reminders.</summary>
 	public sealed class TimePlanningGeneralController
 	{
 		private readonly WebProject _project;
@@ -32,6 +32,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.General
 				result.Add(fromArticle(article, now));
 			}
 
+			var pages = _project.Querier.ExecuteTable(
+				@"SELECT [ID] FROM [Page] WHERE [ActiveBegin] IS NOT NULL OR [ActiveEnd] IS NOT NULL",
+				new Dictionary<string, object>());
+			foreach (var page in pages.Rows.Cast<DataRow>().Select(r => _project.PageManager.GetPageByID(Convert.ToInt32(r[0]))).Where(p => p != null))
+			{
+				result.Add(scheduled(page.ID, TimePlanningGeneralItemType.Page, page.Name, page.ActiveBegin, page.ActiveEnd == DateTime.MinValue ? DateTime.MaxValue : page.ActiveEnd, now));
+			}
+
 			foreach (var reminder in new TimePlanningReminderController(_project).GetAllReminders())
 			{
 				result.Add(new TimePlanningGeneralItemViewModel
@@ -50,13 +58,16 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.General
 
 		private static TimePlanningGeneralItemViewModel fromArticle(WebArticle article, DateTime now)
 		{
-			var from = article.ActiveBegin ?? DateTime.MinValue;
-			var to = article.ActiveEnd ?? DateTime.MaxValue;
+			return scheduled(article.ID, TimePlanningGeneralItemType.Article, article.Name, article.ActiveBegin ?? DateTime.MinValue, article.ActiveEnd ?? DateTime.MaxValue, now);
+		}
+
+		private static TimePlanningGeneralItemViewModel scheduled(int id, TimePlanningGeneralItemType type, string title, DateTime from, DateTime to, DateTime now)
+		{
 			return new TimePlanningGeneralItemViewModel
 			{
-				ID = article.ID,
-				Type = TimePlanningGeneralItemType.Article,
-				Title = article.Name,
+				ID = id,
+				Type = type,
+				Title = title,
 				ValidFrom = from,
 				ValidTo = to,
 				State = now < from ? TimePlanningGeneralStateType.Pending : now > to ? TimePlanningGeneralStateType.Expired : TimePlanningGeneralStateType.Active

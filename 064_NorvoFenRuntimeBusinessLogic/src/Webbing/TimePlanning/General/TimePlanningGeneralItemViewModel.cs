@@ -24,7 +24,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.General
 		Expired
 	}
 
-	/// <summary>One line of the time planning overview: a scheduled article or a reminder.</summary>
+	/// <summary>One line of the time planning overview: a scheduled page or article, or a reminder.</summary>
 	public sealed class TimePlanningGeneralItemViewModel
 	{
 		public int ID { get; set; }
