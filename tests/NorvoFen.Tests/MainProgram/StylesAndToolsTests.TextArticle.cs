@@ -40,6 +40,33 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void ABraceTypedIntoTheTextEditorIsTypedWithoutOpeningTheDeveloperTools()
+		{
+			// The user clicks into the editor (xdotool, as on the display), types "<p>{ }</p>" at the end of the text and
+			// clicks OK once it shows.
+			var step = 0;
+			var stored = editArticle("Text", "Text", "<p>Alt</p>", form =>
+			{
+				var surface = all<TextBox>(form).FirstOrDefault(t => t.Parent is ChromiumWebBrowser);
+				if (step == 0 && surface?.Text == "<p>Alt</p>")
+				{
+					var middle = surface.RectangleToScreen(surface.ClientRectangle);
+					xdotool($"mousemove {middle.X + middle.Width / 2} {middle.Y + middle.Height / 2} click 1");
+				}
+				else if (step == 1)
+				{
+					surface.Select(surface.TextLength, 0);
+					xdotool("type --delay 50 \"<p>{ }</p>\"");
+				}
+				else if (step == 2 && surface.Text == "<p>Alt</p><p>{ }</p>") ((MySimpleButton)field(form, "buttonOK")).PerformClick();
+				else return false;
+				return ++step == 3;
+			});
+
+			Assert.Equal("<p>Alt</p><p>{ }</p>", stored?.Values["Text"]);
+		}
+
+		[Fact]
 		public void TheTextEditorsContextMenuDeletesTheSelectedText()
 		{
 			// The user selects "Alt", right-clicks in the editor (xdotool, as on the display), clicks "Löschen" in the

@@ -116,6 +116,15 @@ namespace CefSharp.WinForms
             }
         }
 
+        /// <summary>
+        /// A key typed here is the page's, as in the browser's own window: the form's key preview
+        /// (the host's "{" and F12 for the developer tools) does not see it.
+        /// </summary>
+        protected override bool ProcessKeyMessage(ref Message m)
+        {
+            return ProcessKeyEventArgs(ref m);
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
