@@ -508,6 +508,36 @@ namespace NorvoFen.Tests.MainProgram
 			});
 		}
 
+		[Fact]
+		public void ARightClickOnTheSelectedPageAfterTheHeadersMenuShowsThePagesMenu()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Kontakt";
+			page.Store();
+
+			// On a thread of its own that may use the clipboard, as the main window's (the header menu's update asks it).
+			object shown = null, pageMenu = null;
+			Exception error = null;
+			var thread = new Thread(() => { try { withPageTree(tree =>
+			{
+				// As the main window enables its tree for an open project. The user right-clicks the website's name above
+				// the tree, closes its menu and right-clicks the selected page.
+				// (The header's menu is updated for showing, then kept from being drawn on this thread.)
+				tree.SetEnableMainPageTree();
+				((DevExpress.XtraBars.PopupMenu)field(tree, "headerWith1ProjectFolderPopupMenu")).BeforePopup += (s, e) => e.Cancel = true;
+				tree.ShowMenuForHeaderPanel(System.Drawing.Point.Empty);
+				shown = typeof(CorePageTreeControl).GetMethod("getContextPopupMenuToShow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree.TreeView, null);
+				pageMenu = field(tree, "pagePopupMenu");
+			}); } catch (Exception ex) { error = ex; } });
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			thread.Join();
+
+			Assert.Null(error);
+			Assert.NotNull(pageMenu);
+			Assert.Same(pageMenu, shown);
+		}
+
 		/// <summary>The main window's page tree, with the project's pages and the first one selected.</summary>
 		private static void withPageTree(Action<MainPageTreeUserControl> act)
 		{

@@ -812,6 +812,9 @@ namespace NorvoFen.Main.Main.LeftPageSection
                 _contextPopupMenuToShow = this.headerWith2OrMoreProjectFolderPopupMenu;
                 _contextPopupMenuToShow.ShowPopup(screenLocation);
             }
+
+            // Shown (and updated while it opened): the tree's menu is again its selection's.
+            configureContextMenuStrips(this.treeView.SelectedNode);
         }
 
         public void DoDefaultActionForHeaderPanel()
