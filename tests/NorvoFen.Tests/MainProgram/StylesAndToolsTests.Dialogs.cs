@@ -6,6 +6,7 @@ using DevExpress.XtraBars.Alerter;
 using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit;
+using NorvoFen.ExtendedControls.Core.Specialized.InDialogTabHeaderControl;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Assets.Images.GenericSelection;
 using NorvoFen.Main.Backup;
@@ -17,13 +18,15 @@ using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using Xunit;
+using ZetaLongPaths;
 
 namespace NorvoFen.Tests.MainProgram
 {
 	/// <summary>
 	/// Dialogs and their controls as a user meets them: a failed check keeps the add-page dialog open, the backup interval
 	/// takes the digits typed, the publish alert closes by itself, the error dialog shows its whole message and closes on OK,
-	/// the snapshot wizard's hint shows as text, the picture browser lists a picture made while it is open.
+	/// the snapshot wizard's hint shows as text, the picture browser lists a picture made while it is open and hands back one of
+	/// the website's pictures from its imported pictures.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
 	{
@@ -194,6 +197,44 @@ namespace NorvoFen.Tests.MainProgram
 			Directory.Delete(folder, true);
 
 			Assert.Equal("foto", asset?.Name);
+		}
+
+		[Fact]
+		public void APictureOfTheWebsiteIsTakenFromThePictureBrowsersImportedPictures()
+		{
+			// As a Bild article's Bild → Auswählen opens the browser on a website that holds a picture: the user clicks
+			// "Importierte Bilder" in the browser's header, where the picture's album shows with the picture selected, and OK.
+			var helper = typeof(GenericImageSelectionForm).Assembly.GetType("NorvoFen.Main.Assets.Images.Other.AssetManagementImagesUIHelper");
+			var file = Path.Combine(Path.GetTempPath(), "wiese-" + Guid.NewGuid().ToString("N") + ".png");
+			using (var picture = new System.Drawing.Bitmap(40, 30)) picture.Save(file);
+			var existing = (WebImageAsset)helper.GetMethods().Single(m => m.Name == "QuickImportImageNew" && m.GetParameters()[0].ParameterType == typeof(ZlpFileInfo)).Invoke(null, new object[] { new ZlpFileInfo(file), null });
+			File.Delete(file);
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			var ticks = 0;
+			var user = new Timer { Interval = 200 };
+			user.Tick += (s, e) =>
+			{
+				var form = Application.OpenForms.OfType<GenericImageSelectionForm>().FirstOrDefault(f => f.Visible);
+				if (form == null) return;
+				if (ticks++ == 0)
+				{
+					// The entry is the header's last one: the user's click lands on it from the right.
+					var header = all<MyInDialogTabHeaderControl>(form).Single();
+					var click = typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+					for (var x = header.Width - 1; x >= 0 && header.GetSelectedHeaderItemIndex() != header.ItemCount - 1; x -= 4)
+						click.Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, header.Height / 2, 0) });
+				}
+				else if (((ImageSelectionListControl)field(field(form, "imageSelectionFromImportedControl1"), "imageListView")).SelectedItemsCount > 0 || ticks > 50)
+				{
+					user.Dispose();
+					((MySimpleButton)field(form, "buttonOK")).PerformClick();
+					if (form.Visible) form.Close();
+				}
+			};
+			user.Start();
+			var asset = (WebImageAsset)helper.GetMethods().Single(m => m.Name == "QuickImportImageSized").Invoke(null, new object[] { System.Drawing.Size.Empty, true });
+
+			Assert.Equal(existing.ObjectID, asset?.ObjectID);
 		}
 
 		private static T ancestor<T>(Control control) where T : Control

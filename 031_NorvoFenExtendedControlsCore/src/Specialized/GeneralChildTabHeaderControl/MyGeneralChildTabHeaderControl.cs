@@ -80,7 +80,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.GeneralChildTabHeaderContro
         public override Size MinimumSize
         {
             get { return new Size(20, DimensionInfos.OuterControlTotalHeight); }
-            set { base.MaximumSize = new Size(20, DimensionInfos.OuterControlTotalHeight); }
+            set { base.MinimumSize = new Size(20, DimensionInfos.OuterControlTotalHeight); }
         }
 
         protected override void OnClientSizeChanged(EventArgs e)

@@ -224,7 +224,7 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromImported
         {
             // fill
             categoriesListBox.Items.Clear();
-            WebAssetCategoryCollection categories = MainHost.Instance.Project.AssetManager.GetAssetCategoriesByType(AssetType.File);
+            WebAssetCategoryCollection categories = MainHost.Instance.Project.AssetManager.GetAssetCategoriesByType(AssetType.Image);
             if (categories != null)
             {
                 foreach (WebAssetCategory category in categories)
