@@ -8,15 +8,20 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit;
 using NorvoFen.ExtendedControls.Core.Specialized.InDialogTabHeaderControl;
 using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Assets.Files.Main;
 using NorvoFen.Main.Assets.Images.GenericSelection;
 using NorvoFen.Main.Backup;
 using NorvoFen.Main.BuildPublish.StatusIndicator;
 using NorvoFen.Main.BuildPublish.UserInformation;
 using NorvoFen.Main.Pages.Add;
+using NorvoFen.Main.Project.Deletion;
 using NorvoFen.Main.Snapshots.Create;
 using NorvoFen.RuntimeBase.App;
 using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using Xunit;
 using ZetaLongPaths;
 
@@ -26,7 +31,7 @@ namespace NorvoFen.Tests.MainProgram
 	/// Dialogs and their controls as a user meets them: a failed check keeps the add-page dialog open, the backup interval
 	/// takes the digits typed, the publish alert closes by itself, the error dialog shows its whole message and closes on OK,
 	/// the snapshot wizard's hint shows as text, the picture browser lists a picture made while it is open and hands back one of
-	/// the website's pictures from its imported pictures.
+	/// the website's pictures from its imported pictures, deleting a file that a text links lists the text first.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
 	{
@@ -173,25 +178,17 @@ namespace NorvoFen.Tests.MainProgram
 			// from the list and clicks OK.
 			var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "bilder-" + Guid.NewGuid().ToString("N"))).FullName;
 			PersistanceHelper.SaveValue("QuickImportImage-LastFolderPath", folder);
-			// Opened with no main window (an earlier test's one is closed).
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
-			var ticks = 0;
-			var user = new Timer { Interval = 200 };
-			user.Tick += (s, e) =>
+			whilePictureBrowserShows((form, tick) =>
 			{
-				var form = Application.OpenForms.OfType<GenericImageSelectionForm>().FirstOrDefault(f => f.Visible);
-				if (form == null) return;
 				var list = all<ListView>(form).Single();
-				if (ticks++ == 0) using (var picture = new System.Drawing.Bitmap(40, 30)) picture.Save(Path.Combine(folder, "foto.png"));
-				else if (list.Items.Count > 0 || ticks > 50)
+				if (tick == 0) using (var picture = new System.Drawing.Bitmap(40, 30)) picture.Save(Path.Combine(folder, "foto.png"));
+				else if (list.Items.Count > 0 || tick >= 50)
 				{
-					user.Dispose();
 					if (list.Items.Count > 0) list.Items[0].Selected = true;
-					((MySimpleButton)field(form, "buttonOK")).PerformClick();
-					if (form.Visible) form.Close();
+					return true;
 				}
-			};
-			user.Start();
+				return false;
+			});
 			var helper = typeof(GenericImageSelectionForm).Assembly.GetType("NorvoFen.Main.Assets.Images.Other.AssetManagementImagesUIHelper");
 			var asset = (WebImageAsset)helper.GetMethods().Single(m => m.Name == "QuickImportImageNew" && m.GetParameters()[0].ParameterType == typeof(bool)).Invoke(null, new object[] { true, null });
 			Directory.Delete(folder, true);
@@ -209,32 +206,90 @@ namespace NorvoFen.Tests.MainProgram
 			using (var picture = new System.Drawing.Bitmap(40, 30)) picture.Save(file);
 			var existing = (WebImageAsset)helper.GetMethods().Single(m => m.Name == "QuickImportImageNew" && m.GetParameters()[0].ParameterType == typeof(ZlpFileInfo)).Invoke(null, new object[] { new ZlpFileInfo(file), null });
 			File.Delete(file);
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
-			var ticks = 0;
-			var user = new Timer { Interval = 200 };
-			user.Tick += (s, e) =>
+			whilePictureBrowserShows((form, tick) =>
 			{
-				var form = Application.OpenForms.OfType<GenericImageSelectionForm>().FirstOrDefault(f => f.Visible);
-				if (form == null) return;
-				if (ticks++ == 0)
+				if (tick == 0)
 				{
 					// The entry is the header's last one: the user's click lands on it from the right.
 					var header = all<MyInDialogTabHeaderControl>(form).Single();
 					var click = typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 					for (var x = header.Width - 1; x >= 0 && header.GetSelectedHeaderItemIndex() != header.ItemCount - 1; x -= 4)
 						click.Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, header.Height / 2, 0) });
+					return false;
 				}
-				else if (((ImageSelectionListControl)field(field(form, "imageSelectionFromImportedControl1"), "imageListView")).SelectedItemsCount > 0 || ticks > 50)
-				{
-					user.Dispose();
-					((MySimpleButton)field(form, "buttonOK")).PerformClick();
-					if (form.Visible) form.Close();
-				}
-			};
-			user.Start();
+				return ((ImageSelectionListControl)field(field(form, "imageSelectionFromImportedControl1"), "imageListView")).SelectedItemsCount > 0 || tick >= 50;
+			});
 			var asset = (WebImageAsset)helper.GetMethods().Single(m => m.Name == "QuickImportImageSized").Invoke(null, new object[] { System.Drawing.Size.Empty, true });
 
 			Assert.Equal(existing.ObjectID, asset?.ObjectID);
+		}
+
+		[Fact]
+		public void DeletingAFileThatATextLinksListsTheTextFirst()
+		{
+			// "Dateien verwalten": the user selects a file that a text article links and clicks LÖSCHEN; the dialog lists the
+			// article, as it does for a picture in use, and the user cancels.
+			var file = Path.Combine(_folder, "Preisliste.pdf");
+			File.WriteAllText(file, "%PDF-1.4");
+			var asset = new WebFileAsset(_project);
+			WebFileAssetImportController.PerformFileOperation_Import(asset, new ZlpFileInfo(file), _project.AssetManager.GetRootAssetCategories(AssetType.File)[0]);
+			asset.Store();
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Home";
+			page.Store();
+			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true, Name = "Downloads" };
+			article.Values["Text"] = "Die <a href=\"oid://file/" + asset.ObjectID + "\">Preisliste</a>";
+			article.Store();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			int? listed = null;
+			using (var form = new AssetManagementFilesForm())
+			{
+				// The question comes up while the click runs, so another tick answers it.
+				var answer = new Timer { Interval = 300 };
+				answer.Tick += (s, e) =>
+				{
+					var asked = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != form);
+					if (asked is DeleteUsedElementForm used) listed = ((System.Data.DataTable)field(used, "_table"))?.Rows.Count;
+					asked?.Close();
+				};
+				var user = new Timer { Interval = 300 };
+				user.Tick += (s, e) =>
+				{
+					user.Dispose();
+					var grid = (DevExpress.XtraGrid.Views.Grid.GridView)field(form, "filesGridView");
+					grid.ClearSelection();
+					grid.SelectRow(0);
+					answer.Start();
+					((MySimpleButton)field(form, "buttonDelete")).PerformClick();
+					answer.Dispose();
+					form.Close();
+				};
+				form.Shown += (s, e) => user.Start();
+				showDialogAtMost(form, 30);
+			}
+
+			Assert.Equal(1, listed);
+			Assert.NotNull(_project.AssetManager.GetFileAssetByObjectID(asset.ObjectID));
+		}
+
+		/// <summary>
+		/// The picture browser as it opens with no main window (an earlier test's one is closed): each 200 ms while it shows, the user
+		/// gets it and the tick's number; when the user returns true, OK is clicked (the browser is closed if that does not).
+		/// </summary>
+		private static void whilePictureBrowserShows(Func<GenericImageSelectionForm, int, bool> user)
+		{
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			var ticks = 0;
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				var form = Application.OpenForms.OfType<GenericImageSelectionForm>().FirstOrDefault(f => f.Visible);
+				if (form == null || !user(form, ticks++)) return;
+				timer.Dispose();
+				((MySimpleButton)field(form, "buttonOK")).PerformClick();
+				if (form.Visible) form.Close();
+			};
+			timer.Start();
 		}
 
 		private static T ancestor<T>(Control control) where T : Control

@@ -10,6 +10,9 @@ using NorvoFen.Main.Assets.Files.Edit;
 using NorvoFen.Main.Assets.Files.Other;
 using NorvoFen.Main.Assets.Files.Usage;
 using NorvoFen.Main.Assets.Images.Other;
+using NorvoFen.Main.Main.LeftPageSection;
+using NorvoFen.Main.Main.RightAreaSection.Combined;
+using NorvoFen.Main.Project.Deletion;
 using NorvoFen.Main.Properties;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
@@ -167,20 +170,23 @@ namespace NorvoFen.Main.Assets.Files.Main
             if (assets.Length <= 0)
                 return;
 
-            var answer = MainHost.Instance.MessageBoxShow(new MyMessageBoxInformation
+            // As for pictures, the articles that link a file are listed before it goes; without
+            // any the dialog asks a plain yes or no.
+            using (var form = new DeleteUsedElementForm())
             {
-                Owner = this,
-                Text = assets.Length == 1
-                    ? Resources.Str_UIAssets_DoYouReallyWantToDeleteTheSelectedFile
-                    : Resources.Str_UIAssets_DoYouReallyWantToDeleteTheSelectedFiles,
-                Caption = RuntimeBaseConfiguration.ApplicationTitle,
-                Buttons = MessageBoxButtons.YesNo,
-                Icon = MessageBoxIcon.Question,
-                DefaultButton = MessageBoxDefaultButton.Button2
-            });
+                form.SetElement(assets);
+                var answer = form.ShowDialog(this);
+                if (answer == DialogResult.Retry)
+                {
+                    DialogResult = DialogResult.Cancel;
+                    Close();
+                    TreeGotoController.Goto(new SelectInfo { PageID = form.PageID, ID = form.ArticleID, Type = AreaNodeType.Article });
+                    return;
+                }
 
-            if (answer != DialogResult.Yes)
-                return;
+                if (answer != DialogResult.OK)
+                    return;
+            }
 
             foreach (var asset in assets)
             {
