@@ -29,10 +29,11 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
 		}
 
-		private WebProject makeProject(string name)
+		/// <summary>A new project made by the runtime in <paramref name="folders"/>' folder, loaded.</summary>
+		internal static WebProject MakeProject(IGlobalFolderEnvironment folders, string name)
 		{
 			var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
-				.CreateProject(new WebProjectCreateInformation2 { WebName = name, GlobalFolderEnvironment = this })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = name, GlobalFolderEnvironment = folders })
 				.ProjectFileOrFolderPath;
 			var project = new WebProject(new WebProjectContext());
 			project.Load(path);
@@ -42,7 +43,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		[Fact]
 		public void ImportPagesOnlyCreatesThePageTreeOnceWhenExistingPagesAreSkipped()
 		{
-			var project = makeProject("Bci");
+			var project = MakeProject(this, "Bci");
 			var doc = new XmlDocument();
 			doc.LoadXml("<articleGroup><pages><page ObjectID=\"shop\" Name=\"Shop\" FileName=\"shop\">" +
 			            "<page ObjectID=\"cart\" Name=\"Warenkorb\" FileName=\"cart\" /></page></pages></articleGroup>");
@@ -60,7 +61,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		[Fact]
 		public void BranchExportedAsAFolderComesBackWithItsPicturesAndALayoutWithoutLogoTakesNone()
 		{
-			var source = makeProject("Source");
+			var source = MakeProject(this, "Source");
 			var page = source.PageManager.FactorNewPage();
 			page.Name = "Team";
 			page.Store();
@@ -74,7 +75,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			BranchContentExportController.Export(export);
 			// A logo in the branch, as a project whose layout has one exports it.
 			File.WriteAllText(Path.Combine(export.GetDestinationFilePathIntelligent().Directory.FullName, "logo.png"), "logo");
-			var target = makeProject("Target");
+			var target = MakeProject(this, "Target");
 			var programVariant = FolderScopeController.ProductLayoutsFolder.CombineDirectory("Standard", "variants", "Standard");
 			var variantFiles = Directory.GetFiles(programVariant.FullName, "*", SearchOption.AllDirectories).Length;
 

@@ -72,7 +72,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 					}
 				}) { IsBackground = true }.Start();
 
-				var project = createProject("Links");
+				var project = BranchContentImportTests.MakeProject(this, "Links");
 				var page = addPage(project, "Home");
 				var article = new WebArticle(page) { Name = "Links", AreaName = "content" };
 				article.Values["text"] = "<a href=\"" + baseUrl + "ok\">fine</a> <a href=\"" + baseUrl + "gone\">gone</a>";
@@ -94,7 +94,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		[Fact]
 		public void LinksToADeletedAndAnInactivePageAreReportedAndALivePagesNot()
 		{
-			var project = createProject("Own");
+			var project = BranchContentImportTests.MakeProject(this, "Own");
 			var pages = new[] { "Home", "Ziel", "Ruhend", "Live" }.Select(name => addPage(project, name)).ToList();
 			var article = new WebArticle(pages[0]) { Name = "Links", AreaName = "content" };
 			article.Values["text"] = string.Concat(pages.Skip(1).Select(p => "<a href=\"oid://page/" + p.ObjectID + "\">" + p.Name + "</a> "));
@@ -110,16 +110,6 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				_reported.Select(r => r.Text + " " + r.Description));
 			Assert.All(_reported, r => Assert.Equal(article.ID, r.ArticleID));
 			project.Close();
-		}
-
-		private WebProject createProject(string name)
-		{
-			var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
-				.CreateProject(new WebProjectCreateInformation2 { WebName = name, GlobalFolderEnvironment = this })
-				.ProjectFileOrFolderPath;
-			var project = new WebProject(new WebProjectContext());
-			project.Load(path);
-			return project;
 		}
 
 		private static WebPage addPage(WebProject project, string name)

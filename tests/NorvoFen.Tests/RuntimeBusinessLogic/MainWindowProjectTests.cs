@@ -30,20 +30,10 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
 		}
 
-		private WebProject createAndOpen(string name)
-		{
-			var path = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
-				.CreateProject(new WebProjectCreateInformation2 { WebName = name, GlobalFolderEnvironment = this })
-				.ProjectFileOrFolderPath;
-			var project = new WebProject(new WebProjectContext());
-			project.Load(path);
-			return project;
-		}
-
 		[Fact]
 		public void InlineEditingModeSurvivesReopen()
 		{
-			var project = createAndOpen("Site");
+			var project = BranchContentImportTests.MakeProject(this, "Site");
 			var folder = project.BaseFolderPath;
 			Assert.Equal(MainWindowInlineEditingMode.Normal, new PreviewVisibilityHelper(project).Mode);
 
@@ -59,7 +49,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		[Fact]
 		public void CloudLockOfAnotherComputerBlocksUntilItIsLeftOver()
 		{
-			var project = createAndOpen("Cloud");
+			var project = BranchContentImportTests.MakeProject(this, "Cloud");
 			project.CloudManager.IsCloudMode = true;
 			var lockFile = project.BaseFolderPath.CombineFile(CloudManager.LockFileName).FullName;
 
