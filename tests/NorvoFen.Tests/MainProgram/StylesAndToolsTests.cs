@@ -358,6 +358,21 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheShippedLayoutsColourAndFontItemsOpenTheDesignersColourPickerAndFontList()
+		{
+			// As the host hands each item of the project's layout to the designer's resolver when the designer's grid shows it.
+			var editors = _project.GetLayout(true).Configuration.Items.ToDictionary(i => i.UniqueID, i =>
+			{
+				var args = new NorvoFen.RuntimeBusinessLogic.Layouts.Core.ResolveEditorTypeEventArgs(i);
+				NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.EditorTypeResolver.DoResolve(args);
+				return args.EditorType;
+			});
+
+			Assert.Equal(typeof(NorvoFen.Main.Layout.LayoutDesigner.ColorSelection.ProducerColorEditor), editors["color-background"]);
+			Assert.Equal(typeof(NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors.ProducerFontFamilyEditor), editors["font-family"]);
+		}
+
+		[Fact]
 		public void AColourGivenToADesignerCopyIsKeptWhenAnotherVariantIsChosen()
 		{
 			// The designer's working copy is a copy of the shipped variant ("+", "Rot"), given another colour.

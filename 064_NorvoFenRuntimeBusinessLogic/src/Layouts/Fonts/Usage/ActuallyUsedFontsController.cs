@@ -8,7 +8,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Usage
 
 	/// <summary>
 	/// The web fonts the project's pages use: the families of its variant's font items (items
-	/// whose editor is "FontFamily") that are not among the layout's preset fonts, which every
+	/// whose editor is "Zeta.FontFamilySelection") that are not among the layout's preset fonts, which every
 	/// browser has.
 	/// </summary>
 	public class ActuallyUsedFontsController
@@ -27,7 +27,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Layouts.Fonts.Usage
 			if (layout != null)
 			{
 				var variant = _project.GetVariant(true);
-				foreach (var item in layout.Configuration.Items.Where(i => string.Equals(i.EditorTypeName, @"FontFamily", StringComparison.OrdinalIgnoreCase)))
+				foreach (var item in layout.Configuration.Items.Where(i => string.Equals(i.EditorTypeName, @"Zeta.FontFamilySelection", StringComparison.OrdinalIgnoreCase)))
 				{
 					string value = null;
 					var family = variant != null && variant.Values.TryGetValue(item.UniqueID ?? string.Empty, out value) ? value : item.DefaultValue;
