@@ -31,7 +31,8 @@ namespace NorvoFen.Tests.MainProgram
 	/// Dialogs and their controls as a user meets them: a failed check keeps the add-page dialog open, the backup interval
 	/// takes the digits typed, the publish alert closes by itself, the error dialog shows its whole message and closes on OK,
 	/// the snapshot wizard's hint shows as text, the picture browser lists a picture made while it is open and hands back one of
-	/// the website's pictures from its imported pictures, deleting a file that a text links lists the text first.
+	/// the website's pictures from its imported pictures, deleting a file that a text links lists the text first, the update
+	/// message's "Was ist neu?" opens the new version's page.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
 	{
@@ -290,6 +291,30 @@ namespace NorvoFen.Tests.MainProgram
 				if (form.Visible) form.Close();
 			};
 			timer.Start();
+		}
+
+		[Fact]
+		public void WasIstNeuInTheUpdateMessageOpensTheNewVersionsPage()
+		{
+			// As Extras → "Auf Updates prüfen" tells of a newer version the backend offers; the user clicks "Was ist neu?".
+			var result = new NorvoFen.Main.CheckUpdate.UpdatePresentCheckResult { IsPresent = true, NewVersionNumber = "16.8.0.0", DownloadWebsiteUrl = "http://127.0.0.1:1/neu/" };
+			var message = typeof(MainHost).Assembly.GetType("NorvoFen.Main.Updating.Program.UpdateAvailableMessageBoxForm");
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.GetType() == message && f.Visible);
+				if (form == null) return;
+				Application.Idle -= idle;
+				var link = (LinkLabel)field(form, "websiteLinkLabel");
+				typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+				form.DialogResult = DialogResult.No;
+			};
+			Application.Idle += idle;
+
+			var opened = BuildPublishTests.OpenedByTheDesktop(() => message.GetMethod("ShowAsMessageBox").Invoke(null, new object[] { null, result }));
+
+			Assert.Equal("http://127.0.0.1:1/neu/", opened);
 		}
 
 		private static T ancestor<T>(Control control) where T : Control

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
+using NorvoFen.Main.AppHost;
 using NorvoFen.Main.CheckUpdate;
 using NorvoFen.RuntimeBase.Configuration;
 
@@ -60,6 +61,7 @@ internal sealed class UpdateAvailableMessageBoxForm : Form
 
     private void websiteLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-        Process.Start(new ProcessStartInfo(_downloadWebsiteUrl) { UseShellExecute = true });
+        // As the program opens its other web pages (under mono through xdg-open).
+        MainHost.Instance.ShellExecute(_downloadWebsiteUrl);
     }
 }
