@@ -35,7 +35,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.TimePlanning.General
 			var pages = _project.Querier.ExecuteTable(
 				@"SELECT [ID] FROM [Page] WHERE [ActiveBegin] IS NOT NULL OR [ActiveEnd] IS NOT NULL",
 				new Dictionary<string, object>());
-			foreach (var page in pages.Rows.Cast<DataRow>().Select(r => _project.PageManager.GetPageByID(Convert.ToInt32(r[0]))).Where(p => p != null))
+			foreach (var page in _project.PageManager.GetPagesWithIDs(pages.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray()))
 			{
 				result.Add(scheduled(page.ID, TimePlanningGeneralItemType.Page, page.Name, page.ActiveBegin, page.ActiveEnd == DateTime.MinValue ? DateTime.MaxValue : page.ActiveEnd, now));
 			}
