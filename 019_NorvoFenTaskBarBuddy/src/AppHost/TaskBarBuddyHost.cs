@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
@@ -719,7 +720,7 @@ public sealed partial class TaskBarBuddyHost : RuntimeAppBaseHost, IMessageBoxPr
         return GlobalPersistentStorage;
     }
 
-    private readonly Dictionary<string, AppCacheInfo> _appSettingsCache = new Dictionary<string, AppCacheInfo>();
+    private readonly ConcurrentDictionary<string, AppCacheInfo> _appSettingsCache = new ConcurrentDictionary<string, AppCacheInfo>();
 
     private bool externalValueRetriever(string key, out object value)
     {
@@ -780,8 +781,6 @@ public sealed partial class TaskBarBuddyHost : RuntimeAppBaseHost, IMessageBoxPr
             }
             catch (NullReferenceException)
             {
-                // somehow dictionary got cleared and is null again?
-                // just store nothing then
             }
         }
         value = info.Value;
