@@ -538,12 +538,12 @@ namespace NorvoFen.Main.Main.MainWindow.Core
         });
 
       // For a restart, ForcedApplicationExit is set before Close, so the closing logic knows this
-      // exit is forced. Application.Restart then starts a new instance.
+      // exit is forced. The new instance is started by MainHost.Restart's Application.Restart,
+      // whose exit closed this project.
       if (MainHost.Instance.IsRestarting)
       {
         MainHost.Instance.ForcedApplicationExit = true;
         Close();
-        System.Windows.Forms.Application.Restart();
       }
     }
 
