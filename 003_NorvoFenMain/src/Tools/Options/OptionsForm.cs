@@ -182,10 +182,11 @@ namespace NorvoFen.Main.Tools.Options
         {
             this.FillControlsToItem();
 
-            // Logging and skin changes are read at start-up only.
+            // Logging and skin changes are read at start-up only. The question is asked once this
+            // dialog has closed: a restart begun inside its modal loop leaves the main loop running.
             if (this.NeedAskRestart)
             {
-                MainFormLoggingHelper.AskRestart(this);
+                this.DialogCloseAction = MainFormLoggingHelper.AskRestart;
             }
         }
 
