@@ -15,6 +15,7 @@ using NorvoFen.ImageEditing.UI;
 using NorvoFen.ImageEditing.UI.Canvas;
 using NorvoFen.ImageEditing.UI.HeaderContainers;
 using NorvoFen.ImageEditing.UI.HeaderEditControls.Crop;
+using NorvoFen.ImageEditing.UI.HeaderEditControls.FocusPoint;
 using NorvoFen.ImageEditing.UI.HeaderEditControls.Rotate;
 using NorvoFen.ExtendedControls.Core.Specialized.TextTabs.Button;
 using NorvoFen.ImageEditing.UI.UIImageOperations;
@@ -79,6 +80,30 @@ namespace NorvoFen.Tests.ImagingUI
                     buttons[Enumerable.Range(0, rotate.ElementCount).First(i => ((RotateImageOperation.RotateInfo)rotate.GetElementAt(i).Tag).Degrees == 90)].Checked = true;
                     for (var until = DateTime.Now.AddSeconds(10); canvas.GetWorkingCopyImage().Width != 80 && DateTime.Now < until; Thread.Sleep(10)) Application.DoEvents();
                     Assert.Equal(new Size(80, 120), canvas.GetWorkingCopyImage().Size);
+                }
+            });
+        }
+
+        [Fact]
+        public void FocusPointTabOpensAndStoresThePoint()
+        {
+            OnThisThreadsLoop(() =>
+            {
+                using (var original = Pattern(120, 80))
+                using (var form = new Form { Size = new Size(800, 600) })
+                {
+                    var (header, container, canvas, controller) = ShowEditor(form, original, new UIControlsControllerParameters { AllowResize = true });
+
+                    // The user picks the focus point tab (its strip read its start point from the resources and threw), then applies.
+                    SelectTab<FocusPointImageOperation>(header);
+                    var focusPoint = container.Controls.OfType<FocusPointHeaderEditControl>().Single();
+                    Assert.Equal(new PointF(50, 50), focusPoint.Controls.OfType<FocusPointHeaderSizeInputControl>().Single().EnteredFocusPoint);
+                    controller.ApplyEditing();
+                    Pump();
+
+                    var stored = controller.StoreController.FindInformation(typeof(FocusPointImageOperation));
+                    Assert.NotNull(stored);
+                    Assert.Equal(new PointF(50, 50), FocusPointImageOperation.ReadInMemoryFocusPointPercentage(stored));
                 }
             });
         }
