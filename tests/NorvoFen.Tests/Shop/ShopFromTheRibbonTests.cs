@@ -613,6 +613,26 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void TheSecondArticleDroppedOnTheUpperHalfOfTheFirstComesFirst()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			var category = new ShopCategoryInListController(ctx).GetRootCategories().Single().Id;
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				// What the grid's drop hands on: row 1 dropped on row 0 with the insert type Before.
+				var articles = (CoreArticlesControl)field(form, "articlesControl");
+				typeof(CoreArticlesControl).GetMethod("moveRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(articles, new object[] { 1, 0, true });
+				form.Close();
+			}
+
+			Assert.Equal(new[] { "A-2", "A-1" }, new ShopArticleInListController(ctx).GetArticlesInCategory(category).Select(a => a.Number));
+		}
+
+		[Fact]
 		public void TheHoverIconOfTheChosenCategoryOpensThatCategorysMenu()
 		{
 			fill();

@@ -109,9 +109,9 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main
         /// </summary>
         private void moveRow(int sourceRow, int targetRow, bool before)
         {
-            // Dropping a row onto itself, or onto the row just above it, leaves the order
-            // unchanged, so nothing is stored.
-            if (sourceRow == targetRow || sourceRow == targetRow + 1)
+            // Dropping a row onto itself, after the row just above it or before the row just
+            // below it leaves the order unchanged, so nothing is stored.
+            if (sourceRow == targetRow || sourceRow == targetRow + (before ? -1 : 1))
                 return;
 
             var vmTarget = (IOrderPositionFloat)articlesGridView.GetRow(targetRow);
