@@ -633,6 +633,31 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void AnotherArticleForTheWidgetIsPickedFromTheCategoryOfTheArticleItShows()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			var tea = new ShopCategoryModel().Initialize(ctx, 0);
+			tea.Name = "Tee";
+			new ShopCategoryController(ctx).Store(tea);
+			var green = new ShopArticleModel().Initialize(ctx, null);
+			green.GetLanguage("de", ctx).Name = "Grüner Tee";
+			new ShopArticleController(ctx).Store(green);
+			new ShopArticleController(ctx).SetCategoriesForArticle(green, new[] { tea });
+
+			// "Anderer Artikel" of the shop article widget: the dialog in select mode, given the article the widget shows.
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(green, true);
+				form.Show();
+				Application.DoEvents();
+				Assert.Equal("Tee", ((CoreCategoriesControl)field(form, "categoriesControl")).SelectedCategory?.Name);
+				Assert.Equal(green.Id, form.GetSelectedArticleId());
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void TheHoverIconOfTheChosenCategoryOpensThatCategorysMenu()
 		{
 			fill();

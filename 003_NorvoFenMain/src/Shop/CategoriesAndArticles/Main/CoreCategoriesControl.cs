@@ -166,16 +166,18 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main {
         }
         private void selectNodeByContent(ShopCategoryModel categoryToSelect, bool selectFirstNodeIfNone) {
             if(categoryToSelect != null && categoriesTreeList.Nodes.Any()) {
+                bool found = false;
                 categoriesTreeList.Traverse((info) => {
                     if(IsFilterNode(info.Node))
                         return;
                     ShopCategoryViewViewModel model = (ShopCategoryViewViewModel)categoriesTreeList.GetDataRecordByNode(info.Node);
                     if(model.Model.Id == categoryToSelect.Id.GetValueOrDefault()) {
                         info.Node.Selected = true;
+                        found = true;
                         info.TreeTraversalContinueType = ExtendedTreeTraversalContinueType.GoingToStopImmediately;
                     }
                 });
-                if(selectFirstNodeIfNone) {
+                if(selectFirstNodeIfNone && !found) {
                     categoriesTreeList.Nodes[1].Selected = true;
                 }
             }
