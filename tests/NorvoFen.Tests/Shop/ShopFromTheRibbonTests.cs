@@ -613,6 +613,51 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void TheSecondArticleDroppedOnTheUpperHalfOfTheFirstComesFirst()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			var category = new ShopCategoryInListController(ctx).GetRootCategories().Single().Id;
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				// What the grid's drop hands on: row 1 dropped on row 0 with the insert type Before.
+				var articles = (CoreArticlesControl)field(form, "articlesControl");
+				typeof(CoreArticlesControl).GetMethod("moveRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(articles, new object[] { 1, 0, true });
+				form.Close();
+			}
+
+			Assert.Equal(new[] { "A-2", "A-1" }, new ShopArticleInListController(ctx).GetArticlesInCategory(category).Select(a => a.Number));
+		}
+
+		[Fact]
+		public void AnotherArticleForTheWidgetIsPickedFromTheCategoryOfTheArticleItShows()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			var tea = new ShopCategoryModel().Initialize(ctx, 0);
+			tea.Name = "Tee";
+			new ShopCategoryController(ctx).Store(tea);
+			var green = new ShopArticleModel().Initialize(ctx, null);
+			green.GetLanguage("de", ctx).Name = "Grüner Tee";
+			new ShopArticleController(ctx).Store(green);
+			new ShopArticleController(ctx).SetCategoriesForArticle(green, new[] { tea });
+
+			// "Anderer Artikel" of the shop article widget: the dialog in select mode, given the article the widget shows.
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(green, true);
+				form.Show();
+				Application.DoEvents();
+				Assert.Equal("Tee", ((CoreCategoriesControl)field(form, "categoriesControl")).SelectedCategory?.Name);
+				Assert.Equal(green.Id, form.GetSelectedArticleId());
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void TheHoverIconOfTheChosenCategoryOpensThatCategorysMenu()
 		{
 			fill();
