@@ -226,6 +226,34 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void APictureTurnedTwiceInBilderVerwaltenStandsOnItsHead()
+		{
+			// As Bilder verwalten → Drehen +90° clicked twice on an imported 40×30 picture: each turn replays the stored turns on
+			// the untouched original, so the second gives it turned 180°.
+			var helper = typeof(GenericImageSelectionForm).Assembly.GetType("NorvoFen.Main.Assets.Images.Other.AssetManagementImagesUIHelper");
+			var file = Path.Combine(Path.GetTempPath(), "turm-" + Guid.NewGuid().ToString("N") + ".png");
+			using (var picture = new System.Drawing.Bitmap(40, 30))
+			{
+				for (var x = 0; x < 40; x++) for (var y = 0; y < 30; y++) picture.SetPixel(x, y, System.Drawing.Color.FromArgb(255, x * 6, y * 8, 0));
+				picture.Save(file);
+			}
+			var asset = (WebImageAsset)helper.GetMethods().Single(m => m.Name == "QuickImportImageNew" && m.GetParameters()[0].ParameterType == typeof(ZlpFileInfo)).Invoke(null, new object[] { new ZlpFileInfo(file), null });
+			var editing = helper.Assembly.GetType("NorvoFen.Main.Assets.Images.Other.AssetManagementImagesUIEditingController");
+			var clockwise = Activator.CreateInstance(helper.Assembly.GetType("NorvoFen.Main.Assets.Images.Other.ImageAssetEditParameters"));
+			clockwise.GetType().GetProperty("Clockwise").SetValue(clockwise, true);
+			for (var i = 0; i < 2; i++) editing.GetMethod("RotateImage").Invoke(null, new[] { asset, clockwise });
+
+			using (var original = new System.Drawing.Bitmap(file))
+			using (var turned = new System.Drawing.Bitmap(asset.GetFilePath(ImageFileVersion.WorkingCopy)))
+			{
+				Assert.Equal(original.Size, turned.Size);
+				Assert.Equal(original.GetPixel(39, 29), turned.GetPixel(0, 0));
+				Assert.Equal(original.GetPixel(0, 0), turned.GetPixel(39, 29));
+			}
+			File.Delete(file);
+		}
+
+		[Fact]
 		public void DeletingAFileThatATextLinksListsTheTextFirst()
 		{
 			// "Dateien verwalten": the user selects a file that a text article links and clicks LÖSCHEN; the dialog lists the

@@ -96,6 +96,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base
 				var targetName = GetTargetFileName(_pendingSourceFile);
 				_pendingSourceFile.CopyTo(folder.CombineFile(targetName), true);
 				FileName = ZlpPathHelper.Combine(folderRelative, targetName);
+				OnFileStored(_pendingSourceFile);
 				_pendingSourceFile = null;
 
 				if (oldFile != null && !string.Equals(oldFile.FullName, StoredFile.FullName, StringComparison.OrdinalIgnoreCase))
@@ -141,6 +142,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base
 			}
 		}
 
+		/// <summary>Called by <see cref="Store()"/> when it has copied <paramref name="sourceFile"/> into the project as the asset's file.</summary>
+		protected virtual void OnFileStored(ZlpFileInfo sourceFile)
+		{
+		}
+
 		/// <summary>The values of the columns that only some kinds of assets use.</summary>
 		protected virtual void AddStoreParameters(IDictionary<string, object> parameters)
 		{
@@ -150,7 +156,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base
 		}
 
 		/// <summary>Removes the row and the asset's file from the project.</summary>
-		public void Delete()
+		public virtual void Delete()
 		{
 			if (ID <= 0)
 			{

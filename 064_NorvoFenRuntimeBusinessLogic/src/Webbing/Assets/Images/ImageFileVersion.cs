@@ -1,8 +1,9 @@
 namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 {
 	// The versions (sizes, working copies) of an image asset that the callers ask for, under the
-	// names of the program's generations. A project keeps one file per image asset, the copy of the
-	// imported file, and every version reads that file.
+	// names of the program's generations. A project keeps two files per image asset: the working copy
+	// that edits write, which every version reads, and the untouched original, which the original
+	// versions (Original, OriginalImage, Source and ImageFileVersion3's Original, assetOriginal) read.
 
 	public enum ImageFileVersion
 	{

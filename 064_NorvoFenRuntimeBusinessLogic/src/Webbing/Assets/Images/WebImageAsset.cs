@@ -13,8 +13,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 
 	/// <summary>
 	/// An image kept in a project: the imported file is copied into the project's
-	/// <see cref="FolderRelative"/> folder under a name of its own. Every version that callers ask
-	/// for (<see cref="ImageFileVersion"/> ...) is read from that one file.
+	/// <see cref="FolderRelative"/> folder under a name of its own, the working copy that edits write. The original
+	/// versions (<see cref="OriginalVersions"/>) read an untouched copy of it in the Originals folder beside it, made
+	/// before an edit first asks for the original; every other version reads the working copy.
 	/// </summary>
 	public abstract class WebImageAssetBase : WebAsset
 	{
@@ -24,6 +25,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 			: base(webProject, AssetType.Image)
 		{
 		}
+
+		/// <summary>The versions that the editor replays the stored transformations on, and that show the image as it was imported.</summary>
+		private static readonly Enum[] OriginalVersions = { ImageFileVersion.Original, ImageFileVersion.OriginalImage, ImageFileVersion.Source, ImageFileVersion3.Original, ImageFileVersion3.assetOriginal };
 
 		public bool IsSvgImage => string.Equals(Path.GetExtension(FileName), @".svg", StringComparison.OrdinalIgnoreCase);
 
@@ -37,13 +41,33 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 			return Guid.NewGuid().ToString(@"N") + sourceFile.Extension.ToLowerInvariant();
 		}
 
-		/// <summary>The image's file in the project (for every version); null before it has one.</summary>
-		public string GetFilePath(Enum version = null)
+		/// <summary>The untouched original beside the working copy: its name in the Originals folder; null before the image has a file.</summary>
+		internal ZlpFileInfo OriginalFile => StoredFile?.Directory.CombineDirectory(@"Originals").CombineFile(StoredFile.Name);
+
+		/// <summary>The file of the version: the original (made from the working copy when there is none yet) or the working copy.</summary>
+		private ZlpFileInfo getFile(Enum version)
 		{
-			return StoredFile?.FullName;
+			if (StoredFile == null || Array.IndexOf(OriginalVersions, version) < 0)
+			{
+				return StoredFile;
+			}
+
+			if (!OriginalFile.Exists && StoredFile.Exists)
+			{
+				OriginalFile.Directory.CheckCreate();
+				StoredFile.CopyTo(OriginalFile);
+			}
+
+			return OriginalFile;
 		}
 
-		/// <summary>The name (without folder) of the image's file in the project (for every version); null before it has one.</summary>
+		/// <summary>The file of the version in the project; null before the image has one.</summary>
+		public string GetFilePath(Enum version = null)
+		{
+			return getFile(version)?.FullName;
+		}
+
+		/// <summary>The name (without folder) of the image's file in the project (the same for every version); null before it has one.</summary>
 		public string GetFileName(Enum version = null)
 		{
 			return string.IsNullOrEmpty(FileName) ? null : Path.GetFileName(FileName);
@@ -51,17 +75,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 
 		public bool DoesFileExist(Enum version)
 		{
-			return StoredFile?.Exists ?? false;
+			return getFile(version)?.Exists ?? false;
 		}
 
 		public long GetFileSize(Enum version)
 		{
-			return DoesFileExist(version) ? StoredFile.Length : 0;
+			return DoesFileExist(version) ? getFile(version).Length : 0;
 		}
 
 		public DateTime GetFileChangeDate(Enum version)
 		{
-			return DoesFileExist(version) ? StoredFile.LastWriteTime : DateTime.MinValue;
+			return DoesFileExist(version) ? getFile(version).LastWriteTime : DateTime.MinValue;
 		}
 
 		/// <summary>The image loaded from its file (a copy, so that the file stays free); null without one.</summary>
@@ -72,10 +96,29 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 				return null;
 			}
 
-			using (var image = Image.FromFile(StoredFile.FullName))
+			using (var image = Image.FromFile(getFile(version).FullName))
 			{
 				return new Bitmap(image);
 			}
+		}
+
+		/// <summary>A copy of another image's file (from this or another project) gets a copy of that image's original too.</summary>
+		protected override void OnFileStored(ZlpFileInfo sourceFile)
+		{
+			var sourceOriginalFile = sourceFile.Directory.CombineDirectory(@"Originals").CombineFile(sourceFile.Name);
+			if (sourceOriginalFile.Exists)
+			{
+				OriginalFile.Directory.CheckCreate();
+				sourceOriginalFile.CopyTo(OriginalFile, true);
+			}
+		}
+
+		/// <summary>Removes the row, the image's file and its original from the project.</summary>
+		public override void Delete()
+		{
+			var originalFile = OriginalFile;
+			base.Delete();
+			originalFile?.SafeDelete();
 		}
 
 		/// <summary>

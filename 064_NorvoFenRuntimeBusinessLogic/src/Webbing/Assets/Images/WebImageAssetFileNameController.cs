@@ -43,14 +43,20 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 
 		/// <summary>
 		/// Puts an edited image file in place of the image's file in the project. With
-		/// <paramref name="store"/> the asset is stored (and the file copied) at once.
+		/// <paramref name="store"/> the asset is stored (and the file copied) at once, and its untouched
+		/// original goes under the new file's name.
 		/// </summary>
 		public static void ReplaceWorkingCopyWithNewFile(WebImageAsset asset, string newFilePath, bool store)
 		{
+			var originalFile = asset.OriginalFile;
 			asset.SetSourceFile(new ZlpFileInfo(newFilePath));
 			if (store)
 			{
 				asset.Store();
+				if (originalFile != null && originalFile.Exists)
+				{
+					originalFile.MoveTo(asset.OriginalFile, true);
+				}
 			}
 		}
 	}
