@@ -31,7 +31,7 @@ namespace NorvoFen.Tests.MainProgram
 	/// Dialogs and their controls as a user meets them: a failed check keeps the add-page dialog open, the backup interval
 	/// takes the digits typed, the publish alert closes by itself, the error dialog shows its whole message and closes on OK,
 	/// the snapshot wizard's hint shows as text, the picture browser lists a picture made while it is open and hands back one of
-	/// the website's pictures from its imported pictures, deleting a file that a text links lists the text first, the update
+	/// the website's pictures from its imported pictures, a picture turned twice in Bilder verwalten stands on its head, deleting a file that a text links lists the text first, the update
 	/// message's "Was ist neu?" opens the new version's page.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
