@@ -5,7 +5,8 @@ namespace NorvoFen.RuntimeGui.MiscTools
 
 	/// <summary>
 	/// An enum value as a combo box item: the box shows the value's [Description] (or its name),
-	/// <see cref="Value"/> gives the value back.
+	/// <see cref="Value"/> gives the value back. It equals an item of the same value and the value itself,
+	/// so a combo box's SelectedItem set to the value selects its item.
 	/// </summary>
 	public class DescriptionEnabledEnumInComboBox
 	{
@@ -23,7 +24,7 @@ namespace NorvoFen.RuntimeGui.MiscTools
 
 		public override bool Equals(object obj)
 		{
-			return obj is DescriptionEnabledEnumInComboBox other && Equals(Value, other.Value);
+			return obj is DescriptionEnabledEnumInComboBox other ? Equals(Value, other.Value) : obj is Enum && Equals(Value, obj);
 		}
 
 		public override int GetHashCode()

@@ -53,5 +53,40 @@ namespace NorvoFen.Tests.MainProgram
 
 			Assert.False(failed);
 		}
+
+		[Fact]
+		public void AdvancedFtpsPageTestsTheServerWithTheStoredSecurity()
+		{
+			// FTP with SSL on the local server (explicit TLS, its self-signed certificate ignored), as the pages before filled it in.
+			var server = new WebPublishingServer(_project)
+			{
+				WebPublishingProtocol = WebPublishingProtocolType.FtpOverSsl, ServerName = LocalServers.Host, Port = LocalServers.FtpPort,
+				ServerFolder = LocalServers.HomeFolder, UserName = LocalServers.UserName, Password = LocalServers.Password
+			};
+			server.TlsSettings.IgnoreCertificateErrors = true;
+			var page = new WSPConnectionDetailsAdvancedFTPPage2 { PublishingServer = server };
+			bool? failed = null;
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				var dialog = Application.OpenForms.OfType<TestConnectionForm>().FirstOrDefault(f => f.Visible);
+				if (dialog == null || ((BackgroundWorker)field(dialog, "testingBackgroundWorker")).IsBusy) return;
+				Application.Idle -= idle;
+				failed = dialog.TestFailed;
+				dialog.Close();
+			};
+			Application.Idle += idle;
+
+			using (new LocalServers())
+			using (var form = new WizardForm())
+			{
+				form.Controls.Add(page);
+				page.Initialize();
+				form.Show();
+				((MySimpleButton)field(page, "buttonTestConnection")).PerformClick();
+			}
+
+			Assert.False(failed);
+		}
 	}
 }
