@@ -10,6 +10,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 	using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
+	using SyvaZa.Runtime.Configuration;
 	using SyvaZa.Runtime.Main;
 	using SyvaZa.Runtime.Protocols.Base;
 	using SyvaZa.Runtime.Protocols.FileProtocol;
@@ -76,7 +77,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 						UserName = server.UserName,
 						Password = server.Password,
 						Proxy = _proxy,
-						SftpSshSettings = server.SftpSshSettings
+						SftpSshSettings = server.SftpSshSettings,
+						SshPrivateKey = server.SftpSshSettings.UseCertificate() ? new FenneTraPrivateKey(server.SftpSshSettings.GetCertificate(), server.SftpSshSettings.KeyFilePassphrase) : null
 					});
 					return engine;
 				}

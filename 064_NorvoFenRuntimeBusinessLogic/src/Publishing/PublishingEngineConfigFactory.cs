@@ -6,6 +6,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 	using NorvoFen.RuntimeBase.Configuration;
 	using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
+	using SyvaZa.Runtime.Configuration;
 	using SyvaZa.Runtime.Main;
 	using SyvaZa.Runtime.Protocols.Base;
 	using SyvaZa.Runtime.Protocols.ExternalProtocol;
@@ -79,6 +80,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 						MaxUploadSpeed = server.MaxTransferRate,
 						Proxy = server.PublishingProxy,
 						SftpSshSettings = server.SftpSshSettings,
+						SshPrivateKey = server.SftpSshSettings.UseCertificate() ? new FenneTraPrivateKey(server.SftpSshSettings.GetCertificate(), server.SftpSshSettings.KeyFilePassphrase) : null,
 						DisableSftp4 = server.DisableSftp4,
 						EnableRedundantCreateTimeWorkaround = server.EnableRedundantCreateTimeWorkaround
 					};

@@ -114,5 +114,28 @@ namespace NorvoFen.Tests.Scheduler
 				Directory.Delete(Path.GetDirectoryName(sent), true);
 			}
 		}
+
+		[Fact]
+		public void PublishLogsInToTheSftpServerWithTheServersKeyFile()
+		{
+			using (var site = new SchedulerProject())
+			{
+				// The server's key file signs the login; the stored password is not the user's.
+				var folder = LocalServers.HomeFolder + "/scheduler-" + Guid.NewGuid().ToString("N");
+				var server = new WebPublishingServer
+				{
+					Protocol = WebPublishingProtocolType.Sftp, ServerName = LocalServers.Host, Port = LocalServers.SftpPort,
+					UserName = LocalServers.UserName, Password = "wrong-password", ServerFolder = folder
+				};
+				server.SftpSshSettings.KeyFilePath = LocalServers.ClientKeyFilePath;
+				SchedulerJobTests.setServer(site, server);
+
+				SchedulerJobTests.build(site, false);
+				SchedulerJobTests.publish(site, false);
+
+				Assert.Contains("Hello <b>world</b>", File.ReadAllText(Path.Combine(folder, "index.html")));
+				Directory.Delete(folder, true);
+			}
+		}
 	}
 }
