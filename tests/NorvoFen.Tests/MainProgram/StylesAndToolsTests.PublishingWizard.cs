@@ -55,6 +55,41 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void AdvancedSftpPageTestsTheServerWithTheKeyFile()
+		{
+			// The page before chose the key file instead of the password.
+			var server = new WebPublishingServer(_project)
+			{
+				WebPublishingProtocol = WebPublishingProtocolType.Sftp, ServerName = LocalServers.Host, Port = LocalServers.SftpPort,
+				ServerFolder = LocalServers.HomeFolder, UserName = LocalServers.UserName, Password = "wrong-password"
+			};
+			server.SftpSshSettings.KeyFilePath = LocalServers.ClientKeyFilePath;
+			var page = new WSPConnectionDetailsAdvancedSFTPPage2 { PublishingServer = server };
+			bool? failed = null;
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				var dialog = Application.OpenForms.OfType<TestConnectionForm>().FirstOrDefault(f => f.Visible);
+				if (dialog == null || ((BackgroundWorker)field(dialog, "testingBackgroundWorker")).IsBusy) return;
+				Application.Idle -= idle;
+				failed = dialog.TestFailed;
+				dialog.Close();
+			};
+			Application.Idle += idle;
+
+			using (new LocalServers())
+			using (var form = new WizardForm())
+			{
+				form.Controls.Add(page);
+				page.Initialize();
+				form.Show();
+				((MySimpleButton)field(page, "buttonTestFtpConnection")).PerformClick();
+			}
+
+			Assert.False(failed);
+		}
+
+		[Fact]
 		public void AdvancedFtpsPageTestsTheServerWithTheStoredSecurity()
 		{
 			// FTP with SSL on the local server (explicit TLS, its self-signed certificate ignored), as the pages before filled it in.

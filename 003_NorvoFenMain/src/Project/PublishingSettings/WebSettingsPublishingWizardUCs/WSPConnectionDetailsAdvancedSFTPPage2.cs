@@ -102,6 +102,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 				server.ServerFolder = this.PublishingServer.ServerFolder;
 				server.UserName = this.PublishingServer.UserName;
 				server.Password = this.PublishingServer.Password;
+				server.SftpSshSettings = this.PublishingServer.SftpSshSettings;
 				// The cast assumes the hosting form implements IWwwAddressHolder; any other host
 				// throws InvalidCastException.
 				p.Initialize(server, (IWwwAddressHolder)this.FindForm());
