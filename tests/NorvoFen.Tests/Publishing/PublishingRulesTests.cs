@@ -238,6 +238,30 @@ namespace NorvoFen.Tests.Publishing
         }
 
         [Fact]
+        public void Sftp_folder_chooser_lists_the_folders_of_the_login_folder()
+        {
+            // The publishing wizard's folder chooser opens with the folders of the login folder (path "").
+            var remoteRoot = newRemoteRoot();
+            Directory.CreateDirectory(remoteRoot);
+            var engine = new NorvoFen.RuntimeBusinessLogic.Publishing.PublishingEngineConfigFactory(new WebPublishingServer
+            {
+                WebPublishingProtocol = WebPublishingProtocolType.Sftp, ServerName = LocalServers.Host, Port = LocalServers.SftpPort,
+                UserName = LocalServers.UserName, Password = LocalServers.Password
+            }, null).GetConfiguredPublishingEngine();
+            engine.Open(new OpenInformation());
+            try
+            {
+                var result = engine.BrowseFolderChildFolders(new BrowseFolderChildFoldersInformation { RemoteFolderPath = string.Empty });
+                Assert.Contains(Path.GetFileName(remoteRoot), result.Folders.Select(f => f.FolderName));
+            }
+            finally
+            {
+                engine.Close(new CloseInformation());
+                Directory.Delete(remoteRoot, true);
+            }
+        }
+
+        [Fact]
         public void Sftp_connection_test_on_the_ftp_servers_port_ends_when_cancelled()
         {
             var test = new ConnectionTestController(null, new WebPublishingServer

@@ -465,7 +465,8 @@ namespace Rebex.Net
         protected override IEnumerable<FileSystemItem> ListFolder(string remoteFolderPath)
         {
             var result = new List<FileSystemItem>();
-            foreach (var entry in call(() => connected.ListDirectory(remoteFolderPath).ToList()))
+            // An empty path is the login folder, as for FTP; SSH.NET names it ".".
+            foreach (var entry in call(() => connected.ListDirectory(remoteFolderPath.Length == 0 ? "." : remoteFolderPath).ToList()))
             {
                 if (entry.Name == "." || entry.Name == "..")
                     continue;
@@ -483,7 +484,7 @@ namespace Rebex.Net
             return result;
         }
 
-        protected override bool IsRemoteFolder(string remotePath) => DirectoryExists(remotePath);
+        protected override bool IsRemoteFolder(string remotePath) => DirectoryExists(remotePath.Length == 0 ? "." : remotePath);
 
         protected override bool IsRemoteFile(string remotePath) => FileExists(remotePath);
 
