@@ -633,6 +633,32 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void TheFirstArticleDroppedBetweenTheSecondAndTheThirdGetsAPlaceOfItsOwnBetweenThem()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			var category = new ShopCategoryController(ctx).GetRootCategories().Single();
+			var third = new ShopArticleModel().Initialize(ctx, null);
+			third.Number = "A-3";
+			new ShopArticleController(ctx).Store(third);
+			new ShopArticleController(ctx).SetCategoriesForArticle(third, new[] { category });
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				// Row 0 dropped on the lower half of row 1: between.
+				var articles = (CoreArticlesControl)field(form, "articlesControl");
+				typeof(CoreArticlesControl).GetMethod("moveRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(articles, new object[] { 0, 1, false });
+				form.Close();
+			}
+
+			var stored = new ShopArticleInListController(ctx).GetArticlesInCategory(category.Id.Value).ToList();
+			Assert.Equal(new[] { "A-2", "A-1", "A-3" }, stored.Select(a => a.Number));
+			Assert.Equal(3, stored.Select(a => a.OrderPosition).Distinct().Count());
+		}
+
+		[Fact]
 		public void AnotherArticleForTheWidgetIsPickedFromTheCategoryOfTheArticleItShows()
 		{
 			fill();

@@ -247,7 +247,7 @@ namespace NorvoFen.Tests.Shop
 			var inList = new ShopArticleInListController(ctx);
 			Assert.Equal(new[] { "First", "Second" }, inList.GetArticlesInCategory(a.Id.Value).Select(x => x.Name));
 			Assert.Equal(new[] { "First" }, inList.GetArticlesInCategory(b.Id.Value).Select(x => x.Name));
-			Assert.Equal(2, new ShopArticlesCategoriesController(ctx).GetHighestArticleOrderPositionInCategory(b));
+			Assert.Equal(2 * ShopArticlesCategoriesController.OrderPositionStep, new ShopArticlesCategoriesController(ctx).GetHighestArticleOrderPositionInCategory(b));
 			Assert.Equal(new[] { "A", "C" }, articles.GetCategoriesForArticle(second.Id.Value).Select(x => x.Name));
 		}
 

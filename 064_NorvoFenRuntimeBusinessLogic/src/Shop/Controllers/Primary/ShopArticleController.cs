@@ -228,7 +228,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 				foreach (var categoryId in categoryIds)
 				{
 					db.Execute(@"INSERT OR IGNORE INTO [ShopArticlesCategories] ([ArticleId], [CategoryId], [OrderPosition])
-						SELECT @p0, @p1, IFNULL(MAX([OrderPosition]), 0) + 1 FROM [ShopArticlesCategories] WHERE [CategoryId]=@p1", articleId, categoryId);
+						SELECT @p0, @p1, IFNULL(MAX([OrderPosition]), 0) + @p2 FROM [ShopArticlesCategories] WHERE [CategoryId]=@p1", articleId, categoryId, ShopArticlesCategoriesController.OrderPositionStep);
 				}
 				db.SetDirty(@"ShopArticlesCategories");
 			}
@@ -243,7 +243,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 				db.Execute(@"DELETE FROM [ShopArticlesCategories] WHERE [CategoryId]=@p0", categoryId);
 				for (var i = 0; i < articleIds.Length; i++)
 				{
-					db.Execute(@"INSERT INTO [ShopArticlesCategories] ([ArticleId], [CategoryId], [OrderPosition]) VALUES (@p0, @p1, @p2)", articleIds[i], categoryId, i + 1);
+					db.Execute(@"INSERT INTO [ShopArticlesCategories] ([ArticleId], [CategoryId], [OrderPosition]) VALUES (@p0, @p1, @p2)", articleIds[i], categoryId, (i + 1) * ShopArticlesCategoriesController.OrderPositionStep);
 				}
 				db.SetDirty(@"ShopArticlesCategories");
 			}

@@ -7,6 +7,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary
 
 	public class ShopArticlesCategoriesController
 	{
+		/// <summary>The step between stored positions: a category's articles grid reads 250000 as 2.5 and stores a drop between two neighbours halfway.</summary>
+		public const int OrderPositionStep = 100000;
+
 		private readonly ShopContext _context;
 
 		public ShopArticlesCategoriesController(ShopContext context)
