@@ -659,6 +659,41 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void AnArticleDroppedBetweenTheLastAndANewArticleGetsAPlaceOfItsOwnBetweenThem()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				// "Neuer Artikel" A-3, then row 0 dropped on the lower half of row 1: between.
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					var edit = Application.OpenForms.OfType<ShopArticleEditForm>().FirstOrDefault(f => f.Visible);
+					if (edit == null) return;
+					Application.Idle -= idle;
+					((Control)field(field(edit, "editControl"), "articleNumberTextBox")).Text = "A-3";
+					((Control)field(field(edit, "editControl"), "nameTextBox")).Text = "Dritter";
+					Application.DoEvents();
+					var ok = (MySimpleButton)field(edit, "CmdOK");
+					if (ok.Enabled) ok.PerformClick(); else edit.DialogResult = DialogResult.Cancel;
+				};
+				Application.Idle += idle;
+				var articles = (CoreArticlesControl)field(form, "articlesControl");
+				articles.PerformNewArticle();
+				typeof(CoreArticlesControl).GetMethod("moveRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(articles, new object[] { 0, 1, false });
+				form.Close();
+			}
+
+			var stored = new ShopArticleInListController(ctx).GetArticlesInCategory(new ShopCategoryInListController(ctx).GetRootCategories().Single().Id).ToList();
+			Assert.Equal(new[] { "A-2", "A-1", "A-3" }, stored.Select(a => a.Number));
+			Assert.Equal(3, stored.Select(a => a.OrderPosition).Distinct().Count());
+		}
+
+		[Fact]
 		public void AnotherArticleForTheWidgetIsPickedFromTheCategoryOfTheArticleItShows()
 		{
 			fill();

@@ -511,7 +511,7 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main
                 var acCtc = new ShopArticlesCategoriesController(shopContext);
 
                 // The highest position is read before the dialog opens, so the new article goes to
-                // the end. Example: a highest position of 5 gives 6.
+                // the end. Example: a highest position of 500000 gives 600000 (the grid shows 5 and 6).
                 int highestOrderPosition = acCtc.GetHighestArticleOrderPositionInCategory(cat);
 
                 ShopArticleModel article = new ShopArticleModel().Initialize(shopContext, null);
@@ -523,7 +523,7 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main
 
                     ShopStoreHelper.ProtectStore(() => ac.Store(article));
 
-                    int newOrderPosition = highestOrderPosition + 1;
+                    int newOrderPosition = highestOrderPosition + ShopArticlesCategoriesController.OrderPositionStep;
 
                     // If storing the article created no link to the category, a new link is built
                     // here, and the position is then set.
