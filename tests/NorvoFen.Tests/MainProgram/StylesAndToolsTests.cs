@@ -603,6 +603,35 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void GoingToAPageBelowAClosedPagePointsAtItsRow()
+		{
+			// "Team" below "Firma", which stands after the start page, so the tree has not opened it.
+			var pages = new[] { "Start", "Firma" }.Select(name =>
+			{
+				var page = _project.PageManager.FactorNewPage();
+				page.Name = name;
+				page.Store();
+				return page;
+			}).ToArray();
+			var team = NorvoFen.RuntimeBusinessLogic.Webbing.Pages.WebPageManager.FactorNewPage(pages[1]);
+			team.Name = "Team";
+			team.Store();
+
+			withPageTree(tree =>
+			{
+				// The tree is shown (in a window of its own); "Gehe zu" of the search dialog selects the page and
+				// points at its row.
+				using (var window = new Form())
+				{
+					window.Controls.Add(tree);
+					window.Show();
+					Application.DoEvents();
+					Assert.True(tree.TreeView.SelectPage(new PageSelectInformation { PageID = team.ID, ShowLocusEffect = true }));
+				}
+			});
+		}
+
+		[Fact]
 		public void AGlobalAttributeAddedInTheAttributesDialogIsStoredWithItsValue()
 		{
 			// The user types the new attribute's name and value and clicks OK.

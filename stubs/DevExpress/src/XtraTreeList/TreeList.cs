@@ -550,7 +550,7 @@ namespace DevExpress.XtraTreeList
 			var i = VisibleNodes.IndexOf(node);
 			if (i < topVisibleNodeIndex) topVisibleNodeIndex = i;
 			else if (i >= topVisibleNodeIndex + VisibleRowCount) topVisibleNodeIndex = i - VisibleRowCount + 1;
-			UpdateScroll(); Invalidate();
+			UpdateScroll(); CalcViewInfo(); Invalidate();
 		}
 
 		internal List<TreeListNode> VisibleNodes
@@ -635,10 +635,12 @@ namespace DevExpress.XtraTreeList
 			if (updateCount > 0) return;
 			using (var cache = new GraphicsCache(e.Graphics))
 			{
-				ViewInfo.Calc(Rectangle.FromLTRB(0, 0, vscroll.Visible ? ClientSize.Width - vscroll.Width : ClientSize.Width, ClientSize.Height), topVisibleNodeIndex);
+				CalcViewInfo();
 				Painter.Draw(cache, ViewInfo);
 			}
 		}
+		/// <summary>Lays out the rows shown now, as a paint does (so the row of a node just made visible is known before it is painted).</summary>
+		void CalcViewInfo() { ViewInfo.Calc(Rectangle.FromLTRB(0, 0, vscroll.Visible ? ClientSize.Width - vscroll.Width : ClientSize.Width, ClientSize.Height), topVisibleNodeIndex); }
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			base.OnMouseDown(e);
