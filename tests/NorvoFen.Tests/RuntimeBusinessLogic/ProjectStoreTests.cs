@@ -130,6 +130,28 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		}
 
 		[Fact]
+		public void PageCopiedIntoItsOwnChildPageIsCopiedOnce()
+		{
+			var project = open(createProject("CopyIntoChild"));
+			var original = project.PageManager.FactorNewPage();
+			original.Name = "Firma";
+			original.Store();
+			var child = WebPageManager.FactorNewPage(original);
+			child.Name = "Team";
+			child.Store();
+
+			// As 003's page tree pastes a copied page onto the selected page, here onto its own child (on a worker, as there).
+			var copy = project.PageManager.FactorNewPage();
+			var pasting = System.Threading.Tasks.Task.Run(() => copy.CopyAndStoreDeepFrom(original, child, StoreInformation.All));
+			Assert.True(pasting.Wait(TimeSpan.FromSeconds(30)), "the copy does not end");
+
+			Assert.Equal("Firma", project.PageManager.GetPageChildPages(child).Single().Name);
+			Assert.Equal("Team", project.PageManager.GetPageChildPages(copy).Single().Name);
+			Assert.Empty(project.PageManager.GetPageChildPages(project.PageManager.GetPageChildPages(copy).Single()));
+			WebProjectCloseAndOpenController.FullyCloseWebProject(project);
+		}
+
+		[Fact]
 		public void ProgramsOwnSqlRunsOnTheProjectDatabase()
 		{
 			var project = open(createProject("Sql"));

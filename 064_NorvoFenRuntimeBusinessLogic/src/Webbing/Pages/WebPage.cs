@@ -254,21 +254,25 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 		/// Makes this (new) page a copy of another page (of any project) below a new parent page or
 		/// project folder, with the source's content and child pages, and stores it all.
 		/// </summary>
-		public void CopyAndStoreDeepFrom(WebPage source, WebPage newParentPage, StoreInformation storeInformation)
+		public void CopyAndStoreDeepFrom(WebPage source, WebPage newParentPage, StoreInformation storeInformation, ISet<string> copies = null)
 		{
-			// Read before storing, so that a copy into the source's own subtree is not copied again.
+			// Read before storing, so that a copy into the source's own subtree is not copied again; deeper down, the
+			// pages this copy made (their object IDs in copies) are passed over.
 			var sourceChildren = source.PageManager.GetPageChildPages(source);
+			copies = copies ?? new HashSet<string>();
 
 			CopyFrom(source);
 			ParentPage = newParentPage;
 			Store(storeInformation);
+			copies.Add(ObjectID);
 
 			CopyContentFrom(source, storeInformation);
 
 			foreach (var sourceChild in sourceChildren)
 			{
+				if (copies.Contains(sourceChild.ObjectID)) continue;
 				var child = new WebPage(PageManager) { OrderPosition = sourceChild.OrderPosition };
-				child.CopyAndStoreDeepFrom(sourceChild, this, storeInformation);
+				child.CopyAndStoreDeepFrom(sourceChild, this, storeInformation, copies);
 			}
 		}
 
