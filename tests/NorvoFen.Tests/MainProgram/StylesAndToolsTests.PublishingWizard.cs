@@ -21,15 +21,9 @@ namespace NorvoFen.Tests.MainProgram
 			public string WwwAddress { get; set; }
 		}
 
-		[Fact]
-		public void AdvancedSftpPageTestsTheServerOnTheEnteredPort()
+		/// <summary>Clicks the page's test button on the wizard form and gives whether the test dialog reported a failure.</summary>
+		private bool? clickTest(Control page, Action initialize, string buttonName)
 		{
-			// As the pages before it filled the server in: the SFTP server on its own port (2222).
-			var page = new WSPConnectionDetailsAdvancedSFTPPage2 { PublishingServer = new WebPublishingServer(_project)
-			{
-				WebPublishingProtocol = WebPublishingProtocolType.Sftp, ServerName = LocalServers.Host, Port = LocalServers.SftpPort,
-				ServerFolder = LocalServers.HomeFolder, UserName = LocalServers.UserName, Password = LocalServers.Password
-			} };
 			bool? failed = null;
 			EventHandler idle = null;
 			idle = (s, e) =>
@@ -46,12 +40,23 @@ namespace NorvoFen.Tests.MainProgram
 			using (var form = new WizardForm())
 			{
 				form.Controls.Add(page);
-				page.Initialize();
+				initialize();
 				form.Show();
-				((MySimpleButton)field(page, "buttonTestFtpConnection")).PerformClick();
+				((MySimpleButton)field(page, buttonName)).PerformClick();
 			}
+			return failed;
+		}
 
-			Assert.False(failed);
+		[Fact]
+		public void AdvancedSftpPageTestsTheServerOnTheEnteredPort()
+		{
+			// As the pages before it filled the server in: the SFTP server on its own port (2222).
+			var page = new WSPConnectionDetailsAdvancedSFTPPage2 { PublishingServer = new WebPublishingServer(_project)
+			{
+				WebPublishingProtocol = WebPublishingProtocolType.Sftp, ServerName = LocalServers.Host, Port = LocalServers.SftpPort,
+				ServerFolder = LocalServers.HomeFolder, UserName = LocalServers.UserName, Password = LocalServers.Password
+			} };
+			Assert.False(clickTest(page, page.Initialize, "buttonTestFtpConnection"));
 		}
 
 		[Fact]
@@ -65,28 +70,7 @@ namespace NorvoFen.Tests.MainProgram
 			};
 			server.SftpSshSettings.KeyFilePath = LocalServers.ClientKeyFilePath;
 			var page = new WSPConnectionDetailsAdvancedSFTPPage2 { PublishingServer = server };
-			bool? failed = null;
-			EventHandler idle = null;
-			idle = (s, e) =>
-			{
-				var dialog = Application.OpenForms.OfType<TestConnectionForm>().FirstOrDefault(f => f.Visible);
-				if (dialog == null || ((BackgroundWorker)field(dialog, "testingBackgroundWorker")).IsBusy) return;
-				Application.Idle -= idle;
-				failed = dialog.TestFailed;
-				dialog.Close();
-			};
-			Application.Idle += idle;
-
-			using (new LocalServers())
-			using (var form = new WizardForm())
-			{
-				form.Controls.Add(page);
-				page.Initialize();
-				form.Show();
-				((MySimpleButton)field(page, "buttonTestFtpConnection")).PerformClick();
-			}
-
-			Assert.False(failed);
+			Assert.False(clickTest(page, page.Initialize, "buttonTestFtpConnection"));
 		}
 
 		[Fact]
@@ -100,28 +84,7 @@ namespace NorvoFen.Tests.MainProgram
 			};
 			server.TlsSettings.IgnoreCertificateErrors = true;
 			var page = new WSPConnectionDetailsAdvancedFTPPage2 { PublishingServer = server };
-			bool? failed = null;
-			EventHandler idle = null;
-			idle = (s, e) =>
-			{
-				var dialog = Application.OpenForms.OfType<TestConnectionForm>().FirstOrDefault(f => f.Visible);
-				if (dialog == null || ((BackgroundWorker)field(dialog, "testingBackgroundWorker")).IsBusy) return;
-				Application.Idle -= idle;
-				failed = dialog.TestFailed;
-				dialog.Close();
-			};
-			Application.Idle += idle;
-
-			using (new LocalServers())
-			using (var form = new WizardForm())
-			{
-				form.Controls.Add(page);
-				page.Initialize();
-				form.Show();
-				((MySimpleButton)field(page, "buttonTestConnection")).PerformClick();
-			}
-
-			Assert.False(failed);
+			Assert.False(clickTest(page, page.Initialize, "buttonTestConnection"));
 		}
 	}
 }

@@ -612,22 +612,33 @@ namespace NorvoFen.Tests.Shop
 			Assert.Equal(new[] { 20m, 10m }, new ShopArticleInListController(ctx).GetArticlesInCategory(category).Select(a => a.Price));
 		}
 
+		/// <summary>
+		/// In the articles and categories dialog, does <paramref name="before"/>'s work on its articles list, then drops row
+		/// <paramref name="source"/> on row <paramref name="target"/> (on its upper half with <paramref name="upperHalf"/>)
+		/// as the grid's drop hands it on.
+		/// </summary>
+		private static void dropInArticlesGrid(int source, int target, bool upperHalf, Action<CoreArticlesControl> before = null)
+		{
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				var articles = (CoreArticlesControl)field(form, "articlesControl");
+				before?.Invoke(articles);
+				typeof(CoreArticlesControl).GetMethod("moveRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(articles, new object[] { source, target, upperHalf });
+				form.Close();
+			}
+		}
+
 		[Fact]
 		public void TheSecondArticleDroppedOnTheUpperHalfOfTheFirstComesFirst()
 		{
 			fill();
 			var ctx = MainHost.Instance.ShopContext;
 			var category = new ShopCategoryInListController(ctx).GetRootCategories().Single().Id;
-			using (var form = new CombinedCategoryArticleManagementForm())
-			{
-				form.Initialize(null, false);
-				form.Show();
-				Application.DoEvents();
-				// What the grid's drop hands on: row 1 dropped on row 0 with the insert type Before.
-				var articles = (CoreArticlesControl)field(form, "articlesControl");
-				typeof(CoreArticlesControl).GetMethod("moveRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(articles, new object[] { 1, 0, true });
-				form.Close();
-			}
+			// What the grid's drop hands on: row 1 dropped on row 0 with the insert type Before.
+			dropInArticlesGrid(1, 0, true);
 
 			Assert.Equal(new[] { "A-2", "A-1" }, new ShopArticleInListController(ctx).GetArticlesInCategory(category).Select(a => a.Number));
 		}
@@ -642,16 +653,8 @@ namespace NorvoFen.Tests.Shop
 			third.Number = "A-3";
 			new ShopArticleController(ctx).Store(third);
 			new ShopArticleController(ctx).SetCategoriesForArticle(third, new[] { category });
-			using (var form = new CombinedCategoryArticleManagementForm())
-			{
-				form.Initialize(null, false);
-				form.Show();
-				Application.DoEvents();
-				// Row 0 dropped on the lower half of row 1: between.
-				var articles = (CoreArticlesControl)field(form, "articlesControl");
-				typeof(CoreArticlesControl).GetMethod("moveRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(articles, new object[] { 0, 1, false });
-				form.Close();
-			}
+			// Row 0 dropped on the lower half of row 1: between.
+			dropInArticlesGrid(0, 1, false);
 
 			var stored = new ShopArticleInListController(ctx).GetArticlesInCategory(category.Id.Value).ToList();
 			Assert.Equal(new[] { "A-2", "A-1", "A-3" }, stored.Select(a => a.Number));
@@ -663,30 +666,21 @@ namespace NorvoFen.Tests.Shop
 		{
 			fill();
 			var ctx = MainHost.Instance.ShopContext;
-			using (var form = new CombinedCategoryArticleManagementForm())
+			// "Neuer Artikel" A-3, then row 0 dropped on the lower half of row 1: between.
+			EventHandler idle = null;
+			idle = (s, e) =>
 			{
-				form.Initialize(null, false);
-				form.Show();
+				var edit = Application.OpenForms.OfType<ShopArticleEditForm>().FirstOrDefault(f => f.Visible);
+				if (edit == null) return;
+				Application.Idle -= idle;
+				((Control)field(field(edit, "editControl"), "articleNumberTextBox")).Text = "A-3";
+				((Control)field(field(edit, "editControl"), "nameTextBox")).Text = "Dritter";
 				Application.DoEvents();
-				// "Neuer Artikel" A-3, then row 0 dropped on the lower half of row 1: between.
-				EventHandler idle = null;
-				idle = (s, e) =>
-				{
-					var edit = Application.OpenForms.OfType<ShopArticleEditForm>().FirstOrDefault(f => f.Visible);
-					if (edit == null) return;
-					Application.Idle -= idle;
-					((Control)field(field(edit, "editControl"), "articleNumberTextBox")).Text = "A-3";
-					((Control)field(field(edit, "editControl"), "nameTextBox")).Text = "Dritter";
-					Application.DoEvents();
-					var ok = (MySimpleButton)field(edit, "CmdOK");
-					if (ok.Enabled) ok.PerformClick(); else edit.DialogResult = DialogResult.Cancel;
-				};
-				Application.Idle += idle;
-				var articles = (CoreArticlesControl)field(form, "articlesControl");
-				articles.PerformNewArticle();
-				typeof(CoreArticlesControl).GetMethod("moveRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(articles, new object[] { 0, 1, false });
-				form.Close();
-			}
+				var ok = (MySimpleButton)field(edit, "CmdOK");
+				if (ok.Enabled) ok.PerformClick(); else edit.DialogResult = DialogResult.Cancel;
+			};
+			Application.Idle += idle;
+			dropInArticlesGrid(0, 1, false, articles => articles.PerformNewArticle());
 
 			var stored = new ShopArticleInListController(ctx).GetArticlesInCategory(new ShopCategoryInListController(ctx).GetRootCategories().Single().Id).ToList();
 			Assert.Equal(new[] { "A-2", "A-1", "A-3" }, stored.Select(a => a.Number));
