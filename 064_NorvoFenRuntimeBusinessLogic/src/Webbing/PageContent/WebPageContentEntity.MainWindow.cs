@@ -6,7 +6,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using ZetaAsync;
 
-	public abstract partial class WebPageContentEntity
+	public abstract partial class WebPageContentEntity : IOrderPosition
 	{
 		/// <summary>Writes the entity; a content row is the same in every output flavor.</summary>
 		public void Store(StoreInformation storeInformation)

@@ -3,7 +3,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 	using System.Collections.Generic;
 	using ZetaAsync;
 
-	public partial class WebArticle
+	public partial class WebArticle : IOrderPosition
 	{
 		/// <summary>Reads the article's row again, dropping changes not stored.</summary>
 		public void Reload()

@@ -1,0 +1,54 @@
+using System.Linq;
+using System.Windows.Forms;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended;
+using NorvoFen.Main.AppHost;
+using NorvoFen.Main.Main.RightAreaSection.Combined;
+using NorvoFen.Main.Main.RightAreaSection.Combined.CoreList;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
+using Xunit;
+
+namespace NorvoFen.Tests.MainProgram
+{
+	public sealed partial class StylesAndToolsTests
+	{
+		[Fact]
+		public void AnArticleDraggedAboveAnotherInTheColumnViewIsStoredThere()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Startseite";
+			page.Store();
+			var container = new WebContainer(_project) { AreaName = "Content", Page = page };
+			container.Store();
+			var paragraph = new WebParagraph(_project) { AreaName = "Content", Page = page, Container = container };
+			paragraph.Store();
+			var column = new WebParagraphColumn(_project) { AreaName = "Content", Page = page, Container = container, Paragraph = paragraph };
+			column.Store();
+			var text = new WebArticle(page) { AreaName = "Content", StyleName = "Text", Name = "Text", IsActive = true, OrderPosition = 0, ContainerID = container.ID, ParagraphID = paragraph.ID, ParagraphColumnID = column.ID };
+			text.Store();
+			var image = new WebArticle(page) { AreaName = "Content", StyleName = "Image", Name = "Bild", IsActive = true, OrderPosition = 1, ContainerID = container.ID, ParagraphID = paragraph.ID, ParagraphColumnID = column.ID };
+			image.Store();
+
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			using (var form = new Form { Width = 800, Height = 700 })
+			{
+				var view = new CombinedAreaListsUserControl { Dock = DockStyle.Fill };
+				form.Controls.Add(view);
+				form.Show();
+				view.SetSelectionInfo(new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.Page, page.ID, null));
+				Application.DoEvents();
+				var tree = all<CoreAreaArticleListControlNew>(form).First(t => t.Nodes.Count > 0);
+				var items = tree.ViewInfo.RowsInfo.Select(r => (AreaSingleListItem)r.Node.Tag).Where(i => i.NodeType == AreaNodeType.Article).ToList();
+				// The column view's drop of the picture article before the text article (the drag's 'Before').
+				items[0].HandleDropOntoMe(items[1], ExtendedTreeDropOperationType.ReorderAsSiblingBefore);
+				form.Close();
+			}
+
+			text.Reload();
+			image.Reload();
+			Assert.Equal(new[] { 0, 1 }, new[] { image.OrderPosition, text.OrderPosition });
+		}
+	}
+}
