@@ -8,6 +8,9 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Paragraphs.Core;
+using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.ImageAlbum;
+using EltaTor.Common;
 using Xunit;
 
 namespace NorvoFen.Tests.MainProgram
@@ -49,6 +52,26 @@ namespace NorvoFen.Tests.MainProgram
 			text.Reload();
 			image.Reload();
 			Assert.Equal(new[] { 0, 1 }, new[] { image.OrderPosition, text.OrderPosition });
+		}
+
+		[Fact]
+		public void ANewAlbumsSlideshowKeepsTheLayoutsInterval()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Startseite";
+			page.Store();
+			var album = new WebArticle(page) { AreaName = "Content", StyleName = "ImageAlbum", Name = "Urlaub", IsActive = true };
+			var defaultInterval = ConvertHelper.ToInt32(StyleDefaultHelper.GetDefault(album.ArticleStyle, "slideshowinterval"));
+
+			// The album dialog's slideshow settings, opened on a new album and taken over as they show.
+			using (var control = new ConfigureSlideShowControl())
+			{
+				control.Initialize(album);
+				control.FillItemToControls();
+				control.FillControlsToItem();
+			}
+
+			Assert.Equal(defaultInterval, ConvertHelper.ToInt32(album.Values["slideshowinterval"]));
 		}
 	}
 }
