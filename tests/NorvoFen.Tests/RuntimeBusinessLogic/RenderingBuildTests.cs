@@ -257,6 +257,9 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			{
 				var article = site.Project.ArticleManager.GetArticles(site.Home, true).Single();
 				article.StyleName = "Text";
+				// The CSS class and inline CSS given under the article dialog's "Mehr".
+				article.CssClass = "hervor";
+				article.InlineCss = "color:red";
 				article.Store();
 				var about = site.AddPage(site.Project.PageManager.FactorNewPage(), "About", "About us");
 
@@ -264,8 +267,8 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 
 				var output = RenderEngine.GetOutputFolderPath(site.Project).FullName;
 				var home = File.ReadAllText(Path.Combine(output, RenderEngine.GetPageFileRelativePath(site.Home)));
-				// The page template's area holds the article, shown by its style's item template.
-				Assert.Matches(@"<main>\s*<div id=""article-\d+"">\s*<div class=""article"">[\s\S]*Hello <b>world</b>[\s\S]*</main>", home);
+				// The page template's area holds the article in its box with its CSS, shown by its style's item template.
+				Assert.Matches(@"<main>\s*<div id=""article-\d+"" class=""hervor"" style=""color:red"">\s*<div class=""article"">[\s\S]*Hello <b>world</b>[\s\S]*</main>", home);
 				Assert.Contains("<title>Home</title>", home);
 				// The menu links every top page.
 				Assert.Contains(@"<a href=""" + RenderEngine.GetPageFileRelativePath(about).Replace('\\', '/') + @""">About</a>", home);

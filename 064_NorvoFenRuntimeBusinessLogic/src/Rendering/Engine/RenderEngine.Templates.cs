@@ -107,7 +107,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			});
 			html = renderCalls(html, (obj, member, args) => getArticleCall(article, obj + @"." + member, args, toRoot));
 
-			return @"<div id=""" + RenderingHelper.MakeAnchor(article) + @""">" + Environment.NewLine + html + Environment.NewLine + @"</div>";
+			return articleBoxStart(article) + Environment.NewLine + html + Environment.NewLine + @"</div>";
 		}
 
 		private static bool tryParseCall(string expression, out string obj, out string member, out string[] args)

@@ -161,9 +161,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 		/// <summary>An article as it stands on its page: its text (the objects it names as their addresses) in an element named by its anchor.</summary>
 		public static string RenderArticleHtml(WebArticle article)
 		{
-			return @"<div id=""" + RenderingHelper.MakeAnchor(article) + @""">" + Environment.NewLine +
+			return articleBoxStart(article) + Environment.NewLine +
 			       getArticleValue(article, @"text", article.Page == null ? string.Empty : getPathToRoot(article.Page)) + Environment.NewLine +
 			       @"</div>";
+		}
+
+		/// <summary>The opening tag of an article's box: its anchor, with the CSS class and inline CSS given under "Mehr".</summary>
+		private static string articleBoxStart(WebArticle article)
+		{
+			return @"<div id=""" + RenderingHelper.MakeAnchor(article) + @"""" +
+			       (string.IsNullOrEmpty(article.CssClass) ? string.Empty : @" class=""" + HttpUtility.HtmlAttributeEncode(article.CssClass) + @"""") +
+			       (string.IsNullOrEmpty(article.InlineCss) ? string.Empty : @" style=""" + HttpUtility.HtmlAttributeEncode(article.InlineCss) + @"""") + @">";
 		}
 
 		internal static string renderPage(WebProject project, WebPage page)
