@@ -116,14 +116,13 @@ namespace NorvoFen.Tests.MainProgram
 				var modules = new ZlpDirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
 				var path = new WebsiteImportController().Import(StoreInformation.All, new WebProjectImportInformation
 				{
-					SourceUrl = site.Path, ProjectTemplate = template, Context = new WebProjectContext { GlobalFolderEnvironment = this }, HtmlImportModuleDownloader = () => modules
+					SourceUrl = site.Path, ProjectTemplate = template, Context = new WebProjectContext { GlobalFolderEnvironment = this }, HtmlImportModuleDownloader = () => modules,
+					// "Website nach dem Import erstellen", ticked as the wizard shows it.
+					RebuildAfterImport = true
 				}).ProjectFileOrFolderPath;
 
 				var project = new WebProject(new WebProjectContext());
 				project.Load(path);
-				var info = new BuildParameterInfo(project, StoreInformation.All, true, null);
-				info.AutoConfigureForRebuild(null, ProgressGuiMode.Full);
-				new RenderEngine(new RenderEngineContext { WebProject = project }).Process(info);
 				var output = RenderEngine.GetOutputFolderPath(project).FullName;
 				var pages = project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All).Where(p => p.Title != null).ToDictionary(p => p.Title);
 				var image = RenderFileOperationManager.GetImageOutputRelativePath(project.AssetManager.GetAllImageAssets().Single());

@@ -11,11 +11,14 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 	using NorvoFen.HtmlImporter.ClientLibrary;
 	using NorvoFen.HtmlImporter.MainConsole.Shared;
 	using NorvoFen.HtmlSpider.ClientLibrary;
+	using NorvoFen.RuntimeBusinessLogic.BuildPublish;
+	using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
 	using NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Downloading;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles.Downloading;
 	using NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Files;
 	using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
@@ -209,6 +212,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import
 			try
 			{
 				WriteToProject(project, model, storeInformation, information.WantCancel);
+				if (information.RebuildAfterImport)
+				{
+					// The whole website into the project's output folder, as a rebuild makes it.
+					var build = new BuildParameterInfo(project, storeInformation, true, information.UseProfiler);
+					build.AutoConfigureForRebuild(information.Context?.GlobalFolderEnvironment, ProgressGuiMode.Full);
+					new RenderEngine(new RenderEngineContext { WebProject = project, GlobalFolderEnvironment = information.Context?.GlobalFolderEnvironment }).Process(build);
+				}
 				information.FinishAction?.Invoke(project);
 			}
 			finally
