@@ -53,6 +53,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Attributes
 
 		public string UINameIntelligent => string.IsNullOrEmpty(UIName) ? Name : UIName;
 
+		/// <summary>The text the attribute list's filter searches: name, shown name, value and category.</summary>
+		public string FilterSearchString => Name + @" " + UIName + @" " + Value + @" " + CategoryName;
+
 		public string CategoryName { get; set; }
 
 		public bool Entail { get; set; }
