@@ -148,7 +148,7 @@ namespace NorvoFen.Main.Project.Configuration.Configure
         {
             if (DesignModeHelper.IsDesignMode) return;
             base.FillItemToControls();
-            faviconImageControl.ControlValue = Project.AttributeManager.GetGlobalAttribute(FaviconAttributeName, string.Empty, true, true);
+            faviconImageControl.ControlValue = Project.AttributeManager.GetGlobalAttribute(FaviconAttributeName, null, true, true);
         }
 
         public override void FillControlsToItem()
