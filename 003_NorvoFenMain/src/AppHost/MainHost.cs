@@ -21,6 +21,9 @@ using EltaTor.WinForms.Common;
 using ZetaLongPaths;
 using ZetaIpc.Runtime.Server;
 using ZetaIpc.Runtime.Helper;
+using Newtonsoft.Json;
+using RalroVik.Helper;
+using RalroVik.Shared;
 using NorvoFen.BackendRuntime.Code;
 using NorvoFen.CommonInterfaces;
 using EltaTor.Data.Caching;
@@ -50,6 +53,7 @@ using NorvoFen.Main.Tools;
 using NorvoFen.Main.Tools.About;
 using NorvoFen.Main.Tools.HyperLinkChecking;
 using NorvoFen.Main.Tools.Licensing;
+using NorvoFen.Main.UriSchemeHandling;
 using NorvoFen.Main.WebAccess;
 using NorvoFen.Main.WebNotifications;
 using NorvoFen.Main.WebNotifications.ResultHandlers;
@@ -102,6 +106,7 @@ namespace NorvoFen.Main.AppHost
 		private AdditionalClientSettingsController _additionalClientSettingsController;
 		private CommandLineClientSettingsController _commandLineClientSettingsController;
 		private IpcServer _tbbIpcServer;
+		private IpcServer _uriSchemeIpcServer;
 		private MemCacheManager _memCacheManager;
 		private DataCacheManager _sqlCacheManager;
 		private bool _isInsideExpandCommonUrlParameters;
@@ -1429,10 +1434,38 @@ namespace NorvoFen.Main.AppHost
 
 		private void startUriSchemeIpcServer()
 		{
+			_uriSchemeIpcServer = new IpcServer();
+			_uriSchemeIpcServer.Start(FreePortHelper.GetFreePort());
+			_uriSchemeIpcServer.ReceivedRequest += uriSchemeIpcServer_ReceivedRequest;
+
+			// The link handler (RalroVik.exe) finds this process and port by the temp file and hands its link here.
+			UsedPortStorage.StoreUsedPort(_uriSchemeIpcServer.Port);
 		}
 
 		private void stopUriSchemeIpcServer()
 		{
+			if (_uriSchemeIpcServer == null) return;
+
+			UsedPortStorage.ClearUsedPort(_uriSchemeIpcServer.Port);
+			_uriSchemeIpcServer.Stop();
+			_uriSchemeIpcServer = null;
+		}
+
+		/// <summary>
+		/// Runs on an IPC thread; the handler shows its form on the UI thread. Answers OK only for a link it handled, so
+		/// that the link handler starts a new process for any other.
+		/// </summary>
+		private void uriSchemeIpcServer_ReceivedRequest(object sender, ReceivedRequestEventArgs e)
+		{
+			LogCentral.Current.Info("Received URI scheme IPC request: „" + e.Request + "“.");
+
+			Dictionary<String, String> request = JsonConvert.DeserializeObject<Dictionary<String, String>>(e.Request);
+
+			if (request[Messages.Message] == Messages.MessageValueUriScheme && GeneralUriSchemeHandler.DoHandle(UrlSchemeParserRaw.Parse(request[Messages.ParamUrl])))
+			{
+				e.Handled = true;
+				e.Response = JsonConvert.SerializeObject(new Dictionary<String, String> { { Messages.Message, Messages.MessageValueResult }, { Messages.MessageValueResult, Messages.ResultValueOK } });
+			}
 		}
 
 		void ILicensingAppHostConnector.StoreLicenseValue(string name, object value)

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using RalroVik.Helper;
+using RalroVik.Shared;
 
 namespace RalroVik.Work
 {
@@ -27,12 +29,34 @@ namespace RalroVik.Work
                 if (text.StartsWith(UrlScheme.Scheme))
                 {
                     QuickLogger.Log("Found URL scheme in command line argument „{0}“.", text);
+                    if (notifyRunningApplication(text)) return;
                     startNewProcess(text);
                     return;
                 }
             }
 
             QuickLogger.Log("Found no URL scheme in command line.");
+        }
+
+        private static bool notifyRunningApplication(string url)
+        {
+            var obj = UrlSchemeParserRaw.Parse(url);
+            var processes = System.Diagnostics.Process.GetProcesses();
+
+            // A stored port of a process that ended is left over; one that does not answer has not taken the link.
+            foreach (var info in UsedPortStorage.GetProcessPortInfos().Where(i => processes.Any(p => p.Id == i.ProcessID)))
+            {
+                try
+                {
+                    if (IpcNotifier.NotifyApplication(obj, info, url)) return true;
+                }
+                catch (System.Exception e)
+                {
+                    QuickLogger.Log(@"Error during IPC with ID „{0}“, port „{1}“: {2}", info.ProcessID, info.Port, e.Message);
+                }
+            }
+
+            return false;
         }
 
         private static void startNewProcess(string url)
