@@ -34,7 +34,7 @@ namespace NorvoFen.Tests.RalroVik
             return folder;
         }
 
-        private static (int exitCode, string log) run(string folder, string argument)
+        private static (int exitCode, string log) run(string folder, string argument, string tempFolder = null)
         {
             var info = new ProcessStartInfo("mono", $"RalroVik.exe \"{argument}\"")
             {
@@ -42,6 +42,7 @@ namespace NorvoFen.Tests.RalroVik
                 UseShellExecute = false,
             };
             info.EnvironmentVariables["HOME"] = folder;
+            if (tempFolder != null) info.EnvironmentVariables["TMPDIR"] = tempFolder;
 
             using (var process = Process.Start(info))
             {
@@ -81,6 +82,43 @@ namespace NorvoFen.Tests.RalroVik
 
             Assert.Equal(0, exitCode);
             Assert.Equal("NorvoFen16://aboutform\n", argumentsReceived(folder, "producer-core.exe"));
+        }
+
+        [Fact]
+        public void HandsTheLinkToTheRunningMainProgramInsteadOfStartingOne()
+        {
+            string folder = programFolder();
+            // The main program's port file and the handler's look-up in a temp folder of their own, as one user's.
+            string tempFolder = Path.Combine(folder, "tmp");
+            Directory.CreateDirectory(tempFolder);
+            var info = new ProcessStartInfo("mono", "producer-core.exe -AutoStartTaskBarBuddy false -SeoReleatedStatistics.StartCount 5")
+            {
+                WorkingDirectory = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "003_NorvoFenMain", "bin", "Debug")),
+                UseShellExecute = false,
+            };
+            info.EnvironmentVariables["HOME"] = folder;
+            info.EnvironmentVariables["TMPDIR"] = tempFolder;
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var mainProgram = Process.Start(info))
+            {
+                try
+                {
+                    // Its new-website wizard shows by then.
+                    Thread.Sleep(TimeSpan.FromSeconds(30));
+                    Assert.False(mainProgram.HasExited, "the main program ended.");
+
+                    var (exitCode, log) = run(folder, "NorvoFen16://supportinfo", tempFolder);
+
+                    Assert.Equal(0, exitCode);
+                    Assert.Contains("Received successful reply from IPC call.", log);
+                    Assert.Null(argumentsReceived(folder));
+                }
+                finally
+                {
+                    if (!mainProgram.HasExited) mainProgram.Kill();
+                    mainProgram.WaitForExit(10000);
+                }
+            }
         }
 
         [Theory]
