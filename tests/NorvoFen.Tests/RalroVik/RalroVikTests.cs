@@ -42,7 +42,8 @@ namespace NorvoFen.Tests.RalroVik
                 UseShellExecute = false,
             };
             info.EnvironmentVariables["HOME"] = folder;
-            if (tempFolder != null) info.EnvironmentVariables["TMPDIR"] = tempFolder;
+            // A temp folder of its own, so that no main program running elsewhere on the machine takes the link.
+            info.EnvironmentVariables["TMPDIR"] = tempFolder ?? Directory.CreateDirectory(Path.Combine(folder, "tmp")).FullName;
 
             using (var process = Process.Start(info))
             {
