@@ -34,15 +34,7 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
                     return true;
                 }
 
-                var texts =
-                    from page in project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, null)
-                    from article in project.ArticleManager.GetArticles(page, true)
-                    from value in article.Values.Values
-                    select value as string;
-                var environment = (ILinkCheckerEnvironment)this;
-                var results = new HyperLinkChecker(environment).Check(HyperLinkChecker.ExtractLinks(texts.ToArray()));
-                LinkCheckResultStorage.StoreBadLinks(projectBaseFolderPath, results);
-                return !results.Any(r => r.IsBad);
+                return new ProjectHyperLinkChecker(this).CheckProject(project, true, true).BrokenLinkCount == 0;
             }
         }
 

@@ -9,6 +9,7 @@ using NorvoFen.RuntimeBusinessLogic.FolderStorages;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Scopes;
 using NorvoFen.RuntimeBusinessLogic.ProjectTemplates.Core;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+using NorvoFen.RuntimeBusinessLogic.Webbing.LinkChecking.Persisting;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
@@ -387,9 +388,11 @@ namespace NorvoFen.Tests.TaskBarBuddy
                     Process main = null;
                     try
                     {
-                        var badLinks = Path.Combine(projectPath, "linkcheck-bad.txt");
-                        waitFor(() => File.Exists(badLinks) && File.ReadAllText(badLinks).Contains(server.BaseUrl + "gone"), 90, "The project's links were not checked.");
-                        Assert.Contains(server.BaseUrl + "lost", File.ReadAllText(badLinks));
+                        // Kept where the main program's link check dialog (which the pop-up opens) reads the last results.
+                        LinkCheckingPersistanceData checkedLinks = null;
+                        waitFor(() => (checkedLinks = new LinkCheckingPersistanceManager(new ZlpDirectoryInfo(projectPath)).TryRestore(true))?.IsCompleted == true, 90, "The project's links were not checked.");
+                        Assert.Contains(server.BaseUrl + "gone", checkedLinks.LastScanResults.Select(r => r.Text));
+                        Assert.Contains(server.BaseUrl + "lost", checkedLinks.LastScanResults.Select(r => r.Text));
                         waitFor(() => tryLog(buddy, "weil sie zurzeit schon angezeigt wird"), 30, "The pop-up did not show.");
 
                         xdotool("search --name \"Links gefunden\" mousemove --window %1 160 75 click 1");
