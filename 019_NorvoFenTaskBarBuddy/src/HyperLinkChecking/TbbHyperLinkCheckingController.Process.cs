@@ -1,9 +1,6 @@
-using System.Linq;
 using EltaTor.Logging;
 using NorvoFen.RuntimeApp.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Webbing.LinkChecking;
-using NorvoFen.RuntimeBusinessLogic.Webbing.LinkChecking.Persisting;
-using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.ProjectLocking;
 using ZetaLongPaths;
