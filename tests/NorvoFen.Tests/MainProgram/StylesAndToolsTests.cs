@@ -628,6 +628,8 @@ namespace NorvoFen.Tests.MainProgram
 					Application.DoEvents();
 					Assert.True(tree.TreeView.SelectPage(new PageSelectInformation { PageID = team.ID, ShowLocusEffect = true }));
 				}
+				// The command state the selection changed is shown on the main window while it is still the program's.
+				Application.RaiseIdle(EventArgs.Empty);
 			});
 		}
 
