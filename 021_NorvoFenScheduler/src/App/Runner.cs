@@ -182,6 +182,7 @@ namespace NorvoFen.Scheduler.App
 			if (taskObj == null) return;
 
 			taskObj.Perform(ProducerCommandLineInfo.Current, SchedulerHost.Current.Project);
+			fastLoadWebProjectAgain();
 		}
 
 		static void doForCommandLineImportFromActiveDirectory()

@@ -158,6 +158,20 @@ namespace NorvoFen.Tests.Scheduler
 		}
 
 		[Fact]
+		public void AJobAfterUpgradeProjectRunsOnTheProject()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var output = RenderEngine.GetOutputFolderPath(site.Project).FullName;
+
+				var run = runScheduler(site, "-command upgrade-project -rebuild");
+
+				Assert.Equal(0, run.ExitCode);
+				Assert.Contains("Hello <b>world</b>", File.ReadAllText(Path.Combine(output, "index.html")));
+			}
+		}
+
+		[Fact]
 		public void OnlyTheJobsAskedForRun()
 		{
 			using (var site = new SchedulerProject())
