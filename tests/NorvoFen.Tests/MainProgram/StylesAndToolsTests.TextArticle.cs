@@ -126,6 +126,24 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Equal("Zweiter Eintrag", stored.Values["title-2"]);
 		}
 
+		[Fact]
+		public void ThePageHeadersInheritBoxIsNamedAndStoredWithTheArticle()
+		{
+			// The user opens the options of the page header's dialog, ticks the inherit box and clicks OK.
+			string caption = null;
+			var stored = editArticle("PageHeader", "header-count", "1", form =>
+			{
+				var box = all<DevExpress.XtraEditors.CheckEdit>((Control)field(form, "optionsControl")).First(c => c.Name == "entailCheckBox");
+				caption = box.Text;
+				box.Checked = true;
+				((MySimpleButton)field(form, "buttonOK")).PerformClick();
+				return true;
+			});
+
+			Assert.NotEqual("<INHERIT>", caption);
+			Assert.True(stored?.UseInheritanceToChildren);
+		}
+
 		/// <summary>
 		/// An article of the widget on a new page, opened in its dialog as the column view's edit command does. Every tenth
 		/// of a second hands the shown dialog to <paramref name="user"/> until it returns true; after 30 seconds the dialog is

@@ -191,7 +191,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
             get { return AreaInfo; }
         }
 
-        NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.InheritCheckEdit => null;
+        NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit IAdvancedArticleSettingsHolder.InheritCheckEdit => optionsControl.InheritCheckEdit;
 
         MyCheckEdit IAdvancedArticleSettingsHolder.RssCheckEdit
         {
