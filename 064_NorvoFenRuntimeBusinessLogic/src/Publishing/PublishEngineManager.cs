@@ -10,7 +10,6 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 	using NorvoFen.RuntimeBusinessLogic.Publishing.Testing;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
-	using SyvaZa.Runtime.Configuration;
 	using SyvaZa.Runtime.Main;
 	using SyvaZa.Runtime.Protocols.Base;
 	using SyvaZa.Runtime.Protocols.FileProtocol;
@@ -78,7 +77,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 						Password = server.Password,
 						Proxy = _proxy,
 						SftpSshSettings = server.SftpSshSettings,
-						SshPrivateKey = server.SftpSshSettings.UseCertificate() ? new FenneTraPrivateKey(server.SftpSshSettings.GetCertificate(), server.SftpSshSettings.KeyFilePassphrase) : null
+						SshPrivateKey = PublishingEngineConfigFactory.GetSshPrivateKey(server.SftpSshSettings)
 					});
 					return engine;
 				}

@@ -41,6 +41,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 		}
 
 		/// <summary>The configuration for the server's protocol.</summary>
+		/// <summary>The key an SFTP login uses (the key file or the imported key, with its passphrase); null for a login with the password.</summary>
+		internal static FenneTraPrivateKey GetSshPrivateKey(SftpSshSettings settings)
+		{
+			return settings.UseCertificate() ? new FenneTraPrivateKey(settings.GetCertificate(), settings.KeyFilePassphrase) : null;
+		}
+
 		public BasePublishingConfiguration GetPublishingConfiguration()
 		{
 			var server = _server;
@@ -80,7 +86,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 						MaxUploadSpeed = server.MaxTransferRate,
 						Proxy = server.PublishingProxy,
 						SftpSshSettings = server.SftpSshSettings,
-						SshPrivateKey = server.SftpSshSettings.UseCertificate() ? new FenneTraPrivateKey(server.SftpSshSettings.GetCertificate(), server.SftpSshSettings.KeyFilePassphrase) : null,
+						SshPrivateKey = GetSshPrivateKey(server.SftpSshSettings),
 						DisableSftp4 = server.DisableSftp4,
 						EnableRedundantCreateTimeWorkaround = server.EnableRedundantCreateTimeWorkaround
 					};
