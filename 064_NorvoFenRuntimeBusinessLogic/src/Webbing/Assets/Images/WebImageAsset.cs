@@ -42,7 +42,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 		}
 
 		/// <summary>The untouched original beside the working copy: its name in the Originals folder; null before the image has a file.</summary>
-		internal ZlpFileInfo OriginalFile => StoredFile?.Directory.CombineDirectory(@"Originals").CombineFile(StoredFile.Name);
+		internal ZlpFileInfo OriginalFile => StoredFile == null ? null : originalOf(StoredFile);
+
+		/// <summary>Where the untouched original of an image's file stands: in the Originals folder beside it, under its name.</summary>
+		private static ZlpFileInfo originalOf(ZlpFileInfo file) => file.Directory.CombineDirectory(@"Originals").CombineFile(file.Name);
 
 		/// <summary>The file of the version: the original (made from the working copy when there is none yet) or the working copy.</summary>
 		private ZlpFileInfo getFile(Enum version)
@@ -105,7 +108,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images
 		/// <summary>A copy of another image's file (from this or another project) gets a copy of that image's original too.</summary>
 		protected override void OnFileStored(ZlpFileInfo sourceFile)
 		{
-			var sourceOriginalFile = sourceFile.Directory.CombineDirectory(@"Originals").CombineFile(sourceFile.Name);
+			var sourceOriginalFile = originalOf(sourceFile);
 			if (sourceOriginalFile.Exists)
 			{
 				OriginalFile.Directory.CheckCreate();
