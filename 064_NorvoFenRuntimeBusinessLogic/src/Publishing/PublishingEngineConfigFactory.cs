@@ -40,13 +40,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 			_eventSink = publishingEventSink ?? new NullEventSink();
 		}
 
-		/// <summary>The configuration for the server's protocol.</summary>
 		/// <summary>The key an SFTP login uses (the key file or the imported key, with its passphrase); null for a login with the password.</summary>
 		internal static FenneTraPrivateKey GetSshPrivateKey(SftpSshSettings settings)
 		{
 			return settings.UseCertificate() ? new FenneTraPrivateKey(settings.GetCertificate(), settings.KeyFilePassphrase) : null;
 		}
 
+		/// <summary>The configuration for the server's protocol.</summary>
 		public BasePublishingConfiguration GetPublishingConfiguration()
 		{
 			var server = _server;
