@@ -365,7 +365,7 @@ namespace DevExpress.XtraEditors
 		public object SelectedItem
 		{
 			get { var i = SelectedIndex; return i < 0 ? null : Properties.Items[i]; }
-			set { EditValue = ItemValue(value); }
+			set { var i = IndexOfValue(ItemValue(value)); EditValue = ItemValue(i < 0 ? value : Properties.Items[i]); }
 		}
 		internal virtual object ItemValue(object item) { return item; }
 		internal virtual int IndexOfValue(object value) { for (int i = 0; i < Properties.Items.Count; i++) if (Equals(ItemValue(Properties.Items[i]), value)) return i; return -1; }
