@@ -504,7 +504,7 @@ namespace DevExpress.XtraEditors
 		internal override RepositoryItem CreateDefaultProperties() { return new RepositoryItemSpinEdit(); }
 		public override string EditorTypeName { get { return "SpinEdit"; } }
 		public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
-		public decimal Value { get { decimal d; return EditValue != null && decimal.TryParse(Convert.ToString(EditValue, CultureInfo.CurrentCulture), out d) ? d : 0m; } set { EditValue = Clamp(value); } }
+		public decimal Value { get { decimal d; return EditValue != null && decimal.TryParse(Convert.ToString(EditValue, CultureInfo.CurrentCulture), out d) ? Clamp(d) : 0m; } set { EditValue = Clamp(value); } }
 		public event EventHandler ValueChanged { add { EditValueChanged += value; } remove { EditValueChanged -= value; } }
 		decimal Clamp(decimal v)
 		{
