@@ -365,7 +365,7 @@ namespace DevExpress.XtraEditors
 		public object SelectedItem
 		{
 			get { var i = SelectedIndex; return i < 0 ? null : Properties.Items[i]; }
-			set { EditValue = ItemValue(value); }
+			set { var i = IndexOfValue(ItemValue(value)); EditValue = ItemValue(i < 0 ? value : Properties.Items[i]); }
 		}
 		internal virtual object ItemValue(object item) { return item; }
 		internal virtual int IndexOfValue(object value) { for (int i = 0; i < Properties.Items.Count; i++) if (Equals(ItemValue(Properties.Items[i]), value)) return i; return -1; }
@@ -504,7 +504,7 @@ namespace DevExpress.XtraEditors
 		internal override RepositoryItem CreateDefaultProperties() { return new RepositoryItemSpinEdit(); }
 		public override string EditorTypeName { get { return "SpinEdit"; } }
 		public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
-		public decimal Value { get { decimal d; return EditValue != null && decimal.TryParse(Convert.ToString(EditValue, CultureInfo.CurrentCulture), out d) ? d : 0m; } set { EditValue = Clamp(value); } }
+		public decimal Value { get { decimal d; return EditValue != null && decimal.TryParse(Convert.ToString(EditValue, CultureInfo.CurrentCulture), out d) ? Clamp(d) : 0m; } set { EditValue = Clamp(value); } }
 		public event EventHandler ValueChanged { add { EditValueChanged += value; } remove { EditValueChanged -= value; } }
 		decimal Clamp(decimal v)
 		{
