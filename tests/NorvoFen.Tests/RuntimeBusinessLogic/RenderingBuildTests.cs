@@ -113,6 +113,24 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		}
 
 		[Fact]
+		public void AlbumWithItsSlideshowOnIsWrittenWithTheIntervalItsScriptShowsThePicturesBy()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var album = new WebAssetCategory(site.Project) { Type = AssetType.Image, Name = "Dias" };
+				album.Store();
+				importPicture(site, "Gelb", Color.Yellow, album.ID, 1);
+				importPicture(site, "Grau", Color.Gray, album.ID, 2);
+				// As the album dialog stores its Diashow box and the DIASHOW pop-up its Dauer.
+				addWidget(site, site.Home, "ImageAlbum", ("album", album.ObjectID), ("slideshow", "true"), ("slideshowinterval", 5m));
+
+				build(site);
+
+				Assert.Matches(@"data-slideshow=""true"" data-slideshowinterval=""5""[\s\S]*Gelb.png[\s\S]*Grau.png[\s\S]*<script>[\s\S]*setInterval\(", builtPage(site, site.Home));
+			}
+		}
+
+		[Fact]
 		public void EntriesOfPageHeaderTabsAndListAreWrittenThroughTheirItemTemplates()
 		{
 			using (var site = new SchedulerProject())
