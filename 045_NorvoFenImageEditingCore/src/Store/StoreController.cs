@@ -39,7 +39,7 @@ namespace NorvoFen.ImageEditing.Core.Store
 
         /// <summary>
         /// Replays the stored operations (those that wantReplay lets through) on a copy of the image,
-        /// then the additional action in place of the stored operation of its kind.
+        /// then, last, the additional action instead of the stored operation of its kind, as Store puts it last.
         /// The given image is left as it is; the result is a new image.
         /// </summary>
         public Image ReplayStoredImageOperations(Image image, bool useEmbeddedColorManagement,

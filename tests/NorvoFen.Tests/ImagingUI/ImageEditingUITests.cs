@@ -11,6 +11,7 @@ using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.TextSelection;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ImageEditing.Core.ImageOperations;
+using NorvoFen.ImageEditing.Core.Store;
 using NorvoFen.ImageEditing.UI;
 using NorvoFen.ImageEditing.UI.Canvas;
 using NorvoFen.ImageEditing.UI.HeaderContainers;
@@ -80,6 +81,44 @@ namespace NorvoFen.Tests.ImagingUI
                     buttons[Enumerable.Range(0, rotate.ElementCount).First(i => ((RotateImageOperation.RotateInfo)rotate.GetElementAt(i).Tag).Degrees == 90)].Checked = true;
                     for (var until = DateTime.Now.AddSeconds(10); canvas.GetWorkingCopyImage().Width != 80 && DateTime.Now < until; Thread.Sleep(10)) Application.DoEvents();
                     Assert.Equal(new Size(80, 120), canvas.GetWorkingCopyImage().Size);
+                }
+            });
+        }
+
+        [Fact]
+        public void RotateTabPreviewsWhatOkSavesForATurnedAndCroppedPicture()
+        {
+            OnThisThreadsLoop(() =>
+            {
+                using (var original = Pattern(120, 80))
+                using (var form = new Form { Size = new Size(800, 600) })
+                {
+                    // Stored earlier: turned 90 degrees, then cropped.
+                    var earlier = new StoreController();
+                    using (var turned = new RotateImageOperation(earlier).Rotate(original, 90, ImageOperationApplyStoreBehaviour.PerformAndStore))
+                        new CropImageOperation(earlier).Crop(turned, new Rectangle(10, 20, 50, 70), CropImageOperation.CropType.Rectangle, ImageOperationApplyStoreBehaviour.PerformAndStore).Dispose();
+
+                    var (header, container, canvas, controller) = ShowEditor(form, original, new UIControlsControllerParameters { AllowResize = true, AllowRotate = true, AllowCrop = true });
+                    controller.StoreController.SetAllStoredImageOperations(earlier.GetAllStoredImageOperations());
+                    canvas.RecalculateWorkingCopy(false);
+
+                    // The user turns it by 180 degrees instead, looks at the preview and presses OK.
+                    SelectTab<RotateImageOperation>(header);
+                    var rotate = container.Controls.OfType<RotateHeaderEditControl>().Single();
+                    rotate.SelectedIndex = Enumerable.Range(0, rotate.ElementCount).First(i => ((RotateImageOperation.RotateInfo)rotate.GetElementAt(i).Tag).Degrees == 180);
+                    Pump();
+                    using (var preview = (Bitmap)canvas.GetWorkingCopyImage().Clone())
+                    {
+                        controller.ApplyEditing();
+                        Pump();
+                        using (var saved = (Bitmap)controller.StoreController.ReplayStoredImageOperations(original, false))
+                        {
+                            Assert.Equal(saved.Size, preview.Size);
+                            for (int y = 0; y < saved.Height; y++)
+                                for (int x = 0; x < saved.Width; x++)
+                                    Assert.Equal(saved.GetPixel(x, y).ToArgb(), preview.GetPixel(x, y).ToArgb());
+                        }
+                    }
                 }
             });
         }
