@@ -15,6 +15,7 @@ using NorvoFen.Main.CommandRouting;
 using NorvoFen.Main.CommandRouting.Core;
 using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Main.MainWindow.Core;
+using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Upgrading.WebProject;
@@ -254,22 +255,28 @@ namespace NorvoFen.Tests.MainProgram
             }
         }
 
+        /// <summary>As the publishing wizard stores a file copy target when it is finished; the target folder.</summary>
+        private static string publishesToAFolder(SchedulerProject site)
+        {
+            var target = Path.Combine(site.Folder, "webserver");
+            Directory.CreateDirectory(target);
+            site.Project.SettingsPublishing.PublishingServer = new WebPublishingServer(site.Project)
+            {
+                WebPublishingProtocol = WebPublishingProtocolType.FileCopy,
+                ServerFolder = target
+            };
+            site.Project.SettingsGeneral.WwwAddress = "http://127.0.0.1/";
+            site.Project.SettingsGeneral.Store();
+            site.Project.SettingsPublishing.Store();
+            return target;
+        }
+
         [Fact]
         public void PublishCopiesTheWebsiteToTheConfiguredFolder()
         {
             using (var site = new SchedulerProject())
             {
-                var target = Path.Combine(site.Folder, "webserver");
-                Directory.CreateDirectory(target);
-                // As the publishing wizard stores a file copy target when it is finished.
-                site.Project.SettingsPublishing.PublishingServer = new WebPublishingServer(site.Project)
-                {
-                    WebPublishingProtocol = WebPublishingProtocolType.FileCopy,
-                    ServerFolder = target
-                };
-                site.Project.SettingsGeneral.WwwAddress = "http://127.0.0.1/";
-                site.Project.SettingsGeneral.Store();
-                site.Project.SettingsPublishing.Store();
+                var target = publishesToAFolder(site);
                 var page = Path.Combine(target, RenderEngine.GetPageFileRelativePath(site.Home));
 
                 runProgram(site, "-publish -quit");
@@ -278,6 +285,28 @@ namespace NorvoFen.Tests.MainProgram
                 // "Live-Website anzeigen" is offered once the website was published.
                 site.Project.Load(new ZlpFileOrDirectoryInfo(WebProjectHelper.NormalizeWebProjectPath(site.ProjectPath)));
                 Assert.True(site.Project.WasEverPublished);
+            }
+        }
+
+        [Fact]
+        public void APageNotToPublishThatThePreviewShowedIsNotPublished()
+        {
+            using (var site = new SchedulerProject())
+            {
+                var target = publishesToAFolder(site);
+                // A page set to "Seite nicht veröffentlichen" in its settings, then shown in the preview (its build job renders it for the preview).
+                var hidden = site.AddPage(site.Project.PageManager.FactorNewPage(), "Hidden", "Not yet");
+                hidden.IsActive = false;
+                hidden.Store();
+                new RenderEngine(new RenderEngineContext { WebProject = site.Project })
+                    .Process(new BuildParameterInfo(site.Project, new StoreInformation(OutputFlavor.Preview), false, null) { PageID = hidden.ID });
+                var home = Path.Combine(target, RenderEngine.GetPageFileRelativePath(site.Home));
+                var hiddenPage = Path.Combine(target, RenderEngine.GetPageFileRelativePath(hidden));
+
+                runProgram(site, "-publish -quit");
+
+                Assert.True(File.Exists(home));
+                Assert.False(File.Exists(hiddenPage));
             }
         }
     }

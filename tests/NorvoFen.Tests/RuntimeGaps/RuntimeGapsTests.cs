@@ -34,8 +34,8 @@ namespace NorvoFen.Tests.RuntimeGaps
 			page.FileName = "about";
 			page.Store();
 
-			var output = project.BaseFolderPath.FullName + Path.DirectorySeparatorChar + "output";
-			Assert.Equal(output + "/x", project.CompletePaths("$(webpreviewbasefolder)/x"));
+			var preview = project.BaseFolderPath.FullName + Path.DirectorySeparatorChar + "Preview";
+			Assert.Equal(preview + "/x", project.CompletePaths("$(webpreviewbasefolder)/x"));
 			Assert.Equal("$(PreviewWebServerUrl)/about.html",
 				project.CompletePaths("$(PreviewWebServerUrl)/$(PageRelativePreviewPathVirtual)", page, new StoreInformation(OutputFlavor.Preview)));
 		}

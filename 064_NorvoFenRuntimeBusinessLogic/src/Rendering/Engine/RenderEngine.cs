@@ -26,8 +26,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	/// <summary>
 	/// Builds the website: writes each page (from its layout's page template, see
 	/// <see cref="RenderPageFromTemplate"/>; a project without one gets its title and the texts of its articles) of <see cref="BuildParameterInfo.PagesToBuild"/> (and of
-	/// <see cref="RenderEngineParameterInfo.PageIDs"/>) as an HTML file into the project's output folder
-	/// and marks it as built (a page built for the preview stays to be built for the website), and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/> (with the data files of a
+	/// <see cref="RenderEngineParameterInfo.PageIDs"/>) as an HTML file into the project's output folder (the preview
+	/// into its own, <see cref="GetFolderPath"/>) and marks it as built (a page built for the preview stays to be built for the website), and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/> (with the data files of a
 	/// switched-on shop, see <see cref="ShopGenerator"/>). A page is its title and the text of
 	/// its active articles, area by area.
 	/// </summary>
@@ -46,6 +46,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 		public static ZlpDirectoryInfo GetOutputFolderPath(WebProject project)
 		{
 			return new ZlpDirectoryInfo(ZlpPathHelper.Combine(project.BaseFolderPath.FullName, OutputFolderName));
+		}
+
+		/// <summary>The folder a build of the flavor writes to: the preview's own folder for the preview, else the output folder.</summary>
+		public static ZlpDirectoryInfo GetFolderPath(WebProject project, StoreInformation storeInformation)
+		{
+			return storeInformation?.OutputFlavor == OutputFlavor.Preview ? project.SettingsOutput.GetPreviewBaseFolder() : GetOutputFolderPath(project);
 		}
 
 		/// <summary>
@@ -87,7 +93,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			var gui = _context.Gui;
 			_context.ShopValidation?.Invoke();
 
-			var output = GetOutputFolderPath(project);
+			var output = GetFolderPath(project, parameters.StoreInformation);
 			output.Create();
 			var written = new List<string>();
 

@@ -119,11 +119,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				.Where(j => j.OriginalType == FileOperationOriginalType.MainPageTemplate && !present.Contains(j.RelativePath2)));
 		}
 
-		/// <summary>Whether the job's file in the output folder is missing, of another size or older than its source.</summary>
+		/// <summary>Whether the job's file in the folder the build writes to is missing, of another size or older than its source.</summary>
 		public bool IsCopyJobDirty(RenderFileOperationJobInfo job)
 		{
 			var source = new FileInfo(job.RelativePath1);
-			var destination = new FileInfo(Path.Combine(RenderEngine.GetOutputFolderPath(WebProject).FullName, job.RelativePath2));
+			var destination = new FileInfo(Path.Combine(RenderEngine.GetFolderPath(WebProject, StoreInformation).FullName, job.RelativePath2));
 			return !destination.Exists || !source.Exists || destination.Length != source.Length || destination.LastWriteTimeUtc < source.LastWriteTimeUtc;
 		}
 	}

@@ -35,7 +35,6 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 
 		private Dictionary<string, string> getPathMacros(WebPage page)
 		{
-			// The build writes every output (preview and website) into the one output folder.
 			var outputFolder = RenderEngine.GetOutputFolderPath(this).FullName;
 
 			var macros = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
@@ -43,7 +42,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 				[@"WebProjectFolder"] = BaseFolderPath.FullName,
 				[@"ProjectDir"] = BaseFolderPath.FullName,
 				[@"WebOutputBaseFolder"] = outputFolder,
-				[@"WebPreviewBaseFolder"] = outputFolder,
+				[@"WebPreviewBaseFolder"] = SettingsOutput.GetPreviewBaseFolder().FullName,
 				[@"WebOutputBaseFolderVirtual"] = outputFolder.Replace('\\', '/'),
 				[@"WebTitle"] = SettingsGeneral.Title,
 				[@"WebProjectName"] = SettingsGeneral.Title,
@@ -53,7 +52,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects
 				[@"WindowsMachineName"] = Environment.MachineName
 			};
 
-			// The host's preview web server serves the output folder.
+			// The host's preview web server serves the preview folder (internal) and the output folder (external).
 			var previewServer = Context?.PreviewOutputWebServerEnvironment;
 			if (previewServer != null)
 			{

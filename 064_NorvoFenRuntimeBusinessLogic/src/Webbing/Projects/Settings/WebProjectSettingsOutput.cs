@@ -6,8 +6,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Settings
 	using ZetaLongPaths;
 
 	/// <summary>
-	/// Where the project's website is built to: the build writes the preview and the website into
-	/// one output folder (<see cref="RenderEngine.GetOutputFolderPath"/>).
+	/// Where the project's website is built to: the build writes the website into the output folder
+	/// (<see cref="RenderEngine.GetOutputFolderPath"/>), the preview into the "Preview" folder beside it.
 	/// </summary>
 	public class WebProjectSettingsOutput
 	{
@@ -28,7 +28,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Settings
 
 		public ZlpDirectoryInfo GetPreviewBaseFolder()
 		{
-			return RenderEngine.GetOutputFolderPath(_project);
+			return _project.BaseFolderPath.CombineDirectory(@"Preview");
 		}
 
 		/// <summary>The folder the project's images are copied to in the output.</summary>

@@ -59,7 +59,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
         {
             if (force)
             {
-                doBuildPage(page);
+                doBuildPage(page, isExternalCall);
             }
             else if (isExternalCall)
             {
@@ -71,7 +71,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                     page.Reload();
                     if (page.OutputBuildState == PageBuildState.Dirty)
                     {
-                        doBuildPage(page);
+                        doBuildPage(page, true);
                     }
                 }
             }
@@ -79,18 +79,18 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
             {
                 if (page.PreviewBuildState == PageBuildState.Dirty || page.PreviewDelayedBuildState == PageBuildState.Dirty)
                 {
-                    doBuildPage(page);
+                    doBuildPage(page, false);
                 }
             }
         }
 
-        private static void doBuildPage(WebPage page)
+        private static void doBuildPage(WebPage page, bool isExternalCall)
         {
             var finished = new ManualResetEventSlim(false);
             finished.Reset();
             UICommandRoutingEngine.Current.ExecuteCommand(AppCommandTypes.BuildWebsiteCurrentPage, new UICommandArgs()
                                                                        .SetValue("page", page)
-                                                                       .SetValue("outputFlavor", OutputFlavor.Preview)
+                                                                       .SetValue("outputFlavor", isExternalCall ? OutputFlavor.Output : OutputFlavor.Preview)
                                                                        .SetValue("finishedAction",
                                                                            (Action) (() => finished.Set())));
             const int maxWaitTimeMS = 5 * 1000;
