@@ -14,6 +14,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
+	using NorvoFen.Tests.Scheduler;
 	using Xunit;
 	using ZetaLongPaths;
 
@@ -91,6 +92,28 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 
 			Assert.Equal(about.ID, project.PageManager.GetPageByUrl("company/about.html")?.ID);
 			Assert.Null(project.PageManager.GetPageByUrl("about.html"));
+		}
+
+		[Fact]
+		public void CopiedStartPageIsBuiltIntoAFileOfItsOwn()
+		{
+			using (var site = new SchedulerProject())
+			{
+				// The start page as the new-website wizard's template stores it.
+				site.Home.FileName = "index";
+				site.Home.Store();
+				var folder = site.Project.PageManager.GetFirstProjectFolder();
+
+				// As 003's page tree pastes a copied page onto the project folder.
+				var copy = site.Project.PageManager.FactorNewPage();
+				copy.OrderPosition = site.Project.PageManager.GetMaxChildPosition(folder) + 1;
+				copy.CopyAndStoreDeepFrom(site.Home, folder, StoreInformation.All);
+
+				var files = RenderingBuildTests.build(site);
+				Assert.Equal(2, files.Count);
+				Assert.Contains("index.html", files);
+				Assert.Equal(2, files.Distinct().Count());
+			}
 		}
 
 		[Fact]

@@ -6,6 +6,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 	using EltaTor.Data.Caching;
 	using NorvoFen.Data;
 	using NorvoFen.RuntimeBase.Model;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent;
@@ -263,6 +264,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 
 			CopyFrom(source);
 			ParentPage = newParentPage;
+			// A copy whose file another page of the project already writes (a copied start page's "index") gets no file
+			// name, as a new page has none: the build then names it by its name and ID (RenderEngine.GetPageFileRelativePath).
+			if (!string.IsNullOrEmpty(FileName) && PageManager.GetPageByUrl(RenderEngine.GetPageFileRelativePath(this)) != null) FileName = null;
 			Store(storeInformation);
 			copies.Add(ObjectID);
 
