@@ -293,6 +293,34 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			}
 		}
 
+		[Fact]
+		public void PagesHeadHoldsThePagesDescriptionAndKeywordsAndTheWebsitesIconCopiedIntoTheOutput()
+		{
+			using (var site = new SchedulerProject())
+			{
+				// As the page dialog's SEO page stores them.
+				var page = site.Project.PageManager.FactorNewPage();
+				page.FolderName = "shop";
+				page.Description = "Alles über \"Räder\"";
+				page.SeoKeywords = "Räder, Reifen";
+				page = site.AddPage(page, "Shop", "Text");
+				// As Einstellungen → Icons stores the picked 32 × 32 PNG: its path.
+				var icon = Path.Combine(site.Folder, "symbol.png");
+				using (var bitmap = new Bitmap(32, 32)) bitmap.Save(icon, ImageFormat.Png);
+				site.Project.AttributeManager.SetGlobalAttributeIfModified("favicon", icon);
+
+				build(site);
+
+				var html = builtPage(site, page);
+				Assert.Contains(@"<meta name=""description"" content=""Alles über &quot;Räder&quot;"" />", html);
+				Assert.Contains(@"<meta name=""keywords"" content=""Räder, Reifen"" />", html);
+				Assert.Contains(@"<link rel=""icon"" href=""../favicon.png"" />", html);
+				Assert.Equal(File.ReadAllBytes(icon), File.ReadAllBytes(Path.Combine(RenderEngine.GetOutputFolderPath(site.Project).FullName, "favicon.png")));
+				// A page without a description has no such tag.
+				Assert.DoesNotContain(@"<meta name=""description""", builtPage(site, site.Home));
+			}
+		}
+
 		private static string fileOf(WebPage page) => RenderEngine.GetPageFileRelativePath(page).Replace('\\', '/');
 
 		[Fact]

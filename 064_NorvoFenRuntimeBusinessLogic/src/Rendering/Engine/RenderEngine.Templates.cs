@@ -24,8 +24,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	/// Rendering from the layout: a page is its layout's page template, an article its style's item
 	/// template. The templates name what they show in script calls <c>&lt;$= ... $&gt;</c>:
 	/// <c>page.title</c>, <c>page.menu()</c>, <c>page.area("Name", "Readable name")</c>,
-	/// <c>project.title</c>, <c>variant.value("id")</c>; in item templates <c>article.headline</c>,
-	/// <c>article.value("Field")</c> (the style's default when the article has none) and
+	/// <c>project.title</c>, <c>variant.value("id")</c>, in the head <c>page.description</c> and
+	/// <c>page.keywords</c> (the page's meta tag, nothing when it has none) and <c>project.favicon</c>
+	/// (the link to the website's icon in the output, nothing when none is set); in item templates
+	/// <c>article.headline</c>, <c>article.value("Field")</c> (the style's default when the article has none) and
 	/// <c>article.form("Property")</c> (a setting of a form article). An item template repeats the
 	/// part between <c>&lt;$ for x in article.items("count field") $&gt;</c> and <c>&lt;$ end $&gt;</c>
 	/// for each of a list's entries (<c>x.value("Field")</c> is the entry's value "Field-N"),
@@ -65,6 +67,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				{
 					case @"page.title":
 						return HttpUtility.HtmlEncode(page.TitleOrName);
+					case @"page.description":
+						return metaTag(@"description", page.Description);
+					case @"page.keywords":
+						return metaTag(@"keywords", page.SeoKeywords);
 					case @"page.menu":
 						return renderMenu(project, page);
 					case @"page.area":
@@ -76,12 +82,23 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 								.Select(a => RenderArticleFromTemplate(a) + Environment.NewLine));
 					case @"project.title":
 						return HttpUtility.HtmlEncode(project.SettingsGeneral.Title);
+					case @"project.favicon":
+						var favicon = RenderFileOperationManager.GetFaviconFilePath(project);
+						return favicon == null
+							? string.Empty
+							: @"<link rel=""icon"" href=""" + HttpUtility.HtmlAttributeEncode(getPathToRoot(page) + RenderFileOperationManager.GetFaviconOutputRelativePath(favicon)) + @""" />";
 					case @"variant.value":
 						return args.Length == 0 ? string.Empty : getVariantValue(layout, variant?.Values, args[0]);
 					default:
 						return string.Empty;
 				}
 			});
+		}
+
+		/// <summary>The meta tag of the given name with the value as its content; nothing for an empty value.</summary>
+		private static string metaTag(string name, string value)
+		{
+			return string.IsNullOrWhiteSpace(value) ? string.Empty : @"<meta name=""" + name + @""" content=""" + HttpUtility.HtmlAttributeEncode(value) + @""" />";
 		}
 
 		/// <summary>The article rendered from its style's item template (its own, else the style's default), in an element named by its anchor.</summary>

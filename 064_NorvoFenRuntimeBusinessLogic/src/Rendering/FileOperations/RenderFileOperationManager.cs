@@ -15,9 +15,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations
 
 	/// <summary>
 	/// The project's queue of files the build copies into the output folder (table
-	/// [RenderFileOperationJob]): the image and file assets of the project and the asset files of
-	/// its layout. <see cref="GenerateTodoJobCopyAll"/> makes a job for each of them; the build
-	/// copies the queued jobs and takes them off the queue.
+	/// [RenderFileOperationJob]): the image and file assets of the project, the asset files of
+	/// its layout and the website's icon. <see cref="GenerateTodoJobCopyAll"/> makes a job for each
+	/// of them; the build copies the queued jobs and takes them off the queue.
 	/// </summary>
 	public sealed class RenderFileOperationManager : IDisposable
 	{
@@ -29,6 +29,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations
 
 		/// <summary>The folder below the output folder that the project's files are copied to.</summary>
 		public const string FilesOutputFolderName = @"media/files";
+
+		/// <summary>The global attribute that holds the path of the website's icon file (Einstellungen → Icons).</summary>
+		public const string FaviconAttributeName = @"favicon";
 
 		private readonly IGlobalFolderEnvironment _globalFolderEnvironment;
 
@@ -84,7 +87,26 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations
 				}
 			}
 
+			var favicon = GetFaviconFilePath(WebProject);
+			if (favicon != null)
+			{
+				jobs.Add(makeCopyJob(FileOperationOriginalType.SingleFileAsset, 0, favicon, GetFaviconOutputRelativePath(favicon), null));
+			}
+
 			return jobs;
+		}
+
+		/// <summary>The website's icon file that Einstellungen → Icons set; null for none or when the file is not there.</summary>
+		public static string GetFaviconFilePath(WebProject project)
+		{
+			var path = project.AttributeManager.GetGlobalAttribute(FaviconAttributeName, null, true, true);
+			return path != null && File.Exists(path) ? path : null;
+		}
+
+		/// <summary>Where the website's icon file goes below the output folder.</summary>
+		public static string GetFaviconOutputRelativePath(string faviconFilePath)
+		{
+			return @"favicon" + Path.GetExtension(faviconFilePath).ToLowerInvariant();
 		}
 
 		/// <summary>Where the image's file goes below the output folder.</summary>
