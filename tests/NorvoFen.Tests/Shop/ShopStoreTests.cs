@@ -115,6 +115,21 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void NewCategoryComesAfterItsReorderedSiblingsAcrossCloseAndOpen()
+		{
+			var ctx = _project.CreateShopContext();
+			var a = storeCategory(ctx, "A", 0);
+			var b = storeCategory(ctx, "B", 0);
+			var categories = new ShopCategoryController(ctx);
+			// B dragged above A in the tree, which numbers the roots from 1 (its filter node is row 0).
+			categories.StoreOrderPosition(b.Id.Value, 1);
+			categories.StoreOrderPosition(a.Id.Value, 2);
+			storeCategory(ctx, "C", 0);
+
+			Assert.Equal(new[] { "B", "A", "C" }, new ShopCategoryInListController(reopen()).GetRootCategories().Select(c => c.Name));
+		}
+
+		[Fact]
 		public void PaymentMethodIsStoredWithItsLegalEntityAndDeleted()
 		{
 			var ctx = _project.CreateShopContext();

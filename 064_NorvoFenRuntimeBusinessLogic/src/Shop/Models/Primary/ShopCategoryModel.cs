@@ -1,5 +1,7 @@
 namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary
 {
+	using System.Linq;
+	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.MultiLanguage;
 
@@ -30,10 +32,11 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary
 		/// <summary>The category's picture: an image asset of the project by its object id ("oid://...").</summary>
 		public string ImageOid { get; set; }
 
-		/// <summary>A new, active category below the given parent.</summary>
+		/// <summary>A new, active category below the given parent, placed after its siblings.</summary>
 		public ShopCategoryModel Initialize(ShopContext context, int parentId)
 		{
 			ParentId = parentId;
+			OrderPosition = new ShopCategoryController(context).GetChildCategories(parentId).Select(c => c.OrderPosition).DefaultIfEmpty().Max() + 1;
 			IsActive = true;
 			return this;
 		}
