@@ -19,6 +19,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Files;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.OpenGraph;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.HtmlForm;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
@@ -318,6 +319,29 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				Assert.Equal(File.ReadAllBytes(icon), File.ReadAllBytes(Path.Combine(RenderEngine.GetOutputFolderPath(site.Project).FullName, "favicon.png")));
 				// A page without a description has no such tag.
 				Assert.DoesNotContain(@"<meta name=""description""", builtPage(site, site.Home));
+			}
+		}
+
+		[Fact]
+		public void PagesHeadHoldsThePagesOpenGraphValuesElseTheWebsites()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var red = importPicture(site, "Rot", Color.Red);
+				var page = site.Project.PageManager.FactorNewPage();
+				page.FolderName = "shop";
+				page = site.AddPage(page, "Shop", "Text");
+				// As the page dialog's Open Graph tab stores a title and picture, and Einstellungen → Open Graph the website's description.
+				new OpenGraphHelper(site.Project).SetValues(new OpenGraphValuesModel { Title = "Räder & Reifen", ImageOid = red.BuildObjectIDString() }, page);
+				site.Project.AttributeManager.SetGlobalAttributeIfModified(OpenGraphHelper.DescriptionAttributeName, "Alles fürs Rad");
+
+				build(site);
+
+				var html = builtPage(site, page);
+				Assert.Contains(@"<meta property=""og:title"" content=""Räder &amp; Reifen"" />", html);
+				Assert.Contains(@"<meta property=""og:description"" content=""Alles fürs Rad"" />", html);
+				Assert.Contains(@"<meta property=""og:image"" content=""../media/images/Rot.png"" />", html);
+				Assert.DoesNotContain(@"og:title", builtPage(site, site.Home));
 			}
 		}
 

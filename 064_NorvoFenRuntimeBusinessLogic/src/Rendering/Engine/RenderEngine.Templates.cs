@@ -15,6 +15,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	using NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.OpenGraph;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.HtmlForm;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
@@ -26,7 +27,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	/// <c>page.title</c>, <c>page.menu()</c>, <c>page.area("Name", "Readable name")</c>,
 	/// <c>project.title</c>, <c>variant.value("id")</c>, in the head <c>page.description</c> and
 	/// <c>page.keywords</c> (the page's meta tag, nothing when it has none) and <c>project.favicon</c>
-	/// (the link to the website's icon in the output, nothing when none is set); in item templates
+	/// (the link to the website's icon in the output, nothing when none is set), <c>page.ogtitle</c>,
+	/// <c>page.ogdescription</c> and <c>page.ogimage</c> (the Open Graph meta tag of the page's value,
+	/// else the website's, the picture as its address in the output; nothing when none is set); in item templates
 	/// <c>article.headline</c>, <c>article.value("Field")</c> (the style's default when the article has none) and
 	/// <c>article.form("Property")</c> (a setting of a form article). An item template repeats the
 	/// part between <c>&lt;$ for x in article.items("count field") $&gt;</c> and <c>&lt;$ end $&gt;</c>
@@ -60,6 +63,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			var layout = project.GetLayout(false);
 			var variant = project.GetVariant();
 			var articles = project.ArticleManager.GetArticles(page, true);
+			var openGraph = new OpenGraphHelper(project).GetValues(page);
 
 			return renderCalls(template.FilePath.ReadAllText(), (obj, member, args) =>
 			{
@@ -71,6 +75,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 						return metaTag(@"description", page.Description);
 					case @"page.keywords":
 						return metaTag(@"keywords", page.SeoKeywords);
+					case @"page.ogtitle":
+						return metaTag(@"og:title", openGraph.Title, @"property");
+					case @"page.ogdescription":
+						return metaTag(@"og:description", openGraph.Description, @"property");
+					case @"page.ogimage":
+						var image = project.AssetManager.GetImageAssetByObjectID(openGraph.ImageOid);
+						return image == null
+							? string.Empty
+							: metaTag(@"og:image", getPathToRoot(page) + HttpUtility.UrlPathEncode(RenderFileOperationManager.GetImageOutputRelativePath(image)), @"property");
 					case @"page.menu":
 						return renderMenu(project, page);
 					case @"page.area":
@@ -95,10 +108,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			});
 		}
 
-		/// <summary>The meta tag of the given name with the value as its content; nothing for an empty value.</summary>
-		private static string metaTag(string name, string value)
+		/// <summary>The meta tag of the given name (in its name or, for Open Graph, property attribute) with the value as its content; nothing for an empty value.</summary>
+		private static string metaTag(string name, string value, string attribute = @"name")
 		{
-			return string.IsNullOrWhiteSpace(value) ? string.Empty : @"<meta name=""" + name + @""" content=""" + HttpUtility.HtmlAttributeEncode(value) + @""" />";
+			return string.IsNullOrWhiteSpace(value) ? string.Empty : @"<meta " + attribute + @"=""" + name + @""" content=""" + HttpUtility.HtmlAttributeEncode(value) + @""" />";
 		}
 
 		/// <summary>The article rendered from its style's item template (its own, else the style's default), in an element named by its anchor.</summary>
