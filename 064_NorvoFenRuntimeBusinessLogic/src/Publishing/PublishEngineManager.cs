@@ -88,7 +88,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 			}
 		}
 
-		/// <summary>Sends the files; afterwards the project knows them as published.</summary>
+		/// <summary>Sends the files and removes from the server the ones sent before that the output no longer holds; afterwards the project knows them as published.</summary>
 		public void Process(PublishParameterInfo parameters)
 		{
 			var server = _project.SettingsPublishing.PublishingServer;
@@ -112,16 +112,26 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 				});
 			}
 
+			// A file sent before that the output no longer holds (as the file of a page set not to publish) goes from the server and off the list.
+			string[] gone;
+			using (var manager = new PublishFileOperationManager(_project, parameters.StoreInformation))
+			{
+				gone = manager.GetPublishedFiles().Keys.Where(f => !System.IO.File.Exists(parameters.GetLocalFilePath(f))).ToArray();
+			}
+			var removal = new RemoveFileInformation();
+			foreach (var file in gone) removal.RemoteFilePaths.Add(CombineRemote(server.ServerFolder, file));
+
 			_gui?.SetProgressText($"{files.Length} Datei(en) werden nach „{server.ServerName ?? server.ServerFolder}“ veröffentlicht …");
 			((IDisposable) _engine)?.Dispose();
 			_engine = CreateEngine(server);
-			if (files.Length > 0)
+			if (files.Length > 0 || gone.Length > 0)
 			{
 				_engine.Open(new OpenInformation());
 				try
 				{
 					_uploadWatch.Restart();
-					_engine.SendFile(information);
+					if (files.Length > 0) _engine.SendFile(information);
+					if (gone.Length > 0) _engine.RemoveFile(removal);
 				}
 				finally
 				{
@@ -132,6 +142,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Publishing
 			foreach (var file in files)
 			{
 				parameters.MarkPublished(file);
+			}
+			foreach (var file in gone)
+			{
+				parameters.MakeJob(file).Store();
 			}
 			_project.WasEverPublished = true;
 

@@ -309,5 +309,31 @@ namespace NorvoFen.Tests.MainProgram
                 Assert.False(File.Exists(hiddenPage));
             }
         }
+
+        [Fact]
+        public void APagePublishedAndThenSetNotToPublishGoesFromTheOutputAndTheServer()
+        {
+            using (var site = new SchedulerProject())
+            {
+                var target = publishesToAFolder(site);
+                var page = site.AddPage(site.Project.PageManager.FactorNewPage(), "Later hidden", "Soon gone");
+                var relative = RenderEngine.GetPageFileRelativePath(page);
+                var output = RenderEngine.GetOutputFolderPath(site.Project).FullName;
+                var home = Path.Combine(target, RenderEngine.GetPageFileRelativePath(site.Home));
+                runProgram(site, "-publish -quit");
+                Assert.True(File.Exists(Path.Combine(target, relative)));
+
+                // Then set to "Seite nicht veröffentlichen" and the website published again.
+                site.Project.Load(new ZlpFileOrDirectoryInfo(WebProjectHelper.NormalizeWebProjectPath(site.ProjectPath)));
+                page = site.Project.PageManager.GetPageByID(page.ID);
+                page.IsActive = false;
+                page.Store();
+                runProgram(site, "-publish -quit");
+
+                Assert.False(File.Exists(Path.Combine(output, relative)));
+                Assert.False(File.Exists(Path.Combine(target, relative)));
+                Assert.True(File.Exists(home));
+            }
+        }
     }
 }

@@ -16,6 +16,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Rendering;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
@@ -122,6 +123,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 
 				LogCentral.Current.Info($"Built page '{page.TitleOrName}' to '{file.FullName}'.");
 				gui?.IncPage();
+			}
+
+			// A page not part of the website (set not to publish, or below such a page) has no file in the output: one built while it was part of it goes.
+			if (parameters.StoreInformation?.OutputFlavor != OutputFlavor.Preview)
+			{
+				var all = project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All);
+				var website = new HashSet<string>(all.Where(new WebDependencyManager(project).IsPageReachable).Select(GetPageFileRelativePath));
+				foreach (var relative in all.Select(GetPageFileRelativePath).Where(f => !website.Contains(f)))
+				{
+					ZlpIOHelper.DeleteFile(ZlpPathHelper.Combine(output.FullName, relative));
+				}
 			}
 
 			if (parameters.WantProcessCopyJobs)
