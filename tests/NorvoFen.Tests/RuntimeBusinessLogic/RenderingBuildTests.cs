@@ -114,6 +114,27 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		}
 
 		[Fact]
+		public void LinkToAnArticleIsWrittenAsItsPagesFileWithTheArticlesAnchorRelativeToThePage()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var target = site.Project.ArticleManager.GetArticles(site.Home, true).Single();
+				var page = site.Project.PageManager.FactorNewPage();
+				page.FolderName = "produkte";
+				page = site.AddPage(page, "Produkte", "Text");
+				// As the link dialog's page tab puts a link to an article chosen in its list into the text.
+				var text = site.Project.ArticleManager.GetArticles(page, true).Single();
+				text.StyleName = "Text";
+				text.Values["text"] = @"<a href=""" + target.BuildObjectIDString() + @""">Oben</a>";
+				text.Store();
+
+				build(site);
+
+				Assert.Contains(@"<a href=""../" + fileOf(site.Home) + @"#article-" + target.ID + @""">Oben</a>", builtPage(site, page));
+			}
+		}
+
+		[Fact]
 		public void AlbumWithItsSlideshowOnIsWrittenWithTheIntervalItsScriptShowsThePicturesBy()
 		{
 			using (var site = new SchedulerProject())

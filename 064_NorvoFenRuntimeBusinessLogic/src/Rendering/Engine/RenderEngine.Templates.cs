@@ -52,7 +52,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 		private static readonly Regex LoopRegex = new Regex(
 			@"<\$\s*for\s+(?<name>\w+)\s+in\s+(?<expr>.*?)\s*\$>(?<body>.*?)<\$\s*end\s*\$>", RegexOptions.Singleline | RegexOptions.Compiled);
 
-		private static readonly Regex ObjectIDRegex = new Regex(@"oid://(image|file|page)/[\w-]+", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+		private static readonly Regex ObjectIDRegex = new Regex(@"oid://(image|file|page|article)/[\w-]+", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
 		/// <summary>The page rendered from its layout's page template; null when the layout has none.</summary>
 		public static string RenderPageFromTemplate(WebProject project, WebPage page)
@@ -217,7 +217,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			return resolveObjectIDs(article, string.IsNullOrEmpty(value) ? StyleDefaultHelper.GetDefault(article.GetStyle(), name) ?? string.Empty : value, toRoot);
 		}
 
-		/// <summary>Each picture, file and page that the text names by its object ID string as the address of its file in the output (as it stands when it is not found).</summary>
+		/// <summary>Each picture, file, page and article (its page's file with the article's anchor) that the text names by its object ID string as the address of its file in the output (as it stands when it is not found).</summary>
 		private static string resolveObjectIDs(WebArticle article, string text, string toRoot)
 		{
 			var project = article.WebProject;
@@ -232,6 +232,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 						break;
 					case ObjectType.File:
 						path = project.AssetManager.GetFileAssetByObjectID(objectID)?.CalculateRelativeVirtualOutputFilePath().TrimStart('/');
+						break;
+					case ObjectType.Article:
+						var target = project.ArticleManager.GetArticleByObjectID(objectID);
+						path = target?.Page == null ? null : GetPageFileRelativePath(target.Page).Replace('\\', '/') + @"#" + RenderingHelper.MakeAnchor(target);
 						break;
 					default: // a page
 						var page = project.PageManager.GetPageByObjectID(objectID);
