@@ -37,7 +37,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	/// <c>article.album("field")</c> for each picture of the album the field names (<c>x.src</c>,
 	/// <c>x.name</c>, <c>x.description</c>) and <c>article.formfields()</c> for each field of a form
 	/// (<c>x.label</c>, <c>x.input</c>). A picture, file or page that a value names
-	/// (<c>oid://image/…</c>) is written as the address of its file in the output, relative to the page.
+	/// (<c>oid://image/…</c>) is written as the address of its file in the output, relative to the page; an article as its page's with its anchor.
 	/// A call the renderer does not know gives nothing.
 	/// </summary>
 	public partial class RenderEngine
