@@ -126,6 +126,32 @@ namespace NorvoFen.Tests.Recycler
 		}
 
 		[Fact]
+		public void PagePastedUnderAnotherPageGoesAfterItsChildren()
+		{
+			foreach (var (name, position) in new[] { ("First", 1), ("Second", 2) })
+			{
+				var child = WebPageManager.FactorNewPage(_home);
+				child.Name = name;
+				child.OrderPosition = position;
+				child.Store();
+			}
+
+			var other = _project.PageManager.FactorNewPage();
+			other.Store();
+			var moved = WebPageManager.FactorNewPage(other);
+			moved.Name = "Moved";
+			moved.OrderPosition = 1;
+			moved.Store();
+			new RecyclerItemDeletionNotifier(_project).NotifyAboutToDelete(moved, true);
+			moved.Delete();
+
+			new RecyclerItemDeserializationController(_project).ImportPage(new RecyclerController(_project).GetDeletedItems(false).Single(), _home);
+
+			Assert.Equal(new[] { "First", "Second", "Moved" },
+				_project.PageManager.GetPageChildPages(_home, PageActiveMode.All, PageVisibleMode.All).Select(p => p.Name));
+		}
+
+		[Fact]
 		public void CleanupRemovesOnlyOldEntries()
 		{
 			var notifier = new RecyclerItemDeletionNotifier(_project);

@@ -47,7 +47,16 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Deserializi
 				{ @"ProjectFolderID", parentPage.IsProjectFolder ? parentPage.ID : parentPage.ProjectFolderID > 0 ? (object) parentPage.ProjectFolderID : null }
 			};
 			var unmapped = new Dictionary<string, object> { { @"ParentID", parentPage.ID } };
-			return _project.PageManager.GetPageByID(import(item, @"Page", always, unmapped));
+			// Pasted under another page than its own, it goes after that page's children, as a copied page does.
+			var position = parentPage.ID == item.ParentPageID ? 0 : _project.PageManager.GetMaxChildPosition(parentPage) + 1;
+			var page = _project.PageManager.GetPageByID(import(item, @"Page", always, unmapped));
+			if (position > 0)
+			{
+				page.OrderPosition = position;
+				page.StoreOrderPosition();
+			}
+
+			return page;
 		}
 
 		public WebContainer ImportContainer(RecyclerDeletedItemModel item, WebPage page, string areaName)
