@@ -13,6 +13,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using NorvoFen.RuntimeBusinessLogic.BuildPublish.Build;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Engine;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Sitemaps;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Controllers.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
@@ -366,6 +367,42 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 			}
 		}
 
+		[Fact]
+		public void BuildWritesTheSitemapOfEveryPageButTheOnesThePageDialogTookOut()
+		{
+			using (var site = new SchedulerProject())
+			{
+				site.Project.SettingsGeneral.WwwAddress = "www.example.org";
+				var shop = site.Project.PageManager.FactorNewPage();
+				shop.FolderName = "shop";
+				shop = site.AddPage(shop, "Shop", "Text");
+				// The page dialog's "In Sitemap aufnehmen" unticked, under the default "all pages" option.
+				var intern = site.Project.PageManager.FactorNewPage();
+				intern.SitemapFlag = true;
+				intern = site.AddPage(intern, "Intern", "Text");
+
+				var written = build(site);
+
+				var sitemap = File.ReadAllText(Path.Combine(RenderEngine.GetOutputFolderPath(site.Project).FullName, "sitemap.xml"));
+				var locs = Regex.Matches(sitemap, "<loc>(.*?)</loc>").Cast<Match>().Select(m => m.Groups[1].Value);
+				Assert.Equal(new[] { "http://www.example.org/" + fileOf(site.Home), "http://www.example.org/" + fileOf(shop) }, locs.OrderBy(l => l.Length));
+				Assert.Contains(@"<urlset xmlns=""http://www.sitemaps.org/schemas/sitemap/0.9"">", sitemap);
+				Assert.Contains("sitemap.xml", written);
+			}
+		}
+
+		[Fact]
+		public void BuildWritesNoSitemapWhenTheProjectsOptionTurnsItOff()
+		{
+			using (var site = new SchedulerProject())
+			{
+				site.Project.SettingsGeneral.SitemapGenerationOption = ProjectSitemapGenerationOption.NoneByDefault;
+
+				Assert.DoesNotContain("sitemap.xml", build(site));
+				Assert.False(File.Exists(Path.Combine(RenderEngine.GetOutputFolderPath(site.Project).FullName, "sitemap.xml")));
+			}
+		}
+
 		private static string fileOf(WebPage page) => RenderEngine.GetPageFileRelativePath(page).Replace('\\', '/');
 
 		[Fact]
@@ -381,7 +418,8 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				// As the preview shows the new page: built for the preview, it stays to be built for the website.
 				var preview = new BuildParameterInfo(site.Project, new StoreInformation(OutputFlavor.Preview), false, null) { PageID = team.ID };
 				new RenderEngine(new RenderEngineContext { WebProject = site.Project }).Process(preview);
-				Assert.Equal(new[] { fileOf(team) }, build(site));
+				// The sitemap is written again as it gets the new page.
+				Assert.Equal(new[] { fileOf(team), "sitemap.xml" }, build(site));
 
 				// As the page tree moves a top page below another page: it leaves every menu.
 				about.ParentPage = site.Home;

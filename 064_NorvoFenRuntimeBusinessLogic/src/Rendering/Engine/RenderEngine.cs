@@ -14,6 +14,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	using NorvoFen.RuntimeBusinessLogic.BuildPublish.Publish;
 	using NorvoFen.RuntimeBusinessLogic.Gui;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+	using NorvoFen.RuntimeBusinessLogic.Rendering.Sitemaps;
 	using NorvoFen.RuntimeBusinessLogic.Rendering.Supplemental;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Rendering;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Dependencies;
@@ -29,7 +30,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 	/// <see cref="RenderPageFromTemplate"/>; a project without one gets its title and the texts of its articles) of <see cref="BuildParameterInfo.PagesToBuild"/> (and of
 	/// <see cref="RenderEngineParameterInfo.PageIDs"/>) as an HTML file into the project's output folder (the preview
 	/// into its own, <see cref="GetFolderPath"/>) and marks it as built (a page built for the preview stays to be built for the website), and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/> (with the data files of a
-	/// switched-on shop, see <see cref="ShopGenerator"/>). A page is its title and the text of
+	/// switched-on shop, see <see cref="ShopGenerator"/>) and the sitemap (<see cref="SitemapHelper"/>). A page is its title and the text of
 	/// its active articles, area by area.
 	/// </summary>
 	public partial class RenderEngine
@@ -134,6 +135,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				{
 					ZlpIOHelper.DeleteFile(ZlpPathHelper.Combine(output.FullName, relative));
 				}
+			}
+
+			// The sitemap as the project's option selects the pages, written when it changed.
+			var sitemap = parameters.StoreInformation?.OutputFlavor == OutputFlavor.Preview ? null : SitemapHelper.GetSitemapXml(project);
+			var sitemapFile = new ZlpFileInfo(ZlpPathHelper.Combine(output.FullName, SitemapHelper.FileName));
+			if (sitemap != null && (!sitemapFile.Exists || File.ReadAllText(sitemapFile.FullName) != sitemap))
+			{
+				File.WriteAllText(sitemapFile.FullName, sitemap);
+				written.Add(SitemapHelper.FileName);
 			}
 
 			if (parameters.WantProcessCopyJobs)

@@ -1,12 +1,12 @@
 namespace NorvoFen.RuntimeBusinessLogic.Rendering.Sitemaps
 {
-	/// <summary>Which pages the project's sitemap lists by default.</summary>
+	/// <summary>Whether the build writes the project's sitemap (<see cref="SitemapHelper"/>), and which pages it lists.</summary>
 	public enum ProjectSitemapGenerationOption
 	{
 		/// <summary>Every page except the ones whose sitemap flag is set.</summary>
 		AllByDefaultShownExceptSpecifiled = 0,
 
-		/// <summary>Only the pages whose sitemap flag is set.</summary>
+		/// <summary>No sitemap: the page dialog locks its sitemap box ("Die Sitemap-Erstellung ist deaktiviert.") and stores no flag.</summary>
 		NoneByDefault = 1
 	}
 }

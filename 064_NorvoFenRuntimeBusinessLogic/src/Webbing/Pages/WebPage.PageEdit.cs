@@ -21,7 +21,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 
 		public string SeoKeywords { get; set; }
 
-		/// <summary>Whether the page goes into the sitemap (or, where the project lists all pages, stays out of it).</summary>
+		/// <summary>Whether the page stays out of the sitemap (the page dialog's "In Sitemap aufnehmen" unticked).</summary>
 		public bool SitemapFlag { get; set; }
 
 		/// <summary>From when the page is published; DateTime.MinValue for no start.</summary>
