@@ -85,7 +85,8 @@ namespace NorvoFen.Tests.Scheduler
 				}
 				publish(site, false);
 
-				Assert.Single(site.Published);
+				// The start page and the sitemap.
+				Assert.Equal(2, site.Published.Count);
 			}
 		}
 	}

@@ -20,14 +20,15 @@ namespace NorvoFen.Tests.Scheduler
 				setServer(site, new WebPublishingServer { Protocol = WebPublishingProtocolType.FileCopy, ServerFolder = Path.Combine(site.Folder, "server") });
 				build(site, false);
 				publish(site, false);
-				Assert.Single(site.Published);
+				// The start page and the sitemap.
+				Assert.Equal(2, site.Published.Count);
 
 				site.Published.Clear();
 				var news = site.AddPage(site.Project.PageManager.FactorNewPage(), "News", "Fresh");
 				build(site, false);
 				publish(site, false);
-				// The new page, and the start page whose menu shows it.
-				Assert.Equal(2, site.Published.Count);
+				// The new page, the start page whose menu shows it, and the sitemap that lists it.
+				Assert.Equal(3, site.Published.Count);
 				Assert.Single(site.Published, p => p.EndsWith("index.html"));
 
 				site.Published.Clear();
@@ -41,7 +42,7 @@ namespace NorvoFen.Tests.Scheduler
 
 				site.Published.Clear();
 				publish(site, true);
-				Assert.Equal(2, site.Published.Count);
+				Assert.Equal(3, site.Published.Count);
 			}
 		}
 
