@@ -22,6 +22,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using NorvoFen.RuntimeBusinessLogic.Webbing.OpenGraph;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.HtmlForm;
+	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Containers.Core;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 	using NorvoFen.Tests.Scheduler;
 	using Xunit;
@@ -312,6 +313,28 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				Assert.Contains("<title>Home</title>", home);
 				// The menu links every top page.
 				Assert.Contains(@"<a href=""" + RenderEngine.GetPageFileRelativePath(about).Replace('\\', '/') + @""">About</a>", home);
+			}
+		}
+
+		[Fact]
+		public void AreasArticlesAreWrittenInTheColumnViewsOrderByContainerThenByTheirPlaceInIt()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var home = site.Project.ArticleManager.GetArticles(site.Home, true).Single();
+				addWidget(site, site.Home, "Text", ("text", "Zwei"));
+				// A pasted container after the first: its articles' positions (0, 1) are the same as the first's.
+				var copy = ContainerCloneController.CopyContainerToPage(home.Container, site.Home);
+				copy.OrderPosition = 1;
+				copy.Store();
+				// The column view (Spaltenansicht) lists container by container, row by row, column by column.
+				var shown = site.Home.GetContainers("content").SelectMany(c => c.Paragraphs).SelectMany(p => p.Columns)
+					.SelectMany(c => c.GetArticles()).Select(a => @"id=""article-" + a.ID + @"""").ToList();
+
+				build(site);
+
+				Assert.Equal(4, shown.Count);
+				Assert.Equal(shown, Regex.Matches(builtPage(site, site.Home), @"id=""article-\d+""").Cast<Match>().Select(m => m.Value));
 			}
 		}
 

@@ -89,9 +89,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 					case @"page.area":
 						return args.Length == 0
 							? string.Empty
-							: string.Concat(articles
-								.Where(a => string.Equals(a.AreaName, args[0], StringComparison.OrdinalIgnoreCase))
-								.OrderBy(a => a.OrderPosition)
+							: string.Concat(orderAsShown(articles
+								.Where(a => string.Equals(a.AreaName, args[0], StringComparison.OrdinalIgnoreCase)))
 								.Select(a => RenderArticleFromTemplate(a) + Environment.NewLine));
 					case @"project.title":
 						return HttpUtility.HtmlEncode(project.SettingsGeneral.Title);

@@ -192,6 +192,13 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			       (string.IsNullOrEmpty(article.InlineCss) ? string.Empty : @" style=""" + HttpUtility.HtmlAttributeEncode(article.InlineCss) + @"""") + @">";
 		}
 
+		/// <summary>An area's articles in the order the column view shows them: by their container's, row's and column's position, then by their own.</summary>
+		private static IEnumerable<WebArticle> orderAsShown(IEnumerable<WebArticle> articles)
+		{
+			return articles.OrderBy(a => (a.Container?.OrderPosition ?? -1, a.ContainerID, a.Paragraph?.OrderPosition ?? -1, a.ParagraphID,
+				a.ParagraphColumn?.OrderPosition ?? -1, a.ParagraphColumnID, a.OrderPosition));
+		}
+
 		internal static string renderPage(WebProject project, WebPage page)
 		{
 			var html = new StringBuilder();
@@ -203,7 +210,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			foreach (var area in project.ArticleManager.GetArticles(page, true).GroupBy(a => a.AreaName))
 			{
 				html.AppendLine(@"<div class=""" + HttpUtility.HtmlAttributeEncode(area.Key) + @""">");
-				foreach (var article in area.OrderBy(a => a.OrderPosition))
+				foreach (var article in orderAsShown(area))
 				{
 					html.AppendLine(RenderArticleHtml(article));
 				}
