@@ -108,7 +108,8 @@ namespace NorvoFen.Tests.MainProgram
 			try
 			{
 				// "-quit" ends the program once the project named on the command line is open.
-				Assert.True(process.WaitForExit(90000), "the program did not end: " + output);
+				// The output is read only once the program has ended (or failed to): it is still being written until then.
+				if (!process.WaitForExit(90000)) lock (output) Assert.True(false, "the program did not end: " + output);
 				process.WaitForExit();
 				Assert.Contains("ExtendedTreeListControl.OnAfterSelect 'Home'", output.ToString());
 				Assert.DoesNotContain("Exception", output.ToString());
@@ -154,7 +155,8 @@ namespace NorvoFen.Tests.MainProgram
 			var process = start(output, "-quit", path);
 			try
 			{
-				Assert.True(process.WaitForExit(90000), "the program did not end: " + output);
+				// The output is read only once the program has ended (or failed to): it is still being written until then.
+				if (!process.WaitForExit(90000)) lock (output) Assert.True(false, "the program did not end: " + output);
 				Assert.Contains("ExtendedTreeListControl.OnAfterSelect 'Home'", output.ToString());
 				Assert.DoesNotContain(path, File.ReadAllText(list));
 			}

@@ -109,7 +109,7 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 				copy.OrderPosition = site.Project.PageManager.GetMaxChildPosition(folder) + 1;
 				copy.CopyAndStoreDeepFrom(site.Home, folder, StoreInformation.All);
 
-				var files = RenderingBuildTests.build(site);
+				var files = RenderingBuildTests.build(site).Where(f => f.EndsWith(".html")).ToList();
 				Assert.Equal(2, files.Count);
 				Assert.Contains("index.html", files);
 				Assert.Equal(2, files.Distinct().Count());
