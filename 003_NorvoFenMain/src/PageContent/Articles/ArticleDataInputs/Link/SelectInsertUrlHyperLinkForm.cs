@@ -926,6 +926,10 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link
 
 		private void expandCollapsePanelOptionsInternal(TransitionHelper.AnimationType animationType, bool expand)
 		{
+			// Mono's anchoring leaves a hidden control where it was when the page was smaller; the
+			// options panel keeps its designer distance to the page's bottom, as on Windows.
+			panelOptionsInternal.Top = MyPureBorderlessPanelControl1.ClientSize.Height - MyPureBorderlessPanelControl1.Padding.Bottom - panelOptionsInternal.Height;
+
 			if (expand)
 			{
 				switch (animationType)
