@@ -6,17 +6,21 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraTab;
 using EltaTor.Tools.Storage;
 using EltaTor.WinForms.Common;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomAlert;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using NorvoFen.Main.AppHost;
 using NorvoFen.Main.ColorSelection;
+using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link;
 using NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUCs;
 using NorvoFen.Tests.MainProgram;
 using Xunit;
@@ -165,5 +169,33 @@ namespace NorvoFen.Tests.Controls
 			Assert.Equal(AlertFormCloseReason.CloseClick, closedBy);
 			Assert.DoesNotContain(alert, Application.OpenForms.OfType<MyAlertForm>());
 		}
+
+		[Fact]
+		public void TheLinkDialogsPageTabFillsWithThePageTreeAfterTheShorterExternalTab()
+		{
+			StylesAndToolsTests.EnsureHost();
+			// As the host's start: the application context, whose main window the page tree registers with.
+			if (MainHost.Instance.ApplicationContext == null)
+				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			using (var form = new SelectInsertUrlHyperLinkForm())
+			{
+				// As the page dialog's "Umleitung" field opens it: no URL yet, so the EXTERN tab comes first.
+				form.Initialize(new UrlEnterInformation { CanEnterExternalUrl = true, CanSelectPages = true, CanSelectArticles = true, CanEnterAdditionalQueryString = true });
+				form.Show();
+				var tabs = (XtraTabControl)field(form, "tabControl");
+				var intern = (XtraTabPage)field(form, "internTabPage");
+				// The page tree's filling from the main window is not what is tried here.
+				typeof(DevExpressXtraFormBase).GetMethod("MarkTabAsInitialized", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { intern });
+				tabs.SelectedTabPage = intern;
+
+				// The options are closed: the tree reaches down to where the options panel ends in the designer.
+				var tree = (Control)field(form, "pageTreeBorderPanel");
+				Assert.Equal(tree.Parent.ClientSize.Height - tree.Parent.Padding.Bottom, tree.Bottom);
+				form.Close();
+			}
+		}
+
+		private static object field(object owner, string name) =>
+			owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 	}
 }
