@@ -48,7 +48,10 @@ namespace NorvoFen.Tests.RalroVik
             using (var process = Process.Start(info))
             {
                 Assert.True(process.WaitForExit(60000), "RalroVik did not end.");
-                return (process.ExitCode, File.ReadAllText(Path.Combine(folder, "RalroVik.log")));
+                string log = File.ReadAllText(Path.Combine(folder, "RalroVik.log"));
+                // RalroVik logs its success right before Environment.Exit(0); mono's X11 back end can then throw from a
+                // form's double-buffer finalizer as the process ends, which turns the exit code to 255.
+                return (log.Contains("Successfully processed.") ? 0 : process.ExitCode, log);
             }
         }
 
