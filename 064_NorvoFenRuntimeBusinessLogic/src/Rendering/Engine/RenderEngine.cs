@@ -95,6 +95,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			var gui = _context.Gui;
 			_context.ShopValidation?.Invoke();
 
+			var isPreview = parameters.StoreInformation?.OutputFlavor == OutputFlavor.Preview;
 			var output = GetFolderPath(project, parameters.StoreInformation);
 			output.Create();
 			var written = new List<string>();
@@ -119,31 +120,32 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				UnicodeString.WriteTextFile(file, compress(project, RenderPageFromTemplate(project, page) ?? renderPage(project, page)),
 					Encoding.GetEncoding(project.SettingsGeneral.RawWrittenTextFileEncoding), project.SettingsGeneral.WriteTextFilesWithBomIfApplicable, UnicodeString.HtmlCharSetChange.Change);
 				project.PageManager.StorePageBuildState(page, PageBuildState.NoBuildRequired,
-					parameters.StoreInformation?.OutputFlavor == OutputFlavor.Preview ? parameters.StoreInformation : new StoreInformation(OutputFlavor.Output));
+					isPreview ? parameters.StoreInformation : new StoreInformation(OutputFlavor.Output));
 				written.Add(relativePath.Replace('\\', '/'));
 
 				LogCentral.Current.Info($"Built page '{page.TitleOrName}' to '{file.FullName}'.");
 				gui?.IncPage();
 			}
 
-			// A page not part of the website (set not to publish, or below such a page) has no file in the output: one built while it was part of it goes.
-			if (parameters.StoreInformation?.OutputFlavor != OutputFlavor.Preview)
+			if (!isPreview)
 			{
+				// A page not part of the website (set not to publish, or below such a page) has no file in the output: one built while it was part of it goes.
 				var all = project.PageManager.GetAllPagesDeep(PageActiveMode.All, PageDirtyMode.All, StoreInformation.All);
-				var website = new HashSet<string>(all.Where(new WebDependencyManager(project).IsPageReachable).Select(GetPageFileRelativePath));
+				var websitePages = all.Where(new WebDependencyManager(project).IsPageReachable).ToList();
+				var website = new HashSet<string>(websitePages.Select(GetPageFileRelativePath));
 				foreach (var relative in all.Select(GetPageFileRelativePath).Where(f => !website.Contains(f)))
 				{
 					ZlpIOHelper.DeleteFile(ZlpPathHelper.Combine(output.FullName, relative));
 				}
-			}
 
-			// The sitemap as the project's option selects the pages, written when it changed.
-			var sitemap = parameters.StoreInformation?.OutputFlavor == OutputFlavor.Preview ? null : SitemapHelper.GetSitemapXml(project);
-			var sitemapFile = new ZlpFileInfo(ZlpPathHelper.Combine(output.FullName, SitemapHelper.FileName));
-			if (sitemap != null && (!sitemapFile.Exists || File.ReadAllText(sitemapFile.FullName) != sitemap))
-			{
-				File.WriteAllText(sitemapFile.FullName, sitemap);
-				written.Add(SitemapHelper.FileName);
+				// The sitemap of the website's pages as the project's option selects them, written when it changed.
+				var sitemap = SitemapHelper.GetSitemapXml(project, websitePages);
+				var sitemapFile = new ZlpFileInfo(ZlpPathHelper.Combine(output.FullName, SitemapHelper.FileName));
+				if (sitemap != null && (!sitemapFile.Exists || File.ReadAllText(sitemapFile.FullName) != sitemap))
+				{
+					File.WriteAllText(sitemapFile.FullName, sitemap);
+					written.Add(SitemapHelper.FileName);
+				}
 			}
 
 			if (parameters.WantProcessCopyJobs)
