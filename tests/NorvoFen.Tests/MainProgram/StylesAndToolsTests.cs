@@ -553,6 +553,18 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Same(pageMenu, shown);
 		}
 
+		/// <summary>Top-level pages of these names, stored in this order.</summary>
+		private NorvoFen.RuntimeBusinessLogic.Webbing.Pages.WebPage[] storePages(params string[] names)
+		{
+			return names.Select(name =>
+			{
+				var page = _project.PageManager.FactorNewPage();
+				page.Name = name;
+				page.Store();
+				return page;
+			}).ToArray();
+		}
+
 		/// <summary>The main window's page tree, with the project's pages and the first one selected.</summary>
 		private static void withPageTree(Action<MainPageTreeUserControl> act)
 		{
@@ -578,13 +590,7 @@ namespace NorvoFen.Tests.MainProgram
 		[Fact]
 		public void APageDroppedInTheMainWindowsPageTreeIsStoredUnderItsNewParentAndPlace()
 		{
-			var pages = new[] { "Alpha", "Beta", "Gamma" }.Select(name =>
-			{
-				var page = _project.PageManager.FactorNewPage();
-				page.Name = name;
-				page.Store();
-				return page;
-			}).ToArray();
+			var pages = storePages("Alpha", "Beta", "Gamma");
 
 			withPageTree(tree =>
 			{
@@ -606,13 +612,7 @@ namespace NorvoFen.Tests.MainProgram
 		public void GoingToAPageBelowAClosedPagePointsAtItsRow()
 		{
 			// "Team" below "Firma", which stands after the start page, so the tree has not opened it.
-			var pages = new[] { "Start", "Firma" }.Select(name =>
-			{
-				var page = _project.PageManager.FactorNewPage();
-				page.Name = name;
-				page.Store();
-				return page;
-			}).ToArray();
+			var pages = storePages("Start", "Firma");
 			var team = NorvoFen.RuntimeBusinessLogic.Webbing.Pages.WebPageManager.FactorNewPage(pages[1]);
 			team.Name = "Team";
 			team.Store();
@@ -631,6 +631,43 @@ namespace NorvoFen.Tests.MainProgram
 				// The command state the selection changed is shown on the main window while it is still the program's.
 				Application.RaiseIdle(EventArgs.Empty);
 			});
+		}
+
+		[Fact]
+		public void APageCopiedOntoAClosedPageShowsItsSubPagesAndTheCopyOnce()
+		{
+			// "Team" below "Firma", which the tree has not opened; the user copies "Kontakt" and pastes it onto "Firma".
+			var pages = storePages("Start", "Firma", "Kontakt");
+			var team = NorvoFen.RuntimeBusinessLogic.Webbing.Pages.WebPageManager.FactorNewPage(pages[1]);
+			team.Name = "Team";
+			team.Store();
+
+			// On a thread of its own that may use the clipboard, as the main window's.
+			string[] shown = null, reopened = null;
+			Exception error = null;
+			var thread = new Thread(() => { try { withPageTree(tree =>
+			{
+				// As the page menu's Kopieren and Einfügen.
+				Action<string> click = name => typeof(MainPageTreeUserControl).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { null, null });
+				tree.TreeView.SelectedNode = tree.TreeView.GetNodeByPage(pages[2]);
+				click("copyPageToolStripMenuItem_Click");
+				var firma = tree.TreeView.GetNodeByPage(pages[1]);
+				tree.TreeView.SelectedNode = firma;
+				click("pastePageToolStripMenuItem_Click");
+				Func<string[]> rows = () => firma.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => n.GetDisplayText(0)).ToArray();
+				shown = rows();
+				// The user closes and opens "Firma" again.
+				firma.Expanded = false;
+				firma.Expanded = true;
+				reopened = rows();
+			}); } catch (Exception ex) { error = ex; } });
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			thread.Join();
+
+			Assert.Null(error);
+			Assert.Equal(new[] { "Team", "Kontakt" }, shown);
+			Assert.Equal(shown, reopened);
 		}
 
 		[Fact]

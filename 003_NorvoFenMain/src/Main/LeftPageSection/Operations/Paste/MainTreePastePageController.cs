@@ -167,7 +167,10 @@ namespace NorvoFen.Main.Main.LeftPageSection.Operations.Paste
                                 // Dialog-Ende, Baum aktualisieren
                                 //
 
-                                var node = this._owner.TreeView.InsertChildPage(selectedTreeListNode, copyPage);
+                                // As a new page: when the target's children are loaded now, the copy's node is among them.
+                                var node = this._owner.TreeView.CheckRefreshDynamicChildren(selectedTreeListNode)
+                                    ? this._owner.TreeView.GetNodeByPage(copyPage, selectedTreeListNode)
+                                    : this._owner.TreeView.InsertChildPage(selectedTreeListNode, copyPage);
                                 // Order matters: the node is made visible and selected before its
                                 // children are reloaded and it is expanded.
                                 node.EnsureVisible();
@@ -264,8 +267,9 @@ namespace NorvoFen.Main.Main.LeftPageSection.Operations.Paste
                                     // Dialog-Ende, Baum aktualisieren
                                     //
 
-                                    var node = this._owner.TreeView.InsertChildPage(selectedTreeListNode,
-                                        copyPage);
+                                    var node = this._owner.TreeView.CheckRefreshDynamicChildren(selectedTreeListNode)
+                                        ? this._owner.TreeView.GetNodeByPage(copyPage, selectedTreeListNode)
+                                        : this._owner.TreeView.InsertChildPage(selectedTreeListNode, copyPage);
                                     node.EnsureVisible();
 
 
