@@ -453,6 +453,33 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		}
 
 		[Fact]
+		public void MenuEntryOfAPageWithAnUmleitungLeadsToItsTargetWhereThePagesOwnFileSendsTheVisitor()
+		{
+			using (var site = new SchedulerProject())
+			{
+				var about = site.AddPage(site.Project.PageManager.FactorNewPage(), "About", "About us");
+				// As the page dialog's Umleitung stores another page, and an outside address with "Neues Fenster" and "nofollow".
+				var forward = site.Project.PageManager.FactorNewPage();
+				forward.FolderName = "weiter";
+				forward.TargetUrl = about.BuildObjectIDString();
+				forward = site.AddPage(forward, "Weiter", "Text");
+				var outside = site.Project.PageManager.FactorNewPage();
+				outside.TargetUrl = "http://www.example.org/?a=1&b=2";
+				outside.TargetTarget = "_blank";
+				outside.TargetNoFollow = true;
+				site.AddPage(outside, "Extern", "Text");
+
+				build(site);
+
+				var home = builtPage(site, site.Home);
+				Assert.Contains(@"<a href=""" + fileOf(about) + @""">About</a>", home);
+				Assert.Contains(@"<a href=""" + fileOf(about) + @""">Weiter</a>", home);
+				Assert.Contains(@"<a href=""http://www.example.org/?a=1&amp;b=2"" target=""_blank"" rel=""nofollow"">Extern</a>", home);
+				Assert.Contains(@"<meta http-equiv=""refresh"" content=""0; url=../" + fileOf(about) + @""" />", builtPage(site, forward));
+			}
+		}
+
+		[Fact]
 		public void BuildWritesTheBomAndCompressesTheHtmlOnlyAsTheProjectsSettingsSay()
 		{
 			using (var site = new SchedulerProject())

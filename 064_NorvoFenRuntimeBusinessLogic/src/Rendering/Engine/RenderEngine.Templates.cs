@@ -167,7 +167,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 					var setting = args.Length == 0 ? null : typeof(HtmlFormModel).GetProperty(args[0], BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
 					return setting == null
 						? string.Empty
-						: HttpUtility.HtmlAttributeEncode(resolveObjectIDs(article, ConvertHelper.ToString(setting.GetValue(HtmlFormController.GetModelFromArticle(article.Values)), string.Empty), toRoot));
+						: HttpUtility.HtmlAttributeEncode(resolveObjectIDs(article.WebProject, ConvertHelper.ToString(setting.GetValue(HtmlFormController.GetModelFromArticle(article.Values)), string.Empty), toRoot));
 				default:
 					return string.Empty;
 			}
@@ -213,13 +213,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 		{
 			var pair = article.Values.FirstOrDefault(p => string.Equals(p.Key, name, StringComparison.OrdinalIgnoreCase));
 			var value = pair.Key == null ? string.Empty : ConvertHelper.ToString(pair.Value, string.Empty);
-			return resolveObjectIDs(article, string.IsNullOrEmpty(value) ? StyleDefaultHelper.GetDefault(article.GetStyle(), name) ?? string.Empty : value, toRoot);
+			return resolveObjectIDs(article.WebProject, string.IsNullOrEmpty(value) ? StyleDefaultHelper.GetDefault(article.GetStyle(), name) ?? string.Empty : value, toRoot);
 		}
 
 		/// <summary>Each picture, file, page and article (its page's file with the article's anchor) that the text names by its object ID string as the address of its file in the output (as it stands when it is not found).</summary>
-		private static string resolveObjectIDs(WebArticle article, string text, string toRoot)
+		private static string resolveObjectIDs(WebProject project, string text, string toRoot)
 		{
-			var project = article.WebProject;
 			return ObjectIDRegex.Replace(text, m =>
 			{
 				string path;
@@ -306,12 +305,23 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 			var html = new StringBuilder(@"<ul>");
 			foreach (var item in manager.GetPageChildPages(manager.GetFirstProjectFolder(), PageActiveMode.ActiveOnly, PageVisibleMode.VisibleOnly))
 			{
-				var href = toRoot + GetPageFileRelativePath(item).Replace('\\', '/');
 				html.Append(item.ID == page.ID ? @"<li class=""active"">" : @"<li>");
-				html.Append(@"<a href=""" + HttpUtility.HtmlAttributeEncode(href) + @""">" + HttpUtility.HtmlEncode(item.TitleOrName) + @"</a></li>");
+				html.Append(pageLink(project, item, toRoot) + @"</li>");
 			}
 			html.Append(@"</ul>");
 			return html.ToString();
+		}
+
+		/// <summary>
+		/// The link to a page: to its file, or, for a page with an Umleitung, to its target (a page or article of the project as
+		/// an object ID in a value is written, an outside address as it stands) in the window and with the nofollow stored with it.
+		/// </summary>
+		private static string pageLink(WebProject project, WebPage page, string toRoot)
+		{
+			var href = page.HasUrl ? resolveObjectIDs(project, page.TargetUrl, toRoot) : toRoot + GetPageFileRelativePath(page).Replace('\\', '/');
+			return @"<a href=""" + HttpUtility.HtmlAttributeEncode(href) + @"""" +
+			       (page.HasUrl && !string.IsNullOrEmpty(page.TargetTarget) ? @" target=""" + HttpUtility.HtmlAttributeEncode(page.TargetTarget) + @"""" : string.Empty) +
+			       (page.HasUrl && page.TargetNoFollow ? @" rel=""nofollow""" : string.Empty) + @">" + HttpUtility.HtmlEncode(page.TitleOrName) + @"</a>";
 		}
 
 		/// <summary>The way from the page's file up to the output folder ("../" for each folder it stands in).</summary>

@@ -27,7 +27,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 
 	/// <summary>
 	/// Builds the website: writes each page (from its layout's page template, see
-	/// <see cref="RenderPageFromTemplate"/>; a project without one gets its title and the texts of its articles) of <see cref="BuildParameterInfo.PagesToBuild"/> (and of
+	/// <see cref="RenderPageFromTemplate"/>; a project without one gets its title and the texts of its articles; a page with an Umleitung sends the visitor on to its target) of <see cref="BuildParameterInfo.PagesToBuild"/> (and of
 	/// <see cref="RenderEngineParameterInfo.PageIDs"/>) as an HTML file into the project's output folder (the preview
 	/// into its own, <see cref="GetFolderPath"/>) and marks it as built (a page built for the preview stays to be built for the website), and copies the files of <see cref="RenderEngineParameterInfo.JobsToCopy"/> (with the data files of a
 	/// switched-on shop, see <see cref="ShopGenerator"/>) and the sitemap (<see cref="SitemapHelper"/>). A page is its title and the text of
@@ -117,7 +117,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 				var relativePath = GetPageFileRelativePath(page);
 				var file = new ZlpFileInfo(ZlpPathHelper.Combine(output.FullName, relativePath));
 				file.Directory.Create();
-				UnicodeString.WriteTextFile(file, compress(project, RenderPageFromTemplate(project, page) ?? renderPage(project, page)),
+				UnicodeString.WriteTextFile(file, compress(project, page.HasUrl ? renderForwarder(project, page) : RenderPageFromTemplate(project, page) ?? renderPage(project, page)),
 					Encoding.GetEncoding(project.SettingsGeneral.RawWrittenTextFileEncoding), project.SettingsGeneral.WriteTextFilesWithBomIfApplicable, UnicodeString.HtmlCharSetChange.Change);
 				project.PageManager.StorePageBuildState(page, PageBuildState.NoBuildRequired,
 					isPreview ? parameters.StoreInformation : new StoreInformation(OutputFlavor.Output));
@@ -209,6 +209,16 @@ namespace NorvoFen.RuntimeBusinessLogic.Rendering.Engine
 		{
 			return articles.OrderBy(a => (a.Container?.OrderPosition ?? -1, a.ContainerID, a.Paragraph?.OrderPosition ?? -1, a.ParagraphID,
 				a.ParagraphColumn?.OrderPosition ?? -1, a.ParagraphColumnID, a.OrderPosition));
+		}
+
+		/// <summary>The file of a page with an Umleitung: it sends the visitor on to the page's target, which its menu entry links.</summary>
+		private static string renderForwarder(WebProject project, WebPage page)
+		{
+			var toRoot = getPathToRoot(page);
+			return @"<!DOCTYPE html>" + Environment.NewLine + @"<html>" + Environment.NewLine +
+			       @"<head><meta charset=""utf-8"" /><meta http-equiv=""refresh"" content=""0; url=" + HttpUtility.HtmlAttributeEncode(resolveObjectIDs(project, page.TargetUrl, toRoot)) + @""" />" +
+			       @"<title>" + HttpUtility.HtmlEncode(page.TitleOrName) + @"</title></head>" + Environment.NewLine +
+			       @"<body>" + pageLink(project, page, toRoot) + @"</body>" + Environment.NewLine + @"</html>" + Environment.NewLine;
 		}
 
 		internal static string renderPage(WebProject project, WebPage page)
