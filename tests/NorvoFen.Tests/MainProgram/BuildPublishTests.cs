@@ -8,6 +8,9 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using EltaTor.Tools.Storage;
+using NorvoFen.ExtendedControls.Core;
+using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.BuildPublish.Central;
 using NorvoFen.Main.BuildPublish.StatusIndicator;
@@ -176,19 +179,19 @@ namespace NorvoFen.Tests.MainProgram
             Assert.Contains("http://127.0.0.1:1/external-preview/index.html", File.ReadAllText(opened));
         }
 
-        [Fact]
-        public void PreviewInTheBrowserOfAPageWithNewTextBuildsItBeforeTheBrowserOpens()
+        /// <summary>
+        /// The site's project opened in the main window (not shown unless <paramref name="use"/> shows it), with its build
+        /// queue; <paramref name="use"/> gets the window, the page "Home" and a turn of the loop until the queue is idle.
+        /// </summary>
+        private static void inMainWindow(SchedulerProject site, Action<MainForm, WebPage, Action> use)
         {
             StylesAndToolsTests.EnsureHost();
             // The queue's operation waits for its worker's completion, which comes through this thread's loop.
             using (new ThisThreadsLoop())
-            using (var site = new SchedulerProject())
             {
                 WebProjectCloseAndOpenController.FullyCloseWebProject(site.Project);
                 var project = MainHost.Instance.Project;
                 project.Load(new ZlpFileOrDirectoryInfo(WebProjectHelper.NormalizeWebProjectPath(site.ProjectPath)));
-                var page = project.PageManager.GetPageByID(site.Home.ID);
-                var file = Path.Combine(RenderEngine.GetOutputFolderPath(project).FullName, RenderEngine.GetPageFileRelativePath(page));
                 var context = new MainApplicationContext();
                 typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
                 using (var form = new MainForm())
@@ -197,14 +200,40 @@ namespace NorvoFen.Tests.MainProgram
                     typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(form, queue);
                     context.MainForm = form;
                     Assert.NotEqual(IntPtr.Zero, form.Handle);
-                    // No node of the page tree is selected (the first page of the website is the one shown).
-                    form.AreaTabControl.SetPageTreeSelectionInfo(new ExtendedPageTreeSelectionInformation(TreeSelectionMode.None, null));
-                    Action runUntilIdle = () =>
+                    use(form, project.PageManager.GetPageByID(site.Home.ID), () =>
                     {
                         for (var until = DateTime.Now.AddSeconds(2); DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
                         for (var until = DateTime.Now.AddSeconds(60); !queue.IsIdle && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
                         for (var until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
-                    };
+                    });
+                    context.MainForm = null;
+                }
+            }
+        }
+
+        /// <summary>"Vorschau im Browser", as its button's command reaches the window's build and publish target.</summary>
+        private static string previewInTheBrowser(Action runUntilIdle)
+        {
+            IUICommandRoutingTarget central = new BuildPublishCentral();
+            return OpenedByTheDesktop(() =>
+            {
+                central.ExecuteCommand(AppCommandTypes.ShowWebsiteLocalPreview, UICommandArgs.Empty);
+                runUntilIdle();
+            });
+        }
+
+        [Fact]
+        public void PreviewInTheBrowserOfAPageWithNewTextBuildsItBeforeTheBrowserOpens()
+        {
+            using (var site = new SchedulerProject())
+            {
+                string file = null;
+                inMainWindow(site, (form, page, runUntilIdle) =>
+                {
+                    var project = page.WebProject;
+                    file = Path.Combine(RenderEngine.GetOutputFolderPath(project).FullName, RenderEngine.GetPageFileRelativePath(page));
+                    // No node of the page tree is selected (the first page of the website is the one shown).
+                    form.AreaTabControl.SetPageTreeSelectionInfo(new ExtendedPageTreeSelectionInformation(TreeSelectionMode.None, null));
                     // The page was built before (its file holds the old text).
                     BuildPublishCentralImplementation.GeneratePage(page, new StoreInformation(OutputFlavor.Output), false, () => { }, info => { });
                     runUntilIdle();
@@ -216,18 +245,58 @@ namespace NorvoFen.Tests.MainProgram
                     article.Store();
                     project.PageManager.StorePageBuildState(page, PageBuildState.Dirty, StoreInformation.All);
 
-                    // Then clicks "Vorschau im Browser" (the command reaches the window's build and publish target).
-                    IUICommandRoutingTarget central = new BuildPublishCentral();
-                    OpenedByTheDesktop(() =>
-                    {
-                        central.ExecuteCommand(AppCommandTypes.ShowWebsiteLocalPreview, UICommandArgs.Empty);
-                        runUntilIdle();
-                    });
-                    context.MainForm = null;
-                }
+                    // Then clicks "Vorschau im Browser".
+                    previewInTheBrowser(runUntilIdle);
+                });
 
                 // The file the browser is pointed at holds the new text.
                 Assert.Contains("Neuer Text", File.ReadAllText(file));
+            }
+        }
+
+        [Fact]
+        public void ThePreviewPaneKeepsItsPageAfterPreviewInTheBrowser()
+        {
+            // As the program runs: its controls made for use (the preview pane with its browser), in its skin; the host
+            // with its list of recent projects, which an opened one joins.
+            StylesAndToolsTests.EnsureHost();
+            DesignModeHelper.TurnOffDesignMode();
+            if (ProducerSkinManager.Instance.CurrentSkin == null)
+            {
+                ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
+            }
+            typeof(MainHost).GetProperty(nameof(MainHost.MruController)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new NorvoFen.Main.Main.MainWindow.Mru.MruController(PersistanceHelper.Storage, "MRU") });
+            using (var site = new SchedulerProject())
+            {
+                var contact = site.AddPage(site.Project.PageManager.FactorNewPage(), "Kontakt", "Schreiben Sie uns");
+                inMainWindow(site, (form, page, runUntilIdle) =>
+                {
+                    MainHost.Instance.PreviewWebServer.Initialize(page.WebProject);
+                    try
+                    {
+                        // The window opens the project as at the program's start; the user clicks a page in the tree:
+                        // the preview pane builds it into the project's "Preview" folder and opens its frame page, which
+                        // shows it.
+                        form.Initialize(new ZlpFileOrDirectoryInfo(site.ProjectPath), false);
+                        form.Show();
+                        runUntilIdle();
+                        Assert.True(form.PageTreeControl.TreeView.SelectPage(new PageSelectInformation { PageID = contact.ID }));
+                        runUntilIdle();
+                        var pane = form.AreaTabControl.PreviewControl.Browser;
+                        var shown = pane.Address;
+                        Assert.Contains("/inline-editing/zp-internal-preview.html", shown);
+
+                        previewInTheBrowser(runUntilIdle);
+
+                        // The pane still shows the page, not a page telling that its file was not found.
+                        Assert.True(shown == pane.Address, tryGet(pane.Address));
+                        form.Close();
+                    }
+                    finally
+                    {
+                        MainHost.Instance.PreviewWebServer.Uninitialize();
+                    }
+                });
             }
         }
 

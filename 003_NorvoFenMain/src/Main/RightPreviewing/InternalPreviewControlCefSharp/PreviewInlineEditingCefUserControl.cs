@@ -502,7 +502,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp
                 string urlTrimmedLower = urlTrimmed.ToLowerInvariant();
                 // The last-preview comparison stops the lookup for the file that is already being
                 // shown.
-                if (!string.IsNullOrEmpty(urlTrimmedLower) && _lastPreviewFilePath != urlTrimmedLower)
+                if (!string.IsNullOrEmpty(urlTrimmedLower) && !urlTrimmedLower.EqualsNoCase(_lastPreviewFilePath))
                 {
                     WebProject project = MainHost.Instance.Project;
                     if (project != null && !project.IsEmpty)
@@ -678,20 +678,19 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp
                     previewFilePath = PreviewWebServer.DecideFilePath(previewFilePath);
                     if (previewFilePath != null)
                     {
-                        string filePathLower = previewFilePath.ToLowerInvariant();
                         DateTime lastWriteTime = ZlpIOHelper.GetFileLastWriteTime(previewFilePath);
                         // sameFile is taken before _lastPreviewFilePath is overwritten below.
                         // Moving it after the assignment would make it always true.
-                        bool sameFile = _lastPreviewFilePath != null && _lastPreviewFilePath == filePathLower;
+                        bool sameFile = _lastPreviewFilePath != null && _lastPreviewFilePath.EqualsNoCase(previewFilePath);
                         // A refresh happens when the file path differs from the last one, when the
                         // caller says the page was just rendered, or when the file on disk is
                         // newer than the stamp kept from the last show. Showing the same unchanged
                         // file twice therefore loads nothing.
-                        bool needRefresh = _lastPreviewFilePath != filePathLower || rendered || _previewFilePathDate < lastWriteTime;
+                        bool needRefresh = !previewFilePath.EqualsNoCase(_lastPreviewFilePath) || rendered || _previewFilePathDate < lastWriteTime;
                         // The path, URL and write time are stored before the deferred navigation
                         // runs. CheckDoUpdatePreview can then replay this exact file later through
                         // ShowFile.
-                        _lastPreviewFilePath = filePathLower;
+                        _lastPreviewFilePath = previewFilePath;
                         _lastPreviewHttpUrl = previewHttpUrl;
                         _previewFilePathDate = lastWriteTime;
                         if (needRefresh)
