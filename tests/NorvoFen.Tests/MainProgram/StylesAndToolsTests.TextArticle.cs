@@ -102,6 +102,27 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheTextDialogsPreviewStoresTheTextInTheArticleAndCancelPutsItBack()
+		{
+			// The user types a new text, clicks "Vorschau (F5)" and then "Abbrechen".
+			string[] afterPreview = null;
+			var stored = editArticle("Text", "Text", "<p>Alt</p>", form =>
+			{
+				var surface = all<TextBox>(form).FirstOrDefault(t => t.Parent is ChromiumWebBrowser);
+				if (surface?.Text != "<p>Alt</p>") return false;
+				surface.Text = "<p>Neu</p>";
+				((IButtonControl)field(form, "buttonQuickPreview")).PerformClick();
+				afterPreview = _project.ArticleManager.GetArticlesByArticleStyleName("Text").Select(a => (string)a.Values["Text"]).ToArray();
+				((IButtonControl)field(form, "buttonCancel")).PerformClick();
+				return true;
+			});
+
+			Assert.Null(stored);
+			Assert.Equal(new[] { "<p>Neu</p>" }, afterPreview);
+			Assert.Equal(new[] { "<p>Alt</p>" }, _project.ArticleManager.GetArticlesByArticleStyleName("Text").Select(a => (string)a.Values["Text"]));
+		}
+
+		[Fact]
 		public void ThePlusOfTheListWidgetsDialogAddsASecondEntry()
 		{
 			// The user points at the "+" beside the list's entries (its tip shows), clicks it (xdotool, as on the

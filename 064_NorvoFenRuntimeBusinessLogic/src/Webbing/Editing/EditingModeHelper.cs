@@ -5,10 +5,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Editing
 	/// <summary>Keeps the state of an article from before an edit, to go back to it when the edit is cancelled.</summary>
 	public static class EditingModeHelper
 	{
-		/// <summary>Remembers the article's current state and marks it as being edited.</summary>
+		/// <summary>Remembers the article's state as the project holds it (its own when not stored) and marks it as being edited.</summary>
 		public static void SerializePreviousSelf(WebArticle article)
 		{
-			article.PreviousSelf = article.SerializeState();
+			article.PreviousSelf = (article.WebProject.ArticleManager.GetArticleByID(article.ID) ?? article).SerializeState();
 			article.EditingMode = EditingMode.EditingUnsaved;
 		}
 

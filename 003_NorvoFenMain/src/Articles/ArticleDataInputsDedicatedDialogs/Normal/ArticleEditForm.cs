@@ -22,6 +22,7 @@ using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.
 using NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Articles;
 using NorvoFen.RuntimeBusinessLogic.Layouts.Templates.Files;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Editing;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
@@ -541,10 +542,14 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
       get { return new DynamicDialogPartConfigurationInformation(); }
     }
 
-    // The current base has no quick preview renderer: the article is stored and the current
-    // page rebuilt for the preview, as ArticleEditFormBase does after editing.
+    // The preview builds the current page from the project: the dialog's values are stored in
+    // the article, whose state from before ArticleEditFormBase.CancelEditing puts back on Cancel.
     private void NotifyNeedUpdatePreview()
     {
+      if (Article.EditingMode == EditingMode.Default)
+      {
+        EditingModeHelper.SerializePreviousSelf(Article);
+      }
       FillControlsToItem();
       Article.Store();
       UICommandRoutingEngine.Current.ExecuteCommand(AppCommandTypes.BuildWebsiteCurrentPage,

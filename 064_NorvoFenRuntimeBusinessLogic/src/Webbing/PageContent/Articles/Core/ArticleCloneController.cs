@@ -15,6 +15,9 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 		public static void CopyAndStoreDeepIncludingAssets(WebArticle target, WebArticle source, WebPage page, object progress = null,
 			StoreInformation storeInformation = null, bool asSymlink = false)
 		{
+			// A copy is a new article (a clone for a project keeps the source's IDs).
+			target.ID = 0;
+			target.ObjectID = null;
 			target.Page = page;
 			target.Store(storeInformation ?? StoreInformation.All);
 			if (asSymlink)

@@ -26,10 +26,15 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 			return IsSymlink && !IsImplicitSymlink();
 		}
 
-		/// <summary>A copy (not stored yet) for the given project, to be stored with the information.</summary>
+		/// <summary>
+		/// A copy of the article (same ID and object ID, as a page's clone) for the given project: the edit dialog's, whose
+		/// changes <see cref="CopyFrom"/> takes back; <see cref="ArticleCloneController"/> stores it as a new article.
+		/// </summary>
 		public WebArticle Clone(StoreInformation storeInformation, WebProject webProject)
 		{
 			var clone = Clone();
+			clone.ID = ID;
+			clone.ObjectID = ObjectID;
 			clone.WebProject = webProject ?? WebProject;
 			return clone;
 		}

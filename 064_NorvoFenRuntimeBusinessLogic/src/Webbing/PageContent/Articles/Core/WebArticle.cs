@@ -45,7 +45,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 
 		public WebProject WebProject { get; set; }
 
-		public int ID { get; private set; }
+		public int ID { get; internal set; }
 
 		/// <summary>The ID of the article that stays the same when it moves to another project.</summary>
 		public string ObjectID { get; set; }
