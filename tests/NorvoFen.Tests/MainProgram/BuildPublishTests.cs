@@ -295,6 +295,14 @@ namespace NorvoFen.Tests.MainProgram
                     finally
                     {
                         MainHost.Instance.PreviewWebServer.Uninitialize();
+                        // The shown window's handlers of the project's events, which the program keeps while it runs, go
+                        // with this window.
+                        var events = MainHost.Instance.Project.Events;
+                        foreach (var handler in new[] { "Loaded", "Closing", "Closed" })
+                        {
+                            var ev = (WebProjectEvent<EventArgs>)events.GetType().GetProperty(handler).GetValue(events);
+                            ev.Remove((EventHandler<EventArgs>)Delegate.CreateDelegate(typeof(EventHandler<EventArgs>), form, "webProject_" + handler));
+                        }
                     }
                 });
             }

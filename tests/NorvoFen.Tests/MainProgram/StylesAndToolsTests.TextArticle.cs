@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using CefSharp.WinForms;
 using EltaTor.Tools.Storage;
@@ -9,6 +10,7 @@ using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.BackendBase;
 using NorvoFen.Main.AppHost;
+using NorvoFen.Main.BuildPublish.StatusIndicator;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.PageContent.Articles.Helper;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
@@ -104,18 +106,30 @@ namespace NorvoFen.Tests.MainProgram
 		[Fact]
 		public void TheTextDialogsPreviewStoresTheTextInTheArticleAndCancelPutsItBack()
 		{
-			// The user types a new text, clicks "Vorschau (F5)" and then "Abbrechen".
+			// The user types a new text, clicks "Vorschau (F5)", whose build goes to the main window's queue where the
+			// command reaches it, and then "Abbrechen".
 			string[] afterPreview = null;
-			var stored = editArticle("Text", "Text", "<p>Alt</p>", form =>
+			WebArticle stored;
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			using (var mainForm = new MainForm())
 			{
-				var surface = all<TextBox>(form).FirstOrDefault(t => t.Parent is ChromiumWebBrowser);
-				if (surface?.Text != "<p>Alt</p>") return false;
-				surface.Text = "<p>Neu</p>";
-				((IButtonControl)field(form, "buttonQuickPreview")).PerformClick();
-				afterPreview = _project.ArticleManager.GetArticlesByArticleStyleName("Text").Select(a => (string)a.Values["Text"]).ToArray();
-				((IButtonControl)field(form, "buttonCancel")).PerformClick();
-				return true;
-			});
+				var queue = new BuildPublishUIController();
+				typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(mainForm, queue);
+				Assert.NotEqual(IntPtr.Zero, mainForm.Handle);
+				stored = editArticle("Text", "Text", "<p>Alt</p>", form =>
+				{
+					var surface = all<TextBox>(form).FirstOrDefault(t => t.Parent is ChromiumWebBrowser);
+					if (surface?.Text != "<p>Alt</p>") return false;
+					((MainApplicationContext)MainHost.Instance.ApplicationContext).MainForm = mainForm;
+					surface.Text = "<p>Neu</p>";
+					((IButtonControl)field(form, "buttonQuickPreview")).PerformClick();
+					for (var until = DateTime.Now.AddSeconds(60); !queue.IsIdle && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+					afterPreview = _project.ArticleManager.GetArticlesByArticleStyleName("Text").Select(a => (string)a.Values["Text"]).ToArray();
+					((IButtonControl)field(form, "buttonCancel")).PerformClick();
+					return true;
+				});
+				((MainApplicationContext)MainHost.Instance.ApplicationContext).MainForm = null;
+			}
 
 			Assert.Null(stored);
 			Assert.Equal(new[] { "<p>Neu</p>" }, afterPreview);
