@@ -11,9 +11,11 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.BackendBase;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.BuildPublish.StatusIndicator;
+using NorvoFen.Main.Main.LeftPageSection;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.PageContent.Articles.Helper;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using Xunit;
 
 namespace NorvoFen.Tests.MainProgram
@@ -107,7 +109,7 @@ namespace NorvoFen.Tests.MainProgram
 		public void TheTextDialogsPreviewStoresTheTextInTheArticleAndCancelPutsItBack()
 		{
 			// The user types a new text, clicks "Vorschau (F5)", whose build goes to the main window's queue where the
-			// command reaches it, and then "Abbrechen".
+			// command reaches it (no page of its tree chosen), and then "Abbrechen".
 			string[] afterPreview = null;
 			WebArticle stored;
 			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
@@ -116,6 +118,7 @@ namespace NorvoFen.Tests.MainProgram
 				var queue = new BuildPublishUIController();
 				typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(mainForm, queue);
 				Assert.NotEqual(IntPtr.Zero, mainForm.Handle);
+				mainForm.AreaTabControl.SetPageTreeSelectionInfo(new ExtendedPageTreeSelectionInformation(TreeSelectionMode.None, null));
 				stored = editArticle("Text", "Text", "<p>Alt</p>", form =>
 				{
 					var surface = all<TextBox>(form).FirstOrDefault(t => t.Parent is ChromiumWebBrowser);
