@@ -109,9 +109,11 @@ namespace NorvoFen.Tests.MainProgram
 		public void TheTextDialogsPreviewStoresTheTextInTheArticleAndCancelPutsItBack()
 		{
 			// The user types a new text, clicks "Vorschau (F5)", whose build goes to the main window's queue where the
-			// command reaches it (no page of its tree chosen), and then "Abbrechen".
+			// command reaches it (no page of its tree chosen), and then "Abbrechen"; in a second article's dialog the
+			// window's close button instead, which mono's dialog takes with DialogResult None.
 			string[] afterPreview = null;
 			WebArticle stored;
+			Action<Form> close = form => ((IButtonControl)field(form, "buttonCancel")).PerformClick();
 			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
 			using (var mainForm = new MainForm())
 			{
@@ -119,7 +121,7 @@ namespace NorvoFen.Tests.MainProgram
 				typeof(MainForm).GetProperty(nameof(MainForm.BuildPublishUIController)).SetValue(mainForm, queue);
 				Assert.NotEqual(IntPtr.Zero, mainForm.Handle);
 				mainForm.AreaTabControl.SetPageTreeSelectionInfo(new ExtendedPageTreeSelectionInformation(TreeSelectionMode.None, null));
-				stored = editArticle("Text", "Text", "<p>Alt</p>", form =>
+				Func<ArticleEditFormBase, bool> user = form =>
 				{
 					var surface = all<TextBox>(form).FirstOrDefault(t => t.Parent is ChromiumWebBrowser);
 					if (surface?.Text != "<p>Alt</p>") return false;
@@ -128,15 +130,19 @@ namespace NorvoFen.Tests.MainProgram
 					((IButtonControl)field(form, "buttonQuickPreview")).PerformClick();
 					for (var until = DateTime.Now.AddSeconds(60); !queue.IsIdle && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
 					afterPreview = _project.ArticleManager.GetArticlesByArticleStyleName("Text").Select(a => (string)a.Values["Text"]).ToArray();
-					((IButtonControl)field(form, "buttonCancel")).PerformClick();
+					close(form);
 					return true;
-				});
+				};
+				stored = editArticle("Text", "Text", "<p>Alt</p>", user);
+				Assert.Equal(new[] { "<p>Neu</p>" }, afterPreview);
+				close = form => form.Close();
+				stored = stored ?? editArticle("Text", "Text", "<p>Alt</p>", user);
 				((MainApplicationContext)MainHost.Instance.ApplicationContext).MainForm = null;
 			}
 
 			Assert.Null(stored);
-			Assert.Equal(new[] { "<p>Neu</p>" }, afterPreview);
-			Assert.Equal(new[] { "<p>Alt</p>" }, _project.ArticleManager.GetArticlesByArticleStyleName("Text").Select(a => (string)a.Values["Text"]));
+			Assert.Equal(new[] { "<p>Alt</p>", "<p>Neu</p>" }, afterPreview);
+			Assert.Equal(new[] { "<p>Alt</p>", "<p>Alt</p>" }, _project.ArticleManager.GetArticlesByArticleStyleName("Text").Select(a => (string)a.Values["Text"]));
 		}
 
 		[Fact]

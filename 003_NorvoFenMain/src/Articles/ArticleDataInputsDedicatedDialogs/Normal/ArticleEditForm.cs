@@ -543,7 +543,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
     }
 
     // The preview builds the current page from the project: the dialog's values are stored in
-    // the article, whose state from before ArticleEditFormBase.CancelEditing puts back on Cancel.
+    // the article, whose state from before ArticleEditFormBase.CancelEditing puts back on any close but OK.
     private void NotifyNeedUpdatePreview()
     {
       if (Article.EditingMode == EditingMode.Default)

@@ -220,8 +220,8 @@ namespace NorvoFen.Main.PageContent.Articles.Helper
 		{
 			if (!DesignModeHelper.IsDesignMode)
 			{
-				// Cancel editing status when the dialog is cancelled.
-				if (DialogResult == DialogResult.Cancel)
+				// Cancel editing status on every close but OK (mono closes by the window with DialogResult None).
+				if (DialogResult != DialogResult.OK)
 				{
 					CancelEditing();
 				}
