@@ -109,7 +109,7 @@ namespace NorvoFen.Tests.MainProgram
 		public void TheTextDialogsPreviewStoresTheTextInTheArticleAndCancelPutsItBack()
 		{
 			// The user types a new text, clicks "Vorschau (F5)", whose build goes to the main window's queue where the
-			// command reaches it (no page of its tree chosen), and then "Abbrechen".
+			// command reaches it (no page of its tree chosen), types another, presses F5 in the text and then "Abbrechen".
 			string[] afterPreview = null;
 			WebArticle stored;
 			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
@@ -128,6 +128,11 @@ namespace NorvoFen.Tests.MainProgram
 					((IButtonControl)field(form, "buttonQuickPreview")).PerformClick();
 					for (var until = DateTime.Now.AddSeconds(60); !queue.IsIdle && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
 					afterPreview = _project.ArticleManager.GetArticlesByArticleStyleName("Text").Select(a => (string)a.Values["Text"]).ToArray();
+					surface.Text = "<p>F5</p>";
+					var f5 = Message.Create(surface.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.F5, IntPtr.Zero);
+					surface.PreProcessMessage(ref f5);
+					for (var until = DateTime.Now.AddSeconds(60); !queue.IsIdle && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+					afterPreview = afterPreview.Concat(_project.ArticleManager.GetArticlesByArticleStyleName("Text").Select(a => (string)a.Values["Text"])).ToArray();
 					((IButtonControl)field(form, "buttonCancel")).PerformClick();
 					return true;
 				});
@@ -135,7 +140,7 @@ namespace NorvoFen.Tests.MainProgram
 			}
 
 			Assert.Null(stored);
-			Assert.Equal(new[] { "<p>Neu</p>" }, afterPreview);
+			Assert.Equal(new[] { "<p>Neu</p>", "<p>F5</p>" }, afterPreview);
 			Assert.Equal(new[] { "<p>Alt</p>" }, _project.ArticleManager.GetArticlesByArticleStyleName("Text").Select(a => (string)a.Values["Text"]));
 		}
 

@@ -561,6 +561,16 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
       NotifyNeedUpdatePreview();
     }
 
+    // F5 (and Ctrl+F6) previews as the button does, where the button shows.
+    protected override bool ProcessDialogKey(Keys keyData)
+    {
+      if (buttonQuickPreview.Visible && (keyData == Keys.F5 || keyData == (Keys.F6 | Keys.Control)))
+      {
+        DoPreview();
+      }
+      return base.ProcessDialogKey(keyData);
+    }
+
     private void nameTextBox_ContentChanged(object sender, EventArgs e) { }
 
     private void buttonQuickPreview_Click(object sender, EventArgs e)
