@@ -109,10 +109,11 @@ namespace NorvoFen.Tests.MainProgram
 		public void TheTextDialogsPreviewStoresTheTextInTheArticleAndCancelPutsItBack()
 		{
 			// The user types a new text, clicks "Vorschau (F5)", whose build goes to the main window's queue where the
-			// command reaches it (no page of its tree chosen), and then "Abbrechen"; in a second article's dialog the
-			// window's close button instead, which mono's dialog takes with DialogResult None.
+			// command reaches it (no page of its tree chosen), and then "Abbrechen"; in a second article's dialog it presses F5
+			// in the text and then the window's close button, which mono's dialog takes with DialogResult None.
 			string[] afterPreview = null;
 			WebArticle stored;
+			Action<Form, TextBox> preview = (form, surface) => ((IButtonControl)field(form, "buttonQuickPreview")).PerformClick();
 			Action<Form> close = form => ((IButtonControl)field(form, "buttonCancel")).PerformClick();
 			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
 			using (var mainForm = new MainForm())
@@ -127,16 +128,21 @@ namespace NorvoFen.Tests.MainProgram
 					if (surface?.Text != "<p>Alt</p>") return false;
 					((MainApplicationContext)MainHost.Instance.ApplicationContext).MainForm = mainForm;
 					surface.Text = "<p>Neu</p>";
-					((IButtonControl)field(form, "buttonQuickPreview")).PerformClick();
+					preview(form, surface);
 					for (var until = DateTime.Now.AddSeconds(60); !queue.IsIdle && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
 					afterPreview = _project.ArticleManager.GetArticlesByArticleStyleName("Text").Select(a => (string)a.Values["Text"]).ToArray();
 					close(form);
 					return true;
 				};
-				stored = editArticle("Text", "Text", "<p>Alt</p>", user);
+				Assert.Null(editArticle("Text", "Text", "<p>Alt</p>", user));
 				Assert.Equal(new[] { "<p>Neu</p>" }, afterPreview);
+				preview = (form, surface) =>
+				{
+					var f5 = Message.Create(surface.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.F5, IntPtr.Zero);
+					surface.PreProcessMessage(ref f5);
+				};
 				close = form => form.Close();
-				stored = stored ?? editArticle("Text", "Text", "<p>Alt</p>", user);
+				stored = editArticle("Text", "Text", "<p>Alt</p>", user);
 				((MainApplicationContext)MainHost.Instance.ApplicationContext).MainForm = null;
 			}
 
