@@ -318,7 +318,7 @@ namespace ExtendedToolTipsLibrary.Tooltips
                     if (dr.Top - sr.Top < Height)
                     {
                         // above is smaller
-                        if (dr.Bottom - sr.Bottom < Height)
+                        if (sr.Bottom - dr.Bottom < Height)
                         {
                             // it is smaller also below
                             _arrowToolTipDisplaySide = ArrowToolTipDisplaySide.Below;
@@ -350,7 +350,7 @@ namespace ExtendedToolTipsLibrary.Tooltips
                     if (dr.Left - sr.Left < Width)
                     {
                         // left is smaller
-                        if (dr.Right - sr.Right < Width)
+                        if (sr.Right - dr.Right < Width)
                         {
                             // it is smaller alo on the right
                             _arrowToolTipDisplaySide = ArrowToolTipDisplaySide.RightOf;
@@ -416,14 +416,14 @@ namespace ExtendedToolTipsLibrary.Tooltips
         }
 
         /// <summary>
-        /// Picks Above when dr.Top - sr.Top is larger than dr.Bottom - sr.Bottom, and Below
+        /// Picks Above when dr.Top - sr.Top is larger than sr.Bottom - dr.Bottom, and Below
         /// otherwise. The chosen difference caps the form's height. Example: a difference of 120
         /// with Height 200 sets Height to 120.
         /// </summary>
         private void decideAboveBelow(Rectangle dr, Rectangle sr)
         {
             int newHeight;
-            if (dr.Top - sr.Top > dr.Bottom - sr.Bottom)
+            if (dr.Top - sr.Top > sr.Bottom - dr.Bottom)
             {
                 // sets it above
                 newHeight = dr.Top - sr.Top;
@@ -432,7 +432,7 @@ namespace ExtendedToolTipsLibrary.Tooltips
             else
             {
                 // sets it below
-                newHeight = dr.Bottom - sr.Bottom;
+                newHeight = sr.Bottom - dr.Bottom;
                 _arrowToolTipDisplaySide = ArrowToolTipDisplaySide.Below;
             }
             if (newHeight < Height)
@@ -442,13 +442,13 @@ namespace ExtendedToolTipsLibrary.Tooltips
         }
 
         /// <summary>
-        /// Picks LeftOf when dr.Left - sr.Left is larger than dr.Right - sr.Right, and RightOf
+        /// Picks LeftOf when dr.Left - sr.Left is larger than sr.Right - dr.Right, and RightOf
         /// otherwise; the chosen difference caps Width the same way.
         /// </summary>
         private void decideLeftRight(Rectangle dr, Rectangle sr)
         {
             int newWidth;
-            if (dr.Left - sr.Left > dr.Right - sr.Right)
+            if (dr.Left - sr.Left > sr.Right - dr.Right)
             {
                 // sets it on the left
                 newWidth = dr.Left - sr.Left;
@@ -457,7 +457,7 @@ namespace ExtendedToolTipsLibrary.Tooltips
             else
             {
                 // sets it on the right
-                newWidth = dr.Right - sr.Right;
+                newWidth = sr.Right - dr.Right;
                 _arrowToolTipDisplaySide = ArrowToolTipDisplaySide.RightOf;
             }
             if (newWidth < Width)
