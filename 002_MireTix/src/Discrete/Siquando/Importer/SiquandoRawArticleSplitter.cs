@@ -73,7 +73,7 @@ namespace MireTix.Discrete.Siquando.Importer
 				var newNodes = new List<XmlNode>();
 				foreach (XmlNode node in article.ArticleNodes)
 				{
-					var columns = node.SelectNodes("div[@class='columncontainer']/div[@class='column']");
+					var columns = node.SelectNodes("self::div[@class='columncontainer']/div[@class='column'] | div[@class='columncontainer']/div[@class='column']");
 					if (columns != null && columns.Count > 0)
 					{
 						// split it up

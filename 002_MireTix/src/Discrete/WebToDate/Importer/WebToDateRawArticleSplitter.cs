@@ -77,7 +77,7 @@ namespace MireTix.Discrete.WebToDate.Importer
                 List<XmlNode> newArticleNodes = new List<XmlNode>();
                 foreach (XmlNode articleNode in article.ArticleNodes)
                 {
-                    XmlNodeList columns = articleNode.SelectNodes("div[@class='columncontainer']/div[@class='column']");
+                    XmlNodeList columns = articleNode.SelectNodes("self::div[@class='columncontainer']/div[@class='column'] | div[@class='columncontainer']/div[@class='column']");
                     if (columns != null && columns.Count > 0)
                     {
                         foreach (XmlNode node in columns)
