@@ -27,7 +27,7 @@ namespace MireTix.Discrete.WebToDate.MenuParserLocalFiles
 
             all.IterateTree(element =>
             {
-                if (element.Type == ElementType.File)
+                if (element.Type == ElementType.File && element.MenuItem == null)
                 {
                     element.MenuItem = makeMenuItem(information, all, element);
                 }
