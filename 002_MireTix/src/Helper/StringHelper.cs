@@ -20,9 +20,9 @@ namespace MireTix.Helper
 			string text,
 			int maxLength)
 		{
-			return string.IsNullOrEmpty(text) || maxLength <= 0 || text.Trim().Length <= maxLength
+			return string.IsNullOrEmpty(text) || maxLength <= 0 || text.Length <= maxLength
 				? text
-				: text.Trim().Substring(0, maxLength);
+				: text.Trim().Substring(0, Math.Min(maxLength, text.Trim().Length));
 		}
 
 #region --== ReplaceNoCase ==--
