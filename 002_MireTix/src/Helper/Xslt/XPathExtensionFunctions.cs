@@ -91,7 +91,7 @@ namespace MireTix.Helper.Xslt
 				return equalsCi(getStringFromInvokeArgument(args[0]), Convert.ToString(args[1]));
 			case "starts-with-ci":
 				return startsWithCi(getStringFromInvokeArgument(args[0]), Convert.ToString(args[1]));
-			case "lower-ase":
+			case "lower-case":
 				return lowerCase(getStringFromInvokeArgument(args[0]));
 			case "contains-ci":
 				return containsCi(getStringFromInvokeArgument(args[0]), Convert.ToString(args[1]));
