@@ -274,7 +274,7 @@ using System;
 			this XmlArticleCollection articles)
 		{
 			Trace.TraceInformation("- Before: ----------------");
-			Trace.TraceInformation(articles.GetAsOne(true).SafeGetOuterXml());
+			Trace.TraceInformation(string.Concat(articles.Where(a => a != null).SelectMany(a => a.ArticleNodes).Select(n => n?.OuterXml)));
 			Trace.TraceInformation("--------------------------");
 
 			var articlesLoop = new XmlArticleCollection();
@@ -314,7 +314,7 @@ using System;
 			articlesLoop.RemoveAll(x => x == null);
 
 			Trace.TraceInformation("- After: -----------------");
-			Trace.TraceInformation(articlesLoop.GetAsOne(true).SafeGetOuterXml());
+			Trace.TraceInformation(string.Concat(articlesLoop.Where(a => a != null).SelectMany(a => a.ArticleNodes).Select(n => n?.OuterXml)));
 			Trace.TraceInformation("--------------------------");
 
 			return articlesLoop;
