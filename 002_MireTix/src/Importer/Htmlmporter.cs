@@ -1,6 +1,6 @@
 /*
  * Imports a folder of static HTML into a page tree, then converts and imports each page. It finds
- * the first index.html under the source folder and scans pages breadth-first from it, following
+ * the source folder's index.html (else a subfolder's) and scans pages breadth-first from it, following
  * the links each page contains. Linked files are sorted by extension into pages and resources. A
  * file met again becomes a dummy entry that records the extra URI on the first copy, so it is
  * never scanned twice. Only after the whole tree is built are pages transformed and imported.
@@ -39,7 +39,7 @@ namespace MireTix.Importer
 
         private void processAsyncBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
         {
-            Import();
+            e.Result = Import();
         }
 
         /// <summary>
@@ -130,13 +130,17 @@ namespace MireTix.Importer
         }
 
         /// <summary>
-        /// Searches every subfolder for index.html and takes the first match returned. The match's
-        /// folder becomes the base URI for resolving relative links.
+        /// Takes the source folder's index.html, else the first one found in a subfolder. The
+        /// match's folder becomes the base URI for resolving relative links.
         /// </summary>
         private UriResourceInformation getEntrySourceFileUri()
         {
             var info = new DirectoryInfo(_configuration.SourceFolderPath);
-            var files = info.GetFiles("index.html", SearchOption.AllDirectories);
+            var files = info.GetFiles("index.html", SearchOption.TopDirectoryOnly);
+            if (files.Length == 0)
+            {
+                files = info.GetFiles("index.html", SearchOption.AllDirectories);
+            }
             if (files == null || files.Length == 0)
             {
                 throw new Exception(Resources.Htmlmporter_NoIndexHtml);
@@ -351,7 +355,10 @@ namespace MireTix.Importer
                 {
                     args.Error = e;
 
-                    UnhandledException(args);
+                    if (UnhandledException != null)
+                    {
+                        UnhandledException(args);
+                    }
 
                     if (!args.Retry)
                     {
