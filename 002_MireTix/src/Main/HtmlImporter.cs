@@ -90,7 +90,7 @@ public sealed class HtmlImporter
 	{
 		HtmlImportResult result = new HtmlImportResult(Configuration);
 
-		// Find index.(htm|html|php) in root directory.
+		// Find the index page in the root directory, else below it.
 		UriResourceInformation contentUri = getEntrySourceFileUri();
 
 		// Menu not from local files?
@@ -161,8 +161,13 @@ public sealed class HtmlImporter
 	/// <exception cref="Exception">If index.* file was not found.</exception>
 	private UriResourceInformation getEntrySourceFileUri()
 	{
-		FileInfo[] indexFiles = new DirectoryInfo(Configuration.SourceFolderPath).GetFiles("index.*", SearchOption.AllDirectories);
-		if (indexFiles == null || indexFiles.Length == 0)
+		FileInfo[] indexFiles = getIndexPages(SearchOption.TopDirectoryOnly);
+		if (indexFiles.Length == 0)
+		{
+			// A site downloaded from an address in a subfolder has its index page below the folder.
+			indexFiles = getIndexPages(SearchOption.AllDirectories);
+		}
+		if (indexFiles.Length == 0)
 		{
 			throw new Exception(string.Format(Resources.Htmlmporter_NoIndexHtml, Configuration.SourceFolderPath));
 		}
@@ -179,6 +184,13 @@ public sealed class HtmlImporter
 		                                  UriType.Content,
 		                                  null,
 		                                  null);
+	}
+
+	/// <summary>Gets the index pages of the source folder, leaving out an index stylesheet or script.</summary>
+	private FileInfo[] getIndexPages(SearchOption searchOption)
+	{
+		return Array.FindAll(new DirectoryInfo(Configuration.SourceFolderPath).GetFiles("index.*", searchOption),
+		                     f => Array.IndexOf(new[] { ".asp", ".aspx", ".htm", ".html", ".php", ".xhtml" }, f.Extension.ToLowerInvariant()) >= 0);
 	}
 
 	/// <summary>Processes a file.</summary>
