@@ -104,23 +104,57 @@ namespace MireTix.Main
 			DirectoryInfo sourceDirectory = new DirectoryInfo(_configuration.SourceFolderPath);
 			FileInfo[] indexFileNames = sourceDirectory.GetFiles("index.*", SearchOption.AllDirectories);
 
-			if (indexFileNames == null || indexFileNames.Length == 0)
+			FileInfo indexFile = null;
+			if (indexFileNames != null)
+			{
+				foreach (FileInfo file in indexFileNames)
+				{
+					if (!isContentFile(file))
+					{
+						continue;
+					}
+					if (isInDirectory(file, sourceDirectory))
+					{
+						indexFile = file;
+						break;
+					}
+					if (indexFile == null)
+					{
+						indexFile = file;
+					}
+				}
+			}
+
+			if (indexFile == null)
 			{
 				throw new Exception(Resources.Htmlmporter_NoIndexHtml);
 			}
 
 			DiscreteBase discrete;
 			{
-				string fileName = indexFileNames[0].FullName;
+				string fileName = indexFile.FullName;
 				string page = StringFromFileReader.ReadAllText(fileName);
 				discrete = DiscreteFactory.CreateDiscrete(_configuration, page);
 			}
 
 			return new UriResourceInformation(
 				(IParserFollowChecker)discrete,
-				indexFileNames[0].FullName,
-				new Uri(indexFileNames[0].FullName),
-				new Uri(indexFileNames[0].DirectoryName), UriType.Content, null, null);
+				indexFile.FullName,
+				new Uri(indexFile.FullName),
+				new Uri(indexFile.DirectoryName), UriType.Content, null, null);
+		}
+
+		private static bool isContentFile(FileInfo file)
+		{
+			return Array.IndexOf(new[] { "asp", "aspx", "htm", "html", "php", "xml", "xhtml" }, file.Extension.ToLowerInvariant().Trim('.')) >= 0;
+		}
+
+		private static bool isInDirectory(FileInfo file, DirectoryInfo directory)
+		{
+			return string.Equals(
+				file.DirectoryName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar),
+				directory.FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar),
+				StringComparison.OrdinalIgnoreCase);
 		}
 
 		private ImportedPage processFile(HtmlImportResult result, ImportedPage parentPage,
