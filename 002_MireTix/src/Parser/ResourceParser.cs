@@ -91,9 +91,9 @@ namespace MireTix.Parser
 
             // Cache
             List<UriResourceInformation> cached;
-            // The cache key is the raw text content alone, so a later call with identical text
-            // returns this same list instance.
-            if (_importConfiguration.CachedExtractLinksFromHtml.TryGetValue(_textContent, out cached))
+            // Only extraction without names is cached, keyed by the raw text content alone, so a
+            // later such call with identical text returns this same list instance.
+            if (!wantExtractNames && _importConfiguration.CachedExtractLinksFromHtml.TryGetValue(_textContent, out cached))
             {
                 return cached;
             }
@@ -105,7 +105,10 @@ namespace MireTix.Parser
             
             // The result is stored only after extraction finishes, so an exception while reading
             // leaves nothing in the cache.
-            _importConfiguration.CachedExtractLinksFromHtml[_textContent] = ret;
+            if (!wantExtractNames)
+            {
+                _importConfiguration.CachedExtractLinksFromHtml[_textContent] = ret;
+            }
 
             return ret;
         }
