@@ -27,7 +27,7 @@ namespace MireTix.Results
         public ImportedResource AddDistinct( ImportedResource item )
         {
             if( doesContain( item ) )
-                return Find( x => x == item );
+                return Find( x => x.Equals( item ) );
 
             Add( item );
             return item;
