@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using CefSharp.WinForms;
 using ZetaLongPaths;
 
@@ -16,9 +18,9 @@ namespace NorvoFen.Main.AppHost
                 if (settings.CefCommandLineArgs.ContainsKey("disable-features"))
                 {
                     string val = settings.CefCommandLineArgs["disable-features"] ?? string.Empty;
-                    // The match is a case-insensitive substring check, so a name contained in an
-                    // already listed one is treated as present and skipped.
-                    if (!val.ContainsNoCase(featureName))
+                    // The match is a case-insensitive comparison against each listed name, so only
+                    // a name already listed as a whole entry is treated as present and skipped.
+                    if (!val.Split(',').Any(f => f.Trim().Equals(featureName, StringComparison.OrdinalIgnoreCase)))
                     {
                         if (!string.IsNullOrEmpty(val))
                             val += ",";
