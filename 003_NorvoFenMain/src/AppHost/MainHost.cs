@@ -1841,14 +1841,23 @@ namespace NorvoFen.Main.AppHost
 		}
 
 		/// <summary>
-		/// The owner passed in is ignored; the box is always owned by and invoked on the main form,
-		/// which must exist. In nonblocking GUI mode no box is shown and the first button's result
-		/// is returned.
+		/// The owner passed in is ignored; the box is owned by and invoked on the main form, or shown
+		/// without an owner while no main form exists. In nonblocking GUI mode no box is shown and
+		/// the first button's result is returned.
 		/// </summary>
 		public DialogResult MessageBoxShow(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
 			DialogResult result = DialogResult.None;
-			owner = ApplicationContext.MainForm;
+			owner = ApplicationContext?.MainForm;
+
+			if (owner == null)
+			{
+				SplashScreenHider.HideSplashScreen();
+
+				return IsNonblockingGui
+					? calculateMessageBoxDialogResult(buttons, MessageBoxDefaultButton.Button1)
+					: MyMessageBox.MessageBoxShow(new MyMessageBoxInformation { Owner = null, Text = text, Caption = caption, Buttons = buttons, Icon = icon });
+			}
 
 			((Control)owner).SyncOrAsyncInvoke(AsyncMode.Sync, () =>
 			{
