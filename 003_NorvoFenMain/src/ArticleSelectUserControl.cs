@@ -207,9 +207,10 @@ using System; using System.ComponentModel; using System.Drawing; using System.Wi
 					ObjectType.Article);
 
 				if (form.ShowDialog(this) == DialogResult.OK) {
-					// Stored directly, so this path skips ArticleObjectID's parsing and leaves
-					// IsModified unchanged.
+					// Stored directly, so this path skips ArticleObjectID's parsing; the control
+					// is marked modified here instead.
 					this._articleItemObjectID = form.ArticleObjectID;
+					IsModified = true;
 					PerformUpdateUI(null);
 				}
 			}

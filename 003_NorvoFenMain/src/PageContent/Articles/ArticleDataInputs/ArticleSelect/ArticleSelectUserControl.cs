@@ -274,6 +274,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleSelect
                     // The dialog's result is stored directly, without passing through the
                     // ArticleObjectID setter.
                     _articleItemObjectID = form.ArticleObjectID;
+                    IsModified = true;
                     // The display is refreshed before the events are raised, so handlers already
                     // see the new label. Through ControlValue they also see the new ID.
                     PerformUpdateUI();
