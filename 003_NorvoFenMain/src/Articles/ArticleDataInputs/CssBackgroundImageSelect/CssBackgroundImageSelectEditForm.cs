@@ -256,7 +256,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.CssBackgroundImageSelect
 
 				FillItemToControls();
 
-				_posButtonsChanged = true;
+				_posButtonsChanged = false;
 
 				fillToModel();
 				showHideMovePanels();
@@ -270,6 +270,11 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.CssBackgroundImageSelect
 
 		private void CmdOK_Click(System.Object sender, System.EventArgs e)
 		{
+			if (changedTimer.Enabled)
+			{
+				changedTimer.Stop();
+				fillToModel();
+			}
 			var model = CssBackgroundImageSelectController.GetModel(_values, _fieldName);
 			CssBackgroundImageSelectController.PutModel(_originalValues, _fieldName, model);
 		}
