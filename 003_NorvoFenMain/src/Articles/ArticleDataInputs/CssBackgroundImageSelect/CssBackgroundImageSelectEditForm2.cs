@@ -138,7 +138,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.CssBackgroundImageSelect
 
         private void collapse()
         {
-            Controls.Cast<Control>().ForEach(c =>
+            panel1.Controls.Cast<Control>().ForEach(c =>
             {
                 if (c.TabIndex >= labelPosition.TabIndex)
                 {
@@ -153,7 +153,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.CssBackgroundImageSelect
 
         private void expand()
         {
-            Controls.Cast<Control>().ForEach(c =>
+            panel1.Controls.Cast<Control>().ForEach(c =>
             {
                 if (c.TabIndex >= labelPosition.TabIndex)
                 {
@@ -164,6 +164,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.CssBackgroundImageSelect
             Width = _expandedWidth;
             buttonExpandCollapse.ToolTip = "Weniger";
             _isCollapsed = false;
+            showHideMovePanels();
         }
 
         #endregion
@@ -443,7 +444,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.CssBackgroundImageSelect
                 if (isSize)
                 {
                     belowPanel.Top = _initialBottomPanelY;
-                    sizeAdditionalPanel.Visible = true;
+                    sizeAdditionalPanel.Visible = !_isCollapsed;
                 }
                 else
                 {

@@ -117,7 +117,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
         /// </summary>
         private void collapse()
         {
-            Controls.Cast<Control>().ForEach(c => { if (c.TabIndex >= labelPosition.TabIndex) c.Visible = false; });
+            panel1.Controls.Cast<Control>().ForEach(c => { if (c.TabIndex >= labelPosition.TabIndex) c.Visible = false; });
             this.Width = _collapsedWidth;
             this.buttonExpandCollapse.ToolTip = "Mehr";
             _isCollapsed = true;
@@ -125,10 +125,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
 
         private void expand()
         {
-            Controls.Cast<Control>().ForEach(c => { if (c.TabIndex >= labelPosition.TabIndex) c.Visible = true; });
+            panel1.Controls.Cast<Control>().ForEach(c => { if (c.TabIndex >= labelPosition.TabIndex) c.Visible = true; });
             this.Width = _expandedWidth;
             this.buttonExpandCollapse.ToolTip = "Weniger";
             _isCollapsed = false;
+            showHideMovePanels();
         }
 
         protected override void InitiallyFillLists()
@@ -445,7 +446,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
                 if (showSizes)
                 {
                     belowPanel.Top = _initialBottomPanelY;
-                    sizeAdditionalPanel.Visible = true;
+                    sizeAdditionalPanel.Visible = !_isCollapsed;
                 }
                 else
                 {
