@@ -94,7 +94,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssGradientSelect
                 CssGradientController.PutModel(_values , _fieldName , defaults);
                 }
 
-            ((IModifyAware)this).IsModified = true;
+            ((IModifyAware)this).IsModified = false;
             refreshGuiFields();
             }
 
@@ -138,6 +138,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssGradientSelect
                 f.SetInformation(_values, _fieldName);
                 if (f.ShowDialog(this) == DialogResult.OK)
                     {
+                    ((IModifyAware)this).IsModified = true;
                     refreshGuiFields();
                     EditControlValueChanged?.Invoke(this, new EditControlValueChangedEventArgs());
                     }
@@ -152,6 +153,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssGradientSelect
             model.Repeat = null;
             model.Size = null;
             CssGradientController.PutModel(_values , _fieldName , model);
+            ((IModifyAware)this).IsModified = true;
             refreshGuiFields();
             EditControlValueChanged?.Invoke(this, new EditControlValueChangedEventArgs());
             }
