@@ -355,15 +355,11 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.FileSelect
 			{
 				AllowedFileTypes = AllowedFileTypes
 			});
-			// A failed or empty import clears the current choice instead of keeping the previous
-			// one.
-			if (webFileAsset == null || EmptyHelper.IsNullOrEmpty(webFileAsset))
-			{
-				_fileObjectID = null;
-			}
-			else
+			// A failed or empty import keeps the previous choice.
+			if (webFileAsset != null && !EmptyHelper.IsNullOrEmpty(webFileAsset))
 			{
 				_fileObjectID = webFileAsset.ObjectID;
+				_isModified = true;
 			}
 			PerformUpdateUI();
 			if (this.ButtonPressed != null)
@@ -377,6 +373,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.FileSelect
 			// Clears the choice. The refresh then hides this menu item again, because the ID is
 			// now empty.
 			_fileObjectID = null;
+			_isModified = true;
 			PerformUpdateUI();
 		}
 

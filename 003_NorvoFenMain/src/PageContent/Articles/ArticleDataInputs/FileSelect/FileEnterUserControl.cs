@@ -337,15 +337,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.FileSelect
                 AllowedFileTypes = AllowedFileTypes
             });
 
-            // A failed or empty import clears the previous selection rather than keeping it.
-            // Unlike the other paths, IsModified is not set here.
-            if (result == null || RuntimeBase.Model.EmptyHelper.IsNullOrEmpty(result))
-            {
-                _fileObjectID = null;
-            }
-            else
+            // A failed or empty import keeps the previous selection.
+            if (result != null && !RuntimeBase.Model.EmptyHelper.IsNullOrEmpty(result))
             {
                 _fileObjectID = result.ObjectID;
+                IsModified = true;
             }
 
             PerformUpdateUI(null);
@@ -360,9 +356,10 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.FileSelect
 
         private void buttonNoFile_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // Clearing writes the field directly and bypasses FileObjectID, so IsModified stays
-            // unchanged.
+            // Clearing writes the field directly and bypasses FileObjectID, so IsModified is set
+            // here.
             _fileObjectID = null;
+            IsModified = true;
 
             PerformUpdateUI(null);
 
