@@ -139,7 +139,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.FontFamilySelect
 
 		private void fontFamilyComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (this.fontFamilyComboBox.SelectedText == MoreFonts)
+			if (MoreFonts.Equals(this.fontFamilyComboBox.SelectedItem))
 			{
 				// The selection is cleared so the sentinel entry never remains as the chosen
 				// value, even if the dialog is cancelled.

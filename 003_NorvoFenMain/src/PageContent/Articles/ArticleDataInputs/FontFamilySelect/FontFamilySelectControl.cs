@@ -163,7 +163,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.FontFamilySelect
 			[CanBeNull] EventArgs e)
 		{
 			// Every selection other than the sentinel is ignored here and raises no change event.
-			if (fontFamilyComboBox.SelectedText != MoreFonts) {
+			if (!MoreFonts.Equals(fontFamilyComboBox.SelectedItem)) {
 				return;
 			}
 
