@@ -78,6 +78,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.FontSizeSelect
 						{
 							this.valueControl.Value = ConvertHelper.ToDecimal(value.Substring(0, value.Length - unit.Length), CultureInfo.InvariantCulture);
 							this.unitComboBox.Text = unit;
+							((IModifyAware)this).IsModified = true;
 							return;
 						}
 					}
