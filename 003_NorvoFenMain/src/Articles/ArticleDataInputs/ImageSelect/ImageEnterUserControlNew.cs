@@ -229,6 +229,8 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.ImageSelect
         private void buttonImportImage_ItemClick(object sender, ItemClickEventArgs e)
         {
             var asset = AssetManagementImagesUIHelper.QuickImportImageNew(true, null);
+            if (asset == null)
+                return;
 
             assignAsset(asset);
         }

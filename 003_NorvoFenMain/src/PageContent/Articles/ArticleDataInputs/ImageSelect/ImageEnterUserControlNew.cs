@@ -266,8 +266,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect
 
         private void buttonImportImage_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // The result may be null when the user cancels; assignAsset then clears the image.
+            // The result is null when the user cancels; the image is then kept.
             var asset = AssetManagementImagesUIHelper.QuickImportImageNew();
+            if (asset == null)
+                return;
+
             assignAsset(asset);            
         }
 
