@@ -30,6 +30,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.Link
 			this.CanSelectLinkAssets = other.CanSelectLinkAssets;
 			this.CanSelectArticles = other.CanSelectArticles;
 			this.CanSelectPages = other.CanSelectPages;
+			this.CanEnterAdditionalQueryString = other.CanEnterAdditionalQueryString;
 			this.CanEnterMoreHtmlAttributes = other.CanEnterMoreHtmlAttributes;
 
 			this.Url = other.Url;
