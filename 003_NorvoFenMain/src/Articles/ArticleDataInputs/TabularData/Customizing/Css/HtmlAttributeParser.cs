@@ -41,7 +41,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Custo
             return sb.ToString();
         }
         private static Dictionary<string, string> parse(string raw) {
-            var result = new Dictionary<string, string>();
+            var result = new Dictionary<string, string>(System.StringComparer.OrdinalIgnoreCase);
             if (!string.IsNullOrWhiteSpace(raw)) {
                 var parameterMatchers = Regex.Matches(raw, "(\\S+)=[\"']?((?:.(?![\"']?\\s+(?:\\S+)=|[>\"']))+.)[\"']?",
                                                       RegexOptions.IgnoreCase | RegexOptions.Singleline);
