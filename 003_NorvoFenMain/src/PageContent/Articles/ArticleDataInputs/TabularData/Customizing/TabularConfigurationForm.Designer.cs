@@ -18,6 +18,18 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Custo
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // Tab pages that were taken out of the tab control are no longer
+                // owned by the form and must be released here.
+                foreach (var page in new[] { this.columnsTabPage, this.stylesTabPage, this.htmlTabPage })
+                {
+                    if (page != null && page.Parent == null)
+                    {
+                        page.Dispose();
+                    }
+                }
+            }
             base.Dispose(disposing);
         }
 
