@@ -254,6 +254,9 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.TabularData.Customizing
 				if (oldElement != null)
 				{
 					noElementPlaceholderLabel.Parent.Controls.Remove(oldElement);
+					// A type switch comes from the old editor's own type box, so it is disposed
+					// once that event has run.
+					BeginInvoke(new Action(oldElement.Dispose));
 				}
 
 				((ITabularDataElementControl) _elementEditControl).NeedUpdatUI += delegate

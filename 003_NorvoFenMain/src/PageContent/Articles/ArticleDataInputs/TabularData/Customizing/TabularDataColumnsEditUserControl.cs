@@ -296,6 +296,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Custo
                     if (current != null)
                     {
                         noElementPlaceholderLabel.Parent.Controls.Remove(current);
+                        // A type switch comes from the old editor's own type box, so it is disposed
+                        // once that event has run.
+                        BeginInvoke(new Action(current.Dispose));
                     }
 
                     ((ITabularDataElementControl)_elementEditControl).NeedUpdatUI +=
