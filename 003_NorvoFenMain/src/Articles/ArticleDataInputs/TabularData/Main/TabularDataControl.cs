@@ -467,7 +467,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.TabularData.Main {
                     bool hasChanged = form.HasChangedStructure;
                     if (hasChanged) {
                         GetInformation(_values, _fieldName);
-                        SetInformation(_values, _fieldName, _article);
+                        buildGrid();
                     }
 
                     form.GetInformation(_values, _fieldName);
