@@ -108,8 +108,12 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.TabularData.Main
 					// Get the columns from each row
 					MatchCollection cols = Regex.Matches(m2.Value, @"<th[^>]*>(.*?)</th>", RegexOptions.Singleline | RegexOptions.Multiline | RegexOptions.IgnoreCase);
 					foreach (Match m3 in cols) {
-						if (!dt.Columns.Contains(m3.Groups[1].ToString())) {
-							dt.Columns.Add(m3.Groups[1].ToString().Replace("&nbsp;", string.Empty));
+						string colName = m3.Groups[1].ToString().Replace("&nbsp;", string.Empty);
+						if (!dt.Columns.Contains(colName)) {
+							dt.Columns.Add(colName);
+						}
+						else {
+							dt.Columns.Add();
 						}
 					}
 				}
@@ -118,11 +122,11 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.TabularData.Main
 					IEnumerable<Match> matches = Regex.Matches(m2.Value, @"<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline | RegexOptions.Multiline | RegexOptions.IgnoreCase)
 						.Cast<Match>();
 					//Take max. number of columns
-					var maxColumnCount = matches.Max(rm => {
+					var maxColumnCount = matches.Select(rm => {
 						MatchCollection cols = Regex.Matches(rm.Value, @"<td[^>]*>(.*?)</td>", RegexOptions.Singleline | RegexOptions.Multiline | RegexOptions.IgnoreCase);
 						int count = cols.Count;
 						return count;
-					});
+					}).DefaultIfEmpty(0).Max();
 
 					for (int colcount = 1; colcount <= maxColumnCount; colcount++) {
 						dt.Columns.Add("Column " + colcount);

@@ -112,12 +112,16 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Main
 
 					foreach (Match r4 in thm)
 					{
-						// A duplicate header text is skipped, so that table has fewer columns than
-						// header cells. The check uses the raw text, but the added name has
-						// "&nbsp;" removed.
-						if (!dt.Columns.Contains(r4.Groups[1].ToString()))
+						// A duplicate header text gets a column of its own under a generated name,
+						// so every header cell keeps its column.
+						string colName = r4.Groups[1].ToString().Replace("&nbsp;", string.Empty);
+						if (!dt.Columns.Contains(colName))
 						{
-							dt.Columns.Add(r4.Groups[1].ToString().Replace("&nbsp;", string.Empty));
+							dt.Columns.Add(colName);
+						}
+						else
+						{
+							dt.Columns.Add();
 						}
 					}
 				}
