@@ -9,7 +9,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.GenericListAr
       var x = ConfigurationSettingsController.Read(articleStyle);
 
       var result = articleStyle.Clone();
-      result.ChangeFieldDefinitions(x.LocalFields);
+      result.ChangeFieldDefinitions(x?.LocalFields);
 
       return result;
     }

@@ -4,7 +4,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
     internal static class SubArticleStyleController {
         /// <summary>
         /// Clone of the parent style with the list's local fields as its only field definitions;
-        /// throws when the style has no extended JSON, since info is then null.
+        /// with no extended JSON, info is null and the clone has no field definitions.
         /// </summary>
         public static WebArticleStyle CreateSubStyle(WebArticleStyle articleStyle) {
             // Inhalt des Template-Artikels vorlesen
@@ -12,7 +12,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
 
             // Standardkonformen Artikel instanzieren
             var result = (WebArticleStyle)articleStyle.Clone();
-            result.ChangeFieldDefinitions(info.LocalFields);
+            result.ChangeFieldDefinitions(info?.LocalFields);
 
             return result;
         }
