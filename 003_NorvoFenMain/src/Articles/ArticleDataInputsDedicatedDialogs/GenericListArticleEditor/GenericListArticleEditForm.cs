@@ -489,7 +489,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.GenericListAr
       string value;
       this.globalTempControl.ReadControlData(key, out value);
 
-      return value;
+      return value ?? fallBack;
     }
 
     ISimpleLiveNameValueStorage ISimpleLiveNameValueStorage.Parent
@@ -664,6 +664,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.GenericListAr
       for (int i = 0; i < itemsSelectControl.ItemCount; i++)
       {
         var itemInfo = (GenericListHeaderItemInfo) itemsSelectControl.GetHeaderItemAt(i);
+        itemInfo.ThumbnailImage.SafeDispose();
         itemInfo.ThumbnailImage = HeaderImageGenerator.CreateImage(Article, i, itemInfo.LocalValues, true);
       }
 

@@ -388,7 +388,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
         string ISimpleLiveNameValueStorage.GetValueForKey(string key, string fallBack)
         {
             globalTempControl.ReadControlData(key, out var strResult, false, false, new AdditionalExchangeOptions());
-            return strResult;
+            return strResult ?? fallBack;
         }
 
         ISimpleLiveNameValueStorage ISimpleLiveNameValueStorage.Parent => null; //NOTE: Top-level storage
@@ -579,6 +579,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
             for (var n = 0; n < itemsSelectControl.ItemCount; n++)
             {
                 var item = (GenericListHeaderItemInfo) itemsSelectControl.GetHeaderItemAt(n);
+                item.ThumbnailImage.SafeDispose();
                 item.ThumbnailImage = HeaderImageGenerator.CreateImage(Article, n, item.LocalValues, true);
             }
 
