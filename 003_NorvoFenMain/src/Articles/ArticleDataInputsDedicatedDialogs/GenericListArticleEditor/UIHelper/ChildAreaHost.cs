@@ -105,7 +105,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.GenericListAr
     string ISimpleLiveNameValueStorage.GetValueForKey(string key, string fallBack)
     {
       _localTempControl.ReadControlData(key, out var newValue, false, false);
-      return newValue;
+      return string.IsNullOrEmpty(newValue) ? fallBack : newValue;
     }
   }
 }

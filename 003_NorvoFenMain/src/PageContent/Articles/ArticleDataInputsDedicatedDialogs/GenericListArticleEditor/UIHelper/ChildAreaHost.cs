@@ -125,13 +125,13 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
         #region ISimpleLiveNameValueStorage Members
 
         /// <summary>
-        /// fallBack is unused; the value always comes from the local control, even when the control
-        /// reports nothing.
+        /// The value comes from the local control; fallBack is returned when the control reports
+        /// nothing.
         /// </summary>
         string ISimpleLiveNameValueStorage.GetValueForKey(string key, string fallBack) {
             _localTempControl.ReadControlData(key, out var result, false, false, new AdditionalExchangeOptions());
 
-            return result;
+            return string.IsNullOrEmpty(result) ? fallBack : result;
         }
         #endregion
 
