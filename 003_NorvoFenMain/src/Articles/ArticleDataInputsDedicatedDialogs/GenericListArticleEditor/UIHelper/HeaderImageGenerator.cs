@@ -68,16 +68,19 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.GenericListAr
               0,
               imageDimensions.Width,
               imageDimensions.Height);
-            graphics.DrawString(value.Trim().First(MaxCharsInTitle, true),
-              SkinHelper.DialogNormalControlFont,
-              SkinHelper.GetUntranslatedBrush(SkinHelper.DialogElementTextColor),
-              drawRect,
-              new StringFormat
-              {
-                LineAlignment = StringAlignment.Center,
-                Alignment = StringAlignment.Center,
-                Trimming = StringTrimming.EllipsisCharacter
-              });
+            using (var stringFormat = new StringFormat
+            {
+              LineAlignment = StringAlignment.Center,
+              Alignment = StringAlignment.Center,
+              Trimming = StringTrimming.EllipsisCharacter
+            })
+            {
+              graphics.DrawString(value.Trim().First(MaxCharsInTitle, true),
+                SkinHelper.DialogNormalControlFont,
+                SkinHelper.GetUntranslatedBrush(SkinHelper.DialogElementTextColor),
+                drawRect,
+                stringFormat);
+            }
           }
         }
 
@@ -89,16 +92,19 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.GenericListAr
             0,
             imageDimensions.Width,
             imageDimensions.Height);
-          graphics.DrawString(
-            $"{index + 1}.",
-            SkinHelper.DialogLargeControlFont,
-            SkinHelper.GetUntranslatedBrush(SkinHelper.DialogElementTextColor),
-            drawRect,
-            new StringFormat
-            {
-              LineAlignment = StringAlignment.Center,
-              Alignment = StringAlignment.Center
-            });
+          using (var stringFormat = new StringFormat
+          {
+            LineAlignment = StringAlignment.Center,
+            Alignment = StringAlignment.Center
+          })
+          {
+            graphics.DrawString(
+              $"{index + 1}.",
+              SkinHelper.DialogLargeControlFont,
+              SkinHelper.GetUntranslatedBrush(SkinHelper.DialogElementTextColor),
+              drawRect,
+              stringFormat);
+          }
         }
       }
 

@@ -66,10 +66,12 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
                         var imageRectangle = new RectangleF(0, 0, size.Width, size.Height);
                         // Text is cut to 30 chars with an ellipsis before drawing, and GDI trims
                         // again if it still doesn't fit.
-                        g.DrawString(obj.Trim().First(MaxCharsInTitle, addEllipsis: true),
+                        using (var format = new StringFormat { LineAlignment = System.Drawing.StringAlignment.Center, Alignment = System.Drawing.StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter }) {
+                            g.DrawString(obj.Trim().First(MaxCharsInTitle, addEllipsis: true),
                                                                             ProducerSkinManager.Instance.Common.DialogNormalControlFont,
                                                                             ProducerSkinManager.Instance.GetUntranslatedBrush(ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogElementTextColor),
-                                                                            imageRectangle, new StringFormat { LineAlignment = System.Drawing.StringAlignment.Center, Alignment = System.Drawing.StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter });
+                                                                            imageRectangle, format);
+                        }
 
                     }
                 }
@@ -78,9 +80,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
                     g.Clear(ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.DialogTextBoxBackgroundColor);
                     var imageRectangle = new RectangleF(0, 0, size.Width, size.Height);
                     // Numbers are 1-based: index 0 shows "1.".
-                    g.DrawString(string.Format("{0}.", index + 1), ProducerSkinManager.Instance.Common.DialogLargeControlFont,
-                                 ProducerSkinManager.Instance.GetUntranslatedBrush(ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogElementTextColor),
-                                 imageRectangle, new StringFormat { LineAlignment = System.Drawing.StringAlignment.Center, Alignment = System.Drawing.StringAlignment.Center });
+                    using (var format = new StringFormat { LineAlignment = System.Drawing.StringAlignment.Center, Alignment = System.Drawing.StringAlignment.Center }) {
+                        g.DrawString(string.Format("{0}.", index + 1), ProducerSkinManager.Instance.Common.DialogLargeControlFont,
+                                     ProducerSkinManager.Instance.GetUntranslatedBrush(ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogElementTextColor),
+                                     imageRectangle, format);
+                    }
                 }
 
                 return combinedImage;
