@@ -692,7 +692,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.HtmlForm
 			string v;
 			this.globalTempControl.ReadControlData(key, out v, false, false);
 
-			return v;
+			return v ?? fallBack;
 		}
 
 		RuntimeBusinessLogic.Webbing.Misc.ISimpleLiveNameValueStorage RuntimeBusinessLogic.Webbing.Misc.ISimpleLiveNameValueStorage.Parent

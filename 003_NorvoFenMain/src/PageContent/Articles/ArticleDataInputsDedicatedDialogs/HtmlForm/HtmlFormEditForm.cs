@@ -427,10 +427,10 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
 		bool IDynamicDialogPartOwnerForm.CanAdjustControlHeight => !(Style?.UseDialogHeight ?? false);
 
 		string ISimpleLiveNameValueStorage.GetValueForKey(string key, string fallBack) {
-			// The fallback value is ignored, and whatever the global template control reads for
-			// the key is returned.
+			// Whatever the global template control reads for the key is returned, or the fallback
+			// value when it reads nothing.
 			globalTempControl.ReadControlData(key, out string s, false, false, new AdditionalExchangeOptions());
-			return s;
+			return s ?? fallBack;
 		}
 
 		ISimpleLiveNameValueStorage ISimpleLiveNameValueStorage.Parent => null;
