@@ -252,6 +252,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.HtmlForm
                     if (oldControl != null)
                     {
                         noElementPlaceholderLabel.Parent.Controls.Remove(oldControl);
+                        oldControl.Dispose();
                     }
 
                     ((IFormElementControl) _elementEditControl).NeedUpdatUI +=
@@ -448,7 +449,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.HtmlForm
 
         private void emailComboBox_EditValueChanged(object sender, EventArgs e)
         {
-            Model.EmailAddress = emailComboBox.Text;
+            Model.EmailAddress = emailComboBox.Text.Trim();
             notifyNeedUpdateUI();
         }
 

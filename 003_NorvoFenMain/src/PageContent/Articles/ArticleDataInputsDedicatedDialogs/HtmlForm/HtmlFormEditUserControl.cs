@@ -69,8 +69,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
             // is no edit control, so that first check passes.
             bool flag = _elementEditControl == null || ((IFormElementControl) _elementEditControl).IsValidToStore();
             flag = flag && areAllElementsValid();
-            // The address is trimmed only for this check; Model.EmailAddress keeps the untrimmed
-            // text typed in emailComboBox_EditValueChanged.
+            // The address is trimmed for this check, as emailComboBox_EditValueChanged trims it
+            // for Model.EmailAddress.
             flag = flag && StringHelper.IsValidEMailAddress(emailComboBox.Text.Trim());
             flag = flag && !string.IsNullOrWhiteSpace(subjectTextBox.Text);
             return flag;
@@ -249,6 +249,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
                     if (oldControl != null)
                     {
                         noElementPlaceholderLabel.Parent.Controls.Remove(oldControl);
+                        oldControl.Dispose();
                     }
                     ((IFormElementControl)_elementEditControl).NeedUpdatUI += (sender,
                         args) =>
@@ -491,7 +492,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
 
         private void emailComboBox_EditValueChanged(object sender, EventArgs e)
         {
-            Model.EmailAddress = emailComboBox.Text;
+            Model.EmailAddress = emailComboBox.Text.Trim();
             notifyNeedUpdateUI();
         }
 
