@@ -758,6 +758,12 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.PageHeader
                 components.Dispose();
 
             base.Dispose(disposing);
+
+            if (disposing)
+            {
+                this._normalImage.SafeDispose();
+                this._hoverImage.SafeDispose();
+            }
         }
 
         private void InitializeComponent()

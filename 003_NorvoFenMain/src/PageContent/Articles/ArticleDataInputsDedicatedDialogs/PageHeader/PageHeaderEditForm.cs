@@ -916,6 +916,12 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
                 components.Dispose();
             }
             base.Dispose(disposing);
+
+            if (disposing)
+            {
+                _normalImage.SafeDispose();
+                _hoverImage.SafeDispose();
+            }
         }
 
         private void InitializeComponent()
