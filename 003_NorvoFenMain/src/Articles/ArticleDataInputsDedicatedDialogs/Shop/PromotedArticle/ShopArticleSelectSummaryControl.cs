@@ -219,7 +219,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Shop.Promoted
         {
             EditShopController.ShowShopArticles(SelectedArticle, showListMode: false);
             // Auch im fall es unverändert bleibt, immer neu anzeigen, falls wir die Artikel aus der Datenbank gelöscht hat.
-            SelectedArticle = SelectedArticle;
+            ArticleIdToSelect = ArticleIdToSelect;
         }
 
         private void ShopArticleSelectSummaryControl_Load(object sender, System.EventArgs e)
@@ -234,6 +234,13 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Shop.Promoted
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                this.pictureBox1.Image = null;
+                this._imageInfo?.NormalImage?.SafeDispose();
+                this._imageInfo?.HoverImage?.SafeDispose();
+                this._imageInfo = null;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -488,6 +495,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputsDedicatedDialogs.Shop.Promoted
             int rectY = 6 + titleDesc.Height + 6;
             Rectangle descRect = new Rectangle(rectX, rectY, size.Width - 6 - rectX, size.Height - 6 - textRect.Bottom);
             g.DrawString(price, descFont, SkinHelper.GetUntranslatedBrush(SkinHelper.DialogElementTextColor), descRect, textFormat);
+            textFormat.Dispose();
         }
 
         private static void getArticleInfos(ShopArticleModel article, out Image image, out bool canDisposeImage, out string text, out string price)

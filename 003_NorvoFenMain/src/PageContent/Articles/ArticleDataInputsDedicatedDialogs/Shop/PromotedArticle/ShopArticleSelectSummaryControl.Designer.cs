@@ -6,6 +6,13 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                this.pictureBox1.Image = null;
+                this._imageInfo?.NormalImage?.Dispose();
+                this._imageInfo?.HoverImage?.Dispose();
+                this._imageInfo = null;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

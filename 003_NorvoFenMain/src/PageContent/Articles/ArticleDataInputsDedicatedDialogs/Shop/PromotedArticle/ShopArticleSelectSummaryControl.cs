@@ -198,9 +198,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
         private void buttonArticleManagement_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             NorvoFen.Main.Shop.EditShopController.ShowShopArticles(SelectedArticle, false);
-            // Assigning the property to itself is deliberate. The setter always redraws the
-            // preview, so changes made in the management dialog become visible.
-            SelectedArticle = SelectedArticle;
+            // Assigning the id to itself is deliberate. The setter reads the article again and
+            // redraws the preview, so edits or a deletion in the management dialog become visible.
+            ArticleIdToSelect = ArticleIdToSelect;
         }
 
         private void ShopArticleSelectSummaryControl_Load(object sender, EventArgs e)
@@ -331,6 +331,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
             y = 6 + textSize.Height + 6;
             Rectangle bounds2 = new Rectangle(x, y, size.Width - 6 - x, size.Height - 6 - bounds.Bottom);
             g.DrawString(price, fontPrice, ProducerSkinManager.Instance.GetUntranslatedBrush(ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogElementTextColor), bounds2, stringFormatLeftTopNoWrapEllipsis);             
+            stringFormatLeftTopNoWrapEllipsis.Dispose();
         }
 
         private static void getArticleInfos(RuntimeBusinessLogic.Shop.Models.Primary.ShopArticleModel article, out Image image, out bool canDisposeImage, out string text, out string price)
