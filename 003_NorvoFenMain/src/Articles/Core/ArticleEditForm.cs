@@ -354,7 +354,7 @@ namespace NorvoFen.Main.Articles.Core
 			string result;
 			tempControl.ReadControlData(key, out result, false, false);
 
-			return result;
+			return result ?? fallBack;
 		}
 
 		ISimpleLiveNameValueStorage ISimpleLiveNameValueStorage.Parent

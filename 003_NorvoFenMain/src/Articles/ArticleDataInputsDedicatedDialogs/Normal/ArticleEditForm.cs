@@ -344,7 +344,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
     {
       string value;
       tempControl.ReadControlData(key, out value, false, false, new AdditionalExchangeOptions());
-      return value;
+      return value ?? fallBack;
     }
 
     ISimpleLiveNameValueStorage ISimpleLiveNameValueStorage.Parent
