@@ -129,7 +129,7 @@ namespace NorvoFen.Main.PageContent.Articles.Core.Inheritance
                 if (!mustAllowStore)
                 {
                     _buttonOK.Visible = false;
-                    _buttonCancel.Visible = false;
+                    _buttonCancel.Visible = true;
                     _buttonCancel.Text = Resources.SR_Close;
 
                     _form.AcceptButton = _buttonCancel;
