@@ -92,7 +92,8 @@ namespace NorvoFen.Main.PageContent.Articles.Core
 
 		private void fillItemToControls()
 		{
-			if (this._articleSettingsHolder.RssCheckEdit != null)
+			if (this._articleSettingsHolder.RssCheckEdit != null &&
+				this._articleSettingsHolder.RssCheckEdit.Enabled)
 			{
 				if (this._articleSettingsHolder.Article.IsEmpty)
 				{
