@@ -330,6 +330,7 @@ namespace NorvoFen.Main.Articles.Helper
 		[DebuggerHidden]
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 
 		// Public Methods (2)
