@@ -113,9 +113,11 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
                             SuggestZoomPercentHorizontal = style.UseDialogWidth && style.DialogWidthType == DialogSizeType.Percent ? style.DialogWidthValue : 0,
                             SuggestZoomPercentVertical = style.UseDialogHeight && style.DialogHeightType == DialogSizeType.Percent ? style.DialogHeightValue : 0,
                             };
-                        this._minWidth = restoreInformation.SuggestZoomPercentHorizontal;
-                        this._minHeight = restoreInformation.SuggestZoomPercentVertical;
                         WinFormsPersistanceHelper.ZoomForm(this, restoreInformation);
+                        if (restoreInformation.SuggestZoomPercentHorizontal != 0)
+                            this._minWidth = this.Width;
+                        if (restoreInformation.SuggestZoomPercentVertical != 0)
+                            this._minHeight = this.Height;
                     }
                     if (style.UseDialogWidth)
                     {

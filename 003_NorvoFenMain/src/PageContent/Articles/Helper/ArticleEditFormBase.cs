@@ -173,12 +173,14 @@ namespace NorvoFen.Main.PageContent.Articles.Helper
 								SuggestZoomPercentVertical = suggestZoomPercentVertical,
 							};
 
+							WinFormsPersistanceHelper.ZoomForm(this, ri);
+
 							// Always take the minimal zooM, because if the user is zooming out in relation
 							// to HiDpi, 100% wide dialog would also become smaller and too small to work on.
-							_minWidth = ri.SuggestZoomPercentHorizontal;
-							_minHeight = ri.SuggestZoomPercentVertical;
-
-							WinFormsPersistanceHelper.ZoomForm(this, ri);
+							if (ri.SuggestZoomPercentHorizontal != 0)
+								_minWidth = Width;
+							if (ri.SuggestZoomPercentVertical != 0)
+								_minHeight = Height;
 						}
 
 						// Pixel sizes are applied only when smaller than the screen's working
