@@ -138,7 +138,7 @@ namespace NorvoFen.Main.PageContent.Paragraphs
 
         private void store()
         {
-            effectiveContainer.Store();
+            (WantNewContainer ? effectiveContainer : _container).Store();
             _paragraph.Store();
 
             if (_initialIsNewContainerStart)
