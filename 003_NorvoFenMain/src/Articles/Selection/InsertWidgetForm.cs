@@ -240,10 +240,13 @@ namespace NorvoFen.Main.Articles.Selection
 		private void doApplyFilter(
 			string filterText)
 			{
-			var stylesByUiName = widgetStyleSelectionCacheManager
+			var stylesByUiName = getEffectiveStylesThatAreAllowed(widgetStyleSelectionCacheManager
 				.GetAllStylesBySearchTerm(
 					filterText,
-					_beautifiedAreaName);
+					_beautifiedAreaName))
+				.Where(style => !(_ignoreMarked
+					&& style.ArticleStyle != null
+					&& style.ArticleStyle.IsExplicitInlineEditingStyle));
 
 			var widgets = stylesByUiName
 				.Select(style => new BaseWidgetInfo
@@ -464,8 +467,8 @@ namespace NorvoFen.Main.Articles.Selection
 			{
 			var index = rootCategoriesListView.EffectiveListBox.SelectedIndex;
 
-			var item = rootCategoriesListView.EffectiveListBox.Items[index];
-			var catInfo = ((TextTabElement)item).Tag as RootCategoryInfo;
+			var item = index >= 0 ? rootCategoriesListView.EffectiveListBox.Items[index] : null;
+			var catInfo = (item as TextTabElement)?.Tag as RootCategoryInfo;
 			if (catInfo == null)
 				{
 				styleListView.AddWidgets(null);

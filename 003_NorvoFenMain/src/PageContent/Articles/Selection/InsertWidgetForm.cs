@@ -240,7 +240,7 @@ namespace NorvoFen.Main.PageContent.Articles.Selection
 
 		private void doApplyFilter(string filterText)
 		{
-			var styles = widgetStyleSelectionCacheManager.GetAllStylesBySearchTerm(filterText, _beautifiedAreaName);
+			var styles = widgetStyleSelectionCacheManager.GetAllStylesBySearchTerm(filterText, _beautifiedAreaName).Where(isListed);
 
 			var items = styles.Select(style => new BaseWidgetInfo
 			{
@@ -268,12 +268,20 @@ namespace NorvoFen.Main.PageContent.Articles.Selection
 		}
 
 
+		/// <summary>
+		/// A style is listed when some allowed name is "*", the lowercased all-category name,
+		/// or its own name, and the area accepts it. When _ignoreMarked is set, styles flagged
+		/// as explicit inline-editing styles are left out.
+		/// </summary>
+		private bool isListed(ArticleSelectElementInformation style)
+		{
+			return this._validArticleStyleNames.Any(it => (it == "*" || it == this._allCategoryName || style.Name == it) && style.IsAllowedForArea(this._beautifiedAreaName)) && (!this._ignoreMarked || style.ArticleStyle?.IsExplicitInlineEditingStyle != true);
+		}
+
+
 		private void doHandleStyleToAdd(ICollection<BaseCategoryInfo> categoriesToAdd, ArticleSelectElementInformation articleSelectInformation)
 		{
-			// A style is listed when some allowed name is "*", the lowercased all-category name,
-			// or its own name, and the area accepts it. When _ignoreMarked is set, styles flagged
-			// as explicit inline-editing styles are left out.
-			if (this._validArticleStyleNames.Any(it => (it == "*" || it == this._allCategoryName || articleSelectInformation.Name == it) && articleSelectInformation.IsAllowedForArea(this._beautifiedAreaName)) && (!this._ignoreMarked || articleSelectInformation.ArticleStyle?.IsExplicitInlineEditingStyle != true))
+			if (isListed(articleSelectInformation))
 			{
 				// Styles are grouped by CategoryInternalName; the first style seen for a category
 				// becomes that group's Tag and supplies its display text.
@@ -456,10 +464,9 @@ namespace NorvoFen.Main.PageContent.Articles.Selection
 		private void rootCategoriesListBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			var selectedIndex = rootCategoriesListView.EffectiveListBox.SelectedIndex;
-			// Assumes a valid selection; an index of -1 with no tabs would throw here. It is also
-			// called with null arguments to restore the category view after the search text is
-			// cleared.
-			var rootCategoryInfo = ((TextTabElement)rootCategoriesListView.EffectiveListBox.Items[selectedIndex]).Tag as RootCategoryInfo;
+			// With no tab selected (index -1) the widget list is emptied. It is also called with
+			// null arguments to restore the category view after the search text is cleared.
+			var rootCategoryInfo = selectedIndex < 0 ? null : ((TextTabElement)rootCategoriesListView.EffectiveListBox.Items[selectedIndex]).Tag as RootCategoryInfo;
 
 			if (rootCategoryInfo == null)
 			{
