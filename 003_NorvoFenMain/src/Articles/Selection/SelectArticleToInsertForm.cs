@@ -301,6 +301,7 @@ namespace NorvoFen.Main.Articles.Selection
 						style =>
 						_validArticleStyleNames.Any(
 							it => (it == "*" || it == _allCategoryName || style.Name == it) && style.IsAllowedForArea(_beautifiedAreaName)))
+					.Where(style => !_ignoreMarked || style.ArticleStyle == null || !style.ArticleStyle.IsExplicitInlineEditingStyle)
 					.ToArray();
 		}
 

@@ -263,7 +263,7 @@ namespace NorvoFen.Main.PageContent.Articles.Selection
 			// Unlike doHandleStyleToAdd, this also applies the per-area quantity limit for the
 			// page, so a style that already reached its limit does not count toward preselection.
 			return styles
-				.Where(style => this._validArticleStyleNames.Any(it => (it == "*" || it == this._allCategoryName || style.Name == it) && style.IsAllowedForArea(this._beautifiedAreaName) && ArticleStyleInsertHelper.IsStyleQuantityAllowedForArea(style.ArticleStyle, this._beautifiedAreaName, this._page)))
+				.Where(style => isListed(style) && ArticleStyleInsertHelper.IsStyleQuantityAllowedForArea(style.ArticleStyle, this._beautifiedAreaName, this._page))
 				.ToArray();
 		}
 
