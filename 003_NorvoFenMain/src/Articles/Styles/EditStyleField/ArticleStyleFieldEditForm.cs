@@ -190,6 +190,9 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyleField {
         #region protected override void Dispose(bool disposing)
 
         protected override void Dispose(bool disposing) {
+            if (disposing && _toolTipController != null) {
+                _toolTipController.Dispose();
+            }
             if (disposing && components != null) {
                 components.Dispose();
             }
