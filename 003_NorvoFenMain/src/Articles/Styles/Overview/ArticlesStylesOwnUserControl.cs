@@ -389,6 +389,7 @@ namespace NorvoFen.Main.Articles.Styles.Overview
             filterTextBox.Properties.Buttons[0].Visible = false;
 
             filterTimer.Stop();
+            _previousFilter = string.Empty;
 
             applyFilter();
         }

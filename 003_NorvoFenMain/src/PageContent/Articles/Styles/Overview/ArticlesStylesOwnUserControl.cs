@@ -424,6 +424,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Overview
             this.filterTextBox.Text = string.Empty;
             this.filterTextBox.Properties.Buttons[0].Visible = false;
             this.filterTimer.Stop();
+            this._previousFilter = string.Empty;
             this.applyFilter();
         }
 
