@@ -626,7 +626,14 @@ namespace NorvoFen.Main.Assets.Files.Main {
 			// The dialog edits a clone. Cancelling leaves the stored category untouched, and only
 			// OK copies the changes back.
 			WebAssetCategory changedCategory = (WebAssetCategory)selectedCategory.Clone(StoreInformation.All);
-			string[] forbiddenNames = getForbiddenNames(selectedCategory.UINameIntelligent);
+			// Names are taken from the siblings of the renamed node, leaving out the node itself.
+			TreeListNodes siblingNodes = node.ParentNode == null
+				? categoriesTreeView.Nodes
+				: node.ParentNode.Nodes;
+			string[] forbiddenNames = siblingNodes
+				.Where(item => item != node)
+				.Select(item => item[0].ToString())
+				.ToArray();
 
 			using(EditNameForm dlg = new EditNameForm()) {
 				// Root nodes get the fixed root caption as their display name.
