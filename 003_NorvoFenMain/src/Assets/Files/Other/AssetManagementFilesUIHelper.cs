@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using ZetaLongPaths;
@@ -117,7 +118,12 @@ namespace NorvoFen.Main.Assets.Files.Other
 					// there first for localized text.
 					MainHost.Instance.ApplyCulture();
 					foreach (var fileInfo in fileInfos)
+					{
+						// Cancelling in the progress window leaves the remaining files out.
+						if ((sender as BackgroundWorker)?.CancellationPending == true)
+							return;
 						ImportOneFile(fileInfo, destinationAssetCategory);
+					}
 				},
 				OwnerForm = window,
 				CancellationMode = ProgressCancellationMode.Enabled,
