@@ -288,6 +288,7 @@ namespace NorvoFen.Main.Assets.Forms.Main
                     if (oldElementEditControl != null)
                     {
                         noElementPlaceholderLabel.Parent.Controls.Remove(oldElementEditControl);
+                        oldElementEditControl.Dispose();
                     }
 
                     ((IFormElementControl) _elementEditControl).NeedUpdatUI +=
@@ -441,6 +442,7 @@ namespace NorvoFen.Main.Assets.Forms.Main
             {
                 var selectedElement = (ElementWrapper) elementsListBox.SelectedItem;
                 selectedElement.Element.Delete();
+                _previousFormElement = null;
                 fillElementList();
                 PerformUpdateUI();
             }
