@@ -120,11 +120,11 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromImported
                 results.AddRange(from image in imageListView.SelectedImages
                     select new GenericImageSelectionResultItem
                            {
-                               // The full-size source file is handed back, while the suggested
-                               // file name comes from the thumbnail version.
+                               // The full-size source file is handed back, and the suggested
+                               // file name comes from the same source version.
                                SelectedFilePath = new ZlpFileInfo(image.GetFilePath(ImageFileVersion.Source)),
                                SelectedImageAssetObjectID = image.ObjectID,
-                               SuggestedFileName = image.GetVisualOutputFileName(ImageFileVersion.Thumbnail),
+                               SuggestedFileName = image.GetVisualOutputFileName(ImageFileVersion.Source),
                            });
             }
 
