@@ -54,6 +54,11 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromOnline
                                                                      OnlineImageLibrary.InfoValue unsplashAccessKey = pingResult.AdditionalInfos.FirstOrDefault(p => p.Key == "__unsplashAccessKey");
                                                                      result.UnsplashAccessKey = unsplashAccessKey?.Value;
                                                                  }
+                                                                 else
+                                                                 {
+                                                                     result.AllowMultiSelect = true;
+                                                                     result.MinimumCharactersForSearch = 4;
+                                                                 }
                                                              }),
                 _ => { },
                 () => { });
