@@ -68,13 +68,6 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromUnsplash.SelectBrowse
                     DevToolsUIController.ShowDeveloperTools(control.BrowserInfo.Browser, DevToolsKey);
                 }
             };
-            form.KeyPress += (_, e) =>
-            {
-                if (e.KeyChar == 0x7B)
-                {
-                    DevToolsUIController.ShowDeveloperTools(control.BrowserInfo.Browser, DevToolsKey);
-                }
-            };
             form.KeyDown += (_, e) =>
             {
                 if (e.KeyCode == Keys.F12)
