@@ -29,9 +29,8 @@ namespace NorvoFen.Main.Html.CefSharpSimple.Browser
 		bool	IKeyboardHandler.OnKeyEvent(IWebBrowser browserControl, IBrowser browser, KeyType type, int windowsKeyCode, int nativeKeyCode,
 							CefEventFlags modifiers, bool isSystemKey)
 		{
-			// This runs for every key event type, so one press can call it more than once; later
-			// calls only bring the open window forward.
-			if (windowsKeyCode == 123)	// F12
+			// Only the raw key-down counts, as a typed '{' carries 123 in its char event.
+			if (type == KeyType.RawKeyDown && windowsKeyCode == 123)	// F12
 				_control.BrowserInfo.Browser.ShowDeveloperTools(BrowserHelper.DevToolsKey);
 
 			return false;

@@ -13,13 +13,13 @@ namespace NorvoFen.Main.Main.MainWindow.FirstStartIntroduction.Browser
 		}
 
 		/// <summary>
-		/// Runs for every key event type, so one F12 press can trigger this more than once.
+		/// Only the raw key-down of F12 counts, as a typed '{' carries the same code in its char event.
 		/// </summary>
 		bool IKeyboardHandler.OnKeyEvent(IWebBrowser browserControl, IBrowser browser, KeyType type, int windowsKeyCode, int nativeKeyCode, CefEventFlags modifiers, bool isSystemKey)
 		{
 			var key = windowsKeyCode;
 
-			if (key == 0x7B) // F12
+			if (type == KeyType.RawKeyDown && key == 0x7B) // F12
 				DevToolsUIController.ShowDeveloperTools(_control.BrowserInfo.Browser, BrowserHelper.DevToolsKey);
 
 			// False lets the key go on to the page.

@@ -15,10 +15,10 @@ public sealed class SyntaxEditorBrowserKeyboardHandler : IKeyboardHandler
 	bool IKeyboardHandler.OnKeyEvent(IWebBrowser browserControl, IBrowser browser, KeyType type, int windowsKeyCode, int nativeKeyCode, CefEventFlags modifiers, bool isSystemKey)
 	{
 		// 123 is the Windows virtual key code for F12; this path fires while the browser itself
-		// has focus.
+		// has focus. Only the raw key-down counts, as a typed '{' carries 123 in its char event.
 		switch (windowsKeyCode)
 		{
-			case 123: // F 12
+			case 123 when type == KeyType.RawKeyDown: // F 12
 				DevToolsUIController.ShowDeveloperTools(_control.BrowserInfo.Browser, SyntaxEditorBrowserHelper.DevToolsKey);
 				break;
 		}
