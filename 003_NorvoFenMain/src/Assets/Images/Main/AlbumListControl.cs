@@ -111,7 +111,7 @@ namespace NorvoFen.Main.Assets.Images.Main
                         var fileData = new ZlpFileInfo(filePath);
                         var webImageAsset = webProject.AssetManager.GetImageAssetByWorkingCopyFileName(fileData.Name);
 
-                        if (targetAlbum.ID != webImageAsset.CategoryID)
+                        if (webImageAsset != null && targetAlbum.ID != webImageAsset.CategoryID)
                         {
                             using (webProject.AccessControlCentral.Check(AccessOperation.Edit, webImageAsset))
                             {
@@ -390,7 +390,7 @@ namespace NorvoFen.Main.Assets.Images.Main
 
             if (importResult != null && importResult.ImportedImageAssetIDs.Count > 0)
             {
-                if (defaultCategory != null && importResult.ImportToCategory.ID != defaultCategory.ID)
+                if (defaultCategory == null || importResult.ImportToCategory.ID != defaultCategory.ID)
                 {
                     Initialize(importResult.ImportToCategory.ID, false);
                 }
@@ -552,6 +552,7 @@ namespace NorvoFen.Main.Assets.Images.Main
                     throw new ZpMainException(Resources.NoImageOnClipboard);
                 }
 
+                using (image)
                 using (new WaitCursor(this))
                 {
                     var fileInfo = PathHelper.GetTempFileName(image.SuggestFileExtension());

@@ -702,6 +702,7 @@ namespace NorvoFen.Main.Assets.Images.Main
                     throw new ZpMainException(Resources.NoImageOnClipboard);
                 }
 
+                using (image)
                 using (new WaitCursor(this))
                 {
                     // The image is written to a temp file first, because the import copies from a

@@ -110,6 +110,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Paste
 
             new ZetaImagingLoaderSaver().SaveImage(info.TemporaryFilePath,
                 imageToPaste);
+            imageToPaste.Dispose();
             ImageAssetPersister.Persist(info);
 
             // The style's "image" field holds the object ID string of the new asset, not a file
