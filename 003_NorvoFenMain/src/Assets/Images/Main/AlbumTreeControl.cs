@@ -143,7 +143,7 @@ namespace NorvoFen.Main.Assets.Images.Main
                         WebAssetCategory cat = node?.Tag as WebAssetCategory;
                         // Files already in the target album are left alone and are not counted as
                         // moved.
-                        if (cat != null && cat.ID != asset.CategoryID)
+                        if (asset != null && cat != null && cat.ID != asset.CategoryID)
                         {
                             using (project.AccessControlCentral.Check(AccessOperation.Edit, asset))
                             {
@@ -376,15 +376,12 @@ namespace NorvoFen.Main.Assets.Images.Main
         #endregion
 
         /// <summary>
-        /// Names come from the children of the selected node, or from the root nodes when nothing
-        /// is selected. The name given in ignore is left out, so a rename may keep the current
-        /// name.
+        /// Names come from the root nodes, where all albums are placed. The name given in ignore
+        /// is left out, so a rename may keep the current name.
         /// </summary>
         private string[] getForbiddenNames(string ignore)
         {
-            var items = categoriesTreeView.SelectedNode == null
-                ? categoriesTreeView.Nodes
-                : categoriesTreeView.SelectedNode.Nodes;
+            var items = categoriesTreeView.Nodes;
             return items.Where(item => string.IsNullOrEmpty(ignore) || item[0].ToString() != ignore)
                 .Select(item => item[0].ToString())
                 .ToArray();
@@ -423,13 +420,14 @@ namespace NorvoFen.Main.Assets.Images.Main
 
         /// <summary>
         /// The tree is cleared first, so initialize() builds it anew. A selectCategoryID above 0
-        /// selects that album. Otherwise the selection read at the start of initialize() is
-        /// applied, with the first node as fallback.
+        /// selects that album. Otherwise the album selected before the refill is kept, with the
+        /// first node as fallback.
         /// </summary>
         public void Refill(int selectCategoryID = 0)
         {
+            var categoryID = selectCategoryID > 0 ? selectCategoryID : SelectedAssetCategoryID;
             categoriesTreeView.Nodes.Clear();
-            initialize(selectCategoryID);
+            initialize(categoryID);
         }
 
         public void Initialize()
