@@ -729,8 +729,7 @@ public class ImageListControl : DevExpressXtraUserControlBase
             var folderToImportFrom =
                 Environment.GetFolderPath(Environment
                     .SpecialFolder.Personal);
-            FolderBrowserDialog f;
-            f = new FolderBrowserDialog
+            using FolderBrowserDialog f = new FolderBrowserDialog
             {
                 SelectedPath =
                         PersistanceHelper
