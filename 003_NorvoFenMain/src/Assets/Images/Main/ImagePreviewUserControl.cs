@@ -37,6 +37,19 @@ namespace NorvoFen.Main.Assets.Images.Main
 		bool _imageLoaded = false;
 		readonly object _thisLock = new object();
 		bool _initialized;
+		/// <summary>
+		/// The picture loaded by DisplayFile, which this control disposes once it is no longer shown.
+		/// </summary>
+		Image _ownedImage;
+
+		void releaseOwnedImage()
+		{
+			if (_ownedImage != null && !ReferenceEquals(_ownedImage, pictureBox.Image))
+			{
+				_ownedImage.Dispose();
+				_ownedImage = null;
+			}
+		}
 
 		public ImagePreviewUserControl()
 		{
@@ -95,6 +108,7 @@ namespace NorvoFen.Main.Assets.Images.Main
 			pictureBox.Visible = true;
 
 			pictureBox.Image = null;
+			releaseOwnedImage();
 			infoToolTip.RemoveAll();
 		}
 
@@ -132,6 +146,8 @@ namespace NorvoFen.Main.Assets.Images.Main
 					// Size.Empty instead of an exception.
 					Image img = new ZetaImagingLoaderSaver().LoadImage(filePath, loadImagesWithColorProfile, null);
 					pictureBox.Image = img;
+					releaseOwnedImage();
+					_ownedImage = img;
 					_imageLoaded = true;
 					// Must come after the assignment, because the size mode is chosen from
 					// pictureBox.Image.
@@ -170,6 +186,7 @@ namespace NorvoFen.Main.Assets.Images.Main
 			try
 			{					
 				pictureBox.Image = image;
+				releaseOwnedImage();
 				_imageLoaded = true;
 				updateImageSizeMode();
 				return image.Size;
@@ -195,6 +212,7 @@ namespace NorvoFen.Main.Assets.Images.Main
 			pictureBox.Visible = false;
 
 			pictureBox.Image = null;
+			releaseOwnedImage();
 			_imageLoaded = false;
 			infoToolTip.RemoveAll();
 
