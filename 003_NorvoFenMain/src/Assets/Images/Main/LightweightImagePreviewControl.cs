@@ -21,6 +21,7 @@ namespace NorvoFen.Main.Assets.Images.Main
                 {
                     Image = image;
                     updateImageSizeMode();
+                    Visible = true;
                 }
                 catch (Exception ex)
                 {
