@@ -108,8 +108,9 @@ namespace NorvoFen.Main.Assets.Images.Other
                 string extension = fullBase64WithPrefix.Substring("data:image/".Length, fullBase64WithPrefix.IndexOf(';') - "data:image/".Length).ToLowerInvariant();
                 if (extension == "jpeg") extension = "jpg";
                 // The file name carries only the current date in the current culture's short
-                // format. Uniqueness comes from the per-call temp folder, not from the name.
-                string imageFileName = $"Eingefügt am {DateTime.Now:d}.{extension}";
+                // format, with path separators replaced by '-'. Uniqueness comes from the per-call
+                // temp folder, not from the name.
+                string imageFileName = $"Eingefügt am {DateTime.Now.ToString("d").Replace('/', '-').Replace('\\', '-')}.{extension}";
                 // Each paste gets its own GUID-named temp folder, so a second paste on the same
                 // day with the same generated name cannot collide. The finally block removes the
                 // folder even when the import throws.

@@ -90,10 +90,10 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Paste
                         ExtendedWebBrowserEditorControl_ExecutePaste_NoImageOnClipboard);
             }
 
-            // The name joins a fixed text, the current date in short format and the extension
-            // suggested for the image with its dots trimmed.
+            // The name joins a fixed text, the current date in short format (path separators
+            // replaced by '-') and the extension suggested for the image with its dots trimmed.
             string suggestedFileName =
-                $"Eingefügt am {DateTime.Now:d}.{ImageHelper.SuggestFileExtension(imageToPaste).Trim('.')}";
+                $"Eingefügt am {DateTime.Now.ToString("d").Replace('/', '-').Replace('\\', '-')}.{ImageHelper.SuggestFileExtension(imageToPaste).Trim('.')}";
 
             // A fresh GUID folder per paste keeps equal date-based file names from colliding.
             ZlpFileInfo tempFile =
