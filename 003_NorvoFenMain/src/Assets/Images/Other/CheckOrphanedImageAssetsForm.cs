@@ -235,13 +235,14 @@ namespace NorvoFen.Main.Assets.Images.Other
 
                 // Alles sperren, was man sperren kann
 
+                List<IDisposable> locks = new List<IDisposable>();
+                try
+                {
                 foreach (int row_handle in imagesGridView.GetSelectedRows())
                 {
                     WebImageAsset image_asset = (WebImageAsset)imagesGridView.GetRow(row_handle);
 
-                    using (MainHost.Current.WebProject.LockManager.Lock(image_asset))
-                    {
-                    }
+                    locks.Add(MainHost.Current.WebProject.LockManager.Lock(image_asset));
                 }
 
                 #endregion
@@ -288,6 +289,14 @@ namespace NorvoFen.Main.Assets.Images.Other
                 PerformUpdateUI();
 
                 #endregion
+                }
+                finally
+                {
+                    foreach (IDisposable l in locks)
+                    {
+                        l.Dispose();
+                    }
+                }
             }
         }
 

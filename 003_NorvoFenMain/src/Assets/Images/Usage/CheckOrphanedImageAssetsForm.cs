@@ -254,28 +254,34 @@ namespace NorvoFen.Main.Assets.Images.Usage
             }
 
             var selectedRows = this.imagesGridView.GetSelectedRows();
-            foreach (var selectedRow in selectedRows)
+            var locks = new List<IDisposable>();
+            try
             {
-                var model = (OrphanedImageAssetModel)this.imagesGridView.GetRow(selectedRow);
-                // Each selected image is locked and released right away, before the user is asked
-                // to confirm.
-                using (MainHost.Instance.Project.LockManager.Lock(model.Image))
+                foreach (var selectedRow in selectedRows)
                 {
+                    var model = (OrphanedImageAssetModel)this.imagesGridView.GetRow(selectedRow);
+                    // Each selected image stays locked while the user is asked to confirm and the
+                    // images are deleted.
+                    locks.Add(MainHost.Instance.Project.LockManager.Lock(model.Image));
+                }
+
+                // Singular or plural wording follows the number of selected rows.
+                var deleteConfirmMessage = this.imagesGridView.SelectedRowsCount == 1 ? Resources.Str_UIAssets_DoYouReallyWantToDeleteTheSelectedImage : Resources.Str_UIAssets_DoYouReallyWantToDeleteTheSelectedImages;
+                var yesButtonText = this.imagesGridView.SelectedRowsCount == 1 ? Resources.SR_DeleteImage : Resources.SR_DeleteImages;
+
+                // The second button (No) is the default, so pressing Enter does not delete.
+                if (MainHost.Instance.MessageBoxShow(
+                        new MyMessageBoxInformation { Owner = this, Text = deleteConfirmMessage, Caption = RuntimeBaseConfiguration.ApplicationTitle, Buttons = MessageBoxButtons.YesNo, Icon = MessageBoxIcon.Question, DefaultButton = MessageBoxDefaultButton.Button2 }
+                            .SetButtonText(DialogResult.Yes, yesButtonText)
+                            .SetButtonText(DialogResult.No, Resources.SR_Cancel))
+                    == DialogResult.Yes)
+                {
+                    this.doDeleteSelectedItems();
                 }
             }
-
-            // Singular or plural wording follows the number of selected rows.
-            var deleteConfirmMessage = this.imagesGridView.SelectedRowsCount == 1 ? Resources.Str_UIAssets_DoYouReallyWantToDeleteTheSelectedImage : Resources.Str_UIAssets_DoYouReallyWantToDeleteTheSelectedImages;
-            var yesButtonText = this.imagesGridView.SelectedRowsCount == 1 ? Resources.SR_DeleteImage : Resources.SR_DeleteImages;
-
-            // The second button (No) is the default, so pressing Enter does not delete.
-            if (MainHost.Instance.MessageBoxShow(
-                    new MyMessageBoxInformation { Owner = this, Text = deleteConfirmMessage, Caption = RuntimeBaseConfiguration.ApplicationTitle, Buttons = MessageBoxButtons.YesNo, Icon = MessageBoxIcon.Question, DefaultButton = MessageBoxDefaultButton.Button2 }
-                        .SetButtonText(DialogResult.Yes, yesButtonText)
-                        .SetButtonText(DialogResult.No, Resources.SR_Cancel))
-                == DialogResult.Yes)
+            finally
             {
-                this.doDeleteSelectedItems();
+                locks.ForEach(l => l.Dispose());
             }
 
             this.PerformUpdateUI();
