@@ -59,9 +59,9 @@ namespace NorvoFen.Main.Attributes
             _attributeOriginal = attribute;
             _attributeToWork =
                 (WebAttribute) attribute.Clone(RuntimeBusinessLogic.Rendering.Flavoring.StoreInformation.All);
-            // Taken from the original, not the clone, and handed to the clone's field style in
-            // initializeDynamicPart, so the clone's own definition is replaced before connecting.
-            _fieldStyleDef = attribute.FieldStyle.FieldDefinitions[0];
+            // Taken from the clone, not the original, and handed back to the clone's field style in
+            // initializeDynamicPart before connecting.
+            _fieldStyleDef = _attributeToWork.FieldStyle.FieldDefinitions[0];
 
             _allowNameChange = allowNameChange;
             // A page to edit means the attribute is edited as page metadata; this mode is only
@@ -128,9 +128,8 @@ namespace NorvoFen.Main.Attributes
                 }
             }
 
-            // The untrimmed text is stored, though the empty and duplicate checks above ran on the
-            // trimmed name, so leading or trailing spaces survive into the saved name.
-            _attributeToWork.Name = this.nameTextEdit.Text;
+            // The trimmed name is stored, the same form the empty and duplicate checks above ran on.
+            _attributeToWork.Name = name;
             _attributeToWork.UIName = this._uiNameText;
             _attributeToWork.CategoryName = this._categoryControlText;
             _attributeToWork.Entail = _entailCheckBoxChecked;
@@ -174,6 +173,7 @@ namespace NorvoFen.Main.Attributes
             // rebuilds the field style from the new definition and connects it to the clone.
             this.initializeDynamicPart();
             this.Controls.Add(this.dynamicDialogPartControl);
+            old.Dispose();
 
             // refill
             this.dynamicDialogPartControl.ExchangeControlsData(DataExchangeDirection.ToControlFromItem, false, true, null, null);
