@@ -187,6 +187,7 @@ namespace NorvoFen.Main.Attributes
 			this._fieldStyleDef = fieldStyle.FieldDefinitions[0];
 
 			// If no listed type matches the definition, the current selection is left as it is.
+			_ignoreTypeControlChanges = true;
 			foreach (MyTuple<string, StyleFieldType> testTuple in this.typeControl.Properties.Items)
 			{
 				if (testTuple.Item2 == this._fieldStyleDef.FieldType)
@@ -195,6 +196,7 @@ namespace NorvoFen.Main.Attributes
 					break;
 				}
 			}
+			_ignoreTypeControlChanges = false;
 		}
 
 		public override void FillControlsToItem()
