@@ -285,6 +285,7 @@ namespace NorvoFen.Main.Attributes
             }
 
             // Filter that removes the few hidden ones
+            var countBeforeHiding = attributes?.Count ?? 0;
             attributes?.RemoveAll(a =>
             {
                 var hidingMode = manager.GetTemplateAttributeByName(a.Name)?.HiddenIn ?? AttributeHiddenIn.Public;
@@ -295,7 +296,7 @@ namespace NorvoFen.Main.Attributes
                 return hidingMode != AttributeHiddenIn.Public && hidingMode.HasFlag(myHidingMode);
             });
 
-            texturizeInfoBox.Visible = false;
+            texturizeInfoBox.Visible = (attributes?.Count ?? 0) < countBeforeHiding;
             attributeGridControl.DataSource = attributes?.ToArray();
         }
         private static WebProject webProject => MainHost.Instance.Project;
@@ -570,7 +571,7 @@ namespace NorvoFen.Main.Attributes
                     var attribute = (WebAttribute)attributeGridView.GetRow(rowHandle);
                     // Only local rows are deleted. Inherited rows in a mixed selection are
                     // silently left alone.
-                    if (_elementToEdit == null || attribute.PageID == _elementToEdit.ID)
+                    if (_elementToEdit == null && !attribute.IsTemplateAttribute || _elementToEdit != null && attribute.PageID == _elementToEdit.ID)
                     {
                         attribute.Delete();
                     }
@@ -819,6 +820,7 @@ namespace NorvoFen.Main.Attributes
             filterTextBox.Properties.Buttons[0].Visible = false;
             // The pending tick is cancelled because the filter is cleared right away.
             filterTimer.Stop();
+            _previousFilter = string.Empty;
             applyFilter();
         }
         #endregion
