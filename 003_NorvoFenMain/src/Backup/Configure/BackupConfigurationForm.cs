@@ -480,7 +480,7 @@ namespace NorvoFen.Main.Backup.Configure
             this.buttonOK.Appearance.Options.UseFont = true;
             this.buttonOK.AppearanceDisabled.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(185)))), ((int)(((byte)(185)))), ((int)(((byte)(185)))));
             this.buttonOK.AppearanceDisabled.Options.UseForeColor = true;
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonOK.ImageOptions.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.False;
             this.buttonOK.InternalCaptionOffset = new System.Drawing.Point(0, 0);
             this.buttonOK.InternalImageOffset = new System.Drawing.Point(0, 0);
