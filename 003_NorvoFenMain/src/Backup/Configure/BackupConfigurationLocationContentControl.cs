@@ -200,7 +200,7 @@ namespace NorvoFen.Main.Backup.Configure
       var ftpThingDefault = publishToFtpCheckBox.Checked == PersistanceHelper.RestoreValue("DefaultBackupToOwnFtpStorage").ToBoolean(true);
       var ignoreFtpThing = _forbidFtpPublish;
 
-      var isDefault = (!ignoreNormal && areLocationsCorrect && !ignore3 && ignoreFtpThing) || ftpThingDefault;
+      var isDefault = !ignoreNormal && areLocationsCorrect && !ignore3 && (ignoreFtpThing || ftpThingDefault);
       return !isDefault;
     }
 
