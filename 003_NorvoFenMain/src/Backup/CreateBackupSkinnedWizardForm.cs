@@ -571,6 +571,7 @@ namespace NorvoFen.Main.Backup
 			MainHost.Instance.ApplyCulture();
 
 			_assetsSizeBytes = FolderSizeCalculator.CalculateSizeOfFolder(MainHost.Instance.WebProject.SettingsGeneral.MediaFolder.FullName, this.calculateSizesBackgroundWorker.GetCancelable());
+			e.Cancel = this.calculateSizesBackgroundWorker.CancellationPending;
 			_waitHandle.Set();
 		}
 

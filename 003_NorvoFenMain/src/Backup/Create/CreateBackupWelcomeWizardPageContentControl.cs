@@ -98,6 +98,7 @@ namespace NorvoFen.Main.Backup.Create
             NorvoFen.Main.AppHost.MainHost.Instance.ApplyCulture();
             _assetsSizeBytes = RuntimeBase.Files.FolderSizeCalculator.CalculateSizeOfFolder(AppHost.MainHost.Instance.Project.SettingsGeneral.MediaFolder.FullName,
                 calculateSizesBackgroundWorker.GetCancelable());
+            e.Cancel = calculateSizesBackgroundWorker.CancellationPending;
             // Signals that the size result is in place; set only when the calculation returns, so
             // nothing is set if it throws.
             _waitHandle.Set();
