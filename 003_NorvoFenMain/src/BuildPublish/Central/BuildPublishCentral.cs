@@ -614,7 +614,9 @@ namespace NorvoFen.Main.BuildPublish.Central
             string url;
             // This uses the tree's selected page directly, not DetectPageIntelligent. The command
             // is enabled without requiring a page selection, so this can be null.
-            makePageBrowserWebsiteServerPreviewUrl(out url, mainForm.PageTreeControl.TreeView.SelectedPage);
+            var page = mainForm.PageTreeControl.TreeView.SelectedPage;
+            if (page == null) return;
+            makePageBrowserWebsiteServerPreviewUrl(out url, page);
             MainHost.Instance.ShellExecute(url);
         }
 
