@@ -419,11 +419,13 @@ namespace NorvoFen.Main.BuildPublish.Central
 
         void ILogTarget.LogWarning (string text)
             {
+            WarningCount++;
             _host.LogWarning (text);
             }
 
         void ILogTarget.LogWarning (LogLevel level, string text)
             {
+            WarningCount++;
             _host.LogWarning (level, text);
             }
 
@@ -650,6 +652,12 @@ namespace NorvoFen.Main.BuildPublish.Central
         /// </summary>
         private void handleAfterProcessing (AsyncCompletedEventArgs e)
             {
+            // A worker that completes after the chain has already finished reports nothing more.
+            if (e is RunWorkerCompletedEventArgs && currentStage == BuildPublishStage.Finished)
+                {
+                return;
+                }
+
             // Should we finish now, because of an error/cancellation? Defaults to false => successful response
             bool wantFinish       = false;
             bool errorExceptional = false;
@@ -733,7 +741,8 @@ namespace NorvoFen.Main.BuildPublish.Central
                                                       hasAnyErrors ? Properties.Resources.HasErrors : string.Empty;
                     _host.Log (string.Empty);
                     _host.Log (string.Format (Properties.Resources.ErrorsWarnings, ErrorCount, WarningCount));
-                    if (e == null)
+                    // Warnings treated as errors end a run whose worker reported no error the same way.
+                    if (e == null || !e.Cancelled && e.Error == null)
                         {
                         _host.NotifySuccessfullyFinished(!hasNextStage);
                         }
@@ -950,7 +959,6 @@ namespace NorvoFen.Main.BuildPublish.Central
         private void currentExceptionOccurred (object sender, ExceptionOccurredEventArgs args)
             {
             _host.ProgressText = Properties.Resources.Error;
-            _host.NotifyError(args.Exception);
             args.RoutingResult = ExceptionOccurredEventArgs.HandlerRoutingResult.ShowedMessage;
             ErrorCount++;
             hasNextStage = false;
