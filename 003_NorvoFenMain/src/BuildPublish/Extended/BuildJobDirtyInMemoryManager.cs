@@ -167,7 +167,7 @@ namespace NorvoFen.Main.BuildPublish.Extended
                 if (_allDirtyJobIDs.Count > 0)
                 {
                     string allDirtyJobIDs = string.Empty;
-                    foreach (var jobID in _allDirtyJobIDs)
+                    foreach (var jobID in new List<long>(_allDirtyJobIDs))
                     {
                         var jobIDTmp = jobID;
                         if (_centralJobDictionary.TryGetValue(jobIDTmp, out var job))
@@ -180,12 +180,23 @@ namespace NorvoFen.Main.BuildPublish.Extended
 
                                 // update the jobID for further operations.
                                 jobIDTmp = job.ID;
+                                if (jobIDTmp != jobID)
+                                {
+                                    _centralJobDictionary.Remove(jobID);
+                                    _centralJobDictionary[jobIDTmp] = job;
+                                    _allDirtyJobIDs.Remove(jobID);
+                                    _allDirtyJobIDs.Add(jobIDTmp);
+                                    if (_allJobIDsToCopy.Remove(jobID))
+                                    {
+                                        _allJobIDsToCopy.Add(jobIDTmp);
+                                    }
+                                }
                             }
                         }
 
                         // IDs that are still zero or negative, such as temporary IDs of unstored
                         // jobs, are left out of the keep list. If every ID is left out, the list
-                        // is empty and the IN () clause is invalid SQL.
+                        // holds only 0, which no stored row has.
                         if (jobIDTmp > 0)
                         {
                             allDirtyJobIDs += jobIDTmp.ToString(CultureInfo.InvariantCulture);
@@ -195,6 +206,10 @@ namespace NorvoFen.Main.BuildPublish.Extended
 
                     // Removes the trailing comma left by the loop, e.g. "12,15," becomes "12,15".
                     allDirtyJobIDs = allDirtyJobIDs.Trim(',');
+                    if (allDirtyJobIDs.Length == 0)
+                    {
+                        allDirtyJobIDs = "0";
+                    }
                     // Deletes every copy and write job row that is not dirty, so later builds only
                     // see dirty jobs of these two types. Rows of other types are not touched.
                     MainHost.Instance.Project.DataQuerier?.ExecuteNonQuery(
