@@ -583,6 +583,7 @@ namespace NorvoFen.Main.BuildPublish.Extended
         private sealed class CheckStateTreeTraverser : IExtendedTreeTraverser
         {
             private readonly bool _onlyOneNode;
+            private bool _firstNodeHandled;
             private readonly IntCollection _compareAgainsPageIDs;
             private readonly CheckState _checkState;
             private readonly ExtendedBuildPageTreeUserControl _parent;
@@ -604,6 +605,13 @@ namespace NorvoFen.Main.BuildPublish.Extended
             {
                 var pagesTreeControl = _parent.pageTreeView;
                 var wrapper = (NodeTagWrapper) info.Node.Tag;
+
+                if (_onlyOneNode && _firstNodeHandled)
+                {
+                    info.TreeTraversalContinueType = ExtendedTreeTraversalContinueType.Childs;
+                    return;
+                }
+                _firstNodeHandled = true;
 
                 bool set = false;
 
