@@ -400,12 +400,13 @@ namespace NorvoFen.Main.BuildPublish.Extended
     #region Ctor/Dtor
 
     /// <summary>
-    /// The finalizer also clears the global registrations, in case the form is collected without a
-    /// normal close.
+    /// The finalizer also clears the global registrations while they still refer to this form, in
+    /// case the form is collected without a normal close.
     /// </summary>
     ~WizardExtendedBuildPublishWebsiteForm()
     {
-      freeResources();
+      if (ReferenceEquals(GuiAbstractor.Current.Services, this) && ReferenceEquals(GuiAbstractor.Current.LogTarget, this))
+        freeResources();
     }
 
     #endregion
