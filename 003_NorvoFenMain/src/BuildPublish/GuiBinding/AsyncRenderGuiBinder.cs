@@ -50,7 +50,7 @@ namespace NorvoFen.Main.BuildPublish.GuiBinding
 
         IExceptionHandler IGuiServices.ExceptionHandler
         {
-            get { return _forwardGuiServices.ExceptionHandler; }
+            get { return this; }
         }
 
         /// <summary>
