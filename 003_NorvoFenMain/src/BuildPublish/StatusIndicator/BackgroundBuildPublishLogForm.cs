@@ -105,7 +105,7 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
             this.buttonOptions.Visible = this.loggingControl.TextLength > 0;
             // With the clear button hidden, the label moves left onto the button's spot so no gap
             // is left; otherwise it goes back to its designer X.
-            this.avgSpeedLabel.Left = this.buttonOptions.Visible ? this._initialAvgLabelX : this.buttonOptions.Left;
+            this.avgSpeedLabel.Left = this.loggingControl.TextLength > 0 ? this._initialAvgLabelX : this.buttonOptions.Left;
         }
 
         protected override void FillItemToControls()
@@ -141,13 +141,11 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
 
         private void BackgroundBuildPublishLogForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Shutdown, owner closing and exit calls cancel the close and just hide the form,
+            // Owner closing cancels the close and just hides the form,
             // keeping the log alive; TopMost is reset so a later plain show does not stay on top.
             switch (e.CloseReason)
             {
-                case CloseReason.WindowsShutDown:
                 case CloseReason.FormOwnerClosing:
-                case CloseReason.ApplicationExitCall:
                     e.Cancel = true;
                     Hide();
                     TopMost = false;
@@ -159,6 +157,8 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
                 case CloseReason.MdiFormClosing:
                 case CloseReason.UserClosing:
                 case CloseReason.TaskManagerClosing:
+                case CloseReason.WindowsShutDown:
+                case CloseReason.ApplicationExitCall:
                     WinFormsPersistanceHelper.SaveState(MainHost.Instance.ApplicationLifetimeStorage, this);
                     break;
             }
