@@ -68,8 +68,9 @@ namespace NorvoFen.Main.BuildPublish.UserInformation
                                 BuildErrorMessageInfoHelper.MakeErrorMessageInfo(error), forceShowLogForm);
                             if (!successInited)
                             {
-                                // A failed initialization shows nothing, and the form is not
-                                // disposed because wantDispose is still false.
+                                // A failed initialization shows nothing, and the unused form is
+                                // disposed in the finally block.
+                                wantDispose = true;
                                 return;
                             }
                         }
