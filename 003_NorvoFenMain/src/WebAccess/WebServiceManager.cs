@@ -93,8 +93,7 @@ namespace NorvoFen.Main.WebAccess
 				return wp;
 				}
 			// Persists the proxy and drops the cached clients so each is rebuilt on its next use
-			// with the new proxy. The online-modules client is not in this list, so it keeps the
-			// proxy it was created with.
+			// with the new proxy.
 			private set
 				{
 				// häng die neue local Einstellung an
@@ -120,6 +119,7 @@ namespace NorvoFen.Main.WebAccess
 				_cumulatedComponentsUpgraderWS = null;
 				_dynamicCodeLoaderWS = null;
 				_miscHelperWS = null;
+				_norvoFenOnlineModulesWS = null;
 				}
 			}
 

@@ -173,6 +173,7 @@ namespace NorvoFen.Main.Code.App
 				_zetaUploaderWS = null;
 				_checkUpdateWS = null;
 				_miscHelperWS = null;
+				_norvoFenOnlineModulesWS = null;
 			}
 		}
 
