@@ -761,6 +761,8 @@ namespace NorvoFen.Main.Code.AppHost
                 // JIT(-ID)-DLLs if possible...	
                 foreach (AssemblyName @ref in Assembly.GetEntryAssembly().GetReferencedAssemblies())
                 {
+                  try
+                  {
                     Assembly dll = Assembly.Load(@ref);
                     // Assemblies loaded from the global assembly cache are passed over. Only the
                     // application's own referenced assemblies are prepared.
@@ -799,6 +801,11 @@ namespace NorvoFen.Main.Code.AppHost
                             RuntimeHelpers.PrepareMethod(mi.MethodHandle);
                         }
                     }
+                  }
+                  catch (Exception x)
+                  {
+                      LogCentral.Current.LogWarn("Assembly could not be prepared during warm-up.", x);
+                  }
                 }
                 // Query the available assemblies so the corresponding lazy-load operations
                 // will be done now to make loading them ready.
@@ -806,6 +813,7 @@ namespace NorvoFen.Main.Code.AppHost
             }))
             {
                 Priority = ThreadPriority.Lowest,
+                IsBackground = true,
             };
             jitThread.Start();
         }
