@@ -387,7 +387,17 @@ namespace NorvoFen.Main.Code.CommandRouting.Core
 		{
 			while (control != null)
 			{
+				control.ParentChanged -= controlParentChanged;
 				control.ParentChanged += controlParentChanged;
+				control = control.Parent;
+			}
+		}
+
+		private void unwireParentChangedEvents(Control control)
+		{
+			while (control != null)
+			{
+				control.ParentChanged -= controlParentChanged;
 				control = control.Parent;
 			}
 		}
@@ -413,9 +423,13 @@ namespace NorvoFen.Main.Code.CommandRouting.Core
 
 		private void uiCommandRoutingEngineHandleDestroyed(object sender, EventArgs e)
 		{
-			// The destroyed control is passed in as the target, so removal only happens when the
-			// control itself implements the interface.
-			RemoveTarget(sender as IUICommandRoutingTarget);
+			// Every registered target whose observable control is the destroyed control is removed.
+			var holder = lookupTarget(sender as Control);
+			while (holder != null)
+			{
+				RemoveTarget(holder.Target);
+				holder = lookupTarget(sender as Control);
+			}
 		}
 
 		public void RemoveTarget(IUICommandRoutingTarget target)
@@ -427,6 +441,10 @@ namespace NorvoFen.Main.Code.CommandRouting.Core
 					target.ObservableControl.GotFocus -= uiCommandRoutingEngineGotFocus;
 					target.ObservableControl.LostFocus -= uiCommandRoutingEngineLostFocus;
 					target.ObservableControl.HandleDestroyed -= uiCommandRoutingEngineHandleDestroyed;
+					unwireParentChangedEvents(target.ObservableControl);
+					foreach (var holder in _targetsList)
+						if (!holder.Target.Equals(target) && holder.Target.ObservableControl != null)
+							wireParentChangedEvents(holder.Target.ObservableControl);
 				}
 
 				// A fresh holder finds the stored one because holder equality compares targets.
@@ -506,7 +524,7 @@ namespace NorvoFen.Main.Code.CommandRouting.Core
 				{
 					if (interfaceHolder.Target.ObservableControl == control)
 					{
-						interf = new UICommandRoutingTargetHolder(control as IUICommandRoutingTarget, this);
+						interf = interfaceHolder;
 						return true;						
 					}
 				}
