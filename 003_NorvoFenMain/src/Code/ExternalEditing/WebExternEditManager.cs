@@ -161,7 +161,7 @@ namespace NorvoFen.Main.Code.ExternalEditing
                         }
 
                         commandLine = _webProject.CompletePaths(commandLine);
-                        if (commandLine.Contains(" "))
+                        if (commandLine.Contains(" ") && ZlpIOHelper.FileExists(commandLine))
                         {
                             commandLine = string.Format(@"""{0}""", commandLine);
                         }
@@ -250,7 +250,7 @@ namespace NorvoFen.Main.Code.ExternalEditing
                 }
 
                 commandLine = _webProject.CompletePaths(commandLine);
-                if (commandLine.Contains(" "))
+                if (commandLine.Contains(" ") && ZlpIOHelper.FileExists(commandLine))
                 {
                     commandLine = string.Format(@"""{0}""", commandLine);
                 }
@@ -351,6 +351,10 @@ namespace NorvoFen.Main.Code.ExternalEditing
                                           return !mi.ImageItem.IsNullOrEmpty()
                                                  && mi.ImageItem.ID == item.ID;
                                       });
+            if (modifyInfo == null)
+            {
+                return;
+            }
             _modifyInfos.Remove(modifyInfo);
 
             // notify
