@@ -99,7 +99,7 @@ namespace NorvoFen.Main.Code.Web.ExternalEditing
                             throw new ApplicationException(Properties.Resources.Str_WebExternEditManager_SpecifyAnExternalEditor);
                         }
                         commandLine = _webProject.CompletePaths(commandLine);
-                        if (commandLine.Contains(" "))
+                        if (commandLine.Contains(" ") && File.Exists(commandLine))
                         {
                             commandLine = string.Format("\"{0}\"", commandLine);
                         }
@@ -191,7 +191,7 @@ namespace NorvoFen.Main.Code.Web.ExternalEditing
                     throw new ApplicationException(Properties.Resources.Str_WebExternEditManager_SpecifyExternalEditor);
                 }
                 commandLine = _webProject.CompletePaths(commandLine);
-                if (commandLine.Contains(" "))
+                if (commandLine.Contains(" ") && File.Exists(commandLine))
                 {
                     commandLine = string.Format("\"{0}\"", commandLine);
                 }
@@ -280,6 +280,10 @@ namespace NorvoFen.Main.Code.Web.ExternalEditing
         {
             ModifyInfo oldModifyInfo =
                 _modifyInfos.Find(mi => !EmptyHelper.IsNullOrEmpty(mi.ImageItem) && mi.ImageItem.ID == item.ID);
+            if (oldModifyInfo == null)
+            {
+                return;
+            }
             _modifyInfos.Remove(oldModifyInfo);
 
             // notify subscriber
@@ -346,13 +350,16 @@ namespace NorvoFen.Main.Code.Web.ExternalEditing
 
                 ModifyInfo oldModifyInfo =
                     _modifyInfos.Find(mi => !EmptyHelper.IsNullOrEmpty(mi.ArticleItem) && mi.ArticleItem.ID == item.ID);
-                oldModifyInfo.Guard.Reset();
-                if (articleEditFilePath.Exists)
+                if (oldModifyInfo != null)
                 {
-                    oldModifyInfo.LastModifyTime = articleEditFilePath.LastWriteTime;
-                    oldModifyInfo.LastSize = (int)articleEditFilePath.Length;
+                    oldModifyInfo.Guard.Reset();
+                    if (articleEditFilePath.Exists)
+                    {
+                        oldModifyInfo.LastModifyTime = articleEditFilePath.LastWriteTime;
+                        oldModifyInfo.LastSize = (int)articleEditFilePath.Length;
+                    }
+                    oldModifyInfo.ModifyCount = 0;
                 }
-                oldModifyInfo.ModifyCount = 0;
             }
         }
 
@@ -397,6 +404,7 @@ namespace NorvoFen.Main.Code.Web.ExternalEditing
             {
                 if (File.Exists(modifyInfo.Path.FullName))
                 {
+                    modifyInfo.Path.Refresh();
                     int size = getFileSize(modifyInfo.Path);
                     bool modificationDetected = count && modifyInfo.ModifyCount > 0;
                     if (modifyInfo.Path.LastWriteTime != modifyInfo.LastModifyTime ||
