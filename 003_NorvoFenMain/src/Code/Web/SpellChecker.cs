@@ -240,7 +240,7 @@ namespace NorvoFen.Main.Code.Web
 
                 // get potential entity after it
                 string entityAfter;
-                if (e.TextIndex + e.Word.Length < _spellCheckerEngine.Text.Length - 1)
+                if (e.TextIndex + e.Word.Length < _spellCheckerEngine.Text.Length)
                 {
                     entityAfter = _spellCheckerEngine.Text[e.TextIndex + e.Word.Length].ToString();
                 }

@@ -220,7 +220,7 @@ namespace NorvoFen.Main.UI.Helper.SpellChecking
                     ? _spellCheckerEngine.Text[spellingEventArgs.TextIndex-1].ToString()
                     : String.Empty;
                 String charAfterWord=
-                    spellingEventArgs.TextIndex+spellingEventArgs.Word.Length < _spellCheckerEngine.Text.Length-1
+                    spellingEventArgs.TextIndex+spellingEventArgs.Word.Length < _spellCheckerEngine.Text.Length
                         ? _spellCheckerEngine.Text[spellingEventArgs.TextIndex+spellingEventArgs.Word.Length].
                               ToString()
                         : String.Empty;

@@ -225,7 +225,7 @@ namespace NorvoFen.Main.UI.Tools.SpellChecking
 					_spellCheckerEngine.Text[e.TextIndex - 1].ToString(CultureInfo.CurrentUICulture)
 					: String.Empty;
 
-				string toCheckRight = e.TextIndex + e.Word.Length < _spellCheckerEngine.Text.Length - 1 ?
+				string toCheckRight = e.TextIndex + e.Word.Length < _spellCheckerEngine.Text.Length ?
 					_spellCheckerEngine.Text[e.TextIndex + e.Word.Length].ToString(CultureInfo.CurrentUICulture)
 					: String.Empty;
 
