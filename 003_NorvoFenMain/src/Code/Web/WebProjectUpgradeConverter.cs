@@ -98,8 +98,8 @@ namespace NorvoFen.Main.Code.Web
 		/// <summary>Create an upgrade converter to upgrade a web project from a previous database version to the latest database version.</summary>
 		public WebProjectUpgradeConverter(WebProject webProject, bool force)
 		{
-			// The counter is raised before any check, so this instance counts as live even when
-			// the version check below throws.
+			// The counter is raised before any check and lowered again when the version check
+			// below throws, so a failed construction does not count as live.
 			_instanceCount++;
 			_needDecInstanceCount = true;
 
@@ -112,8 +112,12 @@ namespace NorvoFen.Main.Code.Web
 			if (_instanceCount <= 1)
 			{
 				if (currentDatabaseVersion < minimumAllowedDatabaseVersion)
+				{
+					_needDecInstanceCount = false;
+					--_instanceCount;
 					throw new ApplicationException(string.Format(Resources.Str_WebProjectUpgradeConverter_TooOld,
 						currentDatabaseVersion, minimumAllowedDatabaseVersion));
+				}
 			}
 		}
 
@@ -2952,9 +2956,12 @@ namespace NorvoFen.Main.Code.Web
 				}
 
 				// Children are placed under the category found or created for this folder.
-				foreach (DirectoryInfo childFolder in folder.GetDirectories())
+				if (folder.Exists)
 				{
-					doperformUpdateToVersion86(childFolder, category, false);
+					foreach (DirectoryInfo childFolder in folder.GetDirectories())
+					{
+						doperformUpdateToVersion86(childFolder, category, false);
+					}
 				}
 			}
 		}
