@@ -52,12 +52,12 @@ namespace NorvoFen.Main.Code.WebServer
 						checkGetJQueryRef(text), 
 						getLocusEffectCode());
 
-			// Replace is case-sensitive and hits every occurrence, so a page with only "</HEAD>"
-			// gets no injected block.
-			text = text.Replace("</head>", insertHtml);
+			// Matching ignores case and hits every occurrence, so a page with only "</HEAD>"
+			// also gets the injected block.
+			text = Regex.Replace(text, "</head>", m => insertHtml, RegexOptions.IgnoreCase);
 
 			// <meta http-equiv="X-UA-Compatible" content="IE=edge">
-			text = Regex.Replace(text, "(<head[^>]*>)", "$1 <meta http-equiv=\"X-UA-Compatible\" content=\"IE=edge\">", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+			text = Regex.Replace(text, "(<head\\b[^>]*>)", "$1 <meta http-equiv=\"X-UA-Compatible\" content=\"IE=edge\">", RegexOptions.Singleline | RegexOptions.IgnoreCase);
 
 			text = ScriptRemover.RemoveScripts(text);
 

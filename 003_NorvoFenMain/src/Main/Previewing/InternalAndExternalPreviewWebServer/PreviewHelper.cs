@@ -38,8 +38,8 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                         </style>
                         </head>";
 
-            text = text.Replace("</head>", additionalHtml);
-            text = Regex.Replace(text, "(<head[^>]*>)", "$1<meta http-equiv=\"X-UA-Compatible\" content=\"IE=edge\" />", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            text = Regex.Replace(text, "</head>", m => additionalHtml, RegexOptions.IgnoreCase);
+            text = Regex.Replace(text, "(<head\\b[^>]*>)", "$1<meta http-equiv=\"X-UA-Compatible\" content=\"IE=edge\" />", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
             return text;
         }

@@ -49,10 +49,10 @@ namespace NorvoFen.Main.Main.Previewing.PreviewWebServer
               checkGetJQueryRef(text),
               checkGetJQueryUIRef(text),
               getAdditionalJs());
-      text = text.Replace("</head>", additionalStuff);
+      text = Regex.Replace(text, "</head>", m => additionalStuff, RegexOptions.IgnoreCase);
 
       // HTML5-Editor-Fix und -Kompatibilität im IE versichern.
-      text = Regex.Replace(text, @"(<head[^>]*>)", "$1" + @"<meta http-equiv=""X-UA-Compatible"" content=""IE=edge"" />", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+      text = Regex.Replace(text, @"(<head\b[^>]*>)", "$1" + @"<meta http-equiv=""X-UA-Compatible"" content=""IE=edge"" />", RegexOptions.IgnoreCase | RegexOptions.Singleline);
       text = ScriptRemover.RemoveScripts(text);
 
       return text;
