@@ -117,7 +117,7 @@ namespace NorvoFen.Main.Code.WebServer
 
 					addNeverCache(response);
 
-					if (request.Method != "Headers" &&
+					if (request.Method != "HEAD" &&
 						response.Status != HttpStatusCode.NotModified)
 					{
 						Trace.WriteLine(string.Format(
@@ -393,6 +393,12 @@ namespace NorvoFen.Main.Code.WebServer
 			foreach (var item in tcpConnInfoArray)
 			{
 				if (item.LocalEndPoint.Port == port)
+					return false;
+			}
+
+			foreach (var endPoint in ipGlobalProperties.GetActiveTcpListeners())
+			{
+				if (endPoint.Port == port)
 					return false;
 			}
 
