@@ -138,7 +138,7 @@ namespace NorvoFen.Main.Code.WebServer {
                     response.Status = System.Net.HttpStatusCode.OK;
                     AddNeverCache(response);
 
-                    if (request.Method != "Headers") {
+                    if (request.Method != "HEAD") {
                         Trace.WriteLine(string.Format("[Web server] Sending file '{0}'.", filePath));
 
                         long fileLength = fs.Length;

@@ -124,7 +124,7 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer
             response.Status = HttpStatusCode.OK;
             AddNeverCache(response);
 
-            if (request.Method == "Headers")
+            if (request.Method == "HEAD")
             {
                 CheckAddHeaders(response, additionalHeaders);
                 response.ContentLength = 0;
@@ -334,7 +334,7 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer
                     AddNeverCache(response);
                     CheckAddHeaders(response, additionalHeaders);
 
-                    if (request.Method == "Headers")
+                    if (request.Method == "HEAD")
                     {
                         response.ContentLength = 0;
                         response.SendHeaders();

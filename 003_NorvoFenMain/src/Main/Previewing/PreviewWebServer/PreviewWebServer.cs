@@ -90,7 +90,7 @@ namespace NorvoFen.Main.Main.Previewing.PreviewWebServer
                     response.Status = HttpStatusCode.OK;
                     AddNeverCache(response);
 
-                    if (request.Method != "Headers")
+                    if (request.Method != "HEAD")
                     {
                         Trace.WriteLine(string.Format("[Web server] Sending file '{0}'.", filePath));
 

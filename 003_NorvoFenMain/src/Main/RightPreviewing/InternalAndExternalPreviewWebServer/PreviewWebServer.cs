@@ -83,7 +83,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
             response.Status = HttpStatusCode.OK;
             AddNeverCache(response);
 
-            if (request.Method == "Headers")
+            if (request.Method == "HEAD")
             {
                 CheckAddHeaders(response, additionalHeaders);
                 response.ContentLength = 0;
@@ -318,7 +318,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                     CheckAddHeaders(response, additionalHeaders);
                     AddNeverCache(response);
 
-                    if (request.Method == "Headers")
+                    if (request.Method == "HEAD")
                     {
                         response.ContentLength = 0;
                         response.SendHeaders();
