@@ -107,11 +107,18 @@ namespace NorvoFen.Main.CommandRouting
                 else
                 {
                     PageTreeSelectionInfo = null;
+                    IsAdministrator = false;
+                    IsWebMaster = false;
+                    IsShopMaster = false;
                 }
             }
             else
             {
                 PageTreeSelectionInfo = null;
+                IsWebProjectLoaded = false;
+                IsAdministrator = false;
+                IsWebMaster = false;
+                IsShopMaster = false;
             }
         }
     }
