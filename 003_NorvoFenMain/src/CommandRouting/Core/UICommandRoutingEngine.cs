@@ -167,7 +167,7 @@ namespace NorvoFen.Main.CommandRouting.Core
         {
             // No routing happens while the host is shutting down, so targets are not asked about
             // controls being torn down.
-            if (AppHost.MainHost.Instance.IsExiting)
+            if (AppHost.MainHost.Instance == null || AppHost.MainHost.Instance.IsExiting)
             {
                 return;
             }
@@ -293,13 +293,23 @@ namespace NorvoFen.Main.CommandRouting.Core
         {
             for (; control != null; control = control.Parent)
             {
+                control.ParentChanged -= controlParentChanged;
                 control.ParentChanged += controlParentChanged;
+            }
+        }
+
+        private void unwireParentChangedEvents(Control control)
+        {
+            for (; control != null; control = control.Parent)
+            {
+                control.ParentChanged -= controlParentChanged;
             }
         }
 
         private void controlParentChanged(object sender, EventArgs e)
         {
             rebuildTree();
+            calcCurrentFocusedNode();
         }
 
         private UICommandRoutingTargetHolder lookupTarget(Control control)
@@ -309,9 +319,11 @@ namespace NorvoFen.Main.CommandRouting.Core
 
         private void uiCommandRoutingEngineHandleDestroyed(object sender, EventArgs e)
         {
-            // The sender is the observed control. It only deregisters here if that control is
-            // itself the routing target.
-            RemoveTarget(sender as IUICommandRoutingTarget);
+            // Every registered target whose observed control is the sender deregisters here.
+            for (var holder = lookupTarget(sender as Control); holder != null; holder = lookupTarget(sender as Control))
+            {
+                RemoveTarget(holder.Target);
+            }
         }
 
         public void RemoveTarget(IUICommandRoutingTarget target)
@@ -320,11 +332,24 @@ namespace NorvoFen.Main.CommandRouting.Core
             {
                 return;
             }
+            var oldControl = _targetsList.FirstOrDefault(h => h.Target.Equals(target))?.ObservedControl;
+            if (oldControl != null)
+            {
+                oldControl.GotFocus -= uiCommandRoutingEngineGotFocus;
+                oldControl.LostFocus -= uiCommandRoutingEngineLostFocus;
+                oldControl.HandleDestroyed -= uiCommandRoutingEngineHandleDestroyed;
+            }
             if (target.ObservableControl != null)
             {
                 target.ObservableControl.GotFocus -= uiCommandRoutingEngineGotFocus;
                 target.ObservableControl.LostFocus -= uiCommandRoutingEngineLostFocus;
                 target.ObservableControl.HandleDestroyed -= uiCommandRoutingEngineHandleDestroyed;
+            }
+            unwireParentChangedEvents(oldControl);
+            unwireParentChangedEvents(target.ObservableControl);
+            foreach (var holder in _targetsList.Where(h => !h.Target.Equals(target)))
+            {
+                wireParentChangedEvents(holder.Target.ObservableControl);
             }
             // A temporary holder works for removal because holder equality compares only Target.
             if (_targetsList.Remove(new UICommandRoutingTargetHolder(target, this)))
@@ -380,9 +405,10 @@ namespace NorvoFen.Main.CommandRouting.Core
             var active = form?.ActiveControl;
             // Fallback for a form that has an active control and is itself registered, so the form
             // becomes the routing target.
-            if (active != null && _targetsList.Any(target => target.Target.ObservableControl == control))
+            var formTarget = _targetsList.FirstOrDefault(target => target.Target.ObservableControl == control);
+            if (active != null && formTarget != null)
             {
-                interf = new UICommandRoutingTargetHolder(control as IUICommandRoutingTarget, this);
+                interf = formTarget;
                 return true;
             }
             return false;
@@ -489,6 +515,8 @@ namespace NorvoFen.Main.CommandRouting.Core
 
             public IUICommandRoutingTarget Target { get; }
 
+            public Control ObservedControl { get; }
+
             /// <summary>
             /// Counts only ancestors that are registered. An unregistered ancestor that implements
             /// the interface does not make this holder a child.
@@ -511,6 +539,7 @@ namespace NorvoFen.Main.CommandRouting.Core
             public UICommandRoutingTargetHolder(IUICommandRoutingTarget target, UICommandRoutingEngine engine)
             {
                 Target = target;
+                ObservedControl = target?.ObservableControl;
                 _engine = engine;
 
                 _dateCreated = DateTime.Now;
