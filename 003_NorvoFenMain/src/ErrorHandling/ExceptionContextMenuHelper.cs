@@ -18,6 +18,9 @@ using NorvoFen.Main.AppHost;
 
 namespace NorvoFen.Main.ErrorHandling {
     internal static class ExceptionContextMenuHelper {
+        private static MyBarManager lastBarManager;
+        private static MyPopupMenu lastPopupMenu;
+
         public static void ShowMenu(int id, Control control, System.Drawing.Point mouseLocation) {
             // The ID is one the host stored earlier for an error link; the menu and its handlers
             // capture the exception this lookup returns.
@@ -32,8 +35,12 @@ namespace NorvoFen.Main.ErrorHandling {
             if (activeForm != null) {
                 // The bar manager and menu are created for each call and bound to the owning form,
                 // so the items' handlers use that form as their dialog owner.
+                if (lastPopupMenu != null) lastPopupMenu.Dispose();
+                if (lastBarManager != null) lastBarManager.Dispose();
                 var barManager = new MyBarManager { Form = activeForm };
                 var popupMenu = new MyPopupMenu(barManager);
+                lastBarManager = barManager;
+                lastPopupMenu = popupMenu;
                 {
                     var msg = new BarButtonItem(barManager, Resources.SR_MenuItem_Details);
                     msg.ItemClick += delegate (object sender, ItemClickEventArgs e) {
