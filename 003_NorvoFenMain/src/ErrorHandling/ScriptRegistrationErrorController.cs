@@ -159,7 +159,7 @@ namespace NorvoFen.Main.ErrorHandling
 
                                 // Process.Start can return null without throwing, which is treated
                                 // as a failed repair.
-                                Process? proc = Process.Start(exePath);
+                                using Process? proc = Process.Start(exePath);
                                 if (proc == null)
                                 {
                                     success = false;
