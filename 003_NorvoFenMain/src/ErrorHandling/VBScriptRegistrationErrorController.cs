@@ -110,14 +110,16 @@ namespace NorvoFen.Main.ErrorHandling
 								Worker = delegate( object param0, DoWorkEventArgs param1 )
 								{
 									MainHost.Current.ApplyCulture();
-									Process p = Process.Start( exePath );
-									if( p == null )
+									using( Process p = Process.Start( exePath ) )
 									{
-										success = false;
-										return;
+										if( p == null )
+										{
+											success = false;
+											return;
+										}
+										p.WaitForExit();
+										success = p.ExitCode == 0;
 									}
-									p.WaitForExit();
-									success = p.ExitCode == 0;
 								}
 							} ) ) { /* scope only */ }
 							if( success )
