@@ -164,6 +164,7 @@ namespace NorvoFen.Main.ExternalEditing
                                  workingCopyFolder;
             pattern1 = pattern1.Replace(@"\", @"/");
             pattern1 = pattern1 + @"/";
+            pattern1 = pattern1.EscapeRXPattern('\\');
             pattern1 = pattern1.Replace(":", @"[:\|]");
 
             // pattern 2

@@ -821,6 +821,7 @@ namespace NorvoFen.Main.Code.ExternalEditing
             string pattern1And3_ = mediaRoot;
             pattern1And3_ = pattern1And3_.Replace(@"\", @"/");
             pattern1And3_ += @"/";
+            pattern1And3_ = StringHelper.EscapeRXCharacters(pattern1And3_, new char[] { '\\' });
             pattern1And3_ = pattern1And3_.Replace(@":", @"[:\|]");
 
             // with backslashes and URL encoding

@@ -673,6 +673,7 @@ namespace NorvoFen.Main.Code.Web.ExternalEditing
             string pattern110 = pathName;
             pattern110 = pattern110.Replace("\\", "/");
             pattern110 += "/";
+            pattern110 = StringHelper.EscapeRXCharacters(pattern110, '\\');
             pattern110 = pattern110.Replace(":", "[:\\|]");
 
             string pattern111 = pathName;
