@@ -576,7 +576,7 @@ namespace NorvoFen.Main.Html.Advanced {
     }
 
     private void insertImageToolStripButton_Click(object sender, ItemClickEventArgs e) {
-      if (webBrowserEditor.CanInsertExistingImage)
+      if (webBrowserEditor.CanInsertImportImage)
         webBrowserEditor.ExecuteInsertImportImage();
     }
 
