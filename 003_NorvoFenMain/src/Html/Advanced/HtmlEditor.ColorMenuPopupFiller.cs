@@ -77,9 +77,8 @@ namespace NorvoFen.Main.Html.Advanced
             };
             tagitem.ItemClick += (sender, args) =>
             {
-                // For an unnamed colour, ToHtml gives "#RRGGBB", so (255, 0, 128) arrives as
-                // "FF0080"; for a named colour it returns the name.
-                colorSelected(ColorTranslator.ToHtml(color).Trim('#'));
+                // Every colour arrives as "RRGGBB", so (255, 0, 128) arrives as "FF0080".
+                colorSelected(string.Format("{0:X2}{1:X2}{2:X2}", color.R, color.G, color.B));
             };
             var link = addTo.ItemLinks.Add(tagitem);
             link.BeginGroup = first;
