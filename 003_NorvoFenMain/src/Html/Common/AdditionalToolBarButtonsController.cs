@@ -42,7 +42,11 @@ namespace NorvoFen.Main.Html.Common {
         private void setAdditionalToolBarButton(PreparedEditorToolBarButton buttonDef) {
             BarItem button;
 
-            MyBar bar=_toolBars[buttonDef.Button.LineNumber-1];
+            int lineIndex=buttonDef.Button.LineNumber-1;
+            lineIndex=Math.Min(_toolBars.Length-1, lineIndex); //bar-overflow-filter: «zu groß»
+            lineIndex=Math.Max(0, lineIndex); //0-filter: «negative»
+
+            MyBar bar=_toolBars[lineIndex];
 
             switch(buttonDef.Button.ButtonType) {
                 case EditorToolBarButtonType.Normal:
