@@ -1,7 +1,7 @@
 /*
  * Inserts rows and columns into an MSHTML table and fills every new cell with a non-breaking
  * space. Row insertion measures the widest existing row, takes the last row as a template and
- * gives each new row that many cells, copying formatting cell by cell. Column insertion adds plain
+ * gives each new row that many columns, copying formatting cell by cell. Column insertion adds plain
  * cells at one cell index in every row. The bottom and right variants pass -1, which insertRow and
  * insertCell treat as appending.
  */
@@ -46,7 +46,7 @@ namespace NorvoFen.Main.Html.Common
                 newRow = row;
 
                 int cell_i = 0;
-                while (row.cells.length < cols)
+                while (CountTableRowColumns(row) < cols)
                 {
                     mshtml.IHTMLTableCell cell = (mshtml.IHTMLTableCell)row.insertCell(-1);
 
