@@ -133,7 +133,7 @@ namespace NorvoFen.Main.Html.Common {
             string retVal=html;
 
             foreach (string id in _protectedSections.Keys) {
-                string pattern=@"<span.*?id\s*=\s*""?" + id + @"""?.*?>.*?</span>";
+                string pattern=@"<span[^>]*?id\s*=\s*""?" + id + @"""?[^>]*>.*?</span>";
                 Match match=Regex.Match(retVal, pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 if (match.Success) {
                     retVal=retVal.Replace(match.Value, _protectedSections[id]);
