@@ -210,6 +210,7 @@ namespace NorvoFen.Main.Html.Helper.ImageLinkAdjustment
       // This is the forward slash form, for example C[:\|]/Media/Images/.
       fullName2 = fullName2.Replace("\\", "/");
       fullName2 += "/";
+      fullName2 = StringHelper.EscapeRXPattern(fullName2, '\\');
       fullName2 = fullName2.Replace(":", "[:\\|]");
 
       string fullName3 = fullName;
