@@ -71,7 +71,7 @@ namespace NorvoFen.Main.Html.Helper
 			foreach (var pattern in patterns)
 			{
 				// Remove class & style attributes
-				string stripAttributesPattern = string.Concat("(<[a-z]+[^>]+)\\b", pattern, "\\b\\s*=\\s*(?:['\"][^'\">]*['\"]|[^'\"\\s>]*)\\s*([^>]*>)");
+				string stripAttributesPattern = string.Concat("(<[a-z]+[^>]+)\\b", pattern, "\\b\\s*=\\s*(?:\"[^\">]*\"|'[^'>]*'|[^'\"\\s>]*)\\s*([^>]*>)");
 				html = Regex.Replace(html, stripAttributesPattern, "$1$2", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 			}
 			return html;
@@ -79,7 +79,7 @@ namespace NorvoFen.Main.Html.Helper
 
 		private static string GetRelativeHtmlTags(string separator)
 		{
-			string tags = "a p br b i em u ul ol dl li strong cite abbr blockquote pre code big small dfm samp kbd var acronym s q strike img table caption thead tfoot tbody colgroup col tr th td";
+			string tags = "a p br b i em u ul ol dl li strong cite abbr blockquote pre code big small dfn samp kbd var acronym s q strike img table caption thead tfoot tbody colgroup col tr th td";
 			if (!string.IsNullOrEmpty(separator))
 			{
 				// For example, "a p br" with "|" becomes "a|p|br", ready for the regex
