@@ -39,8 +39,8 @@ internal sealed class FileChangeNotificationHandler
 
     try
     {
-      // The busy flag is reset only in the build's completion callback, not in finally, so if the
-      // build never finishes, every later notification is skipped.
+      // The busy flag is reset in the build's completion callback, or in catch if starting throws, so
+      // if a started build never finishes, every later notification is skipped.
       this.IsWorking = true;
       this.ExternalBrowserReloadController.MarkNeedReloadAsFalse();
 
@@ -50,6 +50,11 @@ internal sealed class FileChangeNotificationHandler
       webProject.Context.CachingEnvironment?.SqlCacheManager.InvalidateData();
 
       this.doHandleNotifyChangedFullyCopyTemplateAssets(info, webProject);
+    }
+    catch
+    {
+      this.IsWorking = false;
+      throw;
     }
     finally
     {
