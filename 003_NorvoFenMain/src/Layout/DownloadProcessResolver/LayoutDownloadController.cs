@@ -106,7 +106,7 @@ namespace NorvoFen.Main.Layout.DownloadProcessResolver
                     {
                         if (!(result.YourVersionIsUpToDate))
                         {
-                            ret = ((result.AdditionalInfos != null) && (ConvertHelper.ToBoolean(result.AdditionalInfos.FirstOrDefault(i => (i.Key == "__layoutExists")))));
+                            ret = ((result.AdditionalInfos != null) && (ConvertHelper.ToBoolean(result.AdditionalInfos.Where(i => (i.Key == "__layoutExists")).Select(i => i.Value).FirstOrDefault())));
                             if (ret)
                             {
                                 throw new Exception("Sie können das Layout nicht downloaden.");
@@ -134,7 +134,7 @@ namespace NorvoFen.Main.Layout.DownloadProcessResolver
                     // What we have:
                     LicenseKey = LicenseManager.Instance.CurrentKey,
                     NetVersion = Environment.Version.ToString(),
-                    UsedUILanguage3 = CultureInfo.CurrentCulture.TwoLetterISOLanguageName,
+                    UsedUILanguage3 = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName,
                     VersionDate = ProducerAssemblyInformation.ApplicationBuildDate,
                     VersionNo = ProducerAssemblyInformation.ApplicationBuildVersion.ToString(),
                     CurrentCultureLCID = CultureInfo.CurrentCulture.LCID,

@@ -307,7 +307,7 @@ namespace NorvoFen.Main.Updating.Layout
 				NetVersion = Environment.Version.ToString(),
 
 				// Sprachen:
-				UsedUILanguage3 = CultureInfo.CurrentCulture.TwoLetterISOLanguageName,
+				UsedUILanguage3 = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName,
 
 				// Nur für Welcome-Page-Updates UND versionsabhängige Layoutinstallation
 				VersionDate =ProducerAssemblyInformation.ApplicationBuildDate,
