@@ -69,6 +69,7 @@ namespace NorvoFen.Main.Layout.Fonts.Selection
             filterTextBox.Text = string.Empty;
             filterTextBox.Properties.Buttons[0].Visible = false;
             filterTimer.Stop();
+            _previousFilter = string.Empty;
             applyFilter();
         }
 
