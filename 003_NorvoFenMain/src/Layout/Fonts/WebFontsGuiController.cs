@@ -136,7 +136,7 @@ namespace NorvoFen.Main.Layout.Fonts
 			FontFamily? key;
 			if (_addedFonts.TryGetValue(file, out key))
 			{
-				isFallback = true;
+				isFallback = false;
 				return key;
 			}
 
@@ -150,10 +150,11 @@ namespace NorvoFen.Main.Layout.Fonts
 			// A caller-supplied collection gets the font file. The cache entry is still stored in
 			// this controller.
 			var pfc = alternativePfc ?? this.pfc;
+			var namesBefore = pfc.Families.Select(f => f.Name).ToList();
 			pfc.AddFontFile(link.FullName);
 
-			// Takes the last family of the collection as the newly added one.
-			key = pfc.Families[pfc.Families.Length - 1];
+			// Takes the family that was not in the collection before as the newly added one.
+			key = pfc.Families.FirstOrDefault(f => !namesBefore.Contains(f.Name)) ?? pfc.Families[pfc.Families.Length - 1];
 			_addedFonts[file] = key;
 
 			isFallback = false;
