@@ -66,7 +66,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.ColorSelection
                     // reach it.
                     var owner = GetOwner(context);
 
-                    var selectionControl = new FullColorEditDropDownContentControl();
+                    using var selectionControl = new FullColorEditDropDownContentControl();
 
                     ((ISimpleEditControl)selectionControl).SetOwner(owner);
                     ((IGetSetValue)selectionControl).ControlValue = ConvertHelper.ToString(value);
