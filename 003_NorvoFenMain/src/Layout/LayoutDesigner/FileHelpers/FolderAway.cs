@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBase.Files;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
@@ -60,6 +61,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.FileHelpers
             try
             {
                 away.TempFolder.CopyFolderTreeErrorTolerant(away.OriginalFolder);
+                CheckAllFilesCopied(away.TempFolder, away.OriginalFolder);
                 // The temporary copy is deleted only after a successful copy back, so a failure
                 // leaves it in place for another try.
                 away.Clear();
@@ -78,6 +80,16 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.FileHelpers
                 away.TempFolder));
 
             away.TempFolder.SafeDelete();
+        }
+        private static void CheckAllFilesCopied(ZlpDirectoryInfo source, ZlpDirectoryInfo destination)
+        {
+            foreach (ZlpFileInfo file in source.GetFiles("*", SearchOption.AllDirectories))
+            {
+                string relativePath = file.FullName.Substring(source.FullName.Length).TrimStart('\\', '/');
+                ZlpFileInfo copied = new ZlpFileInfo(ZlpPathHelper.Combine(destination.FullName, relativePath));
+                if (!copied.Exists || copied.Length != file.Length)
+                    throw new Exception(string.Format("File „{0}“ was not copied back.", file.FullName));
+            }
         }
     }
 }
