@@ -153,7 +153,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full {
 
 		void ILayoutEditor.NotifyBeforeSwitchAwayFrom(bool wantStore) {
 			if (wantStore) {
-				_selectedObject.Store();
+				_selectedObject?.Store();
 			}
 			persist();
 		}
