@@ -172,7 +172,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
             var any = _colorScheme.UsedColors.Any(usedColor => ((usedColor == color)));
             if (!any) {
                 if (_colorScheme.UsedColors.Count >= maxColors) {
-                    _colorScheme.UsedColors.RemoveAt(_colorScheme.UsedColors.Count - 1);
+                    _colorScheme.UsedColors.RemoveAt(0);
                 }
                 _colorScheme.UsedColors.Add(color);
             }
@@ -199,7 +199,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
         }
 
         private void removeAllControls() {
-            foreach (Control control in contentPanelControl.Controls) {
+            foreach (Control control in contentPanelControl.Controls.Cast<Control>().ToList()) {
                 control.Dispose();
             }
             contentPanelControl.Controls.Clear();
@@ -306,7 +306,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
                         Layout = _information.EditingContext.WorkingCopyOfLayout.Value
                     };
 
-            var value = _information.EditingContext.WorkingCopyOfVariant.Value?.GetValue(varInfo, null).Value;
+            var value = _information.EditingContext.WorkingCopyOfVariant?.Value?.GetValue(varInfo, null).Value;
             ((IGetSetValue) control).ControlValue = value;
 
             // Replace values
@@ -316,7 +316,12 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
                 if ((otherItemUniqueIDs != null) && (otherItemUniqueIDs.Length > 0)) {
                     var valueIndex = 1;
                     foreach (var item in otherItemUniqueIDs) {
-                        values.Add(valueIndex.ToString(CultureInfo.InvariantCulture), value);
+                        var otherVarInfo = new LayoutVariantGetValueInfo {
+                                    ItemUniqueID = item.UniqueID,
+                                    Layout = _information.EditingContext.WorkingCopyOfLayout.Value
+                                };
+                        var otherValue = _information.EditingContext.WorkingCopyOfVariant?.Value?.GetValue(otherVarInfo, null)?.Value;
+                        values.Add(valueIndex.ToString(CultureInfo.InvariantCulture), otherValue);
 
                         valueIndex++;
                     }
@@ -332,7 +337,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
                         Layout = _information.EditingContext.WorkingCopyOfLayout.Value
                     };
 
-            var value = _information.EditingContext.WorkingCopyOfVariant?.Value.GetValue(varInfo, null);
+            var value = _information.EditingContext.WorkingCopyOfVariant?.Value?.GetValue(varInfo, null);
             if (value != null) {
                 value.Value = ((IGetSetValue) control).ControlValue.ToStringOrDefault();
             }
@@ -351,7 +356,14 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
                     var valueIndex = 1;
                     foreach (var item in otherItemUniqueIDs) {
                         if (values.ContainsKey(valueIndex.ToString(CultureInfo.InvariantCulture))) {
-                            value.Value = values[valueIndex.ToString(CultureInfo.InvariantCulture)].ToStringOrDefault();
+                            var otherVarInfo = new LayoutVariantGetValueInfo {
+                                        ItemUniqueID = item.UniqueID,
+                                        Layout = _information.EditingContext.WorkingCopyOfLayout.Value
+                                    };
+                            var otherValue = _information.EditingContext.WorkingCopyOfVariant?.Value?.GetValue(otherVarInfo, null);
+                            if (otherValue != null) {
+                                otherValue.Value = values[valueIndex.ToString(CultureInfo.InvariantCulture)].ToStringOrDefault();
+                            }
                         }
 
                         valueIndex++;
@@ -366,7 +378,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
 
             storeAllControls();
 
-            _information.GuiInfo.OwningForm.NotifyValueChanged();
+            _information.GuiInfo.OwningForm?.NotifyValueChanged();
         }
 
         WebProject ISimpleEditControlOwner.WebProject => _information.GuiInfo.OwningForm?.WebProject;
