@@ -131,6 +131,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 
                 // Whatever the control reports replaces the value, even an empty string.
                 string result = control.Value;
+                control.Dispose();
                 value = result;
 
                 // Font usage is only registered for a non-empty family; clearing the value does
@@ -190,6 +191,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
                 var control = new FontSizeSelectionControl() { Value = ConvertHelper.ToString(value) };
                 this._editService.DropDownControl(control);
                 value = control.Value;
+                control.Dispose();
             }
 
             return value;
