@@ -51,6 +51,11 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 
                 case string s:
                     return ensureValidFontSizeFormat(s);
+
+                case int _:
+                case double _:
+                case float _:
+                    return ensureValidFontSizeFormat(Convert.ToString(value, CultureInfo.InvariantCulture));
             }
 
             return base.ConvertFrom(context, culture, value);
