@@ -29,7 +29,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
                 LayoutConfigurationItemUniqueIDAttribute attr = LayoutConfigurationItemUniqueIDAttribute.GetAttribute(context?.PropertyDescriptor?.Attributes);
                 LayoutConfigurationItem item = obj?.Category?.GetItemByUniqueID(attr.UniqueID);
                 
-                OpacitySelectionControl opacity = new OpacitySelectionControl();
+                using (OpacitySelectionControl opacity = new OpacitySelectionControl())
                 {
                     opacity.Initialize(
                         ConvertHelper.ToString(value),
