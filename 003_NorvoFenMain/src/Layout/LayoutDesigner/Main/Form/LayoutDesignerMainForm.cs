@@ -249,7 +249,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Form
         private void DesignerMainForm_FormClosing(object sender, FormClosingEventArgs e) {
             // The modification controller can veto the close. When it does, nothing else runs and
             // the dialog stays open.
-            if (this.Information.ModificationController.CheckNeedAskCancel()) {
+            if (!_isErrorDuringLoad && this.Information.ModificationController.CheckNeedAskCancel()) {
                 e.Cancel = true;
                 return;
             }
