@@ -123,6 +123,8 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 
                 //Actually do the reloading
                 _information.ChangesNotificationController.PushIgnoreFileChanges();
+                try
+                {
                 _information.EditingContext.WorkingCopyOfLayout?.Value?.Reload();
                 _information.EditingContext.WorkingCopyOfVariant?.Value?.Reload();
                 // Editor re-initialisation must happen on the form's thread, and Sync blocks the
@@ -139,6 +141,11 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
                         _information.PreviewController.StartBackgroundPreviewGeneration(true, true);
                     });
                 });
+                }
+                finally
+                {
+                    _information.ChangesNotificationController.PopIgnoreFileChanges();
+                }
             }
         }
 
@@ -745,7 +752,9 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
             //No need to show duplicates, if a file is saved multiple times in a row without change
             {
                 GeneralNotifyBar? existingNb;
-                if (_barInfos.TryGetValue(jsonFile.FullName, out existingNb))
+                bool hasExisting;
+                lock (_barInfos) hasExisting = _barInfos.TryGetValue(jsonFile.FullName, out existingNb);
+                if (hasExisting)
                 {
                     if (existingNb.Visible)
                     {
@@ -778,14 +787,16 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 
                 // Stored on the UI thread after the bar exists, so a check immediately after
                 // calling this can still miss it.
-                _barInfos[jsonFile.FullName] = nb;
+                lock (_barInfos) _barInfos[jsonFile.FullName] = nb;
             });
         }
 
         private void unnotifyCannotLoadJsonFile(ZlpFileInfo jsonFile)
         {
             GeneralNotifyBar nb; //analog to _barInfos.TryGetValue(!)
-            if (_barInfos.TryGetValue(jsonFile.FullName, out nb))
+            bool hasBar;
+            lock (_barInfos) hasBar = _barInfos.TryGetValue(jsonFile.FullName, out nb);
+            if (hasBar)
             {
                 FormHelper.AsyncInvoke(_information.GuiInfo.OwningForm, () =>
                 {
