@@ -68,12 +68,12 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 			Destroy();
 		}
 		/// <summary>
-		/// The finalizer only runs if Dispose was never called. It restores the locator and deletes
-		/// the temporary folder, the same as Dispose.
+		/// The finalizer only runs if Dispose was never called. It only deletes the temporary
+		/// folder; the locator is restored by Dispose or Destroy.
 		/// </summary>
 		~LayoutEditingTemporaryContext()
 		{
-			Destroy();
+			ZlpSafeFileExtensions.SafeDelete(AutomaticVariantTemporaryFolderPath);
 		}
 		public LayoutEditingTemporaryContext Create()
 		{
@@ -99,8 +99,12 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 		}
 		public void Destroy()
 		{
-			// If Create never ran, this sets the saved locator, which is still null.
-			_project.Context.LayoutAndVariantLocator = _initialLayoutAndVariantLocator;
+			// If Create never saved a locator, the project's locator is left as it is.
+			if (_initialLayoutAndVariantLocator != null)
+			{
+				_project.Context.LayoutAndVariantLocator = _initialLayoutAndVariantLocator;
+				_initialLayoutAndVariantLocator = null;
+			}
 			ZlpSafeFileExtensions.SafeDelete(AutomaticVariantTemporaryFolderPath);
 		}
 		public void CopyBack()
