@@ -61,12 +61,15 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
         {
             // Events are switched off on every watcher before any is disposed, so no handler fires
             // for a watcher that has already left the list.
-            _watchers.ForEach(w => w.Watcher.EnableRaisingEvents = false);
-            while (_watchers.Count > 0)
+            lock (_watchers)
             {
-                FileSystemWatcherInfo w = _watchers[0];
-                _watchers.RemoveAt(0);
-                w.Watcher.Dispose();
+                _watchers.ForEach(w => w.Watcher.EnableRaisingEvents = false);
+                while (_watchers.Count > 0)
+                {
+                    FileSystemWatcherInfo w = _watchers[0];
+                    _watchers.RemoveAt(0);
+                    w.Watcher.Dispose();
+                }
             }
         }
 
@@ -77,9 +80,12 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
         {
             // Clears earlier watchers first so a repeated start never leaves two watchers on the
             // same layout folder.
-            StopWatching();
-            createAndAddWatchter(_layout);
-            _watchers.ForEach(w => w.Watcher.EnableRaisingEvents = true);
+            lock (_watchers)
+            {
+                StopWatching();
+                createAndAddWatchter(_layout);
+                _watchers.ForEach(w => w.Watcher.EnableRaisingEvents = true);
+            }
         }
 
         private void createAndAddWatchter(RuntimeBusinessLogic.Layouts.Core.Layout layout)
@@ -175,7 +181,13 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 
             // Finds the info entry for the sending watcher to copy its scope, kind and tag into
             // the notification.
-            FileSystemWatcherInfo watcherInfo = _watchers.First(w => source == w.Watcher);
+            FileSystemWatcherInfo watcherInfo;
+            lock (_watchers)
+            {
+                int index = _watchers.FindIndex(w => source == w.Watcher);
+                if (index < 0) return;
+                watcherInfo = _watchers[index];
+            }
             
             notifyChanged(new FileChangedNotifyInfo
             {
@@ -205,7 +217,13 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 
             if (FileLockHelper.IsFileLocked(e.FullPath)) return;
 
-            FileSystemWatcherInfo watcherInfo = _watchers.First(w => source == w.Watcher);
+            FileSystemWatcherInfo watcherInfo;
+            lock (_watchers)
+            {
+                int index = _watchers.FindIndex(w => source == w.Watcher);
+                if (index < 0) return;
+                watcherInfo = _watchers[index];
+            }
 
             // Unlike OnChanged, Name and ChangeType are not set here.
             notifyChanged(new FileChangedNotifyInfo
