@@ -19,9 +19,9 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormPreviewBrowser
         bool IKeyboardHandler.OnKeyEvent(IWebBrowser browserControl, IBrowser browser, KeyType type,
             int windowsKeyCode, int nativeKeyCode, CefEventFlags modifiers, bool isSystemKey)
         {
-            // Fires for every key event type carrying F12, so one press can call
-            // ShowDeveloperTools more than once.
-            if (windowsKeyCode == (int)System.Windows.Forms.Keys.F12)
+            // Fires only on the raw key-down of F12, so one press calls
+            // ShowDeveloperTools once and typed characters are ignored.
+            if (type == KeyType.RawKeyDown && windowsKeyCode == (int)System.Windows.Forms.Keys.F12)
             {
                 DevToolsUIController.ShowDeveloperTools(_form.Information.GuiInfo.BrowserInfo.Browser,
                     PreviewBrowserHelper.DevToolsKey);
