@@ -24,7 +24,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.StateMachine
                 if (variants.Any())
                 {
                     bool visible = !_information.GuiInfo.ExpandCollapseHyperLink.IsCollapsed;
-                    _information.GuiInfo.VariantSelectControl.Visible = visible;
+                    _information.GuiInfo.VariantSelectControl.Visible = isVisible = visible;
                     _information.GuiInfo.ShowHideOldLayoutsHyperLink.Visible = visible;
 
                     using (var pause = new ExtendedControls.Core.General.EventPauser(_information.GuiInfo.VariantSelectControl, true))
@@ -62,7 +62,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.StateMachine
                     }
                 }
 
-                _information.GuiInfo.VariantSelectControl.Visible = false;
+                _information.GuiInfo.VariantSelectControl.Visible = isVisible = false;
                 return DidSelectVariantResult.No;
             }
             finally
