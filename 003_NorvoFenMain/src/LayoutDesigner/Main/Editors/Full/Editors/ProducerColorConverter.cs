@@ -48,8 +48,8 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.ColorSelection
         }
 
         /// <summary>
-        /// Only a Color going to string is handled here, through the HTML helper; every other value
-        /// or destination goes to the base converter.
+        /// A Color going to string is handled here through the HTML helper, and a Color or HTML string
+        /// going to Color is handled here too; every other value or destination goes to the base converter.
         /// </summary>
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
         {
@@ -65,6 +65,23 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.ColorSelection
                 }
 
                 return base.ConvertTo(context, culture, value, destinationType);
+            }
+
+            if (destinationType == typeof(Color))
+            {
+                if (value is Color)
+                {
+                    return value;
+                }
+
+                if (value is string)
+                {
+                    var parsed = ImageEditingColorHelper.ConvertHtmlColorToColor((string)value);
+                    if (parsed.HasValue)
+                    {
+                        return parsed.Value;
+                    }
+                }
             }
 
             return base.ConvertTo(context, culture, value, destinationType);
@@ -86,6 +103,11 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.ColorSelection
                 var text = (string)value;
 
                 return text;
+            }
+
+            if (value is Color)
+            {
+                return ImageEditingColorHelper.ConvertColorToHtmlColor((Color)value);
             }
 
             return base.ConvertFrom(context, culture, value);
