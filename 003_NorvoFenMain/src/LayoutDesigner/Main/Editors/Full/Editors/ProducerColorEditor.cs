@@ -66,6 +66,7 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Full.Editors
                 value = selectionControl.ControlValue;
 
                 addColor(value, owner, selectionControl);
+                selectionControl.Dispose();
             }
 
             return value;
