@@ -165,7 +165,7 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Full
 
     void ILayoutEditor.NotifyClosing(bool wantStore)
     {
-      if (wantStore)
+      if (wantStore && _selectedObject != null)
       {
         _selectedObject.Store();
       }
@@ -175,7 +175,7 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Full
 
     void ILayoutEditor.NotifyBeforeSwitchAwayFrom(bool wantStore)
     {
-      if (wantStore)
+      if (wantStore && _selectedObject != null)
       {
         _selectedObject.Store();
       }
