@@ -175,6 +175,8 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple
                             createAllControls();
                             fillAllControls();
                         });
+                else
+                    FormHelper.AsyncInvoke(this, removeAllControls);
             }
         }
 
@@ -217,7 +219,7 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple
             if (alreadyExists == false)
             {
                 if (_colorScheme.UsedColors.Count >= maxColors && _colorScheme.UsedColors.Count > 0)
-                    _colorScheme.UsedColors.RemoveAt(_colorScheme.UsedColors.Count - 1);
+                    _colorScheme.UsedColors.RemoveAt(0);
                 _colorScheme.UsedColors.Add(color);
             }
         }
@@ -243,7 +245,7 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple
 
         private void removeAllControls()
         {
-            foreach (Control control in contentPanelControl.Controls)
+            foreach (Control control in contentPanelControl.Controls.Cast<Control>().ToArray())
             {
                 control.Dispose();
             }
