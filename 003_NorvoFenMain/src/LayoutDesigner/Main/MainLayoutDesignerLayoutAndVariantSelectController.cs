@@ -143,8 +143,15 @@ namespace NorvoFen.Main.LayoutDesigner.Main
                         delegate
                         {
                             MainHost.Current.ApplyCulture();
-                            doBeforeApplySomething();
-                            coreDoApplyVariant(snapshot, refreshUI, markTextTemplatesAsManuallyUnmodified, doAfterApplySomething);
+                            try
+                            {
+                                doBeforeApplySomething();
+                                coreDoApplyVariant(snapshot, refreshUI, markTextTemplatesAsManuallyUnmodified, doAfterApplySomething);
+                            }
+                            finally
+                            {
+                                _beforeAndAfterChangeController = null;
+                            }
                         }
                 }))
             { }
@@ -171,9 +178,16 @@ namespace NorvoFen.Main.LayoutDesigner.Main
                         delegate
                         {
                             MainHost.Current.ApplyCulture();
-                            doBeforeApplySomething();
-                            coreDoApplyLayout(layout, refreshUI, markTextTemplatesAsManuallyUnmodified);
-                            coreDoApplyVariant(snapshot, refreshUI, markTextTemplatesAsManuallyUnmodified, doAfterApplySomething);
+                            try
+                            {
+                                doBeforeApplySomething();
+                                coreDoApplyLayout(layout, refreshUI, markTextTemplatesAsManuallyUnmodified);
+                                coreDoApplyVariant(snapshot, refreshUI, markTextTemplatesAsManuallyUnmodified, doAfterApplySomething);
+                            }
+                            finally
+                            {
+                                _beforeAndAfterChangeController = null;
+                            }
                         }
                 }))
             { }
