@@ -99,6 +99,12 @@ namespace NorvoFen.Main.LayoutDesigner.Main
                 _webBrowser.DocumentCompleted +=
                     webBrowser_LoadEnd;
 
+                if
+                (
+                    _previewGenerator != null
+                )
+                    _previewGenerator.Uninitialize();
+
                 _previewGenerator =
                     new
                     LayoutEditorPreviewGeneratorAccurate
@@ -200,6 +206,12 @@ namespace NorvoFen.Main.LayoutDesigner.Main
 
                 _workingCopyOfLayout.UserItemDefinitions.ValueChanged +=
                     UserItemDefinitions_ValueChanged;
+
+                if
+                (
+                    _previewGenerator != null
+                )
+                    _previewGenerator.Uninitialize();
 
                 _previewGenerator =
                     new
