@@ -187,7 +187,6 @@ namespace NorvoFen.Main.Main.AreaSection.Combined {
             // und was auf der Zwischenablage haben...
             // ...das von uns sein kann!
             && (ProducerClipboard.IsArticleOnClipboard
-              || ProducerClipboard.IsPageOnClipboard
               || ProducerClipboard.IsContainerOnClipboard
               || ProducerClipboard.IsParagraphOnClipboard
               || ProducerClipboard.IsParagraphColumnOnClipboard);

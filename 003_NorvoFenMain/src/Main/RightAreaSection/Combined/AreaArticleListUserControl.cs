@@ -208,7 +208,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined
                 // Paste is allowed with no selection or exactly one item as the target. Two or
                 // more selected items disable it.
                 isEnabled = (canAcceptNewItem && (hasExactlyOneItems || hasNoItems)
-                    && (Clipboard.ProducerClipboard.IsArticleOnClipboard || Clipboard.ProducerClipboard.IsPageOnClipboard || Clipboard.ProducerClipboard.IsContainerOnClipboard || Clipboard.ProducerClipboard.IsParagraphOnClipboard || Clipboard.ProducerClipboard.IsParagraphColumnOnClipboard));
+                    && (Clipboard.ProducerClipboard.IsArticleOnClipboard || Clipboard.ProducerClipboard.IsContainerOnClipboard || Clipboard.ProducerClipboard.IsParagraphOnClipboard || Clipboard.ProducerClipboard.IsParagraphColumnOnClipboard));
                 if (isEnabled)
                     isEnabled = treeView.SelectedItems.TypedSelection().IsNoSymlinkAtAll();
                 return UICommandResultInformation.WasProcessed;
@@ -216,7 +216,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined
             else if (command == AppCommandTypes.PasteLink)
             {
                 isEnabled = (canAcceptNewItem && (hasExactlyOneItems || hasNoItems)
-                    && (Clipboard.ProducerClipboard.IsArticleOnClipboard || Clipboard.ProducerClipboard.IsPageOnClipboard || Clipboard.ProducerClipboard.IsContainerOnClipboard || Clipboard.ProducerClipboard.IsParagraphOnClipboard || Clipboard.ProducerClipboard.IsParagraphColumnOnClipboard));
+                    && (Clipboard.ProducerClipboard.IsArticleOnClipboard || Clipboard.ProducerClipboard.IsContainerOnClipboard || Clipboard.ProducerClipboard.IsParagraphOnClipboard || Clipboard.ProducerClipboard.IsParagraphColumnOnClipboard));
                 if (isEnabled)
                     isEnabled = treeView.SelectedItems.TypedSelection().IsNoSymlinkAtAll();
                 return UICommandResultInformation.WasProcessed;
