@@ -138,9 +138,11 @@ namespace NorvoFen.Main.Main.AreaSection.Combined
                     case AreaNodeType.Paragraph:
                     case AreaNodeType.Column:
                     case AreaNodeType.Article:
-                    case AreaNodeType.None:
                         var op = (IOrderPosition)Entity.Entity;
                         op.OrderPosition = value;
+                        break;
+
+                    case AreaNodeType.None:
                         break;
 
                     default:

@@ -160,11 +160,12 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined {
                 }
             }
 
-            // Unlike the getter, None also casts the entity, so a None node with no order-capable
-            // entity throws here.
+            // As in the getter, a None node carries no order-capable entity and is left alone.
             set {
                 switch (this.NodeType) {
                     case AreaNodeType.None:
+                        return;
+
                     case AreaNodeType.Container:
                     case AreaNodeType.Paragraph:
                     case AreaNodeType.Column:
