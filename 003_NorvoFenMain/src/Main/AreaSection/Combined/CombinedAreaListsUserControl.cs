@@ -121,6 +121,9 @@ namespace NorvoFen.Main.Main.AreaSection.Combined {
         default:
           throw new ArgumentOutOfRangeException();
       }
+      if (_selectedPanel != null && !Controls.Contains(_selectedPanel)) {
+        _selectedPanel = null;
+      }
       resizeControls();
       return Controls.Count;
     }
@@ -164,6 +167,7 @@ namespace NorvoFen.Main.Main.AreaSection.Combined {
         if (removeControlList.Count > 0) {
           foreach (var control in removeControlList) {
             this.Controls.Remove(control);
+            control.Dispose();
           }
         }
         this.sortAreaTabs();
@@ -236,7 +240,10 @@ namespace NorvoFen.Main.Main.AreaSection.Combined {
     }
 
     private void removeAllAreaTabs() {
-      this.Controls.Cast<Control>().Where(tabItem => tabItem.Tag is PageTemplateAreaInfo).ForEach(this.Controls.Remove);
+      this.Controls.Cast<Control>().Where(tabItem => tabItem.Tag is PageTemplateAreaInfo).ToList().ForEach(tabItem => {
+        this.Controls.Remove(tabItem);
+        tabItem.Dispose();
+      });
     }
 
     private void combinedAreaListsUserControl_SizeChanged(object sender, EventArgs e) {

@@ -100,8 +100,8 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined
 
 		/// <summary>
 		/// The panel is picked once and then cached. A list that contains the focus is preferred,
-		/// otherwise the first list. The cache is not reset here when that list is later removed
-		/// from Controls.
+		/// otherwise the first list. The cache is reset when that list is later removed from
+		/// Controls.
 		/// </summary>
 		private Control selectedPanel
 		{
@@ -215,6 +215,11 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined
 					throw new ArgumentOutOfRangeException();
 			}
 
+			if (_selectedPanel != null && !Controls.Contains(_selectedPanel))
+			{
+				_selectedPanel = null;
+			}
+
 			resizeControls();
 			return Controls.Count;
 		}
@@ -284,6 +289,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined
 					foreach (Control remove in toRemove)
 					{
 						Controls.Remove(remove);
+						remove.Dispose();
 					}
 				}
 
@@ -396,7 +402,11 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined
 			List<Control> remove = Controls.Cast<Control>()
 				.Where(c => c.Tag is PageTemplateAreaInfo).ToList();
 
-			remove.ForEach(r => Controls.Remove(r));
+			remove.ForEach(r =>
+			{
+				Controls.Remove(r);
+				r.Dispose();
+			});
 		}
 
 		private void combinedAreaListsUserControl_SizeChanged(object sender, EventArgs e)
