@@ -133,9 +133,9 @@ namespace NorvoFen.Main.Main.AreaSection.Combined {
 				if(_alternatingBackgroundColor == Color.Empty) {
 					Color backgroundColorTop = SkinHelper.DialogBackgroundColor;
 					Color backgroundColorBottom = SkinHelper.DialogInputElementBackgroundColor;
-					int mixedR = backgroundColorTop.R + (int) Math.Abs((backgroundColorBottom.R - backgroundColorTop.R) * 0.6666666666666666);
-					int mixedG = backgroundColorTop.G + (int) Math.Abs((backgroundColorBottom.G - backgroundColorTop.G) * 0.6666666666666666);
-					int mixedB = backgroundColorTop.B + (int) Math.Abs((backgroundColorBottom.B - backgroundColorTop.B) * 0.6666666666666666);
+					int mixedR = Math.Min(255, backgroundColorTop.R + (int) Math.Abs((backgroundColorBottom.R - backgroundColorTop.R) * 0.6666666666666666));
+					int mixedG = Math.Min(255, backgroundColorTop.G + (int) Math.Abs((backgroundColorBottom.G - backgroundColorTop.G) * 0.6666666666666666));
+					int mixedB = Math.Min(255, backgroundColorTop.B + (int) Math.Abs((backgroundColorBottom.B - backgroundColorTop.B) * 0.6666666666666666));
 					_alternatingBackgroundColor = Color.FromArgb(mixedR, mixedG, mixedB);
 				}
 				return _alternatingBackgroundColor;
@@ -655,7 +655,7 @@ namespace NorvoFen.Main.Main.AreaSection.Combined {
 
 				if(!WebArticleManager.IsItemActive(result.Article)) {
 					result.BackgroundColor = Color.FromArgb(254, 243, 241);
-					result.BackgroundBrush = new SolidBrush(result.BackgroundColor);
+					result.BackgroundBrush = SkinHelper.GetUntranslatedBrush(result.BackgroundColor);
 				}
 
 				//selected background color
@@ -665,7 +665,7 @@ namespace NorvoFen.Main.Main.AreaSection.Combined {
 						result.SecondaryTextColor = SkinHelper.SelectedItemTextColor;
 					} else {
 						result.TextColor = Color.Red;
-						result.SecondaryTextColor = SkinHelper.SelectedItemBackgroundColor;
+						result.SecondaryTextColor = SkinHelper.SelectedItemTextColor;
 					}
 
 					result.BackgroundColor = SkinHelper.SelectedItemBackgroundColor;
