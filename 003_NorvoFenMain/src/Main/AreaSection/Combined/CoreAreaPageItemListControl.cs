@@ -192,9 +192,9 @@ namespace NorvoFen.Main.Main.AreaSection.Combined
                 {
                     Color backColor1 = SkinHelper.DialogBackgroundColor;
                     Color backColor2 = SkinHelper.DialogInputElementBackgroundColor;
-                    int rg = backColor1.R + (int)Math.Abs((backColor2.R - backColor1.R) * (2d / 3));
-                    int gReg = backColor1.G + (int)Math.Abs((backColor2.G - backColor1.G) * (2d / 3));
-                    int bReg = backColor1.B + (int)Math.Abs((backColor2.B - backColor1.B) * (2d / 3));
+                    int rg = Math.Min(255, backColor1.R + (int)Math.Abs((backColor2.R - backColor1.R) * (2d / 3)));
+                    int gReg = Math.Min(255, backColor1.G + (int)Math.Abs((backColor2.G - backColor1.G) * (2d / 3)));
+                    int bReg = Math.Min(255, backColor1.B + (int)Math.Abs((backColor2.B - backColor1.B) * (2d / 3)));
                     _alternatingBackgroundColor = Color.FromArgb(rg, gReg, bReg);
                 }
                 return _alternatingBackgroundColor;
@@ -708,7 +708,7 @@ namespace NorvoFen.Main.Main.AreaSection.Combined
                 if (!WebPageItemManager.IsItemActive(result.PageItem))
                 {
                     result.BackgroundColor = Color.FromArgb(254, 243, 241);
-                    result.BackgroundBrush = new SolidBrush(result.BackgroundColor);
+                    result.BackgroundBrush = SkinHelper.GetUntranslatedBrush(result.BackgroundColor);
                 }
 
                 if (result.IsFocused && result.IsSelected)
@@ -721,7 +721,7 @@ namespace NorvoFen.Main.Main.AreaSection.Combined
                     else
                     {
                         result.TextColor = Color.Red;
-                        result.SecondaryTextColor = SkinHelper.SelectedItemBackgroundColor;
+                        result.SecondaryTextColor = SkinHelper.SelectedItemTextColor;
                     }
                     result.BackgroundColor = SkinHelper.SelectedItemBackgroundColor;
                     result.BackgroundBrush = SkinHelper.GetUntranslatedBrush(SkinHelper.SelectedItemBackgroundColor);
