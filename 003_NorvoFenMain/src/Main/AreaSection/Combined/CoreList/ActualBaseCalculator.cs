@@ -58,9 +58,9 @@ namespace NorvoFen.Main.Main.AreaSection.Combined.CoreList
 			{	if(_alternatingBackgroundColor == Color.Empty)
 				{	Color backgroundOne = SkinHelper.DialogBackgroundColor;
 					Color backgroundTwo = SkinHelper.DialogInputElementBackgroundColor;
-					int r = backgroundOne.R + (int)Math.Abs((backgroundTwo.R - backgroundOne.R) * 0.6666666666666666);
-					int g = backgroundOne.G + (int)Math.Abs((backgroundTwo.G - backgroundOne.G) * 0.6666666666666666);
-					int b = backgroundOne.B + (int)Math.Abs((backgroundTwo.B - backgroundOne.B) * 0.6666666666666666);
+					int r = Math.Min(255, backgroundOne.R + (int)Math.Abs((backgroundTwo.R - backgroundOne.R) * 0.6666666666666666));
+					int g = Math.Min(255, backgroundOne.G + (int)Math.Abs((backgroundTwo.G - backgroundOne.G) * 0.6666666666666666));
+					int b = Math.Min(255, backgroundOne.B + (int)Math.Abs((backgroundTwo.B - backgroundOne.B) * 0.6666666666666666));
 					_alternatingBackgroundColor = Color.FromArgb(r, g, b);
 				}
 				return _alternatingBackgroundColor;

@@ -104,9 +104,9 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
                     // otherwise have the same colors anyway, we add a part
                     // of the difference of the background color and the input background color.
                     // Two thirds seemed to be practical.
-                    int red = backColor.R + (int)System.Math.Abs((inputBackColor.R - backColor.R) * 0.6666666666666666);
-                    int green = backColor.G + (int)System.Math.Abs((inputBackColor.G - backColor.G) * 0.6666666666666666);
-                    int blue = backColor.B + (int)System.Math.Abs((inputBackColor.B - backColor.B) * 0.6666666666666666);
+                    int red = System.Math.Min(255, backColor.R + (int)System.Math.Abs((inputBackColor.R - backColor.R) * 0.6666666666666666));
+                    int green = System.Math.Min(255, backColor.G + (int)System.Math.Abs((inputBackColor.G - backColor.G) * 0.6666666666666666));
+                    int blue = System.Math.Min(255, backColor.B + (int)System.Math.Abs((inputBackColor.B - backColor.B) * 0.6666666666666666));
                     _alternatingBackgroundColor = Color.FromArgb(red, green, blue);
                 }
                 return _alternatingBackgroundColor;
