@@ -23,6 +23,7 @@ namespace NorvoFen.Main.Main.AreaSection.Combined
             focusControl.LostFocus += focusControl_LostFocus;
             focusControl.Enter += focusControl_Enter;
             focusControl.Leave += focusControl_Leave;
+            header.Disposed += (s, e) => _boldFont.Dispose();
         }
 
         private void focusControl_Leave(object sender, System.EventArgs e)
