@@ -116,7 +116,7 @@ namespace NorvoFen.Main.Main.AreaSection.General
       FormHelper.SyncOrAsyncInvoke(MainHost.Instance.ApplicationContext.MainForm, AsyncMode.Synchronous,
         new Action(() => 
         {
-          progressControl.Visible = true;
+          progressDelayTimer.Start();
       }));
 
     }

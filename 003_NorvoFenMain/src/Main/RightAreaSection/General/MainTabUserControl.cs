@@ -21,6 +21,7 @@ using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.Main.RightAreaSection.Combined;
 using NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
+using NorvoFen.RuntimeGui.Progress;
 
 namespace NorvoFen.Main.Main.RightAreaSection.General
 {
@@ -30,10 +31,20 @@ namespace NorvoFen.Main.Main.RightAreaSection.General
         private readonly ManualResetEventSlim _progressFormIsBackgroundProcessingFinished = new ManualResetEventSlim(false);
         private int _visibleCount;
         private bool _isInsideTabControlEnter;
+        private readonly System.Windows.Forms.Timer _progressDelayTimer = new System.Windows.Forms.Timer
+        {
+            Interval = (int)BackgroundWorkerLongProgressGuiParameters.DefaultShowDelay.TotalMilliseconds
+        };
 
         public MainTabUserControl()
         {
             InitializeComponent();
+
+            _progressDelayTimer.Tick += (_, _) =>
+            {
+                _progressDelayTimer.Stop();
+                progressControl.Visible = true;
+            };
 
             if (!DesignModeHelper.IsDesignMode)
             {
@@ -129,7 +140,15 @@ namespace NorvoFen.Main.Main.RightAreaSection.General
             _visibleCount++;
             MainHost.Instance.ApplicationContext.MainForm.SyncOrAsyncInvoke(AsyncMode.Blocking, () =>
             {
-                progressControl.Visible = true;
+                // A short-delay run shows the overlay only once it has taken the show delay.
+                if (delay == UIDelay.Short)
+                {
+                    _progressDelayTimer.Start();
+                }
+                else
+                {
+                    progressControl.Visible = true;
+                }
             });
         }
 
@@ -143,6 +162,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.General
                 _visibleCount = 0;
                 MainHost.Instance.ApplicationContext.MainForm.SyncOrAsyncInvoke(AsyncMode.Blocking, () =>
                 {
+                    _progressDelayTimer.Stop();
                     progressControl.Visible = false;
                 });
             }
