@@ -46,7 +46,7 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.AddArticle
     {
       var article = addInformation.WebProject.ArticleManager.GetArticleByID(addInformation.ContextID);
       var articles = article.ParagraphColumn.GetArticles(ArticleRetrieveActiveMode.WithTimeOutCheckOnly);
-      var context = articles.First(x => x.ID == addInformation.ContextID);
+      var context = articles.FirstOrDefault(x => x.ID == addInformation.ContextID);
       if (context == null) { articles.Add(pageItem); }
       else
       {
@@ -256,7 +256,7 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.AddArticle
           }
         };
       }
-      var context = paragraphs.First(x => x.ID == addInformation.ContextID);
+      var context = paragraphs.FirstOrDefault(x => x.ID == addInformation.ContextID);
       var paragraph = new WebParagraph(addInformation.WebProject) { AreaName = addInformation.AreaName, OrderPosition = 0, Page = addInformation.Page };
       if (context == null)
       { paragraphs.Add(paragraph); }

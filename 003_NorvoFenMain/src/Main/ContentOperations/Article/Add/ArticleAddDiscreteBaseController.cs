@@ -453,7 +453,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 				throw ex;
 			}
 
-			WebParagraph webParagraph = paragraphCollection.First(x => x.ID == addInformation.ContextID);
+			WebParagraph webParagraph = paragraphCollection.FirstOrDefault(x => x.ID == addInformation.ContextID);
 			var newWebParagraph = new WebParagraph(addInformation.WebProject)
 			{
 				AreaName = addInformation.AreaName,
