@@ -331,7 +331,7 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.Article.Add
 				throw zmex;
 			}
 
-			var contextContainer = containers.First(x => x.ID == addInformation.ContextID);
+			var contextContainer = containers.FirstOrDefault(x => x.ID == addInformation.ContextID);
 
 			var newContainer = new WebContainer(addInformation.WebProject) { AreaName = addInformation.AreaName, OrderPosition = 0, Page = addInformation.Page, EditingMode = article.EditingMode };
 

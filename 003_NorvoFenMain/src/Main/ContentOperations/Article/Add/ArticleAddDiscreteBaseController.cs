@@ -354,7 +354,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 				throw ex;
 			}
 
-			WebContainer webContainer = containerCollection.First(x => x.ID == addInformation.ContextID);
+			WebContainer webContainer = containerCollection.FirstOrDefault(x => x.ID == addInformation.ContextID);
 			var newWebContainer = new WebContainer(addInformation.WebProject)
 			{
 				AreaName = addInformation.AreaName,
