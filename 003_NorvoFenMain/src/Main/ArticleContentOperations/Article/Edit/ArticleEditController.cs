@@ -57,7 +57,7 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.Article.Edit
 					ShopArticleEditFormBase.CheckThrowCannotEdit();
 				}
 
-				WebArticleManager.FillDefaultValuesFromStyle(article, style);
+				WebArticleManager.FillDefaultValuesFromStyle(articleClone, style);
 
 				using (var frm = ArticleEditDialogHelper.DecideForm(style.EditorType))
 				{
