@@ -66,18 +66,22 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.Article.Paste {
 			if (image == null) {
 				throw new ZpMainException(Properties.Resources.ExtendedWebBrowserEditorControl_ExecutePaste_NoImageOnClipboard);
 			}
+			try {
 			string fileName
 				//wirkt jetzt beim Anzeigen vermutlich duemmlich, aber man weiss
 				//es eben in diesem Moment nicht, ob das Bild dann nicht als Browser-
 				//PNG exportiert werden muss...daher Endung anhand des Bildes raten,
 				//damit es nicht mit einem BMP speichern wo anders noch falsch laeuft, wie bisher
-				= String.Format("Eingefügt am {0:d}.{1}", DateTime.Now, ImageHelper.SuggestFileExtension(image).Trim(new[] { '.' }));
+				= String.Format("Eingefügt am {0}.{1}", DateTime.Now.ToString("d").Replace('/', '.'), ImageHelper.SuggestFileExtension(image).Trim(new[] { '.' }));
 			info = new HtmlEditControlNotifySinkPersistTemporaryFileArgs();
 			info.TemporaryFilePath = new ZlpFileInfo(ZlpPathHelper.Combine(
 				ZlpPathHelper.GetTempDirectoryPath(), "ZP-Temp-" + Guid.NewGuid(),
 				fileName));
 			info.TemporaryFilePath.Directory.Create();
 			ImageHelper.SaveImage(image, info.TemporaryFilePath);
+			} finally {
+				image.Dispose();
+			}
 			ImageAssetPersister.Persist(info);
 			values["image"] = WebHelper.IntelligentBuildObjectIDString(info.ImageAsset.ObjectID, ObjectType.WebImageAsset);
 			return values;
