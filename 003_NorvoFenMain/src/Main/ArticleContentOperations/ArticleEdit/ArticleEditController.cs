@@ -48,7 +48,7 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.ArticleEdit
 
             WebArticle origArticle = (WebArticle)article.Clone(StoreInformation.All);
             WebArticleStyle styleForInheritDefaults = origArticle.WebProject.StyleManager.GetArticleStyleByName(origArticle.StyleName);
-            WebArticleManager.FillDefaultValuesFromStyle(article, styleForInheritDefaults);
+            WebArticleManager.FillDefaultValuesFromStyle(origArticle, styleForInheritDefaults);
 
             ArticleEditFormBase frm;
             ArticleEditorType editorType = styleForInheritDefaults.EditorType;
