@@ -98,7 +98,7 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.ArticleGroupAdd
             WebArticleParagraphHelper.EnsureParagraphsOrderPositionForNewParagraphs(paragraphs, importedParagraphs);
 
             var groupID = DateTime.Now.Ticks.ToString();
-            paragraphs.SelectMany(p => p.Columns, (paragraph, column) => column.GetArticles()).ForEach(a =>
+            importedParagraphs.SelectMany(p => p.Columns, (paragraph, column) => column.GetArticles()).ForEach(a =>
                 {
                     a.ForEach(b =>
                         {
