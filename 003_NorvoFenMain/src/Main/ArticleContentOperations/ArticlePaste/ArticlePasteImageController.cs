@@ -51,16 +51,22 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.ArticlePaste
                 var list = makeValues(out info);
 
                 var ctr = new ArticleAddController(_owner);
-                var articles = ctr.InsertNewArticle(addInformation, style, list);
-
-                ZlpSafeFileOperations.SafeDeleteDirectory(info.TemporaryFilePath.Directory);
-                if (articles == null)
+                try
                 {
-                    var ima = info.ImageAsset;
-                    ima?.Delete();
+                    var articles = ctr.InsertNewArticle(addInformation, style, list);
 
+                    if (articles == null)
+                    {
+                        var ima = info.ImageAsset;
+                        ima?.Delete();
+
+                    }
+                    return articles != null;
                 }
-                return articles != null;
+                finally
+                {
+                    ZlpSafeFileOperations.SafeDeleteDirectory(info.TemporaryFilePath.Directory);
+                }
             }
         }
 
@@ -68,19 +74,21 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.ArticlePaste
         {
             var result = new StringObjectDictionary();
 
-            var image = Clipboard.GetImage();
-            if (image == null)
+            using (var image = Clipboard.GetImage())
             {
-                throw new System.Exception(global::NorvoFen.Main.Properties.Resources.ExtendedWebBrowserEditorControl_ExecutePaste_NoImageOnClipboard);
+                if (image == null)
+                {
+                    throw new System.Exception(global::NorvoFen.Main.Properties.Resources.ExtendedWebBrowserEditorControl_ExecutePaste_NoImageOnClipboard);
+                }
+
+                var fileName = string.Format("Eingefügt am {0}.{1}", DateTime.Now.ToString("d").Replace('/', '.').Replace('\\', '.'), image.SuggestFileExtension().Trim(new[]{'.'}));
+
+                var tempArg = new HtmlEditControlNotifySinkPersistTemporaryFileArgs();
+                tempArg.TemporaryFilePath = new ZlpFileInfo(ZlpPathHelper.Combine(ZlpPathHelper.GetTempDirectoryPath(), "ZP-Temp-" + Guid.NewGuid(), fileName));
+                info = tempArg;
+                info.TemporaryFilePath.Directory.Create();
+                image.SaveImage(info.TemporaryFilePath);
             }
-
-            var fileName = string.Format("Eingefügt am {0:d}.{1}", DateTime.Now, image.SuggestFileExtension().Trim(new[]{'.'}));
-
-            var tempArg = new HtmlEditControlNotifySinkPersistTemporaryFileArgs();
-            tempArg.TemporaryFilePath = new ZlpFileInfo(ZlpPathHelper.Combine(ZlpPathHelper.GetTempDirectoryPath(), "ZP-Temp-" + Guid.NewGuid(), fileName));
-            info = tempArg;
-            info.TemporaryFilePath.Directory.Create();
-            image.SaveImage(info.TemporaryFilePath);
 
             ImageAssetPersister.Persist(info);
 

@@ -56,14 +56,20 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Paste
                     makeValues(out HtmlEditControlNotifySinkPersistTemporaryFileArgs info);
                 ArticleAddController articleAddController =
                     new ArticleAddController(_owner);
-                var toBeSelectedArticles =
-                    articleAddController.InsertNewArticle(addInformation, articleStyle,
-                        values);
-
-                // The temporary folder goes whether or not the insert worked, because the image
-                // has already been persisted as an asset.
-                ZlpSafeFileOperations.SafeDeleteDirectory(
-                    info.TemporaryFilePath.Directory);
+                System.Collections.Generic.IEnumerable<WebArticle> toBeSelectedArticles;
+                try
+                {
+                    toBeSelectedArticles =
+                        articleAddController.InsertNewArticle(addInformation, articleStyle,
+                            values);
+                }
+                finally
+                {
+                    // The temporary folder goes whether or not the insert worked, because the image
+                    // has already been persisted as an asset.
+                    ZlpSafeFileOperations.SafeDeleteDirectory(
+                        info.TemporaryFilePath.Directory);
+                }
 
                 // When no block was inserted, the orphaned asset is deleted; if makeValues throws,
                 // info is never set and neither cleanup runs.
@@ -81,7 +87,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Paste
         {
             StringObjectDictionary returnValue = new StringObjectDictionary();
 
-            System.Drawing.Image imageToPaste = System.Windows.Forms.Clipboard.GetImage();
+            using System.Drawing.Image imageToPaste = System.Windows.Forms.Clipboard.GetImage();
 
             if (imageToPaste == null)
             {
@@ -110,7 +116,6 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Paste
 
             new ZetaImagingLoaderSaver().SaveImage(info.TemporaryFilePath,
                 imageToPaste);
-            imageToPaste.Dispose();
             ImageAssetPersister.Persist(info);
 
             // The style's "image" field holds the object ID string of the new asset, not a file
