@@ -413,10 +413,10 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined {
             treeView.DoDropElement(sourceTih.OwningNode, this.OwningNode, op, StoreInformation.All, false);
 
             // Refills the whole list when anything empty was removed, so the tree matches the
-            // stored data. This assumes the tree's grandparent is an AreaArticleListUserControl,
-            // or the cast throws.
+            // stored data. This assumes the tree's parent is an AreaArticleListUserControl, or the
+            // cast throws.
             if (treeView.CheckDeleteEmptyContainersAndParagraphsAndColumns()) {
-                ((AreaArticleListUserControl)treeView.Parent.Parent).Refill(null, true);
+                ((AreaArticleListUserControl)treeView.Parent).Refill(null, true);
             }
         }
     }

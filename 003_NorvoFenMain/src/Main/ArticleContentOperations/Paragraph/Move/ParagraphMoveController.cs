@@ -19,6 +19,7 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.Paragraph.Move
 			{
 				item.AreaName = newParent.AreaName;
 				item.PageID = newParent.PageID;
+				item.Container = newParent;
 
 				item.Store();
 			}
