@@ -11,6 +11,7 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.ParagraphColumn.Move
         {
             item.ParagraphID = newParent.ID;
             item.AreaName = newParent.AreaName;
+            item.ContainerID = newParent.ContainerID;
             item.PageID = newParent.PageID;
             item.Store();
 
@@ -20,6 +21,8 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.ParagraphColumn.Move
                 {
                     article.ParagraphID = newParent.ID;
                     article.ParagraphColumnID = item.ID;
+                    article.AreaName = newParent.AreaName;
+                    article.ContainerID = newParent.ContainerID;
                     article.PageID = newParent.PageID;
                     article.Store();
                 });

@@ -20,10 +20,11 @@ namespace NorvoFen.Main.Main.ContentOperations.ParagraphColumn.Move
       WebParagraphColumn item,
       WebParagraph newParent)
       {
-      // Page, area and paragraph come from the new parent, so the column and its articles stay on
-      // the same page as that paragraph.
+      // Page, area, container and paragraph come from the new parent, so the column and its
+      // articles stay on the same page as that paragraph.
       item.ParagraphID = newParent.ID;
       item.AreaName = newParent.AreaName;
+      item.ContainerID = newParent.ContainerID;
       item.PageID = newParent.PageID;
 
       // The column is stored before its articles are updated.
@@ -36,8 +37,11 @@ namespace NorvoFen.Main.Main.ContentOperations.ParagraphColumn.Move
           article =>
             {
             article.ParagraphID = newParent.ID;
-            // Articles keep their column, only the paragraph and page above it change.
+            // Articles keep their column, only the paragraph, container, area and page above it
+            // change.
             article.ParagraphColumnID = item.ID;
+            article.AreaName = newParent.AreaName;
+            article.ContainerID = newParent.ContainerID;
             article.PageID = newParent.PageID;
             article.Store();
             });
