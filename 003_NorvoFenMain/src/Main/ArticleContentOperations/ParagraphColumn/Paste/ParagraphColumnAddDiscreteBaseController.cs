@@ -194,7 +194,11 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.ParagraphColumn.Paste
                 }
 
             para.Store();
-            paragraphColumns.ForEach(p => p.ParagraphID = para.ID);
+            paragraphColumns.ForEach(p =>
+            {
+            p.ParagraphID = para.ID;
+            p.ContainerID = para.ContainerID;
+            });
 
             paragraphColumns.ForEach(doStore);
             }

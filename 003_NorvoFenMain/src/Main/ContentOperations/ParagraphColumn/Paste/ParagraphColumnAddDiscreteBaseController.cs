@@ -170,7 +170,10 @@ namespace NorvoFen.Main.Main.ContentOperations.ParagraphColumn.Paste {
 			// Stored before the columns so that para.ID is valid when it is copied to them.
 			para.Store();
 
-			paragraphColumns.ForEach(p => p.ParagraphID = para.ID);
+			paragraphColumns.ForEach(p => {
+				p.ParagraphID = para.ID;
+				p.ContainerID = para.ContainerID;
+			});
 			paragraphColumns.ForEach(doStore);
 
 			return para.Container;
