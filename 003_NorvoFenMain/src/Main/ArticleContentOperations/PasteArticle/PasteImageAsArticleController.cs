@@ -89,12 +89,19 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.PasteArticle
 			}
 
 			// Name erstellen:
-			string name = string.Format("Eingefügt am {0:d}.{1}", DateTime.Now, ImageHelper.SuggestFileExtension(image).Trim('.'));
+			string name = string.Format("Eingefügt am {0}.{1}", DateTime.Now.ToString("d").Replace('/', '-').Replace('\\', '-'), ImageHelper.SuggestFileExtension(image).Trim('.'));
 
 			// Datei speichern:
 			info = new HtmlEditControlNotifySinkPersistTemporaryFileArgs { TemporaryFilePath = new ZlpFileInfo(ZlpPathHelper.Combine(ZlpPathHelper.GetTempDirectoryPath(), Guid.NewGuid().ToString(), name)) };
 			info.TemporaryFilePath.Directory.Create();
-			ImageHelper.SaveImage(image, info.TemporaryFilePath);
+			try
+			{
+				ImageHelper.SaveImage(image, info.TemporaryFilePath);
+			}
+			finally
+			{
+				image.Dispose();
+			}
 
 			ImageAssetPersister.Persist(info);
 
