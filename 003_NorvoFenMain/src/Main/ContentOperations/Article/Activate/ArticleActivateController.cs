@@ -98,10 +98,17 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Activate
                 EntitySymlinkUpToDateEnsurer ensurer =
                     new EntitySymlinkUpToDateEnsurer(webProject);
 
-                // Symlinks are refreshed from the first block only, even when the selection spans
-                // several blocks.
-                ensurer.EnsurePossibleSymlinksUpToDate(possibleSymlinkStoreInformation,
-                    articles.First(), ThreadPoolUsage.Parallel, true);
+                // Symlinks are refreshed for every block of the selection, one block after the
+                // other in one background job, so that blocks of one container do not refresh its
+                // links at the same time.
+                ThreadPoolManager.Instance.QueueWorkItem(@"Bringing symlinks up to date.", _ =>
+                {
+                    foreach (WebArticle article in articles)
+                    {
+                        ensurer.EnsurePossibleSymlinksUpToDate(possibleSymlinkStoreInformation,
+                            article, ThreadPoolUsage.Default, true);
+                    }
+                });
             }
 
             // The page is rebuilt and the UI refreshed after the access scope has closed.
