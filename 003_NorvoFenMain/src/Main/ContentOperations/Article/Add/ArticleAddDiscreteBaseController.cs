@@ -53,7 +53,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 			WebArticle webArticle = addInformation.WebProject.ArticleManager.GetArticleByID(addInformation.ContextID);
 			// An anchor article with no column gives an empty list.
 			var webArticles = webArticle.ParagraphColumn?.GetArticles() ?? new System.Collections.Generic.List<WebArticle>();
-			WebArticle doOut = webArticles.First(x => x.ID == addInformation.ContextID);
+			WebArticle doOut = webArticles.FirstOrDefault(x => x.ID == addInformation.ContextID);
 
 			if (doOut == null)
 			{
