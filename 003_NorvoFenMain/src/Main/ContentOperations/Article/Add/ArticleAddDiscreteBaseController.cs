@@ -51,6 +51,14 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 		private static void insertArticleToArticle(WebArticle article, ArticleAddInformation addInformation)
 		{
 			WebArticle webArticle = addInformation.WebProject.ArticleManager.GetArticleByID(addInformation.ContextID);
+			// An anchor article that is not found (inherited or deleted) puts the new article into
+			// the area, as the Area context does.
+			if (webArticle == null)
+			{
+				insertArticleToArea(article, addInformation);
+				return;
+			}
+
 			// An anchor article with no column gives an empty list.
 			var webArticles = webArticle.ParagraphColumn?.GetArticles() ?? new System.Collections.Generic.List<WebArticle>();
 			WebArticle doOut = webArticles.FirstOrDefault(x => x.ID == addInformation.ContextID);

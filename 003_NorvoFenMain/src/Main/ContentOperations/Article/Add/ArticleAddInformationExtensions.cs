@@ -38,13 +38,13 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
             {
                 case ArticleAddContext.Article:
                     {
-                        // The article lookup is dereferenced without a null check, so an article
-                        // that cannot be found throws here.
+                        // An article that cannot be found leaves Column, Paragraph and Container
+                        // null rather than throwing.
                         var article = project.ArticleManager.GetArticleByID(information.ContextID);
                         // HINWEIS: Geerbt oder gewollt nicht gefunden, muss an anderen Stellen bereinigt werden.
-                        information.Column = article.ParagraphColumn;
-                        information.Paragraph = article.Paragraph;
-                        information.Container = article.Container;
+                        information.Column = article?.ParagraphColumn;
+                        information.Paragraph = article?.Paragraph;
+                        information.Container = article?.Container;
                         break;
                     }
                 case ArticleAddContext.Container:
