@@ -167,7 +167,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Edit
                 }
 
                 // allow unselected widget styles to be used in widgets pages
-                WebArticleManager.FillDefaultValuesFromStyle(article, style);
+                WebArticleManager.FillDefaultValuesFromStyle(articleBackup, style);
                 
                 // DecideForm gets no context here; the article and form field are set on the form
                 // afterwards.
