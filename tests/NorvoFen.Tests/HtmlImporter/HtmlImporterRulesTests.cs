@@ -103,6 +103,20 @@ namespace NorvoFen.Tests.HtmlImporter
         }
 
         [Fact]
+        public void TheImportStartsAtTheIndexPageOfTheFolderNotAtAnIndexStylesheetOrASubfolderPage()
+        {
+            var result = import(new Dictionary<string, string>
+            {
+                ["index.css"] = "body { color: black; }",
+                ["index.js"] = "var start = 1;",
+                ["aaa/index.html"] = SiteFolder.Page("<title>Archive</title>", "<p>Old text.</p>"),
+                ["index.html"] = SiteFolder.Page("<title>Home</title>", "<p>Home text.</p>"),
+            });
+
+            Assert.Equal("Home", result.RootPages.Single().Title);
+        }
+
+        [Fact]
         public void AFolderWithoutIndexPageFailsNamingTheFolder()
         {
             using (var site = new SiteFolder(new Dictionary<string, string> { ["page.html"] = SiteFolder.Page("", "<p>x</p>") }))
