@@ -409,6 +409,27 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheFinalizerOfAClosedDesignersCopyLeavesTheNextDesignersCopyInUse()
+		{
+			// The designer's form closes with Destroy, not Dispose, so the finalizer of its copy runs later, here while the designer is open again.
+			var layout = _project.GetLayout(true);
+			var contextType = typeof(MainForm).Assembly.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers.LayoutEditingTemporaryContext");
+			var first = contextType.GetMethod("Create").Invoke(Activator.CreateInstance(contextType, _project, layout, _project.GetVariant(true)), null);
+			contextType.GetMethod("Destroy").Invoke(first, null);
+			var second = contextType.GetMethod("Create").Invoke(Activator.CreateInstance(contextType, _project, layout, _project.GetVariant(true)), null);
+			try
+			{
+				var locator = _project.Context.LayoutAndVariantLocator;
+				contextType.GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, null);
+				Assert.Same(locator, _project.Context.LayoutAndVariantLocator);
+			}
+			finally
+			{
+				contextType.GetMethod("Destroy").Invoke(second, null);
+			}
+		}
+
+		[Fact]
 		public void AFieldOfAWidgetIsRenamedInItsEditDialogAndKept()
 		{
 			var style = new WebArticleStyle("Teaser") { UIName = "Anreißer" };
