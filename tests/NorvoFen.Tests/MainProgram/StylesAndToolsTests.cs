@@ -429,6 +429,48 @@ namespace NorvoFen.Tests.MainProgram
 			}
 		}
 
+		/// <summary>A simple-editor control that edits a whole group of items at once, as its font editor does: slot "0" is the item's own value.</summary>
+		private sealed class GroupEditControl : Control, global::EltaTor.WinForms.Common.IGetSetValue, NorvoFen.RuntimeGui.MiscControls.IGetSetValueArray
+		{
+			public NorvoFen.CommonInterfaces.StringObjectDictionary Values = new NorvoFen.CommonInterfaces.StringObjectDictionary();
+			public object ControlValue { get; set; }
+			public void GetValues(NorvoFen.CommonInterfaces.StringObjectDictionary valuesToWriteTo) => Values.ToList().ForEach(v => valuesToWriteTo[v.Key] = v.Value);
+			public void SetValues(NorvoFen.CommonInterfaces.StringObjectDictionary valuesToReadFrom) => Values = valuesToReadFrom;
+		}
+
+		[Fact]
+		public void TheSimpleEditorStoresAndShowsEachValueOfAGroupUnderItsOwnItem()
+		{
+			// The shipped layout's two colours form the group "Farben"; a group control gives each its own value.
+			var layout = _project.GetLayout(true);
+			var item = layout.Configuration.GetItemByUniqueID("color-background");
+			var contextType = typeof(MainForm).Assembly.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers.LayoutEditingTemporaryContext");
+			var context = contextType.GetMethod("Create").Invoke(Activator.CreateInstance(contextType, _project, layout, _project.GetVariant(true)), null);
+			var information = Activator.CreateInstance(contextType.Assembly.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.LayoutEditorInformation"));
+			information.GetType().GetProperty("EditingContext").SetValue(information, context);
+			try
+			{
+				var variant = ((NorvoFen.RuntimeBase.Sys.Ref<NorvoFen.RuntimeBusinessLogic.Layouts.Variants.LayoutVariant>)contextType.GetProperty("WorkingCopyOfVariant").GetValue(context)).Value;
+				using (var editor = new NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.SimpleEditor())
+				using (var control = new GroupEditControl { ControlValue = "#101010" })
+				{
+					editor.GetType().GetField("_information", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(editor, information);
+					control.Values["0"] = "#101010";
+					control.Values["1"] = "#202020";
+					editor.GetType().GetMethod("storeOneControl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { control, item });
+					Assert.Equal("#101010", variant.Values["color-background"]);
+					Assert.Equal("#202020", variant.Values["color-text"]);
+
+					editor.GetType().GetMethod("fillOneControl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { control, item });
+					Assert.Equal("#202020", control.Values["1"]);
+				}
+			}
+			finally
+			{
+				contextType.GetMethod("Destroy").Invoke(context, null);
+			}
+		}
+
 		[Fact]
 		public void AFieldOfAWidgetIsRenamedInItsEditDialogAndKept()
 		{
