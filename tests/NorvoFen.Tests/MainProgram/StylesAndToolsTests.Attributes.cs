@@ -10,7 +10,7 @@ using Xunit;
 
 namespace NorvoFen.Tests.MainProgram
 {
-	/// <summary>The filter of "Attribute bearbeiten" as a user types into it.</summary>
+	/// <summary>The filter of "Attribute bearbeiten" as a user types into it and clears it.</summary>
 	public sealed partial class StylesAndToolsTests
 	{
 		[Fact]
@@ -20,7 +20,7 @@ namespace NorvoFen.Tests.MainProgram
 			_project.AttributeManager.SetGlobalAttribute("telefon", "123");
 
 			// As the main window's "Attribute bearbeiten" opens the dialog, on the program's STA thread.
-			var rows = -1;
+			int rows = -1, rowsAgain = -1;
 			WebAttribute first = null;
 			Exception error = null;
 			var thread = new Thread(() =>
@@ -42,6 +42,13 @@ namespace NorvoFen.Tests.MainProgram
 					rows = view.RowCount;
 					first = view.GetRow(0) as WebAttribute;
 
+					// The user clears the filter with its button, then types the same text again.
+					control.GetType().GetMethod("filterTextBox_Properties_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, null });
+					filter.Text = "farb";
+					clock.Restart();
+					while (clock.ElapsedMilliseconds < 3000) Application.DoEvents();
+					rowsAgain = view.RowCount;
+
 					filter.Text = string.Empty;
 					form.Close();
 				}
@@ -57,6 +64,7 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Null(error);
 			Assert.Equal(1, rows);
 			Assert.Equal("farbe", first?.Name);
+			Assert.Equal(1, rowsAgain);
 		}
 	}
 }
