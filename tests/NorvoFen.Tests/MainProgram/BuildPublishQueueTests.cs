@@ -108,5 +108,40 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Contains("Failed to login: Connection refused.", message);
 			Assert.True(protocolShown);
 		}
+
+		[Fact]
+		public void AnErrorAJobReportsReachesItsHostOnce()
+		{
+			// As a running build hands an error to its performer's exception handler.
+			var host = new ErrorsHost();
+			var performer = new NonVisualBuildPublishPerformer(host);
+			((NorvoFen.RuntimeBusinessLogic.Gui.IExceptionHandler)performer).ShowException(new Exception("Der Datenträger ist voll."));
+
+			Assert.Equal(new[] { "Der Datenträger ist voll." }, host.Errors);
+		}
+
+		private sealed class ErrorsHost : INonVisualBuildPublishPerformerHost
+		{
+			public readonly ConcurrentQueue<string> Errors = new ConcurrentQueue<string>();
+			public void NotifyError(Exception error) => Errors.Enqueue(error?.Message);
+			public string ProgressText { set { } }
+			public int ProgressValue { set { } }
+			public int ProgressMaximum { get; set; }
+			public int ProgressMinimum { get; set; }
+			public bool WantLogAutoBreak { set { } }
+			public void NotifyUploaded(long fileSize, TimeSpan duration) { }
+			public void LogWarning(string text) { }
+			public void Log(string text) { }
+			public void Log(NorvoFen.CommonInterfaces.LogLevel level, string text) { }
+			public void LogError(string text) { }
+			public void LogError(NorvoFen.CommonInterfaces.LogLevel level, string text) { }
+			public void LogWarning(NorvoFen.CommonInterfaces.LogLevel level, string text) { }
+			public string GetPrevLogMessage() => null;
+			public void WriteLogToFile() { }
+			public void PerformUpdateUI() { }
+			public void NotifyStarted() { }
+			public void NotifySuccessfullyFinished(bool? isLast) { }
+			public void NotifyUserCancelled(string reason) { }
+		}
 	}
 }
