@@ -140,6 +140,16 @@ namespace NorvoFen.Tests.MainProgram
 				var rows = (Array)((DevExpress.XtraGrid.GridControl)field(own, "stylesGridControl")).DataSource;
 				var names = rows.Cast<object>().Select(r => (string)r.GetType().GetProperty("Name").GetValue(r)).ToList();
 				Assert.Contains("Anreißer", names);
+				// The user filters by "Anr", clears the filter with its button and types "Anr" again: the filter applies again.
+				var filter = (DevExpress.XtraEditors.ButtonEdit)field(own, "filterTextBox");
+				var view = (DevExpress.XtraGrid.Views.Grid.GridView)field(own, "stylesGridView");
+				Action typeAndPause = () => { filter.Text = "Anr"; for (var until = DateTime.Now.AddMilliseconds(1500); DateTime.Now < until; Thread.Sleep(10)) Application.DoEvents(); };
+				typeAndPause();
+				Assert.NotEqual(string.Empty, view.ActiveFilterString);
+				filter.Properties.GetType().GetMethod("RaiseButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filter.Properties, new object[] { new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(filter.Properties.Buttons[0]) });
+				Assert.Equal(string.Empty, view.ActiveFilterString);
+				typeAndPause();
+				Assert.NotEqual(string.Empty, view.ActiveFilterString);
 				// The dialog's first-time hint shows 200 ms after it appeared: the user reads it before closing.
 				for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; Thread.Sleep(10)) Application.DoEvents();
 				form.Close();
