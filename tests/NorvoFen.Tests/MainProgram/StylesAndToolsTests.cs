@@ -156,6 +156,38 @@ namespace NorvoFen.Tests.MainProgram
 			}
 		}
 		[Fact]
+		public void TheWidgetSearchLeavesOutTheWidgetsMarkedForInlineEditingAsTheCategoriesDo()
+		{
+			// A widget marked for inline editing only is stored; then the page's "Widget einfügen" dialog that leaves such
+			// widgets out opens, and the user types "Text" into its search box.
+			answerStoreLocation(FolderScope.PersonalLayout);
+			var storer = typeof(ArticleStylesForm).Assembly.GetType("NorvoFen.Main.PageContent.Articles.Styles.EditStyle.ArticleStyleStorer");
+			Assert.True((bool)storer.GetMethod("Store").Invoke(null, new object[] { new WebArticleStyle("Markiert") { UIName = "Textmarke", IsExplicitInlineEditingStyle = true }, OpenFor.New, null }));
+			_project.WidgetSelectionCacheManager.Refill(false);
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Home";
+			page.Store();
+			var context = new MainApplicationContext();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { context });
+			using (var main = new Form())
+			using (var form = new NorvoFen.Main.PageContent.Articles.Selection.InsertWidgetForm())
+			{
+				context.MainForm = main;
+				form.Initialize(page, "Content", true);
+				form.Show();
+				var widgets = (Control)field(form, "styleListView");
+				widgets.Parent.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit.MyButtonEdit>()).Single().Text = "Text";
+				for (var until = DateTime.Now.AddMilliseconds(1500); DateTime.Now < until; System.Threading.Thread.Sleep(10)) Application.DoEvents();
+
+				var list = widgets.Controls.Cast<Control>().Single(c => c.GetType().Name == "WidgetSelectRootControl");
+				var names = ((Array)field(list, "_infos")).Cast<object>().Select(i => ((NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.Configuration.BaseWidgetInfo)i.GetType().GetProperty("UnderlyingInfo").GetValue(i)).Text).ToList();
+				Assert.Contains("Text", names);
+				Assert.DoesNotContain("Textmarke", names);
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void PublishMenuOpensOnANewProjectWithItsServerCheckHidden()
 		{
 			// The project has no publishing server yet, as a new one. The main window stays, as in the running program.
