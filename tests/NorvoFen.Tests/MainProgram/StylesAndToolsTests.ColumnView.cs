@@ -55,6 +55,34 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void ARowsNewContainerTickedAndUntickedAgainLeavesNoEmptyContainer()
+		{
+			// A container with two rows; the column view's edit command opens the second row's dialog, where the user ticks
+			// "Hier beginnt ein neuer Container", unticks it again and clicks OK.
+			var page = _project.PageManager.FactorNewPage();
+			page.Store();
+			var container = new WebContainer(_project) { AreaName = "Content", Page = page };
+			container.Store();
+			var rows = Enumerable.Range(0, 2).Select(i => new WebParagraph(_project) { AreaName = "Content", Page = page, Container = container, OrderPosition = i }).ToList();
+			rows.ForEach(row => row.Store());
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			using (var form = new NorvoFen.Main.PageContent.Paragraphs.ParagraphEditForm())
+			{
+				form.Initialize(container, rows[1]);
+				form.Shown += (s, e) =>
+				{
+					var box = (DevExpress.XtraEditors.CheckEdit)field(form, "newContainerCheckBox");
+					box.Checked = true;
+					box.Checked = false;
+					((NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton)field(form, "buttonOK")).PerformClick();
+				};
+				Assert.Equal(DialogResult.OK, form.ShowDialog());
+			}
+
+			Assert.Single(page.GetContainers());
+		}
+
+		[Fact]
 		public void ANewAlbumsSlideshowKeepsTheLayoutsInterval()
 		{
 			var page = _project.PageManager.FactorNewPage();
