@@ -153,6 +153,23 @@ namespace NorvoFen.Tests.MainProgram
         }
 
         [Fact]
+        public void PreviewPaneGetsThePageWithItsAddedTagsInTheHeadOnly()
+        {
+            using (var site = new SchedulerProject())
+            {
+                var path = "/internal-preview/" + RenderEngine.GetPageFileRelativePath(site.Home).Replace('\\', '/');
+                string html = null;
+
+                // The page as the preview pane loads it: the layout's <header> element in its body stays as written.
+                Func<int, string> fetch = port => tryGet($"http://127.0.0.1:{port}{path}");
+                runProgram(site, string.Empty, p => (html = listeningPorts(p.Id).Select(fetch).FirstOrDefault(h => h != null && h.Contains("<header"))) != null);
+
+                Assert.Contains("<header><h1>", html);
+                Assert.Contains("X-UA-Compatible", html.Substring(0, html.IndexOf("</head>")));
+            }
+        }
+
+        [Fact]
         public void PreviewServesItsFramePageAndJQuery()
         {
             using (var site = new SchedulerProject())
