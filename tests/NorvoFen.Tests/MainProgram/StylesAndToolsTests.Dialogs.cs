@@ -161,6 +161,27 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void AMessageRaisedBeforeTheApplicationContextExistsIsAnswered()
+		{
+			// As an error during the host's start is reported: there is no application context yet. Started with
+			// -nonblockinggui, the program answers the message with its first button.
+			var contextProperty = typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true);
+			var context = MainHost.Instance.ApplicationContext;
+			var nonblocking = MainHost.Instance.IsNonblockingGui;
+			contextProperty.Invoke(MainHost.Instance, new object[] { null });
+			MainHost.Instance.IsNonblockingGui = true;
+			try
+			{
+				Assert.Equal(DialogResult.Yes, MainHost.Instance.MessageBoxShow(null, "Die Einstellungen konnten nicht gelesen werden. Trotzdem starten?", "NorvoFen", MessageBoxButtons.YesNo, MessageBoxIcon.Warning));
+			}
+			finally
+			{
+				MainHost.Instance.IsNonblockingGui = nonblocking;
+				contextProperty.Invoke(MainHost.Instance, new object[] { context });
+			}
+		}
+
+		[Fact]
 		public void TheSnapshotWizardsFirstPageShowsItsHintWithoutTheStylesOfItsDocument()
 		{
 			// As "Snapshot erstellen" opens the wizard: its first page lays the hint out as a whole HTML document.
