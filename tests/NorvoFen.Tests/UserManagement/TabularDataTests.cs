@@ -2,6 +2,7 @@ namespace NorvoFen.Tests.UserManagement
 {
 	using System.Linq;
 	using NorvoFen.CommonInterfaces;
+	using NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Customizing;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.TabularData;
 	using Xunit;
 
@@ -37,6 +38,17 @@ namespace NorvoFen.Tests.UserManagement
 			TabularDataController.PutTabularDataRows(values, "table", new[] { new TabularDataRowModel() });
 			Assert.Empty(TabularDataController.GetTabularDataCells(values, "table", 1));
 			Assert.True(values.Keys.All(k => TabularDataController.Matters("table", k)));
+		}
+
+		[Fact]
+		public void AStyleAttributeWrittenInCapitalsIsReadAndReplaced()
+		{
+			// As the styles tab reads and sets a colour in the attributes a user typed in the HTML tab.
+			var attributes = new HtmlAttributeParser("class=\"price\" STYLE=\"color: red\"");
+			Assert.Equal("color: red", attributes.GetValue("style"));
+			attributes.SetValue("style", "color: blue");
+			Assert.Equal("color: blue", attributes.GetValue("style"));
+			Assert.DoesNotContain("red", attributes.Attributes);
 		}
 	}
 }
