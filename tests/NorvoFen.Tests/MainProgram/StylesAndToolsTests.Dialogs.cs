@@ -247,6 +247,37 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void APictureBrowserCancelledFromAnotherPictureKeepsThePicture()
+		{
+			using (var control = new NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect.ImageEnterUserControlNew())
+			{
+				// As the Open Graph tab's Bild holds a picture: the user clicks "Anderes Bild" and cancels the picture browser.
+				var file = Path.Combine(Path.GetTempPath(), "see-" + Guid.NewGuid().ToString("N") + ".png");
+				using (var picture = new System.Drawing.Bitmap(40, 30)) picture.Save(file);
+				var import = typeof(GenericImageSelectionForm).Assembly.GetType("NorvoFen.Main.Assets.Images.Other.AssetManagementImagesUIHelper").GetMethods()
+					.Single(m => m.Name == "QuickImportImageNew" && m.GetParameters()[0].ParameterType == typeof(ZlpFileInfo));
+				var asset = (WebImageAsset)import.Invoke(null, new object[] { new ZlpFileInfo(file), null });
+				File.Delete(file);
+				control.ControlValue = asset.ObjectID;
+				var value = control.ControlValue;
+				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (s, e) =>
+				{
+					var form = Application.OpenForms.OfType<GenericImageSelectionForm>().FirstOrDefault(f => f.Visible);
+					if (form == null) return;
+					timer.Dispose();
+					form.Close();
+				};
+				timer.Start();
+				control.GetType().GetMethod("buttonImportImage_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, null });
+
+				Assert.Equal(value, control.ControlValue);
+				Assert.NotNull(_project.AssetManager.GetImageAssetByObjectID(asset.ObjectID));
+			}
+		}
+
+		[Fact]
 		public void APictureTurnedTwiceInBilderVerwaltenStandsOnItsHead()
 		{
 			// As Bilder verwalten → Drehen +90° clicked twice on an imported 40×30 picture: each turn replays the stored turns on
