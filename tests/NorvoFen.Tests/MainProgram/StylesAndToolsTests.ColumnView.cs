@@ -83,6 +83,46 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void ARowDraggedIntoAnotherBlockInTheColumnViewIsStoredThere()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Startseite";
+			page.Store();
+			// Two blocks of the page's area, each with a row, a column and a text article.
+			var blocks = new WebContainer[2];
+			var rows = new WebParagraph[2];
+			for (var i = 0; i < 2; i++)
+			{
+				blocks[i] = new WebContainer(_project) { AreaName = "Content", Page = page, OrderPosition = i };
+				blocks[i].Store();
+				rows[i] = new WebParagraph(_project) { AreaName = "Content", Page = page, Container = blocks[i] };
+				rows[i].Store();
+				var column = new WebParagraphColumn(_project) { AreaName = "Content", Page = page, Container = blocks[i], Paragraph = rows[i] };
+				column.Store();
+				new WebArticle(page) { AreaName = "Content", StyleName = "Text", Name = "Text " + i, IsActive = true, ContainerID = blocks[i].ID, ParagraphID = rows[i].ID, ParagraphColumnID = column.ID }.Store();
+			}
+
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			using (var form = new Form { Width = 800, Height = 700 })
+			{
+				var view = new CombinedAreaListsUserControl { Dock = DockStyle.Fill };
+				form.Controls.Add(view);
+				form.Show();
+				view.SetSelectionInfo(new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.Page, page.ID, null));
+				Application.DoEvents();
+				var tree = all<CoreAreaArticleListControlNew>(form).First(t => t.Nodes.Count > 0);
+				var items = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>())).Select(n => (AreaSingleListItem)n.Tag).ToList();
+				// The column view's drop of the second block's row into the first block (the drag's 'Into').
+				items.Single(i => i.NodeType == AreaNodeType.Container && i.Entity.ID == blocks[0].ID).HandleDropOntoMe(
+					items.Single(i => i.NodeType == AreaNodeType.Paragraph && i.Entity.ID == rows[1].ID), ExtendedTreeDropOperationType.MoveIntoAsChild);
+				form.Close();
+			}
+
+			rows[1].Reload();
+			Assert.Equal(blocks[0].ID, rows[1].ContainerID);
+		}
+
+		[Fact]
 		public void ANewAlbumsSlideshowKeepsTheLayoutsInterval()
 		{
 			var page = _project.PageManager.FactorNewPage();
