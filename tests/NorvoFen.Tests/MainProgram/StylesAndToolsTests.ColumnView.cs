@@ -123,6 +123,32 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheColumnViewCommandsGoToTheListItShowsAfterAFolderWasChosen()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Startseite";
+			page.Store();
+
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			using (var form = new Form { Width = 800, Height = 700 })
+			{
+				var view = new CombinedAreaListsUserControl { Dock = DockStyle.Fill };
+				form.Controls.Add(view);
+				form.Show();
+				// The page tree chooses the page, then the project folder, then the page again.
+				var pageSelection = new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.Page, page.ID, null);
+				view.SetSelectionInfo(pageSelection);
+				var first = view.AreaArticleList;
+				view.SetSelectionInfo(new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.ProjectFolder, null));
+				view.SetSelectionInfo(pageSelection);
+
+				Assert.True(first.IsDisposed);
+				Assert.Same(view.Controls.OfType<AreaArticleListUserControl>().First(), view.AreaArticleList);
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void ANewAlbumsSlideshowKeepsTheLayoutsInterval()
 		{
 			var page = _project.PageManager.FactorNewPage();
