@@ -44,6 +44,27 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheTextDialogShowsTheStylesDefaultForATextTheArticleLacks()
+		{
+			// The layout gives the text style's field a default; the user opens an article without a text and cancels once
+			// the editor shows one.
+			_project.StyleManager.GetArticleStyleByNameCached("Text").FieldDefinitions.Single(f => f.Name == "Text").Defaults.Add(
+				new NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.StyleDefault { Name = "default", RawValue = "<p>Vorgabe</p>" });
+			string shown = null;
+			var stored = editArticle("Text", "Title", "Ohne Text", form =>
+			{
+				var surface = all<TextBox>(form).FirstOrDefault(t => t.Parent is ChromiumWebBrowser);
+				if (string.IsNullOrEmpty(surface?.Text)) return false;
+				shown = surface.Text;
+				((IButtonControl)field(form, "buttonCancel")).PerformClick();
+				return true;
+			});
+
+			Assert.Null(stored);
+			Assert.Equal("<p>Vorgabe</p>", shown);
+		}
+
+		[Fact]
 		public void ABraceTypedIntoTheTextEditorIsTypedWithoutOpeningTheDeveloperTools()
 		{
 			// The user clicks into the editor (xdotool, as on the display), types "<p>{ }</p>" at the end of the text and
