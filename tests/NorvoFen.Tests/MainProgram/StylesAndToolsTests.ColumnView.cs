@@ -149,6 +149,43 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheColumnViewsPasteIsOffWhileAPageIsOnTheClipboard()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Startseite";
+			page.Store();
+
+			// On a thread of its own that may use the clipboard, as the main window's. The user copies the page in the page
+			// tree; the column view's list, nothing chosen in it, is asked whether "Einfügen" is on.
+			bool? pasteEnabled = null;
+			System.Exception error = null;
+			var thread = new System.Threading.Thread(() => { try
+			{
+				NorvoFen.ExtendedControls.Core.DesignModeHelper.TurnOffDesignMode();
+				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+				using (var form = new Form { Width = 800, Height = 700 })
+				{
+					var view = new CombinedAreaListsUserControl { Dock = DockStyle.Fill };
+					form.Controls.Add(view);
+					form.Show();
+					view.SetSelectionInfo(new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.Page, page.ID, null));
+					Application.DoEvents();
+					NorvoFen.Main.Clipboard.ProducerClipboard.PutPageOnClipboard(page.ID, true);
+					var enabled = true;
+					((NorvoFen.Main.CommandRouting.Core.IUICommandRoutingTarget)view.AreaArticleList).CheckCommandEnabled(ref enabled, NorvoFen.Main.CommandRouting.AppCommandTypes.Paste, null);
+					pasteEnabled = enabled;
+					form.Close();
+				}
+			} catch (System.Exception ex) { error = ex; } });
+			thread.SetApartmentState(System.Threading.ApartmentState.STA);
+			thread.Start();
+			thread.Join();
+
+			Assert.True(error == null, error?.ToString());
+			Assert.False(pasteEnabled);
+		}
+
+		[Fact]
 		public void ANewAlbumsSlideshowKeepsTheLayoutsInterval()
 		{
 			var page = _project.PageManager.FactorNewPage();
