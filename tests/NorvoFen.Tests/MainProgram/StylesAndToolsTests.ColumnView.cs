@@ -23,31 +23,19 @@ namespace NorvoFen.Tests.MainProgram
 			var page = _project.PageManager.FactorNewPage();
 			page.Name = "Startseite";
 			page.Store();
-			var container = new WebContainer(_project) { AreaName = "Content", Page = page };
-			container.Store();
-			var paragraph = new WebParagraph(_project) { AreaName = "Content", Page = page, Container = container };
-			paragraph.Store();
-			var column = new WebParagraphColumn(_project) { AreaName = "Content", Page = page, Container = container, Paragraph = paragraph };
-			column.Store();
-			var text = new WebArticle(page) { AreaName = "Content", StyleName = "Text", Name = "Text", IsActive = true, OrderPosition = 0, ContainerID = container.ID, ParagraphID = paragraph.ID, ParagraphColumnID = column.ID };
+			var column = storeBlock(page, 0);
+			var text = new WebArticle(page) { AreaName = "Content", StyleName = "Text", Name = "Text", IsActive = true, OrderPosition = 0, ContainerID = column.ContainerID, ParagraphID = column.ParagraphID, ParagraphColumnID = column.ID };
 			text.Store();
-			var image = new WebArticle(page) { AreaName = "Content", StyleName = "Image", Name = "Bild", IsActive = true, OrderPosition = 1, ContainerID = container.ID, ParagraphID = paragraph.ID, ParagraphColumnID = column.ID };
+			var image = new WebArticle(page) { AreaName = "Content", StyleName = "Image", Name = "Bild", IsActive = true, OrderPosition = 1, ContainerID = column.ContainerID, ParagraphID = column.ParagraphID, ParagraphColumnID = column.ID };
 			image.Store();
 
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
-			using (var form = new Form { Width = 800, Height = 700 })
+			inColumnView(page, (form, view) =>
 			{
-				var view = new CombinedAreaListsUserControl { Dock = DockStyle.Fill };
-				form.Controls.Add(view);
-				form.Show();
-				view.SetSelectionInfo(new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.Page, page.ID, null));
-				Application.DoEvents();
 				var tree = all<CoreAreaArticleListControlNew>(form).First(t => t.Nodes.Count > 0);
 				var items = tree.ViewInfo.RowsInfo.Select(r => (AreaSingleListItem)r.Node.Tag).Where(i => i.NodeType == AreaNodeType.Article).ToList();
 				// The column view's drop of the picture article before the text article (the drag's 'Before').
 				items[0].HandleDropOntoMe(items[1], ExtendedTreeDropOperationType.ReorderAsSiblingBefore);
-				form.Close();
-			}
+			});
 
 			text.Reload();
 			image.Reload();
@@ -89,37 +77,24 @@ namespace NorvoFen.Tests.MainProgram
 			page.Name = "Startseite";
 			page.Store();
 			// Two blocks of the page's area, each with a row, a column and a text article.
-			var blocks = new WebContainer[2];
-			var rows = new WebParagraph[2];
-			for (var i = 0; i < 2; i++)
+			var columns = new[] { storeBlock(page, 0), storeBlock(page, 1) };
+			foreach (var column in columns)
 			{
-				blocks[i] = new WebContainer(_project) { AreaName = "Content", Page = page, OrderPosition = i };
-				blocks[i].Store();
-				rows[i] = new WebParagraph(_project) { AreaName = "Content", Page = page, Container = blocks[i] };
-				rows[i].Store();
-				var column = new WebParagraphColumn(_project) { AreaName = "Content", Page = page, Container = blocks[i], Paragraph = rows[i] };
-				column.Store();
-				new WebArticle(page) { AreaName = "Content", StyleName = "Text", Name = "Text " + i, IsActive = true, ContainerID = blocks[i].ID, ParagraphID = rows[i].ID, ParagraphColumnID = column.ID }.Store();
+				new WebArticle(page) { AreaName = "Content", StyleName = "Text", Name = "Text", IsActive = true, ContainerID = column.ContainerID, ParagraphID = column.ParagraphID, ParagraphColumnID = column.ID }.Store();
 			}
 
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
-			using (var form = new Form { Width = 800, Height = 700 })
+			inColumnView(page, (form, view) =>
 			{
-				var view = new CombinedAreaListsUserControl { Dock = DockStyle.Fill };
-				form.Controls.Add(view);
-				form.Show();
-				view.SetSelectionInfo(new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.Page, page.ID, null));
-				Application.DoEvents();
 				var tree = all<CoreAreaArticleListControlNew>(form).First(t => t.Nodes.Count > 0);
 				var items = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>())).Select(n => (AreaSingleListItem)n.Tag).ToList();
 				// The column view's drop of the second block's row into the first block (the drag's 'Into').
-				items.Single(i => i.NodeType == AreaNodeType.Container && i.Entity.ID == blocks[0].ID).HandleDropOntoMe(
-					items.Single(i => i.NodeType == AreaNodeType.Paragraph && i.Entity.ID == rows[1].ID), ExtendedTreeDropOperationType.MoveIntoAsChild);
-				form.Close();
-			}
+				items.Single(i => i.NodeType == AreaNodeType.Container && i.Entity.ID == columns[0].ContainerID).HandleDropOntoMe(
+					items.Single(i => i.NodeType == AreaNodeType.Paragraph && i.Entity.ID == columns[1].ParagraphID), ExtendedTreeDropOperationType.MoveIntoAsChild);
+			});
 
-			rows[1].Reload();
-			Assert.Equal(blocks[0].ID, rows[1].ContainerID);
+			var row = columns[1].Paragraph;
+			row.Reload();
+			Assert.Equal(columns[0].ContainerID, row.ContainerID);
 		}
 
 		[Fact]
@@ -129,23 +104,16 @@ namespace NorvoFen.Tests.MainProgram
 			page.Name = "Startseite";
 			page.Store();
 
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
-			using (var form = new Form { Width = 800, Height = 700 })
+			inColumnView(page, (form, view) =>
 			{
-				var view = new CombinedAreaListsUserControl { Dock = DockStyle.Fill };
-				form.Controls.Add(view);
-				form.Show();
-				// The page tree chooses the page, then the project folder, then the page again.
-				var pageSelection = new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.Page, page.ID, null);
-				view.SetSelectionInfo(pageSelection);
+				// The page tree chooses the project folder, then the page again.
 				var first = view.AreaArticleList;
 				view.SetSelectionInfo(new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.ProjectFolder, null));
-				view.SetSelectionInfo(pageSelection);
+				view.SetSelectionInfo(new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.Page, page.ID, null));
 
 				Assert.True(first.IsDisposed);
 				Assert.Same(view.Controls.OfType<AreaArticleListUserControl>().First(), view.AreaArticleList);
-				form.Close();
-			}
+			});
 		}
 
 		[Fact]
@@ -157,25 +125,16 @@ namespace NorvoFen.Tests.MainProgram
 
 			// On a thread of its own that may use the clipboard, as the main window's. The user copies the page in the page
 			// tree; the column view's list, nothing chosen in it, is asked whether "Einfügen" is on.
-			bool? pasteEnabled = null;
+			var pasteEnabled = true;
 			System.Exception error = null;
 			var thread = new System.Threading.Thread(() => { try
 			{
 				NorvoFen.ExtendedControls.Core.DesignModeHelper.TurnOffDesignMode();
-				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
-				using (var form = new Form { Width = 800, Height = 700 })
+				inColumnView(page, (form, view) =>
 				{
-					var view = new CombinedAreaListsUserControl { Dock = DockStyle.Fill };
-					form.Controls.Add(view);
-					form.Show();
-					view.SetSelectionInfo(new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.Page, page.ID, null));
-					Application.DoEvents();
 					NorvoFen.Main.Clipboard.ProducerClipboard.PutPageOnClipboard(page.ID, true);
-					var enabled = true;
-					((NorvoFen.Main.CommandRouting.Core.IUICommandRoutingTarget)view.AreaArticleList).CheckCommandEnabled(ref enabled, NorvoFen.Main.CommandRouting.AppCommandTypes.Paste, null);
-					pasteEnabled = enabled;
-					form.Close();
-				}
+					((NorvoFen.Main.CommandRouting.Core.IUICommandRoutingTarget)view.AreaArticleList).CheckCommandEnabled(ref pasteEnabled, NorvoFen.Main.CommandRouting.AppCommandTypes.Paste, null);
+				});
 			} catch (System.Exception ex) { error = ex; } });
 			thread.SetApartmentState(System.Threading.ApartmentState.STA);
 			thread.Start();
@@ -183,6 +142,34 @@ namespace NorvoFen.Tests.MainProgram
 
 			Assert.True(error == null, error?.ToString());
 			Assert.False(pasteEnabled);
+		}
+
+		/// <summary>A block of the page's area "Content" with a row and a column in it, stored; returns the column.</summary>
+		private WebParagraphColumn storeBlock(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.WebPage page, int orderPosition)
+		{
+			var container = new WebContainer(_project) { AreaName = "Content", Page = page, OrderPosition = orderPosition };
+			container.Store();
+			var paragraph = new WebParagraph(_project) { AreaName = "Content", Page = page, Container = container };
+			paragraph.Store();
+			var column = new WebParagraphColumn(_project) { AreaName = "Content", Page = page, Container = container, Paragraph = paragraph };
+			column.Store();
+			return column;
+		}
+
+		/// <summary>The column view (F8) of the main window in a window of its own, showing the page the page tree hands it.</summary>
+		private static void inColumnView(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.WebPage page, System.Action<Form, CombinedAreaListsUserControl> use)
+		{
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			using (var form = new Form { Width = 800, Height = 700 })
+			{
+				var view = new CombinedAreaListsUserControl { Dock = DockStyle.Fill };
+				form.Controls.Add(view);
+				form.Show();
+				view.SetSelectionInfo(new NorvoFen.Main.Main.LeftPageSection.ExtendedPageTreeSelectionInformation(NorvoFen.RuntimeBusinessLogic.Webbing.Pages.TreeSelectionMode.Page, page.ID, null));
+				Application.DoEvents();
+				use(form, view);
+				form.Close();
+			}
 		}
 
 		[Fact]
