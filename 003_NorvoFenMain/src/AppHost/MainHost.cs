@@ -1850,16 +1850,7 @@ namespace NorvoFen.Main.AppHost
 			DialogResult result = DialogResult.None;
 			owner = ApplicationContext?.MainForm;
 
-			if (owner == null)
-			{
-				SplashScreenHider.HideSplashScreen();
-
-				return IsNonblockingGui
-					? calculateMessageBoxDialogResult(buttons, MessageBoxDefaultButton.Button1)
-					: MyMessageBox.MessageBoxShow(new MyMessageBoxInformation { Owner = null, Text = text, Caption = caption, Buttons = buttons, Icon = icon });
-			}
-
-			((Control)owner).SyncOrAsyncInvoke(AsyncMode.Sync, () =>
+			Action show = () =>
 			{
 				SplashScreenHider.HideSplashScreen();
 
@@ -1871,7 +1862,17 @@ namespace NorvoFen.Main.AppHost
 				{
 					result = MyMessageBox.MessageBoxShow(new MyMessageBoxInformation { Owner = owner, Text = text, Caption = caption, Buttons = buttons, Icon = icon });
 				}
-			});
+			};
+
+			// Without a main form the box is shown on this thread, without an owner.
+			if (owner == null)
+			{
+				show();
+			}
+			else
+			{
+				((Control)owner).SyncOrAsyncInvoke(AsyncMode.Sync, show);
+			}
 
 			return result;
 		}
