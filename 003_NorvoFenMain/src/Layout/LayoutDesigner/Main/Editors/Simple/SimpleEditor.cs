@@ -300,6 +300,16 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
             }
         }
 
+        /// <summary>The working copy's value of the given item, or null without a working copy.</summary>
+        private LayoutVariantValue getVariantValue(LayoutConfigurationItem item) {
+            var varInfo = new LayoutVariantGetValueInfo {
+                        ItemUniqueID = item.UniqueID,
+                        Layout = _information.EditingContext.WorkingCopyOfLayout.Value
+                    };
+
+            return _information.EditingContext.WorkingCopyOfVariant?.Value?.GetValue(varInfo, null);
+        }
+
         private void fillOneControl(Control control, LayoutConfigurationItem info) {
             var varInfo = new LayoutVariantGetValueInfo {
                         ItemUniqueID = info.UniqueID,
@@ -316,12 +326,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
                 if ((otherItemUniqueIDs != null) && (otherItemUniqueIDs.Length > 0)) {
                     var valueIndex = 1;
                     foreach (var item in otherItemUniqueIDs) {
-                        var otherVarInfo = new LayoutVariantGetValueInfo {
-                                    ItemUniqueID = item.UniqueID,
-                                    Layout = _information.EditingContext.WorkingCopyOfLayout.Value
-                                };
-                        var otherValue = _information.EditingContext.WorkingCopyOfVariant?.Value?.GetValue(otherVarInfo, null)?.Value;
-                        values.Add(valueIndex.ToString(CultureInfo.InvariantCulture), otherValue);
+                        values.Add(valueIndex.ToString(CultureInfo.InvariantCulture), getVariantValue(item)?.Value);
 
                         valueIndex++;
                     }
@@ -332,12 +337,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
         }
 
         private void storeOneControl(Control control, LayoutConfigurationItem info) {
-            var varInfo = new LayoutVariantGetValueInfo {
-                        ItemUniqueID = info.UniqueID,
-                        Layout = _information.EditingContext.WorkingCopyOfLayout.Value
-                    };
-
-            var value = _information.EditingContext.WorkingCopyOfVariant?.Value?.GetValue(varInfo, null);
+            var value = getVariantValue(info);
             if (value != null) {
                 value.Value = ((IGetSetValue) control).ControlValue.ToStringOrDefault();
             }
@@ -356,11 +356,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple {
                     var valueIndex = 1;
                     foreach (var item in otherItemUniqueIDs) {
                         if (values.ContainsKey(valueIndex.ToString(CultureInfo.InvariantCulture))) {
-                            var otherVarInfo = new LayoutVariantGetValueInfo {
-                                        ItemUniqueID = item.UniqueID,
-                                        Layout = _information.EditingContext.WorkingCopyOfLayout.Value
-                                    };
-                            var otherValue = _information.EditingContext.WorkingCopyOfVariant?.Value?.GetValue(otherVarInfo, null);
+                            var otherValue = getVariantValue(item);
                             if (otherValue != null) {
                                 otherValue.Value = values[valueIndex.ToString(CultureInfo.InvariantCulture)].ToStringOrDefault();
                             }
