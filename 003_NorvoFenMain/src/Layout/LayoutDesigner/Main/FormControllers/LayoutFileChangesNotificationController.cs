@@ -181,13 +181,8 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 
             // Finds the info entry for the sending watcher to copy its scope, kind and tag into
             // the notification.
-            FileSystemWatcherInfo watcherInfo;
-            lock (_watchers)
-            {
-                int index = _watchers.FindIndex(w => source == w.Watcher);
-                if (index < 0) return;
-                watcherInfo = _watchers[index];
-            }
+            FileSystemWatcherInfo watcherInfo = findWatcherInfo(source);
+            if (watcherInfo == null) return;
             
             notifyChanged(new FileChangedNotifyInfo
             {
@@ -198,6 +193,12 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
                 ChangeType = e.ChangeType,
                 WatcherTag = watcherInfo.Tag
             });
+        }
+
+        /// <summary>The entry of the sending watcher, or null once watching was stopped.</summary>
+        private FileSystemWatcherInfo findWatcherInfo(object source)
+        {
+            lock (_watchers) return _watchers.Find(w => source == w.Watcher);
         }
 
         private void notifyChanged(FileChangedNotifyInfo info)
@@ -217,13 +218,8 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 
             if (FileLockHelper.IsFileLocked(e.FullPath)) return;
 
-            FileSystemWatcherInfo watcherInfo;
-            lock (_watchers)
-            {
-                int index = _watchers.FindIndex(w => source == w.Watcher);
-                if (index < 0) return;
-                watcherInfo = _watchers[index];
-            }
+            FileSystemWatcherInfo watcherInfo = findWatcherInfo(source);
+            if (watcherInfo == null) return;
 
             // Unlike OnChanged, Name and ChangeType are not set here.
             notifyChanged(new FileChangedNotifyInfo
