@@ -286,6 +286,10 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Paste
                                     
                                         success++;
                                     }
+                                    else
+                                    {
+                                        forbidInheritance++;
+                                    }
                                 }
                                 else
                                 {
