@@ -222,7 +222,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection.EditColumn {
         {
             string result;
             this.columnTempControl.ReadControlData(key, out result, false, false, new AdditionalExchangeOptions());
-            return result;
+            return result ?? fallBack;
         }
 
         private System.Collections.Generic.IEnumerable<Control> controlsBelow
@@ -367,7 +367,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection.EditColumn {
 
             // Toggle enabled state on some controls
             this.Controls.Cast<Control>().Where(c => c.IsHandleCreated).ForEach(
-                c => c.Enabled = expanded || !(c.TabIndex < columnLabel.TabIndex));
+                c => c.Enabled = expanded || c.Top < columnLabel.Bottom);
 
             this.NotifyExpandCollapseChanged(expanded, fromExternal);
             IsInsideExpandCollapse = false;
