@@ -167,7 +167,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection.EditContainer
         {
             string value;
             containerTempControl.ReadControlData(key, out value, false, false, new AdditionalExchangeOptions());
-            return value;
+            return value ?? fallBack;
         }
 
         ISimpleLiveNameValueStorage ISimpleLiveNameValueStorage.Parent => null;
