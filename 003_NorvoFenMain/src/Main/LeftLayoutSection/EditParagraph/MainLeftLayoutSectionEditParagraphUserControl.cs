@@ -426,7 +426,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection.EditParagraph
             this.Controls.Cast<Control>()
                 .Where(c => c.IsHandleCreated)
                 .Where(c => c != newContainerCheckBox)
-                .ForEach(c => c.Enabled = ( expanded || !(c.TabIndex < paragraphLabel.TabIndex)));
+                .ForEach(c => c.Enabled = ( expanded || c.Top < paragraphLabel.Bottom));
 
             NotifyExpandCollapseChanged(expanded, fromExternal);
             IsInsideExpandCollapse = false;
