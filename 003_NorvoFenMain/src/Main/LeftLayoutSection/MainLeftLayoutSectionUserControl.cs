@@ -551,12 +551,14 @@ namespace NorvoFen.Main.Main.LeftLayoutSection
 
                 if (notifyMode == NotifyMode.Normal)
                 {
+                    var selectedObject = this._selectedObject;
+                    var storeArticle = this._articleEditUserControl.ShowCssControls || this._articleEditUserControl.ShowArticleFields;
                     ThreadPoolManager.Instance.QueueWorkItem("Persistiere Inline-Layout-Editing-Werte.", ZetaAsync.AsynchronousMode.CpuBound,
                         tqwicp =>
                         {
                             try
                             {
-                                this.coreInnerStore();
+                                this.coreInnerStore(selectedObject, storeArticle);
                             }
                             finally
                             {
@@ -576,26 +578,26 @@ namespace NorvoFen.Main.Main.LeftLayoutSection
             }
         }
 
-        private void coreInnerStore()
+        private void coreInnerStore(InlineEditingSelectionInformation selectedObject, bool storeArticle)
         {
             lock (this._storingLock)
             {
-                if (this._articleEditUserControl.ShowCssControls || this._articleEditUserControl.ShowArticleFields)
+                if (storeArticle)
                 {
-                    this._selectedObject?.Article?.Store(StoreInformation.All);
+                    selectedObject?.Article?.Store(StoreInformation.All);
                 }
-                this._selectedObject?.Column?.Store(StoreInformation.All);
-                this._selectedObject?.Paragraph?.Store(StoreInformation.All);
-                this._selectedObject?.Container?.Store(StoreInformation.All);
-                this._selectedObject?.WebProject()?.DependencyManager.SetPageDirty(this._selectedObject?.Page(), StoreInformation.All,
+                selectedObject?.Column?.Store(StoreInformation.All);
+                selectedObject?.Paragraph?.Store(StoreInformation.All);
+                selectedObject?.Container?.Store(StoreInformation.All);
+                selectedObject?.WebProject()?.DependencyManager.SetPageDirty(selectedObject?.Page(), StoreInformation.All,
                     "Linke Layout-Auswahl im Hauptfenster wurde geändert.", WebDependencyManager.MenuCacheRelevance.Relevant);
 
-                if (this._selectedObject != null)
+                if (selectedObject != null)
                 {
-                    this._selectedObject.NeedReloadArticle = false;
-                    this._selectedObject.NeedReloadColumn = false;
-                    this._selectedObject.NeedReloadParagraph = false;
-                    this._selectedObject.NeedReloadContainer = false;
+                    selectedObject.NeedReloadArticle = false;
+                    selectedObject.NeedReloadColumn = false;
+                    selectedObject.NeedReloadParagraph = false;
+                    selectedObject.NeedReloadContainer = false;
                 }
             }
         }
