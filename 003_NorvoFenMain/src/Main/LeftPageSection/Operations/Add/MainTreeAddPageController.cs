@@ -37,10 +37,6 @@ public class MainTreeAddPageController
 
             using (var f = new AddNewPageForm())
             {
-                // The pageCreated notification is sent before the dialog opens, so it fires even
-                // when the user cancels.
-                WebNotificationsController.Instance.AsyncNotifyEvent("pageCreated", project, null);
-
                 f.ElementToEdit = page;
                 f.AllowEmpty = false;
 
@@ -63,6 +59,7 @@ public class MainTreeAddPageController
                             // The page must be stored before the template, the article and the
                             // permissions are added to it.
                             page.Store(storeInformation);
+                            WebNotificationsController.Instance.AsyncNotifyEvent("pageCreated", project, null);
 
                             new WebPageNewTemplateController(project).AddTemplateToPage(storeInformation, page);
                             new WebPageNewArticleController(project).AddDefaultArticleToPage(storeInformation, page);
