@@ -291,7 +291,7 @@ namespace NorvoFen.Main.Main.LeftPageSection.Operations.Paste
                                     .ExecuteCommand(
                                         AppCommandTypes.ShowPageInPreview,
                                         new UICommandArgs()
-                                            .SetValue("page", originalSourcePage));
+                                            .SetValue("page", copyPage));
 
 
 
@@ -448,7 +448,7 @@ namespace NorvoFen.Main.Main.LeftPageSection.Operations.Paste
                                     .ExecuteCommand(
                                         AppCommandTypes.ShowPageInPreview,
                                         new UICommandArgs()
-                                            .SetValue("page", originalPage));
+                                            .SetValue("page", copyPage));
 
 
 
