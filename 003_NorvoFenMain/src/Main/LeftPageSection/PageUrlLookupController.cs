@@ -33,7 +33,7 @@ namespace NorvoFen.Main.Main.LeftPageSection
         /// Keys are relative output paths with forward slashes, as built by getPageUrls, and values
         /// are page IDs. One page can own two keys: its baked build path and its preview path.
         /// </summary>
-        private readonly Dictionary<string, int> _map = new Dictionary<string, int> ();
+        private readonly Dictionary<string, int> _map = new Dictionary<string, int> (StringComparer.OrdinalIgnoreCase);
 
         private readonly object _mapLock = new object ();
         /// <summary>
@@ -223,9 +223,9 @@ namespace NorvoFen.Main.Main.LeftPageSection
 
         public void NotifyPageMoved(params int[] pageIDs)
         {
-            // For each page, removes the one path recorded in _reverseMap and then inserts the
-            // current paths. Only the IDs passed in are updated. Unlike in syncFill, getPageUrls
-            // runs inside the lock here.
+            // For each page recorded in _reverseMap, removes every path that maps to it and then
+            // inserts the current paths. Only the IDs passed in are updated. Unlike in syncFill,
+            // getPageUrls runs inside the lock here.
             if (_isInitialized)
             {
                 ThreadingHelper.SafeWaitOne (_mapFillWait, 5000);
@@ -237,7 +237,8 @@ namespace NorvoFen.Main.Main.LeftPageSection
                     {
                         if( _reverseMap.TryGetValue(pageID, out var oldUrl))
                         {
-                            _map.Remove(oldUrl);
+                            foreach (var key in _map.Where (p => p.Value == pageID).Select (p => p.Key).ToList ())
+                                _map.Remove(key);
                             _reverseMap.Remove(pageID);
                         }
                         var urls = getPageUrls (pageID);
