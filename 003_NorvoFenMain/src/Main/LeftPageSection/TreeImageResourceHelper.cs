@@ -203,7 +203,7 @@ namespace NorvoFen.Main.Main.LeftPageSection
             // -3 is passed as the default so that a missing entry can be told apart from a stored
             // ID. When -3 comes back, the ID is read from the project folder and cached. If the
             // folder is not found, 0 is cached, so later calls skip the folder lookup.
-            int templatePageID = ConvertHelper.ToInt32 (cache?.GetData (cacheKey, -3));
+            int templatePageID = cache != null ? ConvertHelper.ToInt32 (cache.GetData (cacheKey, -3)) : -3;
             if (templatePageID == -3)
             {
                 WebProjectFolder projectFolder = project.PageManager.GetProjectFolderByID (page.ProjectFolderID);
