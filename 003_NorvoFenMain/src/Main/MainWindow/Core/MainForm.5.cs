@@ -243,8 +243,8 @@ namespace NorvoFen.Main.Main.MainWindow.Core
                 );
 
                 // The progress dialog is used only when more than two work items are queued and a
-                // project is loaded. Otherwise the close is started without waiting and the
-                // cleanup runs at once, so a short close never opens a dialog.
+                // project is loaded. Otherwise the close runs directly, waiting when sync is set,
+                // and the cleanup follows, so a short close never opens a dialog.
                 int queuedItemsCount = ThreadPoolManager.Instance.QueuedWorkItemSize;
 
                 var cancelled = new SyncBoolean( false );
@@ -299,7 +299,7 @@ namespace NorvoFen.Main.Main.MainWindow.Core
                 }
                 else
                 {
-                    MainHost.Instance.Project.Close( WaitFinishedInfo.MainGroup, sync: false );
+                    MainHost.Instance.Project.Close( WaitFinishedInfo.MainGroup, sync: sync );
                     afterWebProjectClosed();
                 }
 
