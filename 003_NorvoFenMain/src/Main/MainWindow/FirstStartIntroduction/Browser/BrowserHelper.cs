@@ -80,14 +80,6 @@ namespace NorvoFen.Main.Main.MainWindow.FirstStartIntroduction.Browser
 				}
 			};
 
-			form.KeyPress += delegate (object _, KeyPressEventArgs e)
-			{
-				if (e.KeyChar == '{')
-				{
-					DevToolsUIController.ShowDeveloperTools(control, DevToolsKey);
-				}
-			};
-
 			form.KeyDown += delegate (object _, KeyEventArgs e)
 			{
 				if (e.KeyCode == Keys.F12)
