@@ -270,7 +270,7 @@ namespace NorvoFen.Main.Main.MainWindow
             }
             else
             {
-                if (_externEditRetrieveForm == null)
+                if (_externEditRetrieveForm == null || _externEditRetrieveForm.IsDisposed)
                 {
                     _externEditRetrieveForm = new ExternEditRetrieveForm();
                 }
@@ -279,7 +279,10 @@ namespace NorvoFen.Main.Main.MainWindow
                     _externEditRetrieveForm.Fill(items);
                 }
                 
-                _externEditRetrieveForm.ShowDialog(form);
+                if (!_externEditRetrieveForm.Visible)
+                {
+                    _externEditRetrieveForm.Show(form);
+                }
 
             }
         }
