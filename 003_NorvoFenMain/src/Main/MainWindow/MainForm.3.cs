@@ -216,6 +216,7 @@ namespace NorvoFen.Main.Main.MainWindow
 								hasEverLoadedAProject = true;
 
 								filesToOpen = true;
+								break;
 							}
 						}
 					}
@@ -364,7 +365,7 @@ namespace NorvoFen.Main.Main.MainWindow
 
 				var externEditManager = MainHost.Current.ExternEditManager;
 				if (externEditManager != null)
-					externEditManager.AddNotify(this);
+					externEditManager.RemoveNotify(this);
 
 				Text = RuntimeBaseConfiguration.ApplicationTitle;
 				SetDisableMainPageHeaderPanel();
