@@ -111,7 +111,9 @@ namespace NorvoFen.Main.Main.PageItemContentOperations.PasteArticle
 				var controller = new AddArticleController(
 					_threadPoolManager,
 					(IWin32Window)_owner);
-				var pageItem = controller.InsertNewArticle(addInformation, style, values);
+				var pageItem = insertOrCleanUp(
+					() => controller.InsertNewArticle(addInformation, style, values),
+					tempfileInfo);
 
 				ZlpSafeFileOperations.SafeDeleteFile(tempfileInfo.TemporaryFilePath);
 
@@ -136,6 +138,26 @@ namespace NorvoFen.Main.Main.PageItemContentOperations.PasteArticle
 		#endregion
 
 		#region private methods...
+
+		private static T insertOrCleanUp<T>(
+			Func<T> insert,
+			HtmlEditControlNotifySinkPersistTemporaryFileArgs info)
+		{
+			try
+			{
+				return insert();
+			}
+			catch
+			{
+				ZlpSafeFileOperations.SafeDeleteFile(info.TemporaryFilePath);
+
+				if (info.ImageAsset != null)
+				{
+					info.ImageAsset.Delete();
+				}
+				throw;
+			}
+		}
 
 		private static StringObjectDictionary makeValues(
 			out HtmlEditControlNotifySinkPersistTemporaryFileArgs info)
