@@ -91,6 +91,7 @@ namespace NorvoFen.Main.Main.PageSection {
                     // Nicht in sich selbst löschen!
                     if (IsChildNodeOf(target, sourceNode)) {
                         e.Effect = DragDropEffects.None;
+                        return;
                     }
                     else {
                         var targetTag = (NodeTagWrapper)target.Tag;
