@@ -176,7 +176,9 @@ namespace NorvoFen.Main.Main.PageSection.Operations.PastePage
                                              // deren (virtualle) Unterseiten holen und am Schluss auch einhängen..
                                              copyOfPage = webProject.PageManager.FactorNewPage();
                                              copyOfPage.OrderPosition = MainHost.Instance.WebProject.PageManager.GetMaxChildPosition(firstProjectFolder) + 1;
+                                             copyOfPage.WebProject.InheritancePropagationManager.NotifyPageChanged(copyOfPage, InheritancePageNotifyMode.Adding, null);
                                              copyOfPage.CopyAndStoreDeepFrom(originalPage, firstProjectFolder, StoreInformation.All);
+                                             copyOfPage.WebProject.InheritancePropagationManager.NotifyPageChanged(copyOfPage, InheritancePageNotifyMode.Added, originalPage);
                                              // Rechte runter drücken.
                                              webProject.PageManager.PushSubPagePermissionDown(copyOfPage, webProject.SettingsGeneral.CurrentUser, true, StoreInformation.All);
                                          }
