@@ -265,7 +265,7 @@ namespace NorvoFen.Main.Main.PageSection
                     page, 
                     _webProject.GetLayout(false /* url don't vary */),
                     /* unversioned flavor */ StoreInformation.All.Clone(OutputFlavor.Final)
-                ).FullName);
+                ).FullName).ToLowerInvariant();
         }
 
         /// <summary>
