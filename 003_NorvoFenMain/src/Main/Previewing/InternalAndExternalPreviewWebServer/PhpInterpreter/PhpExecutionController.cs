@@ -48,7 +48,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
         private static string ExecutePhpScript(ZlpFileInfo phpScriptFilePath,
             System.Collections.Generic.IDictionary<string, string> arguments = null)
         {
-            var tempFolder = ZlpDirectoryInfo.GetTemp().CombineDirectory(string.Format("ZP-Temp-{0}", DateTime.Now.Ticks)).CheckCreate();
+            var tempFolder = ZlpDirectoryInfo.GetTemp().CombineDirectory(string.Format("ZP-Temp-{0}-{1}", DateTime.Now.Ticks, Guid.NewGuid().ToString("N"))).CheckCreate();
             var phpIniFilePath = tempFolder.CombineFile("php.ini");
             var phpScriptFileTempPath = tempFolder.CombineFile(phpScriptFilePath.Name);
             try
@@ -154,8 +154,9 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                 process.StartInfo = startInfo;
                 process.EnableRaisingEvents = true;
                 process.Start();
+                var errorReader = process.StandardError.ReadToEndAsync();
                 string output = process.StandardOutput.ReadToEnd();
-                string error = process.StandardError.ReadToEnd();
+                string error = errorReader.Result;
                 LogCentral.Current.LogInfo(output);
                 LogCentral.Current.LogWarn(error);
 
