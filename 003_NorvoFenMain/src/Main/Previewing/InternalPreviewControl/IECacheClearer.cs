@@ -32,6 +32,9 @@ namespace NorvoFen.Main.Main.Previewing.InternalPreviewControl
 		[DllImport("wininet", EntryPoint = "DeleteUrlCacheEntryW", SetLastError = true, CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
 		private static extern bool DeleteUrlCacheEntry(IntPtr lpszUrlName);
 
+		[DllImport("wininet", EntryPoint = "FindCloseUrlCache", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+		private static extern bool FindCloseUrlCache(IntPtr hEnumHandle);
+
 		#endregion
 
 		/// <summary>
@@ -148,8 +151,16 @@ namespace NorvoFen.Main.Main.Previewing.InternalPreviewControl
 								}
 							}
 
+							if (hEntry != IntPtr.Zero)
+							{
+								FindCloseUrlCache(hEntry);
+							}
 							Marshal.FreeHGlobal(cacheEntryInfoBuffer);
 						}
+					}
+					if (groupHandle != IntPtr.Zero)
+					{
+						FindCloseUrlCache(groupHandle);
 					}
 				}
 				catch (Exception ex)
