@@ -618,7 +618,7 @@ namespace NorvoFen.Main.Main.Previewing.InternalPreviewControl
 
     private void showErrorMessagePage(string message, string details)
     {
-      var iDetails = string.Format("internal://ErrorMessage_{0}", StringHelper.GenerateHash(message));
+      var iDetails = string.Format("internal://ErrorMessage_{0}", StringHelper.GenerateHash(message + details));
 
       string previewFilePathKey = iDetails;
 
