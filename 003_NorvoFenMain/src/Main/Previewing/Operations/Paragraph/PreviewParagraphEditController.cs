@@ -24,6 +24,7 @@ namespace NorvoFen.Main.Main.Previewing.Operations.Paragraph
         {
             WebProject webProject = MainHost.Instance.WebProject;
             WebArticle article = webProject.ArticleManager.GetArticleByID(articleID);
+            PreviewArticleCutController.CheckArticleExists(articleID, article);
             WebParagraph paragraph = article.Paragraph;
 
             if (new ParagraphEditController(_owner).EditParagraph(paragraph))
