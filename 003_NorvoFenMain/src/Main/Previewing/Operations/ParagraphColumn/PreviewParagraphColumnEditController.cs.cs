@@ -60,6 +60,7 @@ namespace NorvoFen.Main.Main.Previewing.Operations.ParagraphColumn
 
 			{
 				WebArticle webArticle = webProject.ArticleManager.GetArticleByID(articleID);
+				PreviewArticleCutController.CheckArticleExists(articleID, webArticle);
 				WebParagraphColumn webParagraphColumn = webArticle.ParagraphColumn;
 				if (new ParagraphColumnEditController(_owner).EditParagraphColumn(webParagraphColumn))
 				{
