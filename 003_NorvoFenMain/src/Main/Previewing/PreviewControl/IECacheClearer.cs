@@ -91,6 +91,13 @@ namespace NorvoFen.Main.Main.Previewing.PreviewControl
 		private static extern bool DeleteUrlCacheEntry(
 				IntPtr lpszUrlName);
 
+		/// <summary>
+		/// Closes a cache enumeration handle
+		/// </summary>
+		[DllImport(@"wininet", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+		private static extern bool FindCloseUrlCache(
+				IntPtr hEnumHandle);
+
 		#endregion
 
 		/// <summary>
@@ -108,13 +115,23 @@ namespace NorvoFen.Main.Main.Previewing.PreviewControl
 				{
 					long cacheGroupID = 0;
 					var ie = FindFirstUrlCacheGroup(0, 0, IntPtr.Zero, 0, ref cacheGroupID, IntPtr.Zero);
+					var groupError = Marshal.GetLastWin32Error();
+					if (ie != IntPtr.Zero)
+					{
+						FindCloseUrlCache(ie);
+					}
 
-					if (ie == IntPtr.Zero || Marshal.GetLastWin32Error() != 259)
+					if (ie == IntPtr.Zero || groupError != 259)
 					{
 						var firstCacheEntryInfoBufferSize = 0;
 						ie = FindFirstUrlCacheEntry(null, IntPtr.Zero, ref firstCacheEntryInfoBufferSize);
+						var entryError = Marshal.GetLastWin32Error();
+						if (ie != IntPtr.Zero)
+						{
+							FindCloseUrlCache(ie);
+						}
 
-						if (ie != IntPtr.Zero || Marshal.GetLastWin32Error() != 259)
+						if (ie != IntPtr.Zero || entryError != 259)
 						{
 							var nextCacheEntryInfoBufferSizeInitial = firstCacheEntryInfoBufferSize;
 							var cacheEntryInfoBuffer = Marshal.AllocHGlobal(nextCacheEntryInfoBufferSizeInitial);
@@ -156,6 +173,10 @@ namespace NorvoFen.Main.Main.Previewing.PreviewControl
 								}
 							}
 
+							if (ie != IntPtr.Zero)
+							{
+								FindCloseUrlCache(ie);
+							}
 							Marshal.FreeHGlobal(cacheEntryInfoBuffer);
 						}
 					}
