@@ -131,11 +131,10 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
             string excerpt = CalculateExcerpt(item);
             if (!string.IsNullOrEmpty(excerpt))
             {
-                // The width does not subtract the marker width, so the right edge can reach past
-                // the bounds by that amount.
+                // The width subtracts the marker width, so the right edge stays within the bounds.
                 Rectangle excerptRectangle = new Rectangle(nameRectangle.Left + inheritanceImageWidth + nameTextSize.Width,
                                                         nameRectangle.Top,
-                                                        nameRectangle.Width - nameTextSize.Width,
+                                                        nameRectangle.Width - inheritanceImageWidth - nameTextSize.Width,
                                                         nameRectangle.Height);
 
                 TextRenderer.DrawText(
