@@ -135,7 +135,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
                 Rectangle excerptRect = new Rectangle(
                     contentRect.Left + offsetX + labelSize.Width,
                     contentRect.Top,
-                    contentRect.Width - labelSize.Width,
+                    contentRect.Width - offsetX - labelSize.Width,
                     contentRect.Height );
                 TextRenderer.DrawText( g, "— " + excerpt, ItalicFont, excerptRect, values.SecondaryTextColor, values.BackgroundColor, flags );
             }
