@@ -130,10 +130,9 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
             string excerpt = global::NorvoFen.Main.Main.RightAreaSection.Combined.CoreList.ActualBaseCalculator.CalculateExcerpt( item );
             if ( !string.IsNullOrEmpty( excerpt ) )
             {
-                // The width only subtracts the label, not xnext, so with an icon the rectangle
-                // extends past the cell and EndEllipsis trims at the cell edge only through
-                // clipping.
-                Rectangle rcExcerpt = new Rectangle( contentRect.Left + xnext + labelSize.Width, contentRect.Top, contentRect.Width - labelSize.Width, contentRect.Height );
+                // The width subtracts the label and xnext, so the rectangle ends at the cell
+                // edge and EndEllipsis trims the text there.
+                Rectangle rcExcerpt = new Rectangle( contentRect.Left + xnext + labelSize.Width, contentRect.Top, contentRect.Width - labelSize.Width - xnext, contentRect.Height );
                 TextRenderer.DrawText( g, "— " + excerpt, ItalicFont, rcExcerpt, values.SecondaryTextColor, values.BackgroundColor, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine );
             }
 
