@@ -106,6 +106,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
                     TreeListNode firstNode = selectedClone.First();
 
                     AreaSingleListItem item2 = (AreaSingleListItem)firstNode.Tag;
+                    if (item2.IsImplicitSymlink) return false;
                     // The type of the first node's entity is the reference that all other nodes
                     // are compared against.
                     Type t = item2.Entity.GetType();
@@ -518,7 +519,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
 
                                 if (foc != null)
                                 {
-                                    if (item.Entity.GetType() == foc.Entity.GetType() &&
+                                    if (item.Entity.Entity.GetType() == foc.Entity.Entity.GetType() &&
                                         item.Entity.ID == foc.Entity.ID)
                                     {
                                         newFoc = traverseInfo.Node;
