@@ -72,11 +72,25 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                 }
 
                 try {
-                    ManagementObjectSearcher searcher = new($"Select * From Win32_Process Where ParentProcessID={pid}");
-                    ManagementObjectCollection moc = searcher.Get();
+                    DateTime? parentStart = null;
+                    try {
+                        using (Process parentProc = Process.GetProcessById(pid)) {
+                            parentStart = parentProc.StartTime;
+                        }
+                    } catch (Exception) {
+                    }
+
+                    using ManagementObjectSearcher searcher = new($"Select * From Win32_Process Where ParentProcessID={pid}");
+                    using ManagementObjectCollection moc = searcher.Get();
 
                     foreach (ManagementObject mo in moc) {
-                        killProcessAndChildren(ConvertHelper.ToInt32(mo["ProcessID"]));
+                        using (mo) {
+                            string created = mo["CreationDate"] as string;
+                            if (parentStart.HasValue && created != null && ManagementDateTimeConverter.ToDateTime(created) < parentStart.Value) {
+                                continue;
+                            }
+                            killProcessAndChildren(ConvertHelper.ToInt32(mo["ProcessID"]));
+                        }
                     }
 
                     try {
