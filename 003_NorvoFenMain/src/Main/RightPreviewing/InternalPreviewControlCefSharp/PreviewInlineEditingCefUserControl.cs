@@ -97,6 +97,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp
 
         public PreviewInlineEditingCefUserControl(bool multiThreadedMessageLoopEnabled)
         {
+            _multiThreadedMessageLoopEnabled = multiThreadedMessageLoopEnabled;
             InitializeComponent();
             if (!DesignModeHelper.IsDesignMode)
             {
