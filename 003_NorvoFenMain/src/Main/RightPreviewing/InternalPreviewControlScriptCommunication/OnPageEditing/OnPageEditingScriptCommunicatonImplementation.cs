@@ -893,6 +893,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
 			// preview server file URL for the usage image file.
 			if (string.IsNullOrEmpty(imagOid)) return imagOid;
 			WebImageAsset imageAsset = MainHost.Instance.Project.AssetManager.GetImageAssetByObjectIDLazy(imagOid);
+			if (imageAsset == null) return null;
 			var file = new ZlpFileInfo(imageAsset.GetFilePath(ImageFileVersion1.Usage));
 			return MainHost.Instance.PreviewWebServer.MakeGetFileUrl(
 				file);
