@@ -191,7 +191,7 @@ internal static class PreviewFastUpdateOrInsertOrDeleteNotificationController
 			// Den Artikel aus dem Styles ermitteln am besten.
 			var style = article.GetStyle();
 
-			// A null style stays in the list, so the DistinctBy on s.Name below would fail on it.
+			// A null style stays in the list and is skipped before the DistinctBy on s.Name below.
 			var neededArticleStyles = new List<WebArticleStyle> { style };
 
 			// Jetzt den Styles die Style-Info rausziehen.
@@ -226,6 +226,7 @@ internal static class PreviewFastUpdateOrInsertOrDeleteNotificationController
 			}
 
 			var widgetAssets = neededArticleStyles
+								.Where(s => s != null)
 								.DistinctBy(s => s.Name)
 								.SelectMany(s => s.Assets)
 								.Select(asset => asset);
