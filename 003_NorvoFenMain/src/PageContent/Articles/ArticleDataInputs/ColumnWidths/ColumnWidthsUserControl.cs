@@ -31,10 +31,12 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ColumnWidths
 		private readonly int _initialSize;
 		public const int FixHeightInPixel = 46;
 		public const int LabelOffsetInY = 16;
+		private readonly int _buttonSameWidthDesignerLeft;
 
 		public ColumnWidthsUserControl()
 		{
 			InitializeComponent();
+			_buttonSameWidthDesignerLeft = buttonSameWidth.Left;
 
 			if (!DesignModeHelper.IsDesignMode)
 			{
@@ -228,8 +230,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ColumnWidths
 					2 => column3Control.Left,
 					3 => column4Control.Left,
 					4 => column5Control.Left,
-					5 => buttonSameWidth.Left,
-					_ => buttonSameWidth.Left
+					5 => _buttonSameWidthDesignerLeft,
+					_ => _buttonSameWidthDesignerLeft
 				};
 			_isModified = false;
 			_ignoreSelectionChanged = false;
@@ -284,11 +286,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ColumnWidths
 		/// </summary>
 		private void correctWidths()
 		{
-			var w1 = column1Control.Visible ? (WidthInfo)column1Control.SelectedItem : null;
-			var w2 = column2Control.Visible ? (WidthInfo)column2Control.SelectedItem : null;
-			var w3 = column3Control.Visible ? (WidthInfo)column3Control.SelectedItem : null;
-			var w4 = column4Control.Visible ? (WidthInfo)column4Control.SelectedItem : null;
-			var w5 = column5Control.Visible ? (WidthInfo)column5Control.SelectedItem : null;
+			var w1 = _columnCount >= 1 ? (WidthInfo)column1Control.SelectedItem : null;
+			var w2 = _columnCount >= 2 ? (WidthInfo)column2Control.SelectedItem : null;
+			var w3 = _columnCount >= 3 ? (WidthInfo)column3Control.SelectedItem : null;
+			var w4 = _columnCount >= 4 ? (WidthInfo)column4Control.SelectedItem : null;
+			var w5 = _columnCount >= 5 ? (WidthInfo)column5Control.SelectedItem : null;
 
 			var r1 = makeRef(w1);
 			var r2 = makeRef(w2);
