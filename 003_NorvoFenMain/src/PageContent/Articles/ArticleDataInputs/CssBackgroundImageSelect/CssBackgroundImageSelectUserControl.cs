@@ -375,7 +375,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
     {
       base.OnHandleDestroyed(e);
       // The thumbnail is released with the handle rather than in Dispose.
-      _imageToDisplay.SafeDispose();
+      if (!this.RecreatingHandle)
+      {
+        _imageToDisplay.SafeDispose();
+        _imageToDisplay = null;
+      }
     }
 
     private void imageTextBox_Paint(object sender, PaintEventArgs e)
