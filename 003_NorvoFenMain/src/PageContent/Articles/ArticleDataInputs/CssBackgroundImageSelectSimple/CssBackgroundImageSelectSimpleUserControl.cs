@@ -225,6 +225,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
             }
         }
 
+        private Image _loadedThumbnail = null;
+
         private void refreshGuiFields()
         {
             
@@ -234,8 +236,14 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
             // is missing also falls back to the checkerboard.
             bool imageExist = !image.IsNullOrEmpty() && image.DoesFileExist(ImageFileVersion.Small);
 
+            var previousThumbnail = _loadedThumbnail;
+            _loadedThumbnail =
+                imageExist ? new ZetaImagingLoaderSaver().LoadImage(new ZlpFileInfo(image.GetFilePath(ImageFileVersion.Small)), image.WebProject.SettingsImages.LoadImagesWithColorProfile, null) : null;
+
             this.imageTextBox.BackgroundImage = 
-                imageExist ? new ZetaImagingLoaderSaver().LoadImage(new ZlpFileInfo(image.GetFilePath(ImageFileVersion.Small)), image.WebProject.SettingsImages.LoadImagesWithColorProfile, null) : ProducerSkinManager.Instance.CurrentSkin.ExternalResources.LogoImageDrawingResourcesHolder.Checkerboard;
+                _loadedThumbnail ?? ProducerSkinManager.Instance.CurrentSkin.ExternalResources.LogoImageDrawingResourcesHolder.Checkerboard;
+
+            previousThumbnail?.Dispose();
    
 
             this.imageTextBox.BackColor = Color.Transparent;
