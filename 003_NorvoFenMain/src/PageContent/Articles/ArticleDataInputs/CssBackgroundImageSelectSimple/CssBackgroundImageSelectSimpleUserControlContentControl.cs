@@ -216,10 +216,6 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
             _style = articleStyle;
             _valueChanged = valueChanged;
 
-            // The first call does the full fill, model write and preview inside checkInitialize.
-            // Later calls only refill from the new values below.
-            bool firstCall = checkInitialize();
-
             if (!showOKButton)
             {
                 CmdOK.Visible = false;
@@ -242,6 +238,10 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
                 CssBackgroundImageSelectSimpleController
                     .PutModel(_values, _fieldName, model);
             }
+
+            // The first call does the full fill, model write and preview inside checkInitialize.
+            // Later calls only refill from the new values below.
+            bool firstCall = checkInitialize();
 
             if (!firstCall)
             {
@@ -693,8 +693,6 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
             imageNameControl.Text = imageAsset == null
                 ? string.Empty
                 : imageAsset.Name;
-
-            notifyEditControlValueChanged(true);
         }
 
         private void showHideMovePanels()
@@ -1171,7 +1169,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
                     _fieldName);
 
             // An empty model is deleted from the target dictionary instead of being stored there.
-            if (model.IsEmpty())
+            if (model != null && model.IsEmpty())
             {
                 CssBackgroundImageSelectSimpleController.DeleteModel(
                     values,
