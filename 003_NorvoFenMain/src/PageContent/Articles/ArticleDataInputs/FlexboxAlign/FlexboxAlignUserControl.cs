@@ -147,14 +147,14 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.FlexboxAlign
         {
             if (!this._initialized)
             {
-                this._initialized = true;
-
                 this.InitiallyFillLists();
                 this.FillItemToControls();
                 // Writes the initial button state back into the model, so a missing alignment
                 // becomes an empty string here.
                 this.fillToModel();
                 this.PerformUpdateUI(null);
+
+                this._initialized = true;
             }
         }
 
@@ -235,7 +235,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.FlexboxAlign
             this.alignFlexEndButton.Checked =
             this.alignStretchButton.Checked = false;
 
-            if (!string.IsNullOrEmpty(model.Alignment))
+            if (model != null && !string.IsNullOrEmpty(model.Alignment))
             {
                 // Matching ignores case, so "Center" and "center" select the same button.
                 this.alignFlexStartButton.Checked = model.Alignment.EqualsNoCase("flex-start");
