@@ -145,7 +145,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.FontFamilySelect
 				fontFamilyComboBox.Properties.Items.Insert(0, fontFamilyComboBox.Text);
 			}
 
-			((IModifyAware) this).IsModified = true;
+			((IModifyAware) this).IsModified = false;
 		}
 
 		public void GetData([CanBeNull] out string family)
@@ -189,6 +189,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.FontFamilySelect
 				// before it is set as the text.
 				fillList();
 				fontFamilyComboBox.Text = family;
+				((IModifyAware) this).IsModified = true;
 				PerformUpdateUI(null);
 				notifyEditControlValueChanged();
 			}
