@@ -90,7 +90,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.FontSizeSelect
 				CssComboBoxUnitHelper.SetValue(valueControl, unitComboBox, value);
 			}
 
-			((IModifyAware) this).IsModified = true;
+			((IModifyAware) this).IsModified = false;
 			notifyEditControlValueChanged();
 		}
 
@@ -105,11 +105,13 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.FontSizeSelect
 
 		private void valueControl_EditValueChanged(object sender, EventArgs e)
 		{
+			((IModifyAware) this).IsModified = true;
 			notifyEditControlValueChanged();
 		}
 
 		private void unitComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			((IModifyAware) this).IsModified = true;
 			notifyEditControlValueChanged();
 		}
 
