@@ -212,8 +212,6 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor
             {
                 if (_isInitialized && this.BrowserInfo.IsBrowserInitialized && _editorInitialized)
                 {
-                    _initialText = value;
-                    _isModified = false;
                     new HtmlEditorGetSetScriptCommunicator(this).CallScriptProcedure("setLanguage2", JsonConvert.SerializeObject(new { text = value ?? string.Empty }));
                 }
                 else
