@@ -115,14 +115,6 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor
                 }
             };
 
-            form.KeyPress += (_, e) =>
-            {
-                if (e.KeyChar == '{')
-                {
-                    DevToolsUIController.ShowDeveloperTools(control.BrowserInfo.Browser, DevToolsKey);
-                }
-            };
-
             form.KeyDown += (_, e) =>
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.F12)
