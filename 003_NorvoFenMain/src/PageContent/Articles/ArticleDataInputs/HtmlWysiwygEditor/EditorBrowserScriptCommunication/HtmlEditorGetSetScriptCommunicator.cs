@@ -55,7 +55,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor
 
             var result = string.Empty;
 
-            if ((_owner.BrowserInfo?.IsBrowserInitialized ?? false) && !"about:blank".EqualsNoCase(_owner.BrowserInfo.Browser?.GetBrowser()?.MainFrame?.Url))
+            if ((_owner.BrowserInfo?.IsBrowserInitialized ?? false) && _owner.BrowserInfo?.Browser?.CanExecuteJavascriptInMainFrame == true && !"about:blank".EqualsNoCase(_owner.BrowserInfo.Browser?.GetBrowser()?.MainFrame?.Url))
             {
                 JavascriptResponse? rawResult = null;
 
