@@ -9,6 +9,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor
         private readonly string _key;
 
         public UnhandledHostApiCallException(string key)
+            : base(string.Format(Resources.SR_UnhandledHostApiCall, key))
         {
             _key = key;
         }
