@@ -61,7 +61,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect
 
         public ZlpFileInfo SourceImageFilePathToImportFrom => new ZlpFileInfo(_sourceImageFilePathToImportFrom);
 
-        public ZlpFileInfo TemporaryImageFilePath => new ZlpFileInfo(_temporaryImageFilePath);
+        public ZlpFileInfo TemporaryImageFilePath => _temporaryImageFilePath == null ? null : new ZlpFileInfo(_temporaryImageFilePath);
 
         public string TransformationXml => _transformationXml;
 
