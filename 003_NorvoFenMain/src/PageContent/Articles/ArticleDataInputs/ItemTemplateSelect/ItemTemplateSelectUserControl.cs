@@ -44,6 +44,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ItemTemplateSelec
     public ItemTemplateSelectUserControl Initialize(WebArticle article)
     {
       _article = article;
+      _everFilled = false;
       checkFilled();
       return this;
     }
