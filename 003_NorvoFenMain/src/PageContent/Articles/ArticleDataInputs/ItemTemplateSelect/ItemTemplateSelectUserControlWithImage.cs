@@ -49,6 +49,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ItemTemplateSelec
     public ItemTemplateSelectUserControlWithImage Initialize(WebArticle article)
     {
       _article = article;
+      _everFilled = false;
       checkFilled();
       return this;
     }
@@ -167,8 +168,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ItemTemplateSelec
                     Colorize = ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.IconNormalColor
                   });
                 thumb = new MemoryStreamBitmapImageHolder(itemTemplateBitmapImageRendered);
-                // Holders are kept in _imageHolders so that their streams are released in
-                // DestroyHandle.
+                // Holders are kept in _imageHolders so that their streams are released when the
+                // control is disposed.
                 var imageIndex = bitmapImageCollection.Images.Add(_imageHolders.Add(thumb, null));
                 extendedComboBox1.Properties.Items.Add(new ImageComboBoxItem(name,
                   imageIndex));
@@ -236,17 +237,21 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ItemTemplateSelec
     }
 
     /// <summary>
-    /// The thumbnail holders are released together with the window handle, before the base handle
-    /// is destroyed.
+    /// The thumbnail holders are kept with the window handle and released when the control is
+    /// disposed.
     /// </summary>
     protected override void DestroyHandle()
     {
-      _imageHolders.Dispose();
       base.DestroyHandle();
     }
 
     protected override void Dispose(bool disposing)
     {
+      if (disposing)
+      {
+        _imageHolders.Dispose();
+      }
+
       if (disposing && components != null)
       {
         components.Dispose();
