@@ -468,8 +468,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link
 					pageTreeBorderPanel.Height += panelOptionsInternal.Top - pageTreeBorderPanel.Top - 16;
 
 					externNewWindowCheckEdit.Top += h3;
-					fileNewWindowCheckEdit.Top -= h3;
-					imageNewWindowCheckEdit.Top -= h3;
+					fileNewWindowCheckEdit.Top += h3;
+					imageNewWindowCheckEdit.Top += h3;
 				}
 
 				if (!_information.CanEnterAdditionalQueryString)
@@ -848,8 +848,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Link
 			// This blocks textTabsSmallControl1_SelectedIndexChanged from switching tabs again
 			// while the header is being synced to the tab.
 			_ignoreHeaderIndexChanged = true;
-			// This relies on each page's TabIndex matching its header item position.
-			textTabsSmallControl1.SelectItemAt(page.TabIndex);
+			// The remaining tab pages keep the same order as the header items.
+			textTabsSmallControl1.SelectItemAt(tabControl.TabPages.IndexOf(page));
 			_ignoreHeaderIndexChanged = false;
 		}
 
