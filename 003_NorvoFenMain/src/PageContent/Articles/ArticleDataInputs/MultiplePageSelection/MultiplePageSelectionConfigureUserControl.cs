@@ -196,6 +196,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MultiplePageSelec
             {
                 components.Dispose();
             }
+            if (disposing && _editForm != null)
+            {
+                _editForm.Dispose();
+                _editForm = null;
+            }
             base.Dispose(disposing);
         }
 
