@@ -242,7 +242,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding2Lr
 
             // The delete button shows only when the side has a number or a unit, so there is
             // something to clear.
-            leftDeleteHoverButtonControl.Visible = enabled && (
+            leftDeleteHoverButtonControl.Visible = (
               !String.IsNullOrEmpty(paddingLeftSpinEdit.Text)
               || !String.IsNullOrEmpty(paddingLeftUnitControl.Text));
             rightDeleteHoverButtonControl.Visible = enabled && (
