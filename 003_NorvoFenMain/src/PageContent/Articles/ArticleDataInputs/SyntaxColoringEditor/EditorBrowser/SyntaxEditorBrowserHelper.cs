@@ -87,8 +87,9 @@ internal static class SyntaxEditorBrowserHelper
 		};
 		form.KeyPress += (_, e) =>
 		{
-			// Strg Geschweifte Klammer Links
-			if (e.KeyChar == '{')
+			// Strg Geschweifte Klammer Links. AltGr counts as Ctrl+Alt, and on keyboards such as
+			// the German one a plain '{' is typed with it, so Alt must not be held.
+			if (e.KeyChar == '{' && (Control.ModifierKeys & (Keys.Control | Keys.Alt)) == Keys.Control)
 			{
 				DevToolsUIController.ShowDeveloperTools(control.BrowserInfo.Browser, SyntaxEditorBrowserHelper.DevToolsKey);
 			}
