@@ -58,17 +58,15 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Custo
         {
             // Values are trimmed before storing, so whitespace-only input is saved as an empty
             // string and leading or trailing spaces are not kept.
-            TabularDataModel value = new TabularDataModel
-            {
-                HtmlAttributesTable = htmlTableAttributesTextBox.Text.Trim(),
-                HtmlAttributesHeadRow = htmlTableHeadRowAttributesTextBox.Text.Trim(),
-                HtmlAttributesHeadCells = htmlTableHeadCellsAttributesTextBox.Text.Trim(),
-                HtmlAttributesEvenRows = htmlTableEvenRowsAttributesTextBox.Text.Trim(),
-                HtmlAttributesOddRows = htmlTableOddRowsAttributesTextBox.Text.Trim(),
-                HtmlAttributesCells = htmlTableCellsAttributesTextBox.Text.Trim()
-            };
-            // Overwrites the whole model for fieldName. Fields this panel does not show get the
-            // model's defaults, not their earlier stored values.
+            TabularDataModel value = TabularDataController.GetTabularData(values, fieldName);
+            value.HtmlAttributesTable = htmlTableAttributesTextBox.Text.Trim();
+            value.HtmlAttributesHeadRow = htmlTableHeadRowAttributesTextBox.Text.Trim();
+            value.HtmlAttributesHeadCells = htmlTableHeadCellsAttributesTextBox.Text.Trim();
+            value.HtmlAttributesEvenRows = htmlTableEvenRowsAttributesTextBox.Text.Trim();
+            value.HtmlAttributesOddRows = htmlTableOddRowsAttributesTextBox.Text.Trim();
+            value.HtmlAttributesCells = htmlTableCellsAttributesTextBox.Text.Trim();
+            // Writes the model for fieldName back. Fields this panel does not show keep their
+            // earlier stored values.
             TabularDataController.PutTabularData(values, fieldName, value);
         }
 
