@@ -427,7 +427,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Main
         {
             // The paste button is shown only when the grid has columns and the clipboard holds
             // tabular data. It is rechecked whenever the application is activated.
-            buttonPaste.Visible = (gridView.Columns.Count > 0) && TabularDataFromClipboardFetcher.IsTabularDataOnClipboard;
+            buttonPaste.Visible = (gridView.Columns.Count > 1) && TabularDataFromClipboardFetcher.IsTabularDataOnClipboard;
         }
 
         private void buttonAddRow_Click(object sender, EventArgs e)
@@ -518,7 +518,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Main
                     var rowCells = new List<TabularDataCellModel>();
                     // Pasted columns beyond the number of grid columns are dropped. Each pasted
                     // row is appended with the current list count as its Index.
-                    for (int i = 0; i < Math.Min(gridView.Columns.Count, table.Columns.Count); i++)
+                    for (int i = 0; i < cols.Length; i++)
                     {
                         rowCells.Add((i < dataRow.Table.Columns.Count)
                             ? new TabularDataCellModel {Value = DBHelper.ReadFieldString(dataRow[i])}
