@@ -392,6 +392,7 @@ namespace DevExpress.XtraEditors.Repository
 		public override string EditorTypeName { get { return "TokenEdit"; } }
 		public TokenEditTokenCollection Tokens { get; } = new TokenEditTokenCollection();
 		public List<string> Separators { get; } = new List<string> { "," };
+		public char EditValueSeparatorChar { get; set; } = ',';
 		public TokenEditMode EditMode { get; set; }
 		// Kept as set: the stand-in's token editor lays its tokens out on one line and filters no popup.
 		public TokenEditAutoHeightMode AutoHeightMode { get; set; }

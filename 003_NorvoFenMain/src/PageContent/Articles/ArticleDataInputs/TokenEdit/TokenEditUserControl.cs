@@ -53,7 +53,14 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TokenEdit {
     public void GetInformation(StringObjectDictionary values, string fieldName) {
       IEnumerable<string> tokenValues;
 
-      tokenValues = tokenEdit.EditValue as IEnumerable<string>;
+      string editText = tokenEdit.EditValue as string;
+
+      tokenValues = editText != null
+        ? editText
+          .Split(new[] { tokenEdit.Properties.EditValueSeparatorChar }, StringSplitOptions.RemoveEmptyEntries)
+          .Select(t => t.Trim())
+          .Where(t => t.Length > 0)
+        : tokenEdit.EditValue as IEnumerable<string>;
 
       TokenEditModel tokenDataModel;
 
