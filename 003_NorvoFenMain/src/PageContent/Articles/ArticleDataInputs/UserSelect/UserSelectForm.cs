@@ -83,8 +83,16 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.UserSelect
                     int initiallyUsergroupId = 0;
                     if (this.User != null)
                     {
-                        if (userGroups.Count > 0)
-                            initiallyUsergroupId = userGroups[0].ID;
+                        for (int i = 0; i < userGroups.Count; i++)
+                        {
+                            // Users reads new objects from the database on every access, so the
+                            // user is found by ID, not by reference.
+                            if (userGroups[i].Users.Exists(u => u.ID == this.User.ID))
+                            {
+                                initiallyUsergroupId = userGroups[i].ID;
+                                break;
+                            }
+                        }
                     }
 
                     groupsGridControl.DataSource = userGroups.ToArray();
@@ -163,7 +171,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.UserSelect
                 {
                     WebUserGroup g =
                         (WebUserGroup)groupsGridView.GetRow(groupsGridView.GetSelectedRows()[0]);
-                    List<WebUser> users = g.Users;
+                    List<WebUser> users = g != null ? g.Users : null;
                     if (users != null)
                     {
                         usersGridControl.DataSource = users.ToArray();
