@@ -24,9 +24,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
         /// force is unused.
         /// </summary>
         public static Image CreateImage(WebArticle article, int index, StringObjectDictionary localValues, bool force) {
-            // Read returns null when the style has no extended JSON, which fails on the next line.
+            // Read returns null when the style has no extended JSON; the number is shown then.
             var configurationInfo = ConfigurationSettingsController.Read(article.GetStyle());
-            string headerElementContentFieldName = configurationInfo.HeaderElementContentFieldName;
+            string headerElementContentFieldName = configurationInfo?.HeaderElementContentFieldName;
 
             var size = CombinedTopSelectionSelectionControl.GetContentImageDimensions();
             // Ownership of the bitmap passes to the caller, who must dispose it.
