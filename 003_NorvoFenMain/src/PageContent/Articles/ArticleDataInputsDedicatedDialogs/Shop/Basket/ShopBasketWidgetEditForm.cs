@@ -194,8 +194,10 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
             TransitionHelper.Add(TransitionHelper.CreateExpandCollapseTransition((sender, args) =>
             {
                 enableAnchors();
-                // The separator line and globalTempControl are not hidden here, only the advanced
-                // settings control.
+                // The separator line, globalTempControl and the advanced settings control are
+                // hidden here.
+                separatorLine.Visible = false;
+                globalTempControl.Visible = false;
                 advancedArticleSettingsControl.Visible = false;
                 buttonOptions.Checked = false;
                 _isDuringExpandOrCollapse = false;
