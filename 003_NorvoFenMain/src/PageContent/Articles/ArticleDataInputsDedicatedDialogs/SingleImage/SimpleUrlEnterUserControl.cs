@@ -245,6 +245,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
                         // The result object is replaced only on OK. Cancel leaves the current URL,
                         // target and no-follow flag as they were.
                         _result = dlg.GetResult();
+                        _information.Url = _result.Url;
+                        _information.Target = _result.Target;
+                        _information.NoFollow = _result.NoFollow;
                         PerformUpdateUI(null);
                     }
                 }
