@@ -51,6 +51,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.T
         private readonly int _expandCollapseHeight;
         private readonly int _initialCollapsedHeight;
         private bool _ignoreNameTextBoxChanged;
+        private bool _isAnimatingOptions;
 
         #endregion
 
@@ -273,6 +274,12 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.T
             // The panel's visibility serves as the expanded or collapsed state; when collapsing it
             // is hidden only after the animation ends, so it stays visible while the form shrinks
             // over it.
+            if (_isAnimatingOptions)
+            {
+                return;
+            }
+            _isAnimatingOptions = true;
+
             if (optionsPanel.Visible)
             {
                 disableAnchors();
@@ -288,6 +295,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.T
                         enableAnchors();
                         optionsPanel.Visible = false;
                         buttonOptions.Checked = false;
+                        _isAnimatingOptions = false;
                     });
                 };
                 t.run();
@@ -307,6 +315,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.T
                     {
                         enableAnchors();
                         buttonOptions.Checked = true;
+                        _isAnimatingOptions = false;
                     });
                 };
                 t.run();
