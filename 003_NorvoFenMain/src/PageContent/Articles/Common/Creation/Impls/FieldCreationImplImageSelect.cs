@@ -41,7 +41,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Creation.Impls
 					control = control1;
 
 					control1.EditControlValueChanged += (_, _) => { creationContext.Owner.NotifyControlValueChanged(def, control1, control1.ControlValue); };
-					control1.EditControlLiveValueChanged += (_, _) => { creationContext.Owner.NotifyControlValueChanged(def, control1, control1.ControlValue); };
+					control1.EditControlLiveValueChanged += (_, _) => { creationContext.Owner.NotifyControlValueChanged(def, control1, control1.ControlValue, true); };
 				}
 				else
 				{
