@@ -48,7 +48,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Layouting
             {
                 // Several engines can share one host, so the label column takes the widest width
                 // seen so far across all of them.
-                _widestLabelWidth = Math.Max(getWidestLabelWidth(), _host.WidestLabelWidth);
+                _widestLabelWidth = Math.Max(getWidestLabelWidth(), _host.WidestLabelWidth - 7);
                 // The 7px gap is added here and again at the control x-position, so the stored
                 // host width includes the gap.
                 _host.WidestLabelWidth = _widestLabelWidth + 7;
