@@ -60,9 +60,9 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Layouting
                 {
                     double rawValue = FieldDefinition.GetWidth(Owner.Evaluator);
                     double autoValue = CreationInformation.Control.Width;
-                    // The 100% reference is the parent's client width; with no control it falls
-                    // back to 0.
-                    double oneHundredPercentValue = (CreationInformation.Control?.Parent.ClientSize.Width).ToDouble();
+                    // The 100% reference is the parent's client width; with no control or parent it
+                    // falls back to 0.
+                    double oneHundredPercentValue = (CreationInformation.Control?.Parent?.ClientSize.Width).ToDouble();
 
                     return (int)resolveMagics(rawValue, autoValue, oneHundredPercentValue);
                 }
@@ -152,11 +152,11 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Layouting
                             {
                                 // Each percentage field gets its share of the percentage heights:
                                 // heights 2 and 1 give 66% and 33%.
-                                int sum = Owner
-                                    .Where(fd => fd.HeightSizeType == SizeType.Percentage).Sum(fd => (int)fd.FieldDefinition.Height);
+                                double sum = Owner
+                                    .Where(fd => fd.HeightSizeType == SizeType.Percentage).Sum(fd => (double)fd.FieldDefinition.Height);
 
-                                // If every percentage field has a height below 1, the sum
-                                // truncates to 0 and this divides by zero.
+                                // Heights are summed as they are, so fractional heights below 1
+                                // still get their share.
                                 height = (int)((double)FieldDefinition.Height / sum * 100.0);
                             }
                             break;
