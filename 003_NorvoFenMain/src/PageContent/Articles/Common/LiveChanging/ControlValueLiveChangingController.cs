@@ -38,15 +38,15 @@ namespace NorvoFen.Main.PageContent.Articles.Common.LiveChanging {
 		}
 
 		/// <summary>
-		/// Only Container contexts are reset. The keys here differ from the ones sent by
+		/// Only Container contexts are reset. The keys here match the ones sent by
 		/// HandleControlValueChanged.
 		/// </summary>
 		public void HandleWantReset(LiveChangingContext context) {
 			if (context.ContextType == LiveChangingContextType.Container) {
 				PreviewJavaScriptCaller.CallAMethod("inlineEditingUpdateLayout", JsonConvert.SerializeObject(new {
-					ContextID = context.ContextID,
-					ContextParagraphID = context.ContextParagraphID,
-					ActionToDo = "resetContainerStyle",
+					containerId = context.ContextID,
+					rowId = context.ContextParagraphID,
+					action = "resetContainerStyle",
 				}));
 			}
 		}
