@@ -62,6 +62,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Main
 
         public ArticleSurfaceEditorUserControl()
         {
+            InitializeComponent();
             // The tooltip controller only exists at run time, so it stays null in the designer.
             if (!DesignModeHelper.IsDesignMode)
             {
@@ -122,9 +123,9 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Main
             {
                 _fontsChanged = value;
                 // The non-short-circuit & evaluates both sides, but the owning form is only
-                // flagged when an owner exists and the value is true. Resetting to false never
-                // clears the form's flag.
-                if (_owner != null & value)
+                // flagged when an owner with an owning form exists and the value is true.
+                // Resetting to false never clears the form's flag.
+                if (_owner?.OwningForm != null & value)
                     _owner.OwningForm.FontsChanged = true;
             }
         }
