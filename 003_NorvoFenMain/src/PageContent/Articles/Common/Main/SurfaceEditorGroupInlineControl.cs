@@ -27,6 +27,8 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Main
 		private IPseudoLayoutEngineHost _layoutEngineHost;
 		private IDynamicDialogPartOwner _owner;
 		private UIOptimizedFieldDefinition _uiFieldDefinition;
+		private Form _closingForm;
+		private FormClosingEventHandler _closingHandler;
 
         public SurfaceEditorGroupInlineControl()
         {
@@ -227,9 +229,12 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Main
             if (parentForm != null)
             {
                 // When the dialog closes with anything other than OK, the live preview changes for
-                // this article are reset. A handler is added on every Initialize, so repeated
-                // initialization leads to repeated resets.
-                parentForm.FormClosing += (a, b) =>
+                // this article are reset. Only the handler from the latest Initialize stays
+                // attached, so repeated initialization leads to a single reset.
+                if (_closingForm != null)
+                    _closingForm.FormClosing -= _closingHandler;
+                _closingForm = parentForm;
+                _closingHandler = (a, b) =>
                                               {
                                                   if (parentForm.DialogResult != DialogResult.OK)
                                                   {
@@ -241,6 +246,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Main
                                                           });
                                                   }
                                               };
+                parentForm.FormClosing += _closingHandler;
             }
         }
 
