@@ -121,6 +121,7 @@ namespace NorvoFen.Main.PageContent.Articles.Grouping
             // are left out of the cast. Nothing ticked gives an empty array, not null.
             infos.Attributes =
                 attributeGridView.GetSelectedRows()
+                                 .Where(i => !attributeGridView.IsGroupRow(i))
                                  .Select(
                                      i =>
                                      (WebAttribute)
