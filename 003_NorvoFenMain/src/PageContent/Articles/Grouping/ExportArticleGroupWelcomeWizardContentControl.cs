@@ -126,7 +126,9 @@ namespace NorvoFen.Main.PageContent.Articles.Grouping
 			// Each selected row handle is mapped back to its ArticleWrapper. The IDs come out in
 			// grid selection order, not page order.
 			infos.ArticleIDs = (from i in this.articlesGridView.GetSelectedRows()
-								select ((ArticleWrapper) this.articlesGridView.GetRow(i)).Article.ID).ToArray();
+								let w = this.articlesGridView.GetRow(i) as ArticleWrapper
+								where w != null
+								select w.Article.ID).ToArray();
 
 			infos.PageID = this._page.ID;
 		}
@@ -282,6 +284,7 @@ namespace NorvoFen.Main.PageContent.Articles.Grouping
 			var containersIddictionary = new List<int>();
 			var paragraphsIdDictionary = new List<int>();
 			int columnIndex = 0;
+			ArticleWrapper previousWrapper = null;
 
 			foreach (var articleWrapper in articleWrappers)
 			{
@@ -305,10 +308,13 @@ namespace NorvoFen.Main.PageContent.Articles.Grouping
 				if (paragraphsIdDictionary.Contains(articleWrapper.Article.ParagraphID))
 				{
 					articleWrapper.ParagraphRunningIndex = paragraphsIdDictionary.IndexOf(articleWrapper.Article.ParagraphID);
-					// The column index grows with each further article in the same row, so it
-					// counts articles per row rather than distinct ParagraphColumnIDs. Two
-					// articles sharing one column get 0 and 1.
-					++columnIndex;
+					// The column index grows only when the ParagraphColumnID changes within the
+					// same row, so it counts distinct columns. Articles sharing one column get
+					// the same index.
+					if (previousWrapper.Article.ParagraphColumnID != articleWrapper.Article.ParagraphColumnID)
+					{
+						++columnIndex;
+					}
 				}
 				else
 				{
@@ -319,6 +325,7 @@ namespace NorvoFen.Main.PageContent.Articles.Grouping
 				}
 
 				articleWrapper.ColumnRunningIndex = columnIndex;
+				previousWrapper = articleWrapper;
 			}
 
 			// The grid groups and sorts on the "Container", "Paragraph" and "Column" text
