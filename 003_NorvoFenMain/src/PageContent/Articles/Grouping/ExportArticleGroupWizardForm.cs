@@ -175,6 +175,7 @@ namespace NorvoFen.Main.PageContent.Articles.Grouping
             // The cancel prompt is shown only for closes by the user or by code. Other reasons,
             // such as system shutdown, skip it and just wait for the worker to finish.
             if (exportBackgroundWorker.IsBusy
+               && !exportBackgroundWorker.CancellationPending
                && (e.CloseReason == CloseReason.None
                    || e.CloseReason == CloseReason.UserClosing))
             {
@@ -193,7 +194,9 @@ namespace NorvoFen.Main.PageContent.Articles.Grouping
 
             autoClosingTimer.Stop();
 
-            this.DialogResult = DialogResult.Cancel;
+            this.DialogResult = wizardControl.SelectedTabPage == successWizardPage
+                ? DialogResult.OK
+                : DialogResult.Cancel;
         }
 
         void waitUntilExportBackgroundWorkerFinished()
