@@ -87,6 +87,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyle
                     var jsonFile = folder.CombineFile("widget.json");
                     prepareName(style, openFor);
                     style.StoreToJsonFile(jsonFile.FullName, false);
+                    style.LoadedFromScope = folderScope;
                     break;
 
                 case OpenFor.Copy:
