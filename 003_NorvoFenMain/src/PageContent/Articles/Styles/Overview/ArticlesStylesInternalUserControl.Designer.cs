@@ -34,7 +34,8 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Overview
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject3 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject4 = new DevExpress.Utils.SerializableAppearanceObject();
-            this.filterTimer = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.filterTimer = new System.Windows.Forms.Timer(this.components);
             this.buttonFolder = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
             this.buttonCategories = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
             this.filterTextBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit.MyButtonEdit();
