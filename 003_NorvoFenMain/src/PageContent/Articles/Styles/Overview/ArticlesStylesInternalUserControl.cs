@@ -383,6 +383,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Overview
             filterTextBox.Text = string.Empty;
             filterTextBox.Properties.Buttons[0].Visible = false;
             filterTimer.Stop();
+            _previousFilter = string.Empty;
 
             applyFilter();
         }
