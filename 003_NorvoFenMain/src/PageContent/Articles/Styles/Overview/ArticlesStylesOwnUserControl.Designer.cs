@@ -32,7 +32,8 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Overview
         /// </summary>
         private void InitializeComponent()
         {
-            this.filterTimer = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.filterTimer = new System.Windows.Forms.Timer(this.components);
             this.buttonFolder = new NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal.MySimpleButton();
             this.filterTextBox = new NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit.MyButtonEdit();
             this.stylesGridControl = new NorvoFen.ExtendedControls.Core.Skinning.CustomGrid.MyGridControl();
