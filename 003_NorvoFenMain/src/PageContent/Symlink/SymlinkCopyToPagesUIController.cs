@@ -32,7 +32,7 @@ internal static class SymlinkCopyToPagesUIController
         PagesToCopyToHolder holder = form.InfoHolder;
 
         int removedCount = 0, addedCount = 0;
-        EntitySymlinkMassCopyToPagesNotCopiedResultItem[] nci = null;
+        EntitySymlinkMassCopyToPagesNotCopiedResultItem[] nci = Array.Empty<EntitySymlinkMassCopyToPagesNotCopiedResultItem>();
         int maxToAdd = 0;
         bool mustRebuildPage = false;
 
