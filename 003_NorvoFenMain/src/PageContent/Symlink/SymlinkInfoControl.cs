@@ -102,6 +102,7 @@ namespace NorvoFen.Main.PageContent.Symlink
                 form.Load += (a, b) =>
                 {
                     Parent?.Controls.Remove(this);
+                    this.Dispose();
                     // When a restored layout already moved the form, its saved size and position
                     // are kept as they are.
                     if ((form as ArticleEditFormBase)?.RestoreResult?.DidMoveForm != true)
