@@ -380,7 +380,7 @@ namespace NorvoFen.Main.PageItems.Articles
         {
             string ret;
             tempControl.ReadControlData(key, out ret, false, false);
-            return ret;
+            return string.IsNullOrEmpty(ret) ? fallBack : ret;
         }
 
         ISimpleLiveNameValueStorage ISimpleLiveNameValueStorage.Parent
