@@ -22,7 +22,7 @@ namespace NorvoFen.Main.PageItems.Common.Creation.Impls
                 label = new ExtendedLabel();
                 if (FieldDefinition.Height > 1)
                     {
-                    label.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Horizontal;
+                    label.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
                     label.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
                     label.Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
                     label.Appearance.Options.UseTextOptions = true;
