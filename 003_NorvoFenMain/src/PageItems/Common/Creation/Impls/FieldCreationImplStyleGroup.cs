@@ -36,7 +36,7 @@ namespace NorvoFen.Main.PageItems.Common.Creation.Impls
 			}
 			else
 			{
-				groupEditor = (SurfaceEditorGroupInlineControl)creationContext.FindControl(this.FieldDefinition.ID);
+				groupEditor = (DevExpressXtraUserControlBase)creationContext.FindControl(this.FieldDefinition.ID);
 			}
 
 			return new CreationResult { Control = groupEditor };
