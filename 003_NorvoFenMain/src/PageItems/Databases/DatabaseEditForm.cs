@@ -151,8 +151,7 @@ namespace NorvoFen.Main.PageItems.Databases
           return 0;
         }
 
-        WebDatabaseItem lastItem = (WebDatabaseItem)elementsListView.Items[elementsListView.Items.Count - 1].Tag;
-        return lastItem.OrderPosition;
+        return elementsListView.Items.Cast<ListViewItem>().Max(i => ((WebDatabaseItem)i.Tag).OrderPosition);
       }
     }
 
