@@ -106,7 +106,10 @@ namespace NorvoFen.Main.PageItems.Databases
         {
             base.FillItemToControls();
 
-            this.publishRadio.Checked = _pageItem.IsActive;
+            bool isScheduled = DateTimeHelper.IsDateValid(_pageItem.ActiveBegin) || DateTimeHelper.IsDateValid(_pageItem.ActiveEnd);
+            this.publishRadio.Checked = _pageItem.IsActive && !isScheduled;
+            this.publishScheduled.Checked = _pageItem.IsActive && isScheduled;
+            this.doNotPublishRadio.Checked = !_pageItem.IsActive;
 
             this.objectIDComboBox.Text = _pageItem.ObjectID;
             this.idLabel.Text = _pageItem.ID.ToString(CultureInfo.InvariantCulture);
@@ -154,8 +157,8 @@ namespace NorvoFen.Main.PageItems.Databases
             _pageItem.IsActive = this.publishRadio.Checked || this.publishScheduled.Checked;
             _pageItem.ObjectID = this.objectIDComboBox.Text;
 
-            _pageItem.ActiveBegin = this.activeBeginDateTimePicker.EditValue == null ? System.DateTime.MinValue : this.activeBeginDateTimePicker.DateTime;
-            _pageItem.ActiveEnd = this.activeEndDateTimePicker.EditValue == null ? System.DateTime.MinValue : this.activeEndDateTimePicker.DateTime;
+            _pageItem.ActiveBegin = this.publishRadio.Checked || this.activeBeginDateTimePicker.EditValue == null ? System.DateTime.MinValue : this.activeBeginDateTimePicker.DateTime;
+            _pageItem.ActiveEnd = this.publishRadio.Checked || this.activeEndDateTimePicker.EditValue == null ? System.DateTime.MinValue : this.activeEndDateTimePicker.DateTime;
             _pageItem.RssFlag = this.rssFlagCheckBox.Checked;
             _pageItem.AlwaysBuild = this.alwaysBuildCheckBox.Checked;
             _pageItem.DontCache = !this.cacheArticleCheckBox.Checked;
