@@ -92,9 +92,9 @@ namespace NorvoFen.Main.PageItems.Databases
 
                         foreach (DataColumn column in dt.Columns)
                         {
-                            LogCentral.Current.LogInfo(string.Format("{0}: {1}.", column.ColumnName, dt.Rows[0][column]));
+                            LogCentral.Current.LogInfo(string.Format("{0}: {1}.", column.ColumnName, dt.Rows.Count > 0 ? dt.Rows[0][column] : null));
                             ColumnTitle columnTitle = new ColumnTitle();
-                            if (_headline == HeadlineTreatment.FirstLine)
+                            if (_headline == HeadlineTreatment.FirstLine && dt.Rows.Count > 0)
                             {
                                 columnTitle.Title = ConvertHelper.ToString(dt.Rows[0][column]);
                             }
@@ -178,7 +178,7 @@ namespace NorvoFen.Main.PageItems.Databases
                         DataTable dt = querier.ExecuteTable(ConnectionString, "SELECT * FROM [" + EscapeTableName(_activeTableName) + "]");
                         if (dt != null)
                         {
-                            if (_headline == HeadlineTreatment.FirstLine)
+                            if (_headline == HeadlineTreatment.FirstLine && dt.Rows.Count > 0)
                             {
                                 dt.Rows.RemoveAt(0);
                             }
@@ -223,7 +223,7 @@ namespace NorvoFen.Main.PageItems.Databases
             DataTable dt = querier.ExecuteTable(ConnectionString, "SELECT * FROM [" + EscapeTableName(_activeTableName) + "]");
             if (dt != null)
             {
-                if (_headline == HeadlineTreatment.FirstLine)
+                if (_headline == HeadlineTreatment.FirstLine && dt.Rows.Count > 0)
                 {
                     dt.Rows.RemoveAt(0);
                 }
