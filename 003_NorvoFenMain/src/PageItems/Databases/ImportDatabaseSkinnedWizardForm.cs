@@ -338,9 +338,17 @@ namespace NorvoFen.Main.PageItems.Databases
             var table = info.Table;
             if (table != null)
             {
+                if (info.Worker.CancellationPending)
+                {
+                    return;
+                }
                 info.ElementToEdit.Items.Clear();
                 foreach (DataRow row in table.Rows)
                 {
+                    if (info.Worker.CancellationPending)
+                    {
+                        return;
+                    }
                     var databaseItem =
                         new WebDatabaseItem(info.ElementToEdit);
                     foreach (var
@@ -597,6 +605,7 @@ namespace NorvoFen.Main.PageItems.Databases
             {
                 Table = previewListView.GetTable(),
                 ElementToEdit = ElementToEdit,
+                Worker = importBackgroundWorker,
             };
 
             foreach (
@@ -621,6 +630,7 @@ namespace NorvoFen.Main.PageItems.Databases
             DatabaseCreateInformation info =
                 (DatabaseCreateInformation)e.Argument;
             processCore(info);
+            e.Cancel = info.Worker.CancellationPending;
         }
 
         private void
@@ -1539,6 +1549,8 @@ namespace NorvoFen.Main.PageItems.Databases
             public DataTable Table { get; set; }
 
             public WebDatabase ElementToEdit { get; set; }
+
+            public BackgroundWorker Worker { get; set; }
 
             public List<ColumnAssociation> AssociatedItems { get; private set; }
         }
