@@ -97,6 +97,7 @@ namespace NorvoFen.Main.PageItems.PageItemDataInputs.Link
                 if (buttonOK.Enabled)
                 {
                     buttonOK_Click(null, null);
+                    DialogResult = DialogResult.OK;
                 }
             };
 
@@ -595,8 +596,20 @@ namespace NorvoFen.Main.PageItems.PageItemDataInputs.Link
             }
 
             _ignoreHeaderIndexChanged = true;
-            textTabsSmallControl1.SelectedIndex = page.TabIndex;
+            textTabsSmallControl1.SelectedIndex = headerIndexOf(page);
             _ignoreHeaderIndexChanged = false;
+        }
+
+        private int headerIndexOf(XtraTabPage page)
+        {
+            var index = 0;
+            if (page == externTabPage) return index;
+            if (_information.CanEnterExternalUrl) index++;
+            if (page == internTabPage) return index;
+            if (_information.CanSelectPages) index++;
+            if (page == fileTabPage) return index;
+            if (_information.CanSelectFileAssets) index++;
+            return index;
         }
 
         private void handleTabPageChangedToExternal()
