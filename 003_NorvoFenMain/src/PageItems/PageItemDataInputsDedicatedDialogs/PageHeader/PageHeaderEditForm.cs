@@ -98,6 +98,11 @@ namespace NorvoFen.Main.PageItems.PageItemDataInputsDedicatedDialogs.PageHeader
         private AnchorStyles _optionsPanelAnchor;
 
         /// <summary>
+        /// Whether the anchors are currently overridden.
+        /// </summary>
+        private bool _anchorsDisabled;
+
+        /// <summary>
         /// The size of the images needed.
         /// </summary>
         private Size _size;
@@ -650,10 +655,14 @@ namespace NorvoFen.Main.PageItems.PageItemDataInputsDedicatedDialogs.PageHeader
         /// </summary>
         private void disableAnchors()
         {
-            this._imagePictureBoxAnchor = this.imagePictureBox.Anchor;
-            this._nameTextBoxAnchor = this.nameTextBox.Anchor;
-            this._descriptionTextBoxAnchor = this.descriptionTextBox.Anchor;
-            this._optionsPanelAnchor = this.optionsPanel.Anchor;
+            if (!this._anchorsDisabled)
+            {
+                this._imagePictureBoxAnchor = this.imagePictureBox.Anchor;
+                this._nameTextBoxAnchor = this.nameTextBox.Anchor;
+                this._descriptionTextBoxAnchor = this.descriptionTextBox.Anchor;
+                this._optionsPanelAnchor = this.optionsPanel.Anchor;
+                this._anchorsDisabled = true;
+            }
 
             this.imagePictureBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.nameTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
@@ -670,6 +679,7 @@ namespace NorvoFen.Main.PageItems.PageItemDataInputsDedicatedDialogs.PageHeader
             this.nameTextBox.Anchor = this._nameTextBoxAnchor;
             this.descriptionTextBox.Anchor = this._descriptionTextBoxAnchor;
             this.optionsPanel.Anchor = this._optionsPanelAnchor;
+            this._anchorsDisabled = false;
         }
 
         /// <summary>
@@ -697,8 +707,9 @@ namespace NorvoFen.Main.PageItems.PageItemDataInputsDedicatedDialogs.PageHeader
                 if (imageAsset != null)
                 {
                     this.doUpdateImagePreview(imageAsset.GetImage(ImageFileVersion1.Modified));
-                    this.imagePictureBox.Tag = imageObjectId;
                 }
+
+                this.imagePictureBox.Tag = imageObjectId;
             }
 
             this.Focus();
