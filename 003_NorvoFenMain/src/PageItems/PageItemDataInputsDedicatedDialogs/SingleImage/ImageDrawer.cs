@@ -58,7 +58,7 @@ namespace NorvoFen.Main.PageItems.PageItemDataInputsDedicatedDialogs.SingleImage
                 {
                     Rectangle rectOrig = new Rectangle(0, 0, image.Width, image.Height);
                     graphics.DrawImage(image, rectOrig, rectOrig, GraphicsUnit.Pixel);
-                    Rectangle rect = new Rectangle(0, 0, image.Width - borderWidth, image.Height - borderWidth);
+                    Rectangle rect = new Rectangle(borderWidth / 2, borderWidth / 2, image.Width - borderWidth, image.Height - borderWidth);
                     graphics.DrawRectangle(pen, rect);
                 }
             }
