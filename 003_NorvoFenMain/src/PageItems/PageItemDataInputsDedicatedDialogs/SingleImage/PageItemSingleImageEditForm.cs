@@ -118,6 +118,11 @@ namespace NorvoFen.Main.PageItems.PageItemDataInputsDedicatedDialogs.SingleImage
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _normalImage.SafeDispose();
+                _hoverImage.SafeDispose();
+            }
             base.Dispose(disposing);
         }
 
