@@ -246,6 +246,7 @@ namespace NorvoFen.Main.PageItems.Styles
         databaseStyle.DefaultItemTemplateName = defaultViewTextName.Text.Trim();
         databaseStyle.SetCoreLargeImage(largeImagePreviewControl.Image);
 
+        _style.Validate();
         databaseStyle.Store(nameTextBox.Text.Trim(), StoreInformation.All);
       }
       else
@@ -259,6 +260,7 @@ namespace NorvoFen.Main.PageItems.Styles
         articleStyle.DefaultItemTemplateName = defaultViewTextName.Text.Trim();
         articleStyle.SetCoreLargeImage(largeImagePreviewControl.Image);
 
+        _style.Validate();
         articleStyle.Store(nameTextBox.Text.Trim(), StoreInformation.All);
 
       }
@@ -275,6 +277,7 @@ namespace NorvoFen.Main.PageItems.Styles
         _style.DontCachePageItem = !cacheArticleCheckBox.Checked;
         _style.IsUserSelectable = isUserSelectableCheckBox.Checked;
         _style.IncludeInSearchIndex = includeInSiteSearchIndexCheckEdit.Checked;
+        _style.Validate();
 
         if (isDatabaseStyle)
         {
