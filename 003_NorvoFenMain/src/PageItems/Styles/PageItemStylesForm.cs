@@ -370,7 +370,7 @@ namespace NorvoFen.Main.PageItems.Styles
                         rootCategoryItem.ItemLinks.Add(new BarButtonItem()
                             {
                                 Caption = Properties.Resources.PageItemStylesForm_doFillWidgetsMenu__No_items_present_,
-                                Visibility = BarItemVisibility.Never
+                                Visibility = BarItemVisibility.Always
                             });
                     }
                 }
@@ -1017,6 +1017,7 @@ namespace NorvoFen.Main.PageItems.Styles
             filterTextBox.Properties.Buttons[0].Visible = false;
             filterTimer.Stop();
             applyFilter();
+            _previousFilter = string.Empty;
         }
 
         #region Windows Form Designer generated code
