@@ -29,7 +29,7 @@ namespace NorvoFen.Main.Pages.Counting {
 			SizeMode = PictureBoxSizeMode.CenterImage;
 			if (!DesignModeHelper.IsDesignMode) {
 				// The debounce interval follows the keyboard repeat delay, with a floor of 10 ms.
-				_timer1.Interval = Math.Max(SystemInformation.KeyboardDelay, 10);
+				_timer1.Interval = Math.Max((SystemInformation.KeyboardDelay + 1) * 250, 10);
 				TabStop = false;
 			}
 		}
@@ -116,6 +116,13 @@ namespace NorvoFen.Main.Pages.Counting {
 		}
 
 		#endregion
+
+		protected override void Dispose(bool disposing) {
+			if (disposing && components != null) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
 
 		#region Windows Designer generated code
 
