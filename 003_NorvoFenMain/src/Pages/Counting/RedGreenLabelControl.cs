@@ -132,7 +132,7 @@ namespace NorvoFen.Main.Pages.Counting {
 		/// Hides the hint before the handle goes away so it is not left floating over the form.
 		/// </summary>
 		protected override void DestroyHandle() {
-			_toolTipController.HideHint();
+			_toolTipController?.HideHint();
 			base.DestroyHandle();
 		}
 
