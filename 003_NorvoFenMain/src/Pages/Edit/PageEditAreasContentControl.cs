@@ -150,7 +150,7 @@ namespace NorvoFen.Main.Pages.Edit
             int widestLabel = 0;
             // Rows and template areas are paired by index; areas beyond the tenth get no row and
             // are never loaded or saved.
-            for (int i = 0; i < Math.Min(areaInfos.Length, all.Count); i++)
+            for (int i = 0; i < Math.Min(areaInfos?.Length ?? 0, all.Count); i++)
             {
                 var areaInfo = areaInfos[i];
                 var ci = all.Skip(i).First();
