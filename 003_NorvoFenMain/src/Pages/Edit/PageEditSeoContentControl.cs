@@ -438,6 +438,7 @@ namespace NorvoFen.Main.Pages.Edit
                     // Writes straight to the page, undoing the new name that FillControlsToItem
                     // has already stored. The combo box itself keeps the typed name.
                     _owner.PageToEdit.FileName = _initialFileName;
+                    _owner.PageToEdit.ObjectID = new WebPageValueCalculationController(_owner.PageToEdit.WebProject).CalculateObjectID(collectInfo(false));
                 }
             }
 
