@@ -117,7 +117,7 @@ namespace NorvoFen.Main.Pages.ProjectFolder
       // Folder names are fetched once per control and reused for later popups.
       if (this._cacheForDistinctFolderNames == null)
         this._cacheForDistinctFolderNames = MainHost.Instance.Project.PageManager.GetDistinctEnteredFolderNames();
-      if (this._cacheForDistinctFolderNames.Length != 0)
+      if (this._cacheForDistinctFolderNames != null && this._cacheForDistinctFolderNames.Length != 0)
         this.folderNameComboBox.Properties.Items.AddRange((object[]) ((IEnumerable<string>) this._cacheForDistinctFolderNames).Cast<object>().ToArray<object>());
       // Suggestion from the name typed in the owner form, made ID-safe and lower-cased; it is
       // rebuilt on every open because the name can change while the form is open.
