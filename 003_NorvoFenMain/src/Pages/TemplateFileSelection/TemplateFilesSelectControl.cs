@@ -117,13 +117,11 @@ namespace NorvoFen.Main.Pages.TemplateFileSelection
 					selectItem(info);
 					return;
 				}
-				else
-				{
-					if (ElementCount > 0)
-					{
-						SelectedIndex = 0;
-					}
-				}
+			}
+
+			if (ElementCount > 0)
+			{
+				SelectedIndex = 0;
 			}
 		}
 
