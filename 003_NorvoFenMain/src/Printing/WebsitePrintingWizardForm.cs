@@ -130,7 +130,7 @@ namespace NorvoFen.Main.Printing
             // The confirmation is asked only for user or unspecified closes while printing. Closes
             // by Windows or the application skip the question and go straight to waiting for the
             // worker.
-            if (printBackgroundWorker.IsBusy && (e.CloseReason == CloseReason.None || e.CloseReason == CloseReason.UserClosing))
+            if (printBackgroundWorker.IsBusy && printBackgroundWorker.CancellationPending == false && (e.CloseReason == CloseReason.None || e.CloseReason == CloseReason.UserClosing))
             {
                 if (checkQueryCancel() == false)
                 {
