@@ -141,7 +141,10 @@ namespace NorvoFen.Main.Project.Configuration
 			webProject.SettingsGeneral.SitemapGenerationOption = generateGoogleSitemapCheckEdit.Checked ? ProjectSitemapGenerationOption.Enabled : ProjectSitemapGenerationOption.DisabledButStillInTemplates;
 			webProject.SettingsGeneral.WantGenerateRobotsTxt = wantRobotsTxtCheckEdit.Checked;
 
-			new RobotsTxtController(webProject).AdditionalLines = robotsTxtContentMemoEdit.Text.Trim();
+			if (wantRobotsTxtCheckEdit.Enabled)
+			{
+				new RobotsTxtController(webProject).AdditionalLines = robotsTxtContentMemoEdit.Text.Trim();
+			}
 
 			if (_initialRobotsTxt && !wantRobotsTxtCheckEdit.Checked)
 			{
