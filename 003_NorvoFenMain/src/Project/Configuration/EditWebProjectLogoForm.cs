@@ -511,7 +511,7 @@ public class EditWebProjectLogoForm : DevExpressXtraFormBase {
 			? new SvgHelperRenderInformation { Size = new Size(_layoutLogoWidth, _layoutLogoHeight) }
 			: null;
 
-		var previewImage = new ZetaImagingLoaderSaver().LoadImage(new ZlpFileInfo(_tempImageFilePath), MainHost.Instance.Project.SettingsImages.LoadImagesWithColorProfile, renderInfo);
+		using var previewImage = new ZetaImagingLoaderSaver().LoadImage(new ZlpFileInfo(_tempImageFilePath), MainHost.Instance.Project.SettingsImages.LoadImagesWithColorProfile, renderInfo);
 		var previewSize = previewImage.Size;
 
 
