@@ -88,7 +88,7 @@ namespace NorvoFen.Main.Project.Configuration
             Brush textBrush = imaging.GetUntranslatedBrush(textNormalButtonService);
 
             // String-Ermittlung
-            StringFormat stringFormat = new StringFormat
+            using StringFormat stringFormat = new StringFormat
             {
                 FormatFlags = StringFormatFlags.NoWrap,
                 Trimming = StringTrimming.EllipsisCharacter,
@@ -100,10 +100,9 @@ namespace NorvoFen.Main.Project.Configuration
 
             // Rechteck
             Rectangle rec = new Rectangle((canvasSize.Width - (size.Width + 16)) / 2, (canvasSize.Height - (size.Height + 8)) / 2, size.Width + 16, size.Height + 8);
-            // Inflating by -2d shrinks each side by 2d, and offsetting by d afterwards keeps the
-            // result centred; with d = 3 a 100-by-30 box becomes 88-by-18.
+            // Inflating by -2d shrinks each side by 2d and keeps the result centred; with d = 3
+            // a 100-by-30 box becomes 88-by-18.
             rec.Inflate(-2 * transparentDistanceFromBorder, -2 * transparentDistanceFromBorder);
-            rec.Offset(transparentDistanceFromBorder, transparentDistanceFromBorder);
             g.FillRectangle(teintBrush, rec);
 
             // Text
@@ -146,7 +145,8 @@ namespace NorvoFen.Main.Project.Configuration
             // DrawString, so the two sizes may differ slightly.
             Rectangle rec = new Rectangle((canvasSize.Width - t.Width) / 2, (canvasSize.Height - t.Height) / 2, t.Width, t.Height);
 
-            g.DrawString(text, font, textBrush, rec.X, rec.Y, new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip));
+            using StringFormat stringFormat = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip);
+            g.DrawString(text, font, textBrush, rec.X, rec.Y, stringFormat);
             return image;
         }
     } // LogoCanvasImageDrawingController
