@@ -520,6 +520,7 @@ namespace NorvoFen.Main.Project.Creation
                     if (!allLayoutNames.Contains(test1) && !allLayoutNames.Contains(test2))
                     {
                         allLayoutNames.Add(test1);
+                        allLayoutNames.Add(test2);
 
                         var layoutInfo = new LayoutInfo(layout)
                         {
