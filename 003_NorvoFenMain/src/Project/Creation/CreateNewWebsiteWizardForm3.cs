@@ -589,7 +589,7 @@ namespace NorvoFen.Main.Project.Creation
 
         private ProjectTemplateTag getTag(IEnumerable<ProjectTemplateTag> tags, string tag)
         {
-            return tags.FirstOrDefault(t => t.Tag.EqualsNoCase(tag));
+            return tags?.FirstOrDefault(t => t.Tag.EqualsNoCase(tag));
         }
 
         /// <summary>
@@ -637,6 +637,7 @@ namespace NorvoFen.Main.Project.Creation
                         layoutChangeableInfoLabel.Visible = true;
                         break;
                     case TagNodeType.NewWebsiteFromFilter:
+                        buttonNext.Enabled = projectTemplateOrMruSelectControl.GetSelectedLayout() != null;
                         break;
                     case TagNodeType.Import:
                         repositionButtonsNext = true;
