@@ -145,7 +145,7 @@ namespace NorvoFen.Main.Project.Moving
             waitUntilMoveBackgroundworkerFinished();
             configureSqlServerConnectionControl.SaveSettings();
 
-            DialogResult = DialogResult.Cancel;
+            DialogResult = wizardControl.SelectedTabPage == successWizardPage ? DialogResult.OK : DialogResult.Cancel;
         }
 
         private void waitUntilMoveBackgroundworkerFinished()
