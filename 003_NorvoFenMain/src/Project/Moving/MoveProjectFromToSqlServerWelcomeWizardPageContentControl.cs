@@ -60,6 +60,7 @@ namespace NorvoFen.Main.Project.Moving
 					currentDbTypeString = Resources.MoveProjectFromToSqlServerWizardForm_FillItemToControls_Microsoft_SQL_Server;
 					// Preselects the opposite type as the target; the current type is never
 					// offered as a move target.
+					this.moveToSqlServerCheckEdit.Enabled = false;
 					this.moveToSqlCeCheckEdit.Checked = true;
 					break;
 
