@@ -44,6 +44,7 @@ namespace NorvoFen.Main.Project.PublishingSettings
 		bool                _isOnlyTordaLorConfigured;
 		bool                _validationEnabled;
 		bool                _wasEverOnChoosePage;
+		bool                _testingFinishedHooked;
 		readonly List<IWspWizardPageContent> _initializedPages = new List<IWspWizardPageContent>();
 
 		readonly WizardSuccessUserControlSimple _successControl;
@@ -710,6 +711,11 @@ namespace NorvoFen.Main.Project.PublishingSettings
 				// When the test ends, the wizard moves to the error or success page. A passed
 				// connection whose capability check failed still counts as success, but with a
 				// warning text.
+				// The handler is attached only once, because the test page can be entered
+				// several times.
+				if (!_testingFinishedHooked)
+					{
+					_testingFinishedHooked = true;
 				wspConnectionTestPage.TestingFinished += delegate
 					{
 					wizardControl.SelectedTabPage = wspConnectionTestPage.TestFailed ? wizardPageError : wizardPageSuccess;
@@ -721,6 +727,7 @@ namespace NorvoFen.Main.Project.PublishingSettings
 							_successControl.ChangeText("Erfolgreich konfiguriert.\r\n\r\n" + "<b>⚠️ Serveranforderungen <a href=erroneous>nicht erfüllt</a>.</b>");
 							}
 					};
+					}
 				// markAsRebuild is handed to the test page as a callback. The test is then started
 				// right after the page is shown.
 				wspConnectionTestPage.Initialize(_currentConfiguredWebPublishingServer, markAsRebuild);
