@@ -227,10 +227,10 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
             publishingServer.TlsSettings.SecurityType = (FtpSecurity)((DescriptionEnabledEnumInComboBox)comboBoxEditSecurityType.SelectedItem).Value;
             publishingServer.TlsSettings.AllowedCipherSuite = (TlsCipherSuite)((DescriptionEnabledEnumInComboBox)comboBoxEditAllowedCipherSuites.SelectedItem).Value;
 
-            // The path and passphrase are trimmed before storing, so surrounding spaces are never
-            // saved.
+            // The path is trimmed before storing, so surrounding spaces are never saved. The
+            // passphrase is stored exactly as entered.
             publishingServer.TlsSettings.KeyFilePath = textEditCertKeyFilePath.Text.Trim();
-            publishingServer.TlsSettings.KeyFilePassphrase = textEditCertKeyFilePassphrase.Text.Trim();
+            publishingServer.TlsSettings.KeyFilePassphrase = textEditCertKeyFilePassphrase.Text;
 
             publishingServer.TlsSettings.IgnoreCertificateErrors = ignoreCertErrorsCheckBox.Checked;
 
