@@ -112,11 +112,13 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 
 
           buttonTestConnection.Enabled =
-            (textBoxSendFolderAppFilename.Text.Trim().Length > 0 &&
+            (SelectedBlockStyle == WebPublishingProtocolUploadBlockStyle.UploadWholeWebProjectInOneSendCommand &&
+             textBoxSendFolderAppFilename.Text.Trim().Length > 0 &&
              ZlpIOHelper.FileExists(textBoxSendFolderAppFilename.Text.Trim()) &&
              textBoxSendFolderWorkingDir.Text.Trim().Length > 0) 
             || 
-              (textBoxSendFileAppFilename.Text.Trim().Length > 0 &&
+              (SelectedBlockStyle != WebPublishingProtocolUploadBlockStyle.UploadWholeWebProjectInOneSendCommand &&
+               textBoxSendFileAppFilename.Text.Trim().Length > 0 &&
                ZlpIOHelper.FileExists(textBoxSendFileAppFilename.Text.Trim()) &&
                textBoxSendFileWorkingDir.Text.Trim().Length > 0);
 
@@ -421,6 +423,12 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
             publishingServer.UserName = textBoxUserName.Text.Trim();
             publishingServer.Password = textBoxPassword.Text.Trim();
             publishingServer.Domain = textBoxDomain.Text.Trim();
+        }
+        else
+        {
+            publishingServer.UserName = string.Empty;
+            publishingServer.Password = string.Empty;
+            publishingServer.Domain = string.Empty;
         }
 
         ExternalProcessStartConfigurationExtCollection processStartConfigurations = new ExternalProcessStartConfigurationExtCollection();
