@@ -438,8 +438,10 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                 return false;
             }
             bool has;
-            if (_dnsResultCache.TryGetValue(domain, out has)) {
-                return has;
+            lock (_dnsResultCache) {
+                if (_dnsResultCache.TryGetValue(domain, out has)) {
+                    return has;
+                }
             }
 
             {
@@ -451,7 +453,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                     if (has) {
                         has = ipAddress.Equals(IPAddress.None) == false && ipAddress.Equals(IPAddress.IPv6None) == false;
                     }
-                    _dnsResultCache[domain] = has;
+                    lock (_dnsResultCache) { _dnsResultCache[domain] = has; }
                     return has;
                 }
             }
@@ -460,7 +462,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                 // Names longer than 126 characters are rejected and cached as invalid without a
                 // lookup.
                 if (string.IsNullOrEmpty(domain) || domain.Length > 126) {
-                    _dnsResultCache[domain] = false;
+                    lock (_dnsResultCache) { _dnsResultCache[domain] = false; }
                     return false;
                 }
                 // Unicode host names are converted to their ASCII (IDN) form before resolving. Any
@@ -468,11 +470,11 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                 IdnMapping idn = new IdnMapping();
                 string iso = idn.GetAscii(domain);
                 IPHostEntry ipEntry = Dns.GetHostEntry(iso);
-                _dnsResultCache[domain] = true;
+                lock (_dnsResultCache) { _dnsResultCache[domain] = true; }
                 return true;
             } catch (Exception ex) {
                 LogCentral.Current.Info(ex, "Error while looking up DNS for domain „{0}“.", domain);
-                _dnsResultCache[domain] = false;
+                lock (_dnsResultCache) { _dnsResultCache[domain] = false; }
                 return false;
             }
         }
