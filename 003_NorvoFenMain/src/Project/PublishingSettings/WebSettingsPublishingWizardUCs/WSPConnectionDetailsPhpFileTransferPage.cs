@@ -427,6 +427,10 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 						_initialWwwServer = wwwAddressTextBox.Text.Trim().ToLowerInvariant();
 						dnsLookupWwwServerBackgroundWorker.RunWorkerAsync(_initialWwwServer);
 					}
+					else if (dnsLookupWwwServerBackgroundWorker.IsBusy)
+					{
+						wwwTimer.Start();
+					}
 				}
 				else
 				{
