@@ -112,7 +112,7 @@ namespace NorvoFen.Main.Project.Settings
 					backendSyncInfoBox.Visible = false;
 
 					//shift stuff up
-					isProjectLockCheckEdit.Top = isServerBackendModeCheckEdit.Top;
+					isProjectLockCheckEdit.Top = Math.Min(isProjectLockCheckEdit.Top, isServerBackendModeCheckEdit.Top);
 				}
 
 			}
