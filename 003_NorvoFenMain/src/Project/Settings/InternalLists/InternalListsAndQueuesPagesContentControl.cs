@@ -90,7 +90,7 @@ namespace NorvoFen.Main.Project.Settings.InternalLists
       // one row even if both match.
       var pages = new List<PageWrapper>(
           from p in allPagesDeep
-          where p.PreviewBuildState == PageBuildState.Up2Date || p.OutputBuildState == PageBuildState.Up2Date
+          where p.PreviewBuildState != PageBuildState.Up2Date || p.OutputBuildState != PageBuildState.Up2Date
           select new PageWrapper(p));
 
       // Bound as an array snapshot; changes to build states only show after this method runs
