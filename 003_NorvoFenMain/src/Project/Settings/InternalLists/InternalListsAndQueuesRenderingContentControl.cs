@@ -382,7 +382,7 @@ namespace NorvoFen.Main.Project.Settings.InternalLists
 			
 			// CmdRemoveAllRenderQueueItems
 			
-			this.CmdRemoveAllRenderQueueItems.AllowHtmlTextInToolTip = DevExpress.Utils.DefaultBoolean.False;
+			this.CmdRemoveAllRenderQueueItems.AllowHtmlTextInToolTip = DevExpress.Utils.DefaultBoolean.True;
 			this.CmdRemoveAllRenderQueueItems.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
 			this.CmdRemoveAllRenderQueueItems.Appearance.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
 			this.CmdRemoveAllRenderQueueItems.Appearance.Options.UseFont = true;
