@@ -129,7 +129,7 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 			((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)((BaseEdit)autoLoginUserComboBox).Properties).Items.Add((object)new WebUserWrapper(item));
 			if (item.SamName == webProject.SettingsGeneral.AutoLogonUserName)
 			{
-				((ComboBoxEdit)autoLoginUserComboBox).SelectedItem = item;
+				((ComboBoxEdit)autoLoginUserComboBox).SelectedItem = ((RepositoryItemComboBox)((BaseEdit)autoLoginUserComboBox).Properties).Items[((RepositoryItemComboBox)((BaseEdit)autoLoginUserComboBox).Properties).Items.Count - 1];
 			}
 		}
 		// If the stored logon name matched no active admin, the first admin is preselected so the
