@@ -100,9 +100,9 @@ namespace NorvoFen.Main.Project.TimePlanning
             switch (e.Column.FieldName)
             {
                 case nameof(TimePlanningGeneralItemViewModel.ValidFromFormatted):
-                    // The row is fetched with the list source index from the event args.
-                    var viewmodel1 = (TimePlanningGeneralItemViewModel)itemsGridView.GetRow(e.ListSourceRowIndex1);
-                    var viewmodel2 = (TimePlanningGeneralItemViewModel)itemsGridView.GetRow(e.ListSourceRowIndex2);
+                    // The compared rows come with the event args.
+                    var viewmodel1 = (TimePlanningGeneralItemViewModel)e.RowObject1;
+                    var viewmodel2 = (TimePlanningGeneralItemViewModel)e.RowObject2;
 
                     // Handled must be true, otherwise the grid ignores Result and falls back to
                     // its own comparison.
@@ -111,8 +111,8 @@ namespace NorvoFen.Main.Project.TimePlanning
 
                     break;
                 case nameof(TimePlanningGeneralItemViewModel.ValidToFormatted):
-                    viewmodel1 = (TimePlanningGeneralItemViewModel)itemsGridView.GetRow(e.ListSourceRowIndex1);
-                    viewmodel2 = (TimePlanningGeneralItemViewModel)itemsGridView.GetRow(e.ListSourceRowIndex2);
+                    viewmodel1 = (TimePlanningGeneralItemViewModel)e.RowObject1;
+                    viewmodel2 = (TimePlanningGeneralItemViewModel)e.RowObject2;
 
                     e.Handled = true;
                     e.Result = viewmodel1.ValidTo.CompareTo(viewmodel2.ValidTo);
