@@ -805,7 +805,8 @@ namespace NorvoFen.Main.Project.WebsiteGeneration
                                                                                                                                                                         ) == DialogResult.Yes)
                                                                                                                                                                     {
                                                                                                                                                                         _wantOpen = true;
-                                                                                                                                                                        throw new OperationCanceledException();
+                                                                                                                                                                        _closeOnCancel = true;
+                                                                                                                                                                        processingBackgroundWorker.CancelAsync();
                                                                                                                                                                     }
                                                                                                                                                                 });
                                                                                         }
