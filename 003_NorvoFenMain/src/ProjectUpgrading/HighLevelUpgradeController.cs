@@ -321,7 +321,7 @@ namespace NorvoFen.Main.ProjectUpgrading
                         // The exception is rethrown from here so the outer loop can offer a retry.
                         throw new MustHaveInternetConnectionException(mustHaveInternetConnectionException.Reason);
                       }
-                      webProject = MainHost.Instance.SimpleLoadWebProject(upgradePerformResult.ProjectBasePath, ReadOnlyMode.ReadOnly);
+                      webProject = MainHost.Instance.SimpleLoadWebProject(upgradePerformResult.ProjectBasePath, ReadOnlyMode.ReadWrite);
 
                       if (!string.IsNullOrEmpty(upgradePerformResult.ProjectBasePath))
                       {
