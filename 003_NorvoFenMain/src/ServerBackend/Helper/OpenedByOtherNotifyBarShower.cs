@@ -31,14 +31,11 @@ namespace NorvoFen.Main.ServerBackend.Helper
 				_isShown = false;
 
 				var mainForm = (MainForm)MainHost.Instance.ApplicationContext.MainForm;
-				if (mainForm.InvokeRequired)
+				mainForm.SyncOrAsyncInvoke(AsyncMode.Async, () =>
 				{
-					mainForm.SyncOrAsyncInvoke(AsyncMode.Async, () =>
-					{
-						var locationInfo = mainForm.GetNotifyBarLocationInfo();
-						NotifyBarController.HideBar(locationInfo, "OtherOpened");
-					});
-				}
+					var locationInfo = mainForm.GetNotifyBarLocationInfo();
+					NotifyBarController.HideBar(locationInfo, "OtherOpened");
+				});
 			}
 		}
 
@@ -53,20 +50,17 @@ namespace NorvoFen.Main.ServerBackend.Helper
 				_isShown = true;
 
 				var mainForm = (MainForm)MainHost.Instance.ApplicationContext.MainForm;
-				if (mainForm.InvokeRequired)
+				mainForm.SyncOrAsyncInvoke(AsyncMode.Async, () =>
 				{
-					mainForm.SyncOrAsyncInvoke(AsyncMode.Async, () =>
+					var locationInfo = mainForm.GetNotifyBarLocationInfo();
+					NotifyBarController.ShowNotificationBar(locationInfo, new NotifyBarContentInformation()
 					{
-						var locationInfo = mainForm.GetNotifyBarLocationInfo();
-						NotifyBarController.ShowNotificationBar(locationInfo, new NotifyBarContentInformation()
-						{
-							UniqueID = "OtherOpened",
-							Icon = NotifyBarIcon.Warning,
-							Text = $"Das Projekt ist zurzeit von {clientInfo ?? "einem anderen Nutzer"} geöffnet. Dies kann zu Datenverlust führen.",
-							ShowCloseButton = true,
-						});
+						UniqueID = "OtherOpened",
+						Icon = NotifyBarIcon.Warning,
+						Text = $"Das Projekt ist zurzeit von {clientInfo ?? "einem anderen Nutzer"} geöffnet. Dies kann zu Datenverlust führen.",
+						ShowCloseButton = true,
 					});
-				}
+				});
 			}
 		}
 
