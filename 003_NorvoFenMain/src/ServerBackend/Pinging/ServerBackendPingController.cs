@@ -236,6 +236,12 @@ namespace NorvoFen.Main.ServerBackend.Pinging
 					finally
 					{
 						_insidePing = false;
+
+						if (_lastTimedCall > DateTime.Now)
+						{
+							_lastTimedCall = DateTime.Now;
+						}
+
 						LogCentral.Current.Info($"[{nameof(DoMakePing)}] Finish for action „{inputModel.Action}“.", null);
 					}
 				});
