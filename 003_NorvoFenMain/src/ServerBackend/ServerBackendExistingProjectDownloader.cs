@@ -67,7 +67,7 @@ namespace NorvoFen.Main.ServerBackend
 
                     if (!r.Success)
                     {
-                        if (!rm.WasCancelled && r.Force)
+                        if (!r.WasCancelled && r.Force)
                         {
                             OpenedByOtherNotifyBarShower.ShowOpenedByOtherNotifyBar(r.ClientInfo);
                         }
