@@ -16,6 +16,7 @@ namespace NorvoFen.Main.ServerBackend
                 ret.ProjectName = null;
                 ret.Valid = false;
                 ret.CanCheckout = false;
+                return ret;
             }
 
             WebAccess.ProxyEnsurer.EnsureProxyConnected("Für den Download müssen Sie mit dem Internet verbunden sein.", true);
@@ -116,7 +117,7 @@ namespace NorvoFen.Main.ServerBackend
                 {
                     ServerBackendUIHelper.IsUploadOrDownloadActive = false;
 
-                    canceled = args != null && (args.Cancelled || args.Error is System.OperationCanceledException);
+                    canceled = canceled || (args != null && (args.Cancelled || args.Error is System.OperationCanceledException));
                     if (exception == null)
                     {
                         exception = args?.Error;
