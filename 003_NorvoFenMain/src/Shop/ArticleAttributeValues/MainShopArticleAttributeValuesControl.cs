@@ -174,6 +174,8 @@ namespace NorvoFen.Main.Shop.ArticleAttributeValues
 
         private int createControls()
         {
+            foreach (Control oldControl in tempControl.Controls.Cast<Control>().ToArray())
+                oldControl.Dispose();
             tempControl.Controls.Clear();
             _fillInfos.Clear();
 
@@ -239,7 +241,7 @@ namespace NorvoFen.Main.Shop.ArticleAttributeValues
                             new ConnectBindingInformation
                             {
                                 BindedControl = textEdit,
-                                BindedText = value.ToMultiLanguageText(shopContext)["Value"],
+                                BindedText = (value ?? new ShopArticleAttributeValueModel()).ToMultiLanguageText(shopContext)["Value"],
                                 Tag1 = attribute,
                                 Tag2 = value
                             }
@@ -278,7 +280,7 @@ namespace NorvoFen.Main.Shop.ArticleAttributeValues
                             new ConnectBindingInformation
                             {
                                 BindedControl = memoEdit,
-                                BindedText = value.ToMultiLanguageText(shopContext)["Value"],
+                                BindedText = (value ?? new ShopArticleAttributeValueModel()).ToMultiLanguageText(shopContext)["Value"],
                                 Tag1 = attribute,
                                 Tag2 = value
                             }
@@ -321,7 +323,7 @@ namespace NorvoFen.Main.Shop.ArticleAttributeValues
                             new ConnectBindingInformation
                             {
                                 BindedControl = selectTextEdit,
-                                BindedText = value.ToMultiLanguageText(shopContext)["Value"],
+                                BindedText = (value ?? new ShopArticleAttributeValueModel()).ToMultiLanguageText(shopContext)["Value"],
                                 Tag1 = attribute,
                                 Tag2 = value
                             }
