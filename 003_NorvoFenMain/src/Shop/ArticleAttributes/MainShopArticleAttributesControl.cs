@@ -301,6 +301,7 @@ namespace NorvoFen.Main.Shop.ArticleAttributes {
 			
 			// Stops any pending tick and filters at once with the now-empty text.
 			filterTimer.Stop();
+            _previousFilter = string.Empty;
             applyFilter();
 		}
 
