@@ -302,6 +302,7 @@ namespace NorvoFen.Main.Shop.ArticleVariants
 
       // Drag state is reset even when nothing could be imported.
       handleEndDragOver();
+      pictureBox.Image = _normalImage;
     }
 
     private void pictureBox_DragEnter(object sender, DragEventArgs e)
@@ -402,6 +403,12 @@ namespace NorvoFen.Main.Shop.ArticleVariants
       if (disposing && components != null)
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        _normalImage.SafeDispose();
+        _hoverImage.SafeDispose();
+        _dragImage.SafeDispose();
       }
       base.Dispose(disposing);
     }
