@@ -380,9 +380,13 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
 
             // The placeholder is drawn 2 pixels smaller and then bordered back to the full size,
             // like the article card.
-            Image image = CenteredTextOnImageDrawer.DrawCenteredText("Kein Artikel ausgewählt", ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor, ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor, new Size(size.Width - 2, size.Height - 2)).AddBorderWithExactImageDimensions(size, 1, borderColorNormal, loadImagesWithColorProfile);            
+            Image imageRaw = CenteredTextOnImageDrawer.DrawCenteredText("Kein Artikel ausgewählt", ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor, ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor, new Size(size.Width - 2, size.Height - 2));
+            Image image = imageRaw.AddBorderWithExactImageDimensions(size, 1, borderColorNormal, loadImagesWithColorProfile);
+            imageRaw.SafeDispose();
 
-            Image imageHover = CenteredTextOnImageDrawer.DrawCenteredText("Kein Artikel ausgewählt", ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor, ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor, new Size(size.Width - 2, size.Height - 2)).AddBorderWithExactImageDimensions(size, 1, borderColorHover, loadImagesWithColorProfile);
+            Image imageHoverRaw = CenteredTextOnImageDrawer.DrawCenteredText("Kein Artikel ausgewählt", ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor, ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor, new Size(size.Width - 2, size.Height - 2));
+            Image imageHover = imageHoverRaw.AddBorderWithExactImageDimensions(size, 1, borderColorHover, loadImagesWithColorProfile);
+            imageHoverRaw.SafeDispose();
 
             // The click hint is drawn over the hover-bordered placeholder at full size. The plain
             // hover image is then released.
