@@ -78,6 +78,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
 
         private bool _isInitialized = false;
         private bool _duringItemsSelectControl = false;
+        private bool _isAnimatingOptions;
 
         /// <summary>
         /// Required designer variable.
@@ -517,6 +518,14 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
 
         private void buttonOptions_Click(object sender, EventArgs e)
         {
+            // A click while the animation runs is ignored, so disableAnchors does not save the
+            // temporary anchors and two transitions do not fight over the height.
+            if (_isAnimatingOptions)
+            {
+                return;
+            }
+            _isAnimatingOptions = true;
+
             if (optionsPanel.Visible)
             {
                 disableAnchors();
@@ -531,6 +540,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
                     enableAnchors();
                     optionsPanel.Visible = false;
                     buttonOptions.Checked = false;
+                    _isAnimatingOptions = false;
                 }));
                 transition.run();
             }
@@ -548,6 +558,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
                 {
                     enableAnchors();
                     buttonOptions.Checked = true;
+                    _isAnimatingOptions = false;
                 }));
                 transition.run();
             }
