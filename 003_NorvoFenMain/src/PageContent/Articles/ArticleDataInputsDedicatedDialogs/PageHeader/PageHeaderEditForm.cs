@@ -683,7 +683,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
             bool loadImagesWithColorProfile = Article.WebProject.SettingsImages.LoadImagesWithColorProfile;
 
             _normalImage.SafeDispose();
-            _normalImage = image == null ? ImageDrawer.AddBorderWithExactImageDimensions(CenteredTextOnImageDrawer.DrawCenteredText(@"Kein Bild", ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor, ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor, normalizeSize(new Size(size.Width - 2 * 4, size.Height - 2 * 4)), null), size, loadImagesWithColorProfile) : ImageDrawer.AddBorderWithMaxImageDimensions(image, size, loadImagesWithColorProfile);
+            Image placeholder = image == null ? CenteredTextOnImageDrawer.DrawCenteredText(@"Kein Bild", ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor, ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor, normalizeSize(new Size(size.Width - 2 * 4, size.Height - 2 * 4)), null) : null;
+            _normalImage = image == null ? ImageDrawer.AddBorderWithExactImageDimensions(placeholder, size, loadImagesWithColorProfile) : ImageDrawer.AddBorderWithMaxImageDimensions(image, size, loadImagesWithColorProfile);
+            placeholder.SafeDispose();
             _hoverImage.SafeDispose();
             _hoverImage = LogoCanvasImageDrawingController.DrawLogoImageHover(_normalImage, _normalImage.Size, Resources.ClickToChange);
             imagePictureBox.Image = _normalImage;
