@@ -128,14 +128,16 @@ namespace NorvoFen.Main.Shop.Categories
             _normalImage.SafeDispose();
             // The placeholder text is drawn 8 pixels smaller in each direction, so the border
             // added next fits inside the box: a 474×453 box gives 466×445 text.
+            Image placeholder = image == null
+                ? CenteredTextOnImageDrawer.DrawCenteredText(
+                    @"Kein Bild", ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor,
+                    ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor,
+                    new Size(imageBoxSize.Width - 8, imageBoxSize.Height - 8), null)
+                : null;
             _normalImage = image == null
-                ? ImageDrawer.AddBorderWithExactImageDimensions(
-                    CenteredTextOnImageDrawer.DrawCenteredText(
-                        @"Kein Bild", ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor,
-                        ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor,
-                        new Size(imageBoxSize.Width - 8, imageBoxSize.Height - 8), null),
-                    imageBoxSize, loadImagesWithColorProfile)
+                ? ImageDrawer.AddBorderWithExactImageDimensions(placeholder, imageBoxSize, loadImagesWithColorProfile)
                 : ImageDrawer.AddBorderWithExactImageDimensions(image, imageBoxSize, loadImagesWithColorProfile);
+            placeholder.SafeDispose();
             _hoverImage.SafeDispose();
             // The hover image is drawn from the bordered preview, so it has the same size and
             // swaps with it on enter and leave without a jump.
