@@ -65,9 +65,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
         public bool IsValidToStore()
         {
             // Validation runs in a fixed order: the open edit control first, then every other
-            // element, then the recipient address, then the subject. With no field selected there
-            // is no edit control, so that first check passes.
-            bool flag = _elementEditControl == null || ((IFormElementControl) _elementEditControl).IsValidToStore();
+            // element, then the recipient address, then the subject. With no field selected the
+            // hidden edit control of an earlier field is not consulted, so that first check passes.
+            bool flag = _elementEditControl == null || elementsListBox.SelectedItem == null || ((IFormElementControl) _elementEditControl).IsValidToStore();
             flag = flag && areAllElementsValid();
             // The address is trimmed for this check, as emailComboBox_EditValueChanged trims it
             // for Model.EmailAddress.
