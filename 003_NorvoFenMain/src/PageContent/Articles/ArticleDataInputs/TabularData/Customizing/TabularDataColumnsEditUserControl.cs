@@ -135,8 +135,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Custo
 
         public bool IsValidToStore()
         {
-            // With no sub-editor created yet, nothing is open, so only the list itself is checked.
-            var retVal = _elementEditControl == null ||
+            // With no sub-editor created yet, or no column selected (the hidden sub-editor then
+            // holds an earlier column), nothing is open, so only the list itself is checked.
+            var retVal = _elementEditControl == null || elementsListBox.SelectedItem == null ||
                          ((ITabularDataElementControl)_elementEditControl).IsValidToStore();
 
             retVal = retVal && areAllElementsValid();
