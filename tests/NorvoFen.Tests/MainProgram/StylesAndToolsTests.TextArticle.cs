@@ -215,6 +215,23 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.True(stored?.UseInheritanceToChildren);
 		}
 
+		[Fact]
+		public void TokensTypedIntoATokenFieldAreStoredWithTheArticle()
+		{
+			// The user types "CSS, Html" into a token field and the dialog stores the article: the field's editor holds its
+			// tokens as one text (the designer sets its value type to String).
+			using (var control = new NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TokenEdit.TokenEditUserControl())
+			{
+				var values = new NorvoFen.CommonInterfaces.StringObjectDictionary();
+				control.SetInformation(values, "Tags", null, true);
+				control.Controls.OfType<DevExpress.XtraEditors.TokenEdit>().Single().EditValue = "CSS, Html";
+				control.GetInformation(values, "Tags");
+
+				Assert.Equal(new[] { "css", "html" },
+					NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Specialized.TokenEdit.TokenEditController.GetModel(values, "Tags").Tokens);
+			}
+		}
+
 		/// <summary>
 		/// An article of the widget on a new page, opened in its dialog as the column view's edit command does. Every tenth
 		/// of a second hands the shown dialog to <paramref name="user"/> until it returns true; after 30 seconds the dialog is
