@@ -342,7 +342,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection.EditContainer
             MaximumSize = new Size(4096, newHeight);
             Height = newHeight;
 
-            Controls.Cast<Control>().Where(c => c.IsHandleCreated).ForEach(c => c.Enabled = expanded || c.TabIndex >= containerLabel.TabIndex);
+            Controls.Cast<Control>().Where(c => c.IsHandleCreated).ForEach(c => c.Enabled = expanded || c.Top < containerLabel.Bottom);
 
             NotifyExpandCollapseChanged(expanded, fromExternal);
 
