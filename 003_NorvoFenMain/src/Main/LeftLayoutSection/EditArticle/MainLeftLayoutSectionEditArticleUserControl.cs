@@ -353,7 +353,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection.EditArticle
             Controls
                 .Cast<Control>()
                 .Where(c => c.IsHandleCreated)
-                .ForEach(c => c.Enabled = expanded || (c.TabIndex >= articleLabel.TabIndex));
+                .ForEach(c => c.Enabled = expanded || (c.Top < articleLabel.Bottom));
 
             NotifyExpandCollapseChanged(expanded, fromExternal);
 
