@@ -248,7 +248,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection.EditParagraph
         {
             string value;
             paragraphTempControl.ReadControlData(key, out value, false, false, new AdditionalExchangeOptions());
-            return value;
+            return value ?? fallBack;
         }
 
         #endregion  //  ISimpleLiveNameValueStorage Members
