@@ -95,6 +95,23 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 		}
 
 		[Fact]
+		public void UrlLookupFindsAPageWhoseFileNameHasCapitals()
+		{
+			var project = createProject();
+			var about = WebPageManager.FactorNewPage(project.PageManager.GetFirstProjectFolder());
+			about.Name = "About";
+			about.FileName = "About";
+			about.Store();
+
+			var pool = new NorvoFen.RuntimeBase.ThreadPooling.ThreadPoolManager(1);
+			pool.Start();
+			var lookup = new NorvoFen.Main.Main.LeftPageSection.PageUrlLookupController(pool);
+			lookup.InitializeAndRefill(project, "http://127.0.0.1:1/preview/", "http://127.0.0.1:1/out/");
+
+			Assert.Equal(about.ID, lookup.GetPageIDForUrl("http://127.0.0.1:1/preview/About.html"));
+		}
+
+		[Fact]
 		public void CopiedStartPageIsBuiltIntoAFileOfItsOwn()
 		{
 			using (var site = new SchedulerProject())
