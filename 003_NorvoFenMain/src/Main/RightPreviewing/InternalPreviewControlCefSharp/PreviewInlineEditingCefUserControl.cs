@@ -780,9 +780,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp
 
         private void showErrorMessagePage(string message, string details)
         {
-            // The key is made from the message hash only, so the same message with different
-            // details is not shown again.
-            string url = $"internal://ErrorMessage_{StringHelper.GenerateHash(message)}";
+            string url = $"internal://ErrorMessage_{StringHelper.GenerateHash(message + details)}";
             // Only refresh when something changed
             bool needRefresh = _lastPreviewFilePath != url;
             if (needRefresh)
