@@ -27,6 +27,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.Operations.Paragraph
         {
             WebProject project = AppHost.MainHost.Instance.Project;
             WebArticle article = project.ArticleManager.GetArticleByID(articleID);
+            Article.PreviewArticleCutController.CheckArticleExists(articleID, article);
 
             // Edits the paragraph that contains the article, not the article itself.
             WebParagraph paragraph = article.Paragraph;
