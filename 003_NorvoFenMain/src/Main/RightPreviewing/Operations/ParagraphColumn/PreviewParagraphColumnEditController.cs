@@ -32,6 +32,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.Operations.ParagraphColumn
         {
             WebProject project = AppHost.MainHost.Instance.Project;
             WebArticle article = project.ArticleManager.GetArticleByID(articleID);
+            Article.PreviewArticleCutController.CheckArticleExists(articleID, article);
 
             // Edits the column around the article, not the article itself.
             WebParagraphColumn column = article.ParagraphColumn;
