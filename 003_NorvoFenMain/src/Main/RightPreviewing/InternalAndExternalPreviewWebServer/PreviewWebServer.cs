@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Net;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using HttpServer;
 using MoreLinq;
 using EltaTor.Common.IO;
@@ -119,10 +120,10 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                             applyCookiesFromWebClient(wb, response);
 
                         // Pass through the response headers
-                        string divertedContentTypeFromApache = wb.ResponseHeaders[HttpResponseHeader.ContentType];
+                        string divertedContentTypeFromApache = wb.ResponseHeaders?[HttpResponseHeader.ContentType];
                         response.ContentType = divertedContentTypeFromApache;
 
-                        string responseContentLength = wb.ResponseHeaders[HttpResponseHeader.ContentLength];
+                        string responseContentLength = wb.ResponseHeaders?[HttpResponseHeader.ContentLength];
                         int responseContentLengthAsInt;
                         int.TryParse(responseContentLength, out responseContentLengthAsInt);
                         response.ContentLength = responseContentLengthAsInt > 0 ? responseContentLengthAsInt : buf.Length;
@@ -131,7 +132,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                             additionalHeaders = new Dictionary<string, string>();
 
                         // copy Content-Disposition header
-                        string contDispKey = wb.ResponseHeaders.Keys.Cast<string>().FirstOrDefault(key => key.EqualsNoCase("Content-Disposition"));
+                        string contDispKey = wb.ResponseHeaders?.Keys.Cast<string>().FirstOrDefault(key => key.EqualsNoCase("Content-Disposition"));
                         if (!String.IsNullOrEmpty(contDispKey))
                         {
                             additionalHeaders[contDispKey] = wb.ResponseHeaders[contDispKey];
@@ -161,8 +162,17 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                 catch (WebException we)
                 {
                     HttpWebResponse wres = (HttpWebResponse)we.Response;
-                    LogCentral.Current.Info($"[Web server {instanceName}] Core fetching from Apache resulted in error {wres.StatusCode} („{wres.StatusDescription}“) took {sw.Elapsed.TotalSeconds} seconds for URL „{outUrl}“.");
-                    SendStatusCode(wres.StatusCode, wres.StatusDescription, instanceName, response, additionalHeaders);
+                    if (wres == null)
+                    {
+                        LogCentral.Current.Info($"[Web server {instanceName}] Core fetching from Apache failed with „{we.Message}“ after {sw.Elapsed.TotalSeconds} seconds for URL „{outUrl}“.");
+                        SendStatusCode(HttpStatusCode.BadGateway, we.Message, instanceName, response, additionalHeaders);
+                        return; //// ### Abbruch!
+                    }
+                    using (wres)
+                    {
+                        LogCentral.Current.Info($"[Web server {instanceName}] Core fetching from Apache resulted in error {wres.StatusCode} („{wres.StatusDescription}“) took {sw.Elapsed.TotalSeconds} seconds for URL „{outUrl}“.");
+                        SendStatusCode(wres.StatusCode, wres.StatusDescription, instanceName, response, additionalHeaders);
+                    }
 
                     return; //// ### Abbruch!
                 }
@@ -188,7 +198,8 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
         {
             // Pass through the cookie from Apache
             var session_cookie = (client.ResponseHeaders["Set-Cookie"] ?? string.Empty);
-            var cookies = session_cookie.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+            // Several cookies come folded into one value, split at each comma that starts a new name=value.
+            var cookies = Regex.Split(session_cookie, @",(?=\s*[^;,=\s]+=)").Select(c => c.Split(';')[0]).Where(c => c.Trim().Length > 0);
             cookies.ForEach(cookie =>
                 {
                     var kv = cookie.Split('=');
@@ -311,59 +322,69 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                              : null;
                 var effectiveTextEdit = allowTextEdit && response.ContentType.ContainsNoCase("text");
 
-                using (var fs = new FileStream(ZlpIOHelper.CreateFileHandle(execPhpScript?.FullName ?? filePath, ZetaLongPaths.Native.CreationDisposition.OpenAlways,
-                                                                   ZetaLongPaths.Native.FileAccess.GenericRead, ZetaLongPaths.Native.FileShare.Read, false), System.IO.FileAccess.Read))
+                try
                 {
-                    response.Status = System.Net.HttpStatusCode.OK;
-                    CheckAddHeaders(response, additionalHeaders);
-                    AddNeverCache(response);
-
-                    if (request.Method == "HEAD")
+                    using (var fs = new FileStream(ZlpIOHelper.CreateFileHandle(execPhpScript?.FullName ?? filePath, ZetaLongPaths.Native.CreationDisposition.OpenAlways,
+                                                                       ZetaLongPaths.Native.FileAccess.GenericRead, ZetaLongPaths.Native.FileShare.Read, false), System.IO.FileAccess.Read))
                     {
-                        response.ContentLength = 0;
-                        response.SendHeaders();
-                        EltaTor.Logging.LogCentral.Current.Info("[Web server " + instanceName + "] Not sending.");
-                    }
-                    else
-                    {
-                        EltaTor.Logging.LogCentral.Current.Info("[Web server " + instanceName + "] Sending file „" + filePath + "“.");
+                        response.Status = System.Net.HttpStatusCode.OK;
+                        CheckAddHeaders(response, additionalHeaders);
+                        AddNeverCache(response);
 
-                        var contentLength = fs.Length;
-                        if (allowTextEdit && effectiveTextEdit)
+                        if (request.Method == "HEAD")
                         {
-                            var buf = new byte[contentLength];
-                            var read = fs.Read(buf, 0, buf.Length);
-                            if (read > 0)
-                            {
-                                var str = Encoding.UTF8.GetString(buf, 0, read);
-                                if (needModifyHtmlBeforeSending != null)
-                                {
-                                    str = needModifyHtmlBeforeSending(str, response.ContentType);
-                                }
-                                var finalBuf = GetBytesWithBom(str);
-                                response.ContentLength = finalBuf.Length;
-                                response.SendHeaders();
-                                response.SendBody(finalBuf, 0, finalBuf.Length);
-                            }
+                            response.ContentLength = 0;
+                            response.SendHeaders();
+                            EltaTor.Logging.LogCentral.Current.Info("[Web server " + instanceName + "] Not sending.");
                         }
                         else
                         {
-                            response.ContentLength = contentLength;
-                            response.SendHeaders();
-                            var buf = new byte[8192];
-                            int read = fs.Read(buf, 0, 8192);
-                            while (read > 0)
-                            {
-                                response.SendBody(buf, 0, read);
-                                read = fs.Read(buf, 0, 8192);
-                            }
-                        }
+                            EltaTor.Logging.LogCentral.Current.Info("[Web server " + instanceName + "] Sending file „" + filePath + "“.");
 
-                        EltaTor.Logging.LogCentral.Current.Info("[Web server " + instanceName + "] Sent file „" + filePath + "“.");
+                            var contentLength = fs.Length;
+                            if (allowTextEdit && effectiveTextEdit)
+                            {
+                                var buf = new byte[contentLength];
+                                var read = fs.Read(buf, 0, buf.Length);
+                                if (read > 0)
+                                {
+                                    var str = Encoding.UTF8.GetString(buf, 0, read);
+                                    if (needModifyHtmlBeforeSending != null)
+                                    {
+                                        str = needModifyHtmlBeforeSending(str, response.ContentType);
+                                    }
+                                    var finalBuf = GetBytesWithBom(str);
+                                    response.ContentLength = finalBuf.Length;
+                                    response.SendHeaders();
+                                    response.SendBody(finalBuf, 0, finalBuf.Length);
+                                }
+                                else
+                                {
+                                    response.ContentLength = 0;
+                                    response.SendHeaders();
+                                }
+                            }
+                            else
+                            {
+                                response.ContentLength = contentLength;
+                                response.SendHeaders();
+                                var buf = new byte[8192];
+                                int read = fs.Read(buf, 0, 8192);
+                                while (read > 0)
+                                {
+                                    response.SendBody(buf, 0, read);
+                                    read = fs.Read(buf, 0, 8192);
+                                }
+                            }
+
+                            EltaTor.Logging.LogCentral.Current.Info("[Web server " + instanceName + "] Sent file „" + filePath + "“.");
+                        }
                     }
                 }
-
-                ZlpSafeFileExtensions.SafeDelete(execPhpScript);
+                finally
+                {
+                    ZlpSafeFileExtensions.SafeDelete(execPhpScript);
+                }
             }
             else
             {
