@@ -106,10 +106,10 @@ namespace NorvoFen.Main.Main.Previewing.PreviewWebServer
       text = text.Replace("url(none)", "none");
 
       int pos = text.IndexOf("<iframe", StringComparison.InvariantCultureIgnoreCase);
-      if (pos >= 0 && !Regex.IsMatch(text, @"<iframe[^>]*\bname\b[^>]*", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+      if (pos >= 0)
       {
         // IFrame ohne Namen erhalten einen Namen; immer "__fra".
-        text = text.ReplaceNoCase("<iframe", "<iframe name=__fra");
+        text = Regex.Replace(text, @"<iframe(?![^>]*\bname\b)", "<iframe name=__fra", RegexOptions.IgnoreCase | RegexOptions.Singleline);
       }
 
       // Sicherheit
