@@ -86,12 +86,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
             int iframeIndex = text.IndexOf("<iframe", StringComparison.InvariantCultureIgnoreCase);
             if (iframeIndex >= 0)
             {
-                const string regexPattern = "<iframe[^>]*\\bname\\b[^>]*";
-                bool hasName = Regex.IsMatch(text, regexPattern, RegexOptions.Singleline | RegexOptions.IgnoreCase);
-                if (!hasName)
-                {
-                    text = text.ReplaceNoCase("<iframe", "<iframe name=__fra");
-                }
+                text = Regex.Replace(text, "<iframe(?![^>]*\\bname\\b)", "<iframe name=__fra", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             }
 
             text = doRemoveBeforeDocType(text);
