@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using HttpServer;
 using HttpServer.HttpModules;
 using HttpServer.Sessions;
@@ -207,6 +208,13 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer
             catch (WebException error)
             {
                 var webResponse = (HttpWebResponse)error.Response;
+                if (webResponse == null)
+                {
+                    LogCentral.Current.Info($"[Web server {instanceName}] Core fetching from Apache failed with '{error.Message}' after {sw.Elapsed.TotalSeconds} seconds for URL '{fullUrl}'.");
+
+                    SendStatusCode(HttpStatusCode.BadGateway, error.Message, instanceName, response, additionalHeaders);
+                    return;
+                }
 
                 LogCentral.Current.Info($"[Web server {instanceName}] Core fetching from Apache resulted in error {webResponse.StatusCode} ('{webResponse.StatusDescription}') took {sw.Elapsed.TotalSeconds} seconds for URL '{fullUrl}'.");
 
@@ -233,7 +241,8 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer
         static void applyCookiesFromWebClient(WebClient client, IHttpResponse response)
         {
             var setCookieHeaderValue = client.ResponseHeaders["Set-Cookie"] ?? string.Empty;
-            string[] cookies = setCookieHeaderValue.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+            // Several cookies come folded into one value, split at each comma that starts a new name=value.
+            var cookies = Regex.Split(setCookieHeaderValue, @",(?=\s*[^;,=\s]+=)").Select(c => c.Split(';')[0]).Where(c => c.Trim().Length > 0);
             cookies.ForEach(cookie =>
                                 {
                                     var kv = cookie.Split('=');
@@ -325,62 +334,72 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer
 
                 bool isTextAllowedToEdit = allowTextEdit && response.ContentType.ContainsNoCase("text");
 
-                using (var file = new FileStream(ZlpIOHelper.CreateFileHandle(tempFile?.FullName ?? filePath,
-                    ZetaLongPaths.Native.CreationDisposition.OpenAlways,
-                    ZetaLongPaths.Native.FileAccess.GenericRead,
-                    ZetaLongPaths.Native.FileShare.Read), FileAccess.Read))
+                try
                 {
-                    response.Status = HttpStatusCode.OK;
-                    AddNeverCache(response);
-                    CheckAddHeaders(response, additionalHeaders);
-
-                    if (request.Method == "HEAD")
+                    using (var file = new FileStream(ZlpIOHelper.CreateFileHandle(tempFile?.FullName ?? filePath,
+                        ZetaLongPaths.Native.CreationDisposition.OpenAlways,
+                        ZetaLongPaths.Native.FileAccess.GenericRead,
+                        ZetaLongPaths.Native.FileShare.Read), FileAccess.Read))
                     {
-                        response.ContentLength = 0;
-                        response.SendHeaders();
-                        LogCentral.Current.Info($"[Web server {instanceName}] Not sending.");
-                    }
-                    else
-                    {
-                        LogCentral.Current.Info($"[Web server {instanceName}] Sending file '{filePath}'.");
+                        response.Status = HttpStatusCode.OK;
+                        AddNeverCache(response);
+                        CheckAddHeaders(response, additionalHeaders);
 
-                        long bytesToRead = file.Length;
-                        if (allowTextEdit && isTextAllowedToEdit)
+                        if (request.Method == "HEAD")
                         {
-                            byte[] fileContent = new byte[bytesToRead];
-                            int count = file.Read(fileContent, 0, fileContent.Length);
-                            if (count > 0)
-                            {
-                                var text = Encoding.UTF8.GetString(fileContent, 0, count);
-                                if (needModifyHtmlBeforeSending != null)
-                                {
-                                    text = needModifyHtmlBeforeSending(text, response.ContentType);
-                                }
-
-                                var bytes = GetBytesWithBom(text);
-                                response.ContentLength = bytes.Length;
-                                response.SendHeaders();
-                                response.SendBody(bytes, 0, bytes.Length);
-                            }
+                            response.ContentLength = 0;
+                            response.SendHeaders();
+                            LogCentral.Current.Info($"[Web server {instanceName}] Not sending.");
                         }
                         else
                         {
-                            response.ContentLength = bytesToRead;
-                            response.SendHeaders();
-                            byte[] buffer = new byte[8192];
-                            int readBytes = file.Read(buffer, 0, 8192);
-                            while (readBytes > 0)
-                            {
-                                response.SendBody(buffer, 0, readBytes);
-                                readBytes = file.Read(buffer, 0, 8192);
-                            }
-                        }
+                            LogCentral.Current.Info($"[Web server {instanceName}] Sending file '{filePath}'.");
 
-                        LogCentral.Current.Info($"[Web server {instanceName}] Sent file '{filePath}'.");
+                            long bytesToRead = file.Length;
+                            if (allowTextEdit && isTextAllowedToEdit)
+                            {
+                                byte[] fileContent = new byte[bytesToRead];
+                                int count = file.Read(fileContent, 0, fileContent.Length);
+                                if (count > 0)
+                                {
+                                    var text = Encoding.UTF8.GetString(fileContent, 0, count);
+                                    if (needModifyHtmlBeforeSending != null)
+                                    {
+                                        text = needModifyHtmlBeforeSending(text, response.ContentType);
+                                    }
+
+                                    var bytes = GetBytesWithBom(text);
+                                    response.ContentLength = bytes.Length;
+                                    response.SendHeaders();
+                                    response.SendBody(bytes, 0, bytes.Length);
+                                }
+                                else
+                                {
+                                    response.ContentLength = 0;
+                                    response.SendHeaders();
+                                }
+                            }
+                            else
+                            {
+                                response.ContentLength = bytesToRead;
+                                response.SendHeaders();
+                                byte[] buffer = new byte[8192];
+                                int readBytes = file.Read(buffer, 0, 8192);
+                                while (readBytes > 0)
+                                {
+                                    response.SendBody(buffer, 0, readBytes);
+                                    readBytes = file.Read(buffer, 0, 8192);
+                                }
+                            }
+
+                            LogCentral.Current.Info($"[Web server {instanceName}] Sent file '{filePath}'.");
+                        }
                     }
                 }
-
-                tempFile?.SafeDelete();
+                finally
+                {
+                    tempFile?.SafeDelete();
+                }
             }
             else
             {
