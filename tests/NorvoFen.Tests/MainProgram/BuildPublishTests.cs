@@ -189,6 +189,59 @@ namespace NorvoFen.Tests.MainProgram
         }
 
         [Fact]
+        public void PreviewPassesOnEachCookieThatApacheSetsWithoutItsAttributes()
+        {
+            // What Apache answers for a PHP page that starts a session and sets one more cookie.
+            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var apache = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(apache);
+                listener.Start();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        var context = listener.GetContext();
+                        context.Response.AppendHeader("Set-Cookie", "PHPSESSID=abc123; path=/");
+                        context.Response.AppendHeader("Set-Cookie", "lang=de; expires=Wed, 21 Oct 2026 07:28:00 GMT; path=/");
+                        context.Response.Close();
+                    }
+                    catch (Exception x) when (x is HttpListenerException || x is ObjectDisposedException || x is InvalidOperationException)
+                    {
+                    }
+                }) { IsBackground = true }.Start();
+
+                using (var client = new WebClient())
+                {
+                    client.DownloadData(apache + "index.php");
+                    var response = new RecordingHttpResponse();
+                    typeof(NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer.PreviewWebServer)
+                        .GetMethod("applyCookiesFromWebClient", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                        .Invoke(null, new object[] { client, response });
+
+                    Assert.Equal(new[] { "PHPSESSID=abc123", "lang=de" }, response.Cookies.Select(c => c.Name + "=" + c.Value).OrderBy(c => c, StringComparer.Ordinal).ToArray());
+                }
+            }
+        }
+
+        private sealed class RecordingHttpResponse : HttpServer.IHttpResponse
+        {
+            public HttpStatusCode Status { get; set; }
+            public string Reason { get; set; }
+            public string ContentType { get; set; }
+            public long ContentLength { get; set; }
+            public HttpServer.ResponseCookies Cookies { get; } = new HttpServer.ResponseCookies();
+            public bool HeadersSent { get; private set; }
+            public void AddHeader(string name, string value) { }
+            public void SendHeaders() => HeadersSent = true;
+            public void SendBody(byte[] body) => HeadersSent = true;
+            public void SendBody(byte[] body, int offset, int count) => HeadersSent = true;
+        }
+
+        [Fact]
         public void PreviewAddressOpenedInTheBrowserReachesTheDesktopsBrowser()
         {
             // As "Vorschau im Browser" opens the preview root with the page's address.
