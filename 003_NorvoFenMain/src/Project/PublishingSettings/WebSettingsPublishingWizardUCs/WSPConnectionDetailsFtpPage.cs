@@ -504,7 +504,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                     if (WwwHelper.IsValidEnteredFtpAddress(ftpAddressTextBox.Text.Trim())) {
                         // CancelAsync does not stop a worker at once. If the worker is still busy,
                         // no new lookup starts here; the running lookup's result is then ignored
-                        // by the text match in RunWorkerCompleted.
+                        // by the text match in RunWorkerCompleted, and the timer tries again.
                         if (dnsLookupFtpServerBackgroundWorker.IsBusy) {
                             dnsLookupFtpServerBackgroundWorker.CancelAsync();
                         }
@@ -515,6 +515,8 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                             // stays None.
                             _initialFtpServer = ftpAddressTextBox.Text.Trim().ToLowerInvariant();
                             dnsLookupFtpServerBackgroundWorker.RunWorkerAsync(_initialFtpServer);
+                        } else if (dnsLookupFtpServerBackgroundWorker.IsBusy) {
+                            ftpTimer.Start();
                         }
                     } else {
                         ftpAddressStateIndicator.SetState(ftpAddressTextBox, RedGreenLabelControl.RedGreenState.Red, "Der Servername ist ungültig");
@@ -539,6 +541,8 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                             // completion handler can tell whether its result is still current.
                             _initialWwwServer = wwwAddressTextBox.Text.Trim().ToLowerInvariant();
                             dnsLookupWwwServerBackgroundWorker.RunWorkerAsync(_initialWwwServer);
+                        } else if (dnsLookupWwwServerBackgroundWorker.IsBusy) {
+                            wwwTimer.Start();
                         }
                     } else {
                         wwwAddressStateIndicator.SetState(wwwAddressTextBox, RedGreenLabelControl.RedGreenState.Red, "Die Web-Adresse ist ungültig");
