@@ -339,7 +339,7 @@ namespace NorvoFen.Main.Project.Settings.InternalLists
       CmdRemovePage.WantDrawFocusRectangle = true;
       CmdRemovePage.Click += new System.EventHandler(CmdRemovePage_Click);
 
-      CmdRemoveAllPages.AllowHtmlTextInToolTip = DevExpress.Utils.DefaultBoolean.False;
+      CmdRemoveAllPages.AllowHtmlTextInToolTip = DevExpress.Utils.DefaultBoolean.True;
       CmdRemoveAllPages.Anchor = AnchorStyles.Top | AnchorStyles.Right;
       CmdRemoveAllPages.Appearance.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
       CmdRemoveAllPages.Appearance.Options.UseFont = true;
