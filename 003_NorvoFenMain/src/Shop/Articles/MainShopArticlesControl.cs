@@ -291,6 +291,7 @@ namespace NorvoFen.Main.Shop.Articles
 
             filterTimer.Stop();
 
+            _previousFilter = string.Empty;
             applyFilter();
         }
 
