@@ -237,6 +237,7 @@ namespace NorvoFen.Main.Shop.Articles
             filterTextBox.Text = string.Empty;
             filterTextBox.Properties.Buttons[0].Visible = false;
             filterTimer.Stop();
+            _previousFilter = string.Empty;
             applyFilter();
         }
 
