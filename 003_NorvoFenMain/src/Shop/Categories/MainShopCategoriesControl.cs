@@ -416,6 +416,7 @@ namespace NorvoFen.Main.Shop.Categories
             // The clear button applies the empty filter right away, so a pending tick is
             // cancelled.
             filterTimer.Stop();
+            _previousFilter = string.Empty;
             applyFilter();
         }
 
