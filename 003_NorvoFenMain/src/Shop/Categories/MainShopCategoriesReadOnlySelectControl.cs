@@ -203,6 +203,7 @@ namespace NorvoFen.Main.Shop.Categories
 			// The filter is applied at once here, and the pending tick is dropped so it does not
 			// filter a second time.
 			filterTimer.Stop();
+			_previousFilter = string.Empty;
 			applyFilter();
 		}
 
