@@ -437,6 +437,7 @@ namespace NorvoFen.Main.Shop.Categories
             
             this.filterTimer.Stop();
 
+            this._previousFilter = string.Empty;
             this.applyFilter();
         }
 
