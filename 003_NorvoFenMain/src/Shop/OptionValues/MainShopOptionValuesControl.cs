@@ -392,6 +392,7 @@ namespace NorvoFen.Main.Shop.OptionValues
             // Stops a pending debounce so it does not reapply the old text after the box has been
             // cleared.
             filterTimer.Stop();
+            _previousFilter = string.Empty;
             applyFilter();
         }
 
