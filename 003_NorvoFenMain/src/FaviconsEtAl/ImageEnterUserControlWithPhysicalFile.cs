@@ -462,6 +462,7 @@ namespace NorvoFen.Main.FaviconsEtAl
             }
 
             handleEndDragOver();
+            pictureBox1.Image = _normalImage;
         }
 
         private void pictureBox1_DragEnter(object sender, DragEventArgs e)
@@ -527,6 +528,12 @@ namespace NorvoFen.Main.FaviconsEtAl
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _normalImage.SafeDispose();
+                _hoverImage.SafeDispose();
+                _dragImage.SafeDispose();
             }
             base.Dispose(disposing);
         }
