@@ -26,6 +26,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.HtmlForm.Elements;
 	using NorvoFen.Main.Project.PublishingSettings;
 	using NorvoFen.Main.ProjectUpgrading;
+	using NorvoFen.Main.Shop.ArticleAttributeValues;
 	using NorvoFen.Main.Shop.ArticleAttributes;
 	using NorvoFen.Main.Shop.ArticleVariants;
 	using NorvoFen.Main.Shop.Articles;
@@ -47,6 +48,7 @@ namespace NorvoFen.Tests.Shop
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Helper;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.OptionValues;
 	using NorvoFen.RuntimeBusinessLogic.Shop.Models.Primary;
+	using NorvoFen.RuntimeBusinessLogic.Shop.ModelsHelper;
 	using NorvoFen.RuntimeBusinessLogic.Shop.ViewModels;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Misc;
 	using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
@@ -362,6 +364,37 @@ namespace NorvoFen.Tests.Shop
 			var stored = articles.GetArticleById(article.Id.Value);
 			Assert.Equal("blau", stored.Variants.Single().OptionValues.Single().GetLanguage(ctx).Name);
 			Assert.Same(stored.Options.Single().Values[1], stored.Variants.Single().OptionValues.Single());
+		}
+
+		[Fact]
+		public void ANewArticlesAttributesPageShowsAnEmptyInputForEachTextAttributeOfTheChosenSet()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			// "Attributsätze": a set "Bücher" with the single-line attribute "Autor" and the multi-line "Klappentext".
+			var set = new ShopArticleAttributeSetModel().Initialize(ctx);
+			set.GetLanguage(ctx).Name = "Bücher";
+			foreach (var pair in new[] { Tuple.Create("Autor", ShopArticleAttribute.SingleLineText), Tuple.Create("Klappentext", ShopArticleAttribute.MultiLineText) })
+			{
+				var attribute = new ShopArticleAttributeModel().Initialize(set, ctx);
+				attribute.Type = pair.Item2;
+				attribute.GetLanguage(ctx).Name = pair.Item1;
+				set.ArticleAttributes.Add(attribute);
+			}
+			new ShopArticleAttributeSetController(ctx).Store(set);
+
+			// "Neuer Artikel" → Attribute → the set chosen: the article has no values yet, so each input comes empty.
+			using (var control = new MainShopArticleAttributeValuesControl())
+			{
+				control.Initialize(new ShopArticleModel().Initialize(ctx));
+				control.InitiallyFillLists();
+				control.FillItemToControls();
+				var sets = (ComboBoxEdit)field(control, "attributeSetComboBox");
+				sets.SelectedItem = sets.Properties.Items.OfType<ShopArticleAttributeSetViewModel>().Single();
+				var inputs = ((Control)field(control, "tempControl")).Controls.Cast<Control>().Where(c => c is TextEdit).ToArray();
+				Assert.Equal(2, inputs.Length);
+				Assert.All(inputs, c => Assert.Equal(string.Empty, c.Text));
+			}
 		}
 
 		[Fact]
