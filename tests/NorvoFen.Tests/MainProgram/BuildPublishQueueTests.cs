@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
@@ -9,7 +10,9 @@ using NorvoFen.Main.BuildPublish.Central;
 using NorvoFen.Main.BuildPublish.StatusIndicator;
 using NorvoFen.Main.BuildPublish.UserInformation;
 using NorvoFen.Main.Main.MainWindow.Core;
+using NorvoFen.Main.Project.Settings.InternalLists;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
@@ -107,6 +110,32 @@ namespace NorvoFen.Tests.MainProgram
 
 			Assert.Contains("Failed to login: Connection refused.", message);
 			Assert.True(protocolShown);
+		}
+
+		[Fact]
+		public void TheListsDialogsPagesTabListsThePagesThatWaitForABuildAndNotTheBuiltOnes()
+		{
+			var waiting = _project.PageManager.FactorNewPage();
+			waiting.Name = "Neu";
+			waiting.Store();
+			var built = _project.PageManager.FactorNewPage();
+			built.Name = "Fertig";
+			built.Store();
+			// The text of one page changed since the last build; the other was built after its last change.
+			_project.PageManager.StorePageBuildState(waiting, PageBuildState.Dirty, StoreInformation.All);
+			_project.PageManager.StorePageBuildState(built, PageBuildState.Up2Date, StoreInformation.All);
+
+			// "Interne Listen und Warteschlangen", its pages tab.
+			using (var control = new InternalListsAndQueuesPagesContentControl())
+			{
+				control.Initialize(null);
+				control.InitiallyFillLists();
+				var grid = (DevExpress.XtraGrid.GridControl)typeof(InternalListsAndQueuesPagesContentControl)
+					.GetField("pagesGridControl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+				var listed = ((IEnumerable)grid.DataSource).Cast<object>().Select(row => ((WebPage)row.GetType().GetProperty("Page").GetValue(row)).ID).ToArray();
+				Assert.Contains(waiting.ID, listed);
+				Assert.DoesNotContain(built.ID, listed);
+			}
 		}
 
 		[Fact]
