@@ -36,6 +36,8 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Main {
 		private IPseudoLayoutEngineHost _layoutEngineHost;
 		private IDynamicDialogPartOwner _owner;
 		private UIOptimizedFieldDefinition _uiFieldDefinition;
+		private Form _closingForm;
+		private FormClosingEventHandler _closingHandler;
 
 		#endregion
 
@@ -192,11 +194,14 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Main {
 			}
 			updateExpandedCollapsedUI();
 
-			// If the owner is not on a form yet, no reset is hooked. Each Initialize call adds one
-			// more FormClosing handler.
+			// If the owner is not on a form yet, no reset is hooked. Only the handler from the
+			// latest Initialize stays attached.
 			Form form = _owner.OwningControl.FindForm();
 			if (form != null) {
-				form.FormClosing += new FormClosingEventHandler((a, b) => {
+				if (_closingForm != null)
+					_closingForm.FormClosing -= _closingHandler;
+				_closingForm = form;
+				_closingHandler = new FormClosingEventHandler((a, b) => {
 					// Any close other than OK, including the window's close box, asks the preview
 					// to drop the live changes.
 					if (form.DialogResult != DialogResult.OK) {
@@ -206,6 +211,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Main {
 						});
 					}
 				});
+				form.FormClosing += _closingHandler;
 			}
 		}
 
