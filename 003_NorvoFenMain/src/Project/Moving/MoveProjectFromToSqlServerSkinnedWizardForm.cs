@@ -128,6 +128,7 @@ namespace NorvoFen.Main.Project.Moving
             // Other reasons, such as a Windows shutdown, skip the question and go straight to
             // waiting for the worker.
             if (moveBackgroundWorker.IsBusy &&
+                !moveBackgroundWorker.CancellationPending &&
                 (e.CloseReason == CloseReason.None ||
                         e.CloseReason == CloseReason.UserClosing))
             {
@@ -320,8 +321,8 @@ namespace NorvoFen.Main.Project.Moving
                 {
                     if (checkQueryCancel())
                     {
-                        // Close runs FormClosing again. The worker is still busy then, so the user
-                        // is asked a second time.
+                        // Close runs FormClosing again. The cancel is pending then, so the user
+                        // is not asked a second time.
                         DialogResult = DialogResult.Cancel;
                         Close();
                     }
