@@ -156,6 +156,34 @@ namespace NorvoFen.Tests.MainProgram
 			}
 		}
 		[Fact]
+		public void TheLibraryWidgetsFilterAppliesAgainWhenTheSameTextIsTypedAfterClearing()
+		{
+			using (var form = new ArticleStylesForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				// The user clicks the library widgets' tab.
+				dynamic tabs = field(form, "tabSelectControl");
+				tabs.EffectiveListBox.SelectedIndex = 0;
+				Application.DoEvents();
+				var library = (Control)field(form, "internalControl");
+				var filter = (DevExpress.XtraEditors.ButtonEdit)field(library, "filterTextBox");
+				var view = (DevExpress.XtraGrid.Views.Grid.GridView)field(library, "stylesGridView");
+				Action typeAndPause = () => { filter.Text = "Text"; for (var until = DateTime.Now.AddMilliseconds(1500); DateTime.Now < until; Thread.Sleep(10)) Application.DoEvents(); };
+				Action clear = () => filter.Properties.GetType().GetMethod("RaiseButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filter.Properties, new object[] { new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(filter.Properties.Buttons[0]) });
+				// The user filters by "Text", clears the filter with its button and types "Text" again: the filter applies again.
+				typeAndPause();
+				Assert.NotEqual(string.Empty, view.ActiveFilterString);
+				clear();
+				Assert.Equal(string.Empty, view.ActiveFilterString);
+				typeAndPause();
+				Assert.NotEqual(string.Empty, view.ActiveFilterString);
+				clear();
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void TheWidgetSearchLeavesOutTheWidgetsMarkedForInlineEditingAsTheCategoriesDo()
 		{
 			// A widget marked for inline editing only is stored; then the page's "Widget einfügen" dialog that leaves such
