@@ -39,5 +39,33 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Single(Directory.GetFiles(folder, "*.zip"));
 			Assert.Equal(folder, opened);
 		}
+
+		[Fact]
+		public void TheWidgetGroupExportListsTwoArticlesOfOneColumnUnderThatColumn()
+		{
+			// A row with two columns on the page: two articles in the first column, one in the second.
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Startseite";
+			page.Store();
+			var first = storeBlock(page, 0);
+			var second = new NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.ParagraphColumns.Core.WebParagraphColumn(_project) { AreaName = "Content", Page = page, ContainerID = first.ContainerID, ParagraphID = first.ParagraphID, OrderPosition = 1 };
+			second.Store();
+			var column = new[] { first, first, second };
+			for (var i = 0; i < column.Length; i++)
+			{
+				new NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core.WebArticle(page) { AreaName = "Content", StyleName = "Text", Name = "Text " + i, IsActive = true, OrderPosition = i, ContainerID = column[i].ContainerID, ParagraphID = column[i].ParagraphID, ParagraphColumnID = column[i].ID }.Store();
+			}
+
+			// The first page of the widget group export wizard lists the page's area "Content".
+			var type = typeof(MainHost).Assembly.GetType("NorvoFen.Main.PageContent.Articles.Grouping.ExportArticleGroupWelcomeWizardContentControl");
+			using (var control = (Control)Activator.CreateInstance(type))
+			{
+				type.GetMethod("Initialize").Invoke(control, new object[] { page });
+				type.GetMethod("InitiallyFillLists").Invoke(control, null);
+				var grid = (DevExpress.XtraGrid.GridControl)type.GetField("articlesGridControl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+				var columns = ((System.Collections.IEnumerable)grid.DataSource).Cast<object>().Select(r => (string)r.GetType().GetProperty("Column").GetValue(r)).ToList();
+				Assert.Equal(new[] { "Spalte 01", "Spalte 01", "Spalte 02" }, columns);
+			}
+		}
 	}
 }
