@@ -412,7 +412,7 @@ namespace NorvoFen.Main.PageItems.Styles
                             childCategoryItem.ItemLinks.Add(new BarButtonItem()
                                 {
                                     Caption = Properties.Resources.PageItemStylesForm_doFillWidgetsMenu__No_items_present_,
-                                    Visibility = BarItemVisibility.Never
+                                    Visibility = BarItemVisibility.Always
                                 });
                         }
                     }
