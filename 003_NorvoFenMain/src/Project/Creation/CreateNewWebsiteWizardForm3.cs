@@ -534,9 +534,8 @@ namespace NorvoFen.Main.Project.Creation
                 });
             var layouts = new List<BaseLayoutInfo>();
             var already = new HashSet<string>();
-            // Templates that share a folder name with an earlier entry are skipped, so the first
-            // one in sort order wins. Only folder names are added to the set, so a name can match
-            // only a folder name, not another name.
+            // Templates that share a folder name or a name with an earlier entry are skipped, so
+            // the first one in sort order wins.
             foreach (var v in all)
             {
                 var key = v.FolderName.ToLowerInvariant();
@@ -544,6 +543,7 @@ namespace NorvoFen.Main.Project.Creation
                 if (!already.Contains(key) && !already.Contains(key2))
                 {
                     already.Add(key);
+                    already.Add(key2);
                     var item = new ProjectTemplateInfo3(v) {Text = v.Name};
                     layouts.Add(item);
                 }
