@@ -628,6 +628,21 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void MoveDatabaseWizardClosedFromItsSuccessPageTellsTheMoveSucceeded()
+		{
+			using (var form = new MoveProjectFromToSqlServerSkinnedWizardForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				// After a move the wizard shows its success page; its close button ends it with OK.
+				var wizard = field(form, "wizardControl");
+				wizard.GetType().GetProperty("SelectedTabPage").SetValue(wizard, field(form, "successWizardPage"));
+				typeof(MoveProjectFromToSqlServerSkinnedWizardForm).GetMethod("wizardControl_CancelButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+		}
+
+		[Fact]
 		public void TheQrCodeCopiedTwiceStaysReadableOnTheClipboard()
 		{
 			var page = _project.PageManager.FactorNewPage();
