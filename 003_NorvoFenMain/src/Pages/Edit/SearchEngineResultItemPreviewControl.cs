@@ -29,11 +29,10 @@ namespace NorvoFen.Main.Pages.Edit
 
         public SearchEngineResultItemPreviewControl()
         {
-            // Interval follows the system keyboard delay, floored at 10 ms so a zero or tiny
-            // setting still gives a real pause.
+            // Interval follows the system keyboard delay, an index 0..3 for about 250 to 1000 ms.
             _timer1 = new Timer
                           {
-                              Interval = Math.Max(SystemInformation.KeyboardDelay, 10)
+                              Interval = Math.Max((SystemInformation.KeyboardDelay + 1) * 250, 10)
                           };
             _timer1.Tick += new EventHandler(timer1_Tick);
 
