@@ -71,15 +71,11 @@ namespace NorvoFen.Main.Html.CefSharpSimple.Browser
 		private	static	void BindDevToolsF12(NorvoFenCefSharpWebBrowserControl control, Form form)
 		{
 			// Key preview lets the form see keys before the focused child does. F12 is caught in
-			// both PreviewKeyDown and KeyDown, and a '{' key press also opens the tools. A
-			// repeated trigger only brings the existing window forward, because ShowDeveloperTools
-			// reuses an open form with this key.
+			// both PreviewKeyDown and KeyDown. A repeated trigger only brings the existing window
+			// forward, because ShowDeveloperTools reuses an open form with this key.
 			form.KeyPreview = true;
 			form.PreviewKeyDown += (_, e) => {
 				if (e.KeyCode == Keys.F12) control.ShowDeveloperTools(DevToolsKey);
-			};
-			form.KeyPress += (_, e) => {
-				if (e.KeyChar == '{') control.ShowDeveloperTools(DevToolsKey);
 			};
 			form.KeyDown += (_, e) => {
 				if (e.KeyCode == Keys.F12) control.ShowDeveloperTools(DevToolsKey);
