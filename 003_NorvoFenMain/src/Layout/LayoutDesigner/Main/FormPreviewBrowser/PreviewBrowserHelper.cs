@@ -82,15 +82,6 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormPreviewBrowser
                 }
             };
 
-            form.KeyPress += (_, e) =>
-            {
-                // A '{' character typed into the form also opens the developer tools.
-                if (e.KeyChar == '{')
-                {
-                    DevToolsUIController.ShowDeveloperTools(form.Information.GuiInfo.BrowserInfo.Browser, DevToolsKey);
-                }
-            };
-
             form.KeyDown += (_, e) =>
             {
                 if (e.KeyCode == Keys.F12)
