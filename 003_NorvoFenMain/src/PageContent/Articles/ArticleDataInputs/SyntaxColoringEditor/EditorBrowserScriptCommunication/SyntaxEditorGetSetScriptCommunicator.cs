@@ -57,7 +57,7 @@ internal sealed class SyntaxEditorGetSetScriptCommunicator
 
 		string result = string.Empty;
 
-		if ((_owner.BrowserInfo?.IsBrowserInitialized ?? false) && !"about:blank".EqualsNoCase(_owner.BrowserInfo.Browser?.GetBrowser()?.MainFrame?.Url))
+		if ((_owner.BrowserInfo?.IsBrowserInitialized ?? false) && (_owner.BrowserInfo?.Browser?.CanExecuteJavascriptInMainFrame == true) && !"about:blank".EqualsNoCase(_owner.BrowserInfo.Browser?.GetBrowser()?.MainFrame?.Url))
 		{
 			JavascriptResponse rawResult = null;
 			// Blocks the calling thread until the evaluation finishes so the caller gets a
