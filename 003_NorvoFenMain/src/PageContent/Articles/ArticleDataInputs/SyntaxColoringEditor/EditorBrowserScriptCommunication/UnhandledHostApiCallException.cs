@@ -13,9 +13,10 @@ internal class UnhandledHostApiCallException : Exception
 	private readonly string _key;
 
 	/// <summary>
-	/// Only the unknown function name is kept; ToString formats it into the resource message.
+	/// The unknown function name is kept and formatted into the resource message.
 	/// </summary>
 	public UnhandledHostApiCallException(string key)
+		: base(string.Format(Resources.SR_UnhandledHostApiCall, key))
 	{
 		_key = key;
 	}
