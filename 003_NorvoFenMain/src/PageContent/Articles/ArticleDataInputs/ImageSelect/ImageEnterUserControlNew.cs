@@ -500,6 +500,12 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _dragImage.SafeDispose();
+                _normalImage.SafeDispose();
+                _hoverImage.SafeDispose();
+            }
             base.Dispose(disposing);
         }
 
