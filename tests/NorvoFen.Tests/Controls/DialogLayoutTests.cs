@@ -195,6 +195,30 @@ namespace NorvoFen.Tests.Controls
 			}
 		}
 
+		[Fact]
+		public void ColumnWidthsReadWhileTheirTabIsNotShownAreKept()
+		{
+			StylesAndToolsTests.EnsureHost();
+			// The form is never shown, as a tab the user has not opened: the combo boxes are not visible.
+			using (var form = new Form())
+			{
+				var control = new NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ColumnWidths.ColumnWidthsUserControl();
+				form.Controls.Add(control);
+				var values = new NorvoFen.CommonInterfaces.StringObjectDictionary
+				{
+					["column-count"] = "2",
+					["column-width-1"] = "66.6666666666667",
+					["column-width-2"] = "33.3333333333333",
+				};
+				control.SetInformation(values);
+
+				control.GetInformation(values);
+
+				Assert.Equal(66.667, double.Parse((string)values["column-width-1"], System.Globalization.CultureInfo.InvariantCulture), 3);
+				Assert.Equal(33.333, double.Parse((string)values["column-width-2"], System.Globalization.CultureInfo.InvariantCulture), 3);
+			}
+		}
+
 		private static object field(object owner, string name) =>
 			owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 	}
