@@ -219,6 +219,25 @@ namespace NorvoFen.Tests.Controls
 			}
 		}
 
+		[Fact]
+		public void TheLinkDialogsFileNewWindowBoxStaysInItsPanelWithoutTheNoFollowOption()
+		{
+			StylesAndToolsTests.EnsureHost();
+			if (MainHost.Instance.ApplicationContext == null)
+				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			using (var form = new SelectInsertUrlHyperLinkForm())
+			{
+				form.Initialize(new UrlEnterInformation { CanEnterNoFollow = false });
+				form.Show();
+
+				// As the external tab's box: it takes the place of the hidden no-follow box.
+				var box = (Control)field(form, "fileNewWindowCheckEdit");
+				Assert.Equal(((Control)field(form, "externNewWindowCheckEdit")).Top, box.Top);
+				Assert.InRange(box.Top, 0, box.Parent.Height - 1);
+				form.Close();
+			}
+		}
+
 		private static object field(object owner, string name) =>
 			owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 	}
