@@ -88,13 +88,9 @@ public class BrowserBasedSyntaxColoringEditor : HtmlEditorHolderPanel, IModifyAw
 	{
 		set
 		{
-			// Only the browser and page-ready path resets the baseline text and the modified flag;
-			// before that the language is just buffered.
+			// Before the browser and the page are ready, the language is just buffered.
 			if (_isInitialized && BrowserInfo.IsBrowserInitialized && _editorInitialized)
 			{
-				_initialText = value;
-				((IModifyAware)this).IsModified = false;
-
 				string jsonParameters = JsonConvert.SerializeObject(new { syntaxLanguage = value ?? string.Empty });
 
 				var scriptCommunicator = new SyntaxEditorGetSetScriptCommunicator(this);
