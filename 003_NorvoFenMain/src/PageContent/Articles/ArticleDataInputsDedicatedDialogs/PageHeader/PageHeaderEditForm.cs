@@ -70,7 +70,6 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
         private AnchorStyles _nameTextBoxAnchor;
         private AnchorStyles _clickThroughUrlControlAnchor;
         private AnchorStyles _optionsPanelAnchor;
-        private bool _anchorsDisabled;
 
         private Size _size = Size.Empty;
 
@@ -567,17 +566,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
 
         private void disableAnchors()
         {
-            // A click during a running transition finds the anchors already overridden; the saved
-            // ones are kept then.
-            if (!_anchorsDisabled)
-            {
-                _imagePictureBoxAnchor = imagePictureBox.Anchor;
-                _nameTextBoxAnchor = headlineControl.Anchor;
-                _clickThroughUrlControlAnchor = clickThroughUrlControl.Anchor;
-                _descriptionTextBoxAnchor = descriptionTextBox.Anchor;
-                _optionsPanelAnchor = optionsPanel.Anchor;
-                _anchorsDisabled = true;
-            }
+            _imagePictureBoxAnchor = imagePictureBox.Anchor;
+            _nameTextBoxAnchor = headlineControl.Anchor;
+            _clickThroughUrlControlAnchor = clickThroughUrlControl.Anchor;
+            _descriptionTextBoxAnchor = descriptionTextBox.Anchor;
+            _optionsPanelAnchor = optionsPanel.Anchor;
 
             imagePictureBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 
@@ -595,7 +588,6 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
             headlineControl.Anchor = _nameTextBoxAnchor;
             descriptionTextBox.Anchor = _descriptionTextBoxAnchor;
             optionsPanel.Anchor = _optionsPanelAnchor;
-            _anchorsDisabled = false;
         }
 
         /// <summary>
