@@ -27,6 +27,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor
             _owner = owner;
         }
 
+        /// <summary>The browser is ready and a real page is loaded, not the empty startup document.</summary>
+        private bool isPageReady => (_owner.BrowserInfo?.IsBrowserInitialized ?? false) && _owner.BrowserInfo?.Browser?.CanExecuteJavascriptInMainFrame == true && !"about:blank".EqualsNoCase(_owner.BrowserInfo.Browser?.GetBrowser()?.MainFrame?.Url);
+
         public void CallScriptProcedure(string methodName, string jsonParameter)
         {
             LogCentral.Current.Info("-----");
@@ -36,7 +39,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor
 
             // The call is skipped silently unless the browser is ready and a real page is loaded.
             // The about:blank check avoids sending to the empty startup document.
-            if ((_owner.BrowserInfo?.IsBrowserInitialized ?? false) && _owner.BrowserInfo?.Browser?.CanExecuteJavascriptInMainFrame == true && !"about:blank".EqualsNoCase(_owner.BrowserInfo.Browser?.GetBrowser()?.MainFrame?.Url))
+            if (isPageReady)
             {
                 _owner.BrowserInfo.Browser?.GetBrowser().ExecuteScriptAsync("notifyFromHost", new object[] { methodName, jsonParameter });
             }
@@ -55,7 +58,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor
 
             var result = string.Empty;
 
-            if ((_owner.BrowserInfo?.IsBrowserInitialized ?? false) && _owner.BrowserInfo?.Browser?.CanExecuteJavascriptInMainFrame == true && !"about:blank".EqualsNoCase(_owner.BrowserInfo.Browser?.GetBrowser()?.MainFrame?.Url))
+            if (isPageReady)
             {
                 JavascriptResponse? rawResult = null;
 

@@ -21,6 +21,9 @@ internal sealed class SyntaxEditorGetSetScriptCommunicator
 		_owner = owner;
 	}
 
+	/// <summary>The browser can execute script and has left about:blank.</summary>
+	private bool isPageReady => (_owner.BrowserInfo?.IsBrowserInitialized ?? false) && (_owner.BrowserInfo?.Browser?.CanExecuteJavascriptInMainFrame == true) && !"about:blank".EqualsNoCase(_owner.BrowserInfo.Browser?.GetBrowser()?.MainFrame?.Url);
+
 	/// <summary>
 	/// Calls a unique JavaScript function.
 	/// </summary>
@@ -35,8 +38,7 @@ internal sealed class SyntaxEditorGetSetScriptCommunicator
 
 		// Procedures are dropped silently unless the browser can execute script and has left
 		// about:blank, so early calls are lost rather than queued.
-		if ((_owner.BrowserInfo?.IsBrowserInitialized ?? false) && (_owner.BrowserInfo?.Browser?.CanExecuteJavascriptInMainFrame == true) &&
-		    !"about:blank".EqualsNoCase(_owner.BrowserInfo.Browser?.GetBrowser()?.MainFrame?.Url))
+		if (isPageReady)
 		{
 			_owner.BrowserInfo.Browser?.GetBrowser()?.ExecuteScriptAsync("notifyFromHost", methodName, jsonParameter);
 		}
@@ -57,7 +59,7 @@ internal sealed class SyntaxEditorGetSetScriptCommunicator
 
 		string result = string.Empty;
 
-		if ((_owner.BrowserInfo?.IsBrowserInitialized ?? false) && (_owner.BrowserInfo?.Browser?.CanExecuteJavascriptInMainFrame == true) && !"about:blank".EqualsNoCase(_owner.BrowserInfo.Browser?.GetBrowser()?.MainFrame?.Url))
+		if (isPageReady)
 		{
 			JavascriptResponse rawResult = null;
 			// Blocks the calling thread until the evaluation finishes so the caller gets a
