@@ -111,20 +111,25 @@ namespace NorvoFen.Main.Main.PageItemContentOperations.PasteArticle
 				var controller = new AddArticleController(
 					_threadPoolManager,
 					(IWin32Window)_owner);
-				var pageItem = insertOrCleanUp(
-					() => controller.InsertNewArticle(addInformation, style, values),
-					tempfileInfo);
-
-				ZlpSafeFileOperations.SafeDeleteFile(tempfileInfo.TemporaryFilePath);
-
-				if (pageItem == null && tempfileInfo.ImageAsset != null)
+				bool inserted = false;
+				try
 				{
-					tempfileInfo.ImageAsset.Delete();
+					inserted = controller.InsertNewArticle(addInformation, style, values) != null;
+				}
+				finally
+				{
+					// Also when the insert throws: the temporary file goes, and the image asset
+					// that no page item uses.
+					ZlpSafeFileOperations.SafeDeleteFile(tempfileInfo.TemporaryFilePath);
+
+					if (!inserted && tempfileInfo.ImageAsset != null)
+					{
+						tempfileInfo.ImageAsset.Delete();
+					}
 				}
 
 				// true, when a page item was inserted
-				return
-					!(pageItem == null);
+				return inserted;
 			}
 			finally
 			{
@@ -138,26 +143,6 @@ namespace NorvoFen.Main.Main.PageItemContentOperations.PasteArticle
 		#endregion
 
 		#region private methods...
-
-		private static T insertOrCleanUp<T>(
-			Func<T> insert,
-			HtmlEditControlNotifySinkPersistTemporaryFileArgs info)
-		{
-			try
-			{
-				return insert();
-			}
-			catch
-			{
-				ZlpSafeFileOperations.SafeDeleteFile(info.TemporaryFilePath);
-
-				if (info.ImageAsset != null)
-				{
-					info.ImageAsset.Delete();
-				}
-				throw;
-			}
-		}
 
 		private static StringObjectDictionary makeValues(
 			out HtmlEditControlNotifySinkPersistTemporaryFileArgs info)
