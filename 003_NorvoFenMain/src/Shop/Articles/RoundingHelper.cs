@@ -10,14 +10,13 @@ namespace NorvoFen.Main.Shop.Articles
         /// </summary>
         public static string Round(this decimal value)
         {
-            // Values within 0.00001 of zero print as "0" because "#.##" would yield an empty
-            // string.
+            // Values within 0.00001 of zero print as "0".
             if (Math.Abs(value - decimal.Zero) < 0.00001m)
             {
                 return ((int) value).ToString(CultureInfo.InvariantCulture);
             }
 
-            var result = value.ToString("#.##", CultureInfo.InvariantCulture);
+            var result = value.ToString("0.##", CultureInfo.InvariantCulture);
 
             // Whole numbers print without decimals, e.g. 5.00 becomes "5"; 2.5 stays "2.5".
             return result.EndsWith(".00") ? ((int) value).ToString(CultureInfo.InvariantCulture) : result;
