@@ -412,7 +412,7 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main
                         ShopArticleModel clone = new ShopArticleCloneController(shopContext).CloneArticle(article);
 
                         ShopCategoryModel[] categories = ac.GetCategoriesForArticle(clone.Id.GetValueOrDefault());
-                        bool currentCatFound = categories.Any(c => c.Id.GetValueOrDefault() == cat.Id.GetValueOrDefault());
+                        bool currentCatFound = cat != null && categories.Any(c => c.Id.GetValueOrDefault() == cat.Id.GetValueOrDefault());
                         // A clone is added to the grid only if it belongs to the shown category.
                         if (currentCatFound)
                         {
@@ -426,6 +426,12 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main
                         }
                     }
                 });
+            }
+
+            // In all-categories mode the grid is reloaded so the clones appear.
+            if (_isFilterNodeSelected)
+            {
+                fillGrid();
             }
 
             // A single clone is selected and opened for editing right away; several clones are
