@@ -52,6 +52,7 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main
             {
                 _imageFetch = value;
                 _cacheFilled = false;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Image)));
             }
         }
 
