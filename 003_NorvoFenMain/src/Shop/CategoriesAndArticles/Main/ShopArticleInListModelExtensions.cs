@@ -87,6 +87,7 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main
                     imageAsset.WebProject.SettingsImages.LoadImagesWithColorProfile); 
                 if (scaledFromCache != null)
                 {
+                    image.SafeDispose();
                     return scaledFromCache;
                 }
 
