@@ -74,13 +74,12 @@ namespace NorvoFen.Main.Shop.Helper
                                                        : "want-unlimited-onlineshop-from-express", null);
         }
 
-        protected override void OnHandleDestroyed(EventArgs e)
+        protected override void Dispose(bool disposing)
         {
-            base.OnHandleDestroyed(e);
-
-            // Released together with the window handle; OnPaint still checks for null before using
-            // it.
-            _myUnderlineFont.CheckDispose();
+            // Released together with the control.
+            if (disposing)
+                _myUnderlineFont.CheckDispose();
+            base.Dispose(disposing);
         }
 
         protected override void OnParentChanged(EventArgs e)
