@@ -33,6 +33,8 @@ namespace NorvoFen.Main.Shop.MultiLanguageOrCurrencyEditor
 		{
 			public IUsageBinder Binder { get; set; }
 			public ConnectBindingInformation Info { get; set; }
+			/// <summary>True once its change handler is attached, so a further OnLoad attaches none.</summary>
+			public bool ValueChangesBound { get; set; }
 			/// <summary>
 			/// Keyed by legal entity view model; a true value means the control was edited while
 			/// that entity was selected.
@@ -329,10 +331,12 @@ namespace NorvoFen.Main.Shop.MultiLanguageOrCurrencyEditor
 				_previouslySelectedLegalEntity = SelectedLegalEntity;
 				_usageBinders.ForEach(b =>
 				{
-					if (b.Info.BindedControl != null)
+					if (!b.ValueChangesBound && b.Info.BindedControl != null)
 					{
+						b.ValueChangesBound = true;
 						b.Binder.BindToValueChanges((sender, args) =>
 						{
+							if (_ignoreChange) return;
 							// Flags the entity selected when the edit happens, not the one
 							// selected at load.
 							b.ModifiedFlag[SelectedLegalEntity] = true;
