@@ -127,7 +127,7 @@ namespace NorvoFen.Main.Shop.PaymentMethods
             // stored shop is found; a missing Id is passed as 0.
             var dbShop = new ShopLegalEntityController(MainHost.Instance.ShopContext).GetLegalEntityById(_model.Id.GetValueOrDefault()) ?? _model;
 
-            var paymentMethods = dbShop.PaymentMethods;
+            var paymentMethods = dbShop.PaymentMethods ?? new List<ShopPaymentMethodModel>();
 
             // An empty list, or one where every method is inactive, is refused. This is the
             // at-least-one rule.
@@ -140,7 +140,7 @@ namespace NorvoFen.Main.Shop.PaymentMethods
             // a type does not block saving. The type appears in the message by its enum
             // description.
             var parcelServiceTypes = paymentMethods.Where(p => p.IsActive).Select(p => p.Type)
-                .GroupBy(p => p).Select(p => new { Type = p.Key, Count = p.Distinct().Count() }).Where(p => p.Count > 1)
+                .GroupBy(p => p).Select(p => new { Type = p.Key, Count = p.Count() }).Where(p => p.Count > 1)
                 .Select(p => p.Type.GetEnumDescription(true)).ToArray();
 
             foreach (string description in parcelServiceTypes)
