@@ -56,7 +56,7 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
 
 			foreach (var culture in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
 			{
-				var country = new RegionInfo(culture.LCID);
+				var country = new RegionInfo(culture.Name);
 
 				if (countries.Count(p => p.Name == country.Name) == 0)
 				{
@@ -64,7 +64,7 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
 				}
 			}
 
-			return countries.OrderBy(p => p.EnglishName).ToList();
+			return countries.OrderBy(p => p.DisplayName).ToList();
 		}
 	}
 }
