@@ -149,7 +149,7 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
 
             // Passes the update request on to dependent UI after this control has refreshed its
             // own buttons.
-            notifyNeedUpdateUI();
+            NotifyNeedUpdateUI();
         }
 
         public override void InitiallyFillLists()
