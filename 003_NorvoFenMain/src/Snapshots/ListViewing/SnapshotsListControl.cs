@@ -111,6 +111,7 @@ namespace NorvoFen.Main.Snapshots.ListViewing {
         }
 
         public void NotifyMouseLeave() {
+            _hoverIndex = -1;
             _toolTip.HideHint();
         }
 
