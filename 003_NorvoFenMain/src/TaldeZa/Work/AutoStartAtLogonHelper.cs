@@ -21,7 +21,7 @@ namespace TaldeZa.Work
 
         private static void Register(String applicationName, String filePath)
         {
-            var registryKey = Registry.CurrentUser
+            using var registryKey = Registry.CurrentUser
                 .OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
 
             // If the Run key cannot be opened, nothing is written and no error is raised.
@@ -33,7 +33,7 @@ namespace TaldeZa.Work
         /// </summary>
         public static void Unregister(String filePath)
         {
-            var registryKey = Registry.CurrentUser
+            using var registryKey = Registry.CurrentUser
                 .OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
             if (registryKey == null) return;
 
@@ -55,7 +55,7 @@ namespace TaldeZa.Work
         {
             // The key is opened for writing although only read here, so a missing write permission
             // can make this check fail.
-            var registryKey = Registry.CurrentUser
+            using var registryKey = Registry.CurrentUser
                 .OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
             if (registryKey == null) return false;
 
