@@ -218,7 +218,7 @@ namespace NorvoFen.Main.Tools {
 							Name = string.Format(Resources.Str_UITools_Page, page.Name)
 						});
 				}
-				else {
+				{
 					var articles = page.PageManager.GetArticles(page,
 						PageRetrieveActiveMode.All);
 					if (articles != null) {
