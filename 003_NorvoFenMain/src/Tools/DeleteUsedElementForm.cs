@@ -362,7 +362,10 @@ namespace NorvoFen.Main.Tools
 		{
 			PerformUpdateUI(null);
 			if (this.buttonGoto.Enabled)
+			{
 				this.buttonGoto_Click(null, null);
+				DialogResult = DialogResult.Retry;
+			}
 		}
 
 		/// <summary>
