@@ -16,6 +16,9 @@ namespace NorvoFen.Main.Tools
     /// </summary>
     internal static class ExceptionContextMenuHelper
     {
+        private static MyBarManager lastBarManager;
+        private static MyPopupMenu lastPopupMenu;
+
         public static void ShowMenu(int id, Control control, Point mouseLocation)
         {
             Exception exception = MainHost.Instance.GetExceptionForStoredLinkID(id);
@@ -29,8 +32,14 @@ namespace NorvoFen.Main.Tools
             {
                 return;
             }
+            // The menu of the previous call is released here, not when it closes: an item's
+            // handler may still run (a modal dialog) after the menu has closed.
+            lastPopupMenu?.Dispose();
+            lastBarManager?.Dispose();
             var manager = new MyBarManager { Form = form };
             MyPopupMenu popupMenu = new MyPopupMenu(manager);
+            lastBarManager = manager;
+            lastPopupMenu = popupMenu;
 
             BarButtonItem buttonDetais = new BarButtonItem(manager, Resources.SR_MenuItem_Details);
             buttonDetais.ItemClick += delegate
