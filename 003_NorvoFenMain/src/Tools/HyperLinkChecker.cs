@@ -31,6 +31,9 @@ namespace NorvoFen.Main.Tools
                                            catch(System.Net.WebException webEx) {
                                              if(webEx.Status==WebExceptionStatus.ServerProtocolViolation || (webEx.Response!=null && ((HttpWebResponse)webEx.Response).StatusCode==HttpStatusCode.MethodNotAllowed)) {
                                                // leider können manche Server bei HEAD nicht umgehen, daher GET:
+                                               if(webEx.Response!=null) {
+                                                 webEx.Response.Close();
+                                               }
                                                again=true;
                                              }
                                              else {
