@@ -133,13 +133,12 @@ namespace NorvoFen.Main.Tools.HyperLinkChecking
       article.IsActive = false;
       article.Store(StoreInformation.All);
 
-      // This removes only the first cached entry for the article. Other broken links in the same
-      // deactivated article stay in the list.
-      ProgressInfoCalculated ruledOut = this._cacheForLastScanResult.FirstOrDefault(r => r.ArticleID == info.ArticleID);
+      // This removes every cached entry for the deactivated article.
+      var ruledOut = this._cacheForLastScanResult.Where(r => r.ArticleID == info.ArticleID).ToList();
 
-      if (ruledOut != null)
+      if (ruledOut.Count > 0)
       {
-        this._cacheForLastScanResult.Remove(ruledOut);
+        foreach (ProgressInfoCalculated r in ruledOut) this._cacheForLastScanResult.Remove(r);
 
         this.PerformUpdateUI(null);
       }
