@@ -217,7 +217,9 @@ namespace NorvoFen.Main.Tools.HyperLinkChecking {
                 this.Close();
 
             } else if (e.Error != null) {
-                _result.Exception = ExceptionHelper.CheckUnwindAutomatially(e.Error);
+                if (_result != null) {
+                    _result.Exception = ExceptionHelper.CheckUnwindAutomatially(e.Error);
+                }
                 errorOccurredInsideWizardUserControl1.SetError(e.Error);
                 wizardControl.SelectedTabPage = errorOccurredWizardPage;
                 PerformUpdateUI();
