@@ -58,6 +58,11 @@ namespace NorvoFen.Main.Tools.HyperLinkChecking
                     externalHyperlinksCheckBox.Enabled = false;
                     labelInfo.Visible = true;
                 }
+                else
+                {
+                    externalHyperlinksCheckBox.Enabled = true;
+                    labelInfo.Visible = false;
+                }
             }
         }
 
