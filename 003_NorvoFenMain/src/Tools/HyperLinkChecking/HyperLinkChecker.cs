@@ -39,7 +39,11 @@ namespace NorvoFen.Main.Tools.HyperLinkChecking
 									(wex.Response != null &&
 										((HttpWebResponse)wex.Response)
 											.StatusCode == HttpStatusCode.MethodNotAllowed))
+								{
 									again = true;
+									if (wex.Response != null)
+										wex.Response.Close();
+								}
 								else
 									throw;
 							}
