@@ -53,9 +53,9 @@ namespace NorvoFen.Main.Tools.Options {
 
         private void actionsListView_SelectedIndexChanged(object sender, EventArgs e) {
             PerformUpdateUI(null);
-            // Set after the update pass so a fresh selection always re-enables the button and
+            // Set after the update pass so a fresh single selection re-enables the button and
             // clears an earlier OK mark.
-            buttonPerformSelectedAction.Enabled = true;
+            buttonPerformSelectedAction.Enabled = actionsListView.SelectedItems.Count == 1;
             okPictureBox.Visible = false;
         }
 
