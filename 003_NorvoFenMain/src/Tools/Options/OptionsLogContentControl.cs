@@ -190,6 +190,10 @@ public class OptionsLogContentControl : DevExpressXtraUserControlBase
         {
             components.Dispose();
         }
+        if (disposing)
+        {
+            _toolTipController?.Dispose();
+        }
         base.Dispose(disposing);
     }
 
