@@ -147,6 +147,11 @@ namespace NorvoFen.Main.Tools.Options
                 projectsToIncludeCheckedListBox.Items
                     .ForEach(item => item.CheckState = CheckState.Unchecked);
             }
+            else
+            {
+                projectsToIncludeCheckedListBox.Items
+                    .ForEach(item => item.CheckState = CheckState.Checked);
+            }
         }
 
         private void myInfoSmallPictureBox3_Click(object sender, EventArgs e)
