@@ -79,6 +79,11 @@ namespace NorvoFen.Main.Tools.Portable
 
 				ThreadingHelper.SafeWaitOne(_branchesWait, 5000);
 
+				if (_projectPaths == null)
+				{
+					return;
+				}
+
 				WebProjectHelper webProjectHelper = new WebProjectHelper();
 				foreach (ZlpFileOrDirectoryInfo projectPath in _projectPaths)
 				{
