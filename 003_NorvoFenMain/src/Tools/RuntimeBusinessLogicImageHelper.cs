@@ -15,7 +15,7 @@ namespace NorvoFen.Main.Tools
       get
       {
         // Unlike the other members, this one also allows a null skin manager instance.
-        return new MemoryStreamSvgImageHolder(ProducerSkinManager.Instance?.CurrentSkin?.ExternalResources?.MainRuntimeResourcesHolder.LargeStyleArticleImage);
+        return new MemoryStreamSvgImageHolder(ProducerSkinManager.Instance?.CurrentSkin?.ExternalResources?.MainRuntimeResourcesHolder?.LargeStyleArticleImage);
       }
     }
 
