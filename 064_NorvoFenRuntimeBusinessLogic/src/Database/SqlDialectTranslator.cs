@@ -6,13 +6,17 @@ namespace NorvoFen.RuntimeBusinessLogic.Database
 	/// <summary>
 	/// Turns the program's SQL (written for SQL Server CE) into SQLite's dialect. Bracketed names
 	/// stay as they are (SQLite reads them); "SELECT TOP n" becomes a "LIMIT n" at the end of the
-	/// statement. Text inside string literals is never changed.
+	/// statement. Text inside string literals is never changed, but for the "[%]" and "[_]" of a
+	/// LIKE pattern (a literal % and _), which SQLite's LIKE lacks: that pattern takes "\%" and
+	/// "\_" and an ESCAPE '\' clause instead.
 	/// </summary>
 	public static class SqlDialectTranslator
 	{
 		private static readonly Regex TopRegex = new Regex(
 			@"\b(SELECT(?:\s+DISTINCT)?)\s+TOP\s*(?:\(\s*(\d+)\s*\)|(\d+))\s",
 			RegexOptions.IgnoreCase | RegexOptions.Compiled);
+
+		private static readonly Regex LikeRegex = new Regex(@"\bLIKE\s*'", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
 		public static string Translate(string sql)
 		{
@@ -21,6 +25,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Database
 				return sql;
 			}
 
+			sql = translateLikeSets(sql);
 			var masked = maskLiterals(sql);
 			var match = TopRegex.Match(masked);
 			if (!match.Success)
@@ -51,6 +56,38 @@ namespace NorvoFen.RuntimeBusinessLogic.Database
 			}
 
 			return result.ToString();
+		}
+
+		/// <summary>
+		/// Each LIKE pattern that holds "[%]" or "[_]" written with a backslash escape: "'%50[%]%'"
+		/// becomes "'%50\%%' ESCAPE '\'" (a backslash of the pattern is doubled).
+		/// </summary>
+		private static string translateLikeSets(string sql)
+		{
+			var result = new StringBuilder();
+			var done = 0;
+			foreach (Match match in LikeRegex.Matches(maskLiterals(sql)))
+			{
+				var start = match.Index + match.Length;
+				var end = start;
+				while (end < sql.Length && (sql[end] != '\'' || (end + 1 < sql.Length && sql[end + 1] == '\'')))
+				{
+					end += sql[end] == '\'' ? 2 : 1;
+				}
+
+				var pattern = sql.Substring(start, end - start);
+				if (end >= sql.Length || (!pattern.Contains(@"[%]") && !pattern.Contains(@"[_]")))
+				{
+					continue;
+				}
+
+				result.Append(sql, done, start - done);
+				result.Append(pattern.Replace(@"\", @"\\").Replace(@"[%]", @"\%").Replace(@"[_]", @"\_"));
+				result.Append(@"' ESCAPE '\");
+				done = end;
+			}
+
+			return done == 0 ? sql : result.Append(sql, done, sql.Length - done).ToString();
 		}
 
 		/// <summary>

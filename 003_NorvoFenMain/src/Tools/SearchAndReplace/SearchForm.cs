@@ -55,6 +55,8 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 
 		private static Dictionary<int, string> _pageIDToPathMap = new Dictionary<int, string>();
 
+		private static readonly object _pathMapLock = new object();
+
 		/// <summary>
 		/// Static, so the expanded or collapsed state of the options carries over to the next
 		/// instance. searchForm_Load collapses the form when this is true, because the designer
@@ -436,8 +438,8 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			// Single quotes are doubled so the text stays inside the '...' literals of the LIKE
 			// clauses.
 			searchInfo.SearchFor = searchInfo.SearchFor.Replace("'", "''");
-			searchInfo.SearchFor = searchInfo.SearchFor.Replace("%", "%%");
-			searchInfo.SearchFor = searchInfo.SearchFor.Replace("_", "__");
+			searchInfo.SearchFor = searchInfo.SearchFor.Replace("%", "[%]");
+			searchInfo.SearchFor = searchInfo.SearchFor.Replace("_", "[_]");
 			// Tested after the replacements, which leave digits unchanged. Only an integer text
 			// adds the ID equality conditions below.
 			bool isInteger = EltaTor.Common.ConvertHelper.IsInteger(searchInfo.SearchFor);
@@ -1113,9 +1115,10 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 		}
 
 		/// <summary>
-		/// Runs on the worker thread and turns rows into hits via ReportProgress. With neither case
-		/// sensitivity nor whole words set, the pattern stays empty and every row is accepted as
-		/// returned by the query. Otherwise the escaped original text must match the joined
+		/// Runs on the worker thread and turns rows into hits via ReportProgress. In regex mode the
+		/// original text is used as the pattern and must match the joined SearchInNN_ fields. In
+		/// substring mode with neither case sensitivity nor whole words set, the pattern stays empty
+		/// and every row is accepted as returned by the query. Otherwise the escaped original text must match the joined
 		/// SearchInNN_ fields. For example, "Home" with whole words becomes \bHome\b, ignoring case
 		/// unless case sensitivity is set.
 		/// </summary>
@@ -1123,7 +1126,13 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 		{
 			string pattern = string.Empty;
 			RegexOptions options = RegexOptions.None;
-			if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
+			bool isRegEx = searchInfo.SearchWith == SearchWithType.RegEx;
+			if (isRegEx)
+			{
+				pattern = ((!searchInfo.SearchWholeWords) ? originalSearchFor : ("\\b(?:" + originalSearchFor + ")\\b"));
+				options = ((!searchInfo.SearchCaseSensitive) ? (RegexOptions.IgnoreCase | RegexOptions.Singleline) : RegexOptions.Singleline);
+			}
+			else if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
 			{
 				pattern = ((!searchInfo.SearchWholeWords) ? StringHelper.EscapeRXPattern(originalSearchFor) : ("\\b" + StringHelper.EscapeRXPattern(originalSearchFor) + "\\b"));
 				options = ((!searchInfo.SearchCaseSensitive) ? (RegexOptions.IgnoreCase | RegexOptions.Singleline) : RegexOptions.Singleline);
@@ -1141,7 +1150,7 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 				// exception is turned into e.Cancel in DoWork.
 				CancelHelper.CheckThrowCancel(bw);
 				bool isMatch = true;
-				if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
+				if (isRegEx || searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
 				{
 					string combinedText = string.Empty;
 					// Reads SearchIn01_ up to SearchIn11_ and stops at the first missing column.
@@ -1939,13 +1948,16 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			{
 				get
 				{
-					if (_pageIDToPathMap == null)
+					lock (_pathMapLock)
 					{
-						_pageIDToPathMap = new Dictionary<int, string>();
-					}
-					else
-					{
-						_precalculatedDisplayTextPath = NorvoFen.RuntimeBase.Sys.CollectionHelper.GetDictionaryString(_pageIDToPathMap, PageID);
+						if (_pageIDToPathMap == null)
+						{
+							_pageIDToPathMap = new Dictionary<int, string>();
+						}
+						else
+						{
+							_precalculatedDisplayTextPath = NorvoFen.RuntimeBase.Sys.CollectionHelper.GetDictionaryString(_pageIDToPathMap, PageID);
+						}
 					}
 					if (string.IsNullOrEmpty(_precalculatedDisplayTextPath))
 					{
@@ -1963,7 +1975,10 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 							}
 						}
 						_precalculatedDisplayTextPath = path;
-						_pageIDToPathMap[PageID] = path;
+						lock (_pathMapLock)
+						{
+							_pageIDToPathMap[PageID] = path;
+						}
 					}
 					return _precalculatedDisplayTextPath;
 				}
