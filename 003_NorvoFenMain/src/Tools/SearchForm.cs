@@ -34,6 +34,7 @@ namespace NorvoFen.Main.Tools
 		private static System.Collections.Generic.List<SearchResultItem> _lastSearchResultItems;
 		private static Dictionary<int, string> _projectFolderIDToNameMap = new Dictionary<int, string>();
 		private static Dictionary<int, string> _pageIDToPathMap = new Dictionary<int, string>();
+		private static readonly object _mapLock = new object();
 		private static bool _initiallyCollapsed = true;
 		private readonly int _initialGridTop;
 		private WebPage _selectedPage;
@@ -81,25 +82,28 @@ namespace NorvoFen.Main.Tools
 			{
 				get
 				{
-					WebProjectFolder pf = null;
-					if (_projectFolderIDToNameMap == null)
-						_projectFolderIDToNameMap = new Dictionary<int, string>();
-					else
+					lock (_mapLock)
 					{
-						var p = MainHost.Instance.WebProject.PageManager.GetPageByID(PageID);
-						pf = p.ProjectFolder;
-						_precalculatedDisplayTextProjectFolder = CollectionHelper.GetDictionaryString(_projectFolderIDToNameMap, pf.ID);
-					}
+						WebProjectFolder pf = null;
+						if (_projectFolderIDToNameMap == null)
+							_projectFolderIDToNameMap = new Dictionary<int, string>();
+						else
+						{
+							var p = MainHost.Instance.WebProject.PageManager.GetPageByID(PageID);
+							pf = p.ProjectFolder;
+							_precalculatedDisplayTextProjectFolder = CollectionHelper.GetDictionaryString(_projectFolderIDToNameMap, pf.ID);
+						}
 
-					if (string.IsNullOrEmpty(_precalculatedDisplayTextProjectFolder))
-					{
-						if (pf == null)
-							pf = MainHost.Instance.WebProject.PageManager.GetPageByID(PageID).ProjectFolder;
-						_precalculatedDisplayTextProjectFolder = pf.Name;
-						_projectFolderIDToNameMap[pf.ID] = pf.Name;
-					}
+						if (string.IsNullOrEmpty(_precalculatedDisplayTextProjectFolder))
+						{
+							if (pf == null)
+								pf = MainHost.Instance.WebProject.PageManager.GetPageByID(PageID).ProjectFolder;
+							_precalculatedDisplayTextProjectFolder = pf.Name;
+							_projectFolderIDToNameMap[pf.ID] = pf.Name;
+						}
 
-					return _precalculatedDisplayTextProjectFolder;
+						return _precalculatedDisplayTextProjectFolder;
+					}
 				}
 			}
 
@@ -107,31 +111,34 @@ namespace NorvoFen.Main.Tools
 			{
 				get
 				{
-					if (_pageIDToPathMap == null)
-						_pageIDToPathMap = new Dictionary<int, string>();
-					else
-						_precalculatedDisplayTextPath = CollectionHelper.GetDictionaryString(_pageIDToPathMap, PageID);
-
-					if (string.IsNullOrEmpty(_precalculatedDisplayTextPath))
+					lock (_mapLock)
 					{
-						var l = MainHost.Instance.WebProject.PageManager.GetPathToRootPagesIgnoreProjectFolders(PageID);
+						if (_pageIDToPathMap == null)
+							_pageIDToPathMap = new Dictionary<int, string>();
+						else
+							_precalculatedDisplayTextPath = CollectionHelper.GetDictionaryString(_pageIDToPathMap, PageID);
 
-						var s = string.Empty;
-						if (l != null)
+						if (string.IsNullOrEmpty(_precalculatedDisplayTextPath))
 						{
-							foreach (var p in l)
+							var l = MainHost.Instance.WebProject.PageManager.GetPathToRootPagesIgnoreProjectFolders(PageID);
+
+							var s = string.Empty;
+							if (l != null)
 							{
-								if (!string.IsNullOrEmpty(s))
-									s += "/";
-								s += p.Name;
+								foreach (var p in l)
+								{
+									if (!string.IsNullOrEmpty(s))
+										s += "/";
+									s += p.Name;
+								}
 							}
+
+							_precalculatedDisplayTextPath = s;
+							_pageIDToPathMap[PageID] = s;
 						}
 
-						_precalculatedDisplayTextPath = s;
-						_pageIDToPathMap[PageID] = s;
+						return _precalculatedDisplayTextPath;
 					}
-
-					return _precalculatedDisplayTextPath;
 				}
 			}
 
@@ -140,7 +147,7 @@ namespace NorvoFen.Main.Tools
 			public void Calculate()
 			{
 				var dtp = DisplayTextPath;
-				var dtpf = DisplayTextPath;
+				var dtpf = DisplayTextProjectFolder;
 			}
 
 			#endregion
@@ -470,8 +477,8 @@ namespace NorvoFen.Main.Tools
 			string originalSearchFor = searchInfo.SearchFor;
 
 			searchInfo.SearchFor = searchInfo.SearchFor.Replace("'", "''");
-			searchInfo.SearchFor = searchInfo.SearchFor.Replace("%", "%%");
-			searchInfo.SearchFor = searchInfo.SearchFor.Replace("_", "__");
+			searchInfo.SearchFor = searchInfo.SearchFor.Replace("%", "[%]");
+			searchInfo.SearchFor = searchInfo.SearchFor.Replace("_", "[_]");
 
 			bool haveInteger = ConvertHelper.IsInteger(searchInfo.SearchFor);
 			string sql = null;
@@ -1042,6 +1049,9 @@ namespace NorvoFen.Main.Tools
 			else
 				throw new Exception();
 
+			if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
+				sql = sql.Replace("SELECT TOP 50", "SELECT");
+
 			if (string.IsNullOrEmpty(sql))
 				throw new Exception();
 
@@ -1395,6 +1405,8 @@ namespace NorvoFen.Main.Tools
 			else
 				throw new Exception();
 
+			sql = sql.Replace("SELECT TOP 50", "SELECT");
+
 			if (string.IsNullOrEmpty(sql))
 				throw new Exception();
 
@@ -1415,12 +1427,16 @@ namespace NorvoFen.Main.Tools
 		{
 			string s = string.Empty;
 			System.Text.RegularExpressions.RegexOptions options = System.Text.RegularExpressions.RegexOptions.None;
-			if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
+			bool isRegEx = searchInfo.SearchWith == SearchWithType.RegEx;
+			bool useRx = isRegEx || searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords;
+			int matchCount = 0;
+			if (useRx)
 			{
+				string p = isRegEx ? "(?:" + originalSearchFor + ")" : StringHelper.EscapeRXPattern(originalSearchFor);
 				if (searchInfo.SearchWholeWords)
-					s = @"\b" + StringHelper.EscapeRXPattern(originalSearchFor) + @"\b";
+					s = @"\b" + p + @"\b";
 				else
-					s = StringHelper.EscapeRXPattern(originalSearchFor);
+					s = p;
 				if (searchInfo.SearchCaseSensitive)
 					options = System.Text.RegularExpressions.RegexOptions.Singleline;
 				else
@@ -1436,7 +1452,7 @@ namespace NorvoFen.Main.Tools
 					CancelHelper.CheckThrowCancel(bw);
 
 					bool isMatch = true;
-					if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
+					if (useRx)
 					{
 						string ss = string.Empty;
 						for (int i = 1; i <= 11; i++)
@@ -1472,6 +1488,8 @@ namespace NorvoFen.Main.Tools
 						item.Calculate();
 
 						bw.ReportProgress(0, item);
+						if (++matchCount >= 50)
+							break;
 					}
 				}
 			}
