@@ -333,7 +333,7 @@ namespace NorvoFen.Main.UI.Assets.DynamicFolders
 
 			if(!DesignMode)
 			{
-				DevExpressHelper.MakeAutoComplete(destinationTextBox,
+				DevExpressHelper.MakeAutoComplete(sourceFolderTextBox,
 					AutoCompleteMode.SuggestAppend, AutoCompleteSource.FileSystemDirectories);
 			}
 		}
