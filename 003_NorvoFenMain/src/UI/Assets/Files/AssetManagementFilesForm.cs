@@ -205,7 +205,7 @@ namespace NorvoFen.Main.UI.Assets.Files
 
 		private void selectFile(WebAsset fileAssetToSelect)
 		{
-			foreach (int rowIndex in filesGridView.GetSelectedRows())
+			for (int rowIndex = 0; rowIndex < filesGridView.RowCount; rowIndex++)
 			{
 				var webWafo = (WebFileAsset)filesGridView.GetRow(rowIndex);
 				if (webWafo != null && webWafo.ID == fileAssetToSelect.ID)
@@ -543,6 +543,8 @@ namespace NorvoFen.Main.UI.Assets.Files
 							convertedFileAssets = new WebFileAssetCollection();
 							foreach (WebFileAsset a in selectedFileAssets)
 							{
+								if (a.IsNotDeletable)
+									continue;
 								using (MainHost.Current.WebProject.AccessControlCentral.Check(AccessOperation.Delete, a))
 								{
 									convertedFileAssets.Add(a);
@@ -572,7 +574,7 @@ namespace NorvoFen.Main.UI.Assets.Files
 
 							Worker = delegate
 								{
-									foreach (WebFileAsset wfa in selectedFileAssets)
+									foreach (WebFileAsset wfa in convertedFileAssets)
 									{
 										wfa.Delete(OutputInformation.All);
 									}
