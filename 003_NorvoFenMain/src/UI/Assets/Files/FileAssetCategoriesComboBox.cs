@@ -61,8 +61,10 @@ namespace NorvoFen.Main.UI.Assets.Files
 		/// </summary>
 		internal void Refill()
 		{
+			WebAssetCategory preserveCategory = SelectedAssetCategory;
 			Items.Clear();
 			Initialize();
+			SelectedAssetCategory = preserveCategory;
 		}
 
 		#region Additional Properties
@@ -161,9 +163,8 @@ namespace NorvoFen.Main.UI.Assets.Files
 
 			try
 			{
-				// Read before any item is added, so a refill can restore the old selection; during
-				// Refill the list is already cleared, so this reads null unless SelectedItem
-				// survives Items.Clear.
+				// Read before any item is added; during Refill the list is already cleared, so this
+				// reads null and Refill restores the old selection itself.
 				WebAssetCategory preserveCategory = SelectedAssetCategory;
 
 				WebAssetCategoryCollection rootCategories = Host.Current.WebProject.AssetManager.GetRootAssetCategories( AssetType.File );
