@@ -122,7 +122,14 @@ namespace NorvoFen.Main.UI.Assets.Files
                         if (folder.Exists)
                         {
                             // GetFiles is not recursive, so files in subfolders are never listed.
-                            var files = folder.GetFiles();
+                            var files = new FileInfo[0];
+                            try
+                            {
+                                files = folder.GetFiles();
+                            }
+                            catch (UnauthorizedAccessException)
+                            {
+                            }
 
                             foreach (var file in files)
                             {
