@@ -716,6 +716,8 @@ namespace NorvoFen.Main.UI.Assets.Files
             {
                 MainHost.Current.ApplyCulture();
                 doImport((BackgroundWorker)sender, (AsyncInformation)e.Argument);
+                if (((BackgroundWorker)sender).CancellationPending)
+                    e.Cancel = true;
             }
             catch (CancelOperationException)
             {
@@ -740,6 +742,8 @@ namespace NorvoFen.Main.UI.Assets.Files
 
             foreach (ZlpFileInfo fileInfo in sortedList)
             {
+                if (bw.CancellationPending)
+                    return;
                 importOneFile(bw, info, fileInfo);
                 info.RunningImportIndex++;
             }
