@@ -911,13 +911,14 @@ namespace NorvoFen.Main.UI.Assets.Files
         #region ICopyFileEventsSink Members
 
         /// <summary>
-        /// Shows only the source file's name in the status line. The destination and the two counts
-        /// are not used.
+        /// Shows the source file's name in the status line and reports the file to the worker, which
+        /// steps the bar; totalBytes carries the percentage, the destination and bytesCopied are not used.
         /// </summary>
         public void OnProgress(string sourcePath, string destinationPath, int totalBytes, int bytesCopied)
         {
             progressControl.StatusMessage =
                 string.Format(Resources.Str_UIAssets_ImportingFile, PathHelper.GetNameWithExtension(sourcePath));
+            moveBackgroundWorker.ReportProgress(totalBytes, sourcePath);
         }
 
 
@@ -970,6 +971,8 @@ namespace NorvoFen.Main.UI.Assets.Files
                 PerformUpdateUI();
                 FillFileList(true);
             }
+
+            folderBrowser.Dispose();
         }
 
 
