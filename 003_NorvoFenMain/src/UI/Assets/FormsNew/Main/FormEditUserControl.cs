@@ -626,6 +626,7 @@ namespace NorvoFen.Main.UI.Assets.FormsNew.Main
                     if (oldControl != null)
                     {
                         noElementPlaceholderLabel.Parent.Controls.Remove(oldControl);
+                        oldControl.Dispose();
                     }
 
                     ((IFormElementControl)_elementEditControl).NeedUpdatUI += (a, b) => notifyNeedUpdateUI();
@@ -760,6 +761,7 @@ namespace NorvoFen.Main.UI.Assets.FormsNew.Main
             {
                 var element = (ElementWrapper) elementsListBox.SelectedItem;
                 element.Element.Delete(OutputInformation.All);
+                _previousFormElement = null;
                 fillElementList();
                 PerformUpdateUI(null);
             }
