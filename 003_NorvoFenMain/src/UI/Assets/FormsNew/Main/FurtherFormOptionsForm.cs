@@ -43,10 +43,10 @@ namespace NorvoFen.Main.UI.Assets.FormsNew.Main
             = new List<FormMailerScriptUrlInformation>();
 
         /// <summary>
-        /// Static, so it is shared by every instance of this dialog. Once set it stays true for the
-        /// life of the process.
+        /// Per instance, so each dialog fills its own list once. Once set it stays true for the
+        /// life of this dialog.
         /// </summary>
-        private static bool _hasScriptListFilledToControl;
+        private bool _hasScriptListFilledToControl;
 
         #endregion Script Lists
 
