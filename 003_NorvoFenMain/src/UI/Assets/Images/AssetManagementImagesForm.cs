@@ -1738,6 +1738,7 @@ namespace NorvoFen.Main.UI.Assets.Images
 			{
 				imageListView.ListViewItemSorter = new ImageGridControlNameSorter(ascending);
 				imageListView.Sort();
+				imageListView.ListViewItemSorter = null;
 				imageListView.EnsureItemsOrderPositionsSet(Host.Current.ThreadPoolManager, null, AsynchronousMode.NoAsynchronousMode, null);
 				Commit();
 				Reload();
@@ -2067,6 +2068,10 @@ namespace NorvoFen.Main.UI.Assets.Images
 									foreach (ListViewItem item in viewsToDelete)
 									{
 										WebImageAsset image = (WebImageAsset) item.Tag;
+										if (image.IsNotDeletable)
+										{
+											continue;
+										}
 										((DBObjectBase) image).Delete();
 										imageListView.Items.Remove(item);
 									}
@@ -2358,8 +2363,10 @@ namespace NorvoFen.Main.UI.Assets.Images
 		private void checkForOrphanedImagesToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Commit();
-			CheckOrphanedImageAssetsForm form = new CheckOrphanedImageAssetsForm();
-			form.ShowDialog(this);
+			using (CheckOrphanedImageAssetsForm form = new CheckOrphanedImageAssetsForm())
+			{
+				form.ShowDialog(this);
+			}
 			ReloadGrid(true);
 		}
 
@@ -2713,15 +2720,19 @@ namespace NorvoFen.Main.UI.Assets.Images
 		/// </summary>
 		private void pasteFromClipboardToolStripButton_Click(object sender, EventArgs e)
 		{
-			if (Clipboard.ContainsImage())
+			if (Clipboard.ContainsImage() && AssetCategory != null)
 			{
 				Image img = Clipboard.GetImage();
 				if (img != null)
 				{
 					using (new WaitCursor(this))
 					{
-						FileInfo tempFileName = PathHelper.GetTempFileName(ImageHelper.SuggestFileExtension(img));
-						ImageHelper.SaveImage(img, tempFileName.FullName);
+						FileInfo tempFileName;
+						using (img)
+						{
+							tempFileName = PathHelper.GetTempFileName(ImageHelper.SuggestFileExtension(img));
+							ImageHelper.SaveImage(img, tempFileName.FullName);
+						}
 						try
 						{
 							WebImageAsset newImage = new WebImageAsset(Host.Current.WebProject);
