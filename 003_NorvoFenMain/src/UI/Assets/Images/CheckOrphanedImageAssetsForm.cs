@@ -527,6 +527,7 @@ namespace NorvoFen.Main.UI.Assets.Images
 			CenterToParent();
 
 			IsPreviewVisible = ConvertHelper.ToBoolean(PersistanceHelper.RestoreValue("AssetManagementImages.IsImagePreviewVisible", IsPreviewVisible));
+			showPreviewCheckBox.Checked = IsPreviewVisible;
 
 			imageListView_SizeChanged(null, null);
 			UpdatePreview();
@@ -632,9 +633,9 @@ namespace NorvoFen.Main.UI.Assets.Images
 
 		private void showPreviewCheckBox_CheckedChanged(object sender, EventArgs e)
 		{
-			// Flips the stored flag instead of reading Checked, then applies the preview layout
+			// Takes the stored flag from Checked, then applies the preview layout
 			// again.
-			this.IsPreviewVisible = !this.IsPreviewVisible;
+			this.IsPreviewVisible = showPreviewCheckBox.Checked;
 
 			UpdatePreview();
 		}
