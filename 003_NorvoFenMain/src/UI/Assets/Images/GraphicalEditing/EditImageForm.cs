@@ -576,7 +576,7 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
 				}
 				finally
 				{
-					ImageManipulations.AssignImage(ref _realImage, _saveRealImage);
+					ImageManipulations.AssignImage(ref _realImage, _saveRealImage.Clone() as Image);
 				}
 
 				if (result == DialogResult.OK)
@@ -957,6 +957,14 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
 						}
 
 						// Adjust boudaries
+						if (left > _realImage.Width - 1)
+						{
+							left = _realImage.Width - 1;
+						}
+						if (top > _realImage.Height - 1)
+						{
+							top = _realImage.Height - 1;
+						}
 						if (right < left)
 						{
 							// A side dragged past its opposite side collapses to one pixel beyond
