@@ -303,7 +303,7 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
     {
       get
       {
-        return true;
+        return this.RealImageField != null;
       }
     }
 
@@ -314,7 +314,7 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
     {
       get
       {
-        return true;
+        return this.RealImageField != null;
       }
     }
 
@@ -325,7 +325,7 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
     {
       get
       {
-        return true;
+        return this.RealImageField != null;
       }
     }
 
@@ -336,7 +336,7 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
     {
       get
       {
-        return true;
+        return this.RealImageField != null;
       }
     }
 
@@ -424,7 +424,7 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
     {
       get
       {
-        return true;
+        return this.RealImageField != null;
       }
     }
 
@@ -435,7 +435,7 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
     {
       get
       {
-        return true;
+        return this.RealImageField != null;
       }
     }
 
@@ -446,7 +446,7 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
     {
       get
       {
-        return true;
+        return this.RealImageField != null;
       }
     }
 
@@ -457,7 +457,7 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
     {
       get
       {
-        return true;
+        return this.RealImageField != null;
       }
     }
 
@@ -1133,6 +1133,14 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
             {
               realBottom = this.RealImageField.Height;
             }
+            if (realLeft >= realRight)
+            {
+              realLeft = realRight - 1;
+            }
+            if (realTop >= realBottom)
+            {
+              realTop = realBottom - 1;
+            }
 
             this.RealCropRectangleField = new Rectangle(realLeft, realTop, realRight - realLeft, realBottom - realTop);
             this.updateDisplayImageFromRealImage(false);
@@ -1335,6 +1343,8 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
       this.FillUndoBuffer();
       ImageManipulations.AssignImage(out this.RealImageField, ImageManipulations.RotateImage(this.RealImageField, 90.0));
       this.updateDisplayImageFromRealImage(true);
+
+      this.PerformUpdateUI();
     }
 
     /// <summary>
@@ -1346,6 +1356,8 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
       this.FillUndoBuffer();
       ImageManipulations.AssignImage(out this.RealImageField, ImageManipulations.RotateImage(this.RealImageField, -90.0));
       this.updateDisplayImageFromRealImage(true);
+
+      this.PerformUpdateUI();
     }
 
     /// <summary>
@@ -1357,6 +1369,8 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
       this.FillUndoBuffer();
       ImageManipulations.AssignImage(out this.RealImageField, ImageManipulations.FlipImageVertically(this.RealImageField));
       this.updateDisplayImageFromRealImage(true);
+
+      this.PerformUpdateUI();
     }
 
     /// <summary>
@@ -1368,6 +1382,8 @@ namespace NorvoFen.Main.UI.Assets.Images.GraphicalEditing
       this.FillUndoBuffer();
       ImageManipulations.AssignImage(out this.RealImageField, ImageManipulations.FlipImageHorizontally(this.RealImageField));
       this.updateDisplayImageFromRealImage(true);
+
+      this.PerformUpdateUI();
     }
     #endregion
   }
