@@ -990,6 +990,8 @@ namespace NorvoFen.Main.UI.Assets.Images {
           } else {
             _importToCategory = existingCategory;
           }
+        } else if (newAlbumRadioButton.Checked) {
+          throw new InvalidOperationException("No name was entered for the new album.");
         } else if (existingAlbumListView.SelectedItems.Count > 0) {
           WebAssetCategory existingCategory = Host.Current.WebProject.AssetManager.GetAssetCategoryByName(
                                               existingAlbumListView.SelectedItems[0].Text, AssetType.Image);
@@ -1496,14 +1498,15 @@ namespace NorvoFen.Main.UI.Assets.Images {
     /// A chosen folder is always relisted, even if it is the same as before.
     /// </summary>
     private void buttonBrowseFolder_Click(object sender, EventArgs e) {
-      FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-      folderBrowserDialog.SelectedPath = folderComboBox.Text;
-      folderBrowserDialog.ShowNewFolderButton = false;
-      folderBrowserDialog.Description = Resources.Str_UIAssets_PSelectAFolder;
-      if (folderBrowserDialog.ShowDialog(this) == DialogResult.OK) {
-        folderComboBox.Text = folderBrowserDialog.SelectedPath;
-        UpdateUI();
-        FillFileList(true);
+      using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog()) {
+        folderBrowserDialog.SelectedPath = folderComboBox.Text;
+        folderBrowserDialog.ShowNewFolderButton = false;
+        folderBrowserDialog.Description = Resources.Str_UIAssets_PSelectAFolder;
+        if (folderBrowserDialog.ShowDialog(this) == DialogResult.OK) {
+          folderComboBox.Text = folderBrowserDialog.SelectedPath;
+          UpdateUI();
+          FillFileList(true);
+        }
       }
     }
 
