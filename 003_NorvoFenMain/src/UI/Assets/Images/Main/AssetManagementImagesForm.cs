@@ -483,6 +483,10 @@ namespace NorvoFen.Main.UI.Assets.Images.Main
 		private void AssetManagementImagesFormNew_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			commit();
+			if(albumListView.SelectedItemsCount > 0)
+			{
+				PersistanceHelper.SaveValue(ConstSelectedAlbumIDKey, albumListView.SelectedAlbums[0].ID);
+			}
 			MainHost.Current.ExternEditManager.RemoveNotify(this);
 		}
 
