@@ -88,6 +88,8 @@ namespace NorvoFen.Main.UI.Assets.Images.Main.Core
 		/// <param name="filePath"></param>
 		public Size DisplayFile(ZlpFileInfo filePath)
 		{
+			this.CheckDoInitialize();
+
 			if (filePath.Exists == true)
 			{
 				this.errorLabel.Visible = false;
@@ -191,6 +193,8 @@ namespace NorvoFen.Main.UI.Assets.Images.Main.Core
 		{
 			this.errorLabel.Visible = true;
 			this.pictureBox.Visible = false;
+			this.pictureBox.Image = null;
+			this._imageLoaded = false;
 			this.infoToolTip.RemoveAll();
 			this.errorLabel.Text = NorvoFen.Main.Properties.Resources.ImagePreviewUserControl_ShowError_The_image_cannot_be_displayed;
 			this.infoToolTip.SetToolTip(this.errorLabel, x.Message);
