@@ -286,15 +286,15 @@ namespace NorvoFen.Main.UI.Assets.Images.Other
                     int width = ConvertHelper.ToInt32(this.maximumWidthTextBox.Text.Trim());
                     int height = ConvertHelper.ToInt32(this.maximumHeightTextBox.Text.Trim());
 
-                    if (width == AssetManagementImagesUIHelper.ImageScaleSize1.Width)
+                    if (width == AssetManagementImagesUIHelper.ImageScaleSize1.Width && height == AssetManagementImagesUIHelper.ImageScaleSize1.Height)
                     {
                         this.resizeKindComboBox.SelectedIndex = 1; // Small
                     }
-                    else if (width == AssetManagementImagesUIHelper.ImageScaleSize2.Width)
+                    else if (width == AssetManagementImagesUIHelper.ImageScaleSize2.Width && height == AssetManagementImagesUIHelper.ImageScaleSize2.Height)
                     {
                         this.resizeKindComboBox.SelectedIndex = 2; // Medium
                     }
-                    else if (width == AssetManagementImagesUIHelper.ImageScaleSize3.Width)
+                    else if (width == AssetManagementImagesUIHelper.ImageScaleSize3.Width && height == AssetManagementImagesUIHelper.ImageScaleSize3.Height)
                     {
                         this.resizeKindComboBox.SelectedIndex = 3; // Large
                     }
@@ -688,6 +688,7 @@ namespace NorvoFen.Main.UI.Assets.Images.Other
                     WantSetMaxHeight = this.maximumHeightCheckBox.Checked,
                     MaxWidth = ConvertHelper.ToInt32(this.maximumWidthTextBox.Text.Trim()),
                     MaxHeight = ConvertHelper.ToInt32(this.maximumHeightTextBox.Text.Trim()),
+                    Worker = this.moveBackgroundWorker,
                 };
 
                 var destinationFormatIter = (DescriptionEnabledEnumInComboBox)this.destinationFormatComboBox.SelectedItem;
@@ -756,6 +757,15 @@ namespace NorvoFen.Main.UI.Assets.Images.Other
 
             private void setDefaultAlbum(AsyncInformation result)
             {
+                if (EmptyHelper.IsNullOrEmpty(ImportToCategory))
+                {
+                    if (string.IsNullOrEmpty(result.NewAlbumName) && string.IsNullOrEmpty(result.ExistingAlbumName))
+                    {
+                        result.NewAlbumName = ZlpPathHelper.GetFileNameFromFilePath(this.folderComboBox.Text.TrimEnd(new char[] { '\\', '/' }));
+                    }
+                    return;
+                }
+
                 result.NewAlbumName = null;
                 result.ExistingAlbumName = ImportToCategory.Name;
             }
@@ -802,6 +812,11 @@ namespace NorvoFen.Main.UI.Assets.Images.Other
                     info.RunningImportIndex = 0;
                     foreach (ZlpFileInfo imageFile in filteredFilesList)
                     {
+                        if (info.Worker.CancellationPending)
+                        {
+                            break;
+                        }
+
                         importOneImage(info, imageFile);
 
                         ++info.RunningImportIndex;
@@ -814,6 +829,7 @@ namespace NorvoFen.Main.UI.Assets.Images.Other
                 MainHost.Current.ApplyCulture();
 
                 doImport((AsyncInformation)e.Argument);
+                e.Cancel = this.moveBackgroundWorker.CancellationPending;
             }
 
             private void process()
@@ -868,7 +884,7 @@ namespace NorvoFen.Main.UI.Assets.Images.Other
                     }
                     else
                     {
-                        this.DialogResult = DialogResult.OK;
+                        this.DialogResult = DialogResult.Cancel;
                         Close();
                     }
                 }
@@ -1708,6 +1724,7 @@ namespace NorvoFen.Main.UI.Assets.Images.Other
             public bool WantSetMaxHeight { get; set; }
             public int MaxWidth { get; set; }
             public int MaxHeight { get; set; }
+            public BackgroundWorker Worker { get; set; }
             public List<int> ImportedImageAssetIDs { get; private set; }
         }
 
