@@ -502,9 +502,9 @@ namespace NorvoFen.Main.UI.Assets.Images.Other
 
         private void thumbnailListView_ItemClick(object sender, ItemClickEventArgs e)
         {
-            foreach (var lvItem in thumbnailListView.SelectedItems)
+            if (e.Item != null)
             {
-                lvItem.Checked = !lvItem.Checked; 
+                e.Item.Checked = !e.Item.Checked; 
             }
 
             thumbnailListView_SelectionChanged(null, null); 
