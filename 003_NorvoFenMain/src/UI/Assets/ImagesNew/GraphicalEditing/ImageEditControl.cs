@@ -460,7 +460,7 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.GraphicalEditing
                 finally
                 {
 
-                    ImageManipulations.AssignImage(ref _realImage, _saveRealImage);
+                    ImageManipulations.AssignImage(ref _realImage, _saveRealImage.Clone() as Image);
                 }
 
                 if (result == DialogResult.OK)
@@ -949,6 +949,9 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.GraphicalEditing
 
         private void StartCropping()
         {
+            if (_realImage == null)
+                return;
+
             _isCroppingActive = true;
 
             var deltaX = (int) (_realImage.Width*0.05);
@@ -1000,8 +1003,14 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.GraphicalEditing
 
         #region undo buffer
 
+        private float _undoContrastFactor = _defaultContrastFactor;
+        private float _undoBrightnessFactor = _defaultBrightnessFactor;
+
         private void FillUndoBuffer()
         {
+            _undoContrastFactor = _currentContrastFactor;
+            _undoBrightnessFactor = _currentBrightnessFactor;
+
             if (_realImage != null)
             {
                 ImageManipulations.AssignImage(ref _undoImage, _realImage.Clone() as Image);
@@ -1016,6 +1025,9 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.GraphicalEditing
         {
             _realImage = this._undoImage;
             this._undoImage = null;
+
+            _currentContrastFactor = _undoContrastFactor;
+            _currentBrightnessFactor = _undoBrightnessFactor;
 
             updateDisplayImageFromRealImage(true);
         }
