@@ -24,6 +24,11 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.Main.Core
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing && _fileImage != null)
+            {
+                _fileImage.Dispose();
+                _fileImage = null;
+            }
         }
 
         private void InitializeComponent()
@@ -103,6 +108,7 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.Main.Core
             errorLabel.Visible = false;
             pictureBox.Visible = true;
             pictureBox.Image = null;
+            DisposeFileImage();
             infoToolTip.RemoveAll();
         }
 
@@ -124,6 +130,8 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.Main.Core
                 {
                     Image image = ImageHelper.LoadImage(filePath.FullName);
                     pictureBox.Image = image;
+                    DisposeFileImage();
+                    _fileImage = image;
                     _imageLoaded = true;
                     UpdateImageSizeMode();
 
@@ -161,6 +169,7 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.Main.Core
             try
             {
                 pictureBox.Image = image;
+                DisposeFileImage();
                 _imageLoaded = true;
                 UpdateImageSizeMode();
                 return image.Size;
@@ -199,6 +208,7 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.Main.Core
             errorLabel.Visible = true;
             pictureBox.Visible = false;
             pictureBox.Image = null;
+            DisposeFileImage();
             _imageLoaded = false;
 
             infoToolTip.RemoveAll();
@@ -229,6 +239,16 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.Main.Core
 
         bool _ignoreSizeChanged;
         bool _imageLoaded;
+        Image _fileImage;
+
+        private void DisposeFileImage()
+        {
+            if (_fileImage != null && _fileImage != pictureBox.Image)
+            {
+                _fileImage.Dispose();
+                _fileImage = null;
+            }
+        }
 
         /// <param name="sender"></param>
         /// <param name="e"></param>
