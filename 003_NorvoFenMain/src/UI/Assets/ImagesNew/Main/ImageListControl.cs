@@ -415,7 +415,8 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.Main
                                     List<ImageListViewItem> collection = new List<ImageListViewItem>();
                                     foreach (ImageListViewItem item in thumbnailListView.SelectedItems)
                                     {
-                                        collection.Add(item);
+                                        if (!((WebImageAsset) item.Tag).IsNotDeletable)
+                                            collection.Add(item);
                                     }
                                     foreach (ImageListViewItem c in collection)
                                     {
@@ -551,18 +552,14 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.Main
             }
             if (objectsToCommit.Count > 0)
             {
-                ThreadPoolManager threadPoolManager = MainHost.Current.ThreadPoolManager;
-                threadPoolManager.QueueWorkItem(param =>
-                                                    {
-                                                        foreach (WebObjectBase item in objectsToCommit)
-                                                        {
-                                                            if (item != null)
-                                                            {
-                                                                item.Store(OutputInformation.All);
-                                                                item.CommitState = CommitState.Committed;
-                                                            }
-                                                        }
-                                                    });
+                foreach (WebObjectBase item in objectsToCommit)
+                {
+                    if (item != null)
+                    {
+                        item.Store(OutputInformation.All);
+                        item.CommitState = CommitState.Committed;
+                    }
+                }
             }
         }
 
