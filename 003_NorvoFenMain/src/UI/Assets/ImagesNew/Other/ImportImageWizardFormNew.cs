@@ -1558,8 +1558,11 @@ public class ImportImageWizardFormNew :
             setDefaultAlbum(result);
         }
 
-        var item = (DescriptionEnabledEnumInComboBox) destinationFormatComboBox.SelectedItem;
-        result.ImportDestinationFormat = (ImageImportDestinationFormat) (object) item.Value;
+        if (wizardControl.SelectedPage != filesWizardPage)
+        {
+            var item = (DescriptionEnabledEnumInComboBox) destinationFormatComboBox.SelectedItem;
+            result.ImportDestinationFormat = (ImageImportDestinationFormat) (object) item.Value;
+        }
         return result;
     }
 
@@ -1582,6 +1585,14 @@ public class ImportImageWizardFormNew :
 
     private void setDefaultAlbum(AsyncInformation result)
     {
+        if (EmptyHelper.IsNullOrEmpty(_importToCategory))
+        {
+            if (string.IsNullOrEmpty(result.NewAlbumName) && string.IsNullOrEmpty(result.ExistingAlbumName))
+            {
+                result.NewAlbumName = Path.GetFileName(TrimmedFolderPath);
+            }
+            return;
+        }
         result.NewAlbumName = null;
         result.ExistingAlbumName = _importToCategory.Name;
     }
