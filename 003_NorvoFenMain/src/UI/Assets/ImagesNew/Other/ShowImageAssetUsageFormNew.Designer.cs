@@ -34,6 +34,7 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.Other
 		/// </summary>
 		private void InitializeComponent()
 		{
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ShowImageAssetUsageFormNew));
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.buttonGoto = new DevExpress.XtraEditors.SimpleButton();
