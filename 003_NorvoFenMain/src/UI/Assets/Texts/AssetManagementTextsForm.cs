@@ -347,6 +347,7 @@ namespace NorvoFen.Main.UI.Assets.Texts
 			}
 
 			WebAssetCategory albumToSelect = Host.Current.WebProject.AssetManager.GetAssetCategoryByID(categoryIDToSelect);
+			this._selectedAssetCategory = null;
 
 			this._dontSelectAssetAutomatically = true;
 			try
@@ -376,6 +377,10 @@ namespace NorvoFen.Main.UI.Assets.Texts
 		{
 			PersistanceHelper.SaveState(this);
 			PersistanceHelper.SaveState(this.textListView);
+			if (!DBObjectBase.IsNullOrEmpty(this._selectedAssetCategory))
+			{
+				PersistanceHelper.SaveValue("AssetManagementTexts.CategoryIDToSelect", this._selectedAssetCategory.ID);
+			}
 
 			this.Commit();
 		}
