@@ -112,6 +112,7 @@ namespace NorvoFen.Main.UI.Attributes
 
             this.initializeDynamicPart();
             this.panelControl1.Controls.Add(this.dynamicDialogPartControl);
+            old.Dispose();
 
             this.dynamicDialogPartControl.ExchangeControlsData(DataExchangeDirection.ToControlFromItem, false);
         }
@@ -198,7 +199,7 @@ namespace NorvoFen.Main.UI.Attributes
                 }
             }
 
-            this._attributeToWork.Name = this.nameTextEdit.Text;
+            this._attributeToWork.Name = this.nameTextEdit.Text.Trim();
 
             this._attributeToWork.UIName = this._uiNameText;
             this._attributeToWork.CategoryName = this._categoryControlText;
@@ -373,7 +374,7 @@ namespace NorvoFen.Main.UI.Attributes
                     this._categoryControlText = dlg.CategoryControlText;
                     this._entailCheckBoxChecked = dlg.EntailCheckBoxChecked;
 
-                    this._hasFieldStyleChanged = dlg.HasFieldStyleChanged;
+                    this._hasFieldStyleChanged = this._hasFieldStyleChanged || dlg.HasFieldStyleChanged;
                     this._fieldStyleDef = dlg.FieldStyleDef;
 
                     this._attributeToWork.UIName = dlg.UINameText;
