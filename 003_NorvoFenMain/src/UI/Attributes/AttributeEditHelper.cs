@@ -113,9 +113,10 @@ namespace NorvoFen.Main.UI.Attributes
             using (var attributeEditForm = new AttributeEditForm())
             {
                 attributeEditForm.Initialize(attribute, forbiddenNames, allowNameChange, elementToEdit, isEntailedAttribute, allowMore);
+                var dialogAccepted = attributeEditForm.ShowDialog(Form.ActiveForm) == DialogResult.OK;
                 hasFieldStyleChanged = attributeEditForm.HasFieldStyleChanged;
 
-                return attributeEditForm.ShowDialog(Form.ActiveForm) == DialogResult.OK;
+                return dialogAccepted;
             }
         }
 
