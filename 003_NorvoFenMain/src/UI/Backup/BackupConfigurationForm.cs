@@ -75,7 +75,10 @@ namespace NorvoFen.Main.UI.Backup
 			backupController.BackupCurrentLayoutFolder = backupCurrentLayoutCheckBox.Checked;
 			backupController.PublishToFtp = publishToFtpCheckBox.Checked;
 			backupController.DestinationFolderPath = new ZlpDirectoryInfo(BackupDestinationFolderPathControl.Text);
-			backupController.ScheduledBackupFrequencyDays = Convert.ToInt32(BackupFrequencyDaysControl.Text);
+			if (ConvertHelper.IsInteger(BackupFrequencyDaysControl.Text))
+			{
+				backupController.ScheduledBackupFrequencyDays = Convert.ToInt32(BackupFrequencyDaysControl.Text);
+			}
 			backupController.ScheduledBackupDeleteOldBackups = BackupDeleteOldBackupsControl.Checked;
 
 			project.SettingsGeneral.Store();
