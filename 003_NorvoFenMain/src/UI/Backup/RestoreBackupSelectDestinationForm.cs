@@ -74,7 +74,7 @@ namespace NorvoFen.Main.UI.Backup
             if (UuiController.ShouldProcess(information))
             {
                 this.NewWebProjectDescriptionLabel.Enabled = this.NewFolderNameLabel.Enabled = this.NewFolderNameTextBox.Enabled = true;
-                string folderName = PathHelper.Combine(MainHost.Current.ProjectsFolder.FullName, this.NewFolderNameTextBox.Text);
+                string folderName = PathHelper.Combine(MainHost.Current.ProjectsFolder.FullName, this.NewFolderNameTextBox.Text.Trim());
 
                 this.buttonOK.Enabled =
                     this.NewFolderNameTextBox.Text.Trim().Length > 0 &&
