@@ -61,6 +61,7 @@ namespace NorvoFen.Main.UI.Backup
                else
                {
                   wizardControl.NextButton.Enabled = _selection.SelectedCount == 1;
+                  openItemHyperLink.Visible = _selection.SelectedCount == 1;
                }
             }
             else if (wizardControl.SelectedTabPage == selectDestinationWizardPage)
@@ -256,7 +257,7 @@ namespace NorvoFen.Main.UI.Backup
                                        MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                checkStopRestoreBackgroundWorker();
-               DialogResult = DialogResult.OK;
+               DialogResult = ProjectPathToLoad != null ? DialogResult.OK : DialogResult.Cancel;
                Close();
             }
             else
@@ -272,7 +273,7 @@ namespace NorvoFen.Main.UI.Backup
                                           MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                {
                   checkStopFillBackgroundWorker();
-                  DialogResult = DialogResult.OK;
+                  DialogResult = DialogResult.Cancel;
                   Close();
                }
                else
