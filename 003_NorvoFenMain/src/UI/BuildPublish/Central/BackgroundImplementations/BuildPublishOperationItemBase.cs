@@ -94,12 +94,12 @@ namespace NorvoFen.Main.UI.BuildPublish.Central.BackgroundImplementations
 
         void INonVisualBuildPublishPerformerHost.LogError(LogLevel level, string text)
         {
-            _performerHost.LogError(text);
+            _performerHost.LogError(level, text);
         }
 
         void INonVisualBuildPublishPerformerHost.LogWarning(LogLevel level, string text)
         {
-            _performerHost.LogWarning(text);
+            _performerHost.LogWarning(level, text);
         }
 
         /// <summary>
