@@ -120,7 +120,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Central
 				return UICommandResultInformation.WasProcessed;
 			}
 
-			return UICommandResultInformation.WasProcessed;
+			return UICommandResultInformation.ContinueRouting;
 		}
 
 		UICommandResultInformation IUICommandRoutingTarget.ExecuteCommand(UICommand command, UICommandArgs args)
@@ -204,7 +204,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Central
 				return UICommandResultInformation.WasProcessed;
 			}
 
-			return UICommandResultInformation.WasProcessed;
+			return UICommandResultInformation.ContinueRouting;
 		}
 
 		public void DoUpdateUI(UpdateUIInformation information)
@@ -467,7 +467,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Central
 			mainForm.CheckInformHasModuleLicenseCodePageCount();
 
 			string url;
-			makePageBrowserPreviewUrl(out url, mainForm.PageTreeControl.TreeView.SelectedPage);
+			makePageBrowserPreviewUrl(out url, detectPageIntelligent(mainForm.PageTreeControl.TreeView.SelectedPage, null));
 
 			MainHost.Current.ShellExecute(url);
 		}
