@@ -116,7 +116,6 @@ namespace NorvoFen.Main.UI.BuildPublish.Central
             }
             catch (Exception ex)
             {
-                _errorCount++;
                 hasNextStage = false;
                 handleAfterProcessing(new AsyncCompletedEventArgs(ex, false, null));
             }
@@ -133,8 +132,6 @@ namespace NorvoFen.Main.UI.BuildPublish.Central
                 isRunning = false;
 
                 LogCentral.Current.LogError("Error during rendering/publishing.", e.Error);
-
-                _host.NotifyError(e.Error);
             }
             else if (e != null && e.Cancelled)
             {
@@ -268,7 +265,6 @@ namespace NorvoFen.Main.UI.BuildPublish.Central
             }
             catch (Exception ex)
             {
-                _errorCount++;
                 hasNextStage = false;
                 handleAfterProcessing(new AsyncCompletedEventArgs(ex, false, null));
                 return;
@@ -634,10 +630,8 @@ namespace NorvoFen.Main.UI.BuildPublish.Central
         private void currentExceptionOccurred(object sender, ExceptionOccurredEventArgs args)
         {
             _host.ProgressText = Resources.Str_UIBuildPublish_AnErrorOccured;
-            _host.NotifyError(args.Exception);
             args.RoutingResult = ExceptionOccurredEventArgs.HandlerRoutingResult.DontRouteAnymoreToOtherHandlers;
 
-            _errorCount++;
             hasNextStage = false;
             handleAfterProcessing(new AsyncCompletedEventArgs(args.Exception, false, null));
         }
@@ -660,6 +654,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Central
 
         void IDisposable.Dispose()
         {
+            freeResources();
         }
 
         #endregion
