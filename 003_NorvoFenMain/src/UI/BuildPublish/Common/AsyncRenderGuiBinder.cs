@@ -64,6 +64,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Common
 		{
             _doWork = doWork;
             _runWorkerCompleted = runWorkerCompleted;
+			_canceled = false;
 
 			// A new worker per call, so each Process run gets fresh cancellation state; the
 			// handlers are attached before RunWorkerAsync so no event can be missed.
