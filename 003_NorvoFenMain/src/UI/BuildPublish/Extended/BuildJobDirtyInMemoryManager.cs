@@ -140,6 +140,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 			}
 
 			this._centralJobDictionary[job.ID] = job;
+			this._allAvailableJobIDs.Add(job.ID);
 
 			this._isModified = true;
 		}
@@ -460,6 +461,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 
 			foreach (WebImageAsset imageAsset in imageAssets)
 			{
+				int jobCountBefore = ret.Count;
 				foreach (int jobID in this._centralJobDictionary.Keys)
 				{
 					RenderFileOperationJobInfo job;
@@ -473,7 +475,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 					}
 				}
 
-				if (ret.Count <= 0)
+				if (ret.Count <= jobCountBefore)
 				{
 					throw new Exception(string.Format(Properties.Resources.BuildJobDirtyInMemoryManager_SetCopyImageAssets_No_jobs_to_add_for_image_asset_with_ID___0___were_found_, imageAsset.ID));
 				}
@@ -494,6 +496,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 
 			foreach (WebFileAsset fileAsset in fileAssets)
 			{
+				int jobCountBefore = ret.Count;
 				foreach (int jobID in this._centralJobDictionary.Keys)
 				{
 					RenderFileOperationJobInfo job;
@@ -507,7 +510,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 					}
 				}
 
-				if (ret.Count <= 0)
+				if (ret.Count <= jobCountBefore)
 				{
 					throw new Exception(string.Format(Properties.Resources.BuildJobDirtyInMemoryManager_SetCopyFileAssets_No_jobs_to_add_for_file_asset_with_ID___0___were_found_, fileAsset.ID));
 				}
@@ -585,7 +588,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 
 		public ICollection<int> SetNotToCopyAllAssets(FileOperationOriginalType originalType)
 		{
-			List<int> ret = new List<int>(this._allDirtyJobIDs);
+			List<int> ret = new List<int>();
 
 			foreach (int jobID in this._allJobIDsToCopy)
 			{
