@@ -73,13 +73,14 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
                 }
                 else
                 {
-                    if (_compareAgainsPageIDs.Contains(wrapper.ID))
+                    if (wrapper != null && _compareAgainsPageIDs.Contains(wrapper.ID))
                     {
                         info.Node.CheckState = _checkState;
                         shouldSetThis = true;
                     }
                 }
-                if (shouldSetThis)
+                if (shouldSetThis && wrapper != null &&
+                    wrapper.NodeType == TreeSelectionMode.Page)
                 {
                     BuildPageDirtyInMemoryManager pageDirtyManager = _parent.PageDirtyManager;
 
@@ -369,7 +370,8 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
             {
                 InitializingTreeTraverser traverser = new InitializingTreeTraverser(this);
                 pageTreeView.Traverse(traverser);
-                pageTreeView.Nodes[0].CheckState = CheckState.Checked;
+                if (pageTreeView.Nodes.Count > 0)
+                    pageTreeView.Nodes[0].CheckState = CheckState.Checked;
             }
             finally
             {
