@@ -113,11 +113,14 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
         if (_allDirtyPageIDs.Count <= 0)
         {
           // lets do it in one query (no bulk insert)
+          string strAvailablePageIDs = joinPageIDs(_allAvailablePageIDs);
           string sqlUpdateCommand2 = string.Format(
               @"UPDATE [Page] 
-							SET [BuildState]={0}, [PreviewBuildState]={0}", (int)0);
+							SET [BuildState]={0}, [PreviewBuildState]={0} 
+							WHERE [ID] IN ({1})", (int)0, strAvailablePageIDs);
 
-          MainHost.Current.WebProject.DataQuerier.ExecuteNonQuery(sqlUpdateCommand2, new Ralvenor.EnterpriseLibrary.Data.Caching.DataCacheInformation("Page"));
+          if (strAvailablePageIDs.Length > 0)
+            MainHost.Current.WebProject.DataQuerier.ExecuteNonQuery(sqlUpdateCommand2, new Ralvenor.EnterpriseLibrary.Data.Caching.DataCacheInformation("Page"));
         }
         else
         {
@@ -139,12 +142,14 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
           MainHost.Current.WebProject.DataQuerier.ExecuteNonQuery(sqlUpdateCommand, new Ralvenor.EnterpriseLibrary.Data.Caching.DataCacheInformation("Page"));
 
 
+          string strAvailablePageIDs = joinPageIDs(_allAvailablePageIDs);
           string sqlUpdateCommand2 = string.Format(
               @"UPDATE [Page] 
 							SET [BuildState]={0}, [PreviewBuildState]={0} 
-							WHERE ([ID] NOT IN ({1}))", (int)0, strIDsToUpdateAsDirty);
+							WHERE ([ID] NOT IN ({1})) AND ([ID] IN ({2}))", (int)0, strIDsToUpdateAsDirty, strAvailablePageIDs);
 
-          MainHost.Current.WebProject.DataQuerier.ExecuteNonQuery(sqlUpdateCommand2, new Ralvenor.EnterpriseLibrary.Data.Caching.DataCacheInformation("Page"));
+          if (strAvailablePageIDs.Length > 0)
+            MainHost.Current.WebProject.DataQuerier.ExecuteNonQuery(sqlUpdateCommand2, new Ralvenor.EnterpriseLibrary.Data.Caching.DataCacheInformation("Page"));
         }
 
         _isModified = false;
@@ -402,6 +407,17 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
       if (_allProjectFolderIDs.Contains(pageID))
         return false;
       return true;
+    }
+
+    private static string joinPageIDs(IEnumerable<int> pageIDs)
+    {
+      string result = string.Empty;
+      foreach (int pageID in pageIDs)
+      {
+        result += pageID.ToString();
+        result += ",";
+      }
+      return result.Trim(new char[] { ',' });
     }
 
     private IEnumerable<int> removeNotAllowedPageIDs(IEnumerable<int> pageIDs)
