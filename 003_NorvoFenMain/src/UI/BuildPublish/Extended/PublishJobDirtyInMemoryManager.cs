@@ -206,6 +206,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
         public void AddJob(PublishFileOperationJobInfo job)
         {
             this._centralJobDictionary[job.ID] = job;
+            this._allAvailableJobIDs.Add(job.ID);
 
             this._isModified = true;
         }
@@ -567,6 +568,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 
             foreach (WebImageAsset imageAsset in imageAssets)
             {
+                int countBefore = toPublishJobIDs.Count;
                 foreach (int jobID in this._centralJobDictionary.Keys)
                 {
                     PublishFileOperationJobInfo job;
@@ -584,7 +586,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
                     }
                 }
 
-                if (toPublishJobIDs.Count <= 0)
+                if (toPublishJobIDs.Count <= countBefore)
                 {
                     throw new Exception(
                         string.Format(
@@ -611,6 +613,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 
             foreach (WebFileAsset fileAsset in fileAssets)
             {
+                int countBefore = toPublishJobIDs.Count;
                 foreach (int jobID in this._centralJobDictionary.Keys)
                 {
                     PublishFileOperationJobInfo job;
@@ -628,7 +631,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
                     }
                 }
 
-                if (toPublishJobIDs.Count <= 0)
+                if (toPublishJobIDs.Count <= countBefore)
                 {
                     throw new Exception(
                         string.Format(
