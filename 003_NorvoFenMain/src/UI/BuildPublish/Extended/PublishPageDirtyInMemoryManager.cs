@@ -134,6 +134,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 				else
 					{
 					string activeJobIDs = string.Empty;
+					Dictionary<int, int> renamedJobIDs = new Dictionary<int, int>( );
 
 					foreach ( int activeJobID in _allDirtyJobIDs )
 						{
@@ -148,6 +149,13 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 								{
 								jf.Store( );
 								jobID  = jf.ID;
+
+								if ( jobID != activeJobID )
+									{
+									_centralJobDictionary.Remove( activeJobID );
+									_centralJobDictionary[ jobID ] = jf;
+									renamedJobIDs[ activeJobID ] = jobID;
+									}
 								}
 							}
 
@@ -158,8 +166,23 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 							}
 						}
 
+					foreach ( KeyValuePair<int, int> renamed in renamedJobIDs )
+						{
+						if ( ! _allJobIDsToPublish.Intersection( new int[] { renamed.Key } ).IsEmpty )
+							{
+							_allJobIDsToPublish.RemoveRange( new int[] { renamed.Key } );
+							_allJobIDsToPublish.Add( renamed.Value );
+							}
+
+						_allDirtyJobIDs.RemoveRange( new int[] { renamed.Key } );
+						_allDirtyJobIDs.Add( renamed.Value );
+						}
+
 					activeJobIDs = activeJobIDs.Trim( new char[] { ',' } );
 
+					if ( activeJobIDs.Length <= 0 )
+						_fileOperationManager.ClearCache( FileOperationOriginalType.Page );
+					else
 					AppHost.MainHost.Current.WebProject.DataQuerier.ExecuteNonQuery(
 						string.Format(
 						@"DELETE
@@ -614,7 +637,8 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
 			{
 			get
 				{
-				return _allJobIDsToPublish.Count;
+				return new IntCollection(
+					MapJobIDsToPageIDs( _allJobIDsToPublish ) ).Count;
 				}
 			}
 
