@@ -70,11 +70,11 @@ namespace NorvoFen.Main.UI.BuildPublish.StatusIndicator {
             switch (e.CloseReason) {
                 case System.Windows.Forms.CloseReason.None: return;
                 case System.Windows.Forms.CloseReason.MdiFormClosing: return;
-                case System.Windows.Forms.CloseReason.UserClosing: return;
+                case System.Windows.Forms.CloseReason.UserClosing: break;
                 case System.Windows.Forms.CloseReason.TaskManagerClosing: return;
-                case System.Windows.Forms.CloseReason.WindowsShutDown: break;
-                case System.Windows.Forms.CloseReason.FormOwnerClosing: break;
-                case System.Windows.Forms.CloseReason.ApplicationExitCall: break;
+                case System.Windows.Forms.CloseReason.WindowsShutDown: return;
+                case System.Windows.Forms.CloseReason.FormOwnerClosing: return;
+                case System.Windows.Forms.CloseReason.ApplicationExitCall: return;
                 default: {
                         return;
                     }
