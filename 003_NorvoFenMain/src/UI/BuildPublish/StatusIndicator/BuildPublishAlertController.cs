@@ -134,6 +134,9 @@ namespace NorvoFen.Main.UI.BuildPublish.StatusIndicator
         ac.FormLoad +=
           (a, b) =>
             {
+              b.AlertForm.FormClosed +=
+                (s, e) => MainHost.Current.ApplicationContext.MainForm.BeginInvoke(
+                  (System.Windows.Forms.MethodInvoker)ac.Dispose);
             };
         ac.GetDesiredAlertFormWidth +=
           (sender, e) =>
