@@ -257,6 +257,7 @@ namespace NorvoFen.Main.UI.DynamicSettings
           return;
 
         // Writes back into the tagged Pair so later edits and deletes see the new name.
+        _elementToEdit.Attributes.Remove(attribute.Name);
         attribute.Name = p.Name;
         attribute.Value = p.Value;
 
