@@ -155,6 +155,7 @@ namespace NorvoFen.Main.UI.ErrorHandling
 											// not be obtained counts as failure.
 											p.WaitForExit();
 											success = (p.ExitCode == 0);
+											p.Dispose();
 											// ReSharper restore AccessToModifiedClosure
 										},
 										ShowIfWorksLongerThan = BackgroundWorkerLongProgressGuiParameters.DefaultShowDelay
@@ -242,8 +243,10 @@ namespace NorvoFen.Main.UI.ErrorHandling
 			using (var connection = new OleDbConnection(connectionString))
 			{
 				connection.Open();
-				var cmd = new OleDbCommand("SELECT TOP 1 * FROM [Settings]", connection);
-				cmd.ExecuteNonQuery();
+				using (var cmd = new OleDbCommand("SELECT TOP 1 * FROM [Settings]", connection))
+				{
+					cmd.ExecuteNonQuery();
+				}
 			}
 		}
 	}
