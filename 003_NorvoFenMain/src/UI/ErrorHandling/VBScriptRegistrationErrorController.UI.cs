@@ -173,14 +173,16 @@ namespace NorvoFen.Main.UI.ErrorHandling
 
                       // Started without arguments. It waits for exit, and only exit code 0 counts
                       // as success.
-                      var p = Process.Start(exePath);
-                      if (p == null)
+                      using (var p = Process.Start(exePath))
                       {
-                        success = false;
-                        return;
+                        if (p == null)
+                        {
+                          success = false;
+                          return;
+                        }
+                        p.WaitForExit();
+                        success = (p.ExitCode == 0);
                       }
-                      p.WaitForExit();
-                      success = (p.ExitCode == 0);
                     },
 										ShowIfWorksLongerThan = BackgroundWorkerLongProgressGuiParameters.DefaultShowDelay
 									};
