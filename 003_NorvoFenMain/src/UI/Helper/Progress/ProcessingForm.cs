@@ -41,8 +41,10 @@ namespace NorvoFen.Main.UI.Helper.Progress
         {
             // Destruktor sollte nicht erforderlich sein: Vergisst der Client NICHT,
             // den Form-Dialog per IDisposable.Dispose aufzurufen.
-            GuiAbstractor.Current.LogTarget = null;
-            GuiAbstractor.Current.Services = null;
+            if (object.ReferenceEquals(GuiAbstractor.Current.LogTarget, this))
+                GuiAbstractor.Current.LogTarget = null;
+            if (object.ReferenceEquals(GuiAbstractor.Current.Services, this))
+                GuiAbstractor.Current.Services = null;
         }
 
         private readonly bool enabledSetCompleteProgressText = true;
@@ -172,7 +174,7 @@ namespace NorvoFen.Main.UI.Helper.Progress
             {
                 // In non-blocking mode the form closes regardless of KeepOutputWindowOpenAtEnd.
                 // For example, 0 errors and 3 warnings gives OK, while any error gives Cancel.
-                if (loggingControl.ErrorCount > 0)
+                if (loggingControl.ErrorCount > 0 || this.DialogResult == DialogResult.Cancel)
                 {
                     this.DialogResult = DialogResult.Cancel;
                     Close();
