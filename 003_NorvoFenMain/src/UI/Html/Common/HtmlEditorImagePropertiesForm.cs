@@ -8,6 +8,7 @@
  */
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 
 using ecode = Ralvenor.EnterpriseLibrary.Common.ExceptionHelper;
 using rbase=NorvoFen.RuntimeBase;
@@ -130,10 +131,11 @@ namespace NorvoFen.Main.UI.Html.Common
 			if (o == null || o.ToString().Trim().Length <= 0)
 				return 0;
 
-			// Strips "px", so " 12PX" becomes "12" and returns 12. A value such as "2em" still
-			// contains letters, and Convert.ToInt32 throws a FormatException on it.
+			// Strips "px", so " 12PX" becomes "12" and returns 12. Fractional pixels are rounded,
+			// and a value such as "2em" that still contains letters counts as 0.
 			string dString = o.ToString().ToLowerInvariant().Replace("px", string.Empty).Trim();
-			return Convert.ToInt32(dString);
+			double d;
+			return double.TryParse(dString, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? Convert.ToInt32(d) : 0;
 		}
 
 		protected override void FillControlsToItem()
@@ -144,7 +146,7 @@ namespace NorvoFen.Main.UI.Html.Common
 				var p=((Ralvenor.EnterpriseLibrary.Common.Collections.Pair)(object)alignmentComboBox.SelectedItem);
 				// The first list entry stores an empty value, and that value is written as the
 				// align.
-				Element.align = p.Value as string;
+				if (p != null) Element.align = p.Value as string;
 			}
 
 			((mshtml.IHTMLElement)Element).style.paddingLeft = string.Format("{0}px", (int) distanceLeftSpinEdit.Value);
