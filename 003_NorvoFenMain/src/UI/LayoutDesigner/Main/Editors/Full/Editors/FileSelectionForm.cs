@@ -144,7 +144,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 					{
 					this._importFilePath = fd.FileName;
 
-					ProducerLogoEditor.LastImportSourceFolderPath = this._layout.StockImagesFolderPath;
+					ProducerLogoEditor.LastImportSourceFolderPath = new ZlpFileInfo(fd.FileName).Directory;
 					this.fileNameTextEdit.Text = ZlpPathHelper.GetFileNameFromFilePath(fd.FileName);
 
 					this.PerformUpdateUI(null);
