@@ -105,10 +105,13 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 					                       	? pictureBox.Height
 					                       	: _displayImage.Height;
 
-					g.DrawImage(_displayImageOriginal,
-					            new Rectangle(0, 0, available_right, available_bottom),
-					            new Rectangle(0, 0, available_right, available_bottom),
-					            GraphicsUnit.Pixel);
+					if (!IsCroppingActive)
+					{
+						g.DrawImage(_displayImageOriginal,
+						            new Rectangle(0, 0, available_right, available_bottom),
+						            new Rectangle(0, 0, available_right, available_bottom),
+						            GraphicsUnit.Pixel);
+					}
 
 					g.Save();
 					pictureBox.Image = _displayImage;
@@ -128,7 +131,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 		{
 			using (Graphics g = Graphics.FromImage(_displayImage))
 			{
-				Rectangle r = _realCropRectangle;
+				Rectangle r = DisplayCropRectangle;
 				Pen p1 = Pens.Black;
 				Pen p2 = Pens.Cyan;
 				g.DrawRectangle(p1, r);
@@ -142,7 +145,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 
 				Rectangle mr = new Rectangle(0, 0, 8, 8);
 
-				r = _realCropRectangle;
+				r = DisplayCropRectangle;
 
 				Rectangle fr = mr;
 				fr.Offset(r.Left - 4, r.Top - 4);
@@ -211,7 +214,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 
 		public bool CanCrop
 		{
-			get { return true; }
+			get { return _realImage != null; }
 		}
 
 		public bool CanBlur
@@ -916,8 +919,8 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 		{
 			_isCroppingActive = true;
 
-			var areaCenterX = Width/2;
-			var areaCenterY = Height/2;
+			var areaCenterX = _realImage.Width/2;
+			var areaCenterY = _realImage.Height/2;
 
 			var halfCropWidth = (CropWidth)/2;
 			var halfCropHeight = (CropHeight)/2;
@@ -928,6 +931,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 			_realCropRectangle = new Rectangle(
 				areaCenterX - halfCropWidth - 2, areaCenterY - halfCropHeight - 2,
 				CropWidth + 2, CropHeight + 2);
+			_realCropRectangle.Intersect(new Rectangle(0, 0, imageWidth, imageHeight));
 
 			updateDisplayImageFromRealImage(true);
 
@@ -972,7 +976,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 
 			Cursor = Cursors.Default;
 
-			_realImage = ImageManipulations.CropImage(_displayImageOriginal, _realCropRectangle);
+			_realImage = ImageManipulations.CropImage(_realImage, _realCropRectangle);
 
 			updateDisplayImageFromRealImage(true);
 
