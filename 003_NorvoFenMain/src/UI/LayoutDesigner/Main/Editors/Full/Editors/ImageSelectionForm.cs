@@ -186,7 +186,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     _importFilePath = dlg.FileName;
-                    ProducerLogoEditor.LastImportSourceFolderPath = _layout.StockImagesFolderPath;
+                    ProducerLogoEditor.LastImportSourceFolderPath = new ZlpFileInfo(dlg.FileName).Directory;
                     fileNameTextEdit.Text = ZlpPathHelper.GetFileNameFromFilePath(dlg.FileName);
                     PerformUpdateUI(null);
                 }
