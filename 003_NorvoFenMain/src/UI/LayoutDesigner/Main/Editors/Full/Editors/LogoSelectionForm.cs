@@ -218,7 +218,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 
             var cropSize = this.imageCropControl1.Initialize(this._imageFilePath, cropWidth, cropHeight, colors);
 
-            int fileSize = this._imageFilePath.Length;
+            int fileSize = (int)new ZlpFileInfo(this._imageFilePath).Length;
             this.imageDimensionsLabel.Text = string.Format("{0} x {1}, {2}", cropSize.Width, cropSize.Height, Zeta.EnterpriseLibrary.Tools.StringHelper.FormatFileSize(fileSize));
 
             return (cropSize.Width == cropWidth) && (cropSize.Height == cropHeight);
