@@ -77,7 +77,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
                     {
                         return FromString(s.Substring(1), 16);
                     }
-                    else if (AllowHex == true && s.StartsWith("0x") || s.StartsWith("0X") || s.StartsWith("&h") || s.StartsWith("&H"))
+                    else if (AllowHex == true && (s.StartsWith("0x") || s.StartsWith("0X") || s.StartsWith("&h") || s.StartsWith("&H")))
                     {
                         return FromString(s.Substring(2), 16);
                     }
