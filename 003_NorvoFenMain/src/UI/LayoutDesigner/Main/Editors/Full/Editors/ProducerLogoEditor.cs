@@ -56,13 +56,13 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 						if (success)
 						{
 							layout.ResetStockImages();
-							LastImportSourceFolderPath = layout.StockImagesFolderPath;
+							LastImportSourceFolderPath = new ZlpDirectoryInfo(System.IO.Path.GetDirectoryName(ofd.FileName));
 							return LogoSelectionForm.DoCopyImage(layout, ConvertHelper.ToString(ofd.FileName));
 						}
 						else if (form.ShowDialog() == DialogResult.OK)
 						{
 							layout.ResetStockImages();
-							LastImportSourceFolderPath = layout.StockImagesFolderPath;
+							LastImportSourceFolderPath = new ZlpDirectoryInfo(System.IO.Path.GetDirectoryName(ofd.FileName));
 							return form.ImageUrl;
 						}
 					}
