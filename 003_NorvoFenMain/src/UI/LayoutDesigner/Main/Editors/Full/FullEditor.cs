@@ -80,7 +80,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full
 			{
 				if (_colorScheme.UsedColors.Count >= maxColors)
 				{
-					_colorScheme.UsedColors.RemoveAt(_colorScheme.UsedColors.Count - 1);
+					_colorScheme.UsedColors.RemoveAt(0);
 				}
 				_colorScheme.UsedColors.Add(color);
 			}
@@ -282,7 +282,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full
 
 		void ILayoutEditor.NotifyClosing(bool wantStore)
 		{
-			if (wantStore)
+			if (wantStore && _selectedObject != null)
 			{
 				_selectedObject.Store();
 			}
@@ -297,7 +297,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full
 
 		void ILayoutEditor.NotifyBeforeSwitchAwayFrom(bool wantStore)
 		{
-			if (wantStore)
+			if (wantStore && _selectedObject != null)
 			{
 				_selectedObject.Store();
 			}
