@@ -110,6 +110,10 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Simple
                                                          fillAllControls();
                     });
                 }
+                else
+                {
+                    FormHelper.SyncBeginInvoke(this, removeAllControls);
+                }
             }
         }
 
@@ -183,9 +187,9 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Simple
 
         private void removeAllControls()
         {
-            foreach (Control control in contentPanelControl.Controls)
+            while (contentPanelControl.Controls.Count > 0)
             {
-                control.Dispose();
+                contentPanelControl.Controls[0].Dispose();
             }
             contentPanelControl.Controls.Clear();
 
@@ -411,7 +415,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Simple
             {
                 if (_colorScheme.UsedColors.Count >= maxColors)
                 {
-                    _colorScheme.UsedColors.RemoveAt(_colorScheme.UsedColors.Count - 1);
+                    _colorScheme.UsedColors.RemoveAt(0);
                 }
                 _colorScheme.UsedColors.Add(color);
             }
