@@ -88,6 +88,8 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main
 
                 _webBrowser.DocumentCompleted += webBrowser_DocumentCompleted;
 
+                if (_previewGenerator != null)
+                    _previewGenerator.Uninitialize();
                 _previewGenerator = new LayoutEditorPreviewGeneratorAccurate(MainHost.Current, 
                     MainHost.Current.WebProject,
                     MainHost.Current.ApplicationContext.MainForm.PageTreeControl.TreeView.SelectedPageID);
@@ -135,6 +137,8 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main
                 _workingCopyOfLayout.UserItemDefinitions.ValueChanged -= UserItemDefinitions_ValueChanged;
                 _workingCopyOfLayout.UserItemDefinitions.ValueChanged += UserItemDefinitions_ValueChanged;
 
+                if (_previewGenerator != null)
+                    _previewGenerator.Uninitialize();
                 _previewGenerator = new LayoutEditorPreviewGeneratorAccurate(MainHost.Current, 
                     MainHost.Current.WebProject,
                     MainHost.Current.ApplicationContext.MainForm.PageTreeControl.TreeView.SelectedPageID);
@@ -247,7 +251,10 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main
             var bw = (BackgroundWorker)sender;
 
             if (bw.CancellationPending)
+            {
+                e.Cancel = true;
                 return;
+            }
 
             _previewGenerator.CreatePreview(
                 new Cancelable((obj) => bw.CancellationPending ? CancelMode.Cancel : CancelMode.DontCancel));
