@@ -378,7 +378,7 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined {
         /// </summary>
         private void addTeaserToList(WebAttribute attribute) {
             ListViewItem listViewItem = new ListViewItem();
-            this.updateTeaserInList(listViewItem, attribute);
+            updateTeaserInList(listViewItem, attribute);
             this.listViewControl.Items.Add(listViewItem);
         }
         #endregion
