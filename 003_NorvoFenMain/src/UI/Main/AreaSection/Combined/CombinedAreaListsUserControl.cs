@@ -305,6 +305,11 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 				if (teaser != null)
 				{
 					Controls.Remove(teaser);
+					if (_selectedPanel == teaser)
+					{
+						_selectedPanel = null;
+					}
+					teaser.Dispose();
 					break;
 				}
 			}
@@ -499,6 +504,11 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 				foreach (Control control in removers)
 				{
 					Controls.Remove(control);
+					if (_selectedPanel == control)
+					{
+						_selectedPanel = null;
+					}
+					control.Dispose();
 				}
 			}
 
@@ -666,6 +676,11 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 				foreach (Control control in removers)
 				{
 					Controls.Remove(control);
+					if (_selectedPanel == control)
+					{
+						_selectedPanel = null;
+					}
+					control.Dispose();
 				}
 			}
 		}
