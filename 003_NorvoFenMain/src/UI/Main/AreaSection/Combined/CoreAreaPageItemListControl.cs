@@ -785,7 +785,7 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 				if (!result.PageItem.IsActive)
 				{
 					result.BackgroundColor = Color.FromArgb(254, 243, 241);
-					result.BackgroundBrush = new SolidBrush(result.BackgroundColor);
+					result.BackgroundBrush = _inactiveBackgroundBrush;
 				}
 				if (result.IsFocused && result.IsSelected)
 				{
@@ -853,9 +853,9 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 					SkinController skinController = SkinHelper.GetCurrentSkin();
 					var aColor = skinController.TranslateColor(SystemColors.ButtonFace);
 					var bColor = skinController.TranslateColor(SystemColors.Window);
-					var cRed = aColor.R + (int) (Math.Abs((bColor.R - aColor.R)*0.6666666666666666));
-					var cGreen = aColor.G + (int) (Math.Abs((bColor.G - aColor.G)*0.6666666666666666));
-					var cBlue = aColor.B + (int) (Math.Abs((bColor.B - aColor.B)*0.6666666666666666));
+					var cRed = aColor.R + (int) ((bColor.R - aColor.R)*0.6666666666666666);
+					var cGreen = aColor.G + (int) ((bColor.G - aColor.G)*0.6666666666666666);
+					var cBlue = aColor.B + (int) ((bColor.B - aColor.B)*0.6666666666666666);
 
 					_alternatingBackgroundColor = Color.FromArgb(cRed, cGreen, cBlue);
 				}
@@ -863,6 +863,8 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 				return _alternatingBackgroundColor;
 			}
 		}
+
+		private static readonly Brush _inactiveBackgroundBrush = new SolidBrush(Color.FromArgb(254, 243, 241));
 
 		private static Brush _alternatingBackgroundBrush;
 		private static Brush alternatingBackgroundBrush
