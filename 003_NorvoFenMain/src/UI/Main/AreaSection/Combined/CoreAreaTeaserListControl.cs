@@ -31,6 +31,9 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined {
 				this.components.Dispose();
 			}
 			base.Dispose(disposing);
+			if (disposing) {
+				this._dummyImageList.Dispose();
+			}
 		}
 
 		private void InitializeComponent() {
@@ -350,6 +353,12 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined {
 
 		private void calculateDrawingValuesBase(CalculatedDrawingValuesBase result) {
 			if (!_everCalculatedCacheItems) {
+				if (_italicFont != null) {
+					_italicFont.Dispose();
+				}
+				if (_editLinkFont != null) {
+					_editLinkFont.Dispose();
+				}
 				_italicFont = new Font(this.Font, FontStyle.Italic);
 				_editLinkFont = new Font(this.Font, FontStyle.Underline);
 				_lineHeight = TextRenderer.MeasureText("yWÀ|", CalculatedDrawingValuesBase.RegularFont).Height;
@@ -381,9 +390,9 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined {
 					var col2 = skin.TranslateColor(System.Drawing.SystemColors.Window);
 					var intenseness = 2.0d / 3.0d;
 
-					var r = col1.R + (int)(Math.Abs(col2.R - col1.R) * intenseness);
-					var g = col1.G + (int)(Math.Abs(col2.G - col1.G) * intenseness);
-					var b = col1.B + (int)(Math.Abs(col2.B - col1.B) * intenseness);
+					var r = col1.R + (int)((col2.R - col1.R) * intenseness);
+					var g = col1.G + (int)((col2.G - col1.G) * intenseness);
+					var b = col1.B + (int)((col2.B - col1.B) * intenseness);
 					_alternatingBackgroundColor = Color.FromArgb(r, g, b);
 				}
 				return _alternatingBackgroundColor;
