@@ -109,9 +109,10 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 
         private void focusAwarePanelHeaderStrip_UserPreferenceChanged(object sender, UserPreferenceChangedEventArgs e)
         {
-            // Recomputes font and height when display settings change; the active or inactive font
-            // is not reapplied here.
+            // Recomputes font and height when display settings change, then reapplies the active
+            // or inactive font and colour.
             setHeaderStyle();
+            updateActiveState();
         }
 
         private void renderer_RenderToolStripBackground(object sender, ToolStripRenderEventArgs e)
