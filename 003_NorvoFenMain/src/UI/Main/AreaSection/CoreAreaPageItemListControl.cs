@@ -138,7 +138,9 @@ namespace NorvoFen.Main.UI.Main.AreaSection
             if (vals.WorkflowImage != null) {
                 int pixOffset = (vals.PageItemImage.Width - vals.WorkflowImage.Width) / 2;
                 gfx.DrawImage(vals.WorkflowImage, new Point(bounds.Left + vals.ImageDistanceHorz + pixOffset, bounds.Top + vals.Distance + vals.PageItemImage.Height + vals.Distance));
+                vals.WorkflowImage.Dispose();
             }
+            vals.PageItemImage.Dispose();
             
             if (RuntimeBaseConfiguration.Current.UseExtendedAreaListInfos) {
                 TextFormatFlags format = TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix;
@@ -290,9 +292,9 @@ namespace NorvoFen.Main.UI.Main.AreaSection
                     Color buttonFaceColor = SystemColors.ButtonFace;
                     Color windowColor = SystemColors.Window;
                     const double FACTOR = 2.0/3.0;
-                    int r = buttonFaceColor.R + (int) Math.Abs((windowColor.R - buttonFaceColor.R) * FACTOR);
-                    int g = buttonFaceColor.G + (int) Math.Abs((windowColor.G - buttonFaceColor.G) * FACTOR);
-                    int b = buttonFaceColor.B + (int) Math.Abs((windowColor.B - buttonFaceColor.B) * FACTOR);
+                    int r = buttonFaceColor.R + (int) ((windowColor.R - buttonFaceColor.R) * FACTOR);
+                    int g = buttonFaceColor.G + (int) ((windowColor.G - buttonFaceColor.G) * FACTOR);
+                    int b = buttonFaceColor.B + (int) ((windowColor.B - buttonFaceColor.B) * FACTOR);
                     _alternatingBackgroundColor = Color.FromArgb(r, g, b);
                 }
                 return _alternatingBackgroundColor;
