@@ -137,6 +137,7 @@ namespace NorvoFen.Main.UI.Main.AreaSection
 			}
 
 			g.DrawImage(cdv.TeaserImage, new Point(bounds.Left + cdv.ImageDistanceHorz, bounds.Top + cdv.Distance));
+			cdv.TeaserImage.Dispose();
 
 			var flags1 = TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine;
 			var r1 = cdv.ContentRectangle;
@@ -304,9 +305,9 @@ namespace NorvoFen.Main.UI.Main.AreaSection
 					Color windowColor = SystemColors.Window;
 					const double factor = 0.6666666666666666666666666666666666666666666666666666666666666666666666666666666666666;
 
-					int red = buttonFaceColor.R + (int)Math.Abs((windowColor.R - buttonFaceColor.R) * factor);
-					int green = buttonFaceColor.G + (int)Math.Abs((windowColor.G - buttonFaceColor.G) * factor);
-					int blue = buttonFaceColor.B + (int)Math.Abs((windowColor.B - buttonFaceColor.B) * factor);
+					int red = buttonFaceColor.R + (int)((windowColor.R - buttonFaceColor.R) * factor);
+					int green = buttonFaceColor.G + (int)((windowColor.G - buttonFaceColor.G) * factor);
+					int blue = buttonFaceColor.B + (int)((windowColor.B - buttonFaceColor.B) * factor);
 					_alternatingBackgroundColor = Color.FromArgb(red, green, blue);
 				}
 
