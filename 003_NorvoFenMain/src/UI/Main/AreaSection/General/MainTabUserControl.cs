@@ -311,7 +311,7 @@ namespace NorvoFen.Main.UI.Main.AreaSection.General
                 return;
             }
 
-            if (webBrowserVisible)
+            if (webBrowserVisible && !AreaPageItemListVisible)
             {
                 switch (_pageTreeSelectionInfo.SelectionMode)
                 {
