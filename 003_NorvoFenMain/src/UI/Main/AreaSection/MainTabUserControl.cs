@@ -593,7 +593,7 @@ namespace NorvoFen.Main.UI.Main.AreaSection
 			get
 			{
 				if (DesignMode) return null;
-				return this.tabControl.SelectedTab.AttachedControl as AreaPageItemListUserControl;
+				return this.tabControl.SelectedTab.AttachedControl.Controls[0] as AreaPageItemListUserControl;
 			}
 		}
 		private string webBrowserTabTitle
