@@ -39,6 +39,10 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Preview
         CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         public extern static bool DeleteUrlCacheEntry(IntPtr lpszUrlName);
 
+        [DllImport("wininet", SetLastError = true,
+        EntryPoint = "FindCloseUrlCache", CallingConvention = CallingConvention.StdCall)]
+        private extern static bool FindCloseUrlCache(IntPtr hEnumHandle);
+
         [StructLayout(LayoutKind.Explicit)]
         public struct ExemptDeltaOrReserverd
         {
@@ -86,7 +90,10 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Preview
             CacheEntryDescriptorList = FindFirstUrlCacheGroup(0, 0, IntPtr.Zero, 0, ref GroupId, IntPtr.Zero);
 
             if (CacheEntryDescriptorList != IntPtr.Zero && 259 == Marshal.GetLastWin32Error())
+            {
+                FindCloseUrlCache(CacheEntryDescriptorList);
                 return;
+            }
 
             do
             {
@@ -102,10 +109,13 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Preview
             } while (Result || ((259 != (int)Marshal.GetLastWin32Error()) &&
                 (2 != (int)Marshal.GetLastWin32Error())));
 
+            if (CacheEntryDescriptorList != IntPtr.Zero)
+                FindCloseUrlCache(CacheEntryDescriptorList);
+
             // Clear the cache entries
             CacheEntryDescriptorList = FindFirstUrlCacheEntry(null, IntPtr.Zero, ref CacheEntryUrlSize);
 
-            if (CacheEntryDescriptorList != IntPtr.Zero && 259 == Marshal.GetLastWin32Error())
+            if (CacheEntryDescriptorList == IntPtr.Zero && 259 == Marshal.GetLastWin32Error())
                 return;
 
             CacheEntryUrlSize2 = CacheEntryUrlSize;
@@ -144,6 +154,9 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Preview
                 }
             }
 
+            if (CacheEntryDescriptorList != IntPtr.Zero)
+                FindCloseUrlCache(CacheEntryDescriptorList);
+
             Marshal.FreeHGlobal(CacheEntryUrl);
         }
 
@@ -162,14 +175,17 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Preview
 
             if (CacheEntryDescriptorList != IntPtr.Zero && 259 == Marshal.GetLastWin32Error())
             {
+                FindCloseUrlCache(CacheEntryDescriptorList);
             }
             else
             {
+                if (CacheEntryDescriptorList != IntPtr.Zero)
+                    FindCloseUrlCache(CacheEntryDescriptorList);
 
                 // Clear the cache entries
                 CacheEntryDescriptorList = FindFirstUrlCacheEntry(null, IntPtr.Zero, ref CacheEntryUrlSize);
 
-                if (CacheEntryDescriptorList != IntPtr.Zero && 259 == Marshal.GetLastWin32Error())
+                if (CacheEntryDescriptorList == IntPtr.Zero && 259 == Marshal.GetLastWin32Error())
                 {
                 }
                 else
@@ -214,6 +230,8 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Preview
                             }
                         }
                     }
+                    if (CacheEntryDescriptorList != IntPtr.Zero)
+                        FindCloseUrlCache(CacheEntryDescriptorList);
                     Marshal.FreeHGlobal(CacheEntryUrl);
                 }
             }
