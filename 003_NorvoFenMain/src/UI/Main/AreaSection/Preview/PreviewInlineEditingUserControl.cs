@@ -594,7 +594,7 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Preview
 		{
 			FormHelper.SyncInvoke(this, delegate
 			                            	{
-												if (Visible)
+												if (Visible && ZlpIOHelper.FileExists(_lastPreviewFilePath))
 												{
 													ShowFile(_lastPreviewFilePath, _lastPreviewHttpUrl, false, anchorName);
 												}
@@ -1146,14 +1146,17 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Preview
 
 		private void buttonArticlePaste_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			checkThrowInlineEditingContextMenuPageItemID();
+			if (_inlineEditingContextMenuPageItemID != 0)
+			{
+				checkThrowInlineEditingContextMenuPageItemID();
+			}
 
 			WebProject webProject = MainHost.Current.WebProject;
 
 			WebPageItem pageItem = webProject.PageItemManager.GetPageItemByID(_inlineEditingContextMenuPageItemID);
 			bool changed = false;
 
-			WebPage page = pageItem.Page;
+			WebPage page = EmptyHelper.IsNullOrEmpty(pageItem) ? _selectionInfo.Page : pageItem.Page;
 			using (webProject.AccessControlCentral.Check(PageAccessOperation.EditPageItem, page))
 			{
 				IntCollection pageItemIDs;
