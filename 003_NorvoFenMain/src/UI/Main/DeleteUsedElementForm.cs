@@ -69,8 +69,11 @@ namespace NorvoFen.Main.UI.Main
         {
             get
             {
-                // Counts only query rows, so on the image path, where objectIDs stays empty, this
-                // returns 0 even when usages exist.
+                // On the image path, where objectIDs stays empty, the usages are counted instead.
+                if (this._images != null && usages != null)
+                {
+                    return usages.Length;
+                }
                 if (objectIDs.Count > 0 && table != null)
                 {
                     return table.Rows.Count;
@@ -671,12 +674,13 @@ namespace NorvoFen.Main.UI.Main
 
 		private void sortingListViewControl1_DoubleClick(object sender, System.EventArgs e)
 		{
-			// Calling the click handler directly only records the selected ID. The form stays
-			// open, because the Retry result is applied only when the button itself is clicked.
+			// Calling the click handler directly only records the selected ID, so the Retry result
+			// the button carries is set here as well to close the form.
 			UpdateUI(); //(make sure GoTo button is enabled properly)
 			if (buttonGoto.Enabled)
 			{
 				buttonGoto_Click(null, null);
+				this.DialogResult = DialogResult.Retry;
 			}
 		}
 
