@@ -306,14 +306,13 @@ namespace NorvoFen.Main.UI.Main
                
                findToolStripMenuItem.Enabled = findToolStripButton.Enabled = commonUIStateContext.IsWebProjectLoaded;
 
-               // Here the "move down" menu item shares its state with the "move up" button, and
-               // the pairing for MoveDown on the next statement is crossed in the same way; the
-               // menu item and the button are not driven by the same command.
-               moveDownToolStripMenuItem.Enabled = moveUpToolStripButton.Enabled = 
+               // Each move menu item shares its state with the matching toolbar button; both are
+               // driven by the same command.
+               moveupToolStripMenuItem.Enabled = moveUpToolStripButton.Enabled = 
                   commonUIStateContext.IsWebProjectLoaded &&
                   UICommandRoutingEngine.Current.IsCommandEnabled(AppCommandTypes.MoveUp);
 
-               moveupToolStripMenuItem.Enabled = moveDownToolStripButton.Enabled = 
+               moveDownToolStripMenuItem.Enabled = moveDownToolStripButton.Enabled = 
                   commonUIStateContext.IsWebProjectLoaded &&
                   UICommandRoutingEngine.Current.IsCommandEnabled(AppCommandTypes.MoveDown);
 
