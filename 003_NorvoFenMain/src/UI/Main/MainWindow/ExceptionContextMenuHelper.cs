@@ -12,6 +12,9 @@ namespace NorvoFen.Main.UI.Main.MainWindow
 {
     class ExceptionContextMenuHelper
     {
+        private static BarManager lastBarManager;
+        private static PopupMenu lastPopupMenu;
+
         public static void ShowMenu(int id,Control control,Point mouseLocation)
         {
             Exception exception = MainHost.Current.GetExceptionForStoredLinkID(id);
@@ -29,8 +32,14 @@ namespace NorvoFen.Main.UI.Main.MainWindow
                     return;
             }
 
+            // The menu of the previous call is released here, not when it closes: an item's
+            // handler may still run (a modal dialog) after the menu has closed.
+            if (lastPopupMenu != null) lastPopupMenu.Dispose();
+            if (lastBarManager != null) lastBarManager.Dispose();
             BarManager barManager = new BarManager() { Form = form };
             PopupMenu popupMenu = new PopupMenu(barManager);
+            lastBarManager = barManager;
+            lastPopupMenu = popupMenu;
 
             BarButtonItem barButtonItem = new BarButtonItem(barManager,Resources.SR_MenuItem_Details);
 
