@@ -39,7 +39,7 @@ namespace NorvoFen.Main.UI.Main.MainWindow
                     Type exBase = ex.GetType();
                     bool ignore = false;
                     foreach (Type type in _types)
-                        if (exBase.IsAssignableFrom(type))
+                        if (type.IsAssignableFrom(exBase))
                         {
                             ignore = true;
                             break;
