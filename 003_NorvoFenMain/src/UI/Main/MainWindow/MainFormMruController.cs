@@ -142,7 +142,7 @@ namespace NorvoFen.Main.UI.Main.MainWindow {
                             }
 
                             if (entRight < entryCnt) {
-                                currlen -= (dirs[++entRight].Length - 1);
+                                currlen -= (dirs[entRight++].Length - 1);
                             }
 
                             if (entLeft == 0 && entRight == entryCnt) {
