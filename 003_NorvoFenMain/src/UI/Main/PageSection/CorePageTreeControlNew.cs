@@ -1548,6 +1548,12 @@ namespace NorvoFen.Main.UI.Main.PageSection
         Trace.WriteLine(string.Format("[D&D] - OnDragEnter - Hit type = '{0}' ({1})", hitInfo.HitInfoType, DateTime.Now.Ticks));
 
         var targetNode = hitInfo.Node;
+
+        if (targetNode == null)
+        {
+          e.Effect = DragDropEffects.None;
+          return;
+        }
         var targetNodeTag = (NodeTagWrapper)(targetNode.Tag);
 
         var sourceNodes = SelectedNodes;
