@@ -396,7 +396,11 @@ namespace NorvoFen.Main.UI.PageItems.Articles
                 activeEndDateTimePicker.EditValue = null;  // specify null - this will cause the default format strings to be used...
             }
 
-            if (_pageItem.IsEmpty)
+            if (!rssFlagCheckBox.Enabled)
+            {
+                rssFlagCheckBox.Checked = false;
+            }
+            else if (_pageItem.IsEmpty)
             {
                 var cde = _pageItem.Page.GetInheritedAttributeValue("rss_article_default_checked");
                 rssFlagCheckBox.Checked = ConvertHelper.ToBoolean(cde);
