@@ -85,7 +85,7 @@ namespace NorvoFen.Main.UI.PageItems.Common.Creation.Impls
                             {
                                 string attributeName = e.Key.Substring(PageAttributePrefix.Length);
                                 e.Value = creationContext.WebProject.AttributeManager.GetPageAttribute(
-                                    creationContext.Page, attributeName);
+                                    creationContext.PageItem.Page, attributeName);
                             }
                             else if (e.Key == "Project.Name")
                             {
