@@ -950,7 +950,7 @@ namespace NorvoFen.Main.UI.PageItems.Common
               break;
 
             case WebStyleBase.OverflowYType.PercentageOfWorkingArea:
-              restH = (int)(SystemInformation.WorkingArea.Size.Height * (100.0 / this._style.OverflowYValue));
+              restH = (int)(SystemInformation.WorkingArea.Size.Height * (this._style.OverflowYValue / 100.0));
               restH -= this._owner.OwnerForm.Height;
               break;
 
@@ -1250,7 +1250,7 @@ namespace NorvoFen.Main.UI.PageItems.Common
         }
         foreach (var holder in this._dynamicControlHolders)
         {
-          if (holder is IModifyAware && (holder as IModifyAware).IsModified)
+          if (holder.Control is IModifyAware && (holder.Control as IModifyAware).IsModified)
           {
             return true;
           }
@@ -1266,9 +1266,9 @@ namespace NorvoFen.Main.UI.PageItems.Common
           {
             foreach (var holder in this._dynamicControlHolders)
             {
-              if (holder is IModifyAware)
+              if (holder.Control is IModifyAware)
               {
-                (holder as IModifyAware).IsModified = value;
+                (holder.Control as IModifyAware).IsModified = value;
               }
             }
           }
