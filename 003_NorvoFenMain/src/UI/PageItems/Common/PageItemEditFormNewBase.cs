@@ -106,6 +106,7 @@ namespace NorvoFen.Main.UI.PageItems.Common
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             PersistanceHelper.SaveState(this);
+            base.OnFormClosing(e);
         }
 
         #endregion
@@ -188,6 +189,7 @@ namespace NorvoFen.Main.UI.PageItems.Common
             }
             catch (NorvoFen.RuntimeBase.App.ValidationException)
             {
+                throw;
             }
         }
 
