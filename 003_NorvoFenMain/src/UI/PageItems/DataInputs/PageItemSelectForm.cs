@@ -324,6 +324,7 @@ namespace NorvoFen.Main.UI.PageItems.DataInputs
             this.pageItemListView.HideSelection = false;
             this.pageItemListView.MultiSelect = false;
             this.pageItemListView.Name = "pageItemListView";
+            this.pageItemListView.SmallImageList = this.tabImageList;
             this.pageItemListView.UseCompatibleStateImageBehavior = false;
             this.pageItemListView.View = System.Windows.Forms.View.Details;
             this.pageItemListView.SelectedIndexChanged += new System.EventHandler(this.pageItemListView_SelectedIndexChanged);
