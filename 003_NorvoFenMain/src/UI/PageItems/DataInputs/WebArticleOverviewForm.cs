@@ -118,21 +118,22 @@ namespace NorvoFen.Main.UI.PageItems.DataInputs
 
                 if (includePagesListView.Items.Count > 0)
                 {
-                    code += "( ";
+                    string pagesCode = string.Empty;
 
                     foreach (ListViewItem item in includePagesListView.Items)
                     {
                         Pair<WebPage, bool> pageAndIncludeSub = (Pair<WebPage, bool>)item.Tag;
 
                         if (pageAndIncludeSub.Second)
-                            code += GetPagesDeepOrString(pageAndIncludeSub.First);
+                            pagesCode += GetPagesDeepOrString(pageAndIncludeSub.First);
                         else
-                            code += string.Format(" [PageID] = {0} OR ",
+                            pagesCode += string.Format(" [PageID] = {0} OR ",
                                 pageAndIncludeSub.First.ID);
                     }
 
-                    code = WebPageManager.TrimEndWord(code, "OR");
-                    code += ") ";
+                    pagesCode = WebPageManager.TrimEndWord(pagesCode, "OR");
+                    if (!string.IsNullOrEmpty(pagesCode.Trim()))
+                        code += "( " + pagesCode + ") ";
                 }
 
                 code = WebPageManager.TrimEndWord(code, "AND");
