@@ -90,6 +90,11 @@ namespace NorvoFen.Main.UI.PageItems.DataInputsNew
         /// </summary>
         private bool _allowHistorySelectionChangedEvent = true;
 
+        /// <summary>
+        /// History entry last chosen in the list before its selection was cleared. Can be null.
+        /// </summary>
+        private string _lastHistoryItem;
+
         #endregion
 
         #region --ctor--
@@ -927,7 +932,8 @@ namespace NorvoFen.Main.UI.PageItems.DataInputsNew
             if (_allowHistorySelectionChangedEvent && this.historyListBox.SelectedItem != null)
             {
                 // Set active URL text
-                this.externUrlTextBox.Text = this.historyListBox.SelectedItem as string;
+                _lastHistoryItem = this.historyListBox.SelectedItem as string;
+                this.externUrlTextBox.Text = _lastHistoryItem;
 
                 // Clear selection quietly
                 this.clearHistorySelection();
@@ -938,10 +944,11 @@ namespace NorvoFen.Main.UI.PageItems.DataInputsNew
         {
             // Copies the entry into the text box and then clicks OK, so the external tab's values
             // are stored through buttonOK_Click.
-            if (this.historyListBox.SelectedItem != null)
+            int index = this.historyListBox.IndexFromPoint(this.historyListBox.PointToClient(Control.MousePosition));
+            if (index >= 0)
             {
                 // Set active URL text and click OK
-                this.externUrlTextBox.Text = this.historyListBox.SelectedItem as string;
+                this.externUrlTextBox.Text = this.historyListBox.Items[index] as string;
                 this.buttonOK.PerformClick();
             }
         }
@@ -952,7 +959,8 @@ namespace NorvoFen.Main.UI.PageItems.DataInputsNew
             {
                 // Removes the selected entry and reloads the list; fillHistory hides the history
                 // panel once the list is empty.
-                _historyController.RemoveHistoryItem(this.historyListBox.SelectedItem as string);
+                _historyController.RemoveHistoryItem((this.historyListBox.SelectedItem as string) ?? _lastHistoryItem);
+                _lastHistoryItem = null;
                 this.fillHistory();
             }
         }
