@@ -722,16 +722,24 @@ namespace NorvoFen.Main.UI.PageItems.Databases
         {
             get
             {
-                // An empty list gives 0, so the first new entry gets OrderPosition 1. If the last
-                // row has position 7, the next new or copied entry gets 8.
+                // An empty list gives 0, so the first new entry gets OrderPosition 1. If the
+                // highest position is 7, the next new or copied entry gets 8.
                 if (this.elementsListView.Items.Count <= 0)
                 {
                     return 0;
                 }
-                // The value is read from the last row in the list, not found by scanning all rows.
-                WebDatabaseItem databaseItem =
-                    (WebDatabaseItem)this.elementsListView.Items[this.elementsListView.Items.Count - 1].Tag;
-                return databaseItem.OrderPosition;
+                // The value is found by scanning all rows, since the list order may differ from
+                // the order positions.
+                int highest = ((WebDatabaseItem)this.elementsListView.Items[0].Tag).OrderPosition;
+                foreach (ListViewItem item in this.elementsListView.Items)
+                {
+                    WebDatabaseItem databaseItem = (WebDatabaseItem)item.Tag;
+                    if (databaseItem.OrderPosition > highest)
+                    {
+                        highest = databaseItem.OrderPosition;
+                    }
+                }
+                return highest;
             }
         }
 
