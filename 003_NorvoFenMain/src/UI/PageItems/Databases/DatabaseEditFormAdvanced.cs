@@ -47,7 +47,10 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 		{
 			base.FillItemToControls();
 
-			publishRadio.Checked = _pageItem.IsActive;
+			var hasSchedule = DateTimeHelper.IsDateValid(_pageItem.ActiveBegin) || DateTimeHelper.IsDateValid(_pageItem.ActiveEnd);
+			publishRadio.Checked = _pageItem.IsActive && !hasSchedule;
+			publishScheduled.Checked = _pageItem.IsActive && hasSchedule;
+			doNotPublishRadio.Checked = !_pageItem.IsActive;
 
 			objectIDComboBox.Text = _pageItem.ObjectID;
 
