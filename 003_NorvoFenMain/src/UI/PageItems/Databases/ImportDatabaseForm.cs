@@ -294,7 +294,8 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 		/// </summary>
 		private bool initConnection()
 		{
-			if (_lastConnectionFilePath != sourceFilePath)
+			FileInfo currentFilePath = sourceFilePath;
+			if (_lastConnectionFilePath == null || currentFilePath == null || !string.Equals(_lastConnectionFilePath.FullName, currentFilePath.FullName, StringComparison.Ordinal))
 			{
 				setPreviewActiveTable();
 				previewListView.ConnectionMode = ConnectionMode;
@@ -751,6 +752,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 						if (string.Compare(listViewItem.Text, listViewItem2.Text, true) == 0)
 						{
 							connect(listViewItem, listViewItem2);
+							break;
 						}
 					}
 				}
