@@ -128,6 +128,8 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 			public WebDatabase ElementToEdit { get; set; }
 
 			public List<ColumnAssociation> AssociatedItems { get; private set; }
+
+			public BackgroundWorker Worker { get; set; }
 		}
 
 		private readonly Set<XtraTabPage> _everDisplayedPage = new Set<XtraTabPage>();
@@ -286,6 +288,11 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 
 				foreach ( DataRow row in table.Rows )
 				{
+					if ( info.Worker != null && info.Worker.CancellationPending )
+					{
+						return;
+					}
+
 					WebDatabaseItem item = new WebDatabaseItem(info.ElementToEdit);
 
 					foreach ( ColumnAssociation association in info.AssociatedItems )
@@ -609,6 +616,8 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 			info.Table = previewListView.GetTable();
 
 			info.ElementToEdit = ElementToEdit;
+			info.Worker = importBackgroundWorker;
+			importBackgroundWorker.WorkerSupportsCancellation = true;
 
 			foreach ( ColumnAssociation association in associationsListView.Items )
 			{
@@ -625,6 +634,10 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 			MainHost.Current.ApplyCulture();
 			DatabaseCreateInformation info = (DatabaseCreateInformation)e.Argument;
 			processCore(info);
+			if ( importBackgroundWorker.CancellationPending )
+			{
+				e.Cancel = true;
+			}
 		}
 
 		private void importBackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
