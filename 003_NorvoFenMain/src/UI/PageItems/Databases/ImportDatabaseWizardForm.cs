@@ -1085,7 +1085,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 															  MessageBoxIcon.Question,
 															  MessageBoxDefaultButton.Button2);
 
-			if (dr == DialogResult.OK)
+			if (dr == DialogResult.Yes)
 			{
 				checkStopBackgroundWorker();
 				return true;
@@ -1238,6 +1238,8 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 
 		private void sourceFilePathTextBox_EditValueChanged(object sender, EventArgs e)
 		{
+			_everDisplayedPage.Remove(tableSelectionWizardPage);
+			_everDisplayedPage.Remove(fieldAssociationsWizardPage);
 			PerformUpdateUI();
 		}
 
