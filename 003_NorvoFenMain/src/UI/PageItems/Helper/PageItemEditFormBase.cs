@@ -69,6 +69,7 @@ namespace NorvoFen.Main.UI.PageItems.Helper
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             PersistanceHelper.SaveState(InMemoryStorage, this);
+            base.OnFormClosing(e);
         }
 
         /// <remarks/>
