@@ -241,6 +241,7 @@ namespace NorvoFen.Main.UI.PageItems
 			bool haveErrorsOccured = false;
 			// Set for the duration of processCore and cleared in the finally block.
 			this._isProcessing = true;
+			this._exceptionReported = false;
 			try
 			{
 				// While processCore runs, exceptions reported through the host go to
@@ -265,7 +266,7 @@ namespace NorvoFen.Main.UI.PageItems
 
 			// After an error, Back and Cancel are re-enabled so the user can change the mapping or
 			// quit; Finish stays disabled on this page.
-			if (haveErrorsOccured)
+			if (haveErrorsOccured || this._exceptionReported)
 			{
 				this.processingWizardPage.BackButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
 				this.processingWizardPage.CancelButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
@@ -367,7 +368,7 @@ namespace NorvoFen.Main.UI.PageItems
 		/// </summary>
 		private bool initConnection()
 		{
-			if (this._lastConnectionFilePath != this.SourceFilePath)
+			if (!string.Equals(this._lastConnectionFilePath == null ? null : this._lastConnectionFilePath.FullName, this.SourceFilePath == null ? null : this.SourceFilePath.FullName, StringComparison.OrdinalIgnoreCase))
 			{
 				this.setPreviewActiveTable();
 				// The preview switches to the new mode and reloads with the headline treatment
@@ -742,6 +743,7 @@ namespace NorvoFen.Main.UI.PageItems
 			// is subscribed only while process() runs.
 			this.progressControl.StatusMessage = Resources.Str_WebProjectForm_ExceptionOccured;
 			this.progressControl.LogError(args.Exception);
+			this._exceptionReported = true;
 			args.RoutingResult = ExceptionOccuredEventArgs.HandlerRoutingResult.SuppressDefault;
 		}
 		#endregion
@@ -1083,6 +1085,11 @@ namespace NorvoFen.Main.UI.PageItems
 		/// True only while process() runs processCore.
 		/// </summary>
 		private bool _isProcessing = false;
+
+		/// <summary>
+		/// True when the host reported an exception while process() ran processCore.
+		/// </summary>
+		private bool _exceptionReported = false;
 
 		/// <summary>
 		/// To check, if connection string must be recreated...
