@@ -434,7 +434,15 @@ namespace NorvoFen.Main.UI.PageItems.PageItemDataInputs
           int fromIDToSelect = 0;
           if (User != null && groups.Count > 0)
           {
-            fromIDToSelect = groups[0].ID;
+            for (int g = 0; g < groups.Count; g++)
+            {
+              WebUserCollection groupUsers = groups[g].Users;
+              if (groupUsers != null && Array.Exists(groupUsers.ToArray(), u => u.ID == User.ID))
+              {
+                fromIDToSelect = groups[g].ID;
+                break;
+              }
+            }
           }
 
           groupsGridControl.DataSource = groups.ToArray();
@@ -512,7 +520,7 @@ namespace NorvoFen.Main.UI.PageItems.PageItemDataInputs
         {
           WebUserGroup webUserGroup = (groupsGridView.GetRow(groupsGridView.GetSelectedRows()[0]) as WebUserGroup);
 
-          WebUserCollection users = webUserGroup.Users;
+          WebUserCollection users = webUserGroup != null ? webUserGroup.Users : null;
           if (users != null)
           {
 
