@@ -1228,17 +1228,17 @@ namespace NorvoFen.Main.UI.PageItems
                 {
                     int addHeightToOwnerForm;
 
-                    // Pixel mode sets the form height to the style value. The screen mode scales
-                    // the working area height by 100 / value and subtracts the current form
-                    // height: a working area of 1000, a value of 50 and a form of 600 give 2000 −
-                    // 600 = 1400.
+                    // Both modes compute the difference to the current form height. Pixel mode
+                    // targets the style value. The screen mode targets that percentage of the
+                    // working area height: a working area of 1000, a value of 50 and a form of 600
+                    // give 500 − 600 = −100.
                     switch (_style.OverflowYValueType)
                     {
                         case WebStyleBase.OverflowYType.Pixel:
-                            addHeightToOwnerForm = _style.OverflowYValue;
+                            addHeightToOwnerForm = _style.OverflowYValue - _owner.OwnerForm.Height;
                             break;
                         case WebStyleBase.OverflowYType.ScreenSizePercentage:
-                            addHeightToOwnerForm = (int)(SystemInformation.WorkingArea.Size.Height * (100.0 / _style.OverflowYValue));
+                            addHeightToOwnerForm = (int)(SystemInformation.WorkingArea.Size.Height * (_style.OverflowYValue / 100.0));
                             addHeightToOwnerForm -= _owner.OwnerForm.Height;
                             break;
                         default:
@@ -1253,8 +1253,8 @@ namespace NorvoFen.Main.UI.PageItems
 
                     // Wende die Bildlaufleiste an!
                     AutoScroll = true;
-                    // The form height is assigned here, not added to.
-                    _owner.OwnerForm.Height = addHeightToOwnerForm;
+                    // The difference is added to the form height, which then equals the target.
+                    _owner.OwnerForm.Height += addHeightToOwnerForm;
                 }
                 else
                 {
@@ -1603,7 +1603,7 @@ namespace NorvoFen.Main.UI.PageItems
                 }
                 foreach (DynamicControlHolder dynamicControlHolder in _dynamicControlHolders)
                 {
-                    if (dynamicControlHolder is IModifyAware && (dynamicControlHolder as IModifyAware).IsModified)
+                    if (dynamicControlHolder.Control is IModifyAware && (dynamicControlHolder.Control as IModifyAware).IsModified)
                     {
                         return true;
                     }
@@ -1617,9 +1617,9 @@ namespace NorvoFen.Main.UI.PageItems
                 {
                     foreach (DynamicControlHolder dynamicControlHolder in _dynamicControlHolders)
                     {
-                        if (dynamicControlHolder is IModifyAware)
+                        if (dynamicControlHolder.Control is IModifyAware)
                         {
-                            (dynamicControlHolder as IModifyAware).IsModified = value;
+                            (dynamicControlHolder.Control as IModifyAware).IsModified = value;
                         }
                     }
                 }
