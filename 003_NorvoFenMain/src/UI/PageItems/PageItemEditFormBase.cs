@@ -90,6 +90,7 @@ namespace NorvoFen.Main.UI.PageItems {
     protected override void OnFormClosing(FormClosingEventArgs e) {
       // Saves the window layout on every close, including cancel, so the next open restores it.
       PersistanceHelper.SaveState(this);
+      base.OnFormClosing(e);
     }
 
     public override void InitiallyFillLists() {
