@@ -345,7 +345,7 @@ namespace NorvoFen.Main.UI.PageItems.Styles
                 frm.Initialize(fieldDef, false);
                 if (frm.ShowDialog(this) == DialogResult.OK)
                 {
-                    this.populateGrid(false);
+                    this.populateGrid(true);
                     this.PerformUpdateUI(null);
                 }
             }
@@ -686,7 +686,10 @@ namespace NorvoFen.Main.UI.PageItems.Styles
                     this.elementsTreeList.BeginUpdate();
                     try
                     {
-                        this.handleDropOntoMe(destination, source, op);
+                        if (source != null)
+                        {
+                            this.handleDropOntoMe(destination, source, op);
+                        }
                     }
                     finally
                     {
