@@ -117,6 +117,21 @@ namespace NorvoFen.Main.UI.PageItems.Styles
             }
         }
 
+        private void sortCategoriesListBox()
+        {
+            List<WebStyleChildCategory> categories = new List<WebStyleChildCategory>();
+            foreach (WebStyleChildCategory category in categoriesListBox.Items)
+            {
+                categories.Add(category);
+            }
+            categories.Sort();
+            categoriesListBox.Items.Clear();
+            foreach (WebStyleChildCategory category in categories)
+            {
+                categoriesListBox.Items.Add(category);
+            }
+        }
+
         protected override void FillControlsToItem()
         {
             base.FillControlsToItem();
@@ -236,8 +251,8 @@ namespace NorvoFen.Main.UI.PageItems.Styles
                 dlg.Initialize(childItem);
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                 {
-                    _item.ChildCategories.Add(childItem);
-                    fillCategories();
+                    categoriesListBox.Items.Add(childItem);
+                    sortCategoriesListBox();
 
                     PerformUpdateUI();
                 }
@@ -252,7 +267,7 @@ namespace NorvoFen.Main.UI.PageItems.Styles
                 dlg.Initialize(childItem);
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                 {
-                    fillCategories();
+                    sortCategoriesListBox();
 
                     PerformUpdateUI();
                 }
@@ -261,8 +276,8 @@ namespace NorvoFen.Main.UI.PageItems.Styles
 
         private void buttonDelete_Click(object sender, EventArgs e)
         {
-            _item.ChildCategories.Remove((WebStyleChildCategory)categoriesListBox.SelectedItem);
-            fillCategories();
+            categoriesListBox.Items.Remove(categoriesListBox.SelectedItem);
+            sortCategoriesListBox();
 
             PerformUpdateUI();
         }
