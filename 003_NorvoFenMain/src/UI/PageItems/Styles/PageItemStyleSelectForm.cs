@@ -79,8 +79,8 @@ namespace NorvoFen.Main.UI.PageItems.Styles
         /// </summary>
         private string _lastCategoryName;
         /// <summary>
-        /// Stops the category handler from saving while ShowDialog runs. It is reset only after
-        /// base.ShowDialog returns, so it spans the whole modal session that ShowDialog opens.
+        /// Stops the category handler from saving while ShowDialog fills the category list. It is
+        /// reset before base.ShowDialog opens the modal session.
         /// </summary>
         private bool _isDuringFill;
         #endregion
@@ -454,6 +454,8 @@ namespace NorvoFen.Main.UI.PageItems.Styles
                 {
                     categoriesListView.EndUpdate();
                 }
+
+                _isDuringFill = false;
 
                 // Load fires inside base.ShowDialog, after the category list is filled, so it can
                 // select the saved category.
