@@ -1,7 +1,7 @@
 /*
  * Edits a page teaser held in two attributes, a title and a formatted text, that the caller must
  * assign before showing the dialog. Load copies their values into the controls. OK copies them
- * back, validates both, stores the text attribute and marks the owning page dirty. A validation
+ * back, validates both, stores both attributes and marks the owning page dirty. A validation
  * failure keeps the dialog open. ProjectFolder is optional and only sets the spell-check language,
  * while ForceInherit hides the inherit checkbox.
  */
@@ -146,6 +146,7 @@ namespace NorvoFen.Main.UI.PageItems
                 this._titleAttribute.Validate();
                 this._textAttribute.Validate();
                 this._textAttribute.Store(OutputInformation.All);
+                this._titleAttribute.Store(OutputInformation.All);
                 // Both dirty notices use the text attribute's PageID and differ only in the
                 // attribute name in the message, for example "Teaser" and "Title".
                 MainHost.Current.WebProject.DependencyManager.SetPageDirty(
