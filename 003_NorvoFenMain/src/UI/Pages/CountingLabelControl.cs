@@ -23,7 +23,7 @@ namespace NorvoFen.Main.UI.Pages
         public CountingLabelControl()
         {
             InitializeComponent();
-            timer1.Interval = Math.Max(System.Windows.Forms.SystemInformation.KeyboardDelay, 10);
+            timer1.Interval = (System.Windows.Forms.SystemInformation.KeyboardDelay + 1) * 250;
         }
 
         public void Attach(TextEdit textEdit)
@@ -83,6 +83,15 @@ namespace NorvoFen.Main.UI.Pages
             this.SuspendLayout();
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             this.ResumeLayout(false);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void timer1_Tick(object sender, EventArgs e)
