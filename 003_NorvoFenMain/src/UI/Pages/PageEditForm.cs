@@ -357,7 +357,7 @@ namespace NorvoFen.Main.UI.Pages
 
 			this.ElementToEdit.SitemapFlag = this.sitemapFlagCheckBox.Checked;
 
-			if (this.WasTabInitialized(this.extendedTabPage))
+			if (this.WasTabInitialized(this.monitorTabPage))
 			{
 				this.ElementToEdit.ResponsibleUser = this.respUser1Control.SelectedUser;
 				this.ElementToEdit.ResponsibleUser2 = this.respUser2Control.SelectedUser;
