@@ -33,7 +33,7 @@ namespace NorvoFen.Main.UI.Pages
     {
         /// <summary>
         /// Maps a custom permission to its row in permissionsListBox; a custom permission with no
-        /// entry here is saved as false.
+        /// entry here keeps its stored value.
         /// </summary>
         private readonly Dictionary<UserPagePermission, int> _customPageIndexes  = new Dictionary<UserPagePermission, int>();
         /// <summary>
@@ -196,11 +196,11 @@ namespace NorvoFen.Main.UI.Pages
 
             // ----- custom -----
 
-            _permission.IsCustom1 = CheckGetCustomPagePermission(UserPagePermission.CustomPermission1);
-            _permission.IsCustom2 = CheckGetCustomPagePermission(UserPagePermission.CustomPermission2);
-            _permission.IsCustom3 = CheckGetCustomPagePermission(UserPagePermission.CustomPermission3);
-            _permission.IsCustom4 = CheckGetCustomPagePermission(UserPagePermission.CustomPermission4);
-            _permission.IsCustom5 = CheckGetCustomPagePermission(UserPagePermission.CustomPermission5);
+            _permission.IsCustom1 = _customPageIndexes.ContainsKey(UserPagePermission.CustomPermission1) ? CheckGetCustomPagePermission(UserPagePermission.CustomPermission1) : _permission.IsCustom1;
+            _permission.IsCustom2 = _customPageIndexes.ContainsKey(UserPagePermission.CustomPermission2) ? CheckGetCustomPagePermission(UserPagePermission.CustomPermission2) : _permission.IsCustom2;
+            _permission.IsCustom3 = _customPageIndexes.ContainsKey(UserPagePermission.CustomPermission3) ? CheckGetCustomPagePermission(UserPagePermission.CustomPermission3) : _permission.IsCustom3;
+            _permission.IsCustom4 = _customPageIndexes.ContainsKey(UserPagePermission.CustomPermission4) ? CheckGetCustomPagePermission(UserPagePermission.CustomPermission4) : _permission.IsCustom4;
+            _permission.IsCustom5 = _customPageIndexes.ContainsKey(UserPagePermission.CustomPermission5) ? CheckGetCustomPagePermission(UserPagePermission.CustomPermission5) : _permission.IsCustom5;
         }
 
         /// <summary>
