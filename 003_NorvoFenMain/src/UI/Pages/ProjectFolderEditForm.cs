@@ -935,6 +935,7 @@ namespace NorvoFen.Main.UI.Pages
 			{
 				string[] templateFileNames = AppHost.MainHost.Current.WebProject.TemplateProjectsManager.GetIntersectTemplatesFileNames();
 				var str = templateFileComboBox.Text;
+				templateFileComboBox.Properties.Items.Clear();
 
 				if (templateFileNames != null && templateFileNames.Length > 0)
 				{
