@@ -34,7 +34,7 @@ namespace NorvoFen.Main.UI.Pages
             this.InitializeComponent();
             // Waits as long as the system keyboard delay, never less than 10 ms, so typing settles
             // before the preview redraws.
-            this.timer1.Interval = Math.Max(System.Windows.Forms.SystemInformation.KeyboardDelay, 10);
+            this.timer1.Interval = Math.Max((System.Windows.Forms.SystemInformation.KeyboardDelay + 1) * 250, 10);
             this.BackColor = SolsaRel.Skinning.SkinHelper.FormElementThinBorderColor;
         }
 
