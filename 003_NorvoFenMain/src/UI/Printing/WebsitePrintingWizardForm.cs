@@ -141,7 +141,10 @@ namespace NorvoFen.Main.UI.Printing
 				}
 			waitUntilprintBackgroundWorkerFinished();
 			autoClosingTimer.Stop();
-			this.DialogResult = DialogResult.Cancel;
+			if (this.DialogResult != DialogResult.OK)
+				{
+				this.DialogResult = DialogResult.Cancel;
+				}
 			// Save settings.
 			Ralvenor.EnterpriseLibrary.Tools.Storage.PersistanceHelper.SaveValue("printWholeWebsiteCheckEdit.Checked", printWholeWebsiteCheckEdit.Checked);
 			Ralvenor.EnterpriseLibrary.Tools.Storage.PersistanceHelper.SaveValue("printPartsCheckEdit.Checked", printPartsCheckEdit.Checked);
