@@ -584,6 +584,7 @@ namespace NorvoFen.Main.UI.Project.Configuration
             generateGoogleSitemapCheckEdit.Properties.Appearance.Options.UseFont = true;
             generateGoogleSitemapCheckEdit.Properties.AutoWidth = true;
             generateGoogleSitemapCheckEdit.Properties.Caption = resources.GetString("generateGoogleSitemapCheckEdit.Properties.Caption");
+            generateGoogleSitemapCheckEdit.CheckedChanged += new EventHandler(sitemapCheckEditOption1_CheckedChanged);
             // 
             // robotsTxtContentMemoEdit
             // 
@@ -667,6 +668,7 @@ namespace NorvoFen.Main.UI.Project.Configuration
             generateRssFeedCheckEdit.Properties.Appearance.Options.UseFont = true;
             generateRssFeedCheckEdit.Properties.AutoWidth = true;
             generateRssFeedCheckEdit.Properties.Caption = resources.GetString("generateRssFeedCheckEdit.Properties.Caption");
+            generateRssFeedCheckEdit.CheckedChanged += new EventHandler(sitemapCheckEditOption1_CheckedChanged);
             // 
             // rssFeedInfoLinkLabel
             // 
@@ -1217,6 +1219,7 @@ namespace NorvoFen.Main.UI.Project.Configuration
 
         private void myHyperLinkEdit1_OpenLink(object sender, OpenLinkEventArgs e)
         {
+            e.Handled = true;
             MainHost.Current.ExecuteOnlineCommand("InfoSearch");
         }
 
