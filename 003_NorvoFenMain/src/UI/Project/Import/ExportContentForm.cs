@@ -80,6 +80,7 @@ namespace NorvoFen.Main.UI.Project.Import {
                 this.folderPathTextEdit.Text = dialog.SelectedPath;
                 this.PerformUpdateUI(null);
             }
+            dialog.Dispose();
         }
 
         private void nameTextEdit_EditValueChanged(object sender, EventArgs e) {
