@@ -736,7 +736,12 @@ namespace NorvoFen.Main.UI.Project.Import
         {
             e.Handled = true;
 
-            System.Diagnostics.Process.Start(this.importSourceLocationTextEdit.Text.Trim());
+            var urlText = this.importSourceLocationTextEdit.Text.Trim();
+
+            System.Diagnostics.Process.Start(
+                ProducerFileHelper.IsFilePath(urlText) && ZlpIOHelper.DirectoryExists(urlText)
+                    ? urlText
+                    : WwwHelper.MakeRealWwwAddress(urlText));
         }
 
 
