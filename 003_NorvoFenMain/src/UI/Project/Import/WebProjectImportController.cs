@@ -539,6 +539,7 @@ namespace NorvoFen.Main.UI.Project.Import
           checkThrowCancel();
 
           webAttribute.WebProject = destinationPage.WebProject;
+          webAttribute.ResetID();
           webAttribute.PageID = destinationPage.ID;
           webAttribute.Store(OutputInformation.All);
         }
@@ -718,7 +719,7 @@ namespace NorvoFen.Main.UI.Project.Import
               (
               text,
               oldObjectIDEscapedRx,
-              newObjectID,
+              newObjectID.Replace("$", "$$"),
               RegexOptions.IgnoreCase
               );
         }
