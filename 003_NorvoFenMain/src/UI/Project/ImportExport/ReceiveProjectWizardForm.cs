@@ -708,12 +708,14 @@ namespace NorvoFen.Main.UI.Project.ImportExport
                             break;
                         }
                     }
+                    if (matchingTemplateFile == null)
+                        continue;
                     string destinationFilePath
                         = getPathInsideFolder(
-                            destinationInfo.WebProjectBaseFolderPath,
+                            matchingTemplateFile.BaseFolderPath,
                             PathHelper.Combine(
-                                destinationInfo.WebProjectBaseFolderPath,
-                                decompressedItem.FileName.Substring(sourceInfo.WebProjectBaseFolderPath.Length)));
+                                matchingTemplateFile.BaseFolderPath,
+                                decompressedItem.FileName.Substring(templateFile.BaseFolderPath.Length)));
                     LogCentral.Current.LogInfo(string.Format("About to save template file to '{0}'.", destinationFilePath));
                     decompressedItem.SaveToFile(destinationFilePath);
                 }
@@ -737,6 +739,7 @@ namespace NorvoFen.Main.UI.Project.ImportExport
             Application.DoEvents();
 
             bool hasError = false;
+            _hasError = false;
 
             _isProcessing = true;
 
@@ -747,6 +750,7 @@ namespace NorvoFen.Main.UI.Project.ImportExport
                 PerformUpdateUI();
 
                 performDownloadCore();
+                hasError = _hasError;
             }
             catch (Exception exc)
             {
@@ -800,10 +804,12 @@ namespace NorvoFen.Main.UI.Project.ImportExport
         }
 
         /// <summary>
-        /// Same as the download handler, but writes to the receive page's progress control.
+        /// Same as the download handler, but writes to the receive page's progress control and
+        /// marks the receive as failed.
         /// </summary>
         private void CurrentReceiveExceptionOccurred(object sender, ExceptionOccurredEventArgs args)
         {
+            _hasError = true;
             this.receiveProgressControl.StatusMessage = Properties.Resources.Str_WebProjectForm_ExceptionOccured;
             this.receiveProgressControl.LogError(args.Exception);
             args.RoutingResult = ExceptionOccurredEventArgs.HandlerRoutingResult.Handled;
@@ -1005,7 +1011,6 @@ namespace NorvoFen.Main.UI.Project.ImportExport
         /// </summary>
         private void ws_DownloadContentCompleted(object sender, DownloadContentCompletedEventArgs e)
         {
-            _downloadedContent = e.Result;
             this.receivingWS = null;
             if (e.Error != null)
             {
@@ -1018,6 +1023,10 @@ namespace NorvoFen.Main.UI.Project.ImportExport
                 this.downloadProgressControl.StatusMessage = Properties.Resources.Str_UITools_CanceledByUser;
                 this.downloadProgressControl.LogError(Properties.Resources.Str_UITools_CanceledByUser);
                 _hasError = true;
+            }
+            else
+            {
+                _downloadedContent = e.Result;
             }
         }
 
