@@ -71,7 +71,7 @@ namespace NorvoFen.Main.Project.Moving
           {
             connectionStringBuilder.IntegratedSecurity = false;
             connectionStringBuilder.UserID = userNameTextBox.Text.Trim();
-            connectionStringBuilder.Password = passwordTextBox.Text.Trim();
+            connectionStringBuilder.Password = passwordTextBox.Text;
           }
           var conf = new SqlServerMoveConfiguration();
           conf.Initialize(connectionStringBuilder);
@@ -195,7 +195,7 @@ namespace NorvoFen.Main.Project.Moving
           {
             connectionStringBuilder.IntegratedSecurity = false;
             connectionStringBuilder.UserID = userNameTextBox.Text.Trim();
-            connectionStringBuilder.Password = passwordTextBox.Text.Trim();
+            connectionStringBuilder.Password = passwordTextBox.Text;
           }
 
           try
