@@ -64,6 +64,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
         private bool _wasEverOnChoosePage;
         private int _initialPublishingServerID;
         private XtraTabPage _cameFromToTest;
+        private bool _testingFinishedSubscribed;
 
         protected override void InitiallyFillLists()
         {
@@ -393,7 +394,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
             {
                 if (wspConnectionDetailsFTPPage.ConfigureAdvancedOptions)
                 {
-                    switch (wspProtocolChooserDetailPageControl.SelectedPublishingProtocol)
+                    switch (_currentConfiguredWebPublishingServer.WebPublishingProtocol)
                     {
                         case WebPublishingProtocolType.StandardFTP:
                         case WebPublishingProtocolType.FTPS:
@@ -408,7 +409,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
                 }
                 else
                 {
-                    switch (wspProtocolChooserDetailPageControl.SelectedPublishingProtocol)
+                    switch (_currentConfiguredWebPublishingServer.WebPublishingProtocol)
                     {
                         case WebPublishingProtocolType.StandardFTP:
                             wizardControl.SelectedTabPage = wizardPageConfigurationTest;
@@ -426,7 +427,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
             }
             else if (page == wizardPageConfigurationFTP2)
             {
-                switch (wspProtocolChooserDetailPageControl.SelectedPublishingProtocol)
+                switch (_currentConfiguredWebPublishingServer.WebPublishingProtocol)
                 {
                     case WebPublishingProtocolType.StandardFTP:
                         wizardControl.SelectedTabPage = wizardPageConfigurationTest;
@@ -440,7 +441,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
             }
             else if (page == wizardPageConfigurationFTP3)
             {
-                switch (wspProtocolChooserDetailPageControl.SelectedPublishingProtocol)
+                switch (_currentConfiguredWebPublishingServer.WebPublishingProtocol)
                 {
                     case WebPublishingProtocolType.FTPS:
                         wizardControl.SelectedTabPage = wizardPageConfigurationTest;
@@ -451,7 +452,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
             }
             else if (page == wizardPageConfigurationSFTP)
             {
-                switch (wspProtocolChooserDetailPageControl.SelectedPublishingProtocol)
+                switch (_currentConfiguredWebPublishingServer.WebPublishingProtocol)
                 {
                     case WebPublishingProtocolType.SFTP:
                         wizardControl.SelectedTabPage = wizardPageConfigurationTest;
@@ -589,10 +590,14 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
             }
             else if (page == wizardPageConfigurationTest)
             {
-                wspConnectionTestPage.TestingFinished += (a, b) =>
-                    {
-                        wizardControl.SelectedTabPage = wspConnectionTestPage.TestFailed ? wizardPageError : wizardPageSuccess;
-                    };
+                if (!_testingFinishedSubscribed)
+                {
+                    _testingFinishedSubscribed = true;
+                    wspConnectionTestPage.TestingFinished += (a, b) =>
+                        {
+                            wizardControl.SelectedTabPage = wspConnectionTestPage.TestFailed ? wizardPageError : wizardPageSuccess;
+                        };
+                }
 
                 wspConnectionTestPage.Initialize(_currentConfiguredWebPublishingServer);
                 wspConnectionTestPage.StartTest();
