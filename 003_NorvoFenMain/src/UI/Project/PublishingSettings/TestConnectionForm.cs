@@ -106,7 +106,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
                 if (ext.CommandType != ExternalProcessCommandType.PublishFile &&
                     ext.CommandType != ExternalProcessCommandType.PublishFolder)
                 {
-                    return;
+                    continue;
                 }
 
                 //
@@ -242,8 +242,10 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
             log(bw, Resources.Str_FtpTestForm_TryingToEstablishConnection);
 
             PublishingEngineConfigFactory engineFactory = new PublishingEngineConfigFactory(_publishingServer, null);
-            BasePublishingEngine pub;
+            BasePublishingEngine pub = null;
 
+            try
+            {
             try
             {
                 log(bw, string.Format(Resources.SR_WSPConnectionTestPage_PublishingServerIsX, _publishingServer.ServerName));
@@ -312,6 +314,19 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
 
             logColored(bw, Resources.SR_WSPConnectionTestPage_ConnectionTestSUCCEEDED, Color.Green);
             log(bw, string.Empty);
+            }
+            finally
+            {
+                if (pub != null)
+                {
+                    pub.Logging -= onLogging;
+                    IDisposable disposable = ((object)pub) as IDisposable;
+                    if (disposable != null)
+                    {
+                        disposable.Dispose();
+                    }
+                }
+            }
         }
 
         private Exception failedError { get; set; }
