@@ -773,6 +773,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
 				if (checkEditGoBackToConfiguration.Checked == true)
 				{
 					wizardPublishingConfiguration.SelectedPage = this.GetAppropriateMainConfigurationPage();
+					e.Cancel = true;
 
 					return;
 				}
@@ -871,6 +872,9 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
 						if (WebProject.Settings.PublishingServers.Count <= 0 ||
 							WebProject.Settings.PrimaryPublishingServer == null)
 						{
+							_wizardMode = WSPWizardMode.AddNew;
+							this._currentConfiguredWebPublishingServerPersistent = CreateNewWebPublishingServerObject();
+							this._currentConfiguredWebPublishingServer = (WebPublishingServer)_currentConfiguredWebPublishingServerPersistent.Clone();
 							wizardPublishingConfiguration.SelectedPage = wizardPageAddNewConfiguration;
 						}
 					}
@@ -1307,11 +1311,13 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
 			if (
 				wspConnectionTestPage.TestFailed
 				||
-				(wspConnectionDetailsFTPPage.TestFailed == true && wspConnectionDetailsFTPAdvancedPage1.WasTestPerformed == false)
+				(wspConnectionDetailsFTPPage.TestFailed == true && _currentConfiguredWebPublishingServer.WebPublishingProtocol != WebPublishingProtocolType.SFTP && wspConnectionDetailsFTPAdvancedPage1.WasTestPerformed == false)
 				||
 				wspConnectionDetailsFTPAdvancedPage1.TestFailed
 				||
-				((wspConnectionDetailsFTPPage.TestFailed == true && wspProtocolChooserDetailPageControl.SelectedPublishingProtocol == WebPublishingProtocolType.SFTP) && wspConnectionDetailsSFTPAdvancedPage1.WasTestPerformed == false)
+				wspConnectionDetailsFTPAdvancedPage2.TestFailed
+				||
+				((wspConnectionDetailsFTPPage.TestFailed == true && _currentConfiguredWebPublishingServer.WebPublishingProtocol == WebPublishingProtocolType.SFTP) && wspConnectionDetailsSFTPAdvancedPage1.WasTestPerformed == false)
 				||
 				wspConnectionDetailsSFTPAdvancedPage1.TestFailed
 				||
@@ -1337,6 +1343,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
 			wspConnectionTestPage.TestFailed = false;
 			wspConnectionDetailsFTPPage.TestFailed = false;
 			wspConnectionDetailsFTPAdvancedPage1.TestFailed = false;
+			wspConnectionDetailsFTPAdvancedPage2.TestFailed = false;
 			wspConnectionDetailsSFTPAdvancedPage1.TestFailed = false;
 			wspConnectionDetailsProducerHostingPage1.TestFailed = false;
 			wspConnectionDetailsFileCopyPage.TestFailed = false;
@@ -1404,7 +1411,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
 
 					if (_currentConfiguredWebPublishingServer.IsPrimary)
 					{
-						WebProject.Settings.PrimaryPublishingServer = _currentConfiguredWebPublishingServer;
+						WebProject.Settings.PrimaryPublishingServer = _currentConfiguredWebPublishingServerPersistent;
 					}
 				}
 			}
