@@ -179,8 +179,11 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings.WebSettingsPublishingWizar
                 {
                     string s = this.listBoxConfigurations.GetItemText(e.Index);
                     e.Cache.FillRectangle(e.Appearance.GetBackBrush(e.Cache), e.Bounds);
-                    e.Cache.DrawString(s, new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold),
-                        e.Appearance.GetForeBrush(e.Cache), e.Bounds, e.Appearance.GetStringFormat());
+                    using (System.Drawing.Font boldFont = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold))
+                    {
+                        e.Cache.DrawString(s, boldFont,
+                            e.Appearance.GetForeBrush(e.Cache), e.Bounds, e.Appearance.GetStringFormat());
+                    }
                     e.Handled = true;
                 }
             }
