@@ -476,6 +476,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings.WebSettingsPublishingWizar
 
 		private void myHyperLinkEdit1_OpenLink(object sender, OpenLinkEventArgs e)
 		{
+			e.Handled = true;
 			using (TestConnectionForm dlg = new TestConnectionForm())
 			{
 				dlg.Initialize(prepare());
