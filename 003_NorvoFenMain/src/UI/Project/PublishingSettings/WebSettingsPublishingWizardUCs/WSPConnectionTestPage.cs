@@ -196,7 +196,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings.WebSettingsPublishingWizar
                 if ((eps.CommandType != ExternalProcessCommandType.SendFile)
                     && (eps.CommandType != ExternalProcessCommandType.SendFolder))
                 {
-                    return;
+                    continue;
                 }
 
                 BasePublishingEngine publishingEngine;
