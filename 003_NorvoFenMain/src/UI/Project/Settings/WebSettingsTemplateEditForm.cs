@@ -153,17 +153,19 @@ namespace NorvoFen.Main.UI.Project.Settings
     }
     private void buttonBrowseTemplateFolder_Click(object sender, EventArgs e)
     {
-      TemplateProjectOpenForm form = new TemplateProjectOpenForm();
-      form.Initialize(MainHost.Current.WebProject.SettingsGeneral.BaseFolder);
-      if (form.ShowDialog(this) == DialogResult.OK)
+      using (TemplateProjectOpenForm form = new TemplateProjectOpenForm())
       {
-        FileOrDirectoryInfo templateFilePath = form.TemplateFileOrFolderPath;
-        if (!TemplateHelper.IsValidTemplatePath(templateFilePath)) throw new Exception();
-        
-        ZlpDirectoryInfo basefolder = MainHost.Current.WebProject.SettingsGeneral.WebFolder;
-        _templateLink.RawTemplateFolder = PathHelper.GetRelativePath(basefolder.FullName, templateFilePath.FullName);
-        templateFolderTextBox.Text      = _templateLink.RawTemplateFolder;
-        PerformUpdateUI();
+        form.Initialize(MainHost.Current.WebProject.SettingsGeneral.BaseFolder);
+        if (form.ShowDialog(this) == DialogResult.OK)
+        {
+          FileOrDirectoryInfo templateFilePath = form.TemplateFileOrFolderPath;
+          if (!TemplateHelper.IsValidTemplatePath(templateFilePath)) throw new Exception();
+          
+          ZlpDirectoryInfo basefolder = MainHost.Current.WebProject.SettingsGeneral.WebFolder;
+          _templateLink.RawTemplateFolder = PathHelper.GetRelativePath(basefolder.FullName, templateFilePath.FullName);
+          templateFolderTextBox.Text      = _templateLink.RawTemplateFolder;
+          PerformUpdateUI();
+        }
       }
     }
   }
