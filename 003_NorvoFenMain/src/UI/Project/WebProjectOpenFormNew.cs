@@ -147,6 +147,11 @@ namespace NorvoFen.Main.UI.Project
             string[] paths1 = MainHost.Current.MainForm.MruFilePaths;
             foreach (string equivalentPath in paths1)
             {
+                if (worker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 var files = new System.Collections.Generic.List<ProgressInfo>();
                 var expanded = expandPath(new FileOrDirectoryInfo(new System.IO.FileInfo(equivalentPath)));
                 foreach (FileOrDirectoryInfo f in expanded)
@@ -164,6 +169,12 @@ namespace NorvoFen.Main.UI.Project
 
 
 
+
+            if (worker.CancellationPending)
+            {
+                e.Cancel = true;
+                return;
+            }
 
             if (_webProjectHelper.Exists(MainHost.Current.LastWebProjectFileOrFolderPath))
             {
@@ -183,6 +194,12 @@ namespace NorvoFen.Main.UI.Project
             }
 
 
+
+            if (worker.CancellationPending)
+            {
+                e.Cancel = true;
+                return;
+            }
 
             if (_webProjectHelper.Exists(MainHost.Current.ProjectsFolder))
             {
