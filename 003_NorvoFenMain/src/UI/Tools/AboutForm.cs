@@ -358,6 +358,7 @@ namespace NorvoFen.Main.UI.Tools
         {
             // Support text is gathered fresh from the running host on every click, so it reflects
             // the current state rather than the state when the dialog opened.
+            e.Handled = true;
             SupportInformationCollector sic = new SupportInformationCollector(MainHost.Current);
             string text = sic.GetText();
 
