@@ -830,5 +830,28 @@ namespace NorvoFen.Tests.Shop
 				Assert.Equal(new ShopLegalEntityController(ctx).GetAll().Select(e => e.Name), names);
 			}
 		}
+
+		[Fact]
+		public void ACategorysSeoTitleTypedInAShopWithOneLegalEntityIsTakenOnOK()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			Assert.True(new ShopSettingsController(ctx).CalculatedUseSimpleOnlineShop);
+			// "Neue Kategorie" → Suchmaschinen: the user types a page title, then OK.
+			var category = new ShopCategoryModel().Initialize(ctx, 0);
+			category.GetLanguage(ctx).Name = "Bücher";
+			using (var form = new ShopCategoryEditForm())
+			{
+				form.Initialize(category);
+				form.Show();
+				Application.DoEvents();
+				var google = field(form, "shopCategoryGoogleControl");
+				var edits = (List<Control>)typeof(ShopMultiLanguageTextsEditControl).GetField("_editControls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(google);
+				edits[0].Text = "Bücher online";
+				((MySimpleButton)field(form, "CmdOK")).PerformClick();
+				form.Close();
+			}
+			Assert.Equal("Bücher online", category.GetLanguage(ctx).SeoTitle);
+		}
 	}
 }
