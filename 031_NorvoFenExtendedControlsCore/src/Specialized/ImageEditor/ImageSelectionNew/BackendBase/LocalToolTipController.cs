@@ -16,6 +16,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
 
         public void NotifyMouseLeave()
         {
+            _hoverIndex = -1;
             _toolTip.HideHint();
         }
 
