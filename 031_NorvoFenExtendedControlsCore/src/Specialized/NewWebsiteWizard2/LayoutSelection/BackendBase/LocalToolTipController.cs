@@ -23,6 +23,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSel
 
         public void NotifyMouseLeave()
         {
+            _hoverIndex = -1;
             _toolTip.HideHint();
         }
 
