@@ -491,7 +491,7 @@ namespace NorvoFen.Main.Shop.Categories
             // Only tree nodes are accepted; any other drag data is refused.
             if (e.Data.GetDataPresent(typeof(TreeListNode)))
             {
-                var p = PointToClient(new Point(e.X, e.Y));
+                var p = categoriesTreeList.PointToClient(new Point(e.X, e.Y));
                 var hi = categoriesTreeList.CalcHitInfo(p);
 
                 LogCentral.Current.Info($"[D&D] - OnDragEnter - Hit type = „{hi.HitInfoType}“ ({DateTime.Now.Ticks})");
