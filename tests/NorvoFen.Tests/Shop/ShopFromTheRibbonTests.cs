@@ -832,6 +832,31 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void AnArticleDuplicatedUnderAllArticlesIsListedThereBesideItsOriginal()
+		{
+			fill();
+			var ctx = MainHost.Instance.ShopContext;
+			var count = new ShopArticleController(ctx).GetAll().Count;
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				// "Alle Artikel" chosen, its first article selected, then "Duplizieren".
+				var tree = (TreeList)field(field(form, "categoriesControl"), "categoriesTreeList");
+				tree.FocusedNode = tree.Nodes[0];
+				var articles = (CoreArticlesControl)field(form, "articlesControl");
+				((DevExpress.XtraGrid.Views.Grid.GridView)field(articles, "articlesGridView")).SelectRow(0);
+				articles.PerformUpdateUI(null);
+				((BarButtonItem)field(articles, "buttonDuplicateArticle")).PerformClick();
+
+				Assert.Equal(count + 1, ((IList)((DevExpress.XtraGrid.GridControl)field(articles, "articlesGridControl")).DataSource).Count);
+				form.Close();
+			}
+			Assert.Equal(count + 1, new ShopArticleController(ctx).GetAll().Count);
+		}
+
+		[Fact]
 		public void ACategorysSeoTitleTypedInAShopWithOneLegalEntityIsTakenOnOK()
 		{
 			fill();
