@@ -995,7 +995,7 @@ namespace NorvoFen.Main.UI.Assets.Files
                 }
                 return;
             }
-            DialogResult = DialogResult.OK;
+            DialogResult = DialogResult.Cancel;
             Close();
         }
 
