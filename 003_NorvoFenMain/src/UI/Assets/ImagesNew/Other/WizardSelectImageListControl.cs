@@ -643,9 +643,9 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.Other
 
 		private void thumbnailListView_ItemClick(object sender, ItemClickEventArgs e) 
 		{
-			foreach (ImageListViewItem imgItem in this.thumbnailListView.SelectedItems) 
+			if (e.Item != null) 
 			{
-				imgItem.Checked = !imgItem.Checked;
+				e.Item.Checked = !e.Item.Checked;
 			}
 
 			this.thumbnailListView_SelectionChanged(null, null);
