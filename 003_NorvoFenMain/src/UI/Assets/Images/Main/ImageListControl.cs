@@ -369,8 +369,9 @@ namespace NorvoFen.Main.UI.Assets.Images.Main
             {
               convertedImageAssets = new WebImageAssetCollection();
               foreach (var item in selectedImageAssets)
-                using (MainHost.Current.WebProject.AccessControlCentral.Check(AccessOperation.Delete, item))
-                  convertedImageAssets.Add(item);
+                if (!item.IsNotDeletable)
+                  using (MainHost.Current.WebProject.AccessControlCentral.Check(AccessOperation.Delete, item))
+                    convertedImageAssets.Add(item);
             }
 
             return;
@@ -398,7 +399,7 @@ namespace NorvoFen.Main.UI.Assets.Images.Main
               p2.CancellationMode = ProgressCancellationMode.ProvideMessageBox;
               p2.Worker = (a, b) =>
                 {
-                  foreach (var item in selectedImageAssets)
+                  foreach (var item in convertedImageAssets)
                     item.Delete(OutputInformation.All);
                   return;
                 };
