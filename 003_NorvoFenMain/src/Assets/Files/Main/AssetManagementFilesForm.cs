@@ -166,7 +166,8 @@ namespace NorvoFen.Main.Assets.Files.Main
 
         private void buttonDelete_Click(object sender, EventArgs e)
         {
-            var assets = selectedFiles;
+            // Files with "Datei vor dem Löschen schützen" set stay, as protected pictures do.
+            var assets = selectedFiles.Where(asset => !asset.IsNotDeletable).ToArray();
             if (assets.Length <= 0)
                 return;
 
