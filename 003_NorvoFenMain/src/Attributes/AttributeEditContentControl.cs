@@ -227,7 +227,7 @@ namespace NorvoFen.Main.Attributes
                     this._uiNameText = form.UINameText;
                     this._categoryControlText = form.CategoryControlText;
                     this._entailCheckBoxChecked = form.EntailCheckBoxChecked;
-                    this.HasFieldStyleChanged = form.HasFieldStyleChanged;
+                    this.HasFieldStyleChanged = this.HasFieldStyleChanged || form.HasFieldStyleChanged;
                     this._fieldStyleDef = form.FieldStyleDef;
                     _attributeToWork.UIName = form.UINameText;
 
