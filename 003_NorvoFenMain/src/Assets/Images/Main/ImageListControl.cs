@@ -396,9 +396,9 @@ public class ImageListControl : DevExpressXtraUserControlBase
                 // album any target counts as a change.
                 if (currentAssetCategory == null || f.SelectedCategoryID != currentAssetCategory.ID)
                 {
-                    // Pending edits are stored before the album change, so unsaved modifications
-                    // are not lost when the grid reloads from the store.
-                    Commit();
+                    // Pending edits are stored, and waited for, before the album change, so the
+                    // stores below do not race them and the grid does not reload older values.
+                    Commit(true);
                     thumbnailListView
                         .SelectedItems
                         .Select(item =>
@@ -440,7 +440,7 @@ public class ImageListControl : DevExpressXtraUserControlBase
             f.Initialize(currentAssetCategory?.ID ?? -1);
             if (f.ShowDialog(this) == DialogResult.OK)
             {
-                Commit();
+                Commit(true);
                 foreach (var item in thumbnailListView
                              .SelectedItems)
                 {
