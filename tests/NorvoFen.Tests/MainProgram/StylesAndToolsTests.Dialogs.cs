@@ -7,6 +7,7 @@ using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit;
 using NorvoFen.ExtendedControls.Core.Specialized.InDialogTabHeaderControl;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Assets.Files.Main;
 using NorvoFen.Main.Assets.Images.GenericSelection;
@@ -31,7 +32,7 @@ namespace NorvoFen.Tests.MainProgram
 	/// Dialogs and their controls as a user meets them: a failed check keeps the add-page dialog open, the backup interval
 	/// takes the digits typed, the publish alert closes by itself, the error dialog shows its whole message and closes on OK,
 	/// the snapshot wizard's hint shows as text, the picture browser lists a picture made while it is open and hands back one of
-	/// the website's pictures from its imported pictures, a picture turned twice in Bilder verwalten stands on its head, deleting a file that a text links lists the text first, the update
+	/// the website's pictures from its imported pictures, a picture turned twice in Bilder verwalten stands on its head, deleting a file that a text links lists the text first, a file protected from deleting stays, the update
 	/// message's "Was ist neu?" opens the new version's page.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
@@ -350,6 +351,46 @@ namespace NorvoFen.Tests.MainProgram
 			}
 
 			Assert.Equal(1, listed);
+			Assert.NotNull(_project.AssetManager.GetFileAssetByObjectID(asset.ObjectID));
+		}
+
+		[Fact]
+		public void AFileProtectedFromDeletingStaysWhenLoeschenIsClicked()
+		{
+			// "Dateien verwalten": the user selects a file whose properties set "Datei vor dem Löschen schützen", clicks
+			// LÖSCHEN and says yes to any question.
+			var file = Path.Combine(_folder, "Impressum.pdf");
+			File.WriteAllText(file, "%PDF-1.4");
+			var asset = new WebFileAsset(_project);
+			WebFileAssetImportController.PerformFileOperation_Import(asset, new ZlpFileInfo(file), _project.AssetManager.GetRootAssetCategories(AssetType.File)[0]);
+			asset.IsNotDeletable = true;
+			asset.Store();
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			using (var form = new AssetManagementFilesForm())
+			{
+				var answer = new Timer { Interval = 300 };
+				answer.Tick += (s, e) =>
+				{
+					var asked = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != form);
+					if (asked is MyMessageBoxTemplateForm box) all<MySimpleButton>(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
+					else asked?.Close();
+				};
+				var user = new Timer { Interval = 300 };
+				user.Tick += (s, e) =>
+				{
+					user.Dispose();
+					var grid = (DevExpress.XtraGrid.Views.Grid.GridView)field(form, "filesGridView");
+					grid.ClearSelection();
+					grid.SelectRow(0);
+					answer.Start();
+					((MySimpleButton)field(form, "buttonDelete")).PerformClick();
+					answer.Dispose();
+					form.Close();
+				};
+				form.Shown += (s, e) => user.Start();
+				showDialogAtMost(form, 30);
+			}
+
 			Assert.NotNull(_project.AssetManager.GetFileAssetByObjectID(asset.ObjectID));
 		}
 
