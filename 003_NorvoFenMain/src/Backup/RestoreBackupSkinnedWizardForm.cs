@@ -360,7 +360,7 @@ namespace NorvoFen.Main.Backup
 				if (MainHost.Instance.MessageBoxShow(this, Resources.ConfirmCancel, RuntimeBaseConfiguration.ApplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				{
 					this.checkStopRestoreBackgroundWorker();
-					DialogResult = DialogResult.OK;
+					DialogResult = ProjectPathToLoad != null ? DialogResult.OK : DialogResult.Cancel;
 					Close();
 				}
 				else
@@ -375,7 +375,7 @@ namespace NorvoFen.Main.Backup
 					if (MainHost.Instance.MessageBoxShow(this, Resources.ConfirmCancel, RuntimeBaseConfiguration.ApplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 					{
 						checkStopFillBackgroundWorker();
-						DialogResult = DialogResult.OK;
+						DialogResult = DialogResult.Cancel;
 						Close();
 					}
 					else

@@ -354,9 +354,8 @@ public class RestoreBackupSkinnedWizardForm
             {
                 this.checkStopRestoreBackgroundWorker();
 
-                // The form closes with OK even after cancelling; the caller is expected to check
-                // ProjectPathToLoad rather than DialogResult alone.
-                this.DialogResult = DialogResult.OK;
+                // OK only when the restore finished before it could be stopped.
+                this.DialogResult = this.ProjectPathToLoad != null ? DialogResult.OK : DialogResult.Cancel;
 
                 this.Close();
             }
@@ -380,7 +379,7 @@ public class RestoreBackupSkinnedWizardForm
                 {
                     this.welcomeWizardPageContent.CheckStopFillBackgroundWorker();
 
-                    this.DialogResult = DialogResult.OK;
+                    this.DialogResult = DialogResult.Cancel;
 
                     this.Close();
                 }
