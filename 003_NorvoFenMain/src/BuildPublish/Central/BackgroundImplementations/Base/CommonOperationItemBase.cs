@@ -95,19 +95,13 @@ namespace NorvoFen.Main.BuildPublish.Central.BackgroundImplementations.Base
             _performerHost.LogError(text);
         }
 
-        /// <summary>
-        /// The level is dropped; the text goes to the plain LogError.
-        /// </summary>
         void INonVisualBuildPublishPerformerHost.LogError(LogLevel level, string text)
         {
-            _performerHost.LogError(text);
+            _performerHost.LogError(level, text);
         }
-        /// <summary>
-        /// The level is dropped here as well; the text goes to the plain LogWarning.
-        /// </summary>
         void INonVisualBuildPublishPerformerHost.LogWarning(LogLevel level, string text)
         {
-            _performerHost.LogWarning(text);
+            _performerHost.LogWarning(level, text);
         }
 
         string INonVisualBuildPublishPerformerHost.GetPrevLogMessage()
