@@ -69,7 +69,8 @@ namespace NorvoFen.Main.BuildPublish.Central
 
         /// <summary>
         /// Registers itself with GuiAbstractor on construction, so only one performer should be
-        /// live at a time; freeResources clears both registrations again when processing ends.
+        /// live at a time; freeResources clears both registrations again when processing ends
+        /// or on Dispose.
         /// </summary>
         public NonVisualBuildPublishPerformer (INonVisualBuildPublishPerformerHost host)
             {
@@ -591,6 +592,7 @@ namespace NorvoFen.Main.BuildPublish.Central
         void IDisposable.Dispose ()
             {
             doDispose ();
+            freeResources ();
             GC.SuppressFinalize (this);
             }
 
@@ -639,7 +641,6 @@ namespace NorvoFen.Main.BuildPublish.Central
                 {
                 // Forcing the stage to Finished makes handleAfterProcessing take its end-of-run
                 // branch instead of starting another stage.
-                ErrorCount++;
                 hasNextStage = false;
                 handleAfterProcessing (new AsyncCompletedEventArgs (ex, false, null));
                 }
@@ -663,8 +664,6 @@ namespace NorvoFen.Main.BuildPublish.Central
             bool errorExceptional = false;
             if (e != null && e.Error != null)
                 {
-                // An error counts here too, so a failure that already added one in a catch block
-                // ends with an ErrorCount of 2.
                 ErrorCount++;
                 wantFinish = true;
                 LogCentral.Current.Error (e.Error, "Error during rendering/publishing.");
@@ -865,7 +864,6 @@ namespace NorvoFen.Main.BuildPublish.Central
                 }
             catch (Exception ex)
                 {
-                ErrorCount++;
                 hasNextStage = false;
                 handleAfterProcessing (new AsyncCompletedEventArgs (ex, false, null));
                 return;
@@ -960,7 +958,6 @@ namespace NorvoFen.Main.BuildPublish.Central
             {
             _host.ProgressText = Properties.Resources.Error;
             args.RoutingResult = ExceptionOccurredEventArgs.HandlerRoutingResult.ShowedMessage;
-            ErrorCount++;
             hasNextStage = false;
             handleAfterProcessing (new AsyncCompletedEventArgs (args.Exception, false, null));
             }
