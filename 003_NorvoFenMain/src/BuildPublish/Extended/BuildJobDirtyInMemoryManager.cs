@@ -505,9 +505,7 @@ namespace NorvoFen.Main.BuildPublish.Extended
         /// <param name="originalType">The type of the file operation job assets to process.</param>
         public void SetNotToCopyAllAssets(FileOperationOriginalType originalType)
         {
-            // The list starts with all dirty IDs of any type, so every dirty job also leaves the
-            // copy set, whatever its type.
-            var allProcessedJobIDs = new List<long>(_allDirtyJobIDs);
+            var allProcessedJobIDs = new List<long>();
 
             //// Create a new list, as we may modify the collection hold by the enumerator while processing
             foreach (var jobID in _allJobIDsToCopy)
