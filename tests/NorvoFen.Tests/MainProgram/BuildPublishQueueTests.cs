@@ -7,15 +7,18 @@ using System.Threading;
 using System.Windows.Forms;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.BuildPublish.Central;
+using NorvoFen.Main.BuildPublish.Extended;
 using NorvoFen.Main.BuildPublish.StatusIndicator;
 using NorvoFen.Main.BuildPublish.UserInformation;
 using NorvoFen.Main.Main.MainWindow.Core;
 using NorvoFen.Main.Project.Settings.InternalLists;
+using NorvoFen.RuntimeBusinessLogic.Rendering.FileOperations;
 using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Pages;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings;
 using Xunit;
 
 namespace NorvoFen.Tests.MainProgram
@@ -147,6 +150,28 @@ namespace NorvoFen.Tests.MainProgram
 			((NorvoFen.RuntimeBusinessLogic.Gui.IExceptionHandler)performer).ShowException(new Exception("Der Datenträger ist voll."));
 
 			Assert.Equal(new[] { "Der Datenträger ist voll." }, host.Errors);
+		}
+
+		[Fact]
+		public void UntickingAllImagesInTheExtendedBuildLeavesAChangedFileToCopy()
+		{
+			// A changed file waits in the build queue.
+			var file = new RenderFileOperationJobInfo(_project)
+			{
+				OperationType = FileOperationType.CopyFileNonVersioned,
+				OriginalType = FileOperationOriginalType.FileAsset,
+				OriginalID = 1,
+				RelativePath1 = "preise.pdf",
+				RelativePath2 = "media/files/preise.pdf"
+			};
+			file.Store();
+
+			// The extended build's list of files and images, its row "all images" unticked.
+			var manager = new BuildJobDirtyInMemoryManager(true, new StoreInformation(OutputFlavor.Output));
+			manager.SetNotToCopyAllAssets(FileOperationOriginalType.ImageCollectionAsset);
+
+			Assert.Contains(file.ID, manager.AllJobIDsToCopy);
+			((IDisposable)manager).Dispose();
 		}
 
 		private sealed class ErrorsHost : INonVisualBuildPublishPerformerHost
