@@ -629,7 +629,7 @@ namespace NorvoFen.Main.BuildPublish.Extended
                     }
                 }
 
-                if (set)
+                if (set && wrapper != null && wrapper.NodeType == TreeSelectionMode.Page)
                 {
                     BuildPageDirtyInMemoryManager pm = _parent.PageDirtyManager;
 
