@@ -105,14 +105,15 @@ namespace NorvoFen.Main.BuildPublish.Extended
         {
             if (IsModified)
             {
-                // With no dirty pages, every page row is set to 0. The log line reports that value
-                // as NoBuildRequired.
+                // With no dirty pages, every active page row is set to 0 (inactive pages were not
+                // loaded and keep their state). The log line reports that value as NoBuildRequired.
                 if (_allDirtyPageIDs.Count <= 0)
                 {
                     //// HINT: Now there are no pages dirty.
                     MainHost.Instance.Project.DataQuerier?.ExecuteNonQuery(
                         $@"UPDATE [Page] 
-                            SET [BuildState]={0}, [PreviewBuildState]={0}",
+                            SET [BuildState]={0}, [PreviewBuildState]={0} 
+                            WHERE [Active]<>0",
                         new EltaTor.Data.Caching.DataCacheInformation(
                             new[] { "Page" }));
 
@@ -151,7 +152,7 @@ namespace NorvoFen.Main.BuildPublish.Extended
                     MainHost.Instance.Project.DataQuerier?.ExecuteNonQuery(
                         $@"UPDATE [Page] 
                             SET [BuildState]={(int) PageBuildState.NoBuildRequired}, [PreviewBuildState]={(int) PageBuildState.NoBuildRequired} 
-                            WHERE ([ID] NOT IN ({allDirtyPageIDs}))",
+                            WHERE ([ID] NOT IN ({allDirtyPageIDs})) AND [Active]<>0",
                         new EltaTor.Data.Caching.DataCacheInformation(
                             new[] { "Page" }));
 
