@@ -204,7 +204,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Full.Editors
                 if (dialog.ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK)
                 {
                     this._importFilePath = dialog.FileName;
-                    LogoCopyAndSelectionHelper.LastImportSourceFolderPath = this._variant.AssetsFolderPath;
+                    LogoCopyAndSelectionHelper.LastImportSourceFolderPath = new ZlpFileInfo(dialog.FileName).Directory;
 
                     this.fileNameTextEdit.Text = ZlpPathHelper.GetFileNameFromFilePath(dialog.FileName);
                     this.PerformUpdateUI(null);
