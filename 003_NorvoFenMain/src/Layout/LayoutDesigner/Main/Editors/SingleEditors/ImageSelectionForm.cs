@@ -224,9 +224,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 				if (dlg.ShowDialog(_invisibleMode ? this.FindForm() : this) == 	DialogResult.OK) {
 					var genericImageSelectionResult = dlg.GetResult();
 					this._importFilePath = genericImageSelectionResult.Result.SelectedFilePath.FullName;
-					// The helper's next start folder is set to the variant's assets folder, not to
-					// the folder the file came from.
-					LogoCopyAndSelectionHelper.LastImportSourceFolderPath = _variant.AssetsFolderPath;
+					LogoCopyAndSelectionHelper.LastImportSourceFolderPath = genericImageSelectionResult.Result.SelectedFilePath.Directory;
 					
 					// Setting the text fires EditValueChanged, which refreshes the preview from
 					// the new import file.
