@@ -170,15 +170,13 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
                                         heightUniqueID, true);
                             if (result)
                             {
-                                // Remembers the variant assets folder as the next import source
-                                // folder.
-                                LogoCopyAndSelectionHelper.LastImportSourceFolderPath = webVariant.Value.AssetsFolderPath;
+                                LogoCopyAndSelectionHelper.LastImportSourceFolderPath = selectedFilePath.Directory;
 
                                 return LogoSelectionForm.DoCopyImage(layout, webVariant.Value, selectedFilePath.FullName);
                             }
                             else if (((XtraForm)f).ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK)
                             {
-                                LogoCopyAndSelectionHelper.LastImportSourceFolderPath = webVariant.Value.AssetsFolderPath;
+                                LogoCopyAndSelectionHelper.LastImportSourceFolderPath = selectedFilePath.Directory;
 
                                 return f.ImageUrl;
                             }
