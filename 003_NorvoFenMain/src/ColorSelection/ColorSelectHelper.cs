@@ -102,12 +102,12 @@ namespace NorvoFen.Main.ColorSelection
 
             if (!exists)
             {
-                // When full, the last entry is dropped before appending, so the newest color takes
-                // the last slot. With maxColors 3 and [A,B,C], adding D gives [A,B,D]. A maxColors
-                // of 0 or less still leaves one entry after the add.
+                // When full, the oldest entry is dropped before appending. With maxColors 3 and
+                // [A,B,C], adding D gives [B,C,D]. A maxColors of 0 or less still leaves one entry
+                // after the add.
                 if (this.UsedColors.Count >= maxColors)
                 {
-                    this.UsedColors.RemoveAt(this.UsedColors.Count - 1);
+                    this.UsedColors.RemoveAt(0);
                 }
 
                 this.UsedColors.Add(color);
