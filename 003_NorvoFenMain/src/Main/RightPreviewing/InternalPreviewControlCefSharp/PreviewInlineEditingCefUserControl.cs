@@ -828,7 +828,9 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp
                             // Refresh due to interface language change etc.
                             SetSelectionInfo(_selectionInfo);
                         }
-                        else
+                        // An outside address that a followed link left, or the empty value after
+                        // a reset, is no file either; what shows stays.
+                        else if (!string.IsNullOrEmpty(_lastPreviewFilePath) && !_lastPreviewFilePath.Contains("://"))
                         {
                             ShowFile(_lastPreviewFilePath, _lastPreviewHttpUrl, false, anchorName, needPhp);
                         }
