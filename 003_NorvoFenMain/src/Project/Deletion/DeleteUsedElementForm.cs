@@ -442,14 +442,18 @@ namespace NorvoFen.Main.Project.Deletion
         }
 
         /// <summary>
-        /// The UI is refreshed first so that Enabled reflects the row just double-clicked.
+        /// The UI is refreshed first so that Enabled reflects the row just double-clicked. Calling
+        /// the click handler only records the target, so the Retry result of buttonGoto is set here.
         /// </summary>
         private void elementsGridView_DoubleClick(object sender, EventArgs e)
         {
             PerformUpdateUI(null);
 
             if ((_allowGoto?.AllowGoto ?? true) && buttonGoto.Enabled)
+            {
                 buttonGoto_Click(null, null);
+                DialogResult = DialogResult.Retry;
+            }
         }
 
         /// <summary>
