@@ -443,6 +443,21 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void ANumberItemOfTheDesignersGridTakesNoHexValue()
+		{
+			// A layout item edited as a number, as the designer's grid converts what the user types into it.
+			var args = new NorvoFen.RuntimeBusinessLogic.Layouts.Core.ResolveEditorTypeEventArgs(
+				new NorvoFen.RuntimeBusinessLogic.Layouts.Configuration.LayoutConfigurationItem { UniqueID = "line-height", EditorTypeName = "System.Double" });
+			NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.EditorTypeResolver.DoResolve(args);
+			var converter = (System.ComponentModel.TypeConverter)Activator.CreateInstance(args.TypeConverter);
+
+			Assert.Equal(1.5, converter.ConvertFrom("1.5"));
+			Assert.ThrowsAny<Exception>(() => converter.ConvertFrom("0x12"));
+			Assert.ThrowsAny<Exception>(() => converter.ConvertFrom("0X12"));
+			Assert.ThrowsAny<Exception>(() => converter.ConvertFrom("&H12"));
+		}
+
+		[Fact]
 		public void AColourGivenToADesignerCopyIsKeptWhenAnotherVariantIsChosen()
 		{
 			// The designer's working copy is a copy of the shipped variant ("+", "Rot"), given another colour.
