@@ -394,6 +394,41 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.NotNull(_project.AssetManager.GetFileAssetByObjectID(asset.ObjectID));
 		}
 
+		[Fact]
+		public void DoubleClickingTheArticleThatLinksAFileToBeDeletedGoesToIt()
+		{
+			// The question before a file is deleted lists the text article that links it; the user double-clicks the article.
+			var file = Path.Combine(_folder, "Preisliste.pdf");
+			File.WriteAllText(file, "%PDF-1.4");
+			var asset = new WebFileAsset(_project);
+			WebFileAssetImportController.PerformFileOperation_Import(asset, new ZlpFileInfo(file), _project.AssetManager.GetRootAssetCategories(AssetType.File)[0]);
+			asset.Store();
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Home";
+			page.Store();
+			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true, Name = "Downloads" };
+			article.Values["Text"] = "Die <a href=\"oid://file/" + asset.ObjectID + "\">Preisliste</a>";
+			article.Store();
+			using (var form = new DeleteUsedElementForm())
+			{
+				form.SetElement(new[] { asset });
+				var user = new Timer { Interval = 300 };
+				user.Tick += (s, e) =>
+				{
+					user.Dispose();
+					var grid = (DevExpress.XtraGrid.Views.Grid.GridView)field(form, "elementsGridView");
+					grid.ClearSelection();
+					grid.SelectRow(0);
+					typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+						.Invoke(field(form, "elementsGridControl"), new object[] { EventArgs.Empty });
+				};
+				form.Shown += (s, e) => user.Start();
+
+				Assert.Equal(DialogResult.Retry, showDialogAtMost(form, 10));
+				Assert.Equal(article.ID, form.ArticleID);
+			}
+		}
+
 		/// <summary>
 		/// The picture browser as it opens with no main window (an earlier test's one is closed): each 200 ms while it shows, the user
 		/// gets it and the tick's number; when the user returns true, OK is clicked (the browser is closed if that does not).
