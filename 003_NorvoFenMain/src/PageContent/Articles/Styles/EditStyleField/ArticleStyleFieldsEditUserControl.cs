@@ -880,7 +880,10 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyleField
 					try
 					{
 						// perform drop action in target
-						handleDropOntoMe(dropTargetTag, dragSourceFeld, dropOperationType);
+						if (dragSourceFeld != null)
+						{
+							handleDropOntoMe(dropTargetTag, dragSourceFeld, dropOperationType);
+						}
 					}
 					finally
 					{
