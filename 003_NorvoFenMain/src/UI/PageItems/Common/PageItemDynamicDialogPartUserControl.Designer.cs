@@ -951,7 +951,6 @@ namespace NorvoFen.Main.UI.PageItems.Common
 
             case WebStyleBase.OverflowYType.PercentageOfWorkingArea:
               restH = (int)(SystemInformation.WorkingArea.Size.Height * (this._style.OverflowYValue / 100.0));
-              restH -= this._owner.OwnerForm.Height;
               break;
 
             default:
