@@ -72,7 +72,11 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 				activeEndDateTimePicker.EditValue = null;
 			}
 
-			if (_pageItem.IsEmpty)
+			if (!rssFlagCheckBox.Enabled)
+			{
+				rssFlagCheckBox.Checked = false;
+			}
+			else if (_pageItem.IsEmpty)
 			{
 				var rssArticleDefaultChecked = _pageItem.Page.GetInheritedAttributeValue("rss_article_default_checked");
 				rssFlagCheckBox.Checked = ConvertHelper.ToBoolean(rssArticleDefaultChecked);
