@@ -336,7 +336,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 
 		private bool initConnection()
 		{
-			if ( !ReferenceEquals(_lastConnectionFilePath, sourceFilePath) )
+			if ( !string.Equals(_lastConnectionFilePath?.FullName, sourceFilePath?.FullName, StringComparison.Ordinal) )
 			{
 				setPreviewActiveTable();
 				previewListView.ConnectionMode = ConnectionMode;
@@ -756,6 +756,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 						                         StringComparison.OrdinalIgnoreCase) )
 						{
 							connect(sourceItem, destinationItem);
+							break;
 						}
 					}
 				}
