@@ -833,6 +833,8 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 
 		private void sourceFilePathTextBox_EditValueChanged(object sender, EventArgs e)
 		{
+			_everDisplayedPage.Remove(tableSelectionWizardPage);
+			_everDisplayedPage.Remove(fieldAssociationsWizardPage);
 			PerformUpdateUI(null);
 		}
 
