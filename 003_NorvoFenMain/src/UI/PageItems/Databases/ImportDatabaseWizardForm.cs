@@ -577,7 +577,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 		private bool initConnection()
 		{
 			// initializing tables is only needed if the source file was changed
-			bool queried = _lastConnectionFilePath != sourceFilePath;
+			bool queried = !string.Equals(_lastConnectionFilePath?.FullName, sourceFilePath?.FullName, StringComparison.Ordinal);
 			if (queried)
 			{
 				setPreviewActiveTable();
@@ -1167,6 +1167,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 						{
 							// connect items
 							connect(itemSource, itemDestination);
+							break;
 						}
 					}
 				}
