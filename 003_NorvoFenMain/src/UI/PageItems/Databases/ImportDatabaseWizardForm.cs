@@ -540,6 +540,11 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 
 				foreach (DataRow dataRow in table.Rows)
 				{
+					if (info.Worker != null && info.Worker.CancellationPending)
+					{
+						throw new CancelOperationException();
+					}
+
 					var item = new WebDatabaseItem(info.ElementToEdit);
 					foreach (ColumnAssociation association in info.AssociatedItems)
 					{
@@ -901,6 +906,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 				var info = new CreateInformation();
 				info.Table = previewListView.GetTable();
 				info.ElementToEdit = ElementToEdit;
+				info.Worker = importBackgroundWorker;
 				foreach (ColumnAssociation association in associationsListView.Items)
 				{
 					info.AssociatedItems.Add(association);
@@ -1258,6 +1264,8 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 			public WebDatabase ElementToEdit { get; set; }
 
 			public List<ColumnAssociation> AssociatedItems { get; private set; }
+
+			public BackgroundWorker Worker { get; set; }
 		}
 	}
 }
