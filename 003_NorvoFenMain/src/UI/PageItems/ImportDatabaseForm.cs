@@ -952,6 +952,7 @@ namespace NorvoFen.Main.UI.PageItems
 						{
 							// connect both items - removes the associated items from their lists
 							connect(src, dst);
+							break;
 						}
 					} // foreach assoc'ted items
 				} // foreach fields-to-import
