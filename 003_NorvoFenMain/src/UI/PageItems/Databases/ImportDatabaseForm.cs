@@ -63,6 +63,11 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 		private bool _isProcessing;
 
 		/// <summary>
+		/// True when the host reported an exception while process() ran processCore.
+		/// </summary>
+		private bool _exceptionReported;
+
+		/// <summary>
 		/// FileInfo recorded at the end of initConnection, compared against sourceFilePath to
 		/// decide whether to rebuild the connection state.
 		/// </summary>
@@ -204,6 +209,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 			processingWizardPage.CancelButtonEnabled = eWizardButtonState.False;
 			bool flag = false;
 			_isProcessing = true;
+			_exceptionReported = false;
 			try
 			{
 				MainHost.Current.ExceptionOccurred += CurrentExceptionOccurred;
@@ -220,7 +226,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 				_isProcessing = false;
 				MainHost.Current.ExceptionOccurred -= CurrentExceptionOccurred;
 			}
-			if (flag)
+			if (flag || _exceptionReported)
 			{
 				processingWizardPage.BackButtonEnabled = eWizardButtonState.True;
 				processingWizardPage.CancelButtonEnabled = eWizardButtonState.True;
@@ -596,6 +602,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 		{
 			progressControl.StatusMessage = Resources.Str_WebProjectForm_ExceptionOccured;
 			progressControl.LogError(args.Exception);
+			_exceptionReported = true;
 			args.RoutingResult = ExceptionOccurredEventArgs.HandlerRoutingResult.HandledLog;
 		}
 
