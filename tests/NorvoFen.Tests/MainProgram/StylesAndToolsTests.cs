@@ -627,6 +627,30 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void AFieldDroppedOntoTheMiddleOfAFieldThatIsNoGroupStaysWhereItWas()
+		{
+			var style = new WebArticleStyle("Teaser") { UIName = "Anreißer" };
+			style.AddFieldDefinition(new NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.WebStyleFieldDefinitionTextBoxSingleLine { Name = "Title", Label = "Titel" });
+			style.AddFieldDefinition(new NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Impls.WebStyleFieldDefinitionTextBoxSingleLine { Name = "Text", Label = "Text" });
+			using (var form = new NorvoFen.Main.PageContent.Articles.Styles.EditStyle.ArticleStyleEditForm())
+			{
+				form.Initialize(style, OpenFor.Normal);
+				form.Show();
+				Application.DoEvents();
+				var fields = field(field(form, "widgetContent"), "_styleFieldsEditControl");
+				var tree = (DevExpress.XtraTreeList.TreeList)field(fields, "elementsTreeList");
+				// The user drops "Title" onto the middle of "Text": a field goes into a group only, so the drop is refused.
+				var row = tree.ViewInfo.RowsInfo.Single(r => r.Node == tree.Nodes[1]).Bounds;
+				var at = tree.PointToScreen(new System.Drawing.Point(row.Left + row.Width / 2, row.Top + row.Height / 2));
+				var drop = new DragEventArgs(new DataObject(tree.Nodes[0]), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move);
+				fields.GetType().GetMethod("elementsTreeList_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fields, new object[] { tree, drop });
+
+				Assert.Equal(new[] { "Title", "Text" }, tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => ((NorvoFen.RuntimeBusinessLogic.Layouts.Styles.Definitions.FieldDefinitions.Base.WebStyleFieldDefinitionBase)n.Tag).Name));
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void MoveDatabaseWizardShowsTheProjectsDatabaseFileAsSqlCe()
 		{
 			// As the options dialog's "Datenbank verschieben" action opens it on the open project.
