@@ -453,6 +453,7 @@ namespace NorvoFen.Main.Project.Import
 				{
 					checkThrowCancel();
 					cloned.WebProject = destinationPage.WebProject;
+					cloned.ResetID();
 					cloned.PageID = destinationPage.ID;
 					cloned.Store();
 				}
