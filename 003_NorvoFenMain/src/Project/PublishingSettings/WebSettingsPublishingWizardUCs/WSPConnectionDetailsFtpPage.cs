@@ -294,7 +294,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
             publishingServer.ServerName = ftpAddressTextBox.Text.Trim();
             publishingServer.ServerFolder = textBoxServerFolder.Text.Trim();
             publishingServer.UserName = textBoxUserName.Text.Trim();
-            publishingServer.Password = textBoxPassword.Text.Trim();
+            publishingServer.Password = textBoxPassword.Text;
         }
 
         private void notifyAboutValidationError(string message) {
