@@ -421,7 +421,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
         if (checkEditUseOtherUserAccount.Checked)
         {
             publishingServer.UserName = textBoxUserName.Text.Trim();
-            publishingServer.Password = textBoxPassword.Text.Trim();
+            publishingServer.Password = textBoxPassword.Text;
             publishingServer.Domain = textBoxDomain.Text.Trim();
         }
         else
