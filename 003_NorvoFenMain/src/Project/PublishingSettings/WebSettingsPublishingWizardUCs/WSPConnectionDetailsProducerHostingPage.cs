@@ -301,10 +301,10 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
       }
 
       /// <summary>
-      /// Writes the control values into the given server object. Every string is trimmed. The
-      /// server name is the e-mail address and the server folder is always empty. The protocol is
-      /// copied from the current server, so _currentPublishingServer must be set before any caller
-      /// runs.
+      /// Writes the control values into the given server object. Every string but the password is
+      /// trimmed. The server name is the e-mail address and the server folder is always empty. The
+      /// protocol is copied from the current server, so _currentPublishingServer must be set
+      /// before any caller runs.
       /// </summary>
       private void storeToPublishingServerObject(
          WebPublishingServer publishingServer)
@@ -318,7 +318,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
          publishingServer.ProducerHostingSettings.UserName =
             textBoxEMailAddress.Text.Trim();
          publishingServer.ProducerHostingSettings.Password =
-            textBoxPassword.Text.Trim();
+            textBoxPassword.Text;
          publishingServer.ProducerHostingSettings.Expect100Continue =
             expect100ContinueCheckBox.Checked;
          publishingServer.ProducerHostingSettings.DesiredSubdomain =
