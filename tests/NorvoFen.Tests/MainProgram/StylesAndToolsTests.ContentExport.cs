@@ -5,11 +5,18 @@ using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Project.Import;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Attributes;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Import;
 using Xunit;
 
 namespace NorvoFen.Tests.MainProgram
 {
-	/// <summary>The content export (Extras → Designer → "Inhalte exportieren") of the open project.</summary>
+	/// <summary>
+	/// The content export (Extras → Designer → "Inhalte exportieren") of the open project, and the import of another website
+	/// as a new project folder.
+	/// </summary>
 	public sealed partial class StylesAndToolsTests
 	{
 		[Fact]
@@ -66,6 +73,48 @@ namespace NorvoFen.Tests.MainProgram
 				var columns = ((System.Collections.IEnumerable)grid.DataSource).Cast<object>().Select(r => (string)r.GetType().GetProperty("Column").GetValue(r)).ToList();
 				Assert.Equal(new[] { "Spalte 01", "Spalte 01", "Spalte 02" }, columns);
 			}
+		}
+
+		[Fact]
+		public void AProjectImportedAsAProjectFolderBringsItsPageAttributesAndKeepsTheProjectsOwn()
+		{
+			// Another website, made like the open one, whose page holds an attribute.
+			var sourcePath = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = "Other " + Guid.NewGuid().ToString("N"), GlobalFolderEnvironment = MainHost.Instance })
+				.ProjectFileOrFolderPath;
+			var source = new WebProject(new WebProjectContext());
+			source.Load(sourcePath);
+			var sourceFolder = source.BaseFolderPath.FullName;
+			var sourcePage = source.PageManager.FactorNewPage();
+			sourcePage.Name = "Team";
+			sourcePage.ObjectID = "team";
+			sourcePage.IsActive = true;
+			sourcePage.IsVisible = true;
+			sourcePage.Store();
+			new WebAttribute(sourcePage) { Name = "team_color", Value = "blue" }.Store();
+			source.Close();
+
+			// The open website's own page attribute, stored as the other website's was.
+			var ownPage = _project.PageManager.FactorNewPage();
+			ownPage.Name = "Shop";
+			ownPage.Store();
+			var own = new WebAttribute(ownPage) { Name = "shop_color", Value = "red" };
+			own.Store();
+
+			// The page tree's "Vorhandene Website als neuen Projektordner importieren", with the prefix "other".
+			try
+			{
+				var controller = Activator.CreateInstance(typeof(MainHost).Assembly.GetType("NorvoFen.Main.Project.Import.WebProjectImportController"), true);
+				controller.GetType().GetMethod("DoImport").Invoke(controller, new object[] { _project, sourcePath.FullName, "other", null });
+			}
+			finally
+			{
+				Directory.Delete(sourceFolder, true);
+			}
+
+			Assert.Equal("red", _project.AttributeManager.GetAttributeByID(own.ID).Value);
+			var imported = _project.PageManager.GetPageByObjectID("other$team");
+			Assert.Equal("blue", _project.AttributeManager.GetAttributeByName(imported, "team_color")?.Value);
 		}
 	}
 }
