@@ -427,8 +427,9 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 		}
 
 		/// <summary>
-		/// Builds one of twelve queries (what × where), each limited to the first 50 rows. It then
-		/// runs the query and passes the rows to the shared post-filter.
+		/// Builds one of twelve queries (what × where), each limited to the first 50 rows unless the
+		/// case or whole-word post-filter follows. It then runs the query and passes the rows to the
+		/// shared post-filter.
 		/// </summary>
 		private void doSearchSubstring(BackgroundWorker bw, SearchInfo searchInfo)
 		{
@@ -1014,6 +1015,12 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			{
 				throw new ZpMainException();
 			}
+			// The regex post-filter drops rows, so it reads all of them; fillTableToResultList
+			// stops at 50 hits.
+			if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
+			{
+				sql = sql.Replace("SELECT TOP 50", "SELECT");
+			}
 			// DataQuerier may be null, in which case table is null and fillTableToResultList
 			// reports nothing. The cache information names the two tables the query reads.
 			table = MainHost.Instance.Project.DataQuerier?.ExecuteTable(prepareSql(sql), new EltaTor.Data.Caching.DataCacheInformation("Page", "PageItem"));
@@ -1021,8 +1028,9 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 		}
 
 		/// <summary>
-		/// Builds the same column sets as doSearchSubstring, but with only the scope restriction
-		/// and no text conditions. Which rows are reported is decided by fillTableToResultList.
+		/// Builds the same column sets as doSearchSubstring, but with only the scope restriction,
+		/// no text conditions and no row limit. Which rows are reported is decided by
+		/// fillTableToResultList.
 		/// </summary>
 		private void doSearchRegEx(BackgroundWorker bw, SearchInfo searchInfo)
 		{
@@ -1097,6 +1105,7 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			{
 				throw new ZpMainException();
 			}
+			sql = sql.Replace("SELECT TOP 50", "SELECT");
 			table = MainHost.Instance.Project.DataQuerier?.ExecuteTable(prepareSql(sql), new EltaTor.Data.Caching.DataCacheInformation("Page", "PageItem"));
 			fillTableToResultList(bw, table, searchFor, searchInfo);
 		}
@@ -1127,6 +1136,7 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			string pattern = string.Empty;
 			RegexOptions options = RegexOptions.None;
 			bool isRegEx = searchInfo.SearchWith == SearchWithType.RegEx;
+			int matchCount = 0;
 			if (isRegEx)
 			{
 				pattern = ((!searchInfo.SearchWholeWords) ? originalSearchFor : ("\\b(?:" + originalSearchFor + ")\\b"));
@@ -1197,11 +1207,15 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 						}
 						searchResultItem.ArticleID = NorvoFen.Data.DBHelper.ReadFieldInteger(row["PageItemID_"]);
 					}
-					// Warms the path cache on the worker thread, so the grid does not have to walk
-					// page ancestors on the UI thread when it first reads the column.
+					// Warms the path and project folder caches on the worker thread, so the grid does
+					// not have to look them up on the UI thread when it first reads the columns.
 					searchResultItem.Calculate();
 					// The percentage is not used; the hit travels in UserState.
 					bw.ReportProgress(0, searchResultItem);
+					if (++matchCount >= 50)
+					{
+						break;
+					}
 				}
 			}
 		}
@@ -1910,32 +1924,35 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			{
 				get
 				{
-					WebProjectFolder projectFolder = null;
-					if (_projectFolderIDToNameMap == null)
+					lock (_pathMapLock)
 					{
-						_projectFolderIDToNameMap = new Dictionary<int, string>();
-					}
-					else
-					{
-						projectFolder = MainHost.Instance.Project.PageManager.GetPageByID(PageID)?.ProjectFolder;
-						if (projectFolder != null)
+						WebProjectFolder projectFolder = null;
+						if (_projectFolderIDToNameMap == null)
 						{
-							_precalculatedDisplayTextProjectFolder = NorvoFen.RuntimeBase.Sys.CollectionHelper.GetDictionaryString(_projectFolderIDToNameMap, projectFolder.ID);
+							_projectFolderIDToNameMap = new Dictionary<int, string>();
 						}
-					}
-					if (string.IsNullOrEmpty(_precalculatedDisplayTextProjectFolder))
-					{
-						if (projectFolder == null)
+						else
 						{
 							projectFolder = MainHost.Instance.Project.PageManager.GetPageByID(PageID)?.ProjectFolder;
+							if (projectFolder != null)
+							{
+								_precalculatedDisplayTextProjectFolder = NorvoFen.RuntimeBase.Sys.CollectionHelper.GetDictionaryString(_projectFolderIDToNameMap, projectFolder.ID);
+							}
 						}
-						if (projectFolder != null)
+						if (string.IsNullOrEmpty(_precalculatedDisplayTextProjectFolder))
 						{
-							_precalculatedDisplayTextProjectFolder = projectFolder.Name ?? string.Empty;
-							_projectFolderIDToNameMap[projectFolder.ID] = projectFolder.Name ?? string.Empty;
+							if (projectFolder == null)
+							{
+								projectFolder = MainHost.Instance.Project.PageManager.GetPageByID(PageID)?.ProjectFolder;
+							}
+							if (projectFolder != null)
+							{
+								_precalculatedDisplayTextProjectFolder = projectFolder.Name ?? string.Empty;
+								_projectFolderIDToNameMap[projectFolder.ID] = projectFolder.Name ?? string.Empty;
+							}
 						}
+						return _precalculatedDisplayTextProjectFolder;
 					}
-					return _precalculatedDisplayTextProjectFolder;
 				}
 			}
 
@@ -1985,12 +2002,13 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			}
 
 			/// <summary>
-			/// Reads the path property only to fill its cache ahead of the grid.
+			/// Reads the path and project folder properties only to fill their caches ahead of the
+			/// grid.
 			/// </summary>
 			public void Calculate()
 			{
 				string text = DisplayTextPath;
-				text = DisplayTextPath;
+				text = DisplayTextProjectFolder;
 			}
 		}
 
