@@ -670,6 +670,7 @@ namespace NorvoFen.Main.UI.Tools
 		}
 
 		private static Dictionary<int, string> _projectFolderIDToNameMap = new Dictionary<int, string>();
+		private static readonly object _mapLock = new object();
 
 		public void InitializeWithProjectFolder(WebProjectFolder pf)
 		{
@@ -805,31 +806,34 @@ namespace NorvoFen.Main.UI.Tools
             {
                 get
                 {
-                    WebProjectFolder wpf = null;
-
-                    if (_projectFolderIDToNameMap == null)
-                        _projectFolderIDToNameMap = new Dictionary<int, string>();
-                    else
+                    lock (_mapLock)
                     {
-                        WebPage wp = MainHost.Current.WebProject.PageManager.GetPageByID(PageID);
-                        wpf = wp.ProjectFolder;
+                        WebProjectFolder wpf = null;
 
-                        _precalculatedDisplayTextProjectFolder = CollectionHelper.GetDictionaryString(_projectFolderIDToNameMap, wpf.ID);
-                    }
-
-                    if (String.IsNullOrEmpty(_precalculatedDisplayTextProjectFolder))
-                    {
-                        if (wpf == null)
+                        if (_projectFolderIDToNameMap == null)
+                            _projectFolderIDToNameMap = new Dictionary<int, string>();
+                        else
                         {
                             WebPage wp = MainHost.Current.WebProject.PageManager.GetPageByID(PageID);
                             wpf = wp.ProjectFolder;
+
+                            _precalculatedDisplayTextProjectFolder = CollectionHelper.GetDictionaryString(_projectFolderIDToNameMap, wpf.ID);
                         }
 
-                        _precalculatedDisplayTextProjectFolder = wpf.Name;
-                        _projectFolderIDToNameMap[wpf.ID] = wpf.Name;
-                    }
+                        if (String.IsNullOrEmpty(_precalculatedDisplayTextProjectFolder))
+                        {
+                            if (wpf == null)
+                            {
+                                WebPage wp = MainHost.Current.WebProject.PageManager.GetPageByID(PageID);
+                                wpf = wp.ProjectFolder;
+                            }
 
-                    return _precalculatedDisplayTextProjectFolder;
+                            _precalculatedDisplayTextProjectFolder = wpf.Name;
+                            _projectFolderIDToNameMap[wpf.ID] = wpf.Name;
+                        }
+
+                        return _precalculatedDisplayTextProjectFolder;
+                    }
                 }
             }
             private string _precalculatedDisplayTextPath;
@@ -838,40 +842,43 @@ namespace NorvoFen.Main.UI.Tools
             {
                 get
                 {
-                    if (_pageIDToPathMap == null)
-                        _pageIDToPathMap = new Dictionary<int, string>();
-                    else
+                    lock (_mapLock)
                     {
-                        _precalculatedDisplayTextPath =
-                            CollectionHelper.GetDictionaryString(_pageIDToPathMap, PageID);
-                    }
-
-                    if (String.IsNullOrEmpty(_precalculatedDisplayTextPath))
-                    {
-                        var pathPages = MainHost.Current.WebProject.PageManager.GetPathToRootPagesIgnoreProjectFolders(this.PageID);
-                        string path = string.Empty;
-                        if (pathPages != null)
+                        if (_pageIDToPathMap == null)
+                            _pageIDToPathMap = new Dictionary<int, string>();
+                        else
                         {
-                            foreach (var pp in pathPages)
-                            {
-                                if (!string.IsNullOrEmpty(path))
-                                    path += "/";
-                                path += pp.Name;
-                            }
+                            _precalculatedDisplayTextPath =
+                                CollectionHelper.GetDictionaryString(_pageIDToPathMap, PageID);
                         }
 
-                        _precalculatedDisplayTextPath = path;
-                        _pageIDToPathMap[PageID] = path;
-                    }
+                        if (String.IsNullOrEmpty(_precalculatedDisplayTextPath))
+                        {
+                            var pathPages = MainHost.Current.WebProject.PageManager.GetPathToRootPagesIgnoreProjectFolders(this.PageID);
+                            string path = string.Empty;
+                            if (pathPages != null)
+                            {
+                                foreach (var pp in pathPages)
+                                {
+                                    if (!string.IsNullOrEmpty(path))
+                                        path += "/";
+                                    path += pp.Name;
+                                }
+                            }
 
-                    return _precalculatedDisplayTextPath;
+                            _precalculatedDisplayTextPath = path;
+                            _pageIDToPathMap[PageID] = path;
+                        }
+
+                        return _precalculatedDisplayTextPath;
+                    }
                 }
             }
 
             public void Calculate()
             {
                 string path1 = this.DisplayTextPath;
-                string path2 = this.DisplayTextPath;
+                string path2 = this.DisplayTextProjectFolder;
             }
 
             // The form is not open all the time the application runs, so we cache erverything in static memory areas.
@@ -1695,6 +1702,8 @@ namespace NorvoFen.Main.UI.Tools
 
 			if(string.IsNullOrEmpty(sql))
 				throw new Exception();
+			if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
+				sql = sql.Replace("SELECT TOP 50", "SELECT");
             table = MainHost.Current.WebProject.DataQuerier.ExecuteTable(prepareSql(sql), new DataCacheInformation("Page", "PageItem"));
 			fillTableToResultList(bw, table, originalSearchFor, searchInfo);
 		}
@@ -2056,6 +2065,7 @@ namespace NorvoFen.Main.UI.Tools
 
 			if(string.IsNullOrEmpty(sql))
 				throw new Exception();
+			sql = sql.Replace("SELECT TOP 50", "SELECT");
             table = MainHost.Current.WebProject.DataQuerier.ExecuteTable(prepareSql(sql), new DataCacheInformation("Page", "PageItem"));
 			fillTableToResultList(bw, table, originalSearchFor, searchInfo);
 		}
@@ -2071,12 +2081,16 @@ namespace NorvoFen.Main.UI.Tools
 		{
 			string regExPattern = string.Empty;
 			RegexOptions options = RegexOptions.None;
-			if(searchInfo.SearchCaseSensitive == true || searchInfo.SearchWholeWords == true)
+			bool isRegEx = searchInfo.SearchWith == SearchWithType.RegEx;
+			bool useRx = isRegEx || searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords;
+			int matchCount = 0;
+			if(useRx)
 			{
+				string p = isRegEx ? "(?:" + originalSearchFor + ")" : originalSearchFor.EscapeRXCharacters();
 				if(searchInfo.SearchWholeWords == true)
-					regExPattern = @"\b" + originalSearchFor.EscapeRXCharacters() + @"\b";
+					regExPattern = @"\b" + p + @"\b";
 				else
-					regExPattern = originalSearchFor.EscapeRXCharacters();
+					regExPattern = p;
 
 				if(searchInfo.SearchCaseSensitive == true)
 					options = RegexOptions.Singleline;
@@ -2093,7 +2107,7 @@ namespace NorvoFen.Main.UI.Tools
                         throw new CancelOperationException();
 
                     bool got = true;
-                    if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords == true)
+                    if (useRx)
                     {
                         string theText = string.Empty;
                         for (int idx = 1; idx <= 11; idx++)
@@ -2127,6 +2141,8 @@ namespace NorvoFen.Main.UI.Tools
 
                         sri.Calculate();
                         bw.ReportProgress(0, sri);
+                        if (++matchCount >= 50)
+                            break;
                     }
                 }
             }
