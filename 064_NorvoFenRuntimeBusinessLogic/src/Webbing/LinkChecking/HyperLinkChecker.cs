@@ -66,6 +66,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.LinkChecking
 				{
 					result.StatusCode = (x.Response as HttpWebResponse) == null ? 0 : (int)((HttpWebResponse)x.Response).StatusCode;
 					result.Error = x.Message;
+					x.Response?.Close();
 				}
 			});
 			return result;
