@@ -323,6 +323,7 @@ namespace NorvoFen.Main.UI.Tools {
 
 			if (buttonGoto.Enabled) {
 				buttonGoto_Click(null, null);
+				DialogResult = DialogResult.Retry;
 			}
 		}
 
