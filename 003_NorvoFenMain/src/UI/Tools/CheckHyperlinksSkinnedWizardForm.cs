@@ -211,7 +211,6 @@ namespace NorvoFen.Main.UI.Tools
                         Name = string.Format(Resources.Str_UITools_Page, page.Name)
                     });
                 }
-                else
                 {
                     WebPageItemCollection pageItems = page.GetPageItems(PageRetrieveActiveMode.Active);
                     if (pageItems != null)
