@@ -681,7 +681,6 @@ namespace NorvoFen.Main.UI.Tools
                 {
                     worker.ReportProgress(0, new ProgressInfo { Item = page, Page = page, Description = description });
                 }
-                else
                 {
                     var items = page.GetPageItems(PageRetrieveActiveMode.Active, PageItemRetrieveReleaseMode.Staging, new OutputInformation(VersioningVersion.Staging));
                     if (items != null)
