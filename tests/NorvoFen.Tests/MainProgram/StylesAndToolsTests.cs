@@ -319,6 +319,46 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void FindTakesAnUnderscoreAsItself()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Preis_Liste";
+			page.Store();
+
+			Assert.Contains("Preis_Liste", find("Preis_Liste", false));
+		}
+
+		/// <summary>As the ribbon's Find opens the dialog: the user types the text, picks the match mode and clicks the search button; the pages of the hits listed.</summary>
+		private static string[] find(string text, bool regularExpression)
+		{
+			if (MainHost.Instance.ApplicationLifetimeStorage == null)
+			{
+				typeof(MainHost).GetProperty(nameof(MainHost.ApplicationLifetimeStorage)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new PersistentInMemoryPairStorage() });
+			}
+
+			using (var form = new SearchForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				var with = (DevExpress.XtraEditors.ComboBoxEdit)field(form, "searchWithComboBox");
+				with.SelectedIndex = regularExpression ? 1 : 0;
+				((Control)field(form, "searchForComboBox")).Text = text;
+				((MySimpleButton)field(form, "buttonSearch")).PerformClick();
+				for (var until = DateTime.Now.AddSeconds(20); field(form, "_state").ToString() != "Finished" && DateTime.Now < until; Thread.Sleep(50))
+				{
+					Application.DoEvents();
+				}
+
+				var results = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)field(form, "resultGridControl")).MainView;
+				var pages = Enumerable.Range(0, results.RowCount).Select(r => results.GetRowCellDisplayText(r, "DisplayTextPage")).ToArray();
+				// The dialog keeps its match mode for the next one.
+				with.SelectedIndex = 0;
+				form.Close();
+				return pages;
+			}
+		}
+
+		[Fact]
 		public void TheRestoreWizardClosedOnItsSuccessPageHandsTheRestoredProjectOn()
 		{
 			// Design mode is off per thread (as the program's Main turns it off), and a test may run on another thread than
