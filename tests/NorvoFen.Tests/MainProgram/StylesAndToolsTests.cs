@@ -328,6 +328,19 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Contains("Preis_Liste", find("Preis_Liste", false));
 		}
 
+		[Fact]
+		public void FindWithARegularExpressionListsOnlyWhatItMatches()
+		{
+			foreach (var name in new[] { "Kontakt", "Impressum" })
+			{
+				var page = _project.PageManager.FactorNewPage();
+				page.Name = name;
+				page.Store();
+			}
+
+			Assert.Equal(new[] { "Kontakt" }, find("Kon.akt", true).Distinct());
+		}
+
 		/// <summary>As the ribbon's Find opens the dialog: the user types the text, picks the match mode and clicks the search button; the pages of the hits listed.</summary>
 		private static string[] find(string text, bool regularExpression)
 		{
