@@ -33,7 +33,7 @@ namespace NorvoFen.Tests.MainProgram
 	/// takes the digits typed, the publish alert closes by itself, the error dialog shows its whole message and closes on OK,
 	/// the snapshot wizard's hint shows as text, the picture browser lists a picture made while it is open and hands back one of
 	/// the website's pictures from its imported pictures, a picture turned twice in Bilder verwalten stands on its head, deleting a file that a text links lists the text first, a file protected from deleting stays, the update
-	/// message's "Was ist neu?" opens the new version's page.
+	/// message's "Was ist neu?" opens the new version's page, the options' tray companion switched off and on again keeps its watched projects.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
 	{
@@ -426,6 +426,35 @@ namespace NorvoFen.Tests.MainProgram
 
 				Assert.Equal(DialogResult.Retry, showDialogAtMost(form, 10));
 				Assert.Equal(article.ID, form.ArticleID);
+			}
+		}
+
+		[Fact]
+		public void TheTrayCompanionSwitchedOffAndOnAgainInTheOptionsKeepsItsWatchedProjects()
+		{
+			// The list of watched projects is the user's, which the test puts back.
+			var list = Path.Combine(((NorvoFen.RuntimeBusinessLogic.FolderStorages.IGlobalFolderEnvironment)MainHost.Instance).FolderStorageManager.MiscSettingsFolderPath.FullName, "monitored-projects.txt");
+			var kept = File.Exists(list) ? File.ReadAllText(list) : null;
+			NorvoFen.RuntimeTaskBarBuddy.TbbGlobalHelper.UseTbb = true;
+			NorvoFen.RuntimeTaskBarBuddy.TbbWebProjectHelper.AllProjectsToMonitor = new[] { _folder };
+			try
+			{
+				// Extras → Optionen: the user clears "Tray-Begleiter verwenden", ticks it again and saves.
+				using (var options = new NorvoFen.Main.Tools.Options.OptionsOptionsContentControl())
+				{
+					options.InitiallyFillLists();
+					var useTbb = (DevExpress.XtraEditors.CheckEdit)field(options, "useTaskBarBuddyCheckEdit");
+					useTbb.Checked = false;
+					useTbb.Checked = true;
+					options.FillControlsToItem();
+				}
+
+				Assert.Contains(_folder, NorvoFen.RuntimeTaskBarBuddy.TbbWebProjectHelper.AllProjectsToMonitor);
+			}
+			finally
+			{
+				if (kept == null) File.Delete(list);
+				else File.WriteAllText(list, kept);
 			}
 		}
 
