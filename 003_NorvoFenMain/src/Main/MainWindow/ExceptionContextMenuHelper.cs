@@ -16,6 +16,9 @@ namespace NorvoFen.Main.Main.MainWindow
 {
     internal class ExceptionContextMenuHelper
     {
+        private static MyBarManager lastBarManager;
+        private static MyPopupMenu lastPopupMenu;
+
         public static void ShowMenu(int id, Control control, Point mouseLocation)
         {
             var ex = MainHost.Current.GetExceptionForStoredLinkID(id);
@@ -28,8 +31,14 @@ namespace NorvoFen.Main.Main.MainWindow
             Control form = control.FindForm() ?? MainHost.GetIntelligentActiveForm(null);
             if (form != null)
             {
+                // The menu of the previous call is released here, not when it closes: an item's
+                // handler may still run (a modal dialog) after the menu has closed.
+                lastPopupMenu?.Dispose();
+                lastBarManager?.Dispose();
                 var barManager = new MyBarManager {Form = form};
                 var menu = new MyPopupMenu(barManager);
+                lastBarManager = barManager;
+                lastPopupMenu = menu;
 
                 var details = new BarButtonItem(barManager, Resources.SR_MenuItem_Details);
                 details.ItemClick += delegate
