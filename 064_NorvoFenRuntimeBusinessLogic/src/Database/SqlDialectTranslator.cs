@@ -64,6 +64,12 @@ namespace NorvoFen.RuntimeBusinessLogic.Database
 		/// </summary>
 		private static string translateLikeSets(string sql)
 		{
+			// Most statements hold no such set; they are returned without masking their literals.
+			if (!sql.Contains(@"[%]") && !sql.Contains(@"[_]"))
+			{
+				return sql;
+			}
+
 			var result = new StringBuilder();
 			var done = 0;
 			foreach (Match match in LikeRegex.Matches(maskLiterals(sql)))
