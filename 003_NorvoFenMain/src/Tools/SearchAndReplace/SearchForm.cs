@@ -1015,8 +1015,8 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			{
 				throw new ZpMainException();
 			}
-			// The regex post-filter drops rows, so it reads all of them; fillTableToResultList
-			// stops at 50 hits.
+			// The case or whole-word post-filter drops rows, so it reads all of them;
+			// fillTableToResultList stops at 50 hits.
 			if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
 			{
 				sql = sql.Replace("SELECT TOP 50", "SELECT");
@@ -1127,9 +1127,9 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 		/// Runs on the worker thread and turns rows into hits via ReportProgress. In regex mode the
 		/// original text is used as the pattern and must match the joined SearchInNN_ fields. In
 		/// substring mode with neither case sensitivity nor whole words set, the pattern stays empty
-		/// and every row is accepted as returned by the query. Otherwise the escaped original text must match the joined
-		/// SearchInNN_ fields. For example, "Home" with whole words becomes \bHome\b, ignoring case
-		/// unless case sensitivity is set.
+		/// and every row is accepted as returned by the query. Otherwise the escaped original text
+		/// must match the joined SearchInNN_ fields. For example, "Home" with whole words becomes
+		/// \bHome\b, ignoring case unless case sensitivity is set.
 		/// </summary>
 		private static void fillTableToResultList(BackgroundWorker bw, DataTable table, string originalSearchFor, SearchInfo searchInfo)
 		{
