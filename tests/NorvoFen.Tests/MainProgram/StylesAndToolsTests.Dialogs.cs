@@ -311,44 +311,15 @@ namespace NorvoFen.Tests.MainProgram
 		{
 			// "Dateien verwalten": the user selects a file that a text article links and clicks LÖSCHEN; the dialog lists the
 			// article, as it does for a picture in use, and the user cancels.
-			var file = Path.Combine(_folder, "Preisliste.pdf");
-			File.WriteAllText(file, "%PDF-1.4");
-			var asset = new WebFileAsset(_project);
-			WebFileAssetImportController.PerformFileOperation_Import(asset, new ZlpFileInfo(file), _project.AssetManager.GetRootAssetCategories(AssetType.File)[0]);
+			var asset = importPdf("Preisliste.pdf");
 			asset.Store();
-			var page = _project.PageManager.FactorNewPage();
-			page.Name = "Home";
-			page.Store();
-			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true, Name = "Downloads" };
-			article.Values["Text"] = "Die <a href=\"oid://file/" + asset.ObjectID + "\">Preisliste</a>";
-			article.Store();
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			storeTextLinking(asset);
 			int? listed = null;
-			using (var form = new AssetManagementFilesForm())
+			clickDeleteOnTheFirstFile(asked =>
 			{
-				// The question comes up while the click runs, so another tick answers it.
-				var answer = new Timer { Interval = 300 };
-				answer.Tick += (s, e) =>
-				{
-					var asked = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != form);
-					if (asked is DeleteUsedElementForm used) listed = ((System.Data.DataTable)field(used, "_table"))?.Rows.Count;
-					asked?.Close();
-				};
-				var user = new Timer { Interval = 300 };
-				user.Tick += (s, e) =>
-				{
-					user.Dispose();
-					var grid = (DevExpress.XtraGrid.Views.Grid.GridView)field(form, "filesGridView");
-					grid.ClearSelection();
-					grid.SelectRow(0);
-					answer.Start();
-					((MySimpleButton)field(form, "buttonDelete")).PerformClick();
-					answer.Dispose();
-					form.Close();
-				};
-				form.Shown += (s, e) => user.Start();
-				showDialogAtMost(form, 30);
-			}
+				if (asked is DeleteUsedElementForm used) listed = ((System.Data.DataTable)field(used, "_table"))?.Rows.Count;
+				asked?.Close();
+			});
 
 			Assert.Equal(1, listed);
 			Assert.NotNull(_project.AssetManager.GetFileAssetByObjectID(asset.ObjectID));
@@ -359,37 +330,14 @@ namespace NorvoFen.Tests.MainProgram
 		{
 			// "Dateien verwalten": the user selects a file whose properties set "Datei vor dem Löschen schützen", clicks
 			// LÖSCHEN and says yes to any question.
-			var file = Path.Combine(_folder, "Impressum.pdf");
-			File.WriteAllText(file, "%PDF-1.4");
-			var asset = new WebFileAsset(_project);
-			WebFileAssetImportController.PerformFileOperation_Import(asset, new ZlpFileInfo(file), _project.AssetManager.GetRootAssetCategories(AssetType.File)[0]);
+			var asset = importPdf("Impressum.pdf");
 			asset.IsNotDeletable = true;
 			asset.Store();
-			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
-			using (var form = new AssetManagementFilesForm())
+			clickDeleteOnTheFirstFile(asked =>
 			{
-				var answer = new Timer { Interval = 300 };
-				answer.Tick += (s, e) =>
-				{
-					var asked = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != form);
-					if (asked is MyMessageBoxTemplateForm box) all<MySimpleButton>(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
-					else asked?.Close();
-				};
-				var user = new Timer { Interval = 300 };
-				user.Tick += (s, e) =>
-				{
-					user.Dispose();
-					var grid = (DevExpress.XtraGrid.Views.Grid.GridView)field(form, "filesGridView");
-					grid.ClearSelection();
-					grid.SelectRow(0);
-					answer.Start();
-					((MySimpleButton)field(form, "buttonDelete")).PerformClick();
-					answer.Dispose();
-					form.Close();
-				};
-				form.Shown += (s, e) => user.Start();
-				showDialogAtMost(form, 30);
-			}
+				if (asked is MyMessageBoxTemplateForm box) all<MySimpleButton>(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
+				else asked?.Close();
+			});
 
 			Assert.NotNull(_project.AssetManager.GetFileAssetByObjectID(asset.ObjectID));
 		}
@@ -398,17 +346,9 @@ namespace NorvoFen.Tests.MainProgram
 		public void DoubleClickingTheArticleThatLinksAFileToBeDeletedGoesToIt()
 		{
 			// The question before a file is deleted lists the text article that links it; the user double-clicks the article.
-			var file = Path.Combine(_folder, "Preisliste.pdf");
-			File.WriteAllText(file, "%PDF-1.4");
-			var asset = new WebFileAsset(_project);
-			WebFileAssetImportController.PerformFileOperation_Import(asset, new ZlpFileInfo(file), _project.AssetManager.GetRootAssetCategories(AssetType.File)[0]);
+			var asset = importPdf("Preisliste.pdf");
 			asset.Store();
-			var page = _project.PageManager.FactorNewPage();
-			page.Name = "Home";
-			page.Store();
-			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true, Name = "Downloads" };
-			article.Values["Text"] = "Die <a href=\"oid://file/" + asset.ObjectID + "\">Preisliste</a>";
-			article.Store();
+			var article = storeTextLinking(asset);
 			using (var form = new DeleteUsedElementForm())
 			{
 				form.SetElement(new[] { asset });
@@ -426,6 +366,56 @@ namespace NorvoFen.Tests.MainProgram
 
 				Assert.Equal(DialogResult.Retry, showDialogAtMost(form, 10));
 				Assert.Equal(article.ID, form.ArticleID);
+			}
+		}
+
+		/// <summary>A PDF of the given name imported into the first file album, not yet stored.</summary>
+		private WebFileAsset importPdf(string name)
+		{
+			var file = Path.Combine(_folder, name);
+			File.WriteAllText(file, "%PDF-1.4");
+			var asset = new WebFileAsset(_project);
+			WebFileAssetImportController.PerformFileOperation_Import(asset, new ZlpFileInfo(file), _project.AssetManager.GetRootAssetCategories(AssetType.File)[0]);
+			return asset;
+		}
+
+		/// <summary>A text article on a new page "Home" whose text links the file.</summary>
+		private WebArticle storeTextLinking(WebFileAsset asset)
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Home";
+			page.Store();
+			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true, Name = "Downloads" };
+			article.Values["Text"] = "Die <a href=\"oid://file/" + asset.ObjectID + "\">Preisliste</a>";
+			article.Store();
+			return article;
+		}
+
+		/// <summary>
+		/// "Dateien verwalten" with a main window: the user selects the first file and clicks LÖSCHEN. A question comes up while
+		/// the click runs, so another tick hands each shown dialog (or null) to answer.
+		/// </summary>
+		private static void clickDeleteOnTheFirstFile(Action<Form> answer)
+		{
+			typeof(MainHost).GetProperty(nameof(MainHost.ApplicationContext)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new MainApplicationContext() });
+			using (var form = new AssetManagementFilesForm())
+			{
+				var asking = new Timer { Interval = 300 };
+				asking.Tick += (s, e) => answer(Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != form));
+				var user = new Timer { Interval = 300 };
+				user.Tick += (s, e) =>
+				{
+					user.Dispose();
+					var grid = (DevExpress.XtraGrid.Views.Grid.GridView)field(form, "filesGridView");
+					grid.ClearSelection();
+					grid.SelectRow(0);
+					asking.Start();
+					((MySimpleButton)field(form, "buttonDelete")).PerformClick();
+					asking.Dispose();
+					form.Close();
+				};
+				form.Shown += (s, e) => user.Start();
+				showDialogAtMost(form, 30);
 			}
 		}
 
