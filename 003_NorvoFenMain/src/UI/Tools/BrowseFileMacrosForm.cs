@@ -131,6 +131,7 @@ namespace NorvoFen.Main.UI.Tools
 
                 this.buttonOpen.Enabled = this.buttonCopyName.Enabled = 
                 this.buttonCopyValue.Enabled = 
+                this.buttonInsert.Enabled =
                     this.macrosGridView.SelectedRowsCount == 1;
             }
         }
