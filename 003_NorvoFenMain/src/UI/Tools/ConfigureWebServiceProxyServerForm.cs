@@ -392,9 +392,10 @@ namespace NorvoFen.Main.UI.Tools
                 {
                     this.useCustomProxyRadioButton.Checked = true;
 
-                    this.ProxyAddressTextBox.Text = value.Address.ToString();
+                    if (value != null && value.Address != null)
+                        this.ProxyAddressTextBox.Text = value.Address.ToString();
                     
-                    System.Net.NetworkCredential credential = value.Credentials as System.Net.NetworkCredential;
+                    System.Net.NetworkCredential credential = value != null ? value.Credentials as System.Net.NetworkCredential : null;
                     
                     if (credential != null)
                     {
