@@ -80,9 +80,9 @@ namespace NorvoFen.Main.UI.Tools {
 
 			infoLabel.Text = _objectIDs.Count == 1
 				                 ? Resources.
-					                   Str_UIMain_TheFollowingElementsContainAReferenceToTheFilesAboutToDelete
+					                   Str_UIMain_TheFollowingElementsContainAReferenceToTheFileAboutToDelete
 				                 : Resources.
-					                   Str_UIMain_TheFollowingElementsContainAReferenceToTheFileAboutToDelete;
+					                   Str_UIMain_TheFollowingElementsContainAReferenceToTheFilesAboutToDelete;
 			_singular = Resources.DeleteUsedElementForm_File;
 			_plural = Resources.DeleteUsedElementForm_Files;
 			GetReferences();
