@@ -154,7 +154,7 @@ namespace NorvoFen.Main.UI.Tools
             resources.ApplyResources(this.buttonReadInSelectedElements, "buttonReadInSelectedElements");
             this.buttonReadInSelectedElements.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("buttonReadInSelectedElements.Appearance.Font")));
             this.buttonReadInSelectedElements.Appearance.Options.UseFont = true;
-            this.buttonReadInSelectedElements.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.buttonReadInSelectedElements.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonReadInSelectedElements.Name = "buttonReadInSelectedElements";
             this.buttonReadInSelectedElements.WantDrawFocusRectangle = true;
             this.buttonReadInSelectedElements.Click += new System.EventHandler(this.buttonReadInSelectedElements_Click);
