@@ -328,7 +328,16 @@ namespace NorvoFen.Main.UI.Tools
     {
       // The address is trimmed the same way DoUpdateUI validated it, and the current UI language
       // is sent with it.
-      WebServiceManager.Current.MiscHelperWS.SubscribeToNewsletter2(emailAddressTextBox.Text.Trim(), Code.AppHost.MainHost.Current.UsedUILanguage2);
+      try
+      {
+        WebServiceManager.Current.MiscHelperWS.SubscribeToNewsletter2(emailAddressTextBox.Text.Trim(), Code.AppHost.MainHost.Current.UsedUILanguage2);
+      }
+      catch (Exception ex)
+      {
+        Code.AppHost.MainHost.Current.MessageBoxShow(this, ex.Message,
+          RuntimeBaseConfiguration.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
+      }
 
       Code.AppHost.MainHost.Current.MessageBoxShow(this, Resources.SR_FreewarePleaseBeFairForm_buttonSubscribeClick_NewsletterThankYou,
         RuntimeBaseConfiguration.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
