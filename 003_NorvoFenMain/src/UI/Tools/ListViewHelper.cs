@@ -11,11 +11,11 @@ namespace NorvoFen.Main.UI.Tools
         private const long SbBoth = 3;
 
         [DllImport("user32")]
-        private static extern long ShowScrollBar(IntPtr hwnd, long wBar, long bShow);
+        private static extern int ShowScrollBar(IntPtr hwnd, int wBar, int bShow);
 
         public static void HideHorizontalScrollBar(ListView listView)
         {
-            ShowScrollBar(listView.Handle, SbHorz, 0);
+            ShowScrollBar(listView.Handle, (int)SbHorz, 0);
         }
     }
 }
