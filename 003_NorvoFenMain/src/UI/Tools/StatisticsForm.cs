@@ -913,6 +913,10 @@ namespace NorvoFen.Main.UI.Tools
             {
                 components.Dispose();
             }
+            if (disposing && MainHost.Current != null && MainHost.Current.WebProject != null)
+            {
+                MainHost.Current.WebProject.Loaded -= WebProject_Loaded;
+            }
             base.Dispose(disposing);
         }
 
