@@ -1158,13 +1158,20 @@ namespace NorvoFen.Main.UI.Web
 				else if(isTemplate)
 				{
 					// Is this template selected?
+					bool isSelected = false;
 					foreach(SendReceiveProjectInfoXmlFile.TemplateProjectInfo templateProjectInfo in destinationInfo.ContainedTemplateProjects)
 					{
 						if(String.Compare(templateInfo.FolderName,
 						                  templateProjectInfo.FolderName, true) == 0)
 						{
+							isSelected = true;
 							break;
 						}
+					}
+
+					if(!isSelected)
+					{
+						continue;
 					}
 
 					String outputName = combineWithinFolder(destinationInfo.WebProjectBaseFolderPath,
@@ -1181,9 +1188,9 @@ namespace NorvoFen.Main.UI.Web
 
 
 		/// <summary>
-		/// Works like performReceive for the download step, but uses a local error flag. Any
-		/// service call still pending on exit is aborted, and on success the wizard moves on to the
-		/// source selection page.
+		/// Works like performReceive for the download step, with the error flag that the completion
+		/// handler sets. Any service call still pending on exit is aborted, and on success the wizard
+		/// moves on to the source selection page.
 		/// </summary>
 		private void performDownload()
 		{
@@ -1195,6 +1202,7 @@ namespace NorvoFen.Main.UI.Web
 			Application.DoEvents();
 
 			bool hasError = false;
+			this._hasError = false;
 
 			this._isProcessing = true;
 
@@ -1207,6 +1215,8 @@ namespace NorvoFen.Main.UI.Web
 					this.UpdateUI();
 
 					this.performDownloadCore();
+
+					hasError = this._hasError;
 
 				}
 				catch(Exception exc)
@@ -1433,7 +1443,7 @@ namespace NorvoFen.Main.UI.Web
 		/// </summary>
 		private void ws_DownloadContentCompleted(object sender, DownloadContentCompletedEventArgs e)
 		{
-			this._downloadedContent = e.Result;
+			this._downloadedContent = (e.Error == null && !e.Cancelled) ? e.Result : null;
 
 			this.receivingWS = null;
 
