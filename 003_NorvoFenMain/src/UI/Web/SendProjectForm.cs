@@ -638,7 +638,11 @@ namespace NorvoFen.Main.UI.Web
 
         private void templateProjectsCheckedListBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            this.UpdateUI();
+            // ItemCheck fires before the checked state changes, so the update runs afterwards.
+            if (this.IsHandleCreated)
+                this.BeginInvoke(new MethodInvoker(this.UpdateUI));
+            else
+                this.UpdateUI();
         }
 
         private void receiverEMailAddressComboBox_SelectedIndexChanged(object sender, EventArgs e)
