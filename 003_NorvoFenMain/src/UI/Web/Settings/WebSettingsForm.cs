@@ -652,7 +652,7 @@ namespace NorvoFen.Main.UI.Web.Settings
         /// </summary>
         private void autoLoginUserCheckBox_CheckedChanged(object sender, EventArgs e) {
             UpdateUI();
-            if (autoLoginUserCheckBox.Checked) {
+            if (autoLoginUserCheckBox.Checked && autoLoginUserComboBox.Items.Count > 0) {
                 autoLoginUserComboBox.SelectedIndex = 0;
             }
         }
