@@ -81,7 +81,6 @@ namespace NorvoFen.Main.UI.Web.Settings
 
             // Convert.ToInt32 throws on text that is not a number. This method is therefore called
             // only after ValidateContent has accepted the port text.
-            _publishingServer.Port = Convert.ToInt32(ProxyServerPortTextBox.Text);
             _publishingServer.ProxyType = (RuntimeBase.Code.Ftp.FtpProxy.ProxyType)((DescriptionEnabledEnumInComboBox)ProxyServerTypeComboBox.SelectedItem).Value;
             _publishingServer.ProxyName = ProxyServerNameTextBox.Text;
             _publishingServer.ProxyPort = Convert.ToInt32(ProxyServerPortTextBox.Text);
