@@ -38,7 +38,8 @@ namespace NorvoFen.Main.UI.Workflow.Status.Rejected
                 base.DoUpdateUI(information);
 
                 int count = this.assetsListView.SelectedItems.Count;
-                buttonOpen.Enabled = buttonFinish.Enabled = _gotoEnabled && count == 1;
+                buttonOpen.Enabled = buttonFinish.Enabled = count == 1;
+                buttonGoto.Enabled = _gotoEnabled;
                 versionDetailsPanel.Visible = count == 1;
 
                 itemCountLabel.Text = string.Format(Resources.SR_PageItemsToReleaseUserControl_UpdateUI_Items, assetsListView.Items.Count);
