@@ -27,7 +27,7 @@ namespace NorvoFen.Main.Updating.ArticleGroup
       var checki = force || articleGroup.WasDownloaded || IncompleteArticleGroupHelper.IsArticleGroupIncomplete(articleGroup);
       // checkNeedDownloadArticleGroup is called last because it stamps the check time. When force
       // is set the short-circuit skips it, so the timer is not reset.
-      if (checki && (force || checkNeedDownloadArticleGroup(webProject, articleGroup) || IncompleteArticleGroupHelper.IsArticleGroupIncomplete(articleGroup)))
+      if (checki && (force || IncompleteArticleGroupHelper.IsArticleGroupIncomplete(articleGroup) || checkNeedDownloadArticleGroup(webProject, articleGroup)))
       {
         var param = new BackgroundWorkerLongProgressGuiParameters();
         param.OwnerForm = MainHost.GetIntelligentActiveForm();
