@@ -268,9 +268,6 @@ internal sealed class ProgramUpdateChecker
 
                     ((MainForm)MainHost.Instance.ApplicationContext.MainForm).NotifyAfterProgramUpdateCheck();
                     actionOnSuccessAndNoUpdate?.Invoke();
-
-                    if (actionOnSuccessAndNoUpdate == null)
-                        ((MainForm)MainHost.Instance.ApplicationContext.MainForm).NotifyAfterProgramUpdateCheck();
                 }
             }
             else
