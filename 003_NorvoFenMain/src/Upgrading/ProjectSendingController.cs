@@ -34,9 +34,9 @@ namespace NorvoFen.Main.Upgrading
 
             bool isEqualPath = sourceBasePath.TrimEnd('\\').EqualsNoCase(originalSourceProjectBasePath.TrimEnd('\\'));
 
-            using (var projectBackupDeleter = new ZetaFileDeleter(new string[] { createProjectBackup(upgradePerformResult.ProjectBasePath).ResultingFileOrFolderPath }))
+            using (var projectBackupDeleter = new ZetaFileDeleter(new string[] { createProjectBackup(upgradePerformResult.ProjectBasePath)?.ResultingFileOrFolderPath }))
             {
-                using (var originalProjectBackupDeleter = new ZetaFileDeleter(new string[] { isEqualPath ? null : createProjectBackup(upgradePerformResult.OriginalSourceProjectBasePath).ResultingFileOrFolderPath }))
+                using (var originalProjectBackupDeleter = new ZetaFileDeleter(new string[] { isEqualPath ? null : createProjectBackup(upgradePerformResult.OriginalSourceProjectBasePath)?.ResultingFileOrFolderPath }))
                 {
                     using (var logFileCopiesDisposer = new ZetaFileDeleter(getLogFiles()))
                     {
