@@ -109,7 +109,7 @@ namespace NorvoFen.Main.Upgrading
                     IgnoredValidationExceptions = getResultIgnoredValidationExceptions(upgradeResult),
 
                     RebuildSuggestion = makeRebuildSuggestion(upgradeResult),
-                    TemporaryProjectOnErrorFolderPath = null,
+                    TemporaryProjectOnErrorFolderPath = upgradeResult.TemporaryProjectOnErrorFolderPath,
                     AdditionalFilesToSendDuringProjectReporting = null,
                     Cancelled = isCancelled,
                 };
