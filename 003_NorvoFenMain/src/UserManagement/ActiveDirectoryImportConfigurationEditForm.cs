@@ -248,7 +248,7 @@ namespace NorvoFen.Main.UserManagement
             _selectedObject.LdapServer = ldapServerTextBox.Text.Trim();
             _selectedObject.LdapBaseDn = ldapBaseDNTextBox.Text.Trim();
             _selectedObject.LdapUserName = ldapUserNameTextBox.Text.Trim();
-            _selectedObject.LdapPassword = ldapPasswordTextBox.Text.Trim();
+            _selectedObject.LdapPassword = ldapPasswordTextBox.Text;
             _selectedObject.LoginDomainName = loginDomainNameTextBox.Text.Trim();
 
             _selectedObject.ConnectUsersWithGroups = connectUsersWithGroupsCheckBox.Checked;
@@ -312,7 +312,7 @@ namespace NorvoFen.Main.UserManagement
                 LdapServer = ldapServerTextBox.Text.Trim(),
                 LdapBaseDN = ldapBaseDNTextBox.Text.Trim(),
                 LdapUserName = ldapUserNameTextBox.Text.Trim(),
-                LdapPassword = ldapPasswordTextBox.Text.Trim()
+                LdapPassword = ldapPasswordTextBox.Text
             };
 
             _ad = new ActiveDirectory(ch);
