@@ -110,7 +110,7 @@ public class UserEditGroupsContentControl : DevExpressXtraUserControlBase {
 
         // Every listed group is written, so unticking a row removes that membership rather than
         // leaving it untouched.
-        for (int i = 0; i < groupsGridView.RowCount; i++) {
+        for (int i = 0; i < groupsGridView.DataRowCount; i++) {
             GroupWrapper? gui = (GroupWrapper?)groupsGridView.GetRow(i);
             if (gui == null)
                 continue;
