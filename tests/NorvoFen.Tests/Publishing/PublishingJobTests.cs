@@ -206,7 +206,6 @@ namespace NorvoFen.Tests.Publishing
                 configuration.SendFileCommand.ProgramArguments = "-c \"mkdir -p '{DestinationFolderName}' && cp '{SourceFilePath}' '{DestinationFilePath}'\"";
                 configuration.RemoveFileCommand.ProgramFilePath = "/bin/rm";
                 configuration.RemoveFileCommand.ProgramArguments = "'{DestinationFilePath}'";
-                configuration.RemoveFileCommand.SuccessResult.End = 1;
                 var engine = new ExternalEngine(new RecordingSink());
                 engine.Configure(configuration);
                 var remoteRoot = Path.Combine(site.Root, "server", "www");

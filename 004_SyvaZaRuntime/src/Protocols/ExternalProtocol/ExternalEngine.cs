@@ -165,9 +165,8 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
                 // itself.
                 result = (SendFileResult)DoExecuteProcess(asyncOperation, result, cmd, out process, out recordedOutput);
 
-                // Must be checked before reading ExitCode and ExitTime, which throw
-                // InvalidOperationException when the program has not exited, as can happen after a
-                // cancel.
+                // Must be checked before reading ExitCode and ExitTime, which throw once process
+                // has been disposed, as happens after a cancel.
                 if (result.WasCancelled)
                 {
                     return result;
@@ -175,11 +174,12 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
 
                 int exitCode = process.ExitCode;
                 DateTime exitTime = process.ExitTime;
+                process.Dispose();
 
-                // Accepts exit codes from Start through End + 1 inclusive: with a success range of
-                // 0 to 0, codes 0 and 1 pass and 2 fails.
+                // Accepts exit codes from Start through End inclusive: with a success range of
+                // 0 to 0, code 0 passes and 1 fails.
                 if (exitCode < cmd.SuccessResult.Start ||
-                    exitCode > cmd.SuccessResult.End + 1)
+                    exitCode > cmd.SuccessResult.End)
                 {
                     // The message carries the program's combined output, so the caller sees the
                     // tool's own error text. The same details are also stored in Data under fixed
@@ -244,6 +244,7 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
 
                 int exitCode = process.ExitCode;
                 DateTime exitTime = process.ExitTime;
+                process.Dispose();
 
                 // Accepts exit codes from Start through End inclusive: a range of 0 to 1 passes 0
                 // and 1 and fails 2.
@@ -311,11 +312,12 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
 
                 int exitCode = process.ExitCode;
                 DateTime exitTime = process.ExitTime;
+                process.Dispose();
 
-                // A code passes only when Start <= code < End: a range of 0 to 2 accepts 0 and 1,
-                // and a range of 0 to 1 accepts only 0.
+                // A code passes only when Start <= code <= End: a range of 0 to 1 accepts 0 and 1,
+                // and a range of 0 to 0 accepts only 0.
                 if (exitCode < cmd.SuccessResult.Start ||
-                    exitCode >= cmd.SuccessResult.End)
+                    exitCode > cmd.SuccessResult.End)
                 {
                     // The message holds only the path; the program output reaches handlers through
                     // Data["Recorded output"].
@@ -374,11 +376,12 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
 
                 int exitCode = process.ExitCode;
                 DateTime exitTime = process.ExitTime;
+                process.Dispose();
 
-                // Uses the same half-open check as DoRemoveFile: exit codes from Start up to, but
-                // not including, End succeed.
+                // Uses the same inclusive check as DoRemoveFile: exit codes from Start through End
+                // succeed.
                 if (exitCode < cmd.SuccessResult.Start ||
-                    exitCode >= cmd.SuccessResult.End)
+                    exitCode > cmd.SuccessResult.End)
                 {
                     PublishingException exception =
                         new PublishingException(
@@ -500,9 +503,9 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
 
         /// <summary>
         /// Starts the program in cmd, logs and records its output line by line, and waits for it to
-        /// exit unless cancellation is noticed. Both out parameters are assigned before any return,
-        /// so callers can read process afterwards. After a cancel, recordedOutput is still
-        /// String.Empty.
+        /// exit, ending it first when cancellation is noticed. Both out parameters are assigned
+        /// before any return, so callers can read process afterwards unless the run was cancelled,
+        /// which disposes it. After a cancel, recordedOutput is still String.Empty.
         /// </summary>
         private BaseResult DoExecuteProcess(AsyncOperation asyncOperation, BaseResult result, ExternalProcessStartConfiguration cmd, out Process process, out string recordedOutput)
         {
@@ -543,12 +546,27 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
             // return on cancel; the builder starts empty.
             recordedOutput = String.Empty;
             StringBuilder builder = new StringBuilder(recordedOutput);
+            // Standard error is collected in the background, so a program that writes much to it
+            // cannot block while standard output is being read.
+            StringBuilder errorBuilder = new StringBuilder();
+            process.ErrorDataReceived += delegate(object sender, DataReceivedEventArgs e)
+                                         {
+                                             if (e.Data != null)
+                                             {
+                                                 lock (errorBuilder)
+                                                 {
+                                                     errorBuilder.AppendLine(e.Data);
+                                                 }
+                                             }
+                                         };
+            process.BeginErrorReadLine();
             string line;
+            bool exited;
             // ReadLine returns null only at the end of a stream, so one pass reads all standard
-            // output and then all standard error. That pass normally ends after the program has
-            // closed both streams; the outer loop repeats only if the program has not yet exited
-            // by then.
-            while (!process.HasExited)
+            // output and then the standard error collected so far. That pass normally ends after
+            // the program has closed standard output; the outer loop repeats only if the program
+            // had not yet exited by then.
+            do
             {
                 while ((line = process.StandardOutput.ReadLine()) != null)
                 {
@@ -564,7 +582,20 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
                     }
                     builder.AppendLine(line);
                 }
-                while ((line = process.StandardError.ReadLine()) != null)
+                exited = process.HasExited;
+                if (exited)
+                {
+                    // Waits for the background reads of standard error to finish.
+                    process.WaitForExit();
+                }
+                string errorText;
+                lock (errorBuilder)
+                {
+                    errorText = errorBuilder.ToString();
+                    errorBuilder.Length = 0;
+                }
+                StringReader errorReader = new StringReader(errorText);
+                while ((line = errorReader.ReadLine()) != null)
                 {
 
                     NotifyLogging(new LoggingEventArgs(LoggingLevel.Error,
@@ -576,13 +607,23 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
                     }
                     builder.AppendLine(line);
                 }
-                // Checked after each pass; on cancel the method returns without waiting for the
-                // program to exit and without filling recordedOutput.
+                // Checked after each pass; on cancel the method ends the program, waits for it to
+                // exit and returns without filling recordedOutput.
                 if (DoSendFileCheckCancel(asyncOperation, result))
                 {
+                    try
+                    {
+                        process.Kill();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The program has already exited.
+                    }
+                    process.WaitForExit();
+                    process.Dispose();
                     return result;
                 }
-            }
+            } while (!exited);
             recordedOutput = builder.ToString();
             return result;
         }
