@@ -118,7 +118,7 @@ namespace SyvaZa.Runtime.Protocols.FileProtocol
 
             foreach (var item in information.Folders)
             {
-                if (ZlpIOHelper.DirectoryExists(item.RemoteFolderPath))
+                if (ZlpIOHelper.DirectoryExists(item.LocalFolderPath))
                 {
                     FileHelper.CopyFolderTree(
                         new ZlpDirectoryInfo(item.LocalFolderPath),
