@@ -43,7 +43,7 @@ namespace SyvaZa.Runtime.Protocols.FtpProtocol
 				this._holder.LogToSink("[Active/Passive guarding] Currently is '" + (this._holder.Ftp.Passive ? "PASSIVE" : "ACTIVE") + "'.", "Data transfer", LoggingLevel.Info, LoggingEventArgs.DirectionType.Other);
 				try
 				{
-					if (this._holder.CurrentPassiveMode != PassiveMode.NoChange)
+					if (tryActivePassiveCount == 0 && this._holder.CurrentPassiveMode != PassiveMode.NoChange)
 					{
 						var expectPassive = this._holder.CurrentPassiveMode == PassiveMode.Passive;
 						if (this._holder.Ftp.Passive != expectPassive)
