@@ -139,6 +139,7 @@ namespace SyvaZa.Runtime.Protocols.FtpProtocol
 
         private void ftpTransferProgress(object sender, FtpTransferProgressChangedEventArgs e)
         {
+            Sink?.OnUploadProgress(this, EventArgs.Empty);
             if (!LoggingEnabled)
             {
                 return;
@@ -147,7 +148,6 @@ namespace SyvaZa.Runtime.Protocols.FtpProtocol
             Trace.WriteLine(string.Format("[FTP] [Transfer progress] - transfered '{0}', since last event '{1}'.",
                 e.BytesTransferred,
                 e.BytesSinceLastEvent));
-            Sink?.OnUploadProgress(this, EventArgs.Empty);
         }
 
         private void ftpStateChanged(object sender, FtpStateChangedEventArgs e)
@@ -467,8 +467,8 @@ namespace SyvaZa.Runtime.Protocols.FtpProtocol
                         {
                             return;
                         }
-                        var remoteFileName = ZlpPathHelper.Combine(file.RemoteFolderPath,
-                            new ZlpFileInfo(file.LocalFilePath).Name);
+                        var remoteFileName = file.RemoteFolderPath.TrimEnd('/') + "/" +
+                            ZlpPathHelper.GetFileNameFromFilePath(file.LocalFilePath);
                         Sink?.OnStartUpload(this, EventArgs.Empty);
                         var startTime = DateTime.Now;
                         using (var sourceStream = new FileStream(ZlpIOHelper.CreateFileHandle(file.LocalFilePath,
@@ -749,6 +749,7 @@ namespace SyvaZa.Runtime.Protocols.FtpProtocol
                             _ftp.ChangeDirectory(folderPath);
                         }
                         fileExists = (_ftp.GetList()[fileName] != null);
+                        changeToStartDirectory();
                     }
                     catch (InvalidOperationException ex)
                     {
@@ -766,6 +767,7 @@ namespace SyvaZa.Runtime.Protocols.FtpProtocol
                             _ftp.ChangeDirectory(folderPath);
                         }
                         fileExists = (_ftp.GetList()[fileName] != null);
+                        changeToStartDirectory();
                     }
 
                     if (fileExists)
@@ -824,8 +826,8 @@ namespace SyvaZa.Runtime.Protocols.FtpProtocol
             var lastSlashIndex = path.LastIndexOf('/');
             if (lastSlashIndex < 0)
             {
-                folderPath = path;
-                fileName = string.Empty;
+                folderPath = string.Empty;
+                fileName = path;
                 return;
             }
 
@@ -961,7 +963,7 @@ namespace SyvaZa.Runtime.Protocols.FtpProtocol
                 {
                     // Rebex FTP client throws exception for 5XX FTP response codes.
 
-                    var ftpCode = ex.Response.Code;
+                    var ftpCode = ex.Response?.Code ?? 0;
                     if ((ftpCode >= 500) && (ftpCode <= 599))
                     {
                         LogToSink(
