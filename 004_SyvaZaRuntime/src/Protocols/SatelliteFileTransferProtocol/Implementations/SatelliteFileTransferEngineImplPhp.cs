@@ -183,7 +183,8 @@ namespace SyvaZa.Runtime.Protocols.SatelliteFileTransferProtocol.Implementations
                     SearchPattern = relativeFileName,
                     Recursive = true,
                 });
-                foreach (var f in ff.RemoteFileInfos)
+                // The search also goes through the subfolders; only the requested file itself is downloaded.
+                foreach (var f in ff.RemoteFileInfos.Where(i => string.Equals(i.RelativeFilePathToRequestedFolder.TrimStart('/', '\\'), relativeFileName, StringComparison.OrdinalIgnoreCase)))
                 {
                     var localFolderPath = ZlpPathHelper.GetDirectoryPathNameFromFilePath(combineInsideFolder(file.LocalFolderPath,
                         f.RelativeFilePathToRoot));
