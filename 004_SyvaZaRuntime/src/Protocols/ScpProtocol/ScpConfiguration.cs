@@ -1,6 +1,6 @@
 /*
  * Declares the capabilities of an SCP configuration built on the FTP base configuration: no
- * command execution and no folder sending, but file and folder removal are supported. Every flag
+ * command execution, no folder sending and no file or folder removal. Every flag
  * is a constant, so no instance setting can change it.
  */
 using SyvaZa.Runtime.Protocols.Base;
@@ -29,7 +29,7 @@ namespace SyvaZa.Runtime.Protocols.ScpProtocol
         {
             get
             {
-                return true;
+                return false;
             }
         }
 
@@ -37,7 +37,7 @@ namespace SyvaZa.Runtime.Protocols.ScpProtocol
         {
             get
             {
-                return true;
+                return false;
             }
         }
 
