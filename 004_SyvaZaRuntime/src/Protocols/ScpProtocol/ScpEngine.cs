@@ -122,6 +122,7 @@ namespace SyvaZa.Runtime.Protocols.ScpProtocol
                         // any connect error, so cancelling does not abort an attempt already in
                         // flight.
                         _scp.EndConnect(asyncResult);
+                        Interlocked.Exchange(ref _isConnected, 1);
                         return result;
                     }
                 }
