@@ -160,6 +160,7 @@ namespace SyvaZa.Runtime.Protocols.SftpProtocol
         {
             var result = new OpenResult();
 
+            _sftp.AuthenticationRequest -= sftpAuthenticationRequest;
             _sftp.AuthenticationRequest += sftpAuthenticationRequest;
             fillSshParameters();
             _sftp.Connect(Configuration.ServerName, Configuration.Port);
@@ -232,7 +233,7 @@ namespace SyvaZa.Runtime.Protocols.SftpProtocol
                         {
                             return;
                         }
-                        var remoteFilePath = ZlpPathHelper.Combine(file.RemoteFolderPath, new ZlpFileInfo(file.LocalFilePath).Name);
+                        var remoteFilePath = file.RemoteFolderPath.TrimEnd('/') + "/" + ZlpPathHelper.GetFileNameFromFilePath(file.LocalFilePath);
                         Sink?.OnStartUpload(this, EventArgs.Empty);
                         var transferStart = DateTime.Now;
                         using (var fileStream = new FileStream(ZlpIOHelper.CreateFileHandle(file.LocalFilePath, ZetaLongPaths.Native.CreationDisposition.OpenExisting, ZetaLongPaths.Native.FileAccess.GenericRead, ZetaLongPaths.Native.FileShare.Read, false), FileAccess.Read))
@@ -545,7 +546,6 @@ namespace SyvaZa.Runtime.Protocols.SftpProtocol
             var result = new ChmodResult();
             var attrs = new SftpAttributes()
             {
-                Modified = DateTime.Now,
                 Permissions = (SftpPermissions)Convert.ToInt32(information.Mode, 8)
             };
             _sftp.SetAttributes(information.RemotePath, attrs);
