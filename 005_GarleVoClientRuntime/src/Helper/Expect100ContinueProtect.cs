@@ -45,6 +45,8 @@ namespace GarleVo.ClientRuntime.Helper
 								// IIS does NOT know .NET 3.5!
 								// Retry whole call without protocol 1.1
 								ServicePointManager.Expect100Continue = false;
+								ServicePointManager.FindServicePoint(response.ResponseUri).Expect100Continue = false;
+								response.Close();
 							}
 							else
 							{
