@@ -195,8 +195,6 @@ namespace LorriLin.ClientRuntime.Main
             data["apiKey"] = _configuration.ApiKey2;
             data["version"] = version;
 
-            WebClient wc = getWebClient();
-
             string json = JsonConvert.SerializeObject(data);
 
             string loggableJson = JsonConvert.SerializeObject(data.Where(pair => pair.Key != "apiKey").ToDictionary(pair => pair.Key, pair => pair.Value));
@@ -216,6 +214,8 @@ namespace LorriLin.ClientRuntime.Main
 
             string rawResult;
 
+            WebClient wc = getWebClient();
+
             try
             {
                 rawResult = wc.UploadString(uri, json);
@@ -231,6 +231,10 @@ namespace LorriLin.ClientRuntime.Main
                         ["Status"] = webException.Status,
                     }
                 };
+            }
+            finally
+            {
+                wc.Dispose();
             }
             
 
