@@ -40,6 +40,6 @@ namespace NorvoFen.HtmlSpider.ClientLibrary
 
         //===========================================================================
 
-        public override string Message => $"{ExitCode}: {Error}.";
+        public override string Message => Error == null ? base.Message : $"{ExitCode}: {Error}.";
     }
 }
