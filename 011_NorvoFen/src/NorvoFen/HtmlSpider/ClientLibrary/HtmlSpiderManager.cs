@@ -91,8 +91,9 @@ namespace NorvoFen.HtmlSpider.ClientLibrary
 
                     process.Start();
 
+                    var errorReadTask = process.StandardError.ReadToEndAsync();
                     string output = process.StandardOutput.ReadToEnd().Trim();
-                    string error = process.StandardError.ReadToEnd().Trim();
+                    string error = errorReadTask.Result.Trim();
 
                     Trace.TraceInformation(output);
 
