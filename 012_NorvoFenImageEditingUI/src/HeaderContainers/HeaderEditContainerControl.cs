@@ -116,6 +116,7 @@ namespace NorvoFen.ImageEditing.UI.HeaderContainers
                 Controls.Remove(headerEditControl.MyselfControl);
                 headerEditControl.Detach();
                 _uiController.CanvasControl.AllowPanWithMouse = true;
+                _uiController.CanvasControl.AllowZoomWithMouse = true;
             }
         }
 
