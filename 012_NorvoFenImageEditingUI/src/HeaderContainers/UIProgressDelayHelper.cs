@@ -29,6 +29,7 @@ namespace NorvoFen.ImageEditing.UI.HeaderContainers
         private HeaderOverviewProgressControl _progressUI;
 
         private bool _released;
+        private readonly Form _topForm;
 
         /// <summary>
         /// Never use directly. Please call 'GetUIProgressDelay' on <see cref="HeaderOverviewControl"/>.
@@ -52,6 +53,7 @@ namespace NorvoFen.ImageEditing.UI.HeaderContainers
             // The header must already sit on a form, because closing is guarded through that form.
             if (topForm == null) throw new NullReferenceException();
             topForm.FormClosing += form_FormClosing;
+            _topForm = topForm;
 
             _backgroundWorker.RunWorkerAsync();
             _showTimer.Start();
@@ -147,10 +149,12 @@ namespace NorvoFen.ImageEditing.UI.HeaderContainers
             {
                 _released = true;
                 _showTimer?.Stop();
+                if (_topForm != null) _topForm.FormClosing -= form_FormClosing;
 
                 if (_progressUI != null)
                 {
                     _headerTabControl.Parent.Controls.Remove(_progressUI);
+                    _progressUI.Dispose();
                 }
             }
         }
