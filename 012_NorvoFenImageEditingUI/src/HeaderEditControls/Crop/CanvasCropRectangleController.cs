@@ -196,8 +196,8 @@ namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
 
             var h = r.Left + (r.Right - r.Left)/2;
             var k = r.Top + (r.Bottom - r.Top)/2;
-            var a = r.Right - r.Left;
-            var b = r.Bottom - r.Top;
+            var a = (r.Right - r.Left)/2;
+            var b = (r.Bottom - r.Top)/2;
 
             var eq = Math.Pow(x - h, 2)/Math.Pow(a, 2) + Math.Pow(y - k, 2)/Math.Pow(b, 2);
 
@@ -319,6 +319,7 @@ namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
         private void CanvasPictureBox_MouseDown(object sender, MouseEventArgs e)
         {
             var mh = hitTest();
+            _startHit = MouseHit.None;
             if (mh != MouseHit.None)
             {
                 _tempStartPos = e.Location;
