@@ -32,7 +32,7 @@ namespace NorvoFen.ImageEditing.UI.Helper.Localization
 
                     if (resourceManager != null)
                     {
-                        DescriptionValue = resourceManager.GetString(DescriptionValue, cultureInfo);
+                        DescriptionValue = resourceManager.GetString(DescriptionValue, cultureInfo) ?? DescriptionValue;
                     }
                 }
 
