@@ -32,7 +32,7 @@ namespace NorvoFen.ImageEditing.UI.Helper.Localization
 
                     if (resourceManager != null)
                     {
-                        DisplayNameValue = resourceManager.GetString(DisplayNameValue, cultureInfo);
+                        DisplayNameValue = resourceManager.GetString(DisplayNameValue, cultureInfo) ?? DisplayNameValue;
                     }
                 }
 
