@@ -18,7 +18,7 @@ namespace NorvoFen.ImageEditing.UI.Helper.MemoryLeaks
 
 		private void _pictureBox_HandleDestroyed(object sender, EventArgs e)
 		{
-			if (_pictureBox.Image != null && _prevHasOwnership)
+			if (_pictureBox.Image != null && _prevHasOwnership && !_pictureBox.RecreatingHandle)
 			{
 				var image = _pictureBox.Image;
 
@@ -38,7 +38,7 @@ namespace NorvoFen.ImageEditing.UI.Helper.MemoryLeaks
 
 		public void SetImage(System.Drawing.Image image, bool takeOwnership)
 		{
-			if (_pictureBox.Image != null && _prevHasOwnership)
+			if (_pictureBox.Image != null && _prevHasOwnership && !ReferenceEquals(_pictureBox.Image, image))
 			{
 
 				var oldImage = _pictureBox.Image;
