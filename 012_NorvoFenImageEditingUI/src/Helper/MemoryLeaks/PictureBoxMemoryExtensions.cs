@@ -10,7 +10,7 @@ namespace NorvoFen.ImageEditing.UI.Helper.MemoryLeaks
             if (pictureBox != null)
             {
                 var current = pictureBox.Image;
-                current?.Dispose();
+                if (!ReferenceEquals(current, image)) current?.Dispose();
                 
                 pictureBox.Image = image;
             }
