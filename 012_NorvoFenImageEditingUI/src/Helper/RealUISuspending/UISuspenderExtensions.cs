@@ -19,6 +19,7 @@ namespace NorvoFen.ImageEditing.UI.Helper.RealUISuspending
         private readonly Control _control;
         private readonly UISuspenderFinalDelegate _fd;
         private readonly bool _wasSuspended;
+        private readonly long _handle;
 
         private bool _released;
 
@@ -28,7 +29,8 @@ namespace NorvoFen.ImageEditing.UI.Helper.RealUISuspending
             _fd = fd;
             if (!CurrentHandles.Contains(_control.Handle.ToInt64()))
             {
-                CurrentHandles.Add(_control.Handle.ToInt64());
+                _handle = _control.Handle.ToInt64();
+                CurrentHandles.Add(_handle);
                 _control.SuspendDrawing();
                 _wasSuspended = true;
             }
@@ -42,7 +44,16 @@ namespace NorvoFen.ImageEditing.UI.Helper.RealUISuspending
 
         ~UISuspenderHelper()
         {
-            release();
+            try
+            {
+                if (!_control.IsDisposed && _control.IsHandleCreated)
+                {
+                    _control.BeginInvoke(new MethodInvoker(release));
+                }
+            }
+            catch (System.InvalidOperationException)
+            {
+            }
         }
 
         private void release()
@@ -54,7 +65,7 @@ namespace NorvoFen.ImageEditing.UI.Helper.RealUISuspending
                 _control.ResumeDrawing();
                 Application.DoEvents();
                 _fd?.Invoke();
-                CurrentHandles.Remove(_control.Handle.ToInt64());
+                CurrentHandles.Remove(_handle);
             }
         }
     }
