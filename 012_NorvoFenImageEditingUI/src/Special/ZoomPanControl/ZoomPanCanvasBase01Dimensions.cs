@@ -79,7 +79,7 @@ namespace NorvoFen.ImageEditing.UI.Special.ZoomPanControl
             {
                 // The canvas owns its image: the previous one is disposed before the new one is
                 // stored.
-                _inMemoryContentImage?.Dispose();
+                if (!ReferenceEquals(_inMemoryContentImage, value)) _inMemoryContentImage?.Dispose();
                 _inMemoryContentImage = value;
                 OnPropertyChanged(nameof(InMemoryContentImage));
             }
