@@ -260,7 +260,6 @@ namespace NorvoFen.Tests.ImagingUI
                 {
                     form.Controls.Add(control);
                     form.Show();
-                    // Loaded before the first paint, as the canvas draws its content image.
                     var size = control.Canvas.ComfortableLoadInMemoryContentImage(sourcePath, 50, 50);
                     Pump();
                     var savedPath = control.Canvas.SaveCroppedImage(folder, name => name, false);

@@ -35,7 +35,8 @@ namespace NorvoFen.ImageEditing.UI.Special.ZoomPanControl
             }
             else
             {
-                using (var br = new TextureBrush(ZoomPanResources.checkerboard))
+                using (var bmp = ZoomPanResources.checkerboard)
+                using (var br = new TextureBrush(bmp))
                 {
                     pevent.Graphics.FillRectangle(br, pevent.ClipRectangle);
                 }
@@ -68,6 +69,7 @@ namespace NorvoFen.ImageEditing.UI.Special.ZoomPanControl
                 {
                     var rc2 = cropScreenBounds;
                     var im = InMemoryContentImage;
+                    if (im != null)
                     gr.DrawImage(
                         im,
                         new RectangleF(
