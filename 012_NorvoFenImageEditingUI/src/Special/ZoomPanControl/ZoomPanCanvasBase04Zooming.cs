@@ -26,13 +26,24 @@ namespace NorvoFen.ImageEditing.UI.Special.ZoomPanControl
             }
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Application.RemoveMessageFilter(this);
+            }
+
+            base.Dispose(disposing);
+        }
+
         bool IMessageFilter.PreFilterMessage(ref Message m)
         {
             const int WM_MOUSEWHEEL = 522;
 
             if (m.Msg == WM_MOUSEWHEEL)
             {
-                var p = new System.Drawing.Point(m.LParam.ToInt32() & 65535, m.LParam.ToInt32() >> 16);
+                var lp = m.LParam.ToInt64();
+                var p = new System.Drawing.Point(unchecked((short)(lp & 65535)), unchecked((short)((lp >> 16) & 65535)));
                 var pControl = WindowFromPoint(p);
 
                 if (pControl != IntPtr.Zero && pControl != m.HWnd && Control.FromHandle(pControl) != null)
