@@ -59,6 +59,10 @@ namespace NorvoFen.ImageEditing.UI.Special.ZoomPanControl
 
         public void ConnectTrackBar(MyZoomTrackBarControl trackBar, MyTextEdit widthControl, MyTextEdit heightControl)
         {
+            if (_trackBar != null) _trackBar.ValueChanged -= trackBar_ValueChanged;
+            if (_widthControl != null) _widthControl.TextChanged -= widthControl_EditValueChanged;
+            if (_heightControl != null) _heightControl.TextChanged -= heightControl_EditValueChanged;
+
             _trackBar = trackBar;
             _widthControl = widthControl;
             _heightControl = heightControl;
