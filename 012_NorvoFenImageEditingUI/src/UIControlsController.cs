@@ -72,6 +72,11 @@ namespace NorvoFen.ImageEditing.UI
                 HeaderControl.StartedEditing -= OnHeaderControlOnStartedEditing;
                 HeaderControl.FinishedEditing -= OnHeaderControlOnFinishedEditing;
             }
+
+            if (CanvasControl != null)
+            {
+                CanvasControl.Zoomed -= CanvasControlOnZoomed;
+            }
         }
 
         public void NotifySomethingChanged()
