@@ -190,7 +190,7 @@ namespace TellaRa.ColorSelectionNewControlsWithAlpha.FullFeaturedColorSelectCont
 
         private Color getHtmlColor()
         {
-            return ColorConvertingHelper.Instance.ConvertHtmlColorToColor(htmlTextBox.Text.Trim()).GetValueOrDefault(Color.Empty);
+            return ColorConvertingHelper.Instance.ConvertHtmlColorToColor(htmlTextBox.Text.Trim()).GetValueOrDefault(colorSelectSurfaceControl.SelectedColor);
         }
 
         public void SetAllowAlpha(bool allowAlpha)
