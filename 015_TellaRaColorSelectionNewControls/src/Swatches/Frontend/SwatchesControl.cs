@@ -208,6 +208,7 @@ namespace TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.Frontend
         {
             base.OnMouseLeave(e);
             showHideToolTips();
+            Invalidate();
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
