@@ -12,10 +12,12 @@ namespace nsoftware.Sys.Internal.Private
 		private const string Kernel32Dll = "Kernel32.dll";
 		private const string CoreDll = "coredll.dll";
 		private const string User32Dll = "user32.dll";
+		private const string QwaveDll = "qwave.dll";
 		
 		/// <summary>
-		/// Each native function is declared twice, once for desktop Windows (kernel32) and once for
-		/// Windows CE (coredll). The wrappers below choose one by the running platform.
+		/// Each native function is declared twice, once for desktop Windows (kernel32, or qwave for
+		/// the QoS functions) and once for Windows CE (coredll). The wrappers below choose one by the
+		/// running platform.
 		/// </summary>
 		[DllImport(Kernel32Dll)]
 		private static extern IntPtr LocalAlloc(int flags, int size);
@@ -54,22 +56,22 @@ namespace nsoftware.Sys.Internal.Private
 	    private static extern int FormatMessage2(
 			int flags, IntPtr source, int messageId, int languageId, ref string buffer, int size, IntPtr arguments); 
 
-		[DllImport(Kernel32Dll, EntryPoint="QOSCreateHandle", CharSet=CharSet.Auto)] //unmanaged
+		[DllImport(QwaveDll, EntryPoint="QOSCreateHandle", CharSet=CharSet.Auto)] //unmanaged
 		private static extern bool QOSCreateHandleNT(ref QOS_VERSION version, ref IntPtr qosHandle);
 		[DllImport(CoreDll, EntryPoint="QOSCreateHandle", CharSet=CharSet.Auto)] //unmanaged
 		private static extern bool QOSCreateHandle2(ref QOS_VERSION version, ref IntPtr qosHandle);
 
-		[DllImport(Kernel32Dll, EntryPoint="QOSCloseHandle", CharSet=CharSet.Auto)] //unmanaged
+		[DllImport(QwaveDll, EntryPoint="QOSCloseHandle", CharSet=CharSet.Auto)] //unmanaged
 		private static extern bool QOSCloseHandleNT(IntPtr qosHandle);
 		[DllImport(CoreDll, EntryPoint="QOSCloseHandle", CharSet=CharSet.Auto)] //unmanaged
 		private static extern bool QOSCloseHandle2(IntPtr qosHandle);
 
-		[DllImport(Kernel32Dll, EntryPoint="QOSAddSocketToFlow", CharSet=CharSet.Auto)] //unmanaged
+		[DllImport(QwaveDll, EntryPoint="QOSAddSocketToFlow", CharSet=CharSet.Auto)] //unmanaged
 		private static extern bool QOSAddSocketToFlowNT(IntPtr qosHandle, Socket socket, SocketAddress destAddr, short trafficType, int flags, ref Int32 flowId);
 		[DllImport(CoreDll, EntryPoint="QOSAddSocketToFlow", CharSet=CharSet.Auto)] //unmanaged
 		private static extern bool QOSAddSocketToFlow2(IntPtr qosHandle, Socket socket, SocketAddress destAddr, short trafficType, int flags, ref Int32 flowId);
 
-		[DllImport(Kernel32Dll, EntryPoint="QOSRemoveSocketFromFlow", CharSet=CharSet.Auto)] //unmanaged
+		[DllImport(QwaveDll, EntryPoint="QOSRemoveSocketFromFlow", CharSet=CharSet.Auto)] //unmanaged
 		private static extern bool QOSRemoveSocketFromFlowNT(IntPtr qosHandle, Socket socket, Int32 flowId, int flags);
 		[DllImport(CoreDll, EntryPoint="QOSRemoveSocketFromFlow", CharSet=CharSet.Auto)] //unmanaged
 		private static extern bool QOSRemoveSocketFromFlow2(IntPtr qosHandle, Socket socket, Int32 flowId, int flags);
@@ -342,6 +344,7 @@ namespace nsoftware.Sys.Internal.Private
 
 			byte[] addrb = remoteEndPoint.Address.GetAddressBytes();
 			IntPtr remoteaddrp = Marshal.AllocHGlobal(addrb.Length);
+			Marshal.FreeHGlobal(remoteaddrp);
 		}
 
 		internal static string GetLastError()
@@ -400,9 +403,9 @@ namespace nsoftware.Sys.Internal.Private
 			// A null array yields IntPtr.Zero. Any other result is an AllocHLocal block, which the
 			// caller must release with FreeHLocal.
 			if (data == null) return IntPtr.Zero;
-			int macsz = data.Length;
+			int macsz = length;
 			IntPtr mac = AllocHLocal(macsz);
-			Marshal.Copy(data, 0, mac, data.Length);
+			Marshal.Copy(data, offset, mac, length);
 
 			return mac;
 		}
