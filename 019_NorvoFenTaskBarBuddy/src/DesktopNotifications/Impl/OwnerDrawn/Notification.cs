@@ -53,6 +53,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
         private CalculatedInfos _calculatedInfos;
         private HoverState _hoverState;
         private bool _isUrlHover;
+        private bool _closeReported;
         private IContainer components;
         private System.Windows.Forms.Timer lifeTimer;
         private static Dimensions dimensions
@@ -174,9 +175,11 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
 
         private void Notification_FormClosed(object sender, FormClosedEventArgs e)
         {
-           // This runs on every close, whatever started it. With ProgramClosed, doClose only
+           // This runs on every close, whatever started it, and reports only when doClose has not
+           // reported a reason yet. With ProgramClosed, doClose only
            // notifies the caller and does not call Close again on a form that is already closing.
-           doClose(DesktopNotificationCloseReason.ProgramClosed);
+           if (!_closeReported)
+               doClose(DesktopNotificationCloseReason.ProgramClosed);
             
             // Move down any Notification forms above this one
             foreach (Notification notification in OpenNotifications)
@@ -584,6 +587,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
 
         private void doClose(DesktopNotificationCloseReason closeReason)
         {
+            _closeReported = true;
             try
             {
                 // An exception from the caller's CloseAction is logged as a warning and swallowed,
