@@ -25,7 +25,8 @@ namespace NorvoFen.TaskBarBuddy.Helper
             Interaction.AppActivate( process.Id);
             IntPtr handle = process.MainWindowHandle;
             try {
-                ShowWindow(handle, SW_RESTORE);
+                if (IsIconic(handle))
+                    ShowWindow(handle, SW_RESTORE);
                 ShowWindow(handle, SW_SHOW);
                 SetForegroundWindow(handle);
                 SwitchToThisWindow(handle, true);// true to give AppActivate a max chance.
