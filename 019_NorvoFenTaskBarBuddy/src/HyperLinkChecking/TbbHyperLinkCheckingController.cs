@@ -80,6 +80,11 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
 
                 return new Cancelable(c =>
                 {
+                    if (_cancelable != null && isCanceled(_cancelable))
+                    {
+                        return CancelMode.Cancel;
+                    }
+
                     if (_projectBaseFolderPath != null)
                     {
                         if (new ProjectLockManager(null, _projectBaseFolderPath).IsLockedByOther())
