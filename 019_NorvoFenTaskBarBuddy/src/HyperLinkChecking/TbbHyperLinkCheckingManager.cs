@@ -29,6 +29,7 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
         private static bool _wantStop;
         private static DateTime _lastScanFinished = System.DateTime.Now;
         private static int? _pollIntervalSeconds;
+        private static readonly object PollIntervalLock = new object();
         private static bool _pollIntervalRequested;
 
         private const int DefaultLinkCheckIntervalSeconds =  (15 * 60);
@@ -51,12 +52,18 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
 
             checkGetPollIntervalFromServer();
 
-            if (!_pollIntervalSeconds.HasValue)
+            int? pollIntervalSeconds;
+            lock (PollIntervalLock)
+            {
+                pollIntervalSeconds = _pollIntervalSeconds;
+            }
+
+            if (!pollIntervalSeconds.HasValue)
             {
                 return;
             }
 
-            if (_lastScanFinished.AddSeconds(_pollIntervalSeconds.Value) > System.DateTime.Now)
+            if (_lastScanFinished.AddSeconds(pollIntervalSeconds.Value) > System.DateTime.Now)
             {
                 return;
             }
@@ -208,7 +215,10 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
                             newPollIntervalSeconds = DefaultLinkCheckIntervalSeconds;
                         }
 
-                        _pollIntervalSeconds = newPollIntervalSeconds;
+                        lock (PollIntervalLock)
+                        {
+                            _pollIntervalSeconds = newPollIntervalSeconds;
+                        }
                     }
                     catch (OperationCanceledException)
                     {
@@ -217,7 +227,10 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
                     catch (Exception ex)
                     {
                         LogCentral.Current.Error(ex);
-                        _pollIntervalSeconds = DefaultLinkCheckIntervalSeconds;
+                        lock (PollIntervalLock)
+                        {
+                            _pollIntervalSeconds = DefaultLinkCheckIntervalSeconds;
+                        }
                     }
                 });
             }
