@@ -103,6 +103,9 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
         public static void EnsureNextCheckForced()
         {
             _lastInternetConnectionCheck = DateTime.MinValue;
+            _lastZetaServerConnectionCheck = DateTime.MinValue;
+            _lastWwwGoogleDeServerConnectionCheck = DateTime.MinValue;
+            _lastWwwNorvoFenComServerConnectionCheck = DateTime.MinValue;
         }
 
         /// <summary>
@@ -168,7 +171,7 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
 
                     _lastWwwGoogleDeServerConnectionCheck = DateTime.Now;
 
-                    if (IsConnectedToInternet())
+                    if (IsConnectedToInternet(forceCheck))
                     {
                         try
                         {
