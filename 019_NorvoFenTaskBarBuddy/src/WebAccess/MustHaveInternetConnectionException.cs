@@ -15,9 +15,16 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
         protected MustHaveInternetConnectionException(SerializationInfo info, StreamingContext context) : base(info,
             context)
         {
+            Reason = info.GetString(nameof(Reason));
         }
 
         public string Reason { get; }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue(nameof(Reason), Reason);
+        }
 
         public override string Message
         {
