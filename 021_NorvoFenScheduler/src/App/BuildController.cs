@@ -70,7 +70,7 @@ namespace NorvoFen.Scheduler.App
 
 		void ILogTarget.LogWarning(string text)
 		{
-			EltaTor.Logging.LogCentral.Current.Info(text);
+			EltaTor.Logging.LogCentral.Current.Warn(text);
 			System.Console.WriteLine("WARN: " + text);
 		}
 
