@@ -45,7 +45,7 @@ namespace NorvoFen.Scheduler.Code.App
 
         void ILogTargetSimple.LogWarning(string text)
         {
-            LogCentral.Current.LogInfo(text);
+            LogCentral.Current.LogWarn(text);
             Console.WriteLine("WARN: " + text);
         }
 
