@@ -49,7 +49,7 @@ namespace NorvoFen.Scheduler.Code.App
 
 			Console.WriteLine("{0} ignore patterns found.", this._splittedIgnoreSubStrings.Length);
 			foreach (string sp in this._splittedIgnoreSubStrings)
-				Console.WriteLine("\\tIgnore pattern: {0}", sp);
+				Console.WriteLine("\tIgnore pattern: {0}", sp);
 		}
 
 		#endregion Constructors 
@@ -108,7 +108,7 @@ namespace NorvoFen.Scheduler.Code.App
 					this._timer.Dispose();
 					this._timer = null;
 				}
-				this._timer = new Timer(this.startGeneration, this.unique, 0, 1000);
+				this._timer = new Timer(this.startGeneration, this.unique, 0, Timeout.Infinite);
 			}
 		}
 
@@ -196,7 +196,8 @@ namespace NorvoFen.Scheduler.Code.App
 
 			// Wait for the user to quit the program.
 			Console.WriteLine("Press 'q' to quit the watching for changes.");
-			while (Console.Read() != 'q')
+			int ch;
+			while ((ch = Console.Read()) != 'q' && ch != -1)
 				;
 
 			this.cancelCreation = true;
@@ -204,6 +205,7 @@ namespace NorvoFen.Scheduler.Code.App
 
 		private void startGeneration(object unique)
 		{
+			bool started = false;
 			try
 			{
 				unchecked
@@ -229,6 +231,7 @@ namespace NorvoFen.Scheduler.Code.App
 					return;
 				}
 				this.isCreating = true;
+				started = true;
 				this.ignoreFileChanges = true;
 				Console.WriteLine("Started generating now...");
 
@@ -268,7 +271,8 @@ namespace NorvoFen.Scheduler.Code.App
 			}
 			finally
 			{
-				this.isCreating = false;
+				if (started)
+					this.isCreating = false;
 				withoutException(() => Thread.Sleep(TimeSpan.FromSeconds(5.0)));
 				this.ignoreFileChanges = false;
 				Thread.Sleep(TimeSpan.FromSeconds(2.0));
