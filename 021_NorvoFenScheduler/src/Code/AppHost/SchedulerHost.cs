@@ -213,7 +213,7 @@ namespace NorvoFen.Scheduler.Code.AppHost
             Current = new SchedulerHost();
             Current.process();
 
-            return 0;
+            return Environment.ExitCode;
         }
 
         private static string logCentralFindConfigurationFilePath(object sender)
@@ -395,6 +395,7 @@ namespace NorvoFen.Scheduler.Code.AppHost
             catch (Exception ex)
             {
                 doHandleException(ex);
+                Environment.ExitCode = 1;
             }
         }
 
