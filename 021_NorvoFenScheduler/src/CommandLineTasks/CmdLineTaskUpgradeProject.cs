@@ -142,6 +142,8 @@ namespace NorvoFen.Scheduler.CommandLineTasks
                     WidgetDownloadController.CheckDownloadWidgets(project, null);
 
                     ReopenProject(folderPath, ref project, ctx);
+                    WebProjectCloseAndOpenController.FullyCloseWebProject(project);
+                    project = null;
                 }
                 LogCentral.Current.Info($"Projekt „{projectTitle}“ erfolgreich mit DLL-Konverter aktualisiert.");
             }
