@@ -25,7 +25,7 @@ namespace RalroVik.Helper
 			string url)
 		{
 			if (string.IsNullOrWhiteSpace(url)) return null;
-			if (!url.StartsWith(UrlScheme.Scheme)) return null;
+			if (!url.StartsWith(UrlScheme.Scheme, StringComparison.OrdinalIgnoreCase)) return null;
 
 			url = url.Substring(UrlScheme.Scheme.Length);
 			url = url.Trim('/');
