@@ -15,6 +15,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
         private static readonly List<Notification> OpenNotifications = new List<Notification>();
 
         private bool _allowFocus;
+        private bool _closeReported;
         private readonly FormAnimator _animator;
         private IntPtr _currentForegroundWindow;
         private bool _isUrlHover;
@@ -57,6 +58,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             SetStyle(ControlStyles.StandardDoubleClick, false);
             SetStyle(ControlStyles.StandardClick, true);
+            _currentForegroundWindow = NativeMethods.GetForegroundWindow();
             Enabled = true;
             Visible = true;
             SetStyle(ControlStyles.Selectable, false);
@@ -88,8 +90,8 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
 
             Size = new Size(dimensions.ScaleIt(_initialWidth), calculateHeight());
             Location = new Point(
-                Screen.PrimaryScreen.WorkingArea.Width - Width - dimensions.FormOuterPadding.Right,
-                Screen.PrimaryScreen.WorkingArea.Height - Height - dimensions.FormOuterPadding.Bottom);
+                Screen.PrimaryScreen.WorkingArea.Right - Width - dimensions.FormOuterPadding.Right,
+                Screen.PrimaryScreen.WorkingArea.Bottom - Height - dimensions.FormOuterPadding.Bottom);
 
             OpenNotifications.Add(this);
             lifeTimer.Start();
@@ -110,8 +112,8 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
 
             Size = new Size(dimensions.ScaleIt(_initialWidth), calculateHeight());
             Location = new Point(
-                Screen.PrimaryScreen.WorkingArea.Width - Width - dimensions.FormOuterPadding.Right,
-                Screen.PrimaryScreen.WorkingArea.Height - Height - dimensions.FormOuterPadding.Bottom);
+                Screen.PrimaryScreen.WorkingArea.Right - Width - dimensions.FormOuterPadding.Right,
+                Screen.PrimaryScreen.WorkingArea.Bottom - Height - dimensions.FormOuterPadding.Bottom);
 
             foreach (var notification in OpenNotifications)
             {
@@ -132,7 +134,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
 
         private void Notification_FormClosed(object sender, FormClosedEventArgs e)
         {
-            doClose(DesktopNotificationCloseReason.ProgramClosed);
+            if (!_closeReported) doClose(DesktopNotificationCloseReason.ProgramClosed);
 
             foreach (var notification in OpenNotifications)
             {
@@ -527,6 +529,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
 
         private void doClose(DesktopNotificationCloseReason closeReason)
         {
+            _closeReported = true;
             try
             {
                 _info.CloseAction?.Invoke(_info, closeReason);
