@@ -43,6 +43,9 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
                     return c => CancelMode.Cancel;
                 }
                 return c => {
+                    if (_cancelable != null && _cancelable(c) == CancelMode.Cancel) {
+                        return CancelMode.Cancel;
+                    }
                     if (_projectBaseFolderPath == null) {
                         return CancelMode.Continue;
                     }
