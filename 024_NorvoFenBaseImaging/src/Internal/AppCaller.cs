@@ -57,8 +57,9 @@ namespace NorvoFen.BaseImaging.Internal
             {
                 exeProcess.Start();
 
+                var stdErrorTask = exeProcess.StandardError.ReadToEndAsync();
                 string stdOut = exeProcess.StandardOutput.ReadToEnd();
-                string stdError = exeProcess.StandardError.ReadToEnd();
+                string stdError = stdErrorTask.Result;
 
                 LogCentral.Current.LogInfo(stdOut);
                 LogCentral.Current.LogInfo(stdError);
