@@ -20,9 +20,6 @@ namespace NorvoFen.ImageEditing.Core.Special.ZoomPanBusinessLogic
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                 g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
 
-                System.Drawing.Imaging.ImageAttributes imageAttributes = new System.Drawing.Imaging.ImageAttributes();
-                imageAttributes.SetWrapMode(System.Drawing.Drawing2D.WrapMode.TileFlipXY);
-
                 g.DrawImage(image, destinationRectangle, sourceCropRectangle, GraphicsUnit.Pixel);
 
                 return cropped;
