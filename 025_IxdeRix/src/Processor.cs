@@ -14,9 +14,11 @@ namespace IxdeRix {
 
         private static void doTerminateTaskBarBuddy() {
             QuickLogger.Log("Starting to terminate Taskbar Buddy.");
+            System.Diagnostics.Process[] allProcesses = null;
             try {
                 var tbbProcesses = new System.Collections.Generic.List<System.Diagnostics.Process>();
-                foreach (var process in System.Diagnostics.Process.GetProcesses()) {
+                allProcesses = System.Diagnostics.Process.GetProcesses();
+                foreach (var process in allProcesses) {
                     if (isTaskBarBuddy(process)) {
                         tbbProcesses.Add(process);
                     }
@@ -51,6 +53,12 @@ namespace IxdeRix {
                 }
             } catch (Exception ex) {
                 QuickLogger.Log("Exception terminating Taskbar Buddy: " + ex);
+            } finally {
+                if (allProcesses != null) {
+                    foreach (var process in allProcesses) {
+                        process.Dispose();
+                    }
+                }
             }
 
             QuickLogger.Log("Finished terminating Taskbar Buddy.");
