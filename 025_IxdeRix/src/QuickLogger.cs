@@ -34,9 +34,13 @@ namespace IxdeRix {
 
         public static void Log(string text, params object[] args) {
             if (!string.IsNullOrEmpty(text)) {
-                var textToWrite = string.Format("[{0}, {1}\\{2}] {3}" + Environment.NewLine, DateTime.Now, Environment.UserDomainName, Environment.UserName, string.Format(text, args));
+                var textToWrite = string.Format("[{0}, {1}\\{2}] {3}" + Environment.NewLine, DateTime.Now, Environment.UserDomainName, Environment.UserName, (args == null || args.Length == 0) ? text : string.Format(text, args));
                 try {
                     File.AppendAllText(logFilePath, textToWrite);
+                } catch (Exception) {
+                    // do nothing on purpose here
+                }
+                try {
                     File.AppendAllText(secondaryLogFilePath, textToWrite);
                 } catch (Exception) {
                     // do nothing on purpose here
