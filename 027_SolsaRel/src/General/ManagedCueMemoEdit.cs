@@ -245,7 +245,7 @@ namespace SolsaRel.General
 				e.KeyCode == Keys.Up || e.KeyCode == Keys.Down ||
 				e.KeyCode == Keys.End || e.KeyCode == Keys.Home)
 			{
-				if (!string.IsNullOrEmpty(this.intelligentNullValuePrompt) && (Text == this.intelligentNullValuePrompt))
+				if (!string.IsNullOrEmpty(this.intelligentNullValuePrompt) && (base.Text == this.intelligentNullValuePrompt))
 				{
 					e.SuppressKeyPress = e.Handled = true;
 					this.clearSelection();
@@ -256,7 +256,7 @@ namespace SolsaRel.General
 		protected override void OnClick(EventArgs e)
 		{
 			// Only clear selection if clicking inside the text box.
-			if (!string.IsNullOrEmpty(this.intelligentNullValuePrompt) && (Text == this.intelligentNullValuePrompt))
+			if (!string.IsNullOrEmpty(this.intelligentNullValuePrompt) && (base.Text == this.intelligentNullValuePrompt))
 			{
 				this.clearSelection();
 				return;
@@ -271,7 +271,7 @@ namespace SolsaRel.General
 		{
 			base.OnMouseDown(e);
 
-			if (!string.IsNullOrEmpty(this.intelligentNullValuePrompt) && (Text == this.intelligentNullValuePrompt))
+			if (!string.IsNullOrEmpty(this.intelligentNullValuePrompt) && (base.Text == this.intelligentNullValuePrompt))
 			{
 				this.clearSelection();
 			}
@@ -301,7 +301,7 @@ namespace SolsaRel.General
 		{
 			// Clears the prompt text on leave so the control holds null; the colour is then always
 			// reset, whether or not the prompt was showing.
-			if (!string.IsNullOrEmpty(this.intelligentNullValuePrompt) && (this.Text == this.intelligentNullValuePrompt))
+			if (!string.IsNullOrEmpty(this.intelligentNullValuePrompt) && (base.Text == this.intelligentNullValuePrompt))
 			{
 				this._inside = true;
 				this.Text = null;
