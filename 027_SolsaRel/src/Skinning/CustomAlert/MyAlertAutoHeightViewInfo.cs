@@ -59,7 +59,11 @@ namespace SolsaRel.Skinning.CustomAlert
             var result = Owner.ClientRectangle.Y + topElementHeight + MyTopIndent;
             if (Owner.Buttons != null &&
                 Owner.ControlBoxPosition == AlertFormControlBoxPosition.Top)
-                Owner.Buttons.CallMethod<AlertButton>("GetFirstPredefinedButton");
+            {
+                var button = Owner.Buttons.CallMethod<AlertButton>("GetFirstPredefinedButton");
+                if (button != null)
+                    result = Math.Max(result, button.Bounds.Bottom);
+            }
             return result;
         }
 
@@ -136,7 +140,7 @@ namespace SolsaRel.Skinning.CustomAlert
                     this.GetField<AppearanceObject>("appearanceCaption").CalcTextSize(
                         cache,
                         Info.Caption,
-                        Owner.ClientRectangle.Width - MyLeftIndent);
+                        GetRightTextPosition() - RightTextIndent);
                 return CalcTextRectangle(RightTextIndent, top,
                     GetRightTextPosition() - RightTextIndent, Convert.ToInt32(size.Height));
             }
