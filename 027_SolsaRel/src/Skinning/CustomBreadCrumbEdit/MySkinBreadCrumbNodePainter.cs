@@ -37,7 +37,10 @@ namespace SolsaRel.Skinning.CustomBreadCrumbEdit
                     result = SkinHelper.BreadCrumbNodeButtonForegroundColors.HoverSelected;
                     break;
                 default:
-                    throw new ArgumentOutOfRangeException();
+                    result = state.HasFlag(ObjectState.Disabled)
+                        ? SkinHelper.BreadCrumbNodeButtonForegroundColors.Disabled
+                        : SkinHelper.BreadCrumbNodeButtonForegroundColors.Normal;
+                    break;
             }
 
             return result;
