@@ -51,13 +51,16 @@ namespace SolsaRel.Skinning.CustomButton.Flexible
 		// 27.01.2017 added
 		public bool WantDrawFocusRectangle { get; set; }
 
+		public MyFlexibleColorAndSkinButton()
+		{
+			WantDrawFocusRectangle = false;
+		}
+
 		protected override void OnCreateControl()
 		{
 			base.OnCreateControl();
 
 			AllowGlyphSkinning = DefaultBoolean.True;
-
-			WantDrawFocusRectangle = false;
 
 			// Damit man nicht immer die Appearances am Button Setzen muss.
 			Appearance.Font = SkinHelper.DialogButtonFont;
