@@ -54,6 +54,7 @@ namespace SolsaRel.Skinning.CustomButton.NormalCheck
 			: base(owner)
 		{
 			_owner = owner;
+			UpdatePainters();
 		}
 
 		protected override EditorButtonPainter GetButtonPainter()
