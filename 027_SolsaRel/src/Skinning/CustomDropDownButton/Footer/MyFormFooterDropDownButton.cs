@@ -21,7 +21,7 @@ namespace SolsaRel.Skinning.CustomDropDownButton.Footer
     {
         protected override Padding DefaultMargin => MySimpleButton.ButtonDefaultMargin;
 
-        public bool WantCenterDropDownArrow { get; set; }
+        public bool WantCenterDropDownArrow { get; set; } = true;
 
         protected override void OnCreateControl()
         {
@@ -33,7 +33,6 @@ namespace SolsaRel.Skinning.CustomDropDownButton.Footer
             }
             AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
             Appearance.Font = SkinHelper.DialogButtonFont;
-            WantCenterDropDownArrow = true;
         }
 
         protected override BaseStyleControlViewInfo CreateViewInfo()
