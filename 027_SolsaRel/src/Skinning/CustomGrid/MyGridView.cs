@@ -174,6 +174,7 @@ namespace SolsaRel.Skinning.CustomGrid
 
         private bool _wantHotTrack;
         private int _hotTrackRow = int.MinValue;
+        private readonly Dictionary<Font, Font> _hotTrackFonts = new Dictionary<Font, Font>();
 
         [DefaultValue(false)]
         public bool WantHotTrack
@@ -233,6 +234,7 @@ namespace SolsaRel.Skinning.CustomGrid
 
                 e.Graphics.DrawString(EmptyText, e.Appearance.Font, SystemBrushes.ControlDark,
                     new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), sf);
+                sf.Dispose();
             }
         }
 
@@ -305,8 +307,14 @@ namespace SolsaRel.Skinning.CustomGrid
                 if (!String.IsNullOrWhiteSpace(GetRowCellDisplayText(rowHandle, column)))
                 {
                     appearance.BackColor = SkinHelper.GridViewRowHoverItemBackgroundColor;
-                    FontStyle boldStyle = appearance.Font.Bold ? FontStyle.Bold : FontStyle.Regular;
-                    appearance.Font = new Font(appearance.Font, FontStyle.Underline | boldStyle);
+                    Font hotFont;
+                    if (!_hotTrackFonts.TryGetValue(appearance.Font, out hotFont))
+                    {
+                        FontStyle boldStyle = appearance.Font.Bold ? FontStyle.Bold : FontStyle.Regular;
+                        hotFont = new Font(appearance.Font, FontStyle.Underline | boldStyle);
+                        _hotTrackFonts[appearance.Font] = hotFont;
+                    }
+                    appearance.Font = hotFont;
                 }
             }
 
