@@ -333,18 +333,27 @@ namespace SolsaRel.Skinning.CustomHyperLinkEdit {
       base.OnMouseEnter(e);
       // On mouse enter the underline is added to the control's Font, so the link is shown
       // underlined while hovered.
-      this.Font = new Font(this.Font, this.Font.Style | FontStyle.Underline);
+      var previousEnterFont = this.enterFont;
+      this.enterFont = new Font(this.Font, this.Font.Style | FontStyle.Underline);
+      this.Font = this.enterFont;
+      previousEnterFont?.Dispose();
     } // OnMouseEnter
 
     protected override void OnMouseLeave(EventArgs e) {
       base.OnMouseLeave(e);
       // On mouse leave the underline is cleared from the appearance font, the same font the
       // creation step strips, and UseFont is set again.
-      this.Properties.Appearance.Font = new Font(this.Properties.Appearance.Font,
+      var previousLeaveFont = this.leaveFont;
+      this.leaveFont = new Font(this.Properties.Appearance.Font,
              this.Properties.Appearance.Font.Style & (~FontStyle.Underline));
+      this.Properties.Appearance.Font = this.leaveFont;
       this.Properties.Appearance.Options.UseFont = true;
+      previousLeaveFont?.Dispose();
 
     } // OnMouseLeave
+
+    private Font enterFont;
+    private Font leaveFont;
   } // class MyFullHyperLinkEdit
 
   /// <summary>
