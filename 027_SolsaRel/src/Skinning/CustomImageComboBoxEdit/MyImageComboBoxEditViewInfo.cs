@@ -55,7 +55,7 @@ namespace SolsaRel.Skinning.CustomImageComboBoxEdit
                 : new MyImageComboBoxSkinEditorButtonPainter(LookAndFeel.ActiveLookAndFeel);
         }
 
-        public override BaseControlPainter Painter { get; }
+        public override BaseControlPainter Painter => base.Painter;
 
         protected override BorderPainter GetDefaultSkinBorderPainter(ISkinProvider provider)
         {
