@@ -347,9 +347,10 @@ namespace SolsaRel.Skinning.CustomListBox.ArrowImage
             e6.Offset( 16, -10 );
             e6.Width -= 32;
             e6.Height -= -10;
-            e.Graphics.DrawString( e.Item.ToString(), SkinHelper.ArrowImageListBoxFont, 
-                SkinHelper.GetUntranslatedBrush( isSelected || isHover ? SkinHelper.ArrowImageListBoxArrowTextColor : SkinHelper.ArrowImageListBoxTextColor ), e6, 
-                new StringFormat() { LineAlignment = StringAlignment.Center } );
+            using ( var sf = new StringFormat() { LineAlignment = StringAlignment.Center } )
+                e.Graphics.DrawString( e.Item.ToString(), SkinHelper.ArrowImageListBoxFont, 
+                    SkinHelper.GetUntranslatedBrush( isSelected || isHover ? SkinHelper.ArrowImageListBoxArrowTextColor : SkinHelper.ArrowImageListBoxTextColor ), e6, 
+                    sf );
 
             e.Handled = true;
         }
