@@ -40,7 +40,7 @@ namespace SolsaRel.Skinning.CustomListBox
 			}
 			else
 			{
-				return new MyArrowImageListBoxControlItemPainter();
+				return new ArrowImage.MyArrowImageListBoxControlItemPainter();
 			}
 		}
 
