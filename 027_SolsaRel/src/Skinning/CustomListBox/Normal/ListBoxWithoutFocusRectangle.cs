@@ -20,7 +20,7 @@ namespace SolsaRel.Skinning.CustomListBox.Normal
         }
     }
 
-    public class ListBoxWithoutFocusRectangleSkinItemPainter : ListBoxItemPainter
+    public class ListBoxWithoutFocusRectangleSkinItemPainter : ListBoxSkinItemPainter
     {
         protected override void DrawItemBar( ListBoxItemObjectInfoArgs e )
         {
@@ -205,7 +205,7 @@ namespace SolsaRel.Skinning.CustomListBox.Normal
         public bool WantHoverBorder { get; set; }
         [DefaultValue( false )]
         public bool WantFocusBorder { get; set; }
-        [DefaultValue( true )]
+        [DefaultValue( false )]
         public bool WantDisabledBorder { get; set; }
 
         protected override Padding DefaultMargin
