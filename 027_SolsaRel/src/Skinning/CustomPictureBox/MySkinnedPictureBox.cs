@@ -13,6 +13,7 @@ namespace SolsaRel.Skinning.CustomPictureBox
     public class MySkinnedPictureBox : PictureBox
     {
         private Color _imageColor;
+        private Image _tintedImage;
 
         public MySkinnedPictureBox()
         {
@@ -57,7 +58,10 @@ namespace SolsaRel.Skinning.CustomPictureBox
             {
                 if (ImageColor != default(Color))
                 {
-                    base.Image = ImageColorizingHelper.ColorizeImage(Image, ImageColor);
+                    var previousTinted = _tintedImage;
+                    _tintedImage = ImageColorizingHelper.ColorizeImage(Image, ImageColor);
+                    base.Image = _tintedImage;
+                    previousTinted?.Dispose();
                 }
             }
         }
