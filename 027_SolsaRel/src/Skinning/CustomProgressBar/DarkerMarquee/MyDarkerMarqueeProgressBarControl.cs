@@ -87,7 +87,7 @@ namespace SolsaRel.Skinning.CustomProgressBar.DarkerMarquee {
         }
 
         public static void Register() {
-            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(EditorName, typeof(MyMarqueeProgressBarControl),
+            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(EditorName, typeof(MyDarkerMarqueeProgressBarControl),
                 typeof(RepositoryItemMyDarkerMarqueeProgressBar), typeof(MarqueeProgressBarViewInfo),
                 new MyDarkerMarqueeProgressBarPainter(), true, null));
         }
