@@ -69,7 +69,7 @@ namespace SolsaRel.Skinning.CustomRibbon
             barLinkContainerItem.CloseUp += (b, c) =>
             {
                 barLinkContainerItem.Appearance.ForeColor = SkinHelper.MainFormRibbonContentNormalTextColor;
-                barLinkContainerItem.ItemAppearance.Normal.ForeColor = SkinHelper.MainFormRibbonContentHoverTextColor;
+                barLinkContainerItem.ItemAppearance.Normal.ForeColor = SkinHelper.MainFormRibbonContentNormalTextColor;
                 barLinkContainerItem.ItemAppearance.Hovered.ForeColor = SkinHelper.MainFormRibbonContentHoverTextColor;
                 barLinkContainerItem.ItemAppearance.Disabled.ForeColor = SkinHelper.MainFormRibbonContentHoverTextColor;
                 barLinkContainerItem.ItemAppearance.Pressed.ForeColor = SkinHelper.MainFormRibbonContentHoverTextColor;
