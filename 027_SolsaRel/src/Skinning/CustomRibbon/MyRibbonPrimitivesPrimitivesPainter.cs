@@ -75,6 +75,7 @@ namespace SolsaRel.Skinning.CustomRibbon
                 painter.PPainter.DrawLinkImage(e, r, attr, ((SkinImage)info.Element.Glyph).GetImages().Images[0], state);
                 return;
             }
+            ObjectPainter.DrawObject(e.Cache, SkinElementPainter.Default, info);
             painter.DrawLinkNormalGlyph(e, false);
         }
 
