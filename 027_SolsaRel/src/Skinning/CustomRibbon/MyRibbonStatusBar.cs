@@ -11,6 +11,8 @@ namespace SolsaRel.Skinning.CustomRibbon
     public class MyRibbonStatusBar:DevExpress.XtraBars.Ribbon.RibbonStatusBar
     {
         private int _adjustItemLinksCount;
+        private Form _loadForm;
+        private bool _itemLinksHooked;
 
         protected override RibbonStatusBarViewInfo CreateViewInfo()
         {
@@ -34,21 +36,35 @@ namespace SolsaRel.Skinning.CustomRibbon
                 };
             }
             Form f = this.FindForm();
-            if (f != null)
+            if (f != _loadForm)
             {
-                f.Load += (b, c) =>
+                if (_loadForm != null)
                 {
-                    adjustItemLinks();
-                };
+                    _loadForm.Load -= onFormLoad;
+                }
+                _loadForm = f;
+                if (f != null)
+                {
+                    f.Load += onFormLoad;
+                }
             }
 
-            this.ItemLinks.CollectionChanged += (sender, args) =>
+            if (!_itemLinksHooked)
             {
-                if (_adjustItemLinksCount > 0)
+                _itemLinksHooked = true;
+                this.ItemLinks.CollectionChanged += (sender, args) =>
                 {
-                    adjustItemLinks();
-                }
-            };
+                    if (_adjustItemLinksCount > 0)
+                    {
+                        adjustItemLinks();
+                    }
+                };
+            }
+        }
+
+        private void onFormLoad(object sender, EventArgs e)
+        {
+            adjustItemLinks();
         }
        
         private void adjustItemLinks()
