@@ -43,14 +43,17 @@ namespace SolsaRel.Skinning.CustomTreeList.Extended
 		{
 			if (!this.ShowNoItemsMessage || this.Nodes.Count > 0 || string.IsNullOrWhiteSpace(this.NoItemsMessage)) return;
 			e.Graphics.FillRectangle(SkinHelper.GetUntranslatedBrush(SkinHelper.DialogTextBoxBackgroundColor), e.Bounds);
-			e.Graphics.DrawString(this.NoItemsMessage.Trim(), SkinHelper.DialogSmallControlFont,
-			                SkinHelper.GetUntranslatedBrush(SkinHelper.GrayedTextColor),
-			                e.Bounds, new StringFormat
+			using (StringFormat format = new StringFormat
 			                {
 				                LineAlignment = StringAlignment.Center,
 				                Alignment = StringAlignment.Center,
 				                Trimming = StringTrimming.EllipsisCharacter
-			                });
+			                })
+			{
+				e.Graphics.DrawString(this.NoItemsMessage.Trim(), SkinHelper.DialogSmallControlFont,
+				                SkinHelper.GetUntranslatedBrush(SkinHelper.GrayedTextColor),
+				                e.Bounds, format);
+			}
 			e.Handled = true;
 		}
 		[Browsable(false), EditorBrowsable(EditorBrowsableState.Never), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -271,6 +274,7 @@ namespace SolsaRel.Skinning.CustomTreeList.Extended
 							newParent = destinationTreeNode.ParentNode;
 							if (oldParent != newParent) this.MoveNode(sourceTreeNode, newParent);
 							int insertAtPosition = this.GetNodeIndex(destinationTreeNode);
+							if (this.GetNodeIndex(sourceTreeNode) > insertAtPosition) insertAtPosition++;
 							this.SetNodeIndex(sourceTreeNode, insertAtPosition);
 						}
 						break;
@@ -918,6 +922,11 @@ namespace SolsaRel.Skinning.CustomTreeList.Extended
 			if (disposing && (this.components != null))
 			{
 				this.components.Dispose();
+			}
+			if (disposing && this._boldFont != null)
+			{
+				this._boldFont.Dispose();
+				this._boldFont = null;
 			}
 			base.Dispose(disposing);
 		}
