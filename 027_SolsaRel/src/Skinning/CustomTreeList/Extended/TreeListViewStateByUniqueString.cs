@@ -81,7 +81,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
             foreach (TreeListNode node in TreeList.Selection)
             {
                 var item = node.Tag as IUniqueStringID;
-                list.Add(item == null ? string.Empty : item.UniqueStringID);
+                if (item != null)
+                    list.Add(item.UniqueStringID);
             }
 
             list.Sort();
@@ -171,6 +172,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
                     _focused = tag.UniqueStringID;
                     return;
                 }
+                _focused = string.Empty;
             }
             else
             {
