@@ -68,10 +68,35 @@ namespace SolsaRel.Skinning.CustomTreeList.Normal
         {
             var pt = PointToClient(MousePosition);
             var hitInfo = CalcHitInfo(new Point(pt.X, pt.Y));
-            return hitInfo.HitInfoType == HitInfoType.Cell;
+            return hitInfo.HitInfoType == HitInfoType.Cell && rowHandle != null && hitInfo.Node == rowHandle;
         }
 
         TreeListNode _hotTrackNode;
+
+        Font _hotTrackFont;
+        Font _hotTrackBaseFont;
+
+        private Font getHotTrackFont(Font baseFont)
+        {
+            if (_hotTrackFont == null || !Equals(_hotTrackBaseFont, baseFont))
+            {
+                _hotTrackFont?.Dispose();
+                _hotTrackFont = new Font(baseFont, FontStyle.Underline);
+                _hotTrackBaseFont = baseFont;
+            }
+            return _hotTrackFont;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _hotTrackFont?.Dispose();
+                _hotTrackFont = null;
+                _hotTrackBaseFont = null;
+            }
+            base.Dispose(disposing);
+        }
 
         private TreeListNode HotTrackNode
         {
@@ -166,7 +191,7 @@ namespace SolsaRel.Skinning.CustomTreeList.Normal
             if (WantHotTrack && e.Node == HotTrackNode)
             {
                 e.Appearance.BackColor = SkinHelper.GridViewRowHoverItemBackgroundColor;
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Underline);
+                e.Appearance.Font = getHotTrackFont(e.Appearance.Font);
             }
             return result;
         }
