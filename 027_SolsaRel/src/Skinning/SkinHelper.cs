@@ -401,7 +401,7 @@ namespace SolsaRel.Skinning
 			ItemNormalTextColor = Color.FromArgb(54, 59, 67),
 			ItemSelectedTextColor = Color.FromArgb(255, 255, 255),
 			ItemSelectedBackgroundColor = Color.FromArgb(0, 130, 215),
-			ItemSelectedHoverBackgroundColor = Color.FromArgb(247, 247, 247),
+			ItemSelectedHoverBackgroundColor = Color.FromArgb(0, 130, 215),
 			ItemSelectedHoverTextColor = Color.FromArgb(255, 255, 255),
 		};
 
