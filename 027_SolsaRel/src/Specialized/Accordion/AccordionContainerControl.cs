@@ -253,8 +253,8 @@ namespace SolsaRel.Specialized.Accordion
                                                .ExpandedControl.Height,
                                                Margin = new Padding(0),
                                                Name = 
-                                               DateTime.Now.Ticks
-                                               .ToString(CultureInfo
+                                               Guid.NewGuid()
+                                               .ToString("N", CultureInfo
                                                .InvariantCulture)
                                            };
             Controls.Add(panel);
@@ -539,6 +539,7 @@ namespace SolsaRel.Specialized.Accordion
 
                 if (!evtWantDeleteArgs.Cancel)
                 {
+                    _items.Remove((AccordionItemInformation) currentPanel.Tag);
                     doRemoveHover(currentPanel);
 
                     Controls.Remove(currentPanel);
