@@ -94,7 +94,9 @@ namespace SolsaRel.Specialized.AssetManagementImages.ImageList
             EnsureRenderer();
             ImageListViewColorExtensions.SetColors(this);
 
+            Image firstDefaultImage = DefaultImage;
             DefaultImage = (Image)SkinningResourcesHolder.X19.Clone();
+            firstDefaultImage?.Dispose();
         }
 
         public void SetAlternativeBackColor(Color color)
