@@ -57,7 +57,7 @@ namespace SolsaRel.Specialized.Custom
 
             if (BackColor != Color.Transparent)
             {
-                e.Graphics.FillRectangle(SkinHelper.GetUntranslatedBrush(SkinHelper.MainFormHeaderBoxBackgroundColor), Bounds);
+                e.Graphics.FillRectangle(SkinHelper.GetUntranslatedBrush(SkinHelper.MainFormHeaderBoxBackgroundColor), ClientRectangle);
             }
         }
 
