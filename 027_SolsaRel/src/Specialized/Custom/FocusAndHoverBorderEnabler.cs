@@ -145,6 +145,13 @@ namespace SolsaRel.Specialized.Custom
                 _pollTimer = new Timer { Interval = 150 };
                 _pollTimer.Tick += delegate
                 {
+                    if (_borderTo.IsDisposed)
+                    {
+                        _pollTimer.Stop();
+                        _pollTimer.Dispose();
+                        _pollTimer = null;
+                        return;
+                    }
                     foreach (Control control in _controls)
                     {
                         checkChangeBorderColor(control);
