@@ -70,6 +70,26 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientEnterSingl
          BackColor = SkinHelper.DialogBackgroundColor;
       }
 
+      protected override void Dispose(bool disposing)
+      {
+         if (disposing)
+         {
+            if (_mouseMoveTimer != null)
+            {
+               _mouseMoveTimer.Stop();
+               _mouseMoveTimer.Elapsed -= mouseMoveTimer_Elapsed;
+               _mouseMoveTimer.Dispose();
+               _mouseMoveTimer = null;
+            }
+            if (_toolTipController != null)
+            {
+               _toolTipController.Dispose();
+               _toolTipController = null;
+            }
+         }
+         base.Dispose(disposing);
+      }
+
       #endregion
 
       #region ForeColor, Connect
@@ -465,11 +485,16 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientEnterSingl
 
       private void mouseMoveTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
       {
-         _mouseMoveTimer.Stop();
+         System.Timers.Timer timer = _mouseMoveTimer;
+         if (timer == null || IsDisposed)
+         {
+            return;
+         }
+         timer.Stop();
          FormHelper.SyncOrAsyncInvoke(this, AsyncMode.Always,
             () =>
             {
-               if (doHitTest() == _showToolTipHit)
+               if (!IsDisposed && _toolTipController != null && doHitTest() == _showToolTipHit)
                {
                   _toolTipController.ShowHint(_showToolTipText, _showToolTipPosition);
                }
@@ -490,6 +515,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientEnterSingl
 
       private void hideAllToolTips()
       {
+         if (_mouseMoveTimer == null || _toolTipController == null)
+         {
+            return;
+         }
          _mouseMoveTimer.Stop();
          _toolTipController.HideHint();
       }
