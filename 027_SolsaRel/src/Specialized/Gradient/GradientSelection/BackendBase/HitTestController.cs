@@ -52,6 +52,10 @@ namespace SolsaRel.Specialized.Gradient.GradientSelection.BackendBase
                         this.handleHoverChanged();
                     }
                 }
+                else
+                {
+                    this.NotifyMouseLeave();
+                }
             }
             else
             {
