@@ -139,7 +139,16 @@ namespace SolsaRel.Specialized.Gradient.GradientSelection.Frontend
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            OnKeyDown(new KeyEventArgs(keyData));
+            if (keyData == Keys.Left || keyData == Keys.Right)
+            {
+                var keyEventArgs = new KeyEventArgs(keyData);
+                OnKeyDown(keyEventArgs);
+                if (keyEventArgs.Handled)
+                {
+                    return true;
+                }
+            }
+
             return base.ProcessCmdKey(ref msg, keyData);
         }        
         
@@ -289,7 +298,16 @@ namespace SolsaRel.Specialized.Gradient.GradientSelection.Frontend
 
         internal void DeleteStopMark(BackendStopMarkWrapper stopMark)
         {
-            _infos.RemoveAll(i => i.IsEqualTo(stopMark));
+            var index = _infos.FindIndex(i => ReferenceEquals(i, stopMark));
+            if (index < 0)
+            {
+                index = _infos.FindIndex(i => i.IsEqualTo(stopMark));
+            }
+
+            if (index >= 0)
+            {
+                _infos.RemoveAt(index);
+            }
             Invalidate();
             Update();
             NotifyNeedUpdateUI();
@@ -303,6 +321,7 @@ namespace SolsaRel.Specialized.Gradient.GradientSelection.Frontend
             if (eventArgs.Handled || stopMark.WasChanged(eventArgs.StopMark))
             {
                 stopMark.UnderlyingStopMark = eventArgs.StopMark;
+                SortStopMarks();
                 Invalidate();
                 Update();
                 NotifyNeedUpdateUI();
@@ -311,6 +330,11 @@ namespace SolsaRel.Specialized.Gradient.GradientSelection.Frontend
 
         public void AddNewStopMark(float percentagePosition)
         {
+            if (_infos == null)
+            {
+                _infos = new List<BackendStopMarkWrapper>();
+            }
+
             _infos.Add(new BackendStopMarkWrapper()
             {
                 UnderlyingStopMark = new GradientStopMark()
