@@ -9,6 +9,10 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
         public static IEnumerable<int> GetCombinedItemIndexesInRect(Rectangle rectangle, int itemCount)
         {
             var results = new List<int>();
+            if (itemCount <= 0)
+            {
+                return results.ToArray();
+            }
             var startIndex = limitRange(getCombinedItemIndexAtX(rectangle.Left), 0, itemCount - 1);
             var endIndex = limitRange(getCombinedItemIndexAtX(rectangle.Right), 0, itemCount - 1);
             for (var i = startIndex; i <= endIndex; i++)
