@@ -139,12 +139,14 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
 
     /// <summary>
     /// Every command key is sent to OnKeyDown first, so arrow, Home and End reach the item
-    /// navigation there. The base method still runs and its result is returned.
+    /// navigation there. A key handled there is reported as processed; otherwise the base method
+    /// runs and its result is returned.
     /// </summary>
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
-      OnKeyDown(new KeyEventArgs(keyData));
-      return base.ProcessCmdKey(ref msg, keyData);
+      var keyArgs = new KeyEventArgs(keyData);
+      OnKeyDown(keyArgs);
+      return keyArgs.Handled || base.ProcessCmdKey(ref msg, keyData);
     }
 
     #endregion
