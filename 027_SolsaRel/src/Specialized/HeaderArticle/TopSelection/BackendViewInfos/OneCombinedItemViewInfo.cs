@@ -29,11 +29,11 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendViewInfos
             location.X -= 8;
             var ui = DimensionInfos.OneLayoutBlockWidth + 1;
             var xh = location.X / ui;
-            if (xh >= 0 && xh < infos.Length)
+            if (location.X >= 0 && xh >= 0 && xh < infos.Length)
             {
                 if (location.X % ui < DimensionInfos.OneLayoutBlockWidth)
                 {
-                    if (location.Y >= 0 && location.Y <= ImageInfos.LayoutRahmenHeight)
+                    if (location.Y >= 0 && location.Y < ImageInfos.LayoutRahmenHeight)
                     {
                             hit.Layout = infos[xh];
                     }
