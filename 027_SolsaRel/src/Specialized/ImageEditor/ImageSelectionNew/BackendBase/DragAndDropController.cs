@@ -75,7 +75,7 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
             if (this._owner.AllowDragAndDrop && hitInfo.Layout != null)
             {
                 string data = e.Data.GetData(typeof(string)) as string;
-                if ((!string.IsNullOrEmpty(data)) && data != hitInfo.Layout.Unique)
+                if ((!string.IsNullOrEmpty(data)) && this._draggingItem != null && data == this._draggingItem.Unique && data != hitInfo.Layout.Unique)
                 {
                     Rectangle hitItemRect = OneCombinedItemViewInfo.GetHitItemRect(hitInfo.Layout);
                     Point localPos = this._owner.PointToClient(new Point(e.X, e.Y));
@@ -115,14 +115,14 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
             if (this._owner.AllowDragAndDrop && hitInfo.Layout != null)
             {
                 string data = e.Data.GetData(typeof(string)) as string;
-                e.Effect = ((!string.IsNullOrEmpty(data)) && data == this._draggingItem.Unique) ? (DragDropEffects.None) : (DragDropEffects.Copy);
+                e.Effect = (this._draggingItem == null || ((!string.IsNullOrEmpty(data)) && data == this._draggingItem.Unique)) ? (DragDropEffects.None) : (DragDropEffects.Copy);
                 this._owner.Refresh();
             }
         }
 
         public void NotifyDragOver(DragEventArgs e, HitTestResult hitInfo)
         {
-            if (this._owner.AllowDragAndDrop && hitInfo.Layout != null)
+            if (this._owner.AllowDragAndDrop && hitInfo.Layout != null && this._draggingItem != null)
             {
                 string data = e.Data.GetData(typeof(string)) as string;
                 if ((!string.IsNullOrEmpty(data)) && data == hitInfo.Layout.Unique)
@@ -166,7 +166,7 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
 
         public void NotifyDragLeave()
         {
-            if (this._owner.AllowDragAndDrop)
+            if (this._owner.AllowDragAndDrop && this._draggingItem != null)
             {
                 this._draggingItem.DragState = this._draggingItem.DragState == DragState.OverMyself ? DragState.OverMyself : DragState.Normal;
                 this.DragIndicatorInformation.DragIndicatorVisible = false;
