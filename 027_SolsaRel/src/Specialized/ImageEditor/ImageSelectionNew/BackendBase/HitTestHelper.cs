@@ -13,7 +13,7 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
             int leftX = limitRange(getCombinedItemIndexAtX(rectangle.Left), 0, itemCount - 1);
             int rightX = limitRange(getCombinedItemIndexAtX(rectangle.Right), 0, itemCount - 1);
 
-            for (int i = leftX; i <= rightX; i++)
+            for (int i = leftX; i >= 0 && i <= rightX; i++)
             {
                 intermediate.Add(i);
             }
