@@ -524,7 +524,7 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
             Rectangle clipRectangle = adjustClipRectangle(e.ClipRectangle);
             // Only items whose columns intersect the clip rectangle are painted. Each is drawn at
             // the x position that `HitTestHelper` computes from its index.
-            var indexesInRect = HitTestHelper.GetCombinedItemIndexesInRect(clipRectangle, _infos.Length);
+            var indexesInRect = HitTestHelper.GetCombinedItemIndexesInRect(clipRectangle, ItemCount);
             foreach (var index in indexesInRect)
             {
                 if ((_infos != null) && (_infos.Length > 0)) 
@@ -546,24 +546,24 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
                 {
                     PlusPainter.Paint(e.Graphics, _plusState, plusRect.Left, Height);
                 }
-                if (_dragAndDropController.DragIndicatorInformation.DragIndicatorVisible)
+            }
+            if (_dragAndDropController.DragIndicatorInformation.DragIndicatorVisible)
+            {
+                var dragIndicatorStartX = HitTestHelper.GetCombinedItemStartX(
+                    _dragAndDropController.DragIndicatorInformation.ShowIndicatorBesideItem.Index);
+                // A Left indicator is drawn 2 pixels before the item's start. A Right
+                // indicator is drawn at the item's last pixel column, start + block width − 1.
+                if (_dragAndDropController.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.Left)
                 {
-                    var dragIndicatorStartX = HitTestHelper.GetCombinedItemStartX(
-                        _dragAndDropController.DragIndicatorInformation.ShowIndicatorBesideItem.Index);
-                    // A Left indicator is drawn 2 pixels before the item's start. A Right
-                    // indicator is drawn at the item's last pixel column, start + block width − 1.
-                    if (_dragAndDropController.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.Left)
-                    {
-                        // one left
-                        dragIndicatorStartX -= 2;
-                    }
-                    else
-                    {
-                        // one right
-                        dragIndicatorStartX += (DimensionInfos.OneLayoutBlockWidth - 1);
-                    }
-                    DragIndicatorPainter.Paint(e.Graphics, dragIndicatorStartX, Height);
+                    // one left
+                    dragIndicatorStartX -= 2;
                 }
+                else
+                {
+                    // one right
+                    dragIndicatorStartX += (DimensionInfos.OneLayoutBlockWidth - 1);
+                }
+                DragIndicatorPainter.Paint(e.Graphics, dragIndicatorStartX, Height);
             }
         }
 
