@@ -41,7 +41,7 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendViewInfos
                 index < infos.Length && 
                 (location.X % divWidth) < DimensionInfos.OneLayoutBlockWidth &&
                 location.Y >= 0 &&
-                location.Y <= ImageInfos.LayoutRahmenHeight)
+                location.Y < ImageInfos.LayoutRahmenHeight)
             {
                 result.Layout = infos[index];
             }
