@@ -10,6 +10,9 @@ namespace SolsaRel.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Backe
         public static IEnumerable<int> GetCombinedItemIndexesInRect(Rectangle rectangle, int itemCount)
         {
 	        var combinedItems = new List<int>();
+	        if (itemCount <= 0) {
+		        return combinedItems.ToArray();
+	        }
 
             var startItemWithinRange = limitRange(getCombinedItemIndexAtX(rectangle.Left), 0, itemCount - 1);
 
