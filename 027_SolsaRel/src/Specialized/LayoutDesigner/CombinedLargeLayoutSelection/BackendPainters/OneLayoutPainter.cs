@@ -22,7 +22,7 @@ namespace SolsaRel.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Backe
 			if (!String.IsNullOrWhiteSpace(info.UnderlyingInfo.Text))
 				{
 				var textLocation = new Rectangle(location.X, location.Y, ImageInfos.LayoutRahmenWidth, DimensionInfos.FontHeight + 2);
-				var sf = new StringFormat(StringFormatFlags.NoWrap) { Alignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter };
+				using (var sf = new StringFormat(StringFormatFlags.NoWrap) { Alignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
 				using (var brush = new SolidBrush(DimensionInfos.TextColor))
 					graphics.DrawString(info.UnderlyingInfo.Text, selected ? DimensionInfos.FontBold : DimensionInfos.Font, brush, (RectangleF)textLocation, sf);
 				}
