@@ -137,7 +137,14 @@ namespace SolsaRel.Specialized.LayoutDesigner
             Properties.Appearance.Options.UseFont = true;
             Properties.Appearance.ForeColor = SkinHelper.NewWebsiteWizardHeaderTextColor;
             Properties.Appearance.Options.UseForeColor = true;
-            configureForBeingCollapsed();
+            if (_isCollapsed)
+            {
+                configureForBeingCollapsed();
+            }
+            else
+            {
+                configureForBeingExpanded();
+            }
         }
 
         private void configureForBeingCollapsed()
