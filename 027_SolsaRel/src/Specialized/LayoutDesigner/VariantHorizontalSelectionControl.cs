@@ -106,8 +106,8 @@ namespace SolsaRel.Specialized.LayoutDesigner
 
 		private readonly List<BaseVariantInfo> _variants = new List<BaseVariantInfo>();
 		/// <summary>
-		/// -1 means no selection. Only SetActiveVariant assigns this field, and it rejects
-		/// out-of-range values.
+		/// -1 means no selection. SetActiveVariant assigns this field and rejects out-of-range
+		/// values; AddVariants resets it to -1.
 		/// </summary>
 		private int _activeVariantIndex = -1;
 		public BaseVariantInfo GetSelectedVariant()
@@ -387,14 +387,23 @@ namespace SolsaRel.Specialized.LayoutDesigner
 
 		public void AddVariants(params BaseVariantInfo[] baseVariant)
 		{
-			// Replaces the whole list rather than appending, then selects the first swatch through
-			// SetActiveVariant so the usual events fire. With no swatches, -1 is passed and
-			// ignored, so nothing is raised.
+			// Replaces the whole list rather than appending and clears the selection, then selects
+			// the first swatch through SetActiveVariant so the usual events fire. With no
+			// swatches, -1 is passed and ignored, so nothing is raised.
 			_variants.Clear();
+			_activeVariantIndex = -1;
 			if (baseVariant != null && baseVariant.Length > 0)
 				_variants.AddRange(baseVariant);
 
 			SetActiveVariant(_variants.Count > 0 ? 0 : -1);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && _toolTip != null)
+				_toolTip.Dispose();
+
+			base.Dispose(disposing);
 		}
 
 		public bool HasSelectedVariant
@@ -475,7 +484,7 @@ namespace SolsaRel.Specialized.LayoutDesigner
 			if (BackColor == Color.Transparent)
 				return;
 
-			e.Graphics.FillRectangle(SkinHelper.GetCurrentSkin().TranslateBrush(SystemColors.Control), Bounds);
+			e.Graphics.FillRectangle(SkinHelper.GetCurrentSkin().TranslateBrush(SystemColors.Control), ClientRectangle);
 		}
 		public override Size MinimumSize
 		{
