@@ -57,8 +57,8 @@ namespace SolsaRel.Specialized.LayoutDesigner.VariantSelectionBase
 
         private readonly List<BaseVariantInfo> _variants = new List<BaseVariantInfo>();
         /// <summary>
-        /// -1 means nothing is selected; a new value is only stored by SetActiveVariant after a
-        /// range check against the list at that moment.
+        /// -1 means nothing is selected; AddVariants resets it to -1, and any other value is only
+        /// stored by SetActiveVariant after a range check against the list at that moment.
         /// </summary>
         private int _activeVariantIndex = -1;
         /// <summary>
@@ -532,6 +532,7 @@ namespace SolsaRel.Specialized.LayoutDesigner.VariantSelectionBase
             // through SetActiveVariant so the usual events fire. For a null or empty array it
             // passes -1, which SetActiveVariant ignores.
             _variants.Clear();
+            _activeVariantIndex = -1;
             if ((baseVariant != null) && (baseVariant.Length > 0))
             {
                 _variants.AddRange(baseVariant);
@@ -594,7 +595,7 @@ namespace SolsaRel.Specialized.LayoutDesigner.VariantSelectionBase
             base.OnPaintBackground(e);
             // Paints over the base background with MyBackgroundColor, so subclasses recolour it by
             // overriding that property.
-            e.Graphics.FillRectangle(SkinHelper.GetUntranslatedBrush(MyBackgroundColor), Bounds);
+            e.Graphics.FillRectangle(SkinHelper.GetUntranslatedBrush(MyBackgroundColor), ClientRectangle);
         }
 
         [Browsable(false)]
