@@ -128,7 +128,7 @@ namespace SolsaRel.Specialized.MainForm.CustomTree
                 startShowIconTipForNode(_hoverNode);
             }
 
-            if (info.HitInfoType != HitInfoType.Button)
+            if (info.Node == null)
             {
                 hideIconTipForNode();
             }
