@@ -55,6 +55,7 @@ namespace SolsaRel.Specialized.MessageBox
 					stringFormat,
 					maxSize.Width,
 					maxSize.Height);
+				stringFormat.Dispose();
 
 				return new Size(newSize.Width, newSize.Height);
 			}
