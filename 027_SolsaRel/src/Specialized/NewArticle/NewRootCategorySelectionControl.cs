@@ -293,9 +293,9 @@ namespace SolsaRel.Specialized.NewArticle
 
 			// Always raises the changed event, with index -1 and a null category when the list is
 			// empty.
-			SetActiveCategory(_categories.Count > 0 ? 0 : -1);
-
 			uiCache.RefillSizes(this);
+
+			SetActiveCategory(_categories.Count > 0 ? 0 : -1);
 		}
 
 		/// <summary>
@@ -386,6 +386,12 @@ namespace SolsaRel.Specialized.NewArticle
 				int x = uiCache.ContentStartX;
 				int y = ClientRectangle.Top;
 
+				using (StringFormat format = new StringFormat
+				{
+					Alignment = StringAlignment.Center,
+					LineAlignment = StringAlignment.Center,
+					Trimming = StringTrimming.EllipsisCharacter
+				})
 				for (int i = 0; i < _categories.Count; i++)
 				{
 					BaseRootCategoryInfo cat = _categories[i];
@@ -413,24 +419,14 @@ namespace SolsaRel.Specialized.NewArticle
 						SkinHelper.StandardFont,
 						SkinHelper.GetCurrentSkin().GetUntranslatedBrush(Color.White),
 						textRectSchatten,
-						new StringFormat
-						{
-							Alignment = StringAlignment.Center,
-							LineAlignment = StringAlignment.Center,
-							Trimming = StringTrimming.EllipsisCharacter
-						});
+						format);
 					// Drawn second, so the text in the skin colour lies on top of its shadow.
 					e.Graphics.DrawString(
 						multiLineText,
 						SkinHelper.StandardFont,
 						SkinHelper.GetCurrentSkin().GetUntranslatedBrush(SkinHelper.FormElementTextColor),
 						textRect,
-						new StringFormat
-						{
-							Alignment = StringAlignment.Center,
-							LineAlignment = StringAlignment.Center,
-							Trimming = StringTrimming.EllipsisCharacter
-						});
+						format);
 					x += uiCache.OneElementWidth;
 				}
 			}
