@@ -14,6 +14,11 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelection.Bac
         {
             var tmp = new List<int>();
 
+            if (itemCount <= 0)
+            {
+                return tmp.ToArray();
+            }
+
             var startIndex = limitRange(getCombinedItemIndexAtX(rectangle.Left), 0, itemCount - 1);
             var endIndex = limitRange(getCombinedItemIndexAtX(rectangle.Right), 0, itemCount - 1);
 
