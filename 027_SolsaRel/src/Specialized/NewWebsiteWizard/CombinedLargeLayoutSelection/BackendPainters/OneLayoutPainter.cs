@@ -28,7 +28,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelection.Bac
 			{
 				// layout text
 				var textRectangle = new Rectangle(location.X, location.Y, ImageInfos.LayoutRahmenWidth, DimensionInfos.FontHeight + DimensionInfos.DistanceTextToLayoutY);
-				var stringFormat = new StringFormat(StringFormatFlags.NoWrap) { Alignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter };
+				using (var stringFormat = new StringFormat(StringFormatFlags.NoWrap) { Alignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
 				using (var brush = new SolidBrush(DimensionInfos.TextColor))
 					graphics.DrawString(info.UnderlyingInfo.Text, isSelected ? DimensionInfos.FontBold : DimensionInfos.Font, brush, textRectangle, stringFormat);
 			}
