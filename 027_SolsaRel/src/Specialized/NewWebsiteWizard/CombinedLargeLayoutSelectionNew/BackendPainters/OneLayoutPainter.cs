@@ -83,13 +83,12 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew.
                     Dimensions.ImageInfos.LayoutInhaltSize.Width,
                     Dimensions.ImageInfos.LayoutInhaltSize.Height);
 
-                StringFormat sf = new StringFormat(StringFormatFlags.NoWrap)
+                using (StringFormat sf = new StringFormat(StringFormatFlags.NoWrap)
                 {
                     Alignment = StringAlignment.Center,
                     LineAlignment = StringAlignment.Center,
                     Trimming = StringTrimming.EllipsisCharacter
-                };
-
+                })
                 using (var brush = new SolidBrush(Dimensions.DimensionInfos.TextColor))
                 {
                     graphics.DrawString(
