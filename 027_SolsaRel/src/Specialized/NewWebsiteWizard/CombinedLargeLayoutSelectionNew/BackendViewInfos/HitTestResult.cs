@@ -35,6 +35,10 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew.
             var result = new HitTestResult();
 
             location.Y -= 50;
+            if (location.Y < 0)
+            {
+                return result;
+            }
 
             var widthMitAusschnitt = DimensionInfos.OneLayoutBlockWidth + 18;
             var heightMitAusschnitt = DimensionInfos.CoreGlobalInnerControlHeight + 18;
