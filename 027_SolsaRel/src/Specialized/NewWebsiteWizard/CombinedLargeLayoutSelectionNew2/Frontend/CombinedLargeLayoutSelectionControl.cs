@@ -108,7 +108,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2
             get
             {
                 ensureChildControls();
-                return getRootTagFilterControl().SelectedTag;
+                return getRootTagFilterControl()?.SelectedTag;
             }
         }
 
@@ -151,7 +151,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2
 
         private void ensureTagFilterRootControl()
         {
-            if (getRootTagFilterControl() == null)
+            if (Parent != null && getRootTagFilterControl() == null)
             {
                 TagFilterRootControl child = new TagFilterRootControl
                 {
@@ -185,7 +185,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2
 
         private void ensureTagFilterChildControl()
         {
-            if (getChildTagFilterControl() == null)
+            if (Parent != null && getChildTagFilterControl() == null)
             {
                 TagFilterChildControl child = new TagFilterChildControl
                 {
