@@ -24,8 +24,6 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2
 
             Tags?.ForEach(tag =>
             {
-                var sf = new StringFormat(StringFormatFlags.NoWrap);
-
                 bool selected = tag.State.HasFlag(ItemState.Selected);
                 bool hover = tag.State.HasFlag(ItemState.Hover);
 
@@ -39,6 +37,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2
                         : TagDimensions.UnderlineColorHover
                     : selected ? TagDimensions.UnderlineColorSelected : TagDimensions.UnderlineColorNormal;
 
+                using (var sf = new StringFormat(StringFormatFlags.NoWrap))
                 using (var sbText = new SolidBrush(textColor))
                 {
                     using (var sbUnderline = new SolidBrush(underlineColor))
