@@ -42,7 +42,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2
         {
             get
             {
-                TagItemWrapper tagItem = Tags.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
+                TagItemWrapper tagItem = Tags?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
                 if (tagItem != null)
                 {
                     return buildFullTagPath(tagItem);
@@ -53,8 +53,9 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2
             {
                 Tags?.ForEach(t => t.State = t.TagName.EqualsNoCase(value) ? ItemState.Selected : ItemState.None);
                 TagItemWrapper tagItem = GetSelectedTag();
-                notifyTagSelected(
-                    new TagSelectedEventArgs(buildFullTagPath(tagItem), tagItem.UnderlyingTag.DirectChildCount));
+                if (tagItem != null)
+                    notifyTagSelected(
+                        new TagSelectedEventArgs(buildFullTagPath(tagItem), tagItem.UnderlyingTag.DirectChildCount));
             }
         }
 
@@ -76,7 +77,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2
 
         internal TagItemWrapper GetSelectedTag()
         {
-            TagItemWrapper tagItem = Tags.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
+            TagItemWrapper tagItem = Tags?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
             return tagItem;
         }
 
