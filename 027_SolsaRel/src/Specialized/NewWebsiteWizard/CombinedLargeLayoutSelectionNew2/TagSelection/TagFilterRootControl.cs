@@ -33,6 +33,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2
                         ? isSelected ? TagDimensions.UnderlineColorHoverSelected : TagDimensions.UnderlineColorHover
                         : isSelected ? TagDimensions.UnderlineColorSelected : TagDimensions.UnderlineColorNormal;
 
+                    using (sf)
                     using (SolidBrush sb = new SolidBrush(textColor))
                     using (SolidBrush sl = new SolidBrush(lineColor))
                     {
