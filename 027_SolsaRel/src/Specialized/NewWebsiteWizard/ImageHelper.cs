@@ -17,7 +17,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard
 		{
 			// Opens the file through ZetaLongPaths so that paths beyond the usual length limit
 			// work.
-			using (FileStream fs = new FileStream(ZlpIOHelper.CreateFileHandle(filePath, CreationDisposition.OpenAlways, FileAccess.GenericRead, FileShare.Read), System.IO.FileAccess.Read))
+			using (FileStream fs = new FileStream(ZlpIOHelper.CreateFileHandle(filePath, CreationDisposition.OpenExisting, FileAccess.GenericRead, FileShare.Read), System.IO.FileAccess.Read))
 			{
 				using (BinaryReader br = new BinaryReader(fs))
 				{
