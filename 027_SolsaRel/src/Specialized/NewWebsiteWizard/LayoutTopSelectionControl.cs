@@ -76,6 +76,11 @@ namespace SolsaRel.Specialized.NewWebsiteWizard
         {
             base.Dispose(disposing);
 
+            if (disposing && _toolTip != null)
+            {
+                _toolTip.Dispose();
+            }
+
             if (_uiCache != null)
             {
                 _uiCache.Dispose();
@@ -416,8 +421,8 @@ namespace SolsaRel.Specialized.NewWebsiteWizard
         {
             // The mouse position is read again here because this method is also called from
             // OnMouseLeave, which has no coordinates. The tooltip reset happens inside this
-            // branch, so it runs only while a button hover flag is set.
-            if (_hoverLeft || _hoverRight)
+            // branch, so it runs while a button hover flag is set or a layout tooltip index is stored.
+            if (_hoverLeft || _hoverRight || _hoverIndex != -1)
             {
                 var hi = doHitTest(PointToClient(Control.MousePosition));
 
@@ -465,7 +470,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard
                 _scrollOffset = 0;
             }
 
-            int max = maxScrollOffset;
+            int max = Math.Max(0, maxScrollOffset);
             if (_scrollOffset > max)
             {
                 _scrollOffset = max;
@@ -737,6 +742,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard
         public void AddLayouts(params BaseLayoutInfo[] color)
         {
             _layouts.Clear();
+            _activeLayoutIndex = -1;
             if (color != null && color.Length > 0)
             {
                 _layouts.AddRange(color);
@@ -1077,7 +1083,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard
             }
 
             /// <summary>
-            /// Disposes the brushes it created and the cached preview images and preview brushes.
+            /// Disposes the brushes it created and the cached preview and overlay images and brushes.
             /// The skin images are loaded from resources and are not disposed here.
             /// </summary>
             public void Dispose()
@@ -1096,6 +1102,14 @@ namespace SolsaRel.Specialized.NewWebsiteWizard
                 foreach (var kv in _previewImageBrushCache)
                 {
                     kv.Value.Dispose();
+                }
+                foreach (var kv in _overlayImageCache)
+                {
+                    if (kv.Value != null) kv.Value.Dispose();
+                }
+                foreach (var kv in _overlayImageBrushCache)
+                {
+                    if (kv.Value != null) kv.Value.Dispose();
                 }
             }
 
