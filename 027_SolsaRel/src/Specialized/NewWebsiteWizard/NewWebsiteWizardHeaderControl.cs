@@ -109,8 +109,8 @@ namespace SolsaRel.Specialized.NewWebsiteWizard {
             // The box is one measured line tall and centred, e.g. a 20-pixel line in 96 pixels
             // starts at (96 - 20) / 2 = 38. Text too wide for it is trimmed with an ellipsis.
             Rectangle rText = new Rectangle(r.Left, (int)(r.Top + (r.Height - measure.Height) / 2f), r.Width, (int)measure.Height);
-            var x = new StringFormat() { Trimming = StringTrimming.EllipsisCharacter };
-            e.Graphics.DrawString(Text, SkinHelper.NewWebsiteWizardHeaderFont, SkinHelper.GetUntranslatedBrush(SkinHelper.NewWebsiteWizardHeaderTextColor), rText, x);
+            using (var x = new StringFormat() { Trimming = StringTrimming.EllipsisCharacter })
+                e.Graphics.DrawString(Text, SkinHelper.NewWebsiteWizardHeaderFont, SkinHelper.GetUntranslatedBrush(SkinHelper.NewWebsiteWizardHeaderTextColor), rText, x);
             Image image;
             switch(_pageIndex) {
                 default:
