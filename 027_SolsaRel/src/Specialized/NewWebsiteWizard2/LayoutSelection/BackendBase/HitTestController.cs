@@ -356,7 +356,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.BackendBase
             {
                 width += itemOuterWidth;
 
-                if (width >= clientWidth)
+                if (width > clientWidth)
                 {
                     break;
                 }
@@ -388,7 +388,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.BackendBase
 
         public static Point GetCombinedItemStart(int index, int clientWidth)
         {
-            var columnCount = GetColumnCount(clientWidth);
+            var columnCount = Math.Max(1, GetColumnCount(clientWidth));
             int row = index / columnCount;
 
             return new Point((index % columnCount) * (DimensionInfos.OneLayoutBlockWidth + DimensionInfos.OneLayoutBlockDistanceX),
