@@ -108,6 +108,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.BackendPainters
               textRectangle,
               format2);
         }
+        format2.Dispose();
 
         var formatLeft5 = new StringFormat(StringFormatFlags.NoWrap);
         formatLeft5.Alignment = StringAlignment.Near;
@@ -200,6 +201,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.BackendPainters
               textRect1,
               formatLeft5);
         }
+        formatLeft5.Dispose();
 
         var eyeRect = new Rectangle(
             previewButtonRectangle.Left + 12,
