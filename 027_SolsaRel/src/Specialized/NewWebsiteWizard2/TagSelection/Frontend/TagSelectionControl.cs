@@ -528,7 +528,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.TagSelection.Frontend
 				{
 					var textToDraw3 = ImportLink.TagName;
 					var textRect3 = ImportLink.Rect;
-					var sizeOfText3 = graphics.MeasureString(textToDraw3, SkinHelper.DialogNormalControlFont, ClientSize, sff);
+					var sizeOfText3 = graphics.MeasureString(textToDraw3, TagDimensions.ChildFont, ClientSize, sff);
 					textRect3 = new Rectangle(curX - 1, curY, (int)sizeOfText3.Width, (int)sizeOfText3.Height);
 					ImportLink.Rect = textRect3;
 					graphics.DrawString(textToDraw3, TagDimensions.ChildFont, b2, new Rectangle(textRect3.Left, textRect3.Top, textRect3.Width + 2, textRect3.Height + 2), sff);
@@ -620,6 +620,10 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.TagSelection.Frontend
 				Tags.ForEach(tag =>
 				{
 					tag.State &= ~ItemState.Hover;
+					tag.Children.ForEach(childTag =>
+					{
+						childTag.State &= ~ItemState.Hover;
+					});
 				});
 				ImportLink.State &= ~ItemState.Hover;
 				Cursor = Cursors.Default;
