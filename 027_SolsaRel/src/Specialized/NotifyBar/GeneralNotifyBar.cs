@@ -119,7 +119,7 @@ namespace SolsaRel.Specialized.NotifyBar
           }
           set
           {
-              base.MaximumSize = value;
+              base.MinimumSize = value;
           }
       }
 
