@@ -113,7 +113,7 @@ namespace SolsaRel.Specialized.NotifyBar
     {
       if (info.AnimateIntoDuration > TimeSpan.Zero)
       {
-        Transition.run(bar, "Top", 0, new TransitionType_Linear(200));
+        Transition.run(bar, "Top", 0, new TransitionType_Linear((int)info.AnimateIntoDuration.TotalMilliseconds));
       }
     }
 
@@ -127,6 +127,7 @@ namespace SolsaRel.Specialized.NotifyBar
           (a, b) =>
           {
             tmr.Stop();
+            tmr.Dispose();
             CloseNotifyBar(bar);
           };
 
