@@ -96,7 +96,12 @@ namespace SolsaRel.Specialized.PageTemplateSelection
 
     private void recreateControls()
     {
+      Control[] oldControls = Controls.Cast<Control>().ToArray();
       Controls.Clear();
+      foreach (Control oldControl in oldControls)
+      {
+        oldControl.Dispose();
+      }
 
       int pX = Dimensions.GlobalPaddingX;
       int pY = Dimensions.GlobalPaddingY;
@@ -210,7 +215,7 @@ namespace SolsaRel.Specialized.PageTemplateSelection
     {
       PageTemplateButton btn = (PageTemplateButton)sender;
       int index = ((ButtonTagInfo)btn.Tag).Index;
-      if (!btn.Checked)
+      if (!btn.Checked || index == _selectedIndex)
       {
         return;
       }
