@@ -76,7 +76,7 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
             if (hitInfo.Layout != null)
             {
                 string unique = e.Data.GetData(typeof(string)) as string;
-                if (!string.IsNullOrEmpty(unique) && unique != hitInfo.Layout.Unique)
+                if (!string.IsNullOrEmpty(unique) && unique != hitInfo.Layout.Unique && _draggingItem != null)
                 {
                     // Hält die Information, auf welcher Seite des Items gedroppt wird, also, ob voher einfügen oder danach einfügen.
 
@@ -133,7 +133,7 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
             if (hitInfo.Layout != null)
             {
                 string unique = e.Data.GetData(typeof(string)) as string;
-                e.Effect = !string.IsNullOrEmpty(unique) && unique == _draggingItem.Unique
+                e.Effect = !string.IsNullOrEmpty(unique) && unique == _draggingItem?.Unique
                     ? DragDropEffects.None
                     : DragDropEffects.Copy;
 
@@ -149,14 +149,14 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
                 if (!string.IsNullOrEmpty(unique) && unique == hitInfo.Layout.Unique)
                 {
                     e.Effect = DragDropEffects.None;
-                    _draggingItem.DragState = DragState.OverMyself;
+                    if (_draggingItem != null) _draggingItem.DragState = DragState.OverMyself;
                     DragIndicatorInformation.ShowIndicatorBesideItem = null;
                     DragIndicatorInformation.DragIndicatorVisible = false;
                 }
                 else
                 {
                     e.Effect = DragDropEffects.Copy;
-                    _draggingItem.DragState = DragState.OverAllowedDropOther;
+                    if (_draggingItem != null) _draggingItem.DragState = DragState.OverAllowedDropOther;
 
                     DragIndicatorInformation.ShowIndicatorBesideItem = hitInfo.Layout;
                     DragIndicatorInformation.DragIndicatorVisible = true;
@@ -189,9 +189,12 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
 
         public void NotifyDragLeave()
         {
-            _draggingItem.DragState = _draggingItem.DragState == DragState.OverMyself
-                ? DragState.OverMyself
-                : DragState.Normal;
+            if (_draggingItem != null)
+            {
+                _draggingItem.DragState = _draggingItem.DragState == DragState.OverMyself
+                    ? DragState.OverMyself
+                    : DragState.Normal;
+            }
 
             DragIndicatorInformation.DragIndicatorVisible = false;
         }
