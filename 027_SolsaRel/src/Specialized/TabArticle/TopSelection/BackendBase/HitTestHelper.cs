@@ -10,6 +10,10 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
         public static IEnumerable<int> GetCombinedItemIndexesInRect(Rectangle rectangle, int itemCount)
         {
             List<int> result = new List<int>();
+            if (itemCount <= 0)
+            {
+                return result.ToArray();
+            }
 
             int minIndex = limitRange(getCombinedItemIndexAtX(rectangle.Left), 0, itemCount - 1);
             int maxIndex = limitRange(getCombinedItemIndexAtX(rectangle.Right), 0, itemCount - 1);
