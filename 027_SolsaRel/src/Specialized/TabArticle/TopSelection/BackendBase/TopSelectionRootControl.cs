@@ -282,7 +282,7 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
         public void AddItems(BaseTabItemInfo[] infos)
         {
             this.Width = (infos.Length * DimensionInfos.OneLayoutBlockWidth) // width of items
-                + ((infos.Length - 1) * 12) // width of spaces between items a = n - 1
+                + (Math.Max(infos.Length - 1, 0) * 12) // width of spaces between items a = n - 1
                 + 8 // spacing before first item
                 + 7 + ImageInfos.PlusWidth + 8; // plus
 
@@ -326,7 +326,7 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
 
             var rectangle = this.adjustClipRectangle(e.ClipRectangle);
 
-            foreach (var i in HitTestHelper.GetCombinedItemIndexesInRect(rectangle, this._infos.Length))
+            foreach (var i in HitTestHelper.GetCombinedItemIndexesInRect(rectangle, this.ItemCount))
             {
                 if (this._infos != null && this._infos.Length != 0 && i < this._infos.Length)
                 {
@@ -508,7 +508,7 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (this._infos.Length <= 1)
+            if (this.ItemCount <= 1)
             {
                 return;
             }
