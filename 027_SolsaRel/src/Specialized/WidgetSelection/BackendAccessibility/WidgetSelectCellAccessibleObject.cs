@@ -86,7 +86,7 @@ namespace SolsaRel.Specialized.WidgetSelection.BackendAccessibility
 
     public override AccessibleRole Role
     {
-      get { return AccessibleRole.Outline; }
+      get { return AccessibleRole.OutlineItem; }
     }
 
     public override AccessibleObject Parent
