@@ -122,7 +122,9 @@ namespace SolsaRel.Specialized.WidgetSelection.BackendBase
 
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
-      OnKeyDown(new KeyEventArgs(keyData));
+      var keyArgs = new KeyEventArgs(keyData);
+      OnKeyDown(keyArgs);
+      if (keyArgs.Handled) { return true; }
       return base.ProcessCmdKey(ref msg, keyData);
     }
 
@@ -133,7 +135,7 @@ namespace SolsaRel.Specialized.WidgetSelection.BackendBase
 
     public BaseWidgetInfo GetSelectedWidget()
     {
-      return _infos.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.UnderlyingInfo;
+      return _infos?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.UnderlyingInfo;
     }
 
     internal BackendWidgetInfoWrapper GetAtIndex(int index)
