@@ -22,7 +22,7 @@ namespace EltaTor.Data.Caching.BackendStorage
 		{
 			get
 			{
-				return (int)_cache.GetCount();
+				return _cache.Count(kvp => kvp.Key.StartsWith(_keyPrefix));
 			}
 		}
 
