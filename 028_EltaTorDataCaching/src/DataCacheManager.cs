@@ -262,6 +262,7 @@ namespace EltaTor.Data.Caching
 				if (_storage.SupportsCleanupOldEntries && _configuration.AllowBackgroundScavenging)
 				{
 					wantStopScavenge = false;
+                    _backgroundScavengerTimer?.Dispose();
                     _backgroundScavengerTimer = new Timer(doScavenge, null, _configuration.BackgroundScavengerIntervalSeconds * 1000, _configuration.BackgroundScavengerIntervalSeconds * 1000);
 				}
 			}
@@ -353,12 +354,15 @@ namespace EltaTor.Data.Caching
 			{
 				StopScavenge();
 
-				_isDisposed = true;
-				_isActive = false;
-                _backgroundScavengerTimer = null;
-                _storage = null;
-                _notifications = null;
-                _configuration = null;
+				lock (_thisLock)
+				{
+					_isDisposed = true;
+					_isActive = false;
+					_backgroundScavengerTimer = null;
+					_storage = null;
+					_notifications = null;
+					_configuration = null;
+				}
 			}
 		}
 
@@ -443,7 +447,10 @@ namespace EltaTor.Data.Caching
 
 		private void doScavenge(object state)
 		{
-			checkThrowIsDisposed();
+			if (IsDisposed)
+			{
+				return;
+			}
 			if (!IsScavengeRunning)
             {
 				if (wantStopScavenge)
@@ -459,6 +466,11 @@ namespace EltaTor.Data.Caching
 
 					lock (_thisLock)
 					{
+						if (IsDisposed)
+						{
+							return;
+						}
+
 						++_scavengeRunCount;
 						cleanupOldEntries();
 
