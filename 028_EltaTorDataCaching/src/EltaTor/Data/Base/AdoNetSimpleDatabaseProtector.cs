@@ -31,7 +31,7 @@ namespace EltaTor.Data.Base
 					{
 						Trace.TraceWarning(string.Format("Error during database operation. ('{0}').",info.Info),ex);
 
-						if(tryCount++>info.RetryCount)
+						if(++tryCount>=info.RetryCount)
 						{
 							throw new Exception(string.Format(Resources.TriedTooOften,info.RetryCount),ex);
 						}
