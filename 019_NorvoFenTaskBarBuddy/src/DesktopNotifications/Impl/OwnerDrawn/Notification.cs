@@ -36,8 +36,8 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
         private bool _allowFocus;
         private readonly FormAnimator _animator;
         /// <summary>
-        /// Window that had the foreground when Show was called. It is captured before base.Show so
-        /// it can be restored if the popup gets activated.
+        /// Window that had the foreground when the popup was made or Show was called. It is captured
+        /// before the popup shows so it can be restored if the popup gets activated.
         /// </summary>
         private IntPtr _currentForegroundWindow;
         private readonly DesktopNotificationInformation _info;
@@ -96,6 +96,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.StandardDoubleClick | ControlStyles.StandardClick, false);
             this.SetStyle(ControlStyles.StandardClick, true);
+            _currentForegroundWindow = NativeMethods.GetForegroundWindow();
             this.Enabled = true;
             this.Visible = true;
             this.SetStyle(ControlStyles.Selectable, false);
@@ -125,8 +126,8 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
 
             // Set the form location
             this.Location = new Point(
-                Screen.PrimaryScreen.WorkingArea.Width - this.Width - dimensions.FormOuterPadding.Right,
-                Screen.PrimaryScreen.WorkingArea.Height - this.Height - dimensions.FormOuterPadding.Bottom);
+                Screen.PrimaryScreen.WorkingArea.Right - this.Width - dimensions.FormOuterPadding.Right,
+                Screen.PrimaryScreen.WorkingArea.Bottom - this.Height - dimensions.FormOuterPadding.Bottom);
 
             // Move other open messages up
             foreach (Notification notification in OpenNotifications)
