@@ -27,6 +27,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
     private static readonly List<Notification> OpenNotifications = new List<Notification>();
 
     private bool _allowFocus;
+    private bool _closeReported;
     private readonly FormAnimator _animator;
     /// <summary>
     /// Window that had the foreground when Show was called; Activated hands focus back to it until
@@ -137,7 +138,8 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
 
     private void Notification_FormClosed(object sender, FormClosedEventArgs e)
     {
-      doClose(DesktopNotificationCloseReason.ProgramClosed);
+      if (!_closeReported)
+        doClose(DesktopNotificationCloseReason.ProgramClosed);
 
       // Only notices loaded earlier, which sit above this one, move down by its height plus the
       // gap; the loop stops at this notice, so newer ones below keep their place.
@@ -452,6 +454,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
 
     private void doClose(DesktopNotificationCloseReason closeReason)
     {
+      _closeReported = true;
       try
       {
         // Errors from the caller's close action are logged and swallowed, so the notice still
