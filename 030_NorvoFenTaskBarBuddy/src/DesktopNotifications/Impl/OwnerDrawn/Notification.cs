@@ -30,8 +30,8 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
     private bool _closeReported;
     private readonly FormAnimator _animator;
     /// <summary>
-    /// Window that had the foreground when Show was called; Activated hands focus back to it until
-    /// the notice has finished showing.
+    /// Window that had the foreground when the notice was made or Show was called; Activated hands
+    /// focus back to it until the notice has finished showing.
     /// </summary>
     private IntPtr _currentForegroundWindow;
     private readonly DesktopNotificationInformation _info;
@@ -72,6 +72,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
       SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
       SetStyle(ControlStyles.StandardDoubleClick, false);
       SetStyle(ControlStyles.StandardClick, true);
+      _currentForegroundWindow = NativeMethods.GetForegroundWindow();
       Enabled = true;
       Visible = true;
       SetStyle(ControlStyles.Selectable, false);
@@ -80,8 +81,9 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
     }
 
     /// <summary>
-    /// This hides rather than overrides Form.Show, so the foreground window is captured only when
-    /// called through a Notification reference; a call through a Form reference skips the capture.
+    /// This hides rather than overrides Form.Show, so the foreground window is captured again only
+    /// when called through a Notification reference; a call through a Form reference keeps the one
+    /// the constructor took.
     /// </summary>
     public new void Show()
     {
@@ -100,7 +102,7 @@ namespace NorvoFen.TaskBarBuddy.DesktopNotifications.Impl.OwnerDrawn
       // Bottom right of the primary working area, inset by FormOuterPadding: with a 1920 by 1040
       // working area, width 364 and height 120, X = 1920 - 364 - 16 = 1540 and Y = 1040 - 120 - 12
       // = 908.
-      Location = new Point(Screen.PrimaryScreen.WorkingArea.Width - Width - dimensions.FormOuterPadding.Right, Screen.PrimaryScreen.WorkingArea.Height - Height - dimensions.FormOuterPadding.Bottom);
+      Location = new Point(Screen.PrimaryScreen.WorkingArea.Right - Width - dimensions.FormOuterPadding.Right, Screen.PrimaryScreen.WorkingArea.Bottom - Height - dimensions.FormOuterPadding.Bottom);
       // Each older notice moves up by this notice's height plus the 8 px top gap, making room
       // below them.
       foreach (Notification openNotification in OpenNotifications)
