@@ -65,12 +65,14 @@ namespace NorvoFen.Main.WebAccess
         private static bool _lastWwwNorvoFenComServerConnectionCheckResult;
 
         /// <summary>
-        /// Only resets the basic connectivity level. The higher levels keep their cached results
-        /// until they expire or are called with forceCheck.
+        /// Resets every level, so the next call of each probes again.
         /// </summary>
         public static void EnsureNextCheckForced()
         {
             _lastInternetConnectionCheck = DateTime.MinValue;
+            _lastRalvenorServerConnectionCheck = DateTime.MinValue;
+            _lastWwwGoogleDeServerConnectionCheck = DateTime.MinValue;
+            _lastWwwNorvoFenComServerConnectionCheck = DateTime.MinValue;
         }
 
         #endregion
@@ -187,15 +189,13 @@ namespace NorvoFen.Main.WebAccess
                 LogCentral.Current.Info("[IsAnyPublicHttpAvailable] Enter.");
 
 
-                // forceCheck is not passed down to IsConnectedToInternet, which may answer from
-                // its own cache of up to 120 seconds.
                 if (forceCheck || _lastWwwGoogleDeServerConnectionCheck.AddSeconds(CheckEverySeconds) <= DateTime.Now)
                 {
                     LogCentral.Current.Info("[IsAnyPublicHttpAvailable] About to check.");
 
                     _lastWwwGoogleDeServerConnectionCheck = DateTime.Now;
 
-                    if (IsConnectedToInternet(false))
+                    if (IsConnectedToInternet(forceCheck))
                     {
                         // Online-Verbindung.
                         try
