@@ -41,6 +41,9 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
         public static void EnsureNextCheckForced()
         {
             _lastInternetConnectionCheck = DateTime.MinValue;
+            _lastZetaServerConnectionCheck = DateTime.MinValue;
+            _lastWwwGoogleDeServerConnectionCheck = DateTime.MinValue;
+            _lastWwwNorvoFenComServerConnectionCheck = DateTime.MinValue;
         }
 
         private static bool simulateOffline
@@ -113,7 +116,7 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
 
                     _lastWwwGoogleDeServerConnectionCheck = DateTime.Now;
 
-                    if (IsConnectedToInternet())
+                    if (IsConnectedToInternet(forceCheck))
                     {
                         try
                         {
