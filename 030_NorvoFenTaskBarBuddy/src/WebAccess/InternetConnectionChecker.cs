@@ -373,6 +373,7 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
         protected MustHaveInternetConnectionException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            Reason = info.GetString(nameof(Reason));
         }
 
         #endregion -----------------------------------------------------------------------
@@ -380,6 +381,12 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
         #region Public properties ----------------------------------------------
 
         public string Reason { get; }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue(nameof(Reason), Reason);
+        }
 
         /// <summary>
         /// When overridden in a derived class, gets a message that describes the current exception.
