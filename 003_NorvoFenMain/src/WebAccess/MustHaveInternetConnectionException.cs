@@ -5,8 +5,7 @@ using System.Text.RegularExpressions;
 namespace NorvoFen.Main.WebAccess
 {
     /// <summary>
-    /// Its message is built from Reason. The serialization constructor does not restore Reason, so
-    /// after deserialization Message falls back to the generic text.
+    /// Its message is built from Reason, which is serialized with it.
     /// </summary>
     [Serializable]
     public class MustHaveInternetConnectionException : Exception
@@ -16,9 +15,18 @@ namespace NorvoFen.Main.WebAccess
             Reason = reason;
         }
 
-        protected MustHaveInternetConnectionException(SerializationInfo info, StreamingContext context) : base(info, context) { }
+        protected MustHaveInternetConnectionException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+            Reason = info.GetString(nameof(Reason));
+        }
 
         public string Reason { get; }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue(nameof(Reason), Reason);
+        }
 
         public override string Message
         {
