@@ -28,6 +28,8 @@ namespace NorvoFen.TaskBarBuddy.Base
     public UpdateUIInformation(object userState = null)
     {
       UserState = userState;
+      Token = Guid.NewGuid();
+      CreatedAt = DateTime.UtcNow;
     }
 
     public object UserState { get; }
