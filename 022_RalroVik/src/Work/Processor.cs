@@ -26,7 +26,7 @@ namespace RalroVik.Work
             foreach (var arg in args)
             {
                 var text = TrimQuotes(arg);
-                if (text.StartsWith(UrlScheme.Scheme))
+                if (text.StartsWith(UrlScheme.Scheme, System.StringComparison.OrdinalIgnoreCase))
                 {
                     QuickLogger.Log("Found URL scheme in command line argument „{0}“.", text);
                     if (notifyRunningApplication(text)) return;

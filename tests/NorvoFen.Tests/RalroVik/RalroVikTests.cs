@@ -127,7 +127,6 @@ namespace NorvoFen.Tests.RalroVik
 
         [Theory]
         [InlineData("https://www.product-site.example/")]
-        [InlineData("norvofen16://aboutform")]
         public void StartsNothingForALinkOfAnotherScheme(string link)
         {
             string folder = programFolder();
