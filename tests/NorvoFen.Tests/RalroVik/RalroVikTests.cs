@@ -88,8 +88,10 @@ namespace NorvoFen.Tests.RalroVik
             Assert.Equal("NorvoFen16://aboutform\n", argumentsReceived(folder, "producer-core.exe"));
         }
 
-        [Fact]
-        public void HandsTheLinkToTheRunningMainProgramInsteadOfStartingOne()
+        [Theory]
+        [InlineData("NorvoFen16://supportinfo")]
+        [InlineData("norvofen16://supportinfo")] // as a browser passes the scheme
+        public void HandsTheLinkToTheRunningMainProgramInsteadOfStartingOne(string link)
         {
             string folder = programFolder();
             // The main program's port file and the handler's look-up in a temp folder of their own, as one user's.
@@ -111,7 +113,7 @@ namespace NorvoFen.Tests.RalroVik
                     Thread.Sleep(TimeSpan.FromSeconds(30));
                     Assert.False(mainProgram.HasExited, "the main program ended.");
 
-                    var (exitCode, log) = run(folder, "NorvoFen16://supportinfo", tempFolder);
+                    var (exitCode, log) = run(folder, link, tempFolder);
 
                     Assert.Equal(0, exitCode);
                     Assert.Contains("Received successful reply from IPC call.", log);
