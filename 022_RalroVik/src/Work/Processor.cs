@@ -42,9 +42,11 @@ namespace RalroVik.Work
         {
             var obj = UrlSchemeParserRaw.Parse(url);
             var processes = System.Diagnostics.Process.GetProcesses();
+            var processIds = processes.Select(p => p.Id).ToArray();
+            foreach (var process in processes) process.Dispose();
 
             // A stored port of a process that ended is left over; one that does not answer has not taken the link.
-            foreach (var info in UsedPortStorage.GetProcessPortInfos().Where(i => processes.Any(p => p.Id == i.ProcessID)))
+            foreach (var info in UsedPortStorage.GetProcessPortInfos().Where(i => processIds.Contains(i.ProcessID)))
             {
                 try
                 {
