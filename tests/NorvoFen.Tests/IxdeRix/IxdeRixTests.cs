@@ -17,10 +17,12 @@ namespace NorvoFen.Tests.IxdeRix
             "System.Runtime.CompilerServices.Unsafe.dll", "System.Numerics.Vectors.dll",
         };
 
-        [Fact]
-        public void AsksTheRunningTrayCompanionToQuitByItsTerminateFileAndEndsIt()
+        [Theory]
+        [InlineData("ixderix-test-")]
+        [InlineData("ixderix-test-{setup}-")] // braces in the program folder's name, which the log lines name
+        public void AsksTheRunningTrayCompanionToQuitByItsTerminateFileAndEndsIt(string folderName)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "ixderix-test-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), folderName + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             foreach (string name in ProgramFiles)
             {
