@@ -55,7 +55,7 @@ namespace NorvoFen.Licensing
 
           if (resourceManager != null)
           {
-            DescriptionValue = resourceManager.GetString(DescriptionValue, culture);
+            DescriptionValue = resourceManager.GetString(DescriptionValue, culture) ?? DescriptionValue;
           }
         }
 
