@@ -25,8 +25,8 @@ namespace NorvoFen.ExtendedControls.Core.General
             {
                 // The wheel message's LParam holds the cursor's screen position: x in the low 16
                 // bits and y in the high 16 bits.
-                var x = m.LParam.ToInt32() & 0xFFFF;
-                var y = m.LParam.ToInt32() >> 16;
+                var x = unchecked((short)m.LParam.ToInt64());
+                var y = unchecked((short)(m.LParam.ToInt64() >> 16));
                 IntPtr targetHwnd = WindowFromPoint(new System.Drawing.Point(x, y));
                 // The m.HWnd check prevents a loop. The reposted message arrives at the target,
                 // whose handle then matches, so the message passes through. Returning true drops
