@@ -76,6 +76,23 @@ namespace NorvoFen.Tests.ImagingUI
             }
         }
 
+        [Fact]
+        public void FullEditorKeepsItsColourWhileACodeIsTypedHalfway()
+        {
+            using (var form = new Form { Size = new Size(600, 500) })
+            using (var editor = new TellaRa.ColorSelectionNewControlsWithAlpha.FullFeaturedColorSelectControl.Frontend.CustomColorEditorUserControl())
+            {
+                form.Controls.Add(editor);
+                form.Show();
+                editor.SelectedColor = Color.FromArgb(255, 0x12, 0x34, 0x56);
+
+                // The user deletes the last digit of the code shown, to type another.
+                ((Control)editor.Controls.Find("htmlTextBox", true)[0]).Text = "#12345";
+
+                Assert.Equal(Color.FromArgb(255, 0x12, 0x34, 0x56).ToArgb(), editor.SelectedColor.ToArgb());
+            }
+        }
+
         [Theory]
         [InlineData(255, 0, 0, 0, 100, 100)]
         [InlineData(0, 0, 255, 240, 100, 100)]
