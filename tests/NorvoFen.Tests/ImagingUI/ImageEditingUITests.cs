@@ -274,5 +274,14 @@ namespace NorvoFen.Tests.ImagingUI
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void CropControlPaintsBeforeAPictureIsLoaded()
+        {
+            // The logo dialog shows the control without a picture when the layout gives no logo size.
+            using (var control = new ImageCropControlNew { Size = new Size(300, 200) })
+            using (var bitmap = new Bitmap(300, 200))
+                control.Canvas.DrawToBitmap(bitmap, new Rectangle(0, 0, 300, 200));
+        }
     }
 }
