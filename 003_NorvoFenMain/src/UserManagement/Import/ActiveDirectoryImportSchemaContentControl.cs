@@ -3,7 +3,8 @@
  * start loading the user and group lists. Initialize must be called with the owner before the
  * fill, copy or load actions run, because they all go through _owner. Every text change requests a
  * UI update. That update enables the fill button only when the server and base DN are both
- * non-blank. GetAd builds a directory connection from the current trimmed field values.
+ * non-blank. GetAd builds a directory connection from the current field values (trimmed, but for
+ * the password).
  */
 using System;
 using System.ComponentModel;
@@ -88,12 +89,11 @@ public class ActiveDirectoryImportSchemaContentControl : DevExpressXtraUserContr
 	public override void FillControlsToItem()
 	{
 		base.FillControlsToItem();
-		// Every field, the password included, is trimmed before storing, so leading or trailing
-		// spaces are never saved.
+		// Every field but the password is trimmed before storing; a password keeps its spaces.
 		_owner.SelectedObject.LdapServer = ldapServerTextBox.Text.Trim();
 		_owner.SelectedObject.LdapBaseDn = ldapBaseDNTextBox.Text.Trim();
 		_owner.SelectedObject.LdapUserName = ldapUserNameTextBox.Text.Trim();
-		_owner.SelectedObject.LdapPassword = ldapPasswordTextBox.Text.Trim();
+		_owner.SelectedObject.LdapPassword = ldapPasswordTextBox.Text;
 		_owner.SelectedObject.LoginDomainName = loginDomainNameTextBox.Text.Trim();
 	}
 
@@ -166,7 +166,7 @@ public class ActiveDirectoryImportSchemaContentControl : DevExpressXtraUserContr
 			LdapServer = ldapServerTextBox.Text.Trim(),
 			LdapBaseDN = ldapBaseDNTextBox.Text.Trim(),
 			LdapUserName = ldapUserNameTextBox.Text.Trim(),
-			LdapPassword = ldapPasswordTextBox.Text.Trim()
+			LdapPassword = ldapPasswordTextBox.Text
 		};
 		return new ActiveDirectory(adc);
 	}
