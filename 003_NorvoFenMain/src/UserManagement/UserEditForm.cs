@@ -154,7 +154,7 @@ public partial class UserEditForm : DevExpressXtraFormBase
         if (_user.IsEmpty)
             _user.Store(null);
 
-        for (var i = 0; i < groupsGridView.RowCount; i++)
+        for (var i = 0; i < groupsGridView.DataRowCount; i++)
         {
             var gW = (GroupWrapper)groupsGridView.GetRow(i);
 
