@@ -479,6 +479,10 @@ namespace NorvoFen.Main.UI.Tools
                 }
                 catch (System.Net.WebException x)
                 {
+                    if (x.Response != null)
+                    {
+                        x.Response.Close();
+                    }
                     invalidDescription = String.Format(Resources.Str_UITools_URL,
                                                         absoluteUri.OriginalString,
                                                         x.Message);
