@@ -509,6 +509,10 @@ namespace NorvoFen.Main.UI.Tools
                 }
                 catch (System.Net.WebException exception)
                 {
+                    if (exception.Response != null)
+                    {
+                        exception.Response.Close();
+                    }
                     value = string.Format(Resources.Str_UITools_URL, absoluteUri.OriginalString, exception.Message);
                 }
 
