@@ -59,6 +59,8 @@ namespace NorvoFen.Main.UI.Tools
             }
             catch (WebException ex)
             {
+                if (ex.Response != null)
+                    ex.Response.Close();
                 return string.Format(Resources.Str_UITools_URL, absoluteUri.OriginalString, ex.Message);
             }
         }
