@@ -63,6 +63,9 @@ namespace NorvoFen.Main.Tools
         return ex.Message;
       }
       catch(System.Net.WebException wex) {
+        if(wex.Response!=null) {
+          wex.Response.Close();
+        }
         return string.Format(Resources.Str_UITools_URL, absoluteUri.OriginalString, wex.Message);
       }
     }
