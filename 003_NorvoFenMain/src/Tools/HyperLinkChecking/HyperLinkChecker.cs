@@ -72,6 +72,8 @@ namespace NorvoFen.Main.Tools.HyperLinkChecking
 			}
 			catch (WebException wex)
 			{
+				if (wex.Response != null)
+					wex.Response.Close();
 				return string.Format(Resources.Str_UITools_URL, absoluteUri.OriginalString, wex.Message);
 			}
 		}
