@@ -84,6 +84,10 @@ namespace NorvoFen.Main.UI.Tools.SpellChecking
 
 					_finishedWithCancel = false;
 					_endOfTextReached = false;
+					_changesCount = 0;
+					_everShownDialog = false;
+					_lastTextIndex = -1;
+					_replacedWords.Clear();
 					_spellCheckerEngine = new Spelling();
 					_spellCheckerEngine.DeletedWord += SpellChecker_DeletedWord;
 					_spellCheckerEngine.DoubledWord += SpellChecker_DoubledWord;
