@@ -78,6 +78,10 @@ namespace NorvoFen.Main.UI.Helper.SpellChecking
 
                     _finishedWithCancel=false;
                     _endOfTextReached=false;
+                    _changesCount=0;
+                    _everShownDialog=false;
+                    _lastTextIndex=-1;
+                    _replacedWords.Clear();
                     _spellCheckerEngine=new Spelling();
 
                     _spellCheckerEngine.DeletedWord+=SpellChecker_DeletedWord;
