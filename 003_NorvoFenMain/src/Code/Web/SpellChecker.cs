@@ -111,6 +111,9 @@ namespace NorvoFen.Main.Code.Web
 
                         _finishedWithCancel = false;
                         _endOfTextReached = false;
+                        _changesCount = 0;
+                        _lastTextIndex = -1;
+                        _replacedWords.Clear();
 
                         _spellCheckerEngine = new Spelling();
                         _spellCheckerEngine.DeletedWord += SpellChecker_DeletedWord;
