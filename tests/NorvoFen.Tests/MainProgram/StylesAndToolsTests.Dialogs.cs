@@ -33,7 +33,8 @@ namespace NorvoFen.Tests.MainProgram
 	/// takes the digits typed, the publish alert closes by itself, the error dialog shows its whole message and closes on OK,
 	/// the snapshot wizard's hint shows as text, the picture browser lists a picture made while it is open and hands back one of
 	/// the website's pictures from its imported pictures, a picture turned twice in Bilder verwalten stands on its head, deleting a file that a text links lists the text first, a file protected from deleting stays, the update
-	/// message's "Was ist neu?" opens the new version's page, the options' tray companion switched off and on again keeps its watched projects.
+	/// message's "Was ist neu?" opens the new version's page, the options' tray companion switched off and on again keeps its watched projects,
+	/// the directory import keeps the spaces around its password.
 	/// </summary>
 	public sealed partial class StylesAndToolsTests
 	{
@@ -445,6 +446,33 @@ namespace NorvoFen.Tests.MainProgram
 			{
 				if (kept == null) File.Delete(list);
 				else File.WriteAllText(list, kept);
+			}
+		}
+
+		[Fact]
+		public void TheDirectoryImportKeepsTheSpacesAroundItsPassword()
+		{
+			// Benutzerverwaltung → LDAP → Neu: the user names the configuration, enters the directory's server and base DN and the
+			// account's password " geheim " (its spaces belong to it) and clicks OK.
+			using (var form = new NorvoFen.Main.UserManagement.Import.ActiveDirectoryImportConfigurationEditForm())
+			{
+				form.SelectedObject = _project.SettingsGeneral.ActiveDirectoryImportConfigurations.FactoryNewConfiguration();
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					if (!form.Visible) return;
+					Application.Idle -= idle;
+					var schema = field(form, "schemaContent");
+					((Control)field(field(form, "settingsContent"), "nameTextBox")).Text = "Firma";
+					((Control)field(schema, "ldapServerTextBox")).Text = "ldap.firma.local";
+					((Control)field(schema, "ldapBaseDNTextBox")).Text = "dc=firma,dc=local";
+					((Control)field(schema, "ldapPasswordTextBox")).Text = " geheim ";
+					((MySimpleButton)field(form, "buttonOK")).PerformClick();
+				};
+				Application.Idle += idle;
+
+				Assert.Equal(DialogResult.OK, showDialogAtMost(form, 30));
+				Assert.Equal(" geheim ", form.SelectedObject.LdapPassword);
 			}
 		}
 
