@@ -62,7 +62,11 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomAlert
             int num = Owner.ClientRectangle.Y + topElementHeight + MyTopIndent;
             if (Owner.Buttons != null && Owner.ControlBoxPosition == AlertFormControlBoxPosition.Top)
             {
-                ReflectionHelpers.CallMethod<AlertButton>(Owner.Buttons, "GetFirstPredefinedButton");
+                AlertButton alertButton = ReflectionHelpers.CallMethod<AlertButton>(Owner.Buttons, "GetFirstPredefinedButton");
+                if (alertButton != null)
+                {
+                    num = Math.Max(num, alertButton.Bounds.Bottom);
+                }
             }
             return num;
         }
@@ -131,7 +135,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomAlert
 
             if (ReflectionHelpers.CallMethod<string>(Info, "GetCaption").Trim() != string.Empty)
             {
-                SizeF sizeF = ReflectionHelpers.GetField<AppearanceObject>(this, "appearanceCaption").CalcTextSize(cache, Info.Caption, Owner.ClientRectangle.Width - 2 * MyLeftIndent);
+                SizeF sizeF = ReflectionHelpers.GetField<AppearanceObject>(this, "appearanceCaption").CalcTextSize(cache, Info.Caption, GetRightTextPosition() - RightTextIndent);
                 return CalcTextRectangle(RightTextIndent, topPosition, GetRightTextPosition() - RightTextIndent, Convert.ToInt32(sizeF.Height));
             }
 
