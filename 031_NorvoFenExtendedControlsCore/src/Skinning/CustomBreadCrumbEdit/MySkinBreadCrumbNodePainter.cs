@@ -44,7 +44,12 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomBreadCrumbEdit
                         .BreadCrumbNodeButtonForegroundColors.HoverSelected;
                     break;
                 default:
-                    throw new ArgumentOutOfRangeException();
+                    res = state.HasFlag(ObjectState.Disabled)
+                        ? ProducerSkinManager.Instance.CurrentSkin.BreadCrumbAppearanceInfos
+                            .BreadCrumbNodeButtonForegroundColors.Disabled
+                        : ProducerSkinManager.Instance.CurrentSkin.BreadCrumbAppearanceInfos
+                            .BreadCrumbNodeButtonForegroundColors.Normal;
+                    break;
             }
             return res;
 
