@@ -41,7 +41,6 @@ public class MyFlexibleColorAndSkinButton : SimpleButton, IMyButtonOffsetsProvid
     {
         base.OnCreateControl();
         AllowGlyphSkinning = DefaultBoolean.True;
-        WantDrawFocusRectangle = false;
         Appearance.Font = ProducerSkinManager.Instance.Common.DialogButtonFont;
     }
 
