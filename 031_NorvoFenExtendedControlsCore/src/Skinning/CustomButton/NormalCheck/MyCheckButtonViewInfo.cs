@@ -12,6 +12,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomButton.NormalCheck {
 
         public MyCheckButtonViewInfo(MyCheckButton owner) : base(owner) {
             _owner = owner;
+            UpdatePainters();
         }
 
         protected override EditorButtonPainter GetButtonPainter() {
