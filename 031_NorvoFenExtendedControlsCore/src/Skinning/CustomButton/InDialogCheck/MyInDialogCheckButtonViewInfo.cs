@@ -13,6 +13,7 @@ public class MyInDialogCheckButtonViewInfo : SimpleButtonViewInfo
         : base(owner)
     {
         _owner = owner;
+        UpdatePainters();
     }
 
     protected override SkinElement GetSkinElement(string commonElement)
