@@ -14,7 +14,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Footer
   {
     protected override Padding DefaultMargin => MySimpleButton.ButtonDefaultMargin;
 
-    public bool WantCenterDropDownArrow { get; set; }
+    public bool WantCenterDropDownArrow { get; set; } = true;
 
     protected override void OnCreateControl()
     {
@@ -24,8 +24,6 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Footer
 
       this.Appearance.Font = ProducerSkinManager.Instance.Common.DialogButtonFont;
       this.AllowGlyphSkinning = DefaultBoolean.True;
-
-      WantCenterDropDownArrow = true;
     }
 
     protected override BaseStyleControlViewInfo CreateViewInfo()
