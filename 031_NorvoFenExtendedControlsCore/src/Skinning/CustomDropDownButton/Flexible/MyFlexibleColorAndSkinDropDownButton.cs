@@ -43,7 +43,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Flexible
 
         public bool WantDrawFocusRectangle { get; set; }
 
-        public bool WantCenterDropDownArrow { get; set; }
+        public bool WantCenterDropDownArrow { get; set; } = true;
 
         protected override void OnCreateControl()
         {
@@ -52,7 +52,6 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Flexible
             this.TabStop = false;
             this.Appearance.Font = ProducerSkinManager.Instance.Common.DialogButtonFont;
             this.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.False;
-            this.WantCenterDropDownArrow = true;
         }
 
         protected override BaseStyleControlViewInfo CreateViewInfo()
