@@ -39,7 +39,7 @@ namespace SolsaRel.Skinning.CustomDropDownButton.Flexible
         }
 
         public bool WantDrawFocusRectangle { get; set; }
-        public bool WantCenterDropDownArrow { get; set; }
+        public bool WantCenterDropDownArrow { get; set; } = true;
 
         protected override void OnCreateControl()
         {
@@ -51,7 +51,6 @@ namespace SolsaRel.Skinning.CustomDropDownButton.Flexible
             }
             AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.True;
             Appearance.Font = SkinHelper.DialogButtonFont;
-            WantCenterDropDownArrow = true;
         }
 
         protected override BaseStyleControlViewInfo CreateViewInfo()
