@@ -20,6 +20,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGrid {
         private RowCellCustomDrawEventArgs _customDrawCellArgs;
         private bool _wantHotTrack;
         private int _hotTrackRow = int.MinValue;
+        private readonly Dictionary<Font, Font> _hotTrackFonts = new Dictionary<Font, Font>();
         /// <summary>
         ///     Vollständig skinnbare Grid-View für sämtliche Voyager-Dialoge.
         /// </summary>
@@ -218,6 +219,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGrid {
                                       SystemBrushes.ControlDark,
                                       new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height),
                                       sf);
+                sf.Dispose();
             }
         }
         /// <summary>
@@ -277,8 +279,13 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGrid {
             AppearanceObject result = base.RaiseGetRowCellStyle(rowHandle, column, state, appearance);
             if(WantHotTrack && rowHandle == HotTrackRow && !string.IsNullOrWhiteSpace(GetRowCellDisplayText(rowHandle, column))) {
                 appearance.BackColor = ProducerSkinManager.Instance.CurrentSkin.GridAppearanceInfos.GridViewRowHoverItemBackgroundColor;
-                FontStyle oldFontStyle = appearance.Font.Bold ? FontStyle.Bold : FontStyle.Regular;
-                appearance.Font = new Font(appearance.Font, FontStyle.Underline | oldFontStyle);
+                Font hotFont;
+                if(!_hotTrackFonts.TryGetValue(appearance.Font, out hotFont)) {
+                    FontStyle oldFontStyle = appearance.Font.Bold ? FontStyle.Bold : FontStyle.Regular;
+                    hotFont = new Font(appearance.Font, FontStyle.Underline | oldFontStyle);
+                    _hotTrackFonts[appearance.Font] = hotFont;
+                }
+                appearance.Font = hotFont;
             }
             return result;
         }
