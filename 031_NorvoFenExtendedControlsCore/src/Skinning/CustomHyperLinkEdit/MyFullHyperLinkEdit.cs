@@ -27,7 +27,10 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
       base.OnMouseEnter(e);
       // The OR keeps the existing style bits and adds the underline, for example Regular becomes
       // Underline.
-      this.Font = new Font(Font, this.Font.Style | FontStyle.Underline);
+      var previousEnterFont = enterFont;
+      enterFont = new Font(Font, this.Font.Style | FontStyle.Underline);
+      this.Font = enterFont;
+      previousEnterFont?.Dispose();
     }
 
     protected override void OnMouseLeave(EventArgs e)
@@ -35,8 +38,14 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
       base.OnMouseLeave(e);
       // Rebuilds the appearance font with the underline bit cleared, and sets UseFont so this font
       // wins over the inherited one.
-      Properties.Appearance.Font = new Font(Properties.Appearance.Font, Properties.Appearance.Font.Style & ~FontStyle.Underline);
+      var previousLeaveFont = leaveFont;
+      leaveFont = new Font(Properties.Appearance.Font, Properties.Appearance.Font.Style & ~FontStyle.Underline);
+      Properties.Appearance.Font = leaveFont;
       Properties.Appearance.Options.UseFont = true;
+      previousLeaveFont?.Dispose();
     }
+
+    private Font enterFont;
+    private Font leaveFont;
   }
 }
