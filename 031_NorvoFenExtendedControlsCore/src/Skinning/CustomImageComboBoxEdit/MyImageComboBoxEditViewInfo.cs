@@ -61,7 +61,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomImageComboBoxEdit
             return new MyImageComboBoxSkinEditorButtonPainter(LookAndFeel.ActiveLookAndFeel);
         }
 
-        public override BaseControlPainter Painter { get; }
+        public override BaseControlPainter Painter => base.Painter;
 
         protected override BorderPainter GetDefaultSkinBorderPainter(ISkinProvider provider)
         {
