@@ -78,15 +78,16 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage
 			rect.Height -= -10;
 
 			var infos = ProducerSkinManager.Instance.CurrentSkin.ArrowImageListBoxAppearanceInfos;
-			e.Graphics.DrawString(e.Item.ToString(), infos.Font,
-				ProducerSkinManager.Instance.GetUntranslatedBrush(
-					isSelected
-						? infos.TextColorSelected
-						: isHover
-							? infos.TextColorHover
-							: infos.TextColorNormal),
-				rect,
-				new System.Drawing.StringFormat { LineAlignment = System.Drawing.StringAlignment.Center });
+			using (var format = new System.Drawing.StringFormat { LineAlignment = System.Drawing.StringAlignment.Center })
+				e.Graphics.DrawString(e.Item.ToString(), infos.Font,
+					ProducerSkinManager.Instance.GetUntranslatedBrush(
+						isSelected
+							? infos.TextColorSelected
+							: isHover
+								? infos.TextColorHover
+								: infos.TextColorNormal),
+					rect,
+					format);
 			e.Handled = true;
 		}
 
