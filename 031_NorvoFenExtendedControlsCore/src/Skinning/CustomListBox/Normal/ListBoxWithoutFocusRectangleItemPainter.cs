@@ -14,7 +14,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Normal
 		}
 	}
 
-	public class ListBoxWithoutFocusRectangleSkinItemPainter : ListBoxItemPainter
+	public class ListBoxWithoutFocusRectangleSkinItemPainter : ListBoxSkinItemPainter
 	{
 		protected override void DrawItemBar(ListBoxItemObjectInfoArgs e)
 		{
