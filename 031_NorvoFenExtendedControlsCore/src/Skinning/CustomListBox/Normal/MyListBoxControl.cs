@@ -23,7 +23,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Normal
         [System.ComponentModel.DefaultValue( false )]
         public bool WantFocusBorder { get; set; }
 
-        [System.ComponentModel.DefaultValue( true )]
+        [System.ComponentModel.DefaultValue( false )]
         public bool WantDisabledBorder { get; set; }
 
         protected override Padding DefaultMargin => MyTextEdit.DefMargin;
