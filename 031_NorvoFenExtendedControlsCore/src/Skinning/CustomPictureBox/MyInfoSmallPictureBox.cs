@@ -31,5 +31,13 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox {
         }
 
         public string ToolTipText { get; set; }
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && _toolTipController != null) {
+                _toolTipController.Dispose();
+                _toolTipController = null;
+            }
+            base.Dispose(disposing);
+        }
     }
 }
