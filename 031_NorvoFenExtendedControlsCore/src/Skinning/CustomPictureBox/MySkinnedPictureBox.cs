@@ -24,6 +24,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox {
 
 
         private Color _imageColor;
+        private Image _tintedImage;
 
         /// <summary>
         /// The current colors that are applied to the Image of this PictureBox.
@@ -73,7 +74,10 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox {
                 return; // Keep images with no color selected
             // Assigning base.Image directly bypasses the Image setter, so this does not call
             // applyColor again.
-            base.Image = ImageColorizingHelper.ColorizeImage(this.Image, this.ImageColor);
+            var previousTinted = this._tintedImage;
+            this._tintedImage = ImageColorizingHelper.ColorizeImage(this.Image, this.ImageColor);
+            base.Image = this._tintedImage;
+            previousTinted?.Dispose();
         }
     }
 }
