@@ -20,7 +20,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomProgressBar.DarkerMarque
         public static void Register() {
             EditorRegistrationInfo.Default.Editors.Add(
               new EditorClassInfo(EditorName,
-                typeof(MyMarqueeProgressBarControl),
+                typeof(MyDarkerMarqueeProgressBarControl),
                 typeof(RepositoryItemMyDarkerMarqueeProgressBar),
                 typeof(MarqueeProgressBarViewInfo), new MyDarkerMarqueeProgressBarPainter(), true, null)
             );
