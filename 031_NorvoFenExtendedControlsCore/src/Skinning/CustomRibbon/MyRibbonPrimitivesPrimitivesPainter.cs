@@ -59,6 +59,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon {
                 painter.PPainter.DrawLinkImage(e, r, matrix, info.Element.Glyph.GetImages()!.Images[0], state);
             }
             else {
+                ObjectPainter.DrawObject(e.Cache, SkinElementPainter.Default, info);
                 painter.DrawLinkNormalGlyph(e, false);
             }
         }
