@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -9,6 +10,8 @@ using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon {
     public class MyRibbonStatusBar : RibbonStatusBar {
         private int _adjustItemLinksCount;
+        private Form _loadForm;
+        private bool _itemLinksHooked;
 
         protected override RibbonStatusBarViewInfo CreateViewInfo() {
             return DesignModeHelper.IsDesignMode ? base.CreateViewInfo() : new MyRibbonStatusBarViewInfo(this);
@@ -26,19 +29,29 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon {
             }
 
             var ownerForm = FindForm();
-            if (ownerForm != null) {
-                ownerForm.Load += (_, _) =>
-                {
-                    adjustItemLinks();
-                };
+            if (ownerForm != _loadForm) {
+                if (_loadForm != null) {
+                    _loadForm.Load -= onFormLoad;
+                }
+                _loadForm = ownerForm;
+                if (ownerForm != null) {
+                    ownerForm.Load += onFormLoad;
+                }
             }
 
-            ItemLinks.CollectionChanged += (_, _) =>
-            {
-                if (_adjustItemLinksCount > 0) {
-                    adjustItemLinks();
-                }
-            };
+            if (!_itemLinksHooked) {
+                _itemLinksHooked = true;
+                ItemLinks.CollectionChanged += (_, _) =>
+                {
+                    if (_adjustItemLinksCount > 0) {
+                        adjustItemLinks();
+                    }
+                };
+            }
+        }
+
+        private void onFormLoad(object sender, EventArgs e) {
+            adjustItemLinks();
         }
 
         private void adjustItemLinks() {
