@@ -74,18 +74,21 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
 						NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance
 							.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.DialogTextBoxBackgroundColor), e.Bounds);
 
-				e.Graphics.DrawString(
-					NoItemsMessage.Trim(),
-					NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance.Common
-						.DialogSmallControlFont,
-					NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance.GetUntranslatedBrush(
-						NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance
-							.CurrentSkin.DialogElementAppearanceInfos.GrayedTextColor), e.Bounds, new StringFormat()
+				using (var format = new StringFormat()
 						{
 							LineAlignment = StringAlignment.Center,
 							Alignment = StringAlignment.Center,
 							Trimming = StringTrimming.EllipsisCharacter
-						});
+						})
+				{
+					e.Graphics.DrawString(
+						NoItemsMessage.Trim(),
+						NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance.Common
+							.DialogSmallControlFont,
+						NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance.GetUntranslatedBrush(
+							NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance
+								.CurrentSkin.DialogElementAppearanceInfos.GrayedTextColor), e.Bounds, format);
+				}
 
 				e.Handled = true;
 			}
@@ -361,6 +364,10 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
 							MoveNode(sourceTreeNode, tAfterMoveNewParent);
 						}
 						var tIndex2 = GetNodeIndex(destinationTreeNode);
+						if (GetNodeIndex(sourceTreeNode) > tIndex2)
+						{
+							tIndex2++;
+						}
 						SetNodeIndex(sourceTreeNode, tIndex2);
 						break;
 					default:
@@ -1164,6 +1171,11 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Extended
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing && _boldFont != null)
+			{
+				_boldFont.Dispose();
+				_boldFont = null;
 			}
 			base.Dispose(disposing);
 		}
