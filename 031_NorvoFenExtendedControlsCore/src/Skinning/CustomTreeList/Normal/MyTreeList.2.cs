@@ -16,6 +16,7 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraTreeList.ViewInfo.Internal;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -33,6 +34,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal
         /// affected rows get repainted.
         /// </summary>
         private TreeListNode _hotTrackNode;
+        private readonly Dictionary<Font, Font> _hotTrackFonts = new Dictionary<Font, Font>();
         /// <summary>
         /// Args of the cell being drawn. They are kept from RaiseCustomDrawNodeCell until
         /// RaiseCustomDrawnNodeCell runs and clears them.
@@ -136,12 +138,13 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal
 
         /// <summary>
         /// Converts the current pointer position to client coordinates, hit-tests it, and returns
-        /// true whenever it lies over any cell.
+        /// true when it lies over a cell of the given node.
         /// </summary>
         public bool IsRowHover(TreeListNode rowHandle)
         {
             Point p = PointToClient(Control.MousePosition);
-            return CalcHitInfo(new Point(p.X, p.Y)).HitInfoType == HitInfoType.Cell;
+            TreeListHitInfo hitInfo = CalcHitInfo(new Point(p.X, p.Y));
+            return hitInfo.HitInfoType == HitInfoType.Cell && rowHandle != null && hitInfo.Node == rowHandle;
         }
         #endregion
         #region Mouse
@@ -278,7 +281,13 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal
             {
                 e.Appearance.BackColor = ProducerSkinManager.Instance.CurrentSkin.TreeViewAppearanceInfos.GridViewRowHoverItemBackgroundColor;
 
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Underline);
+                Font hotFont;
+                if (!_hotTrackFonts.TryGetValue(e.Appearance.Font, out hotFont))
+                {
+                    hotFont = new Font(e.Appearance.Font, FontStyle.Underline);
+                    _hotTrackFonts[e.Appearance.Font] = hotFont;
+                }
+                e.Appearance.Font = hotFont;
             }
 
            
