@@ -67,7 +67,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Custom
 
 			if(BackColor != Color.Transparent)
 			{
-				e.Graphics.FillRectangle(ProducerSkinManager.Instance.GetUntranslatedBrush(ProducerSkinManager.Instance.CurrentSkin.MainFormTabsAppearanceInfos.BackgroundColor), Bounds);
+				e.Graphics.FillRectangle(ProducerSkinManager.Instance.GetUntranslatedBrush(ProducerSkinManager.Instance.CurrentSkin.MainFormTabsAppearanceInfos.BackgroundColor), ClientRectangle);
 			}
 		}
 
