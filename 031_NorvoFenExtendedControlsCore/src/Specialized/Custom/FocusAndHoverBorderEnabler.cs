@@ -239,6 +239,14 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Custom
 
 				_pollTimer.Tick += (_, _) =>
 				{
+					if(_borderTo.IsDisposed)
+					{
+						_pollTimer.Stop();
+						_pollTimer.Dispose();
+						_pollTimer = null;
+						return;
+					}
+
 					foreach(var control in _controls)
 					{
 						checkChangeBorderColor(control);
