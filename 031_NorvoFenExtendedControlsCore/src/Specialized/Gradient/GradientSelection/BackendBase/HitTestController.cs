@@ -40,6 +40,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.
                         handleHoverChanged();
                     }
                 }
+                else
+                {
+                    NotifyMouseLeave();
+                }
             }
             else
             {
