@@ -26,7 +26,16 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            OnKeyDown(new KeyEventArgs(keyData));
+            if (keyData == Keys.Left || keyData == Keys.Right)
+            {
+                var keyEventArgs = new KeyEventArgs(keyData);
+                OnKeyDown(keyEventArgs);
+                if (keyEventArgs.Handled)
+                {
+                    return true;
+                }
+            }
+
             return base.ProcessCmdKey(ref msg, keyData);
         }
         public int ElementCount
@@ -224,7 +233,16 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.
 
         internal void DeleteStopMark(BackendStopMarkWrapper stopMark)
         {
-            _infos.RemoveAll(i => i.IsEqualTo(stopMark));
+            var index = _infos.FindIndex(i => ReferenceEquals(i, stopMark));
+            if (index < 0)
+            {
+                index = _infos.FindIndex(i => i.IsEqualTo(stopMark));
+            }
+
+            if (index >= 0)
+            {
+                _infos.RemoveAt(index);
+            }
             this.Invalidate();
             this.Update();
 
@@ -241,6 +259,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.
             if (rEventArgs.Handled || stopMark.WasChanged(rEventArgs.StopMark))
             {
                 stopMark.UnderlyingStopMark = rEventArgs.StopMark;
+                SortStopMarks();
                 this.Invalidate();
                 this.Update();
 
@@ -249,6 +268,11 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.
         }
         public void AddNewStopMark(float percentagePosition)
         {
+            if (_infos == null)
+            {
+                _infos = new List<BackendStopMarkWrapper>();
+            }
+
             _infos.Add(new BackendStopMarkWrapper
             {
                 UnderlyingStopMark = new GradientStopMark
