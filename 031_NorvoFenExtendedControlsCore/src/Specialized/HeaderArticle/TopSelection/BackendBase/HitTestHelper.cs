@@ -11,6 +11,11 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.
         public static IEnumerable<int> GetCombinedItemIndexesInRect(Rectangle rectangle, int itemCount)
         {
             var res = new List<int>();
+            if (itemCount <= 0)
+            {
+                return res.ToArray();
+            }
+
             var start_index = limitRange(getCombinedItemIndexAtX(rectangle.Left), 0, itemCount - 1);
             var end_index = limitRange(getCombinedItemIndexAtX(rectangle.Right), 0, itemCount - 1);
             for (var i = start_index; i <= end_index; i++)
