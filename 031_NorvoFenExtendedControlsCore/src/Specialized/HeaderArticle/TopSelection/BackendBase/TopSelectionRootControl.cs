@@ -98,8 +98,9 @@ public class TopSelectionRootControl : Control
 
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
-        OnKeyDown(new KeyEventArgs(keyData));
-        return base.ProcessCmdKey(ref msg, keyData);
+        var keyArgs = new KeyEventArgs(keyData);
+        OnKeyDown(keyArgs);
+        return keyArgs.Handled || base.ProcessCmdKey(ref msg, keyData);
     }
 
     #endregion
