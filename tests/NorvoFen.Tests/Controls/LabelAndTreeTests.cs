@@ -120,5 +120,29 @@ namespace NorvoFen.Tests.Controls
 
 			Assert.Equal(new[] { caption, image }, style.FieldDefinitions);
 		}
+
+		[Fact]
+		public void AStyleFieldDroppedAfterAnEarlierOneKeepsThatPlace()
+		{
+			var style = new WebArticleStyle("Bild");
+			var image = new WebStyleFieldDefinitionBase(style) { Name = "image" };
+			var caption = new WebStyleFieldDefinitionBase(style) { Name = "caption" };
+			var link = new WebStyleFieldDefinitionBase(style) { Name = "link" };
+			style.AddFieldDefinition(image);
+			style.AddFieldDefinition(caption);
+			style.AddFieldDefinition(link);
+			// As the style editor lists the fields, drops the last one after the first and writes the tree back.
+			style.EnsureOrderPositions();
+			using (var tree = new MyTreeList())
+			{
+				var first = tree.AppendNode(new object[] { "Bild" }, null, image);
+				tree.AppendNode(new object[] { "Bildunterschrift" }, null, caption);
+				var third = tree.AppendNode(new object[] { "Link" }, null, link);
+				tree.DoDropElement(third, first, ExtendedTreeDropOperationType.InsertAfter, null);
+			}
+			style.EnsureOrderPositions();
+
+			Assert.Equal(new[] { image, link, caption }, style.FieldDefinitions);
+		}
 	}
 }
