@@ -35,7 +35,7 @@ internal static class OneCombinedItemViewInfo
 			if (location.X % singleDistance < DimensionInfos.OneLayoutBlockWidth)
 			{
 				// Relevant, weil nur der gezeichnete Bereich des Layouts empfindlich sein soll.
-				if (location.Y >= 0 && location.Y <= ImageInfos.LayoutRahmenHeight)
+				if (location.Y >= 0 && location.Y < ImageInfos.LayoutRahmenHeight)
 				{
 					result.Layout = infos[layoutIndex];
 				}
