@@ -71,7 +71,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.
             if (hitInfo.Layout != null)
             {
                 var draggingUnique = e.Data.GetData(typeof(string)) as string;
-                if (!string.IsNullOrEmpty(draggingUnique) && draggingUnique != hitInfo.Layout.Unique)
+                if (!string.IsNullOrEmpty(draggingUnique) && _draggingItem != null && draggingUnique == _draggingItem.Unique && draggingUnique != hitInfo.Layout.Unique)
                 {
                     var rect = OneCombinedItemViewInfo.GetHitItemRect(hitInfo.Layout);
                     var client = _owner.PointToClient(new Point(e.X, e.Y));
@@ -119,7 +119,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.
             if (hitInfo.Layout != null)
             {
                 var draggingUnique = e.Data.GetData(typeof(string)) as string;
-                e.Effect = !string.IsNullOrEmpty(draggingUnique) && draggingUnique == _draggingItem.Unique
+                e.Effect = _draggingItem == null || !string.IsNullOrEmpty(draggingUnique) && draggingUnique == _draggingItem.Unique
                     ? DragDropEffects.None
                     : DragDropEffects.Copy;
                 _owner.Refresh();
@@ -128,7 +128,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.
 
         public void NotifyDragOver(DragEventArgs e, HitTestResult hitInfo)
         {
-            if (hitInfo.Layout != null)
+            if (hitInfo.Layout != null && _draggingItem != null)
             {
                 var draggingUnique = e.Data.GetData(typeof(string)) as string;
                 if (!string.IsNullOrEmpty(draggingUnique) && draggingUnique == hitInfo.Layout.Unique)
@@ -167,7 +167,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.
 
         public void NotifyDragLeave()
         {
-            _draggingItem.DragState = _draggingItem.DragState == DragState.OverMyself ? DragState.AwayFromMyself : DragState.Untouched;
+            if (_draggingItem != null)
+            {
+                _draggingItem.DragState = _draggingItem.DragState == DragState.OverMyself ? DragState.AwayFromMyself : DragState.Untouched;
+            }
             DragIndicatorInformation.DragIndicatorVisible = false;
         }
     }
