@@ -20,6 +20,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLarg
 		public static IEnumerable<int> GetCombinedItemIndexesInRect(Rectangle rectangle, int itemCount)
 		{
 			var inRange = new List<int>();
+			if (itemCount <= 0)
+			{
+				return inRange.ToArray();
+			}
 
 			int firstIndexAtXOfRect = limitRange(
 				getCombinedItemIndexAtX(rectangle.Left),
