@@ -9,6 +9,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
     {
         public static IEnumerable<int> GetCombinedItemIndexesInRect(Rectangle rectangle, int itemCount) {
             var result = new List<int>();
+            if (itemCount <= 0)
+            {
+                return result.ToArray();
+            }
             var startIndex = limitRange(getCombinedItemIndexAtX(rectangle.Left), 0, itemCount - 1);
             var endIndex = limitRange(getCombinedItemIndexAtX(rectangle.Right), 0, itemCount - 1);
             for (var i = startIndex; i <= endIndex; i++)
