@@ -36,7 +36,7 @@ internal static class OneLayoutPainter
 
             var textRect = new Rectangle(location.X, location.Y, ImageInfos.LayoutRahmenWidth, ProducerSkinManager.Instance.CurrentSkin.NewWebsiteWizardAppearanceInfos.FontHeight + 8);
 
-            var format = new StringFormat(StringFormatFlags.NoWrap)
+            using var format = new StringFormat(StringFormatFlags.NoWrap)
             {
                 Alignment = StringAlignment.Center,
                 Trimming = StringTrimming.EllipsisCharacter
