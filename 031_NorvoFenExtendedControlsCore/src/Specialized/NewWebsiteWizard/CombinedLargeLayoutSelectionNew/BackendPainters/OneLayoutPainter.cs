@@ -55,7 +55,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 					location.Y + ImageInfos.LayoutInhaltPadding.Top,
 					ImageInfos.LayoutInhaltSize.Width,
 					ImageInfos.LayoutInhaltSize.Height);
-				StringFormat sf = new StringFormat(StringFormatFlags.NoWrap)
+				using StringFormat sf = new StringFormat(StringFormatFlags.NoWrap)
 				{
 					Alignment = StringAlignment.Center,
 					LineAlignment = StringAlignment.Center,
