@@ -79,7 +79,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
                                               ImageInfos.LayoutInhaltSize.Width,
                                               ImageInfos.LayoutInhaltSize.Height);
 
-                var mytextSf = new StringFormat(StringFormatFlags.NoWrap)
+                using var mytextSf = new StringFormat(StringFormatFlags.NoWrap)
                 {
                     Alignment = StringAlignment.Center,
                     LineAlignment = StringAlignment.Center,
