@@ -80,7 +80,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
             text = prepareText(text);
             using (var graphics = owner.CreateGraphics())
             {
-                var format = new StringFormat { FormatFlags = StringFormatFlags.NoClip };
+                using var format = new StringFormat { FormatFlags = StringFormatFlags.NoClip };
                 Size nominalSize = TextUtils.GetStringSize(graphics, text, font ?? ProducerSkinManager.Instance.Common.DialogNormalControlFont, format, maxSize.Width, maxSize.Height);
 
                 return new Size(nominalSize.Width, nominalSize.Height);
