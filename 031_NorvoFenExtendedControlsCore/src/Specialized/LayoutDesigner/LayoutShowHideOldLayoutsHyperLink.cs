@@ -48,7 +48,14 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner
       base.OnCreateControl();
       Properties.Appearance.ForeColor = MyForeColor;
       Properties.Appearance.Options.UseForeColor = true;
-      configureForBeingCollapsed();
+      if (_isCollapsed)
+      {
+        configureForBeingCollapsed();
+      }
+      else
+      {
+        configureForBeingExpanded();
+      }
     }
 
     private void configureForBeingCollapsed()
