@@ -410,6 +410,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.VariantSelec
         public void AddVariants(params BaseVariantInfo[] baseVariant)
         {
             _variants.Clear();
+            SelectedIndex = -1;
             if (baseVariant != null && baseVariant.Length > 0)
                 _variants.AddRange(baseVariant);
 
