@@ -46,6 +46,13 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.VariantSelec
             ShowAddIcon = true;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _toolTip?.Dispose();
+            base.Dispose(disposing);
+        }
+
         public bool EventsPaused { get; set; }
 
         [Browsable(false), EditorBrowsable(EditorBrowsableState.Never), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
