@@ -70,5 +70,28 @@ namespace NorvoFen.Tests.Controls
 				form.Close();
 			}
 		}
+
+		[Fact]
+		public void AnEmptyLayoutBarPaintsWithoutError()
+		{
+			using (var form = new Form { Size = new Size(800, 400) })
+			using (var bar = new CombinedLargeLayoutSelectionControl { Dock = DockStyle.Fill })
+			{
+				form.Controls.Add(bar);
+				form.Show();
+				bar.AddLayouts(new BaseLayoutInfo[0], true);
+
+				var root = bar.Controls[0];
+				using (var bitmap = new Bitmap(800, 400))
+				using (var graphics = Graphics.FromImage(bitmap))
+				{
+					// Throws an IndexOutOfRangeException inside when the bar paints an index of an empty list.
+					root.GetType().GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(root, new object[] { new PaintEventArgs(graphics, new Rectangle(0, 0, 800, 400)) });
+				}
+				Assert.Equal(0, bar.ElementCount);
+				form.Close();
+			}
+		}
 	}
 }
