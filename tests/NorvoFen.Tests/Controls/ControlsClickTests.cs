@@ -13,6 +13,8 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Configuration;
+using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Frontend;
 using Xunit;
 
 namespace NorvoFen.Tests.Controls
@@ -137,6 +139,29 @@ namespace NorvoFen.Tests.Controls
 				// The articles control opens the article on SingleClick only when one row is selected.
 				Assert.Equal(1, selectedAtClick);
 				Assert.True(view.IsRowSelected(0));
+			}
+		}
+
+		[Fact]
+		public void TextDraggedFromAnotherProgramOntoThePageHeaderEntriesIsRefused()
+		{
+			using (var form = new Form { ClientSize = new Size(600, 200) })
+			{
+				var entries = new CombinedTopSelectionSelectionControl { Dock = DockStyle.Fill };
+				form.Controls.Add(entries);
+				form.Show();
+				entries.AddItems(new BaseHeaderItemInfo { Title = "Eins" }, new BaseHeaderItemInfo { Title = "Zwei" });
+				Pump();
+
+				// The text enters over the first entry; nothing was dragged from the entries themselves.
+				var root = entries.Controls[0];
+				var over = root.PointToScreen(new Point(8 + 5, 5));
+				var drag = new DragEventArgs(new DataObject(DataFormats.Text, "Text aus einem anderen Programm"), 0, over.X, over.Y, DragDropEffects.Copy, DragDropEffects.None);
+				Invoke(root, "OnDragEnter", drag);
+				Invoke(root, "OnDragOver", drag);
+				Invoke(root, "OnDragLeave", EventArgs.Empty);
+
+				Assert.Equal(DragDropEffects.None, drag.Effect);
 			}
 		}
 	}
