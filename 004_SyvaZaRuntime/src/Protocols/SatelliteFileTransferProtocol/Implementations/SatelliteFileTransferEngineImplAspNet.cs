@@ -185,7 +185,8 @@ namespace SyvaZa.Runtime.Protocols.SatelliteFileTransferProtocol.Implementations
                        SearchPattern = filename,
                        Recursive = true
                     })
-                    .RemoteFileInfos)
+                    // The search also goes through the subfolders; only the requested file itself is downloaded.
+                    .RemoteFileInfos.Where(i => string.Equals(i.RelativeFilePathToRequestedFolder.TrimStart('/', '\\'), filename, StringComparison.OrdinalIgnoreCase)))
             {
                string localfilepath = ZlpPathHelper.Combine(one.LocalFolderPath, reofi.RelativeFilePathToRoot.Replace('/', '\\'));
                if (!isInsideFolder(one.LocalFolderPath, localfilepath))
