@@ -73,11 +73,10 @@ namespace SyvaZa.Runtime.Protocols.SftpProtocol
 
         private void sftpTransferProgress(object sender, SftpTransferProgressChangedEventArgs e)
         {
+            Sink?.OnUploadProgress(this, EventArgs.Empty);
             if (!LoggingEnabled) return;
             Trace.WriteLine(string.Format("[SFTP] [Transfer progress] - transfered '{0}', since last event '{1}', progress percentage '{2}', state '{3}'.",
                 e.BytesTransferred, e.BytesSinceLastEvent, e.ProgressPercentage, e.TransferState));
-
-            Sink?.OnUploadProgress(this, EventArgs.Empty);
         }
 
         private void sftpStateChanged(object sender, SftpStateChangedEventArgs e)
