@@ -136,8 +136,9 @@ namespace NorvoFen.HtmlImporter.ClientLibrary
                 {
                     process.Start();
 
+                    var errorReadTask = process.StandardError.ReadToEndAsync();
                     string output = process.StandardOutput.ReadToEnd().Trim();
-                    string error = process.StandardError.ReadToEnd().Trim();
+                    string error = errorReadTask.Result.Trim();
 
                     Trace.TraceInformation(output);
 
