@@ -38,7 +38,7 @@ namespace NorvoFen.HtmlImporter.ClientLibrary
         /// </summary>
         public override string Message
         {
-            get { return $"{this.ExitCode}: {this.Error}."; }
+            get { return this.Error == null ? base.Message : $"{this.ExitCode}: {this.Error}."; }
         }
 
         protected HtmlImporterException(
