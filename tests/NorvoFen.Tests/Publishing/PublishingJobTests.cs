@@ -221,6 +221,9 @@ namespace NorvoFen.Tests.Publishing
 
                 var error = Assert.Throws<PublishingException>(() => engine.RemoveFile(remove));
                 Assert.Equal("Fehler beim Löschen der Datei „" + Path.Combine(remoteRoot, "style.css") + "“.", error.Message);
+
+                configuration.SendFileCommand.ProgramArguments = "-c \"exit 1\"";
+                Assert.Throws<PublishingException>(() => engine.SendFile(site.SendAllTo(remoteRoot)));
                 engine.Close(new CloseInformation());
             }
         }
