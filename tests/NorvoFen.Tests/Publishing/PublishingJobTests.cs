@@ -243,6 +243,11 @@ namespace NorvoFen.Tests.Publishing
 
                 Assert.Equal(3, sink.EndUploads.Count);
                 Assert.True(File.Exists(Path.Combine(remoteRoot, "images", "logo.bin")));
+
+                var folder = new SendFolderInformation();
+                folder.Folders.Add(new SingleSendFolderInformation { LocalFolderPath = site.Site, RemoteFolderPath = Path.Combine(server, "copy") });
+                engine.SendFolder(folder);
+                Assert.Equal(site.Bytes("images/logo.bin"), File.ReadAllBytes(Path.Combine(server, "copy", "images", "logo.bin")));
             }
         }
 
