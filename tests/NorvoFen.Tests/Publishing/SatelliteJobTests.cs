@@ -39,6 +39,9 @@ namespace NorvoFen.Tests.Publishing
                     return result;
                 };
                 var engine = engineWith("key2");
+                // A file of the same name one folder deeper than the one downloaded stays on the server.
+                Directory.CreateDirectory(Path.Combine(server.Store.RootFolderPath, "www", "images", "old"));
+                File.WriteAllText(Path.Combine(server.Store.RootFolderPath, "www", "images", "old", "logo.bin"), "old");
 
                 PublishingJobTests.sendDownloadRemove(engine, site, "www", () =>
                 {
