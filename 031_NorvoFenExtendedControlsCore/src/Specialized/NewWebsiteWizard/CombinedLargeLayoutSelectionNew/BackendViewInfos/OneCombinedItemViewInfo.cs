@@ -20,6 +20,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
             HitTestResult ret = new HitTestResult();
 
             location.Y = location.Y - 50;
+            if (location.Y < 0)
+            {
+                return ret;
+            }
 
             int hitWidth = DimensionInfos.OneLayoutBlockWidth + 18;
 
