@@ -45,7 +45,7 @@ partial class CombinedLargeLayoutSelectionControl {
 	}
 
 	private void ensureTagFilterRootControl() {
-		if (this.getRootTagFilterControl() == null) {
+		if (Parent != null && this.getRootTagFilterControl() == null) {
 			var control = new TagFilterRootControl {
 				TabIndex = Math.Max(0, this.TabIndex - 1),
 				Anchor = AnchorStyles.Top |
@@ -81,7 +81,7 @@ partial class CombinedLargeLayoutSelectionControl {
 	}
 
 	private void ensureTagFilterChildControl() {
-		if (this.getChildTagFilterControl() == null) {
+		if (Parent != null && this.getChildTagFilterControl() == null) {
 			var control = new TagFilterChildControl {
 				TabIndex =
 					Math.Max(
