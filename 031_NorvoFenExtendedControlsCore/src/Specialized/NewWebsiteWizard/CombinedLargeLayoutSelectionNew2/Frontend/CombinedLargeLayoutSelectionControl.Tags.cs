@@ -15,7 +15,7 @@ partial class CombinedLargeLayoutSelectionControl {
 	public string SelectedTag {
 		get {
 			this.ensureChildControls();
-			return this.getRootTagFilterControl().SelectedTag;
+			return this.getRootTagFilterControl()?.SelectedTag;
 		}
 	}
 
