@@ -18,8 +18,6 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
             var tags = Tags;
             tags?.ForEach(tag =>
             {
-                var textSf = new StringFormat(StringFormatFlags.NoWrap);
-
                 var selected = tag.State.HasFlag(ItemState.Selected);
                 var hover = tag.State.HasFlag(ItemState.Hover);
 
@@ -37,6 +35,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
                                         ? ProducerSkinManager.Instance.CurrentSkin.TagSelectionAppearanceInfos2.UnderlineColorSelected
                                         : ProducerSkinManager.Instance.CurrentSkin.TagSelectionAppearanceInfos2.UnderlineColorNormal;
 
+                using (var textSf = new StringFormat(StringFormatFlags.NoWrap))
                 using (var textBrush = new SolidBrush(textColor))
                 using (var lineBrush = new SolidBrush(lineColor))
                 {
