@@ -47,7 +47,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
         {
             get
             {
-                var res = Tags.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
+                var res = Tags?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
                 if (res != null)
                 {
                     return buildFullTagPath(res);
@@ -60,7 +60,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
             {
                 Tags?.ForEach(t => t.State = t.TagName.EqualsNoCase(value) ? ItemState.Selected : ItemState.None);
                 var tag = GetSelectedTag();
-                notifyTagSelected(new TagSelectedEventArgs(buildFullTagPath(tag), tag.UnderlyingTag.DirectChildCount));
+                if (tag != null)
+                {
+                    notifyTagSelected(new TagSelectedEventArgs(buildFullTagPath(tag), tag.UnderlyingTag.DirectChildCount));
+                }
             }
         }
 
@@ -86,7 +89,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 
         internal TagItemWrapper GetSelectedTag()
         {
-            return Tags.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
+            return Tags?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
         }
 
         public void SelectTagByIndex(int index)
