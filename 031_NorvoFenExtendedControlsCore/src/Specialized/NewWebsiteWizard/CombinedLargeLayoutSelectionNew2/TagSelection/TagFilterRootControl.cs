@@ -36,6 +36,7 @@ internal class TagFilterRootControl : TagFilterBaseControl {
 							: selected
 								? ProducerSkinManager.Instance.CurrentSkin.TagSelectionAppearanceInfos2.UnderlineColorSelected
 								: ProducerSkinManager.Instance.CurrentSkin.TagSelectionAppearanceInfos2.UnderlineColorNormal;
+					using (strFormat)
 					using (var brushFore = new SolidBrush(initialFontColor)) {
 						using (var highliteBrushFore = new SolidBrush(initialLineColor)) {
 							var newText = tag.TagName.ToUpperInvariant();
