@@ -107,7 +107,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard
 					var textSize = e.Graphics.MeasureString(this.Text, this.Font);
 					var realTextRect = new Rectangle(realRect.Left, (int)(realRect.Top+ (realRect.Height - textSize.Height)/2f), realRect.Width, (int)textSize.Height);
 
-					var format = new StringFormat() {
+					using var format = new StringFormat() {
 						Trimming = StringTrimming.EllipsisCharacter
 					};
 
