@@ -16,7 +16,7 @@ using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSelection.BackendInfos {
     internal static class BackendInfoWrapperExtensions {
         public static int GetRowIndex(this BackendLayoutWrapper layout, int clientWidth) {
-            var columns = HitTestHelper.GetColumnCount(clientWidth);
+            var columns = Math.Max(1, HitTestHelper.GetColumnCount(clientWidth));
             return layout.Index / columns;
         }
 
