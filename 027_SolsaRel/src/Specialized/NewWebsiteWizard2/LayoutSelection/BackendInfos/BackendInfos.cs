@@ -12,7 +12,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.BackendInfos
     {
         public static int GetRowIndex(this BackendLayoutWrapper layout, int clientWidth)
         {
-            int columnCount = HitTestHelper.GetColumnCount(clientWidth);
+            int columnCount = Math.Max(1, HitTestHelper.GetColumnCount(clientWidth));
             return layout.Index / columnCount;
         }
 
