@@ -105,7 +105,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSel
                 ImageInfos.LayoutInhaltSize.Width,
                 ImageInfos.LayoutInhaltSize.Height
             );
-            var format = new StringFormat(StringFormatFlags.NoWrap) {
+            using var format = new StringFormat(StringFormatFlags.NoWrap) {
                 Alignment = StringAlignment.Near,
                 LineAlignment = StringAlignment.Near,
                 Trimming = StringTrimming.EllipsisCharacter
@@ -125,7 +125,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSel
             if (hover && info.UnderlyingInfo.ShowHoverButton) {
                 var text = "Vorschau".ToUpperInvariant();
 
-                var formatButton = new StringFormat(StringFormatFlags.NoWrap) {
+                using var formatButton = new StringFormat(StringFormatFlags.NoWrap) {
                     Alignment = StringAlignment.Near,
                     LineAlignment = StringAlignment.Near,
                     Trimming = StringTrimming.EllipsisCharacter
