@@ -523,7 +523,7 @@ public class TagSelectionControl : Control
       base.OnMouseLeave(e);
 
       if(!DesignModeHelper.IsDesignMode) {
-         _rootNodes.ForEach(
+         _rootNodes.IterateNodes(
             tag => {
                tag.State &= ~ItemState.Hover;
             });
