@@ -46,7 +46,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar
 
 		public override Size MinimumSize {
 			get { return new Size(0, DimensionInfos.FinalHeight); }
-			set { base.MaximumSize = value; }
+			set { base.MinimumSize = value; }
 		}
 		public override Size MaximumSize {
 			get { return new Size(16384, DimensionInfos.FinalHeight); }
