@@ -99,7 +99,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar {
 		}
 		private static void startAnimation(GeneralNotifyBar bar, NotifyBarLocationInformation info) {
 			if(info.AnimateIntoDuration > System.TimeSpan.Zero) {
-				Transitions.Transition.run(bar, "Top", 0, new Transitions.TransitionType_Linear(200));
+				Transitions.Transition.run(bar, "Top", 0, new Transitions.TransitionType_Linear((int)info.AnimateIntoDuration.TotalMilliseconds));
 			}
 		}
 		private static void createTimer(GeneralNotifyBar bar, NotifyBarLocationInformation info) {
@@ -107,6 +107,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar {
 				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = (int)info.HideAfterTime.TotalMilliseconds };
 				timer.Tick += (sender, e) => {
 					timer.Stop();
+					timer.Dispose();
 					CloseNotifyBar(bar);
 				};
 				timer.Start();
