@@ -61,6 +61,8 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.PageTemplateSelection
         }
         private void recreateControls()
         {
+            for (int i = Controls.Count - 1; i >= 0; i--)
+                Controls[i].Dispose();
             Controls.Clear();
             int xStart = Dimensions.GlobalPaddingX;
             int yStart = Dimensions.GlobalPaddingY;
@@ -145,7 +147,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.PageTemplateSelection
         {
             Button.PageTemplateButton button = (Button.PageTemplateButton)sender;
             int index = ((ButtonTagInfo)button.Tag).Index;
-            if (!button.Checked)
+            if (!button.Checked || index == this._selectedIndex)
                 return;
             this.SetSelectedIndex(index, sender);
         }
