@@ -74,7 +74,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
             if (hitInfo.Layout != null)
             {
                 string fetchedData = e.Data.GetData(typeof(string)) as string;
-                if (!string.IsNullOrEmpty(fetchedData) && fetchedData != hitInfo.Layout.Unique)
+                if (!string.IsNullOrEmpty(fetchedData) && fetchedData != hitInfo.Layout.Unique && this._draggingItem != null)
                 {
                     var rectangle = OneCombinedItemViewInfo.GetHitItemRect(hitInfo.Layout);
                     var pointToClient = this._owner.PointToClient(new Point(e.X, e.Y));
@@ -128,7 +128,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
             if (hitInfo.Layout != null)
             {
                 string fetchedData = e.Data.GetData(typeof(string)) as string;
-                e.Effect = !string.IsNullOrEmpty(fetchedData) && fetchedData == this._draggingItem.Unique ? DragDropEffects.None : DragDropEffects.Copy;
+                e.Effect = !string.IsNullOrEmpty(fetchedData) && fetchedData == this._draggingItem?.Unique ? DragDropEffects.None : DragDropEffects.Copy;
 
                 this._owner.Refresh();
             }
@@ -143,7 +143,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
                 {
                     e.Effect = DragDropEffects.None;
 
-                    this._draggingItem.DragState = DragState.OverMyself;
+                    if (this._draggingItem != null) this._draggingItem.DragState = DragState.OverMyself;
 
                     this.DragIndicatorInformation.ShowIndicatorBesideItem = null;
                     this.DragIndicatorInformation.DragIndicatorVisible = false;
@@ -152,7 +152,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
                 {
                     e.Effect = DragDropEffects.Copy;
 
-                    this._draggingItem.DragState = DragState.OverAllowedDropOther;
+                    if (this._draggingItem != null) this._draggingItem.DragState = DragState.OverAllowedDropOther;
 
                     this.DragIndicatorInformation.ShowIndicatorBesideItem = hitInfo.Layout;
                     this.DragIndicatorInformation.DragIndicatorVisible = true;
@@ -180,7 +180,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
 
         public void NotifyDragLeave()
         {
-            this._draggingItem.DragState = this._draggingItem.DragState == DragState.OverMyself ? DragState.AwayFromMyself : DragState.Untouched;
+            if (this._draggingItem != null)
+            {
+                this._draggingItem.DragState = this._draggingItem.DragState == DragState.OverMyself ? DragState.AwayFromMyself : DragState.Untouched;
+            }
 
             this.DragIndicatorInformation.DragIndicatorVisible = false;
         }
