@@ -123,7 +123,7 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
           if (!string.IsNullOrEmpty(DragDropItemUnique))
           {
             // Dropping on the source item changes nothing, but the cleanup below still runs.
-            if (DragDropItemUnique != hitInfo.Layout.Unique)
+            if (DragDropItemUnique != hitInfo.Layout.Unique && this._draggingItem != null)
             {
               // Drop okay.
 
@@ -197,7 +197,7 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
         // Entering with the item's own payload starts at None; DragOver then sets the effect for
         // each target.
         e.Effect = (!string.IsNullOrEmpty(DragDropItemUnique) 
-          && DragDropItemUnique == this._draggingItem.Unique) 
+          && DragDropItemUnique == this._draggingItem?.Unique) 
           ? DragDropEffects.None 
           : DragDropEffects.Copy;
 
@@ -216,7 +216,7 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
           if (DragDropItemUnique == hitInfo.Layout.Unique)
           {
             e.Effect = DragDropEffects.None;
-            this._draggingItem.DragState = DragState.OverMyself;
+            if (this._draggingItem != null) this._draggingItem.DragState = DragState.OverMyself;
 
             this.DragIndicatorInformation.ShowIndicatorBesideItem = null;
             this.DragIndicatorInformation.DragIndicatorVisible = false;
@@ -228,7 +228,7 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
 
         e.Effect = DragDropEffects.Copy;
 
-        this._draggingItem.DragState = DragState.OverAllowedDropOther;
+        if (this._draggingItem != null) this._draggingItem.DragState = DragState.OverAllowedDropOther;
 
         // Schritt 1: Position des gedroppten Items im Layout holen
         // ... und etwas umgekehrt: Rectangle aus Item holen
@@ -265,9 +265,12 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
     public void NotifyDragLeave()
     {
       // OverMyself becomes DropSourceOther on leaving, any other state goes back to Normal.
-      this._draggingItem.DragState = this._draggingItem.DragState == DragState.OverMyself 
-                                       ? DragState.DropSourceOther 
-                                       : DragState.Normal;
+      if (this._draggingItem != null)
+      {
+        this._draggingItem.DragState = this._draggingItem.DragState == DragState.OverMyself 
+                                         ? DragState.DropSourceOther 
+                                         : DragState.Normal;
+      }
 
       this.DragIndicatorInformation.DragIndicatorVisible = false;
     }
