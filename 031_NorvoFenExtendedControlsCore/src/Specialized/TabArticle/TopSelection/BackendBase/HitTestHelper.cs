@@ -10,6 +10,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
         public static IEnumerable<int> GetCombinedItemIndexesInRect(Rectangle rectangle, int itemCount)
         {
             var foundIndexes = new List<int>();
+            if (itemCount <= 0)
+            {
+                return foundIndexes.ToArray();
+            }
 
             int indexLimitedLeft = limitRange(getCombinedItemIndexAtX(rectangle.Left), 0, itemCount - 1);
             int indexLimitedRight = limitRange(getCombinedItemIndexAtX(rectangle.Right), 0, itemCount - 1);
