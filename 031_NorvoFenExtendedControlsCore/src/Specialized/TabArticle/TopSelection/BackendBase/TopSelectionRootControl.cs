@@ -279,7 +279,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
         {
             Width = infos.Length *
                     DimensionInfos.OneLayoutBlockWidth +
-                    (infos.Length - 1) *
+                    Math.Max(infos.Length - 1, 0) *
                     12 +
                     8 + 7 +
                     ImageInfos.PlusWidth + 8;
