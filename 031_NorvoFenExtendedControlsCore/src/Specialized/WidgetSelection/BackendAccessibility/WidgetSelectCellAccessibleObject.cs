@@ -97,7 +97,7 @@ internal sealed class WidgetSelectCellAccessibleObject : AccessibleObject
         }
     }
 
-    public override AccessibleRole Role => AccessibleRole.Outline;
+    public override AccessibleRole Role => AccessibleRole.OutlineItem;
 
     public override AccessibleObject Parent => _parent;
 
