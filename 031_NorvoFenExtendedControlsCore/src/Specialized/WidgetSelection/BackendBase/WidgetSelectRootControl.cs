@@ -121,7 +121,9 @@ public class WidgetSelectRootControl : Control
 
 	protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 	{
-		OnKeyDown(new KeyEventArgs(keyData));
+		var keyArgs = new KeyEventArgs(keyData);
+		OnKeyDown(keyArgs);
+		if (keyArgs.Handled) { return true; }
 		return base.ProcessCmdKey(ref msg, keyData);
 	}
 
