@@ -15,6 +15,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Configuration;
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Frontend;
+using Tabs = NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection;
 using Xunit;
 
 namespace NorvoFen.Tests.Controls
@@ -162,6 +163,29 @@ namespace NorvoFen.Tests.Controls
 				Invoke(root, "OnDragLeave", EventArgs.Empty);
 
 				Assert.Equal(DragDropEffects.None, drag.Effect);
+			}
+		}
+
+		[Fact]
+		public void TextDraggedFromAnotherWindowOverATabEntryLeavesTheEntriesAsTheyAre()
+		{
+			using (var form = new Form { ClientSize = new Size(700, 200) })
+			{
+				var tabs = new Tabs.Frontend.CombinedTopSelectionSelectionControl { Dock = DockStyle.Top };
+				form.Controls.Add(tabs);
+				form.Show();
+				tabs.AddItems(new Tabs.Configuration.BaseTabItemInfo { Title = "Erster Reiter" }, new Tabs.Configuration.BaseTabItemInfo { Title = "Zweiter Reiter" });
+				Pump();
+
+				// No drag started in the control: the text comes from another window and passes over the first entry.
+				var entries = tabs.Controls.OfType<Tabs.BackendBase.TopSelectionRootControl>().Single();
+				var over = entries.PointToScreen(new Point(8 + 5, 5));
+				var drag = new DragEventArgs(new DataObject(DataFormats.Text, "Text aus einem anderen Fenster"), 0, over.X, over.Y, DragDropEffects.Copy, DragDropEffects.None);
+				Invoke(entries, "OnDragEnter", drag);
+				Invoke(entries, "OnDragOver", drag);
+				Invoke(entries, "OnDragDrop", drag);
+
+				Assert.Equal(new[] { "Erster Reiter", "Zweiter Reiter" }, tabs.GetItems().Select(i => i.Title));
 			}
 		}
 	}
