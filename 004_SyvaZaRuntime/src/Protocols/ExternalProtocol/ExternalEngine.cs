@@ -13,6 +13,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
+using System.Threading.Tasks;
 using ZetaLongPaths;
 using SyvaZa.Runtime.Helper;
 using SyvaZa.Runtime.Main;
@@ -158,23 +159,19 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
                                         destinationFolderPath,
                                         destinationFileName);
 
-                Process process;
+                int exitCode;
+                DateTime exitTime;
                 string recordedOutput;
-                // Returns only after the program has exited or cancellation was noticed; process
-                // and recordedOutput are assigned in both cases, and the returned object is result
-                // itself.
-                result = (SendFileResult)DoExecuteProcess(asyncOperation, result, cmd, out process, out recordedOutput);
+                // Returns only after the program has exited or cancellation was noticed; the out
+                // parameters are assigned in both cases, and the returned object is result itself.
+                result = (SendFileResult)DoExecuteProcess(asyncOperation, result, cmd, out exitCode, out exitTime, out recordedOutput);
 
-                // Must be checked before reading ExitCode and ExitTime, which throw once process
-                // has been disposed, as happens after a cancel.
+                // Must be checked first: after a cancel the out parameters hold no result of the
+                // program.
                 if (result.WasCancelled)
                 {
                     return result;
                 }
-
-                int exitCode = process.ExitCode;
-                DateTime exitTime = process.ExitTime;
-                process.Dispose();
 
                 // Accepts exit codes from Start through End inclusive: with a success range of
                 // 0 to 0, code 0 passes and 1 fails.
@@ -232,19 +229,16 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
                                         destinationFolderPath,
                                         String.Empty);
 
-                Process process;
+                int exitCode;
+                DateTime exitTime;
                 string recordedOutput;
-                result = (SendFolderResult)DoExecuteProcess(asyncOperation, result, cmd, out process,
+                result = (SendFolderResult)DoExecuteProcess(asyncOperation, result, cmd, out exitCode, out exitTime,
                                                             out recordedOutput);
 
                 if (result.WasCancelled)
                 {
                     return result;
                 }
-
-                int exitCode = process.ExitCode;
-                DateTime exitTime = process.ExitTime;
-                process.Dispose();
 
                 // Accepts exit codes from Start through End inclusive: a range of 0 to 1 passes 0
                 // and 1 and fails 2.
@@ -300,19 +294,16 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
                                         sourceFolderPath,
                                         sourceFileName);
 
-                Process process;
+                int exitCode;
+                DateTime exitTime;
                 string recordedOutput;
-                result = (RemoveFileResult)DoExecuteProcess(asyncOperation, result, cmd, out process,
+                result = (RemoveFileResult)DoExecuteProcess(asyncOperation, result, cmd, out exitCode, out exitTime,
                                                             out recordedOutput);
 
                 if (result.WasCancelled)
                 {
                     return result;
                 }
-
-                int exitCode = process.ExitCode;
-                DateTime exitTime = process.ExitTime;
-                process.Dispose();
 
                 // A code passes only when Start <= code <= End: a range of 0 to 1 accepts 0 and 1,
                 // and a range of 0 to 0 accepts only 0.
@@ -364,19 +355,16 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
                                         sourceFolderPath,
                                         null);
 
-                Process process;
+                int exitCode;
+                DateTime exitTime;
                 string recordedOutput;
-                result = (RemoveFolderResult)DoExecuteProcess(asyncOperation, result, cmd, out process,
+                result = (RemoveFolderResult)DoExecuteProcess(asyncOperation, result, cmd, out exitCode, out exitTime,
                                                               out recordedOutput);
 
                 if (result.WasCancelled)
                 {
                     return result;
                 }
-
-                int exitCode = process.ExitCode;
-                DateTime exitTime = process.ExitTime;
-                process.Dispose();
 
                 // Uses the same inclusive check as DoRemoveFile: exit codes from Start through End
                 // succeed.
@@ -454,6 +442,8 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
         // program runs to its end and nothing cancels it.
         private static bool DoSendFileCheckCancel(AsyncOperation asyncOperation, BaseResult result) => false;
 
+        private const int AsyncPollInterval = 100;
+
         private static bool DoRemoveFileCheckCancel(AsyncOperation asyncOperation, BaseResult result) => false;
 
         private static bool DoRemoveFolderCheckCancel(AsyncOperation asyncOperation, BaseResult result) => false;
@@ -503,11 +493,11 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
 
         /// <summary>
         /// Starts the program in cmd, logs and records its output line by line, and waits for it to
-        /// exit, ending it first when cancellation is noticed. Both out parameters are assigned
-        /// before any return, so callers can read process afterwards unless the run was cancelled,
-        /// which disposes it. After a cancel, recordedOutput is still String.Empty.
+        /// exit, ending it first when cancellation is noticed. The out parameters are assigned
+        /// before any return; after a cancel, exitCode is 0, exitTime is its default and
+        /// recordedOutput is still String.Empty.
         /// </summary>
-        private BaseResult DoExecuteProcess(AsyncOperation asyncOperation, BaseResult result, ExternalProcessStartConfiguration cmd, out Process process, out string recordedOutput)
+        private BaseResult DoExecuteProcess(AsyncOperation asyncOperation, BaseResult result, ExternalProcessStartConfiguration cmd, out int exitCode, out DateTime exitTime, out string recordedOutput)
         {
             // UseShellExecute must be false to redirect the output and to start the program under
             // the UserName set below. The WindowStyle cast works because WindowState uses the same
@@ -539,40 +529,25 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
                 startInfo.Password = Configuration.SecurePassword;
                 startInfo.UserName = Configuration.UserName;
             }
-            process = new Process { StartInfo = startInfo, EnableRaisingEvents = true};
-            process.Start();
-
-            // Assigned before the loop because an out parameter must be set before the early
-            // return on cancel; the builder starts empty.
-            recordedOutput = String.Empty;
-            StringBuilder builder = new StringBuilder(recordedOutput);
-            // Standard error is collected in the background, so a program that writes much to it
-            // cannot block while standard output is being read.
-            StringBuilder errorBuilder = new StringBuilder();
-            process.ErrorDataReceived += delegate(object sender, DataReceivedEventArgs e)
-                                         {
-                                             if (e.Data != null)
-                                             {
-                                                 lock (errorBuilder)
-                                                 {
-                                                     errorBuilder.AppendLine(e.Data);
-                                                 }
-                                             }
-                                         };
-            process.BeginErrorReadLine();
-            string line;
-            bool exited;
-            // ReadLine returns null only at the end of a stream, so one pass reads all standard
-            // output and then the standard error collected so far. That pass normally ends after
-            // the program has closed standard output; the outer loop repeats only if the program
-            // had not yet exited by then.
-            do
+            using (Process process = new Process { StartInfo = startInfo, EnableRaisingEvents = true})
             {
+                process.Start();
+
+                // Assigned before the loop because an out parameter must be set before the early
+                // return on cancel; the builder starts empty.
+                recordedOutput = String.Empty;
+                StringBuilder builder = new StringBuilder(recordedOutput);
+                // Standard error is read in the background, so a program that writes much to it
+                // cannot block while standard output is being read.
+                Task<string> errorRead = process.StandardError.ReadToEndAsync();
+                string line;
+                // ReadLine returns null only at the end of the stream, so this reads all standard
+                // output; its lines come first in recordedOutput, those of standard error after them.
                 while ((line = process.StandardOutput.ReadLine()) != null)
                 {
                     // Each stdout line becomes an Info log entry tagged EXT and, when a sink is
                     // set, is also sent to it; stderr lines below take the same route at Error
-                    // level. Both streams end up in recordedOutput, with the stdout lines first.
+                    // level.
                     NotifyLogging(new LoggingEventArgs(LoggingLevel.Info,
                                                                LoggingEventArgs.DirectionType.Informative, "EXT", line));
                     if (Sink != null)
@@ -582,19 +557,28 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
                     }
                     builder.AppendLine(line);
                 }
-                exited = process.HasExited;
-                if (exited)
+                // Waits for the program to exit, checking for cancellation meanwhile; on cancel the
+                // program is ended and the method returns without filling recordedOutput.
+                bool exited;
+                bool cancelled;
+                do
                 {
-                    // Waits for the background reads of standard error to finish.
-                    process.WaitForExit();
-                }
-                string errorText;
-                lock (errorBuilder)
+                    exited = process.WaitForExit(AsyncPollInterval);
+                    cancelled = DoSendFileCheckCancel(asyncOperation, result);
+                } while (!exited && !cancelled);
+                if (!exited)
                 {
-                    errorText = errorBuilder.ToString();
-                    errorBuilder.Length = 0;
+                    try
+                    {
+                        process.Kill();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The program has already exited.
+                    }
                 }
-                StringReader errorReader = new StringReader(errorText);
+                process.WaitForExit();
+                StringReader errorReader = new StringReader(errorRead.Result);
                 while ((line = errorReader.ReadLine()) != null)
                 {
 
@@ -607,25 +591,17 @@ namespace SyvaZa.Runtime.Protocols.ExternalProtocol
                     }
                     builder.AppendLine(line);
                 }
-                // Checked after each pass; on cancel the method ends the program, waits for it to
-                // exit and returns without filling recordedOutput.
-                if (DoSendFileCheckCancel(asyncOperation, result))
+                if (cancelled)
                 {
-                    try
-                    {
-                        process.Kill();
-                    }
-                    catch (InvalidOperationException)
-                    {
-                        // The program has already exited.
-                    }
-                    process.WaitForExit();
-                    process.Dispose();
+                    exitCode = 0;
+                    exitTime = default(DateTime);
                     return result;
                 }
-            } while (!exited);
-            recordedOutput = builder.ToString();
-            return result;
+                exitCode = process.ExitCode;
+                exitTime = process.ExitTime;
+                recordedOutput = builder.ToString();
+                return result;
+            }
         }
 
 
