@@ -475,9 +475,7 @@ namespace SyvaZa.Runtime.Protocols.FtpProtocol
                             CreationDisposition.OpenExisting, ZetaLongPaths.Native.FileAccess.GenericRead, ZetaLongPaths.Native.FileShare.Read, false),
                             System.IO.FileAccess.Read))
                         {
-                            _ftp.PutFile(sourceStream,
-                                file.RemoteFolderPath.TrimEnd('/') + "/" +
-                                    ZlpPathHelper.GetFileNameFromFilePath(file.LocalFilePath));
+                            _ftp.PutFile(sourceStream, remoteFileName);
                         }
                         var endTime = DateTime.Now;
                         if (Sink != null)

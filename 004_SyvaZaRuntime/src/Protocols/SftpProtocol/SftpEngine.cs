@@ -237,7 +237,7 @@ namespace SyvaZa.Runtime.Protocols.SftpProtocol
                         var transferStart = DateTime.Now;
                         using (var fileStream = new FileStream(ZlpIOHelper.CreateFileHandle(file.LocalFilePath, ZetaLongPaths.Native.CreationDisposition.OpenExisting, ZetaLongPaths.Native.FileAccess.GenericRead, ZetaLongPaths.Native.FileShare.Read, false), FileAccess.Read))
                         {
-                            _sftp.PutFile(fileStream, file.RemoteFolderPath.TrimEnd('/') + "/" + ZlpPathHelper.GetFileNameFromFilePath(file.LocalFilePath));
+                            _sftp.PutFile(fileStream, remoteFilePath);
                         }
                         var transferEnd = DateTime.Now;
                         if (Sink != null)
