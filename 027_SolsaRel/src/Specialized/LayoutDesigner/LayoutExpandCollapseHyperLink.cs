@@ -40,14 +40,7 @@ namespace SolsaRel.Specialized.LayoutDesigner
             set
             {
                 _isCollapsed = value;
-                if (value)
-                {
-                    configureForBeingCollapsed();
-                }
-                else
-                {
-                    configureForBeingExpanded();
-                }
+                configureForCurrentState();
 
                 if (!_isInsideIsCollapsed)
                 {
@@ -137,6 +130,11 @@ namespace SolsaRel.Specialized.LayoutDesigner
             Properties.Appearance.Options.UseFont = true;
             Properties.Appearance.ForeColor = SkinHelper.NewWebsiteWizardHeaderTextColor;
             Properties.Appearance.Options.UseForeColor = true;
+            configureForCurrentState();
+        }
+
+        private void configureForCurrentState()
+        {
             if (_isCollapsed)
             {
                 configureForBeingCollapsed();

@@ -48,6 +48,11 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner
       base.OnCreateControl();
       Properties.Appearance.ForeColor = MyForeColor;
       Properties.Appearance.Options.UseForeColor = true;
+      configureForCurrentState();
+    }
+
+    private void configureForCurrentState()
+    {
       if (_isCollapsed)
       {
         configureForBeingCollapsed();
@@ -132,14 +137,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner
       set
       {
         _isCollapsed = value;
-        if (value)
-        {
-          configureForBeingCollapsed();
-        }
-        else
-        {
-          configureForBeingExpanded();
-        }
+        configureForCurrentState();
 
         if (!_isInsideIsCollapsed)
         {
