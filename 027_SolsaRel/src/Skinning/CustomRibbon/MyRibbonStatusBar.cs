@@ -12,7 +12,17 @@ namespace SolsaRel.Skinning.CustomRibbon
     {
         private int _adjustItemLinksCount;
         private Form _loadForm;
-        private bool _itemLinksHooked;
+
+        public MyRibbonStatusBar()
+        {
+            this.ItemLinks.CollectionChanged += (sender, args) =>
+            {
+                if (_adjustItemLinksCount > 0)
+                {
+                    adjustItemLinks();
+                }
+            };
+        }
 
         protected override RibbonStatusBarViewInfo CreateViewInfo()
         {
@@ -47,18 +57,6 @@ namespace SolsaRel.Skinning.CustomRibbon
                 {
                     f.Load += onFormLoad;
                 }
-            }
-
-            if (!_itemLinksHooked)
-            {
-                _itemLinksHooked = true;
-                this.ItemLinks.CollectionChanged += (sender, args) =>
-                {
-                    if (_adjustItemLinksCount > 0)
-                    {
-                        adjustItemLinks();
-                    }
-                };
             }
         }
 

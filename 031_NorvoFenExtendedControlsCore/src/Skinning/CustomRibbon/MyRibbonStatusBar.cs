@@ -11,7 +11,15 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon {
     public class MyRibbonStatusBar : RibbonStatusBar {
         private int _adjustItemLinksCount;
         private Form _loadForm;
-        private bool _itemLinksHooked;
+
+        public MyRibbonStatusBar() {
+            ItemLinks.CollectionChanged += (_, _) =>
+            {
+                if (_adjustItemLinksCount > 0) {
+                    adjustItemLinks();
+                }
+            };
+        }
 
         protected override RibbonStatusBarViewInfo CreateViewInfo() {
             return DesignModeHelper.IsDesignMode ? base.CreateViewInfo() : new MyRibbonStatusBarViewInfo(this);
@@ -37,16 +45,6 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon {
                 if (ownerForm != null) {
                     ownerForm.Load += onFormLoad;
                 }
-            }
-
-            if (!_itemLinksHooked) {
-                _itemLinksHooked = true;
-                ItemLinks.CollectionChanged += (_, _) =>
-                {
-                    if (_adjustItemLinksCount > 0) {
-                        adjustItemLinks();
-                    }
-                };
             }
         }
 
