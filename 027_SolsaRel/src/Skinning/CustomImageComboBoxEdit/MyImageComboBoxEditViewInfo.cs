@@ -55,8 +55,6 @@ namespace SolsaRel.Skinning.CustomImageComboBoxEdit
                 : new MyImageComboBoxSkinEditorButtonPainter(LookAndFeel.ActiveLookAndFeel);
         }
 
-        public override BaseControlPainter Painter => base.Painter;
-
         protected override BorderPainter GetDefaultSkinBorderPainter(ISkinProvider provider)
         {
             // The null check comes before BorderSkinInfo is read. Design mode, no provider or an

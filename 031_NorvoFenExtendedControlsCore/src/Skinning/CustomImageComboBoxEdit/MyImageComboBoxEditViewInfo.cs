@@ -61,8 +61,6 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomImageComboBoxEdit
             return new MyImageComboBoxSkinEditorButtonPainter(LookAndFeel.ActiveLookAndFeel);
         }
 
-        public override BaseControlPainter Painter => base.Painter;
-
         protected override BorderPainter GetDefaultSkinBorderPainter(ISkinProvider provider)
         {
             // Empty border skin info also falls back, so a control built with empty skin info
