@@ -42,7 +42,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2
         {
             get
             {
-                TagItemWrapper tagItem = Tags?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
+                TagItemWrapper tagItem = GetSelectedTag();
                 if (tagItem != null)
                 {
                     return buildFullTagPath(tagItem);

@@ -47,7 +47,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
         {
             get
             {
-                var res = Tags?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
+                var res = GetSelectedTag();
                 if (res != null)
                 {
                     return buildFullTagPath(res);
