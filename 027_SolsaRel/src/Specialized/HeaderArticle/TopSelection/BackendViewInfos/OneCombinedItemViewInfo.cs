@@ -29,7 +29,7 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendViewInfos
             location.X -= 8;
             var ui = DimensionInfos.OneLayoutBlockWidth + 1;
             var xh = location.X / ui;
-            if (location.X >= 0 && xh >= 0 && xh < infos.Length)
+            if (location.X >= 0 && xh < infos.Length)
             {
                 if (location.X % ui < DimensionInfos.OneLayoutBlockWidth)
                 {

@@ -15,7 +15,7 @@ namespace SolsaRel.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Backe
 
 			int oneBlockWidth = DimensionInfos.OneLayoutBlockWidth + 4;
 			int index = location.X / oneBlockWidth;
-			if ((infos != null) && (location.X >= 0) && (index >= 0) && (index < infos.Length))
+			if ((infos != null) && (location.X >= 0) && (index < infos.Length))
 				{
 				if (location.X % oneBlockWidth < DimensionInfos.OneLayoutBlockWidth)
 					{

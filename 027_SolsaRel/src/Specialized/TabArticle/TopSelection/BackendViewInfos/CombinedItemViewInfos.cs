@@ -47,7 +47,7 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendViewInfos
             var tot = DimensionInfos.OneLayoutBlockWidth + 12;
             var layoutIndex = location.X / tot;
 
-            if (location.X >= 0 && layoutIndex >= 0 && layoutIndex < infos.Length
+            if (location.X >= 0 && layoutIndex < infos.Length
                 && (location.X % tot) < DimensionInfos.OneLayoutBlockWidth
                 && location.Y >= 0
                 && location.Y <= ImageInfos.LayoutRahmenHeight)

@@ -33,7 +33,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.
             location.X -= 8;
             var oneLayoutTotalWith = DimensionInfos.OneLayoutBlockWidth + 1;
             var iOneBased = location.X / oneLayoutTotalWith;
-            if (location.X >= 0 && iOneBased >= 0 && iOneBased < infos.Length && location.X % oneLayoutTotalWith < DimensionInfos.OneLayoutBlockWidth && location.Y >= 0 && location.Y < ImageInfos.LayoutRahmenHeight)
+            if (location.X >= 0 && iOneBased < infos.Length && location.X % oneLayoutTotalWith < DimensionInfos.OneLayoutBlockWidth && location.Y >= 0 && location.Y < ImageInfos.LayoutRahmenHeight)
             {
                 value.Layout = infos[iOneBased];
             }
