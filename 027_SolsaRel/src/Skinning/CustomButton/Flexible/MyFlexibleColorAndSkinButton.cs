@@ -51,11 +51,6 @@ namespace SolsaRel.Skinning.CustomButton.Flexible
 		// 27.01.2017 added
 		public bool WantDrawFocusRectangle { get; set; }
 
-		public MyFlexibleColorAndSkinButton()
-		{
-			WantDrawFocusRectangle = false;
-		}
-
 		protected override void OnCreateControl()
 		{
 			base.OnCreateControl();
