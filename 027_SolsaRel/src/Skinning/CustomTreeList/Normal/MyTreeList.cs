@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -73,27 +74,26 @@ namespace SolsaRel.Skinning.CustomTreeList.Normal
 
         TreeListNode _hotTrackNode;
 
-        Font _hotTrackFont;
-        Font _hotTrackBaseFont;
+        private readonly Dictionary<Font, Font> _hotTrackFonts = new Dictionary<Font, Font>();
 
         private Font getHotTrackFont(Font baseFont)
         {
-            if (_hotTrackFont == null || !Equals(_hotTrackBaseFont, baseFont))
+            Font hotFont;
+            if (!_hotTrackFonts.TryGetValue(baseFont, out hotFont))
             {
-                _hotTrackFont?.Dispose();
-                _hotTrackFont = new Font(baseFont, FontStyle.Underline);
-                _hotTrackBaseFont = baseFont;
+                hotFont = new Font(baseFont, FontStyle.Underline);
+                _hotTrackFonts[baseFont] = hotFont;
             }
-            return _hotTrackFont;
+            return hotFont;
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
-                _hotTrackFont?.Dispose();
-                _hotTrackFont = null;
-                _hotTrackBaseFont = null;
+                foreach (var hotFont in _hotTrackFonts.Values)
+                    hotFont.Dispose();
+                _hotTrackFonts.Clear();
             }
             base.Dispose(disposing);
         }
