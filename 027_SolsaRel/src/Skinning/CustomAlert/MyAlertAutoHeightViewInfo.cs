@@ -129,8 +129,8 @@ namespace SolsaRel.Skinning.CustomAlert
         private Rectangle MyCalculateCaptionRectangleCore(GraphicsCache cache)
         {
             var top = GetTopTextPosition();
-            var rect = CalcTextRectangle(RightTextIndent, top,
-                GetRightTextPosition() - RightTextIndent, 0);
+            var textWidth = GetRightTextPosition() - RightTextIndent;
+            var rect = CalcTextRectangle(RightTextIndent, top, textWidth, 0);
 
             if (Info == null)
                 return rect;
@@ -140,9 +140,9 @@ namespace SolsaRel.Skinning.CustomAlert
                     this.GetField<AppearanceObject>("appearanceCaption").CalcTextSize(
                         cache,
                         Info.Caption,
-                        GetRightTextPosition() - RightTextIndent);
+                        textWidth);
                 return CalcTextRectangle(RightTextIndent, top,
-                    GetRightTextPosition() - RightTextIndent, Convert.ToInt32(size.Height));
+                    textWidth, Convert.ToInt32(size.Height));
             }
             return rect;
         }

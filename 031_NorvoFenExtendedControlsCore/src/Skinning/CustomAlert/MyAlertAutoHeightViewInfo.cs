@@ -127,7 +127,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomAlert
         private Rectangle MyCalculateCaptionRectangleCore(GraphicsCache cache)
         {
             int topPosition = GetTopTextPosition();
-            var result = CalcTextRectangle(RightTextIndent, topPosition, GetRightTextPosition() - RightTextIndent, 0);
+            int textWidth = GetRightTextPosition() - RightTextIndent;
+            var result = CalcTextRectangle(RightTextIndent, topPosition, textWidth, 0);
             if (Info == null)
             {
                 return result;
@@ -135,8 +136,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomAlert
 
             if (ReflectionHelpers.CallMethod<string>(Info, "GetCaption").Trim() != string.Empty)
             {
-                SizeF sizeF = ReflectionHelpers.GetField<AppearanceObject>(this, "appearanceCaption").CalcTextSize(cache, Info.Caption, GetRightTextPosition() - RightTextIndent);
-                return CalcTextRectangle(RightTextIndent, topPosition, GetRightTextPosition() - RightTextIndent, Convert.ToInt32(sizeF.Height));
+                SizeF sizeF = ReflectionHelpers.GetField<AppearanceObject>(this, "appearanceCaption").CalcTextSize(cache, Info.Caption, textWidth);
+                return CalcTextRectangle(RightTextIndent, topPosition, textWidth, Convert.ToInt32(sizeF.Height));
             }
 
             return result;
