@@ -10,10 +10,15 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
         {
             List<int> intermediate = new List<int>();
 
+            if (itemCount <= 0)
+            {
+                return intermediate.ToArray();
+            }
+
             int leftX = limitRange(getCombinedItemIndexAtX(rectangle.Left), 0, itemCount - 1);
             int rightX = limitRange(getCombinedItemIndexAtX(rectangle.Right), 0, itemCount - 1);
 
-            for (int i = leftX; i >= 0 && i <= rightX; i++)
+            for (int i = leftX; i <= rightX; i++)
             {
                 intermediate.Add(i);
             }
