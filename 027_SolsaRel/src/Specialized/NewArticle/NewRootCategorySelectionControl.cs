@@ -291,10 +291,10 @@ namespace SolsaRel.Specialized.NewArticle
 				_categories.AddRange(baseRootCategory);
 			}
 
-			// Always raises the changed event, with index -1 and a null category when the list is
-			// empty.
 			uiCache.RefillSizes(this);
 
+			// Always raises the changed event, with index -1 and a null category when the list is
+			// empty.
 			SetActiveCategory(_categories.Count > 0 ? 0 : -1);
 		}
 
