@@ -29,14 +29,6 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
         public WebArticleOverviewConfigureUserControl()
         {
             InitializeComponent();
-            this.Disposed += delegate
-            {
-                if (this._editForm != null)
-                {
-                    this._editForm.Dispose();
-                    this._editForm = null;
-                }
-            };
         }
 
 		public void Initialize(WebStyleFieldDefinitionWebArticleOverview fieldDef)

@@ -17,6 +17,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
             {
                 components.Dispose();
             }
+            if (disposing && _editForm != null)
+            {
+                _editForm.Dispose();
+                _editForm = null;
+            }
             base.Dispose(disposing);
         }
 
