@@ -133,8 +133,7 @@ namespace NorvoFen.Tests.MainProgram
 			{
 				control.Initialize(null);
 				control.InitiallyFillLists();
-				var grid = (DevExpress.XtraGrid.GridControl)typeof(InternalListsAndQueuesPagesContentControl)
-					.GetField("pagesGridControl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+				var grid = (DevExpress.XtraGrid.GridControl)StylesAndToolsTests.field(control, "pagesGridControl");
 				var listed = ((IEnumerable)grid.DataSource).Cast<object>().Select(row => ((WebPage)row.GetType().GetProperty("Page").GetValue(row)).ID).ToArray();
 				Assert.Contains(waiting.ID, listed);
 				Assert.DoesNotContain(built.ID, listed);

@@ -69,7 +69,7 @@ namespace NorvoFen.Tests.MainProgram
 			{
 				type.GetMethod("Initialize").Invoke(control, new object[] { page });
 				type.GetMethod("InitiallyFillLists").Invoke(control, null);
-				var grid = (DevExpress.XtraGrid.GridControl)type.GetField("articlesGridControl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+				var grid = (DevExpress.XtraGrid.GridControl)field(control, "articlesGridControl");
 				var columns = ((System.Collections.IEnumerable)grid.DataSource).Cast<object>().Select(r => (string)r.GetType().GetProperty("Column").GetValue(r)).ToList();
 				Assert.Equal(new[] { "Spalte 01", "Spalte 01", "Spalte 02" }, columns);
 			}

@@ -95,7 +95,7 @@ namespace NorvoFen.Tests.MainProgram
 			_loop.Dispose();
 		}
 
-		private static object field(object owner, string name)
+		internal static object field(object owner, string name)
 		{
 			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 		}
