@@ -27,7 +27,7 @@ namespace NorvoFen.Tests.Controls
 				ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
 		}
 
-		private static Bitmap Paint(Control control)
+		internal static Bitmap Paint(Control control)
 		{
 			var bitmap = new Bitmap(control.Width, control.Height);
 			using (var g = Graphics.FromImage(bitmap))

@@ -82,13 +82,8 @@ namespace NorvoFen.Tests.Controls
 				bar.AddLayouts(new BaseLayoutInfo[0], true);
 
 				var root = bar.Controls[0];
-				using (var bitmap = new Bitmap(800, 400))
-				using (var graphics = Graphics.FromImage(bitmap))
-				{
-					// Throws an IndexOutOfRangeException inside when the bar paints an index of an empty list.
-					root.GetType().GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic)
-						.Invoke(root, new object[] { new PaintEventArgs(graphics, new Rectangle(0, 0, 800, 400)) });
-				}
+				// Throws an IndexOutOfRangeException inside when the bar paints an index of an empty list.
+				LabelAndTreeTests.Paint(root).Dispose();
 				Assert.Equal(0, bar.ElementCount);
 				form.Close();
 			}
