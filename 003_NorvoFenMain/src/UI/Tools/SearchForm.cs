@@ -806,34 +806,24 @@ namespace NorvoFen.Main.UI.Tools
             {
                 get
                 {
+                    WebPage wp = MainHost.Current.WebProject.PageManager.GetPageByID(PageID);
+                    WebProjectFolder wpf = wp.ProjectFolder;
+
                     lock (_mapLock)
                     {
-                        WebProjectFolder wpf = null;
+                        _precalculatedDisplayTextProjectFolder = CollectionHelper.GetDictionaryString(_projectFolderIDToNameMap, wpf.ID);
+                    }
 
-                        if (_projectFolderIDToNameMap == null)
-                            _projectFolderIDToNameMap = new Dictionary<int, string>();
-                        else
+                    if (String.IsNullOrEmpty(_precalculatedDisplayTextProjectFolder))
+                    {
+                        _precalculatedDisplayTextProjectFolder = wpf.Name;
+                        lock (_mapLock)
                         {
-                            WebPage wp = MainHost.Current.WebProject.PageManager.GetPageByID(PageID);
-                            wpf = wp.ProjectFolder;
-
-                            _precalculatedDisplayTextProjectFolder = CollectionHelper.GetDictionaryString(_projectFolderIDToNameMap, wpf.ID);
-                        }
-
-                        if (String.IsNullOrEmpty(_precalculatedDisplayTextProjectFolder))
-                        {
-                            if (wpf == null)
-                            {
-                                WebPage wp = MainHost.Current.WebProject.PageManager.GetPageByID(PageID);
-                                wpf = wp.ProjectFolder;
-                            }
-
-                            _precalculatedDisplayTextProjectFolder = wpf.Name;
                             _projectFolderIDToNameMap[wpf.ID] = wpf.Name;
                         }
-
-                        return _precalculatedDisplayTextProjectFolder;
                     }
+
+                    return _precalculatedDisplayTextProjectFolder;
                 }
             }
             private string _precalculatedDisplayTextPath;
@@ -842,36 +832,37 @@ namespace NorvoFen.Main.UI.Tools
             {
                 get
                 {
+                    if (!String.IsNullOrEmpty(_precalculatedDisplayTextPath))
+                        return _precalculatedDisplayTextPath;
+
                     lock (_mapLock)
                     {
-                        if (_pageIDToPathMap == null)
-                            _pageIDToPathMap = new Dictionary<int, string>();
-                        else
+                        _precalculatedDisplayTextPath =
+                            CollectionHelper.GetDictionaryString(_pageIDToPathMap, PageID);
+                    }
+
+                    if (String.IsNullOrEmpty(_precalculatedDisplayTextPath))
+                    {
+                        var pathPages = MainHost.Current.WebProject.PageManager.GetPathToRootPagesIgnoreProjectFolders(this.PageID);
+                        string path = string.Empty;
+                        if (pathPages != null)
                         {
-                            _precalculatedDisplayTextPath =
-                                CollectionHelper.GetDictionaryString(_pageIDToPathMap, PageID);
+                            foreach (var pp in pathPages)
+                            {
+                                if (!string.IsNullOrEmpty(path))
+                                    path += "/";
+                                path += pp.Name;
+                            }
                         }
 
-                        if (String.IsNullOrEmpty(_precalculatedDisplayTextPath))
+                        _precalculatedDisplayTextPath = path;
+                        lock (_mapLock)
                         {
-                            var pathPages = MainHost.Current.WebProject.PageManager.GetPathToRootPagesIgnoreProjectFolders(this.PageID);
-                            string path = string.Empty;
-                            if (pathPages != null)
-                            {
-                                foreach (var pp in pathPages)
-                                {
-                                    if (!string.IsNullOrEmpty(path))
-                                        path += "/";
-                                    path += pp.Name;
-                                }
-                            }
-
-                            _precalculatedDisplayTextPath = path;
                             _pageIDToPathMap[PageID] = path;
                         }
-
-                        return _precalculatedDisplayTextPath;
                     }
+
+                    return _precalculatedDisplayTextPath;
                 }
             }
 
