@@ -110,10 +110,11 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
     {
       if(_isModified)
       {
+        string strAvailablePageIDs = string.Join(",", _allAvailablePageIDs);
+
         if (_allDirtyPageIDs.Count <= 0)
         {
           // lets do it in one query (no bulk insert)
-          string strAvailablePageIDs = joinPageIDs(_allAvailablePageIDs);
           string sqlUpdateCommand2 = string.Format(
               @"UPDATE [Page] 
 							SET [BuildState]={0}, [PreviewBuildState]={0} 
@@ -124,15 +125,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
         }
         else
         {
-          string strIDsToUpdateAsDirty = string.Empty;
-
-          foreach (int pageIDToUpdate in _allDirtyPageIDs)
-          {
-            strIDsToUpdateAsDirty += pageIDToUpdate.ToString();
-            strIDsToUpdateAsDirty += ",";
-          }
-
-          strIDsToUpdateAsDirty = strIDsToUpdateAsDirty.Trim(new char[] { ',' });
+          string strIDsToUpdateAsDirty = string.Join(",", _allDirtyPageIDs);
 
           string sqlUpdateCommand = string.Format(
               @"UPDATE [Page] 
@@ -142,7 +135,6 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
           MainHost.Current.WebProject.DataQuerier.ExecuteNonQuery(sqlUpdateCommand, new Ralvenor.EnterpriseLibrary.Data.Caching.DataCacheInformation("Page"));
 
 
-          string strAvailablePageIDs = joinPageIDs(_allAvailablePageIDs);
           string sqlUpdateCommand2 = string.Format(
               @"UPDATE [Page] 
 							SET [BuildState]={0}, [PreviewBuildState]={0} 
@@ -407,17 +399,6 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
       if (_allProjectFolderIDs.Contains(pageID))
         return false;
       return true;
-    }
-
-    private static string joinPageIDs(IEnumerable<int> pageIDs)
-    {
-      string result = string.Empty;
-      foreach (int pageID in pageIDs)
-      {
-        result += pageID.ToString();
-        result += ",";
-      }
-      return result.Trim(new char[] { ',' });
     }
 
     private IEnumerable<int> removeNotAllowedPageIDs(IEnumerable<int> pageIDs)
