@@ -196,11 +196,11 @@ namespace NorvoFen.Main.UI.Pages
 
             // ----- custom -----
 
-            _permission.IsCustom1 = _customPageIndexes.ContainsKey(UserPagePermission.CustomPermission1) ? CheckGetCustomPagePermission(UserPagePermission.CustomPermission1) : _permission.IsCustom1;
-            _permission.IsCustom2 = _customPageIndexes.ContainsKey(UserPagePermission.CustomPermission2) ? CheckGetCustomPagePermission(UserPagePermission.CustomPermission2) : _permission.IsCustom2;
-            _permission.IsCustom3 = _customPageIndexes.ContainsKey(UserPagePermission.CustomPermission3) ? CheckGetCustomPagePermission(UserPagePermission.CustomPermission3) : _permission.IsCustom3;
-            _permission.IsCustom4 = _customPageIndexes.ContainsKey(UserPagePermission.CustomPermission4) ? CheckGetCustomPagePermission(UserPagePermission.CustomPermission4) : _permission.IsCustom4;
-            _permission.IsCustom5 = _customPageIndexes.ContainsKey(UserPagePermission.CustomPermission5) ? CheckGetCustomPagePermission(UserPagePermission.CustomPermission5) : _permission.IsCustom5;
+            _permission.IsCustom1 = CheckGetCustomPagePermission(UserPagePermission.CustomPermission1, _permission.IsCustom1);
+            _permission.IsCustom2 = CheckGetCustomPagePermission(UserPagePermission.CustomPermission2, _permission.IsCustom2);
+            _permission.IsCustom3 = CheckGetCustomPagePermission(UserPagePermission.CustomPermission3, _permission.IsCustom3);
+            _permission.IsCustom4 = CheckGetCustomPagePermission(UserPagePermission.CustomPermission4, _permission.IsCustom4);
+            _permission.IsCustom5 = CheckGetCustomPagePermission(UserPagePermission.CustomPermission5, _permission.IsCustom5);
         }
 
         /// <summary>
@@ -218,11 +218,12 @@ namespace NorvoFen.Main.UI.Pages
 
         // =======================================================================
 
-        private bool CheckGetCustomPagePermission(UserPagePermission userPagePermission)
+        private bool CheckGetCustomPagePermission(UserPagePermission userPagePermission, bool storedValue)
         {
-            // True only when the custom permission has a mapped row and that row is checked.
-            return _customPageIndexes.ContainsKey(userPagePermission) &&
-                   isChecked(_customPageIndexes[userPagePermission]);
+            // The checked state of the custom permission's mapped row; storedValue when it has no row.
+            return _customPageIndexes.ContainsKey(userPagePermission)
+                ? isChecked(_customPageIndexes[userPagePermission])
+                : storedValue;
         }
 
         private bool isChecked(int index)
