@@ -305,10 +305,6 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 				if (teaser != null)
 				{
 					Controls.Remove(teaser);
-					if (_selectedPanel == teaser)
-					{
-						_selectedPanel = null;
-					}
 					teaser.Dispose();
 					break;
 				}
@@ -451,6 +447,19 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 
 		private Control _selectedPanel;
 
+		/// <summary>
+		/// Forgets the cached panel when it is removed, so commands and the selection info are
+		/// not routed to a detached list.
+		/// </summary>
+		protected override void OnControlRemoved(ControlEventArgs e)
+		{
+			base.OnControlRemoved(e);
+			if (_selectedPanel == e.Control)
+			{
+				_selectedPanel = null;
+			}
+		}
+
 		public DateTime LastEnterDate { get; set; }
 
 		private void checkEnsureAreaTabsVisible(WebPage page, WebPageAreaInfoCollection infos)
@@ -504,10 +513,6 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 				foreach (Control control in removers)
 				{
 					Controls.Remove(control);
-					if (_selectedPanel == control)
-					{
-						_selectedPanel = null;
-					}
 					control.Dispose();
 				}
 			}
@@ -676,10 +681,6 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 				foreach (Control control in removers)
 				{
 					Controls.Remove(control);
-					if (_selectedPanel == control)
-					{
-						_selectedPanel = null;
-					}
 					control.Dispose();
 				}
 			}
