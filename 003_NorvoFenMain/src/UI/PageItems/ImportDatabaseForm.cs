@@ -238,7 +238,6 @@ namespace NorvoFen.Main.UI.PageItems
 			this.processingWizardPage.BackButtonEnabled =  DevComponents.DotNetBar.eWizardButtonState.False;
 			this.processingWizardPage.CancelButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.False;
 
-			bool haveErrorsOccured = false;
 			// Set for the duration of processCore and cleared in the finally block.
 			this._isProcessing = true;
 			this._exceptionReported = false;
@@ -253,10 +252,8 @@ namespace NorvoFen.Main.UI.PageItems
 			}
 			catch (Exception ex)
 			{
-				// Only exceptions thrown out of processCore reach this point and set
-				// haveErrorsOccured; exceptions handled through the host event above do not.
 				this.progressControl.LogError(ex);
-				haveErrorsOccured = true;
+				this._exceptionReported = true;
 			}
 			finally
 			{
@@ -266,7 +263,7 @@ namespace NorvoFen.Main.UI.PageItems
 
 			// After an error, Back and Cancel are re-enabled so the user can change the mapping or
 			// quit; Finish stays disabled on this page.
-			if (haveErrorsOccured || this._exceptionReported)
+			if (this._exceptionReported)
 			{
 				this.processingWizardPage.BackButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
 				this.processingWizardPage.CancelButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
@@ -1088,7 +1085,7 @@ namespace NorvoFen.Main.UI.PageItems
 		private bool _isProcessing = false;
 
 		/// <summary>
-		/// True when the host reported an exception while process() ran processCore.
+		/// True when processCore threw, or the host reported an exception, while process() ran it.
 		/// </summary>
 		private bool _exceptionReported = false;
 

@@ -1201,7 +1201,6 @@ namespace NorvoFen.Main.UI.Web
 			// Lets the disabled buttons repaint before the blocking download loop starts.
 			Application.DoEvents();
 
-			bool hasError = false;
 			this._hasError = false;
 
 			this._isProcessing = true;
@@ -1216,14 +1215,12 @@ namespace NorvoFen.Main.UI.Web
 
 					this.performDownloadCore();
 
-					hasError = this._hasError;
-
 				}
 				catch(Exception exc)
 				{
 					this.downloadProgressControl.LogError(exc);
 
-					hasError = true;
+					this._hasError = true;
 				}
 			}
 			finally
@@ -1241,7 +1238,7 @@ namespace NorvoFen.Main.UI.Web
 				Host.Current.ExceptionOccured -= current_DownloadExceptionOccured;
 			}
 
-			if(hasError)
+			if(this._hasError)
 			{
 				this.downloadingWizardPage.BackButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
 				this.downloadingWizardPage.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.False;

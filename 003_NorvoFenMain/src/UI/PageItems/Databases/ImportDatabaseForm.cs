@@ -63,7 +63,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 		private bool _isProcessing;
 
 		/// <summary>
-		/// True when the host reported an exception while process() ran processCore.
+		/// True when processCore threw, or the host reported an exception, while process() ran it.
 		/// </summary>
 		private bool _exceptionReported;
 
@@ -207,7 +207,6 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 			processingWizardPage.FinishButtonEnabled = eWizardButtonState.False;
 			processingWizardPage.BackButtonEnabled = eWizardButtonState.False;
 			processingWizardPage.CancelButtonEnabled = eWizardButtonState.False;
-			bool flag = false;
 			_isProcessing = true;
 			_exceptionReported = false;
 			try
@@ -219,14 +218,14 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 			catch (Exception ex)
 			{
 				progressControl.LogError(ex);
-				flag = true;
+				_exceptionReported = true;
 			}
 			finally
 			{
 				_isProcessing = false;
 				MainHost.Current.ExceptionOccurred -= CurrentExceptionOccurred;
 			}
-			if (flag || _exceptionReported)
+			if (_exceptionReported)
 			{
 				processingWizardPage.BackButtonEnabled = eWizardButtonState.True;
 				processingWizardPage.CancelButtonEnabled = eWizardButtonState.True;

@@ -738,7 +738,6 @@ namespace NorvoFen.Main.UI.Project.ImportExport
             this.downloadingWizardPage.CancelButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.False;
             Application.DoEvents();
 
-            bool hasError = false;
             _hasError = false;
 
             _isProcessing = true;
@@ -750,12 +749,11 @@ namespace NorvoFen.Main.UI.Project.ImportExport
                 PerformUpdateUI();
 
                 performDownloadCore();
-                hasError = _hasError;
             }
             catch (Exception exc)
             {
                 this.downloadProgressControl.LogError(exc);
-                hasError = true;
+                _hasError = true;
             }
             finally
             {
@@ -774,7 +772,7 @@ namespace NorvoFen.Main.UI.Project.ImportExport
                 MainHost.Current.ExceptionOccurred -= new ExceptionOccuredEventHandler(CurrentDownloadExceptionOccurred);
             }
 
-            if (hasError)
+            if (_hasError)
             {
                 this.downloadingWizardPage.BackButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
                 this.downloadingWizardPage.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.False;
