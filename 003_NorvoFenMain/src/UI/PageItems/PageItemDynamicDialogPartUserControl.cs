@@ -1226,20 +1226,18 @@ namespace NorvoFen.Main.UI.PageItems
             {
                 if (_style.UseOverflowYScrolling && _style.OverflowYValue > 0)
                 {
-                    int addHeightToOwnerForm;
+                    int ownerFormHeight;
 
-                    // Both modes compute the difference to the current form height. Pixel mode
-                    // targets the style value. The screen mode targets that percentage of the
-                    // working area height: a working area of 1000, a value of 50 and a form of 600
-                    // give 500 − 600 = −100.
+                    // Pixel mode targets the style value. The screen mode targets that percentage
+                    // of the working area height: a working area of 1000 and a value of 50 give
+                    // 500.
                     switch (_style.OverflowYValueType)
                     {
                         case WebStyleBase.OverflowYType.Pixel:
-                            addHeightToOwnerForm = _style.OverflowYValue - _owner.OwnerForm.Height;
+                            ownerFormHeight = _style.OverflowYValue;
                             break;
                         case WebStyleBase.OverflowYType.ScreenSizePercentage:
-                            addHeightToOwnerForm = (int)(SystemInformation.WorkingArea.Size.Height * (_style.OverflowYValue / 100.0));
-                            addHeightToOwnerForm -= _owner.OwnerForm.Height;
+                            ownerFormHeight = (int)(SystemInformation.WorkingArea.Size.Height * (_style.OverflowYValue / 100.0));
                             break;
                         default:
                             // Any other overflow type raises an exception.
@@ -1253,8 +1251,8 @@ namespace NorvoFen.Main.UI.PageItems
 
                     // Wende die Bildlaufleiste an!
                     AutoScroll = true;
-                    // The difference is added to the form height, which then equals the target.
-                    _owner.OwnerForm.Height += addHeightToOwnerForm;
+                    // The form height is set to the target.
+                    _owner.OwnerForm.Height = ownerFormHeight;
                 }
                 else
                 {
