@@ -39,6 +39,11 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
         public ConfigurePublishingSkinnedWizardForm()
         {
             InitializeComponent();
+
+            wspConnectionTestPage.TestingFinished += (a, b) =>
+                {
+                    wizardControl.SelectedTabPage = wspConnectionTestPage.TestFailed ? wizardPageError : wizardPageSuccess;
+                };
         }
 
         private static WebProject webProject
@@ -64,7 +69,6 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
         private bool _wasEverOnChoosePage;
         private int _initialPublishingServerID;
         private XtraTabPage _cameFromToTest;
-        private bool _testingFinishedSubscribed;
 
         protected override void InitiallyFillLists()
         {
@@ -590,15 +594,6 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
             }
             else if (page == wizardPageConfigurationTest)
             {
-                if (!_testingFinishedSubscribed)
-                {
-                    _testingFinishedSubscribed = true;
-                    wspConnectionTestPage.TestingFinished += (a, b) =>
-                        {
-                            wizardControl.SelectedTabPage = wspConnectionTestPage.TestFailed ? wizardPageError : wizardPageSuccess;
-                        };
-                }
-
                 wspConnectionTestPage.Initialize(_currentConfiguredWebPublishingServer);
                 wspConnectionTestPage.StartTest();
             }
