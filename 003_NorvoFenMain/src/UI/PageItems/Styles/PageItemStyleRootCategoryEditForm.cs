@@ -109,12 +109,8 @@ namespace NorvoFen.Main.UI.PageItems.Styles
 
         private void fillCategories()
         {
-            categoriesListBox.Items.Clear();
             _item.ChildCategories.Sort();
-            foreach (WebStyleChildCategory category in _item.ChildCategories)
-            {
-                categoriesListBox.Items.Add(category);
-            }
+            fillCategoriesListBox(_item.ChildCategories);
         }
 
         private void sortCategoriesListBox()
@@ -125,8 +121,13 @@ namespace NorvoFen.Main.UI.PageItems.Styles
                 categories.Add(category);
             }
             categories.Sort();
+            fillCategoriesListBox(categories);
+        }
+
+        private void fillCategoriesListBox(System.Collections.IEnumerable sortedCategories)
+        {
             categoriesListBox.Items.Clear();
-            foreach (WebStyleChildCategory category in categories)
+            foreach (WebStyleChildCategory category in sortedCategories)
             {
                 categoriesListBox.Items.Add(category);
             }
