@@ -617,7 +617,6 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 
 			info.ElementToEdit = ElementToEdit;
 			info.Worker = importBackgroundWorker;
-			importBackgroundWorker.WorkerSupportsCancellation = true;
 
 			foreach ( ColumnAssociation association in associationsListView.Items )
 			{
