@@ -320,11 +320,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings
                 if (pub != null)
                 {
                     pub.Logging -= onLogging;
-                    IDisposable disposable = ((object)pub) as IDisposable;
-                    if (disposable != null)
-                    {
-                        disposable.Dispose();
-                    }
+                    ((IDisposable)pub).Dispose();
                 }
             }
         }
