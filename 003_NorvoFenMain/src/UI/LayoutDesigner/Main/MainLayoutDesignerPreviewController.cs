@@ -88,12 +88,7 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main
 
                 _webBrowser.DocumentCompleted += webBrowser_DocumentCompleted;
 
-                if (_previewGenerator != null)
-                    _previewGenerator.Uninitialize();
-                _previewGenerator = new LayoutEditorPreviewGeneratorAccurate(MainHost.Current, 
-                    MainHost.Current.WebProject,
-                    MainHost.Current.ApplicationContext.MainForm.PageTreeControl.TreeView.SelectedPageID);
-                _previewGenerator.Initialize(_workingCopyOfLayout);
+                recreatePreviewGenerator();
 
                 _webOutputMediaFolder = MainHost.Current.WebProject.SettingsTemplateLink.PrimaryTemplateLink.GetOutputMediaFolder(new OutputInformation(
                     RuntimeBusinessLogic.Rendering.Flavoring.OutputFlavor.Web)).FullName;
@@ -137,13 +132,22 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main
                 _workingCopyOfLayout.UserItemDefinitions.ValueChanged -= UserItemDefinitions_ValueChanged;
                 _workingCopyOfLayout.UserItemDefinitions.ValueChanged += UserItemDefinitions_ValueChanged;
 
-                if (_previewGenerator != null)
-                    _previewGenerator.Uninitialize();
-                _previewGenerator = new LayoutEditorPreviewGeneratorAccurate(MainHost.Current, 
-                    MainHost.Current.WebProject,
-                    MainHost.Current.ApplicationContext.MainForm.PageTreeControl.TreeView.SelectedPageID);
-                _previewGenerator.Initialize(_workingCopyOfLayout);
+                recreatePreviewGenerator();
             }
+        }
+
+        /// <summary>
+        /// Releases the current preview generator, if any, and builds and initializes a new one
+        /// for the working copy and the page selected in the page tree. Callers hold _thisLock.
+        /// </summary>
+        private void recreatePreviewGenerator()
+        {
+            if (_previewGenerator != null)
+                _previewGenerator.Uninitialize();
+            _previewGenerator = new LayoutEditorPreviewGeneratorAccurate(MainHost.Current, 
+                MainHost.Current.WebProject,
+                MainHost.Current.ApplicationContext.MainForm.PageTreeControl.TreeView.SelectedPageID);
+            _previewGenerator.Initialize(_workingCopyOfLayout);
         }
 
         internal void StartBackgroundPreviewGeneration()
