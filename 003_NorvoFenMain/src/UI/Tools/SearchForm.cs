@@ -1693,9 +1693,7 @@ namespace NorvoFen.Main.UI.Tools
 
 			if(string.IsNullOrEmpty(sql))
 				throw new Exception();
-			if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
-				sql = sql.Replace("SELECT TOP 50", "SELECT");
-            table = MainHost.Current.WebProject.DataQuerier.ExecuteTable(prepareSql(sql), new DataCacheInformation("Page", "PageItem"));
+            table = MainHost.Current.WebProject.DataQuerier.ExecuteTable(prepareSql(sql, searchInfo), new DataCacheInformation("Page", "PageItem"));
 			fillTableToResultList(bw, table, originalSearchFor, searchInfo);
 		}
 
@@ -2056,15 +2054,18 @@ namespace NorvoFen.Main.UI.Tools
 
 			if(string.IsNullOrEmpty(sql))
 				throw new Exception();
-			sql = sql.Replace("SELECT TOP 50", "SELECT");
-            table = MainHost.Current.WebProject.DataQuerier.ExecuteTable(prepareSql(sql), new DataCacheInformation("Page", "PageItem"));
+            table = MainHost.Current.WebProject.DataQuerier.ExecuteTable(prepareSql(sql, searchInfo), new DataCacheInformation("Page", "PageItem"));
 			fillTableToResultList(bw, table, originalSearchFor, searchInfo);
 		}
 
-	    private static string prepareSql(string sql)
+	    private static string prepareSql(string sql, SearchInfo searchInfo)
 	    {
             if (String.IsNullOrEmpty(sql))
                 return sql;
+            // Searches whose rows are filtered afterwards (regular expression, case-sensitive or
+            // whole words) read all rows; fillTableToResultList stops after 50 matches.
+            if (searchInfo.SearchWith == SearchWithType.RegEx || searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
+                sql = sql.Replace("SELECT TOP 50", "SELECT");
 	        return sql.Replace("{PageItem.RealTableName}", "PageItem");
 	    }
 
