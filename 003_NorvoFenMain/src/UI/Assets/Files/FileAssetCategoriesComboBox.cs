@@ -163,10 +163,6 @@ namespace NorvoFen.Main.UI.Assets.Files
 
 			try
 			{
-				// Read before any item is added; during Refill the list is already cleared, so this
-				// reads null and Refill restores the old selection itself.
-				WebAssetCategory preserveCategory = SelectedAssetCategory;
-
 				WebAssetCategoryCollection rootCategories = Host.Current.WebProject.AssetManager.GetRootAssetCategories( AssetType.File );
 
 				foreach( WebAssetCategory webCategory in rootCategories )
@@ -184,7 +180,10 @@ namespace NorvoFen.Main.UI.Assets.Files
 					doAddRelativeFolders( webCategory, 1 );
 				}
 
-				SelectedAssetCategory = preserveCategory;
+				// The list was empty before this fill (CheckInitialize and Refill both see to that), so
+				// there is no selection to keep: select the first item, or none if the list is empty.
+				// Refill restores the old selection itself.
+				SelectedAssetCategory = null;
 			}
 			finally
 			{
