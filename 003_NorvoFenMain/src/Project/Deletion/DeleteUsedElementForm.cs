@@ -442,18 +442,15 @@ namespace NorvoFen.Main.Project.Deletion
         }
 
         /// <summary>
-        /// The UI is refreshed first so that Enabled reflects the row just double-clicked. Calling
-        /// the click handler only records the target, so the Retry result of buttonGoto is set here.
+        /// The UI is refreshed first so that Enabled reflects the row just double-clicked. Clicking
+        /// buttonGoto records the target and gives the form the button's Retry result.
         /// </summary>
         private void elementsGridView_DoubleClick(object sender, EventArgs e)
         {
             PerformUpdateUI(null);
 
             if ((_allowGoto?.AllowGoto ?? true) && buttonGoto.Enabled)
-            {
-                buttonGoto_Click(null, null);
-                DialogResult = DialogResult.Retry;
-            }
+                buttonGoto.PerformClick();
         }
 
         /// <summary>

@@ -322,8 +322,7 @@ namespace NorvoFen.Main.UI.Tools {
 			PerformUpdateUI(null);
 
 			if (buttonGoto.Enabled) {
-				buttonGoto_Click(null, null);
-				DialogResult = DialogResult.Retry;
+				buttonGoto.PerformClick();
 			}
 		}
 

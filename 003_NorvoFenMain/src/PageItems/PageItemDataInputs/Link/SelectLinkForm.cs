@@ -96,8 +96,7 @@ namespace NorvoFen.Main.PageItems.PageItemDataInputs.Link
                 PerformUpdateUI(null);
                 if (buttonOK.Enabled)
                 {
-                    buttonOK_Click(null, null);
-                    DialogResult = DialogResult.OK;
+                    buttonOK.PerformClick();
                 }
             };
 
