@@ -44,7 +44,6 @@ namespace NorvoFen.Main.Project.PublishingSettings
 		bool                _isOnlyTordaLorConfigured;
 		bool                _validationEnabled;
 		bool                _wasEverOnChoosePage;
-		bool                _testingFinishedHooked;
 		readonly List<IWspWizardPageContent> _initializedPages = new List<IWspWizardPageContent>();
 
 		readonly WizardSuccessUserControlSimple _successControl;
@@ -91,6 +90,21 @@ namespace NorvoFen.Main.Project.PublishingSettings
 				_successControl = WizardSuccessUserControlSimple.PutInto(wizardPageSuccess, "Erfolgreich konfiguriert");
 				_successControl.LinkClicked += (a, b)
 					=> HighLevelWebServerCapabilitiesTester.HandleResult(wspConnectionTestPage.CapabilitiesResult, this);
+
+				// When the test ends, the wizard moves to the error or success page. A passed
+				// connection whose capability check failed still counts as success, but with a
+				// warning text.
+				wspConnectionTestPage.TestingFinished += delegate
+					{
+					wizardControl.SelectedTabPage = wspConnectionTestPage.TestFailed ? wizardPageError : wizardPageSuccess;
+
+					// 서버 요구사항(archive extraction 등)이 만족하지 못한 경우 성공 페이지 텍스트만 변경
+					if (!wspConnectionTestPage.TestFailed)
+						if (!wspConnectionTestPage.CapabilitiesResult.IsSuccessful())
+							{
+							_successControl.ChangeText("Erfolgreich konfiguriert.\r\n\r\n" + "<b>⚠️ Serveranforderungen <a href=erroneous>nicht erfüllt</a>.</b>");
+							}
+					};
 				}
 			}
 
@@ -708,26 +722,6 @@ namespace NorvoFen.Main.Project.PublishingSettings
 				}
 			else if (page == wizardPageConfigurationTest)
 				{
-				// When the test ends, the wizard moves to the error or success page. A passed
-				// connection whose capability check failed still counts as success, but with a
-				// warning text.
-				// The handler is attached only once, because the test page can be entered
-				// several times.
-				if (!_testingFinishedHooked)
-					{
-					_testingFinishedHooked = true;
-				wspConnectionTestPage.TestingFinished += delegate
-					{
-					wizardControl.SelectedTabPage = wspConnectionTestPage.TestFailed ? wizardPageError : wizardPageSuccess;
-
-					// 서버 요구사항(archive extraction 등)이 만족하지 못한 경우 성공 페이지 텍스트만 변경
-					if (!wspConnectionTestPage.TestFailed)
-						if (!wspConnectionTestPage.CapabilitiesResult.IsSuccessful())
-							{
-							_successControl.ChangeText("Erfolgreich konfiguriert.\r\n\r\n" + "<b>⚠️ Serveranforderungen <a href=erroneous>nicht erfüllt</a>.</b>");
-							}
-					};
-					}
 				// markAsRebuild is handed to the test page as a callback. The test is then started
 				// right after the page is shown.
 				wspConnectionTestPage.Initialize(_currentConfiguredWebPublishingServer, markAsRebuild);
