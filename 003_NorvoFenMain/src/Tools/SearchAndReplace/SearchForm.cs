@@ -1136,15 +1136,16 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			string pattern = string.Empty;
 			RegexOptions options = RegexOptions.None;
 			bool isRegEx = searchInfo.SearchWith == SearchWithType.RegEx;
+			bool useRx = isRegEx || searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords;
 			int matchCount = 0;
-			if (isRegEx)
+			if (useRx)
 			{
-				pattern = ((!searchInfo.SearchWholeWords) ? originalSearchFor : ("\\b(?:" + originalSearchFor + ")\\b"));
-				options = ((!searchInfo.SearchCaseSensitive) ? (RegexOptions.IgnoreCase | RegexOptions.Singleline) : RegexOptions.Singleline);
-			}
-			else if (searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
-			{
-				pattern = ((!searchInfo.SearchWholeWords) ? StringHelper.EscapeRXPattern(originalSearchFor) : ("\\b" + StringHelper.EscapeRXPattern(originalSearchFor) + "\\b"));
+				pattern = isRegEx ? originalSearchFor : StringHelper.EscapeRXPattern(originalSearchFor);
+				if (searchInfo.SearchWholeWords)
+				{
+					// A regular expression is grouped, so the word borders apply to all its alternatives.
+					pattern = "\\b" + (isRegEx ? "(?:" + pattern + ")" : pattern) + "\\b";
+				}
 				options = ((!searchInfo.SearchCaseSensitive) ? (RegexOptions.IgnoreCase | RegexOptions.Singleline) : RegexOptions.Singleline);
 			}
 			// Built before the null check, so pattern problems surface even when no table came
@@ -1160,7 +1161,7 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 				// exception is turned into e.Cancel in DoWork.
 				CancelHelper.CheckThrowCancel(bw);
 				bool isMatch = true;
-				if (isRegEx || searchInfo.SearchCaseSensitive || searchInfo.SearchWholeWords)
+				if (useRx)
 				{
 					string combinedText = string.Empty;
 					// Reads SearchIn01_ up to SearchIn11_ and stops at the first missing column.
