@@ -1208,8 +1208,8 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 						}
 						searchResultItem.ArticleID = NorvoFen.Data.DBHelper.ReadFieldInteger(row["PageItemID_"]);
 					}
-					// Warms the path and project folder caches on the worker thread, so the grid does
-					// not have to look them up on the UI thread when it first reads the columns.
+					// Fills the path and project folder texts on the worker thread, so the grid reads
+					// them without looking the pages up on the UI thread.
 					searchResultItem.Calculate();
 					// The percentage is not used; the hit travels in UserState.
 					bw.ReportProgress(0, searchResultItem);
@@ -1917,14 +1917,19 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			public string DisplayTextArticle { get; set; }
 
 			/// <summary>
-			/// Looks up the page's folder first and tries the name map by folder ID. If nothing is
-			/// found there, it stores the folder name, using an empty string when the name is null.
+			/// Returns the folder name an earlier read stored (Calculate, on the worker thread).
+			/// Otherwise it looks up the page's folder and tries the name map by folder ID. If nothing
+			/// is found there, it stores the folder name, using an empty string when the name is null.
 			/// It returns null when the page or its folder cannot be found.
 			/// </summary>
 			public string DisplayTextProjectFolder
 			{
 				get
 				{
+					if (!string.IsNullOrEmpty(_precalculatedDisplayTextProjectFolder))
+					{
+						return _precalculatedDisplayTextProjectFolder;
+					}
 					lock (_pathMapLock)
 					{
 						WebProjectFolder projectFolder = null;
