@@ -22,12 +22,12 @@ namespace NorvoFen.Main.Updating.ArticleGroup
       if (articleGroup == null)
         throw new ArgumentNullException("articleGroup");
 
-      // Only groups that came from a download, or that are incomplete, are checked unless force is
-      // set.
-      var checki = force || articleGroup.WasDownloaded || IncompleteArticleGroupHelper.IsArticleGroupIncomplete(articleGroup);
-      // checkNeedDownloadArticleGroup is called last because it stamps the check time. When force
-      // is set the short-circuit skips it, so the timer is not reset.
-      if (checki && (force || IncompleteArticleGroupHelper.IsArticleGroupIncomplete(articleGroup) || checkNeedDownloadArticleGroup(webProject, articleGroup)))
+      // A forced or incomplete group is downloaded; one that came from a download is checked when
+      // its 24-hour span has passed; others are left alone. checkNeedDownloadArticleGroup is called
+      // last because it stamps the check time: the short-circuit skips it when force is set or the
+      // group is incomplete, so the timer is not reset.
+      if (force || IncompleteArticleGroupHelper.IsArticleGroupIncomplete(articleGroup) ||
+          (articleGroup.WasDownloaded && checkNeedDownloadArticleGroup(webProject, articleGroup)))
       {
         var param = new BackgroundWorkerLongProgressGuiParameters();
         param.OwnerForm = MainHost.GetIntelligentActiveForm();
