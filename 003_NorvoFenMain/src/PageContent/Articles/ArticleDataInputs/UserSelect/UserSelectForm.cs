@@ -83,16 +83,12 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.UserSelect
                     int initiallyUsergroupId = 0;
                     if (this.User != null)
                     {
-                        for (int i = 0; i < userGroups.Count; i++)
-                        {
-                            // Users reads new objects from the database on every access, so the
-                            // user is found by ID, not by reference.
-                            if (userGroups[i].Users.Exists(u => u.ID == this.User.ID))
-                            {
-                                initiallyUsergroupId = userGroups[i].ID;
-                                break;
-                            }
-                        }
+                        // The user's groups are read in one query as new objects, so they are
+                        // matched by ID. The first of userGroups among them is preselected.
+                        WebUserGroupCollection memberGroups = this.User.Groups;
+                        WebUserGroup firstMemberGroup = userGroups.Find(g => memberGroups.Exists(m => m.ID == g.ID));
+                        if (firstMemberGroup != null)
+                            initiallyUsergroupId = firstMemberGroup.ID;
                     }
 
                     groupsGridControl.DataSource = userGroups.ToArray();
