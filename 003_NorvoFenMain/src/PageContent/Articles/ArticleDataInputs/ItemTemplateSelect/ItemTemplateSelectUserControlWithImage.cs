@@ -236,15 +236,6 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ItemTemplateSelec
       }
     }
 
-    /// <summary>
-    /// The thumbnail holders are kept with the window handle and released when the control is
-    /// disposed.
-    /// </summary>
-    protected override void DestroyHandle()
-    {
-      base.DestroyHandle();
-    }
-
     protected override void Dispose(bool disposing)
     {
       if (disposing)
