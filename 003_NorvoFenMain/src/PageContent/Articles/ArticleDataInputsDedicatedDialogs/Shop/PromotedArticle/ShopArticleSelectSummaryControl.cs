@@ -378,15 +378,12 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
             Color borderColorHover = ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.DialogTextBoxHoverBorderColor;
 
 
-            // The placeholder is drawn 2 pixels smaller and then bordered back to the full size,
-            // like the article card.
+            // The placeholder is drawn once, 2 pixels smaller, and then bordered back to the full
+            // size in the normal and in the hover colour, like the article card.
             Image imageRaw = CenteredTextOnImageDrawer.DrawCenteredText("Kein Artikel ausgewählt", ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor, ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor, new Size(size.Width - 2, size.Height - 2));
             Image image = imageRaw.AddBorderWithExactImageDimensions(size, 1, borderColorNormal, loadImagesWithColorProfile);
+            Image imageHover = imageRaw.AddBorderWithExactImageDimensions(size, 1, borderColorHover, loadImagesWithColorProfile);
             imageRaw.SafeDispose();
-
-            Image imageHoverRaw = CenteredTextOnImageDrawer.DrawCenteredText("Kein Artikel ausgewählt", ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor, ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.TextBoxAppearanceInfos.TextEditBackgroundColor, new Size(size.Width - 2, size.Height - 2));
-            Image imageHover = imageHoverRaw.AddBorderWithExactImageDimensions(size, 1, borderColorHover, loadImagesWithColorProfile);
-            imageHoverRaw.SafeDispose();
 
             // The click hint is drawn over the hover-bordered placeholder at full size. The plain
             // hover image is then released.
