@@ -126,10 +126,11 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 		}
 		foreach (NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement.WebUser item in usersByRole)
 		{
-			((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)((BaseEdit)autoLoginUserComboBox).Properties).Items.Add((object)new WebUserWrapper(item));
+			WebUserWrapper wrapper = new WebUserWrapper(item);
+			((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)((BaseEdit)autoLoginUserComboBox).Properties).Items.Add((object)wrapper);
 			if (item.SamName == webProject.SettingsGeneral.AutoLogonUserName)
 			{
-				((ComboBoxEdit)autoLoginUserComboBox).SelectedItem = ((RepositoryItemComboBox)((BaseEdit)autoLoginUserComboBox).Properties).Items[((RepositoryItemComboBox)((BaseEdit)autoLoginUserComboBox).Properties).Items.Count - 1];
+				((ComboBoxEdit)autoLoginUserComboBox).SelectedItem = wrapper;
 			}
 		}
 		// If the stored logon name matched no active admin, the first admin is preselected so the
