@@ -462,7 +462,6 @@ namespace NorvoFen.Main.FaviconsEtAl
             }
 
             handleEndDragOver();
-            pictureBox1.Image = _normalImage;
         }
 
         private void pictureBox1_DragEnter(object sender, DragEventArgs e)
@@ -485,17 +484,18 @@ namespace NorvoFen.Main.FaviconsEtAl
         private void pictureBox1_DragLeave(object sender, EventArgs e)
         {
             handleEndDragOver();
-            pictureBox1.Image = _normalImage;
         }
 
         private void handleEndDragOver()
         {
             // Repaints only when a drag had actually been inside, so a plain leave or an invalid
-            // drop causes no extra paint.
+            // drop causes no extra paint. The normal picture replaces the drop image DragEnter
+            // showed.
             bool hadDropInside = _dragInside;
             _dragInside = false;
             if (hadDropInside)
                 Invalidate();
+            pictureBox1.Image = _normalImage;
         }
 
         private void pictureBox1_DragOver(object sender, DragEventArgs e)

@@ -302,7 +302,6 @@ namespace NorvoFen.Main.Shop.ArticleVariants
 
       // Drag state is reset even when nothing could be imported.
       handleEndDragOver();
-      pictureBox.Image = _normalImage;
     }
 
     private void pictureBox_DragEnter(object sender, DragEventArgs e)
@@ -324,13 +323,11 @@ namespace NorvoFen.Main.Shop.ArticleVariants
     private void pictureBox_DragLeave(object sender, EventArgs e)
     {
       handleEndDragOver();
-
-      // Restores the normal picture, which DragEnter replaced with the drop image.
-      pictureBox.Image = _normalImage;
     }
 
     /// <summary>
-    /// Repaints only if a drag had actually been inside, avoiding needless invalidation.
+    /// Repaints only if a drag had actually been inside, avoiding needless invalidation, and
+    /// restores the normal picture, which DragEnter replaced with the drop image.
     /// </summary>
     private void handleEndDragOver()
     {
@@ -339,6 +336,8 @@ namespace NorvoFen.Main.Shop.ArticleVariants
 
       if (invalidate)
         Invalidate();
+
+      pictureBox.Image = _normalImage;
     }
 
     private void pictureBox_DragOver(object sender, DragEventArgs e)
