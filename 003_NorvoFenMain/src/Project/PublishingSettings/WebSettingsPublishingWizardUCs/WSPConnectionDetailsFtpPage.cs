@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -39,7 +40,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 {
     public class WSPConnectionDetailsFtpPage : DevExpressXtraUserControlBase, IWspWizardPageContent {
 
-        private readonly Dictionary<string, bool> _dnsResultCache = new Dictionary<string, bool>();
+        private readonly ConcurrentDictionary<string, bool> _dnsResultCache = new ConcurrentDictionary<string, bool>();
         private bool _ignoreFtpServerTextChanged;
         private bool _ignoreWwwServerTextChanged;
         private string _initialFtpServer = string.Empty, _initialWwwServer;
@@ -438,10 +439,8 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                 return false;
             }
             bool has;
-            lock (_dnsResultCache) {
-                if (_dnsResultCache.TryGetValue(domain, out has)) {
-                    return has;
-                }
+            if (_dnsResultCache.TryGetValue(domain, out has)) {
+                return has;
             }
 
             {
@@ -453,7 +452,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                     if (has) {
                         has = ipAddress.Equals(IPAddress.None) == false && ipAddress.Equals(IPAddress.IPv6None) == false;
                     }
-                    lock (_dnsResultCache) { _dnsResultCache[domain] = has; }
+                    _dnsResultCache[domain] = has;
                     return has;
                 }
             }
@@ -462,7 +461,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                 // Names longer than 126 characters are rejected and cached as invalid without a
                 // lookup.
                 if (string.IsNullOrEmpty(domain) || domain.Length > 126) {
-                    lock (_dnsResultCache) { _dnsResultCache[domain] = false; }
+                    _dnsResultCache[domain] = false;
                     return false;
                 }
                 // Unicode host names are converted to their ASCII (IDN) form before resolving. Any
@@ -470,11 +469,11 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                 IdnMapping idn = new IdnMapping();
                 string iso = idn.GetAscii(domain);
                 IPHostEntry ipEntry = Dns.GetHostEntry(iso);
-                lock (_dnsResultCache) { _dnsResultCache[domain] = true; }
+                _dnsResultCache[domain] = true;
                 return true;
             } catch (Exception ex) {
                 LogCentral.Current.Info(ex, "Error while looking up DNS for domain „{0}“.", domain);
-                lock (_dnsResultCache) { _dnsResultCache[domain] = false; }
+                _dnsResultCache[domain] = false;
                 return false;
             }
         }
