@@ -28,8 +28,8 @@ namespace NorvoFen.Main.Pages.Counting {
 			BackColor = System.Drawing.Color.Transparent;
 			SizeMode = PictureBoxSizeMode.CenterImage;
 			if (!DesignModeHelper.IsDesignMode) {
-				// The debounce interval follows the keyboard repeat delay, with a floor of 10 ms.
-				_timer1.Interval = Math.Max((SystemInformation.KeyboardDelay + 1) * 250, 10);
+				// The debounce interval follows the keyboard repeat delay, an index 0..3 for about 250 to 1000 ms.
+				_timer1.Interval = (SystemInformation.KeyboardDelay + 1) * 250;
 				TabStop = false;
 			}
 		}

@@ -32,7 +32,7 @@ namespace NorvoFen.Main.Pages.Edit
             // Interval follows the system keyboard delay, an index 0..3 for about 250 to 1000 ms.
             _timer1 = new Timer
                           {
-                              Interval = Math.Max((SystemInformation.KeyboardDelay + 1) * 250, 10)
+                              Interval = (SystemInformation.KeyboardDelay + 1) * 250
                           };
             _timer1.Tick += new EventHandler(timer1_Tick);
 
