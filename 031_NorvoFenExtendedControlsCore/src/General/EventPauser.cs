@@ -43,6 +43,7 @@ namespace NorvoFen.ExtendedControls.Core.General
         void IDisposable.Dispose()
         {
             this.doDispose();
+            GC.SuppressFinalize(this);
         }
 
         private void doDispose()
