@@ -98,7 +98,10 @@ namespace NorvoFen.ExtendedControls.Core.General
 
             var bitmap = ((Bitmap)scaledImage).Clone(rectangle, scaledImage.PixelFormat);
 
-            scaledImage.Dispose();
+            if (!ReferenceEquals(scaledImage, image))
+            {
+                scaledImage.Dispose();
+            }
 
             return bitmap;
         }
