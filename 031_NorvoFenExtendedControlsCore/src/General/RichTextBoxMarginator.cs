@@ -25,7 +25,7 @@ namespace NorvoFen.ExtendedControls.Core.General
         private Rectangle? _rawInitialRectangle;
         /// <summary>
         /// Stays true until the first SizeChanged. From then on, rebind measures the current
-        /// formatting rectangle instead of the captured one.
+        /// client rectangle instead of the captured one.
         /// </summary>
         private bool _nextInitial = true;
 
@@ -94,7 +94,7 @@ namespace NorvoFen.ExtendedControls.Core.General
 
             if (this._rawInitialRectangle.HasValue)
             {
-                var rawInitialRect = useInitial ? this._rawInitialRectangle.Value : this._textBox.GetFormattingRect();
+                var rawInitialRect = useInitial ? this._rawInitialRectangle.Value : this._textBox.ClientRectangle;
                 // For example, a 200x50 rectangle with margins 5, 3, 5, 3 gives (5, 3, 190, 44).
                 var rawRect = new Rectangle(this._left, this._top, rawInitialRect.Width - this._left - this._right, rawInitialRect.Height - this._top - this._bottom);
                 this._textBox.SetFormattingRect(rawRect);
