@@ -68,6 +68,7 @@ namespace NorvoFen.ExtendedControls.Core.General.TextMeasurement
 
             var gfx = information.Graphics
                       ?? information.Control.CreateGraphics();
+            System.Drawing.StringFormat ownedFormat = null;
 
             try
             {
@@ -80,7 +81,7 @@ namespace NorvoFen.ExtendedControls.Core.General.TextMeasurement
                         cache.CalcTextSize(
                             information.GetEffectiveText(),
                             information.Font,
-                            information.Format ?? new System.Drawing.StringFormat(),
+                            information.Format ?? (ownedFormat = new System.Drawing.StringFormat()),
                             information.MaxWidth.Value));
                 }
                 else
@@ -92,7 +93,7 @@ namespace NorvoFen.ExtendedControls.Core.General.TextMeasurement
                             cache.CalcTextSize(
                                 information.GetEffectiveText(),
                                 information.Font,
-                                information.Format ?? new System.Drawing.StringFormat(),
+                                information.Format ?? (ownedFormat = new System.Drawing.StringFormat()),
                                 information.MaxWidth.Value,
                                 information.MaxHeight.Value,
                                 out isCropped));
@@ -102,6 +103,7 @@ namespace NorvoFen.ExtendedControls.Core.General.TextMeasurement
             }
             finally
             {
+                ownedFormat?.Dispose();
                 if (information.Graphics is null == true)
                 {
                     gfx.Dispose();
