@@ -121,7 +121,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomAdorner
         {
             foreach (AdornderFlyoutControlOneItemInformation itemInfo in _info.Items)
             {
-                if (e.SelectedElement.TargetElement == itemInfo.AssociatedControl)
+                if (e.SelectedElement.TargetElement == itemInfo.AssociatedControl
+                    || ReferenceEquals(e.SelectedElement.Tag, itemInfo))
                 {
                     e.Control = itemInfo.FlyoutContentControl ??=
                                     itemInfo.FlyoutContentControlCreator();
