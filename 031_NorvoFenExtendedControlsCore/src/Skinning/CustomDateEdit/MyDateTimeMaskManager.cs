@@ -33,10 +33,10 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomDateEdit
         {
             ReflectionHelpers.CallMethod(this, "KillCurrentElementEditor");
             DateTime? currentValue = null;
-            if (!string.IsNullOrEmpty(initialEditText))
-                currentValue =
-                    DateTime.Parse(initialEditText,
-                        _culture);
+            if (!string.IsNullOrEmpty(initialEditText) &&
+                DateTime.TryParse(initialEditText,
+                    _culture, System.Globalization.DateTimeStyles.None, out var parsedValue))
+                currentValue = parsedValue;
             this.SetInitialEditValue(currentValue);
         }
     }
