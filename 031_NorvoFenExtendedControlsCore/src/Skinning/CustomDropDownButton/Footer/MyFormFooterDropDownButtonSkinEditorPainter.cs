@@ -33,7 +33,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Footer
         protected override void DrawFocusRect(EditorButtonObjectInfoArgs e, Rectangle rect)
         {
             var b = _owner;
-            if (b == null || b.ShowFocusRectangle != DevExpress.Utils.DefaultBoolean.True)
+            if (b == null || b.ShowFocusRectangle != DevExpress.Utils.DefaultBoolean.False)
             {
                 var state = _owner?.GetViewInfo().State ?? e.State;
                 rect.Offset(-1, 1);
