@@ -48,6 +48,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
 			set
 			{
 				this._padding = value ? PaddingWithHigherControl : NormalPadding;
+				base.Padding = this._padding;
 			}
 		}
 
