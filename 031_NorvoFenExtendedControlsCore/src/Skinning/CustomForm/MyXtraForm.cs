@@ -290,14 +290,14 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
               {
                 if (formBounds.Top < bounds.Top || formBounds.Left < bounds.Left)
                 {
-                  if (formBounds.Height < bounds.Height)
+                  if (formBounds.Height < bounds.Height || formBounds.Width < bounds.Width)
                   {
-                    if (formBounds.Top < bounds.Top)
+                    if (formBounds.Top < bounds.Top && formBounds.Height < bounds.Height)
                     {
                       this.Top = bounds.Top + 1;
                       return;
                     }
-                    if (formBounds.Left < bounds.Left)
+                    if (formBounds.Left < bounds.Left && formBounds.Width < bounds.Width)
                     {
                       this.Left = bounds.Left + 1;
                       return;
@@ -306,14 +306,14 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomForm
                 }
                 else if (formBounds.Bottom > bounds.Bottom || formBounds.Right > bounds.Right)
                 {
-                  if (formBounds.Width < bounds.Width)
+                  if (formBounds.Height < bounds.Height || formBounds.Width < bounds.Width)
                   {
-                    if (formBounds.Bottom > bounds.Bottom)
+                    if (formBounds.Bottom > bounds.Bottom && formBounds.Height < bounds.Height)
                     {
                       this.Top = bounds.Bottom - this.Height - 1;
                       return;
                     }
-                    if (formBounds.Right > bounds.Right)
+                    if (formBounds.Right > bounds.Right && formBounds.Width < bounds.Width)
                     {
                       this.Left = bounds.Right - this.Width - 1;
                       return;
