@@ -1,8 +1,8 @@
 /*
  * Records a grid view's focused row handle, selected row handles and top row index at
- * construction, and calls pop exactly once when disposed, through Dispose or the finalizer. The
- * _disposed flag blocks a second pop, and Dispose suppresses finalization so the finalizer cannot
- * repeat it.
+ * construction, and calls pop exactly once when disposed through Dispose. The finalizer never
+ * touches the grid, since it runs off the UI thread. The _disposed flag blocks a second pop, and
+ * Dispose suppresses finalization.
  */
 using System;
 using System.Diagnostics.Contracts;
@@ -49,7 +49,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGrid
 
 		~GridViewSelectionPreserver()
 		{
-			doDispose();
+			_disposed = true;
 		}
 
 		void IDisposable.Dispose()
