@@ -57,7 +57,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            OnMouseMoveOverLink(new LinkLabelMouseMoveOverLinkEventArgs(HitTest(e.Location)));
+            OnMouseMoveOverLink(new LinkLabelMouseMoveOverLinkEventArgs(this.PointInLink(e.X, e.Y)));
         }
 
         protected virtual void OnMouseMoveOverLink(LinkLabelMouseMoveOverLinkEventArgs args)
