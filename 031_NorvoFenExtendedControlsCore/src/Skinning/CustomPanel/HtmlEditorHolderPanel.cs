@@ -87,11 +87,10 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomPanel {
 
             this.Font = SkinningConfiguration.ProducerSkinManager.Instance.Common.DialogNormalControlFont;
             this.BackColor = myBackColor;
-            // This resets the padding to one pixel even if ShowBorder was set to false before the
-            // control was created; ShowBorder then still returns false.
-            this.Padding = new Padding(1); // We use padding instead of borders to be able to color it.
-
             this._enabler.Attach(this, true, false);
+            // This applies the padding that matches ShowBorder, including a value set before the
+            // control was created; it comes after Attach, which sets a one-pixel padding.
+            this.Padding = this._showBorder ? new Padding(1) : Padding.Empty; // We use padding instead of borders to be able to color it.
         }
 
         public bool IsFormMainWindow {
