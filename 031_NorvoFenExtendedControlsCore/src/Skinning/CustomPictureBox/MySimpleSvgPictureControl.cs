@@ -202,6 +202,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox {
                 }
 
                 case MySimpleSvgPictureColorMode.Manual: {
+                    var previousCache = this._cache;
                     if (this._svgImage == null) {
                         this._cache = null;
                     }
@@ -214,6 +215,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomPictureBox {
                         var backColor = this._backColor.IsEmpty ? Color.Black : this._backColor;
                         this._cache = ImageColorizingHelper.ColorizeImageBoundingBox(this._svgImage , foreColor , drawSize , backColor);
                     }
+                    if (previousCache != null && !ReferenceEquals(previousCache , this._cache))
+                        previousCache.Dispose();
                     this.checkAdjustSize();
                     // Refresh repaints synchronously, so the new cache is on screen before the
                     // setter returns.
