@@ -47,6 +47,10 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon
 			{
 				SkinManager.DisableFormSkins();
 			}
+			else
+			{
+				SkinManager.EnableFormSkins();
+			}
 
 			DoApplyFontsAndColors(Controller, common, skin);
 		}
