@@ -98,7 +98,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon
 			}
 			else
 			{
-				theMethod?.Invoke(ribbonSkin.Properties, new object[] { RibbonSkins.OptTabHeaderRightXIndent, MyMainFormRibbonAppearanceInfos.HeaderMarginLeft });
+				theMethod?.Invoke(ribbonSkin.Properties, new object[] { RibbonSkins.OptTabHeaderRightXIndent, MyMainFormRibbonAppearanceInfos.HeaderMarginRight });
 			}
 		}
 
@@ -121,6 +121,13 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon
 			}
 		}
 
+		private System.Windows.Forms.Form _loadForm;
+
+		private void Form_Load(object sender, EventArgs args)
+		{
+			this.AttachColorHelperToDropDownButton();
+		}
+
 		protected override void OnParentChanged(EventArgs e)
 		{
 			base.OnParentChanged(e);
@@ -131,10 +138,15 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon
 				ToolTipController.BeforeShow += (_, args) => args.Show = !string.IsNullOrEmpty(args.Title);
 			}
 
-			var form = FindForm();
-			if (form != null)
+			if (_loadForm != null)
 			{
-				form.Load += (s, args) => this.AttachColorHelperToDropDownButton();
+				_loadForm.Load -= Form_Load;
+			}
+
+			_loadForm = FindForm();
+			if (_loadForm != null)
+			{
+				_loadForm.Load += Form_Load;
 			}
 		}
 
