@@ -268,9 +268,20 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal
             showHideLabel();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _cueLabel != null)
+            {
+                _cueLabel.Parent?.Controls.Remove(_cueLabel);
+                _cueLabel.Dispose();
+                _cueLabel = null;
+            }
+            base.Dispose(disposing);
+        }
+
         protected virtual Point CalculateCueLabelPosition(Point location)
         {
-            return new Point(Math.Max(3, location.X) * 2 + AdditionalCueOffsetX, Math.Max(3, location.Y));
+            return new Point(Math.Max(3, location.X) + AdditionalCueOffsetX, Math.Max(3, location.Y));
         }
 
         private int _additionalCueOffsetX;
