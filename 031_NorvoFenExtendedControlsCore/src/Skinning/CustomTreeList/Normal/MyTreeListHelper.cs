@@ -109,7 +109,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal
 
         ~TreeListSelectionPreserver()
         {
-            doDispose();
+            _disposed = true;
         }
 
         /// <inheritdoc />
