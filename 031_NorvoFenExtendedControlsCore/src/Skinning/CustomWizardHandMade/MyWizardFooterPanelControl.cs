@@ -27,6 +27,11 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade
 		private bool _wantShowFinishButton;
 
 		/// <summary>
+		/// Width of the control at the time the button locations were recorded.
+		/// </summary>
+		private int _recordedWidth;
+
+		/// <summary>
 		/// Required designer variable.
 		/// </summary>
 		private IContainer components;
@@ -182,7 +187,18 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade
 				this.InitialNextButtonLocation = this.NextButton.Location;
 				this.InitialFinishButtonLocation = this.FinishButton.Location;
 				this.InitialCancelButtonLocation = this.CancelButton.Location;
+				this._recordedWidth = this.Width;
 			}
+		}
+
+		/// <summary>
+		/// Shifts a recorded location horizontally if the button is anchored to the right only.
+		/// </summary>
+		private static Point shiftLocation(Control button, Point location, int delta)
+		{
+			return (button.Anchor & AnchorStyles.Right) != 0 && (button.Anchor & AnchorStyles.Left) == 0
+				? new Point(location.X + delta, location.Y)
+				: location;
 		}
 
 		/// <summary>
@@ -192,7 +208,16 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade
 		protected override void OnSizeChanged(EventArgs e)
 		{
 			base.OnSizeChanged(e);
-			this.recordButtonLocations();
+
+			if (!DesignModeHelper.IsDesignMode)
+			{
+				var delta = this.Width - this._recordedWidth;
+				this._recordedWidth = this.Width;
+				this.InitialPreviousButtonLocation = shiftLocation(this.PreviousButton, this.InitialPreviousButtonLocation, delta);
+				this.InitialNextButtonLocation = shiftLocation(this.NextButton, this.InitialNextButtonLocation, delta);
+				this.InitialFinishButtonLocation = shiftLocation(this.FinishButton, this.InitialFinishButtonLocation, delta);
+				this.InitialCancelButtonLocation = shiftLocation(this.CancelButton, this.InitialCancelButtonLocation, delta);
+			}
 		}
 
 		/// <summary>
