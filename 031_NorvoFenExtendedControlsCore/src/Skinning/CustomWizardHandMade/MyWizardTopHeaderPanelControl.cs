@@ -27,9 +27,9 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade
             {
                 BackColor = ProducerSkinManager.Instance.CurrentSkin.WizardAppearanceInfos.HeaderBackColor;
                 ForeColor = ProducerSkinManager.Instance.CurrentSkin.WizardAppearanceInfos.HeaderForeColor;
-                // Writes the base padding directly, with a top inset of 1, without going through
-                // the hidden Padding property.
-                base.Padding = new Padding(17, 1, 17, 0);
+                // Writes the base padding directly, using the same value that the hidden Padding
+                // property reports.
+                base.Padding = new Padding(17, 0, 17, 0);
                 Font = ProducerSkinManager.Instance.CurrentSkin.WizardAppearanceInfos.HeaderFont;
             }
         }
