@@ -69,7 +69,7 @@ public sealed class ProducerSingleSkinInfoDark : ProducerSingleSkinInfoBase
 		GridAppearanceInfos = new MyGridAppearanceInfos
 		{
 			GridViewRowSelectedItemBackgroundColor = Color.FromArgb(0, 130, 215),
-			GridViewRowHoverItemBackgroundColor = Color.FromArgb(0, 130, 215)
+			GridViewRowHoverItemBackgroundColor = Color.FromArgb(22, 48, 65)
 		};
 		BarAppearanceInfos = new MyBarAppearanceInfos
 		{
