@@ -77,7 +77,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.Image
 
       public void Initialize(bool showDescription)
       {
-         this.GetRenderer().ShowDescription = showDescription;
+         this.EnsureRenderer().ShowDescription = showDescription;
       }
 
       [Browsable(false)]
