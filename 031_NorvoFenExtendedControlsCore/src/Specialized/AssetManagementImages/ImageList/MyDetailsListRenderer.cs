@@ -126,7 +126,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.Image
                     // gets a bottom line, so adjacent headers show a single divider.
                     if (column.DisplayIndex > 0)
                         g.DrawLine(linePen, bounds.Left, bounds.Top, bounds.Left, bounds.Bottom);
-                    if (column.DisplayIndex >= ImageListView.Columns.Count - 1)
+                    if (ImageListView.Columns.GetDisplayedColumns().LastOrDefault() == column)
                         g.DrawLine(linePen, bounds.Right - 1, bounds.Top, bounds.Right - 1, bounds.Bottom);
                     g.DrawLine(linePen, bounds.Left, bounds.Bottom - 1, bounds.Right + 0, bounds.Bottom - 1);
                 }
