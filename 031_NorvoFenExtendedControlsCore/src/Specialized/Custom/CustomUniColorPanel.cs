@@ -73,7 +73,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Custom
 			set
 			{
 				// DesignMode produces weird results when the Designer decides to attach those designer-only Properties-Popup hideaway ... designer things
-				base.ForeColor = ProducerSkinManager.Instance.CurrentSkin.MainFormTabsAppearanceInfos.BackgroundColor;
+				base.BackColor = ProducerSkinManager.Instance.CurrentSkin.MainFormTabsAppearanceInfos.BackgroundColor;
 			}
 		}
 
@@ -99,9 +99,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Custom
 				int fontHeight = Font.Height;
 				Rectangle textRectangle = new Rectangle(bounds.Left, bounds.Top + ((bounds.Height - fontHeight) / 2), bounds.Width, fontHeight);
 
-				var format = new StringFormat { Trimming = StringTrimming.EllipsisCharacter };
-
-				e.Graphics.DrawString(Text, Font, ProducerSkinManager.Instance.GetUntranslatedBrush(ForeColor), (RectangleF)textRectangle, format);
+				using(var format = new StringFormat { Trimming = StringTrimming.EllipsisCharacter })
+				{
+					e.Graphics.DrawString(Text, Font, ProducerSkinManager.Instance.GetUntranslatedBrush(ForeColor), (RectangleF)textRectangle, format);
+				}
 			}
 		}
 	}
