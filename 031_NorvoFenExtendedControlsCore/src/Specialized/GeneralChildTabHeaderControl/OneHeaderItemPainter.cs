@@ -50,7 +50,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.GeneralChildTabHeaderContro
             {
                 Font font = appearanceInfos.Font;
                 Color textColor = selected
-                    ? hover ? appearanceInfos.TextColorHover : appearanceInfos.TextColorSelectedHover
+                    ? hover ? appearanceInfos.TextColorSelectedHover : appearanceInfos.TextColorSelected
                     : hover ? appearanceInfos.TextColorHover : appearanceInfos.TextColorNormal;
                 var rt = new Rectangle(
                     x: rect.X + dimensionInfos.TextPaddingLeft,
