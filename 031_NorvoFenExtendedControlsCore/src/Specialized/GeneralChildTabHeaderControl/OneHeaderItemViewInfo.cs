@@ -20,7 +20,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.GeneralChildTabHeaderContro
                 x += dimensionInfos.TextPaddingLeft + all[i].CoreTextWidth + dimensionInfos.TextPaddingRight + dimensionInfos.DistanceBetweenItems;
             int textWidth = dimensionInfos.TextPaddingLeft + layout.CoreTextWidth + dimensionInfos.TextPaddingRight;
             if (x + textWidth > totalWidth - dimensionInfos.PaddingRight)
-                textWidth = totalWidth - dimensionInfos.PaddingRight - x - dimensionInfos.PaddingLeft;
+                textWidth = totalWidth - dimensionInfos.PaddingRight - x;
             var rt = new Rectangle(
                 x: x,
                 y: 0,
