@@ -116,12 +116,12 @@ public class TopSelectionRootControl : Control
 
     public BaseHeaderItemInfo GetSelectedHeaderItem()
     {
-        return _infos.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.UnderlyingInfo;
+        return _infos?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.UnderlyingInfo;
     }
 
     public int GetSelectedHeaderItemIndex()
     {
-        return _infos.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.Index ?? -1;
+        return _infos?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.Index ?? -1;
     }
 
     public BaseHeaderItemInfo GetHeaderItemAt(int index)
@@ -250,6 +250,12 @@ public class TopSelectionRootControl : Control
 
     public void AddItem(BaseHeaderItemInfo info)
     {
+        if (_infos == null)
+        {
+            AddItems(new[] { info });
+            return;
+        }
+
         Width += DimensionInfos.OneLayoutBlockWidth + (_infos.Length == 0 ? 0 : 1);
 
         BackendHeaderItemWrapper newInfo = new()
@@ -321,7 +327,7 @@ public class TopSelectionRootControl : Control
         if (!DesignModeHelper.IsDesignMode)
         {
             Rectangle cr = adjustClipRectangle(e.ClipRectangle);
-            IEnumerable<int> itemIndexes = HitTestHelper.GetCombinedItemIndexesInRect(cr, _infos.Length);
+            IEnumerable<int> itemIndexes = HitTestHelper.GetCombinedItemIndexesInRect(cr, ItemCount);
 
             foreach (int foundHeaderIndex in itemIndexes)
             {
@@ -549,7 +555,7 @@ public class TopSelectionRootControl : Control
     {
         base.OnKeyDown(e);
 
-        if (_infos.Length > 1)
+        if (_infos?.Length > 1)
         {
             if (e.KeyCode == Keys.Left)
             {
