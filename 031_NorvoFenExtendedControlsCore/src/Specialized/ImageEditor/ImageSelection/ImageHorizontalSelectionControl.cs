@@ -110,6 +110,9 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelection
 	    {
 	        base.Dispose(disposing);
 
+	        if (disposing)
+	            _toolTip?.Dispose();
+
 	        // Free Variant-Images. They may have been allocated before being assigned to the own manufacturer, in which case only the
             // manufacturer will release them.
 	        foreach (var info in _variants)
@@ -206,7 +209,11 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelection
 
 	        int newHoverIndex = hitTest(e.Location);
 	        if (newHoverIndex == -1)
+	        {
 	            Cursor = Cursors.Default;
+	            _hoverIndex = -1;
+	            _toolTip.HideHint();
+	        }
 	        else
 	        {
 	            Cursor = newHoverIndex == _activeVariantIndex ? Cursors.Default : Cursors.Hand;
@@ -369,6 +376,13 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelection
 
         public void AddVariants(params BaseImageSelectionInfo[] baseImageSelection)
         {
+            foreach (var info in _variants)
+                if (info.TakeImageOwnership && info.Image != null && (baseImageSelection == null || Array.IndexOf(baseImageSelection, info) < 0))
+                {
+                    var image = info.Image;
+                    info.Image = null;
+                    image.Dispose();
+                }
             _variants.Clear();
             if (baseImageSelection != null && baseImageSelection.Length > 0)
                 _variants.AddRange(baseImageSelection);
