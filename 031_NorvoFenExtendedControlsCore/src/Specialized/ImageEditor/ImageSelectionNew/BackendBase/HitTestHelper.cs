@@ -12,6 +12,11 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
         {
             var indexList = new List<int>();
 
+            if (itemCount <= 0)
+            {
+                return indexList.ToArray();
+            }
+
             int lowIndex = limitRange(getCombinedItemIndexAtX(rectangle.Left), 0, itemCount - 1);
             int highIndex = limitRange(getCombinedItemIndexAtX(rectangle.Right), 0, itemCount - 1);
 
