@@ -51,6 +51,12 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLarg
 		/// </summary>
 		public void RemoveSelection()
 		{
+			if (_currentSelectedLayout != null)
+			{
+				_currentSelectedLayout.State &= ~ItemState.Selected;
+				_owner.Invalidate(calcDrawRectangle(_currentSelectedLayout));
+			}
+
 			_previousSelectedLayout = null;
 			_currentSelectedLayout = null;
 		}
