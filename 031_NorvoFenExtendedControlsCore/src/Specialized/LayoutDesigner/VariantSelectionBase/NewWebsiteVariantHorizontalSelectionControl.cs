@@ -173,7 +173,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.VariantSelec
         {
             var img = (SvgImage)ProducerSkinManager.Instance.CurrentSkin.ExternalResources.LayoutDesignerResourcesHolder.AddVariantSvgImage;
             _plusRect = new Rectangle((oneVariantCoreWidth + 8) * _variants.Count - -6,
-                (int)((Height - img.Width) / 2d), (int)img.Width, (int)img.Height);
+                (int)((Height - img.Height) / 2d), (int)img.Width, (int)img.Height);
             return _plusRect.Value;
         }
 
@@ -257,7 +257,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.VariantSelec
                 else
                 {
                     var rem = e.Location.X % totalWidth;
-                    Cursor = rem < oneVariantCoreWidth - 8 ? Cursors.Hand : Cursors.Default;
+                    Cursor = rem < oneVariantCoreWidth ? Cursors.Hand : Cursors.Default;
                     if (Cursor == Cursors.Hand && !string.IsNullOrEmpty(_variants[index].Text))
                     {
                         if (_hoverIndex != index)
