@@ -106,7 +106,7 @@ public class MyMainFormCustomListHeaderControl : Panel
     public override System.Drawing.Color BackColor
     {
         get { return myBackColor; }
-        set { base.ForeColor = myBackColor; }
+        set { base.BackColor = myBackColor; }
     }
 
     protected override void OnPaintBackground(PaintEventArgs e)
@@ -135,7 +135,7 @@ public class MyMainFormCustomListHeaderControl : Panel
             int wantTextHeight = Font.Height;
             Rectangle remainingRectangle = new Rectangle(paddedFrame.Left, paddedFrame.Top + ((paddedFrame.Height - wantTextHeight) / 2), paddedFrame.Width, wantTextHeight);
 
-            StringFormat format = new StringFormat()
+            using StringFormat format = new StringFormat()
             {
                 Trimming = StringTrimming.EllipsisCharacter, // for completeness
             };
