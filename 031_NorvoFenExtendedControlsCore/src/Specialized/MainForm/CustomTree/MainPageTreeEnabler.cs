@@ -149,6 +149,7 @@ public sealed class MainPageTreeEnabler
     {
         if (!canShowHoverMenu(node))
         {
+            hideIconTipForNode();
             return;
         }
 
