@@ -37,7 +37,7 @@ public class MyMainFormTreeFooterControl : UserControl
     public override System.Drawing.Color BackColor
     {
         get { return NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.MainFormTabsAppearanceInfos.BackgroundColor; }
-        set { base.ForeColor = NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.MainFormTabsAppearanceInfos.BackgroundColor; }
+        set { base.BackColor = NorvoFen.ExtendedControls.Core.SkinningConfiguration.ProducerSkinManager.Instance.CurrentSkin.MainFormTabsAppearanceInfos.BackgroundColor; }
     }
 
     public event EventHandler? AddButtonClick;
