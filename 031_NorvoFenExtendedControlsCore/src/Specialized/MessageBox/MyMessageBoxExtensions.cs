@@ -33,7 +33,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
                 }
             }
 
-            return owner;
+            return owner ?? form;
         }
 
         /// <summary>
