@@ -108,11 +108,11 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.BranchSele
 		{
 			checkTryAutoConnect();
 
-			var wannaAdd = items.Take(MyMaxItems).ToArray();
+			var wannaAdd = Other == null ? items : items.Take(MyMaxItems).ToArray();
 			var memorise = items.Skip(MyMaxItems).ToArray();
 
 			Items.AddRange(wannaAdd.Cast<object>().ToArray());
-			Other.Items.AddRange(memorise.Cast<object>().ToArray());
+			Other?.Items.AddRange(memorise.Cast<object>().ToArray());
 		}
 
 		public BranchListItemInfo GetSelectedItemIntelligent()
@@ -319,7 +319,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.BranchSele
 						? ProducerSkinManager.Instance.CurrentSkin.BranchListAppearanceInfo.HoverTextColor
 						: ProducerSkinManager.Instance.CurrentSkin.BranchListAppearanceInfo.NormalTextColor
 				),
-                new RectangleF(e.Bounds.Location + new Size(TextOffsetX, TextOffsetY), new Size(e.Bounds.Width - (TextOffsetX - TextPaddingRight), e.Bounds.Height - TextOffsetY)),
+                new RectangleF(e.Bounds.Location + new Size(TextOffsetX, TextOffsetY), new Size(e.Bounds.Width - (TextOffsetX + TextPaddingRight), e.Bounds.Height - TextOffsetY)),
 				new StringFormat
 				{
 					LineAlignment = StringAlignment.Center
@@ -387,7 +387,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.BranchSele
 			LogCentral.Current.Info(
 				"This (master? {0}): Index {1}, count {2}. Other (master? {3}): Index {4}, count {5}.",
 				c.IsAutoConnectMaster,c.SelectedIndex,  c.ItemCount,
-				c.Other.IsAutoConnectMaster, c.Other.SelectedIndex,  c.Other.ItemCount
+				c.Other?.IsAutoConnectMaster, c.Other?.SelectedIndex,  c.Other?.ItemCount
 			);
 
 			if( delta > 0 )
