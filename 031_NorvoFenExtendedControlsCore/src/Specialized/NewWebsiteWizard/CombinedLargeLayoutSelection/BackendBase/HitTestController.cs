@@ -183,6 +183,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
                     handleHoverChanged();
                 }
             }
+            else
+            {
+                NotifyMouseLeave();
+            }
         }
 
         public void NotifyMouseLeave()
