@@ -103,7 +103,12 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
         /// <returns>True if handled, false otherwise.</returns>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            OnKeyDown(new KeyEventArgs(keyData));
+            var args = new KeyEventArgs(keyData);
+            OnKeyDown(args);
+            if (args.Handled)
+            {
+                return true;
+            }
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
