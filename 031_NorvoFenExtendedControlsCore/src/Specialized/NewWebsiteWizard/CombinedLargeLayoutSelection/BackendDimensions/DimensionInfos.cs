@@ -25,5 +25,5 @@ internal static class DimensionInfos
 
     public static readonly int OneLayoutBlockWidth = ImageInfos.LayoutRahmenWidth;
 
-    public static readonly int OuterControlTotalHeight = (PaddingTopInOuterControl + CoreGlobalInnerControlHeight + PaddingBottomInOuterControl) + 34;
+    public static int OuterControlTotalHeight => (PaddingTopInOuterControl + CoreGlobalInnerControlHeight + PaddingBottomInOuterControl) + 34;
 }
