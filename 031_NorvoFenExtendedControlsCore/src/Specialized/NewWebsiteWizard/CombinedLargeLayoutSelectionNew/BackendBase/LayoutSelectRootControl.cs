@@ -128,6 +128,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 
 			var workingCanvasRect = adjustClipRectangle(e.ClipRectangle);
 
+			if (_infos == null) {
+				return;
+			}
+
 			var idxList = HitTestHelper.GetCombinedItemIndexesInRect(workingCanvasRect, _infos.Length);
 			foreach (var idx in idxList) {
 				var info = _infos[idx];
@@ -140,7 +144,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 			var w = Parent.Width - 18;
 			var xpos = GetXScrollPosition();
 			if (clipRectangle.Right >= w + xpos) {
-				var overlap = clipRectangle.Right - w + xpos;
+				var overlap = clipRectangle.Right - (w + xpos);
 				clipRectangle.Width -= overlap;
 			}
 			return clipRectangle;
@@ -229,7 +233,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 		protected override void OnKeyDown(KeyEventArgs e) {
 			base.OnKeyDown(e);
 
-			if (_infos.Length > 1) {
+			if (_infos != null && _infos.Length > 1) {
 				var keyCode = e.KeyCode;
 				if (keyCode == Keys.Up) {
 					_hitTestController.KeyboardGoUp(_infos);
