@@ -26,7 +26,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 				ensureControls();
 
 				_selectedTag = value;
-				NotifyLinkClicked(getTagLinkControl().Links[indexOf(value)]);
+				var link = getTagLinkControl().Links.Cast<LinkLabel.Link>().FirstOrDefault(l => string.Equals(l.LinkData as string, value?.Trim(), StringComparison.InvariantCultureIgnoreCase));
+				if (link != null) {
+					NotifyLinkClicked(link);
+				}
 			}
 		}
 
@@ -145,6 +148,9 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 		public void SetTags(IEnumerable<string> tags) {
 			_tags = tags?.ToArray() ?? new string[] { };
 
+			foreach (var control in Controls.OfType<Control>().ToList()) {
+				control.Dispose();
+			}
 			Controls.Clear();
 			ensureControls();
 		}
