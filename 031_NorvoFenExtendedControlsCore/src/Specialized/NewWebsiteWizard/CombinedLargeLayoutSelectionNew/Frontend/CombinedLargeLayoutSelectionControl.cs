@@ -145,7 +145,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 
         private void ensureSearchBoxControl()
         {
-            if (this.getTagFilterControl() != null)
+            if (this.Parent == null || this.getTagFilterControl() != null)
             {
                 return;
             }
