@@ -235,12 +235,12 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSel
                 {
                     MyLayoutSelectionAppearanceInfos appInfo = ProducerSkinManager.Instance.CurrentSkin.LayoutSelectionAppearanceInfos;
                     Rectangle evenRect = new Rectangle(0, 0, Width, Height);
-                    StringFormat format = new StringFormat(StringFormatFlags.NoWrap)
+                    using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap)
                     {
                         Alignment = StringAlignment.Center,
                         LineAlignment = StringAlignment.Center,
                         Trimming = StringTrimming.EllipsisCharacter
-                    };
+                    })
                     using (var titleBrush = new SolidBrush(appInfo.TitleColor))
                     {
                         e.Graphics.DrawString(emptyText.Trim(), appInfo.TitleFont, titleBrush, evenRect, format);
