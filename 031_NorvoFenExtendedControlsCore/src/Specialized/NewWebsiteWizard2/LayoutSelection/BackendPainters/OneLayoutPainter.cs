@@ -65,6 +65,9 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSel
                     // we got it already cached? 
                     var cached = info.ImageCache;
                     if (cached == null || cached.Size != targetRectangle.Size) {
+                        if (cached != null) {
+                            cached.Dispose();
+                        }
                         info.ImageCache =
                             LocalProducerImageScaler.ScaleAndCropImageBoundingBox(
                                 (Bitmap)layoutImage.Clone(),
