@@ -253,6 +253,12 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
 
         public void AddItem(BaseTabItemInfo info)
         {
+            if (_infos == null)
+            {
+                AddItems(new[] { info });
+                return;
+            }
+
             Width += DimensionInfos.OneLayoutBlockWidth +
                      (_infos.Length > 0
                           ? 12
