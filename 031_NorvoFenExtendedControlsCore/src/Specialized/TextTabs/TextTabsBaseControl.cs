@@ -68,7 +68,12 @@ public class TextTabsBaseControl : Panel
 
     private void recreateControls()
     {
+        var oldControls = Controls.Cast<Control>().ToArray();
         Controls.Clear();
+        foreach (var oldControl in oldControls)
+        {
+            oldControl.Dispose();
+        }
 
         int startX = Dimensions.GlobalPaddingX;
 
@@ -318,7 +323,7 @@ public class TextTabsBaseControl : Panel
     {
         for (int i = 0; i < _elements.Length; i++)
         {
-            if (_elements[i].Tag == t)
+            if (Equals(_elements[i].Tag, t))
             {
                 SelectedIndex = i;
                 return;
