@@ -104,7 +104,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.BackendInfo
 
         public static bool IsSvgImage(this BackendWidgetInfoWrapper one)
         {
-            return one?.UnderlyingInfo.SvgImage != null && one.UnderlyingInfo.SvgImage.Length > 0;
+            return one?.UnderlyingInfo?.SvgImage != null && one.UnderlyingInfo.SvgImage.Length > 0;
         }
 
         public static bool IsEqualTo(this BackendWidgetInfoWrapper one, BackendWidgetInfoWrapper two)
