@@ -12,16 +12,18 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.BackendPain
             // wegscrollen, hier wird daher ein Offset DimensionInfos.ScrollOffsetTop vom oberen Rand drauf gerechnet. 
             // Somit wird der Text immer im sichtbaren Bereich gezeigt.
             clientRectangle.Offset(0, DimensionInfos.ScrollOffsetTop + 32);
-            var format = new System.Drawing.StringFormat(System.Drawing.StringFormatFlags.NoWrap)
+            using (var format = new System.Drawing.StringFormat(System.Drawing.StringFormatFlags.NoWrap)
             {
                 Alignment = System.Drawing.StringAlignment.Center,
                 Trimming = System.Drawing.StringTrimming.EllipsisCharacter
-            };
-            graphics.DrawString(emptyText, 
-                ProducerSkinManager.Instance.CurrentSkin.WidgetSelectionAppearanceInfos.FontSmall,
-                ProducerSkinManager.Instance.GetUntranslatedBrush(ProducerSkinManager.Instance.CurrentSkin.WidgetSelectionAppearanceInfos.DisabledTextColor),
-                clientRectangle, 
-                format);
+            })
+            {
+                graphics.DrawString(emptyText, 
+                    ProducerSkinManager.Instance.CurrentSkin.WidgetSelectionAppearanceInfos.FontSmall,
+                    ProducerSkinManager.Instance.GetUntranslatedBrush(ProducerSkinManager.Instance.CurrentSkin.WidgetSelectionAppearanceInfos.DisabledTextColor),
+                    clientRectangle, 
+                    format);
+            }
         }
     }
 }
