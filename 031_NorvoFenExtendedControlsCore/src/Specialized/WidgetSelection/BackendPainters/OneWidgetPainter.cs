@@ -141,7 +141,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.BackendPain
             graphics.CompositingMode = oldCompMode;
             LogCentral
                 .Current
-                .Info($"[One Widget Painter, SVG] Widget '{info.UnderlyingInfo.Text}': Scaling image from {svgImage.Width}x{svgImage.Height}px to {destRect.Width}x{destRect.Height}px. Reducing by {(int)((1d - (svgImage.Width / image.Width)) * 100d)}%.");
+                .Info($"[One Widget Painter, SVG] Widget '{info.UnderlyingInfo.Text}': Scaling image from {svgImage.Width}x{svgImage.Height}px to {destRect.Width}x{destRect.Height}px. Reducing by {(int)((1d - (((double)image.Width) / ((double)svgImage.Width))) * 100d)}%.");
 
             if (!string.IsNullOrWhiteSpace(info.UnderlyingInfo.Text))
             {
