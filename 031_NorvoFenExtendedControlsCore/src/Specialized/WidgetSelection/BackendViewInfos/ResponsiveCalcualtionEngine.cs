@@ -96,6 +96,14 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.BackendView
         public static WidgetRowHeightInfo CalcRowHeights(int clientWidth, System.Collections.Generic.IList<BackendWidgetInfoWrapper> infos)
         {
             var i_widthForOneWidget = calculateOneWidgetWidth(clientWidth);
+            if (i_widthForOneWidget == null)
+            {
+                return new WidgetRowHeightInfo
+                {
+                    RowHeights = new WidgetRowHeight[0],
+                    WidthResult = null
+                };
+            }
 
             var widgetRowHeightList = new List<WidgetRowHeight>();
 
