@@ -156,11 +156,11 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.Frontend
 
         private void ensureSearchBoxControl()
         {
-            if (getSearchBoxControl() == null)
+            if (Parent != null && getSearchBoxControl() == null)
             {
                 var searchBoxControl = new BackendBase.SearchBoxRootControl
                 {
-                    TabIndex = TabIndex - 1,
+                    TabIndex = Math.Max(0, TabIndex - 1),
 
                     Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right,
                     Left = Left,
