@@ -41,7 +41,7 @@ namespace NorvoFen.HtmlImporter.MainConsole.Shared
                 return fallBack;
             }
 
-            var retVal = SimpleMessageHelper.ReplaceRandom(SimpleMessageHelper.DecodeMultiLine(result));
+            var retVal = SimpleMessageHelper.ReplaceRandom(result);
             return retVal;
         }
 
@@ -59,7 +59,7 @@ namespace NorvoFen.HtmlImporter.MainConsole.Shared
                 string result;
                 if (nameValues.TryGetValue(key.ToLowerInvariant(), out result))
                 {
-                    resultList.Add(SimpleMessageHelper.ReplaceRandom(SimpleMessageHelper.DecodeMultiLine(result)));
+                    resultList.Add(SimpleMessageHelper.ReplaceRandom(result));
                     i++;
                 }
                 else

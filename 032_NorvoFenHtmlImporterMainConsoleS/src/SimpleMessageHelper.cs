@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO.Pipes;
+using System.Text;
 
 namespace NorvoFen.HtmlImporter.MainConsole.Shared
 {
@@ -10,7 +11,7 @@ namespace NorvoFen.HtmlImporter.MainConsole.Shared
         {
             if (!string.IsNullOrEmpty(text))
             {
-                text = text.Replace(Environment.NewLine, @"\n");
+                text = text.Replace(@"\", @"\\").Replace(Environment.NewLine, @"\n");
             }
             return text;
         }
@@ -19,7 +20,7 @@ namespace NorvoFen.HtmlImporter.MainConsole.Shared
         {
             if (!string.IsNullOrEmpty(text))
             {
-                text = text.Replace(@"\n", Environment.NewLine);
+                text = decodeEscapes(text);
             }
             return text;
         }
@@ -31,6 +32,24 @@ namespace NorvoFen.HtmlImporter.MainConsole.Shared
                 text = text.Replace("{rnd}", getRandomNumber().ToString(CultureInfo.InvariantCulture));
             }
             return text;
+        }
+
+        private static string decodeEscapes(string text)
+        {
+            var sb = new StringBuilder(text.Length);
+            for (int i = 0; i < text.Length; i++)
+            {
+                if (text[i] == '\\' && i + 1 < text.Length && (text[i + 1] == 'n' || text[i + 1] == '\\'))
+                {
+                    sb.Append(text[i + 1] == 'n' ? Environment.NewLine : @"\");
+                    i++;
+                }
+                else
+                {
+                    sb.Append(text[i]);
+                }
+            }
+            return sb.ToString();
         }
 
         private static long getRandomNumber()
