@@ -41,7 +41,8 @@ namespace NorvoFen.DesktopDesigner.UI.Editors
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
-            this.stockFilesImageList = new System.Windows.Forms.ImageList();
+            this.components = new System.ComponentModel.Container();
+            this.stockFilesImageList = new System.Windows.Forms.ImageList(this.components);
             this.buttonNoFile = new DevExpress.XtraEditors.SimpleButton();
             this.buttonOpenExternally = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
