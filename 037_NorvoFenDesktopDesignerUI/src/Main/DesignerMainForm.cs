@@ -70,6 +70,10 @@ namespace NorvoFen.DesktopDesigner.UI.Main
         /// Set to true once the browser has finished loading a document.
         /// </summary>
         private bool _canCapture;
+        /// <summary>
+        /// True once the most recently started preview run has finished successfully.
+        /// </summary>
+        private bool _previewGenerated;
 
         private IContainer components;
         private SortingListViewControl categoriesListView;
@@ -236,6 +240,7 @@ namespace NorvoFen.DesktopDesigner.UI.Main
             // RunWorkerAsync throws InvalidOperationException while the worker is busy, so any
             // running generation is cancelled and awaited first.
             StopBackgroundPreviewGeneration();
+            _previewGenerated = false;
             previewGenerationBackgroundWorker.RunWorkerAsync();
         }
 
@@ -293,7 +298,10 @@ namespace NorvoFen.DesktopDesigner.UI.Main
             FillControlsToItem();
 
             if (bw.CancellationPending)
+            {
+                e.Cancel = true;
                 return;
+            }
 
             _previewGenerator.CreatePreview(new Cancelable(delegate(object userState)
                                                                {
@@ -323,6 +331,7 @@ namespace NorvoFen.DesktopDesigner.UI.Main
             {
                 if (!e.Cancelled)
                 {
+                    _previewGenerated = true;
                     FileInfo fi = _previewGenerator.PreviewFilePath;
                     previewControl.WebBrowser.Navigate(fi.FullName);
                 }
@@ -460,8 +469,11 @@ namespace NorvoFen.DesktopDesigner.UI.Main
             // ShellExecute reflects the current edits.
             StartBackgroundPreviewGeneration();
             WaitUntilBackgroundPreviewGenerationFinished();
-            FileInfo fi = _previewGenerator.PreviewFilePath;
-            ((RuntimeBaseHost)Host.Current).ShellExecute(fi.FullName);
+            if (_previewGenerated)
+            {
+                FileInfo fi = _previewGenerator.PreviewFilePath;
+                ((RuntimeBaseHost)Host.Current).ShellExecute(fi.FullName);
+            }
         }
 
         private void buttonResetAll_Click(object sender, EventArgs e)
