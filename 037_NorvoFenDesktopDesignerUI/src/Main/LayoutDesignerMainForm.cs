@@ -462,7 +462,10 @@ namespace NorvoFen.DesktopDesigner.UI.Main
                 this._reload==true
                 )
             {
-                themesContextMenuStrip.Items.RemoveAt(0);
+                while (themesContextMenuStrip.Items[0] != toolStripSeparator1)
+                {
+                    themesContextMenuStrip.Items.RemoveAt(0);
+                }
                 Int32 index = 0;
                 ThemeCollection themes=Host.ThemeManager.GetAllThemes(_layout);
                 if (themes.Count <= 0)
