@@ -98,6 +98,10 @@ namespace NorvoFen.DesktopDesigner.UI.Themes
             deltaAngleControl.Value = ConvertHelper.ToDecimal(PersistanceHelper.RestoreValue("deltaAngleControl.Value"), deltaAngleControl.Value);
             saturationControl.Value = ConvertHelper.ToDecimal(PersistanceHelper.RestoreValue("saturationControl.Value"), saturationControl.Value);
             lightControl.Value = ConvertHelper.ToDecimal(PersistanceHelper.RestoreValue("lightControl.Value"), lightControl.Value);
+            chkRandomMainAngle.Checked = ConvertHelper.ToBoolean(PersistanceHelper.RestoreValue("chkRandomMainAngle.Checked "), chkRandomMainAngle.Checked);
+            chkRandomDeltaAngle.Checked = ConvertHelper.ToBoolean(PersistanceHelper.RestoreValue("chkRandomDeltaAngle.Checked "), chkRandomDeltaAngle.Checked);
+            chkRandomSaturation.Checked = ConvertHelper.ToBoolean(PersistanceHelper.RestoreValue("chkRandomSaturation.Checked "), chkRandomSaturation.Checked);
+            chkRandomLight.Checked = ConvertHelper.ToBoolean(PersistanceHelper.RestoreValue("chkRandomLight.Checked "), chkRandomLight.Checked);
         }
 
         private void buttonReset_Click(object sender, EventArgs e)
