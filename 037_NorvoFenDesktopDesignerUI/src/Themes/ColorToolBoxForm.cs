@@ -13,6 +13,7 @@ namespace NorvoFen.DesktopDesigner.UI.Themes {
 		#region ctor
 		public ColorToolBoxForm() {
 			InitializeComponent();
+			FormClosing += ColorToolBoxForm_Shown;
 		}
 		#endregion
 
@@ -89,6 +90,15 @@ namespace NorvoFen.DesktopDesigner.UI.Themes {
 				relationGreenTextEdit.Text = string.Empty;
 				relationBlueTextEdit.Text = string.Empty;
 				relationOverallTextEdit.Text = string.Empty;
+
+				relationHueTextEdit.Text = string.Empty;
+				relationSaturationTextEdit.Text = string.Empty;
+				relationLightTextEdit.Text = string.Empty;
+				relationOverallHslTextEdit.Text = string.Empty;
+
+				deltaHueTextEdit.Text = string.Empty;
+				deltaSaturationTextEdit.Text = string.Empty;
+				deltaLightTextEdit.Text = string.Empty;
 			}
 		}
 
