@@ -104,7 +104,7 @@ public class ColorSelectionFormExtender : TellaRa.Runtime.IExternalColorEditorIn
                         .Sort((a, b) => ReferenceEquals(a, b) || a.Equals(b)
                             ? 0
                             : string.Compare(a.Name, PreferedColorScheme.Name, true) == 0
-                                ? -1
+                                ? (string.Compare(b.Name, PreferedColorScheme.Name, true) == 0 ? 0 : -1)
                                 : string.Compare(b.Name, PreferedColorScheme.Name, true) == 0
                                     ? 1
                                     : string.Compare(a.Name, b.Name, true));
