@@ -94,8 +94,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomDropDownButton.Footer
             {
                 var rectDropArrow = this.CalcDropDownArrowSize(ee);
                 var clientRectangle = this.GetObjectClientRectangle(ee);
-                dropDownArrowRect = new Rectangle(clientRectangle.X + (clientRectangle.Width - dropDownArrowRect.Width) / 2,
-                    clientRectangle.Y + (clientRectangle.Height - dropDownArrowRect.Height) / 2, rectDropArrow.Width,
+                dropDownArrowRect = new Rectangle(clientRectangle.X + (clientRectangle.Width - rectDropArrow.Width) / 2,
+                    clientRectangle.Y + (clientRectangle.Height - rectDropArrow.Height) / 2, rectDropArrow.Width,
                     rectDropArrow.Height);
             }
 
