@@ -80,7 +80,7 @@ namespace SolsaRel.Skinning.CustomDropDownButton.Footer
             {
                 var sz = CalcDropDownArrowSize(ee);
                 var r = GetObjectClientRectangle(ee);
-                dropDownArrowRect = new Rectangle(r.X + (r.Width - dropDownArrowRect.Width) / 2, r.Y + (r.Height - dropDownArrowRect.Height) / 2, sz.Width, sz.Height);
+                dropDownArrowRect = new Rectangle(r.X + (r.Width - sz.Width) / 2, r.Y + (r.Height - sz.Height) / 2, sz.Width, sz.Height);
             }            
             ee.Graphics.DrawImage(image, dropDownArrowRect, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, stream);                        
         }
