@@ -54,5 +54,15 @@ namespace SolsaRel.Skinning.CustomAlert
         {
             return new MyAlertForm(location, control, info);
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing && _underlineFont != null)
+            {
+                _underlineFont.Dispose();
+                _underlineFont = null;
+            }
+        }
     }
 }
