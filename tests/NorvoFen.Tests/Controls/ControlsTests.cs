@@ -1,11 +1,14 @@
 using System;
+using System.Globalization;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.Data.Mask.Internal;
 using DevExpress.XtraTab;
 using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomDateEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomSplitContainer;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
@@ -180,6 +183,17 @@ namespace NorvoFen.Tests.Controls
 			{
 				manager.SwitchSkin(ProducerSkinType.Light, true);
 			}
+		}
+
+		[Fact]
+		public void ADateFieldStartsEmptyOnTextThatIsNoDate()
+		{
+			var mask = new MyDateTimeMaskManager(DateTimeMaskValueKind.DateTime, "d", false, CultureInfo.GetCultureInfo("de-DE"), true, false);
+			mask.SetInitialEditText("morgen");
+			Assert.Null(mask.GetCurrentEditValue());
+
+			mask.SetInitialEditText("24.12.2026");
+			Assert.Equal(new DateTime(2026, 12, 24), mask.GetCurrentEditValue());
 		}
 
 		private class StateForm : DevExpressXtraFormBase
