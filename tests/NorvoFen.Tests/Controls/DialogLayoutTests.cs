@@ -238,6 +238,26 @@ namespace NorvoFen.Tests.Controls
 			}
 		}
 
+		[Fact]
+		public void ADialogAsWideAsTheScreenThatGrowsPastItsBottomMovesBackOntoTheScreen()
+		{
+			var screen = Screen.PrimaryScreen.WorkingArea;
+			using (var owner = new Form { StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(screen.X, screen.Y, 200, 100) })
+			using (var dialog = new MyXtraForm { StartPosition = FormStartPosition.Manual, WantAutoPositionWhenClippedDuringSizeChange = true })
+			{
+				owner.Show();
+				dialog.Bounds = new Rectangle(screen.X, screen.Y + 200, screen.Width, 300);
+				dialog.Show(owner);
+				Application.DoEvents();
+
+				// As the link dialog grows when another of its tabs is chosen.
+				dialog.Height = screen.Height - 100;
+				Assert.True(dialog.Bottom <= screen.Bottom, $"{dialog.Bounds} below {screen}");
+				dialog.Close();
+				owner.Close();
+			}
+		}
+
 		private static object field(object owner, string name) =>
 			owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 	}
