@@ -34,7 +34,7 @@ namespace SolsaRel.Skinning.CustomGrid
 
     private void doDispose()
     {
-      // Ensures pop runs at most once, whether reached through Dispose or the finalizer.
+      // Ensures pop runs at most once; only Dispose reaches it, the finalizer never touches the grid.
       if (! _disposed)
       {
         pop();
@@ -45,7 +45,7 @@ namespace SolsaRel.Skinning.CustomGrid
 
     ~GridViewSelectionPreserver()
     {
-      doDispose();
+      _disposed = true;
     }
 
     void IDisposable.Dispose()
