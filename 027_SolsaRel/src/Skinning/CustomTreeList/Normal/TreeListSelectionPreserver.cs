@@ -58,7 +58,7 @@ namespace SolsaRel.Skinning.CustomTreeList.Normal
 
         ~TreeListSelectionPreserver()
         {
-            doDispose();
+            _disposed = true;
         }
 
         void IDisposable.Dispose()
