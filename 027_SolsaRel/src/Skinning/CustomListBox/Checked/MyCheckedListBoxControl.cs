@@ -137,7 +137,7 @@ namespace SolsaRel.Skinning.CustomListBox.Checked
             {
                 foreach ( CheckedListBoxItem item in Items )
                 {
-                    if ( item.Value != Items[e.Index].Value && item.CheckState == CheckState.Checked )
+                    if ( !ReferenceEquals( item, Items[e.Index] ) && item.CheckState == CheckState.Checked )
                     {
                         item.CheckState = CheckState.Unchecked;
                     }
