@@ -30,6 +30,13 @@ namespace SolsaRel.Skinning.CustomRibbon
 			}
 		}
 
+		private System.Windows.Forms.Form _loadForm;
+
+		private void parentForm_Load(object sender, EventArgs e)
+		{
+			MyRibbonHelper.AttachColorHelperToDropDownButton(this);
+		}
+
 		protected override void OnParentChanged(EventArgs e)
 		{
 			base.OnParentChanged(e);
@@ -38,9 +45,11 @@ namespace SolsaRel.Skinning.CustomRibbon
 				ToolTipController = new DevExpress.Utils.ToolTipController();
 				ToolTipController.BeforeShow += (sender,  args) => args.Show = !string.IsNullOrEmpty(args.Title);
 			}
-			var parentForm = FindForm();
-			if (parentForm != null)
-				parentForm.Load += (b, c) => MyRibbonHelper.AttachColorHelperToDropDownButton(this);
+			if (_loadForm != null)
+				_loadForm.Load -= parentForm_Load;
+			_loadForm = FindForm();
+			if (_loadForm != null)
+				_loadForm.Load += parentForm_Load;
 		}
 
 		protected override RibbonBarManager CreateBarManager()
