@@ -199,11 +199,22 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomImageComboBoxEdit
             showHideLabel();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _cueLabel != null)
+            {
+                _cueLabel.Parent?.Controls.Remove(_cueLabel);
+                _cueLabel.Dispose();
+                _cueLabel = null;
+            }
+            base.Dispose(disposing);
+        }
+
         protected virtual Point CalculateCueLabelPosition(Point location)
         {
             int yOffset = System.Math.Max(3, location.Y);
 
-            return new Point(System.Math.Max(3, location.X) * 2 + AdditionalCueOffsetX, yOffset);
+            return new Point(System.Math.Max(3, location.X) + AdditionalCueOffsetX, yOffset);
         }
 
         [DefaultValue(0)]
