@@ -229,11 +229,22 @@ namespace SolsaRel.Skinning.CustomTextEdit.Normal
             this.showHideLabel();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this._cueLabel != null)
+            {
+                this._cueLabel.Parent?.Controls.Remove(this._cueLabel);
+                this._cueLabel.Dispose();
+                this._cueLabel = null;
+            }
+            base.Dispose(disposing);
+        }
+
         protected virtual Point CalculateCueLabelPosition(Point location)
         {
             int resultY = Math.Max(3, location.Y);
 
-            return new Point(Math.Max(3, location.X) * 2 + AdditionalCueOffsetX, resultY);
+            return new Point(Math.Max(3, location.X) + AdditionalCueOffsetX, resultY);
         }
 
         [DefaultValue(0)]
