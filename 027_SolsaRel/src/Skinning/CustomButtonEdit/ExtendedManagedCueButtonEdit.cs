@@ -218,11 +218,23 @@ namespace SolsaRel.Skinning.CustomButtonEdit
             showHideLabel();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (_cueLabel != null))
+            {
+                _cueLabel.Parent?.Controls.Remove(_cueLabel);
+                _cueLabel.Dispose();
+                _cueLabel = null;
+            }
+
+            base.Dispose(disposing);
+        }
+
         protected virtual Point CalculateCueLabelPosition(Point location)
         {
             int indentTopX = Max(3, location.Y);
             return new Point(
-                Max(3, location.X) * 2 + AdditionalCueOffsetX,
+                Max(3, location.X) + AdditionalCueOffsetX,
                 indentTopX);
         }
 
