@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Columns;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomGrid;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Checked;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomTreeList.Normal;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
@@ -91,6 +92,30 @@ namespace NorvoFen.Tests.Controls
 				Assert.True(root.Checked);
 				Assert.True(child.Checked);
 				Assert.NotNull(tree.ViewInfo.RowsInfo[child]);
+			}
+		}
+
+		[Fact]
+		public void ATickOnAnotherChoiceOfASingleChoiceListTakesTheTickOffTheFirst()
+		{
+			using (var form = new Form { ClientSize = new Size(300, 200) })
+			{
+				// Choices with a caption and no value of their own.
+				var list = new MyCheckedListBoxControl { Dock = DockStyle.Fill, AllowMultipleChecks = false };
+				list.Items.Add(new CheckedListBoxItem(null, "Klein"));
+				list.Items.Add(new CheckedListBoxItem(null, "Gross"));
+				form.Controls.Add(list);
+				form.Show();
+				Pump();
+
+				foreach (var index in new[] { 0, 1 })
+				{
+					var r = list.GetItemRectangle(index);
+					Invoke(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, r.X + 5, r.Y + r.Height / 2, 0));
+				}
+
+				Assert.Equal(CheckState.Unchecked, list.GetItemCheckState(0));
+				Assert.Equal(CheckState.Checked, list.GetItemCheckState(1));
 			}
 		}
 
