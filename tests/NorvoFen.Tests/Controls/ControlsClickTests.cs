@@ -65,6 +65,25 @@ namespace NorvoFen.Tests.Controls
 		}
 
 		[Fact]
+		public void TheCueTextGoesWithItsBoxWhenTheBoxIsTakenOffTheDialog()
+		{
+			using (var form = new Form { ClientSize = new Size(400, 100) })
+			{
+				var name = new MyTextEdit { Location = new Point(10, 10), Width = 250, CueText = "Name der Website" };
+				form.Controls.Add(name);
+				form.Show();
+				Pump();
+
+				// As a dialog that builds its inputs anew takes the old box away.
+				form.Controls.Remove(name);
+				name.Dispose();
+				Pump();
+
+				Assert.Empty(form.Controls);
+			}
+		}
+
+		[Fact]
 		public void TreeGlyphAndCheckBoxClicksExpandAndTickThePage()
 		{
 			using (var form = new Form { ClientSize = new Size(300, 200) })
