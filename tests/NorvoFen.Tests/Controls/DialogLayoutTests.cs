@@ -80,6 +80,31 @@ namespace NorvoFen.Tests.Controls
 		}
 
 		[Fact]
+		public void AWizardsButtonsGoBackToTheirPlacesAfterAPageMovedOneAndTheWindowWasWidened()
+		{
+			using (var form = new Form { ClientSize = new Size(640, 300) })
+			{
+				var wizard = new MyWizardTabControl { Dock = DockStyle.Fill };
+				var footer = new MyWizardFooterPanelControl { Dock = DockStyle.Bottom };
+				form.Controls.Add(footer);
+				form.Controls.Add(wizard);
+				wizard.TabPages.Add("Willkommen");
+				wizard.TabPages.Add("Fertig");
+				form.Show();
+				Application.DoEvents();
+				var gap = footer.CancelButton.Left - footer.NextButton.Left;
+
+				// A page moves the next button aside, then the user widens the window.
+				footer.NextButton.Left -= 50;
+				form.Width += 100;
+				Application.DoEvents();
+				wizard.ResetButtons();
+
+				Assert.Equal(gap, footer.CancelButton.Left - footer.NextButton.Left);
+			}
+		}
+
+		[Fact]
 		public void TheProtocolChoicesShowTheirWholeCaptionsAndTheFtpPagesLabelsEndWithTheirText()
 		{
 			StylesAndToolsTests.EnsureHost();
