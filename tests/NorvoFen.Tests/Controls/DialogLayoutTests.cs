@@ -15,6 +15,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomPanel;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
@@ -280,6 +281,23 @@ namespace NorvoFen.Tests.Controls
 				Assert.True(dialog.Bottom <= screen.Bottom, $"{dialog.Bounds} below {screen}");
 				dialog.Close();
 				owner.Close();
+			}
+		}
+
+		[Fact]
+		public void AnHtmlEditorWhoseBorderWasHiddenBeforeItWasShownShowsNoBorder()
+		{
+			using (var form = new Form { ClientSize = new Size(300, 200) })
+			{
+				// As the table editor's popup sets up its HTML editor.
+				var editor = new HtmlEditorHolderPanel { Dock = DockStyle.Fill };
+				editor.HideBorder();
+				form.Controls.Add(editor);
+				form.Show();
+				Application.DoEvents();
+
+				Assert.False(editor.ShowBorder);
+				Assert.Equal(Padding.Empty, editor.Padding);
 			}
 		}
 
