@@ -47,7 +47,11 @@ namespace SolsaRel.Specialized.TextTabs
 
         private void recreateControls()
         {
+            var oldControls = Controls.Cast<Control>().ToArray();
             Controls.Clear();
+            foreach ( var oldControl in oldControls ) {
+                oldControl.Dispose();
+            }
             var xPos = Dimensions.GlobalPaddingX;
             var tabIndex = 0;
             var buttonIndex = 0;
@@ -264,7 +268,7 @@ namespace SolsaRel.Specialized.TextTabs
         public void SelectByTag( object t )
         {
             for ( var i=0; i<_elements.Length; i++ ) {
-                if ( _elements[i].Tag == t ) {
+                if ( Equals( _elements[i].Tag, t ) ) {
                     SelectedIndex = i;
                     return;
                 }
