@@ -188,7 +188,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.PageTemplateSelection
         {
             for (int i = 0; i < this._elements.Length; i++)
             {
-                if (this._elements[i].Tag != t)
+                if (!Equals(this._elements[i].Tag, t))
                     continue;
                 this.SelectedIndex = i;
                 return;
