@@ -292,7 +292,7 @@ namespace SolsaRel.Specialized.PageTemplateSelection
     {
       for (int i = 0; i < _elements.Length; i++)
       {
-        if (_elements[i].Tag == t)
+        if (Equals(_elements[i].Tag, t))
         {
           SelectedIndex = i;
           return;
