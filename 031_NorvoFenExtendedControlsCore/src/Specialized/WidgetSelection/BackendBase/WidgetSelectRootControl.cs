@@ -54,7 +54,7 @@ public class WidgetSelectRootControl : Control
 
 	protected override void DestroyHandle()
 	{
-		_imageCache.Clear();
+		_imageCache?.Clear();
 		base.DestroyHandle();
 	}
 
@@ -268,6 +268,11 @@ public class WidgetSelectRootControl : Control
 				return;
 			}
 
+			if (RowsInfo == null)
+			{
+				return;
+			}
+
 			var clipRect = adjustClipRectangle(e.ClipRectangle);
 			var itemIndexes = HitTestHelper.GetCombinedItemIndexesInRect(RowsInfo, clipRect, _infos.Length);
 			LogCentral.Current.Info("[Widget] ------------------");
@@ -375,7 +380,7 @@ public class WidgetSelectRootControl : Control
 
 	private bool coreHandleKeyDown(Keys keyCode)
 	{
-		if (AllowKeyboard)
+		if (AllowKeyboard && _infos != null)
 		{
 			if (_infos.Length > 1)
 			{
