@@ -255,7 +255,7 @@ namespace SolsaRel.Specialized.WidgetSelection.BackendBase
         return;
       }
 
-      if (this._infos == null) { return; }
+      if (this._infos == null || this.RowsInfo == null) { return; }
 
       Rectangle clipRect = adjustClipRectangle(e.ClipRectangle);
       var indexes = HitTestHelper.GetCombinedItemIndexesInRect(this.RowsInfo, clipRect, this._infos.Length);
