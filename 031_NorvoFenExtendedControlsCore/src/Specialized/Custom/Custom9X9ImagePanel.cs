@@ -89,7 +89,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Custom
 
 				Rectangle txtRect = new Rectangle(bounds.Left, bounds.Top + ((bounds.Height - fontHeight) / 2), bounds.Width, fontHeight);
 
-				var sf = new StringFormat { Trimming = StringTrimming.EllipsisCharacter };
+				using var sf = new StringFormat { Trimming = StringTrimming.EllipsisCharacter };
 
 				e.Graphics.DrawString(Text, ProducerSkinManager.Instance.Common.HeaderBoxFont, ProducerSkinManager.Instance.GetUntranslatedBrush(ProducerSkinManager.Instance.CurrentSkin.MainFormTabsAppearanceInfos.MainFormHeaderBoxTextColor), (RectangleF)txtRect, sf);
 			}
