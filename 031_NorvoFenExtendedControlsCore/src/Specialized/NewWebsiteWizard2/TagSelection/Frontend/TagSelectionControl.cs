@@ -403,7 +403,7 @@ public class TagSelectionControl : Control
          Pen                        horizontalSeparatorPen = ProducerSkinManager.Instance.GetUntranslatedPen(appearanceInfos.HorizontalSeparatorColor);
          e.Graphics.DrawLine(horizontalSeparatorPen, ClientRectangle.Width - 1, ClientRectangle.Y, ClientRectangle.Width - 1, ClientRectangle.Height);
 
-         StringFormat stringFormat = new(StringFormatFlags.NoWrap) {Trimming = StringTrimming.EllipsisCharacter};
+         using StringFormat stringFormat = new(StringFormatFlags.NoWrap) {Trimming = StringTrimming.EllipsisCharacter};
 
          BackendNodeIteratorHelper.IterateNodes(
             _rootNodes, node => {
