@@ -310,6 +310,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.BranchSele
 				);
 			}
 
+			using var format = new StringFormat { LineAlignment = StringAlignment.Center };
 			e.Graphics.DrawString(e.Item.ToString(),
 		        e.Index <= 1 && _canBold ? ProducerSkinManager.Instance.CurrentSkin.BranchListAppearanceInfo.BoldFont : ProducerSkinManager.Instance.CurrentSkin.BranchListAppearanceInfo.Font,
 				ProducerSkinManager.Instance.GetUntranslatedBrush(
@@ -320,10 +321,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.BranchSele
 						: ProducerSkinManager.Instance.CurrentSkin.BranchListAppearanceInfo.NormalTextColor
 				),
                 new RectangleF(e.Bounds.Location + new Size(TextOffsetX, TextOffsetY), new Size(e.Bounds.Width - (TextOffsetX + TextPaddingRight), e.Bounds.Height - TextOffsetY)),
-				new StringFormat
-				{
-					LineAlignment = StringAlignment.Center
-				}
+				format
 			);
 
             e.Handled = true;
