@@ -78,6 +78,7 @@ namespace SolsaRel.Specialized.Custom
                 var r2 = new Rectangle(r1.Left, r1.Top + (r1.Height - fh) / 2, r1.Width, fh);
                 var sf = new StringFormat { Trimming = StringTrimming.EllipsisCharacter };
                 e.Graphics.DrawString(Text, SkinHelper.HeaderBoxFont, SkinHelper.GetUntranslatedBrush(SkinHelper.MainFormHeaderBoxTextColor), r2, sf);
+                sf.Dispose();
             }
         }
     }
