@@ -4,6 +4,7 @@ namespace NorvoFen.HtmlSpider.MainConsole.Shared
 
     using System;
     using System.Globalization;
+    using System.Text.RegularExpressions;
 
     #endregion
 
@@ -13,7 +14,7 @@ namespace NorvoFen.HtmlSpider.MainConsole.Shared
         {
             if (!string.IsNullOrEmpty(text))
             {
-                return text.Replace(Environment.NewLine, @"\n");
+                return text.Replace(@"\", @"\\").Replace(Environment.NewLine, @"\n");
             }
             return text;
         }
@@ -22,7 +23,7 @@ namespace NorvoFen.HtmlSpider.MainConsole.Shared
         {
             if (!string.IsNullOrEmpty(text))
             {
-                return text.Replace(@"\n", Environment.NewLine);
+                return Regex.Replace(text, @"\\([\\n])", m => m.Groups[1].Value == "n" ? Environment.NewLine : @"\");
             }
             return text;
         }
