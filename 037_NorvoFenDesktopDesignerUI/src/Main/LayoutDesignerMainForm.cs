@@ -46,6 +46,8 @@ namespace NorvoFen.DesktopDesigner.UI.Main
 
         private bool _canCapture = false;
 
+        private bool _previewGenerated = false;
+
         private IRuntimeBaseHost _host;
 
         private bool _reload=false;
@@ -235,6 +237,7 @@ namespace NorvoFen.DesktopDesigner.UI.Main
         private void StartBackgroundPreviewGeneration()
         {
             this.StopBackgroundPreviewGeneration();
+            _previewGenerated = false;
             this.previewGenerationBackgroundWorker.RunWorkerAsync();
         }
 
@@ -279,6 +282,10 @@ namespace NorvoFen.DesktopDesigner.UI.Main
             {
                 _previewGenerator.CreatePreview(delegate { return bw.CancellationPending ? CancelMode.StopOperation : CancelMode.Continue; });
             }
+            else
+            {
+                e.Cancel = true;
+            }
         }
  
         private void previewGenerationBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -288,6 +295,7 @@ namespace NorvoFen.DesktopDesigner.UI.Main
                 if (!e.Cancelled)
                 {
                     //display preview 
+                    _previewGenerated = true;
                     FileInfo destFile = _previewGenerator.PreviewFilePath;
                     this.previewControl.WebBrowser.Navigate(destFile.FullName);
                 }
@@ -410,6 +418,11 @@ namespace NorvoFen.DesktopDesigner.UI.Main
         {
             this.StartBackgroundPreviewGeneration();
             this.WaitUntilBackgroundPreviewGenerationFinished();
+
+            if (!_previewGenerated)
+            {
+                return;
+            }
 
             FileInfo destFile = _previewGenerator.PreviewFilePath;
 
