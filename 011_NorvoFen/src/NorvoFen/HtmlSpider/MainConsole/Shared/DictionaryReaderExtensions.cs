@@ -16,7 +16,7 @@ namespace NorvoFen.HtmlSpider.MainConsole.Shared
                 return fallBack;
             }
 
-            return SimpleMessageHelper.ReplaceRandom(SimpleMessageHelper.DecodeMultiLine(valueStr));
+            return SimpleMessageHelper.ReplaceRandom(valueStr);
         }
 
         public static bool GetBool(this Dictionary<string, string> nameValues, string key, bool fallBack = false)
