@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
 using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,6 +18,8 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.BackendBase;
+using NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.Frontend;
 using Xunit;
 
 namespace NorvoFen.Tests.Controls
@@ -228,6 +233,26 @@ namespace NorvoFen.Tests.Controls
 				form.Controls.Add(split);
 				DevExpressXtraFormBase.RestoreState(split);
 				Assert.Equal(234, split.SplitterPosition);
+			}
+		}
+
+		[Fact]
+		public void WidgetListCanBeFilledBeforeItIsPlacedAndThenGetsItsSearchBox()
+		{
+			using (var form = new Form { ClientSize = new Size(600, 400) })
+			using (var widgets = new WidgetSelectionControl { Dock = DockStyle.Fill })
+			{
+				widgets.AddWidgets();
+				Assert.Equal(0, widgets.ElementCount);
+
+				// The first control on the dialog has tab index 0; the search box goes before it, and Windows
+				// Forms refuses a negative tab index.
+				form.Controls.Add(widgets);
+				form.Show();
+				Application.DoEvents();
+
+				var search = Assert.Single(form.Controls.Cast<Control>(), c => c.GetType().Name == "SearchBoxRootControl");
+				Assert.Equal(0, search.TabIndex);
 			}
 		}
 	}
