@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using NorvoFen.HtmlImporter.ClientLibrary;
 using NorvoFen.HtmlImporter.MainConsole.Shared;
 using Newtonsoft.Json;
@@ -85,6 +86,19 @@ namespace NorvoFen.Tests.HtmlImporter
             Assert.Equal(1, exception.ExitCode);
             Assert.Contains(info.SourceFolderPath, exception.Error);
             Assert.Empty(texts);
+        }
+
+        [Fact]
+        public void AWindowsFolderPathComesThroughTheExchangeUnchanged()
+        {
+            // Written and read as the manager and the console do; the helpers are internal to the shared library.
+            Type shared(string name) => typeof(HtmlImporterManager).Assembly.GetType("NorvoFen.HtmlImporter.MainConsole.Shared." + name);
+            const string path = @"C:\Users\nina\Websites\new";
+            string text = shared("StringBuilderPairExtensions").GetMethod("AddIt", new[] { typeof(StringBuilder), typeof(string), typeof(string) })
+                .Invoke(null, new object[] { new StringBuilder(), ExchangeFileEntries.ParamSourceFolderPath, path }).ToString();
+            object values = shared("StringToDictionaryParser").GetMethod("Parse", new[] { typeof(string) }).Invoke(null, new object[] { text });
+
+            Assert.Equal(path, shared("DictionaryReaderExtensions").GetMethod("GetString").Invoke(null, new[] { values, ExchangeFileEntries.ParamSourceFolderPath, null }));
         }
     }
 }
