@@ -111,6 +111,15 @@ namespace NorvoFen.Tests.HtmlSpider
         }
 
         [Fact]
+        public void AWindowsFolderPathComesThroughTheParametersUnchanged()
+        {
+            const string path = @"C:\Users\nina\Websites\new";
+            string text = new System.Text.StringBuilder().AddIt(ExchangeFileEntries.ParamDestinationFolderPath, path).ToString();
+
+            Assert.Equal(path, StringToDictionaryParser.Parse(text).GetString(ExchangeFileEntries.ParamDestinationFolderPath));
+        }
+
+        [Fact]
         public void LinksAreMadeAbsoluteWithoutFragmentAndStoredUnderTheirPath()
         {
             var page = new Uri("http://127.0.0.1:8080/blog/first.html");
