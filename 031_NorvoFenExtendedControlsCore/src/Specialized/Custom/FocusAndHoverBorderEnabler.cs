@@ -131,7 +131,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Custom
 
 			checkChangeBorderColor(control);
 
-			if(wantAttachOthersInvers)
+			if(wantAttachOthersInvers && _borderTo != null)
 			{
 				attachOthersInvers(control);
 			}
@@ -239,7 +239,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Custom
 
 				_pollTimer.Tick += (_, _) =>
 				{
-					if(_borderTo.IsDisposed)
+					if(_borderTo != null && _borderTo.IsDisposed)
 					{
 						_pollTimer.Stop();
 						_pollTimer.Dispose();
@@ -270,7 +270,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Custom
 
 		private void checkChangeBorderColor(Control control)
 		{
-			if(control.IsDisposed || !_controls.Contains(control))
+			if(_borderTo == null || control.IsDisposed || !_controls.Contains(control))
 			{
 				return;
 			}
@@ -296,7 +296,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Custom
 
 		private void checkChangeBorderColor(IFocusAndHoverBorderPollProvider control)
 		{
-			if(!_controls.Contains(control.Control))
+			if(_borderTo == null || control.Control.IsDisposed || !_controls.Contains(control.Control))
 			{
 				return;
 			}
