@@ -195,7 +195,7 @@ namespace SolsaRel.Specialized.Custom
 
         private void checkChangeBorderColor(IFocusAndHoverBorderPollProvider control)
         {
-            if (_controls.Contains(control.Control))
+            if (!control.Control.IsDisposed && _controls.Contains(control.Control))
             {
                 if (control.HasFocus || control.Control.Focused || control.Control.ContainsFocus || _borderTo.Focused ||
                     _borderTo.ContainsFocus)
