@@ -43,7 +43,7 @@ namespace SolsaRel.Specialized.AssetManagementImages.ImageList
 
         public void Initialize(bool showDescription)
         {
-            MyThumbnailsRenderer renderer = GetRenderer();
+            MyThumbnailsRenderer renderer = EnsureRenderer();
             renderer.ShowDescription = showDescription;
         }
 
