@@ -142,7 +142,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
 
 	    public BaseImageSelectionInfo GetSelectedHeaderItem()
 	    {
-	        return _infos.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.UnderlyingInfo;
+	        return _infos?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.UnderlyingInfo;
 	    }
 
 	    public BaseImageSelectionInfo GetHeaderItemAt(int index)
@@ -259,6 +259,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
 
 	    public void AddItem(BaseImageSelectionInfo info)
 	    {
+	        _infos ??= Array.Empty<BackendHeaderItemWrapper>();
 	        Width += DimensionInfos.OneLayoutBlockWidth + (_infos.Length==0 ? 0 : 6);
 	        var layout = new BackendHeaderItemWrapper()
 	        {
@@ -319,7 +320,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
 		    if (!DesignModeHelper.IsDesignMode)
 		    {
 		        Rectangle clipRectangle = adjustClipRectangle(e.ClipRectangle);
-		        var itemIndexes = HitTestHelper.GetCombinedItemIndexesInRect(clipRectangle, _infos.Length);
+		        var itemIndexes = HitTestHelper.GetCombinedItemIndexesInRect(clipRectangle, ItemCount);
                 foreach (var index in itemIndexes)
                 {
                     if (_infos != null && _infos.Length > 0 && index < _infos.Length)
@@ -526,7 +527,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (_infos.Length > 1)
+            if (_infos?.Length > 1)
             {
                 if (e.KeyCode == Keys.Left)
                 {
