@@ -168,13 +168,13 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
     public BaseHeaderItemInfo GetSelectedHeaderItem()
     {
       // The first wrapper carrying the Selected flag. Null when nothing is selected.
-      return _infos.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.UnderlyingInfo;
+      return _infos?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.UnderlyingInfo;
     }
 
     public int GetSelectedHeaderItemIndex()
     {
       // -1 when no item carries the Selected flag.
-      return _infos.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.Index ?? -1;
+      return _infos?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected))?.Index ?? -1;
     }
 
     [CanBeNull]
@@ -317,6 +317,12 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
     /// </summary>
     public void AddItem(BaseHeaderItemInfo info)
     {
+      if (_infos == null)
+      {
+        AddItems(new[] { info });
+        return;
+      }
+
       Width = Width + DimensionInfos.OneLayoutBlockWidth;
       if (_infos.Length != 0)
       {
