@@ -245,10 +245,9 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
         public BaseImageSelectionInfo GetSelectedHeaderItem()
         {
             // Reads the `Selected` flag that the hit-test controller keeps on the wrappers,
-            // returns the first match and returns null when no item is selected. It expects
-            // `_infos` to be set.
+            // returns the first match and returns null when no item is selected or none is set.
             var firstOrDefault =
-                _infos.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
+                _infos?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
             if (firstOrDefault != null)
             {
                 return firstOrDefault.UnderlyingInfo;
@@ -431,8 +430,14 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
         /// <param name="info"></param>
         public void AddItem(BaseImageSelectionInfo info)
         {
-            // Expects `_infos` to be non-null, so `AddItems` must have run first. The width grows
-            // by one block plus a 1-pixel gap, and there is no gap before the first item.
+            // The width grows by one block plus a 1-pixel gap, and there is no gap before the
+            // first item.
+            if (_infos == null)
+            {
+                AddItems(new[] { info });
+                return;
+            }
+
             var currentWidth = Width;
             var oneElement = DimensionInfos.OneLayoutBlockWidth;
             int space;
@@ -793,8 +798,8 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
         {
             base.OnKeyDown(e);
             // Navigation keys are handled only when there are at least two items. Other keys fall
-            // through unhandled. Expects `_infos` to be set.
-            if (_infos.Length > 1)
+            // through unhandled.
+            if (ItemCount > 1)
             {
                 if (e.KeyCode == Keys.Left)
                 {
