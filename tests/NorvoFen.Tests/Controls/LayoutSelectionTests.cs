@@ -6,6 +6,8 @@ using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Configuration;
+using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Frontend;
 using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Configuration;
 using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Frontend;
 using Xunit;
@@ -85,6 +87,29 @@ namespace NorvoFen.Tests.Controls
 				// Throws an IndexOutOfRangeException inside when the bar paints an index of an empty list.
 				LabelAndTreeTests.Paint(root).Dispose();
 				Assert.Equal(0, bar.ElementCount);
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void AnEmptyPageHeaderListTakesItsFirstEntry()
+		{
+			using (var form = new Form { ClientSize = new Size(600, 200) })
+			{
+				var entries = new CombinedTopSelectionSelectionControl { Dock = DockStyle.Fill };
+				form.Controls.Add(entries);
+				form.Show();
+
+				// No list was set yet: nothing is selected, and a key on the strip changes nothing.
+				Assert.Null(entries.GetSelectedHeaderItem());
+				Assert.Equal(-1, entries.GetSelectedHeaderItemIndex());
+				entries.Controls[0].GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entries.Controls[0], new object[] { new KeyEventArgs(Keys.Right) });
+
+				entries.AddItem(new BaseHeaderItemInfo { Title = "Eins" });
+				LabelAndTreeTests.Paint(entries.Controls[0]).Dispose();
+
+				Assert.Equal("Eins", entries.GetSelectedHeaderItem().Title);
+				Assert.Equal(0, entries.GetSelectedHeaderItemIndex());
 				form.Close();
 			}
 		}
