@@ -4,10 +4,13 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core;
+using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelection;
 using NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.TextSelection;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ImageEditing.Core.ImageOperations;
@@ -282,6 +285,33 @@ namespace NorvoFen.Tests.ImagingUI
             using (var control = new ImageCropControlNew { Size = new Size(300, 200) })
             using (var bitmap = new Bitmap(300, 200))
                 control.Canvas.DrawToBitmap(bitmap, new Rectangle(0, 0, 300, 200));
+        }
+
+        [Fact]
+        public void FilterStripShowsAThumbnailsHintAgainAfterThePointerCrossedTheGap()
+        {
+            using (var form = new Form { ClientSize = new Size(400, 120) })
+            using (var sepia = new Bitmap(95, 73))
+            using (var grey = new Bitmap(95, 73))
+            {
+                var strip = new ImageHorizontalSelectionControl { Dock = DockStyle.Fill };
+                form.Controls.Add(strip);
+                form.Show();
+                strip.AddVariants(new BaseImageSelectionInfo { Image = sepia, ToolTipText = "Sepia" }, new BaseImageSelectionInfo { Image = grey, ToolTipText = "Graustufen" });
+                var hints = 0;
+                ((ToolTipController)typeof(ImageHorizontalSelectionControl).GetField("_toolTip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(strip)).BeforeShow += (s, e) => hints++;
+
+                // The two frames stand centred in the strip, 6 px apart.
+                var frame = ProducerSkinManager.Instance.CurrentSkin.ExternalResources.SkinningResourcesHolder.FilterRahmenNormal.Width;
+                var left = (strip.ClientSize.Width - 2 * frame - 6) / 2;
+                Action<int> moveTo = x => strip.GetType().GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(strip, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, strip.ClientSize.Height / 2, 0) });
+                moveTo(left + 5);
+                moveTo(left + frame + 3);
+                moveTo(left + 5);
+
+                Assert.Equal(2, hints);
+            }
         }
     }
 }
