@@ -147,7 +147,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew.
 
         private void ensureSearchBoxControl()
         {
-            if (getTagFilterControl() == null)
+            if (Parent != null && getTagFilterControl() == null)
             {
                 var searchBoxControl = new TagFilterRootControl
                 {
