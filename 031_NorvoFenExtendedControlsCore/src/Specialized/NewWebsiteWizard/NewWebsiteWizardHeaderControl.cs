@@ -64,7 +64,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard
 		public override Size MaximumSize { get => new Size(16384, MyHeight); set => base.MaximumSize = new Size(16384, MyHeight); }
 
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), EditorBrowsable(EditorBrowsableState.Never)]
-		public override Size MinimumSize { get => new Size(10, MyHeight); set => base.MaximumSize = new Size(10, MyHeight); }
+		public override Size MinimumSize { get => new Size(10, MyHeight); set => base.MinimumSize = new Size(10, MyHeight); }
 
 		private readonly Padding _myPadding = new Padding(26, 0, 32, 0);
 
