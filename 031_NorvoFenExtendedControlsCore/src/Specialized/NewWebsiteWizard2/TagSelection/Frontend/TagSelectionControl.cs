@@ -526,6 +526,7 @@ public class TagSelectionControl : Control
          _rootNodes.IterateNodes(
             tag => {
                tag.State &= ~ItemState.Hover;
+               tag.State &= ~ItemState.InfoIconHover;
             });
          _importNode.State &= ~ItemState.Hover;
          Cursor = Cursors.Default;
