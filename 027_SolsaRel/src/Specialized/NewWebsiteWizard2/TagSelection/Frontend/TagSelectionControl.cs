@@ -410,7 +410,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.TagSelection.Frontend
 
 			var curX = 25;
 			var curY = 23;
-			var sff = new StringFormat(StringFormatFlags.NoWrap);
+			using var sff = new StringFormat(StringFormatFlags.NoWrap);
 
 			if (!_isFilterActive)
 			{
