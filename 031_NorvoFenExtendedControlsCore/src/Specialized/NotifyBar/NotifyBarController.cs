@@ -202,6 +202,9 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar {
 			}
 		}
 		static void doUnPositionBar(GeneralNotifyBar bar, NotifyBarLocationInformation info) {
+			if(bar.IsDisposed || bar.Parent == null) {
+				return;
+			}
 			if(info.AnimateIntoDuration > System.TimeSpan.Zero) {
 				Control outerPanel = bar.Parent;
 				outerPanel.Parent.Controls.Remove(outerPanel);
