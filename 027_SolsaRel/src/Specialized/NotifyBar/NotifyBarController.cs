@@ -264,6 +264,11 @@ namespace SolsaRel.Specialized.NotifyBar
 
     private static void doUnPositionBar(GeneralNotifyBar bar, NotifyBarLocationInformation info)
     {
+      if (bar.IsDisposed || (bar.Parent == null))
+      {
+        return;
+      }
+
       if (info.AnimateIntoDuration > TimeSpan.Zero)
       {
         var cropPanel = bar.Parent;
