@@ -232,5 +232,24 @@ namespace NorvoFen.Tests.Controls
 				Assert.Equal(new[] { "Erster Reiter", "Zweiter Reiter" }, tabs.GetItems().Select(i => i.Title));
 			}
 		}
+
+		[Fact]
+		public void TheFirstTabAddedWithThePlusStandsBesideThePlusAsAListedOneDoes()
+		{
+			using (var form = new Form { ClientSize = new Size(700, 200) })
+			{
+				var added = new Tabs.Frontend.CombinedTopSelectionSelectionControl { Dock = DockStyle.Top };
+				var listed = new Tabs.Frontend.CombinedTopSelectionSelectionControl { Dock = DockStyle.Top };
+				form.Controls.AddRange(new Control[] { added, listed });
+				form.Show();
+				// No list was given to the first control before its first tab comes.
+				added.AddItem(new Tabs.Configuration.BaseTabItemInfo { Title = "Erster Reiter" });
+				listed.AddItems(new Tabs.Configuration.BaseTabItemInfo { Title = "Erster Reiter" });
+				Pump();
+
+				Assert.Equal(new[] { "Erster Reiter" }, added.GetItems().Select(i => i.Title));
+				Assert.Equal(listed.Controls[0].Width, added.Controls[0].Width);
+			}
+		}
 	}
 }
