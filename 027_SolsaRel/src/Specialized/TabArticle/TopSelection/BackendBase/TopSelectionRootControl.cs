@@ -262,6 +262,12 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
 
         public void AddItem(BaseTabItemInfo info)
         {
+            if (this._infos == null)
+            {
+                this.AddItems(new[] { info });
+                return;
+            }
+
             this.Width += DimensionInfos.OneLayoutBlockWidth + (this._infos.Length != 0 ? 12 : 0);
 
             var newInfo = new BackendTabItemWrapper
