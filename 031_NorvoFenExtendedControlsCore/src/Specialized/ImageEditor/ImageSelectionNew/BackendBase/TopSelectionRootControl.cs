@@ -259,7 +259,11 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
 
 	    public void AddItem(BaseImageSelectionInfo info)
 	    {
-	        _infos ??= Array.Empty<BackendHeaderItemWrapper>();
+	        if (_infos == null)
+	        {
+	            AddItems(new[] { info });
+	            return;
+	        }
 	        Width += DimensionInfos.OneLayoutBlockWidth + (_infos.Length==0 ? 0 : 6);
 	        var layout = new BackendHeaderItemWrapper()
 	        {
