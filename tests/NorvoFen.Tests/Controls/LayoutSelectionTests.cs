@@ -10,6 +10,7 @@ using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Conf
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Frontend;
 using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Configuration;
 using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Frontend;
+using Wizard = NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew;
 using Xunit;
 
 namespace NorvoFen.Tests.Controls
@@ -111,6 +112,18 @@ namespace NorvoFen.Tests.Controls
 				Assert.Equal("Eins", entries.GetSelectedHeaderItem().Title);
 				Assert.Equal(0, entries.GetSelectedHeaderItemIndex());
 				form.Close();
+			}
+		}
+
+		[Fact]
+		public void TheWizardsLayoutListTakesLayoutsBeforeItIsPlacedOnAForm()
+		{
+			using (var list = new Wizard.Frontend.CombinedLargeLayoutSelectionControl { Size = new Size(900, 600) })
+			{
+				list.AddLayouts(new Wizard.Configuration.BaseLayoutInfo { Text = "a" }, new Wizard.Configuration.BaseLayoutInfo { Text = "b" });
+
+				Assert.Equal(2, list.ElementCount);
+				Assert.Equal("a", list.GetSelectedLayout().Text);
 			}
 		}
 	}
