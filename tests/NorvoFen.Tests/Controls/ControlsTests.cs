@@ -163,6 +163,22 @@ namespace NorvoFen.Tests.Controls
 		}
 
 		[Fact]
+		public void WebsiteWizardHeaderKeepsItsWidthWhenGivenAMinimumSize()
+		{
+			using (var form = new Form { ClientSize = new System.Drawing.Size(800, 400) })
+			{
+				var header = new NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.NewWebsiteWizardHeaderControl { Dock = DockStyle.Top };
+				form.Controls.Add(header);
+				form.Show();
+				header.MinimumSize = new System.Drawing.Size(10, 96);
+				form.ClientSize = new System.Drawing.Size(900, 400);
+				Application.DoEvents();
+
+				Assert.Equal(900, header.Width);
+			}
+		}
+
+		[Fact]
 		public void SkinSwitchesBetweenLightAndDarkImageSetsAndIsRemembered()
 		{
 			var manager = ProducerSkinManager.Instance;
