@@ -23,6 +23,7 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
 
         public void NotifyMouseLeave()
         {
+            this._hoverIndex = -1;
             this._toolTip.HideHint();
         }
 
