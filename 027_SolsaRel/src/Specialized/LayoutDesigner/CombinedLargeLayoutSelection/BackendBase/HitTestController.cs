@@ -23,6 +23,12 @@ namespace SolsaRel.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Backe
 
         public void RemoveSelection()
         {
+            if (_currentSelectedLayout != null)
+            {
+                _currentSelectedLayout.State &= ~ItemState.Selected;
+                _owner.Invalidate(calcDrawRectangle(_currentSelectedLayout));
+            }
+
             _previousSelectedLayout = null;
             _currentSelectedLayout = null;
         }
