@@ -348,10 +348,10 @@ namespace SolsaRel.Specialized.LayoutDesigner.VariantSelectionBase
                 }
                 else
                 {
-                    // The hand cursor and tooltip need an offset below the frame width minus one:
-                    // with width 40, offsets 0 to 38 qualify, while a click accepts 0 to 39.
+                    // The hand cursor and tooltip need an offset below the frame width, as a click
+                    // does: with width 40, offsets 0 to 39 qualify.
                     int lXOffsetToRight = e.Location.X % lFullWidth;
-                    Cursor = lXOffsetToRight < (uiCache.VariantenRahmen.Width - DistanceX) ? Cursors.Hand : Cursors.Default;
+                    Cursor = lXOffsetToRight < uiCache.VariantenRahmen.Width ? Cursors.Hand : Cursors.Default;
                     if ((Cursor == Cursors.Hand) && !string.IsNullOrEmpty(_variants[lIndex].Text))
                     {
                         if (_hoverIndex != lIndex)
