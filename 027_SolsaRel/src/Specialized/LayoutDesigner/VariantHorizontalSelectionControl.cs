@@ -230,9 +230,9 @@ namespace SolsaRel.Specialized.LayoutDesigner
 			}
 			
 			var dx = e.Location.X % distX;
-			// A hand appears only over the left part of the slot, which is the frame width less
-			// DistanceX. In the example above, remainder 10 is under 35, so a hand shows.
-			Cursor = dx < uiCache.VariantenRahmen.Width - DistanceX ? Cursors.Hand : Cursors.Default;
+			// A hand appears over the frame width of the slot, where a click selects. In the
+			// example above, remainder 10 is under 40, so a hand shows.
+			Cursor = dx < uiCache.VariantenRahmen.Width ? Cursors.Hand : Cursors.Default;
 			// Moving onto the gap, or onto a swatch without tooltip text, hides any open tooltip.
 			if (Cursor == Cursors.Hand && !string.IsNullOrEmpty(_variants[index].GetToolTipText()))
 			{
