@@ -255,6 +255,10 @@ namespace SolsaRel.Specialized.MainForm.CustomTree
                     handleMouseOverOrNotInfoLabel();
                 }
             }
+            else
+            {
+                hideIconTipForNode();
+            }
         }
 
         private void handleMouseOverOrNotInfoLabel()
