@@ -118,7 +118,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.BranchSele
 		public BranchListItemInfo GetSelectedItemIntelligent()
 		{
 			checkTryAutoConnect();
-			return SelectedItem as BranchListItemInfo ?? Other.SelectedItem as BranchListItemInfo;
+			return SelectedItem as BranchListItemInfo ?? Other?.SelectedItem as BranchListItemInfo;
 		}
 
 		internal bool IgnoreSelectedIndexChanged { get; set; }
