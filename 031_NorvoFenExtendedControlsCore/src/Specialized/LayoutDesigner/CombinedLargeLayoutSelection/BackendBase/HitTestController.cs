@@ -201,6 +201,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLarg
 					handleHoverChanged();
 				}
 			}
+			else
+			{
+				NotifyMouseLeave();
+			}
 		}
 
 		/// <summary>
