@@ -138,6 +138,9 @@ namespace SolsaRel.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Backe
 			        handleHoverChanged();
 		        }
 	        }
+	        else {
+		        NotifyMouseLeave();
+	        }
         }
 
         public void NotifyMouseLeave()
