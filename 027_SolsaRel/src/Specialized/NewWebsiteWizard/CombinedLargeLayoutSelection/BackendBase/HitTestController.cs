@@ -204,6 +204,10 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelection.Bac
                     handleHoverChanged();
                 }
             }
+            else
+            {
+                NotifyMouseLeave();
+            }
         }
 
         public void NotifyMouseLeave()
