@@ -14,6 +14,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.BackendBase
             int itemCount)
         {
             var indexes = new List<int>();
+            if (itemCount <= 0)
+            {
+                return indexes.ToArray();
+            }
 
             int startRowIndex = getRowIndexAtY(rowHeights, rectangle.Top);
             int endRowIndex = getRowIndexAtY(rowHeights, rectangle.Bottom);
