@@ -199,8 +199,13 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
         {
             // Arrow, Home and End keys can arrive here as command keys instead of as a normal
             // `KeyDown`. They are passed to `OnKeyDown` so navigation works, and base processing
-            // still runs after that.
-            OnKeyDown(new KeyEventArgs(keyData));
+            // runs after that only for a key it left unhandled.
+            var args = new KeyEventArgs(keyData);
+            OnKeyDown(args);
+            if (args.Handled)
+            {
+                return true;
+            }
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
