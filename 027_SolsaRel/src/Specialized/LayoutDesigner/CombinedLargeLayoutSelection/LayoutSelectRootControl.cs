@@ -79,7 +79,12 @@ namespace SolsaRel.Specialized.LayoutDesigner.CombinedLargeLayoutSelection
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            OnKeyDown(new KeyEventArgs(keyData));
+            var args = new KeyEventArgs(keyData);
+            OnKeyDown(args);
+            if (args.Handled)
+            {
+                return true;
+            }
 
             return base.ProcessCmdKey(ref msg, keyData);
         }
