@@ -76,7 +76,12 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelection.Bac
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             //need to do this, because of key conflicts between underlying scrollable control and backend
-            OnKeyDown(new KeyEventArgs(keyData));
+            var args = new KeyEventArgs(keyData);
+            OnKeyDown(args);
+            if (args.Handled)
+            {
+                return true;
+            }
 
             return base.ProcessCmdKey(ref msg, keyData);
         }
