@@ -97,7 +97,12 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.BackendBase
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            OnKeyDown(new KeyEventArgs(keyData));
+            var args = new KeyEventArgs(keyData);
+            OnKeyDown(args);
+            if (args.Handled)
+            {
+                return true;
+            }
 
             return base.ProcessCmdKey(ref msg, keyData);
         }
