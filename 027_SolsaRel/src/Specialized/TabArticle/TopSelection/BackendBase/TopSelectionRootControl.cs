@@ -99,7 +99,12 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            this.OnKeyDown(new KeyEventArgs(keyData));
+            var args = new KeyEventArgs(keyData);
+            this.OnKeyDown(args);
+            if (args.Handled)
+            {
+                return true;
+            }
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
