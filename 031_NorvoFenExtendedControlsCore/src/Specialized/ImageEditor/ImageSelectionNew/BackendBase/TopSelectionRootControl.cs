@@ -125,7 +125,12 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.ImageEditor.ImageSelectionN
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 	    {
-	        OnKeyDown(new KeyEventArgs(keyData));
+	        var args = new KeyEventArgs(keyData);
+	        OnKeyDown(args);
+	        if (args.Handled)
+	        {
+	            return true;
+	        }
 	        return base.ProcessCmdKey(ref msg, keyData);
 	    }
 
