@@ -133,7 +133,12 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLarg
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
       // this ensures that OnKeyDown is also called on the arrow keys
-      OnKeyDown(new KeyEventArgs(keyData));
+      var args = new KeyEventArgs(keyData);
+      OnKeyDown(args);
+      if (args.Handled)
+      {
+        return true;
+      }
 
       return base.ProcessCmdKey(ref msg, keyData);
     }
