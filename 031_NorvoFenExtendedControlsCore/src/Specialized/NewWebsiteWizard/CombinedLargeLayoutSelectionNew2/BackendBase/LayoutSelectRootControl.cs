@@ -75,7 +75,12 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			OnKeyDown(new KeyEventArgs(keyData));
+			var args = new KeyEventArgs(keyData);
+			OnKeyDown(args);
+			if (args.Handled)
+			{
+				return true;
+			}
 			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
