@@ -124,9 +124,14 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSel
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             // Every command key, including arrows that containers may use for focus movement, is
-            // sent to OnKeyDown first, so grid navigation sees it; base processing still runs
-            // afterwards.
-            OnKeyDown(new KeyEventArgs(keyData));
+            // sent to OnKeyDown first, so grid navigation sees it; base processing runs afterwards
+            // only for a key OnKeyDown left unhandled.
+            var args = new KeyEventArgs(keyData);
+            OnKeyDown(args);
+            if (args.Handled)
+            {
+                return true;
+            }
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
