@@ -101,7 +101,12 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.TabArticle.TopSelection.Bac
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            OnKeyDown(new KeyEventArgs(keyData));
+            var args = new KeyEventArgs(keyData);
+            OnKeyDown(args);
+            if (args.Handled)
+            {
+                return true;
+            }
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
