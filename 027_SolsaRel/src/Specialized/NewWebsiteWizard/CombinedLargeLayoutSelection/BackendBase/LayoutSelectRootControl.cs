@@ -169,6 +169,11 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelection.Bac
 
             var adjustedClipRect = adjustClipRectangle(e.ClipRectangle);
 
+            if (_infos == null)
+            {
+                return;
+            }
+
             foreach (var index in HitTestHelper.GetCombinedItemIndexesInRect(adjustedClipRect, _infos.Length))
             {
                 var layout = _infos[index];
@@ -246,7 +251,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelection.Bac
         {
             base.OnKeyDown(e);
 
-            if (_infos.Length > 1)
+            if (_infos != null && _infos.Length > 1)
             {
                 if (e.KeyCode == Keys.Left)
                 {
