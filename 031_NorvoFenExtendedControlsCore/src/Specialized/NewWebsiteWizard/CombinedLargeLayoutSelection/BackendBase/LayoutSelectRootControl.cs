@@ -219,6 +219,11 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 
             Rectangle clipRectangle = adjustClipRectangle(e.ClipRectangle);
 
+            if (_infos == null)
+            {
+                return;
+            }
+
             var indexes = HitTestHelper.GetCombinedItemIndexesInRect(clipRectangle, _infos.Length);
             foreach (var i in indexes)
             {
@@ -343,7 +348,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
         {
             base.OnKeyDown(e);
 
-            if (_infos.Length > 1)
+            if (_infos != null && _infos.Length > 1)
             {
                 if (e.KeyCode == Keys.Left)
                 {
