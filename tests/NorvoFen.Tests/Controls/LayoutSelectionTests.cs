@@ -75,6 +75,24 @@ namespace NorvoFen.Tests.Controls
 		}
 
 		[Fact]
+		public void AfterTheSelectionIsRemovedAClickSelectsOnlyTheClickedLayout()
+		{
+			using (var form = new Form { Size = new Size(2000, 400) })
+			using (var bar = new CombinedLargeLayoutSelectionControl { Dock = DockStyle.Fill })
+			{
+				form.Controls.Add(bar);
+				form.Show();
+				bar.AddLayouts(new[] { new BaseLayoutInfo { Text = "a" }, new BaseLayoutInfo { Text = "b" } }, true);
+
+				bar.RemoveSelection();
+				click(bar.Controls[0], 1);
+
+				Assert.Equal(1, bar.SelectedIndex);
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void AnEmptyLayoutBarPaintsWithoutError()
 		{
 			using (var form = new Form { Size = new Size(800, 400) })
