@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
@@ -88,6 +89,28 @@ namespace NorvoFen.Tests.Controls
 				click(bar.Controls[0], 1);
 
 				Assert.Equal(1, bar.SelectedIndex);
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void AnArrowKeyMovesTheSelectionAndLeavesTheKeysWithTheLayouts()
+		{
+			using (var form = new Form { Size = new Size(2000, 400) })
+			using (var bar = new CombinedLargeLayoutSelectionControl { Dock = DockStyle.Fill })
+			{
+				form.Controls.Add(bar);
+				form.Show();
+				bar.AddLayouts(new[] { new BaseLayoutInfo { Text = "a" }, new BaseLayoutInfo { Text = "b" }, new BaseLayoutInfo { Text = "c" } }, true);
+				var root = bar.Controls[0];
+				root.Focus();
+
+				// As the message loop hands a key press to the focused control first.
+				var msg = Message.Create(root.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)(int)Keys.Right, IntPtr.Zero);
+				root.PreProcessMessage(ref msg);
+
+				Assert.Equal(1, bar.SelectedIndex);
+				Assert.Same(root, form.ActiveControl);
 				form.Close();
 			}
 		}
