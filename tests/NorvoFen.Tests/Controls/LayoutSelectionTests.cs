@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EltaTor.Tools.Storage;
@@ -13,6 +14,7 @@ using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLay
 using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Frontend;
 using Wizard = NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew;
 using Xunit;
+using NewLayouts = NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew;
 
 namespace NorvoFen.Tests.Controls
 {
@@ -165,6 +167,24 @@ namespace NorvoFen.Tests.Controls
 
 				Assert.Equal(2, list.ElementCount);
 				Assert.Equal("a", list.GetSelectedLayout().Text);
+			}
+		}
+
+		[Fact]
+		public void TheWizardLayoutListPaintsAndTakesKeysBeforeItsLayoutsCome()
+		{
+			using (var form = new Form { Size = new Size(1000, 700) })
+			using (var list = new NewLayouts.Frontend.CombinedLargeLayoutSelectionControl { Dock = DockStyle.Fill })
+			{
+				form.Controls.Add(list);
+				form.Show();
+				Assert.Equal(0, list.ElementCount);
+				var root = list.Controls.OfType<NewLayouts.BackendBase.LayoutSelectRootControl>().Single();
+
+				LabelAndTreeTests.Paint(root).Dispose();
+				var msg = Message.Create(root.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)(int)Keys.Down, IntPtr.Zero);
+				root.PreProcessMessage(ref msg);
+				form.Close();
 			}
 		}
 	}
