@@ -187,5 +187,22 @@ namespace NorvoFen.Tests.Controls
 				form.Close();
 			}
 		}
+
+		[Fact]
+		public void TheWizardTagFilterSelectsTheTagAtTheIndexPastABlankTag()
+		{
+			using (var form = new Form { Size = new Size(1000, 700) })
+			using (var list = new NewLayouts.Frontend.CombinedLargeLayoutSelectionControl { Dock = DockStyle.Fill })
+			{
+				form.Controls.Add(list);
+				form.Show();
+				list.SetTags(new[] { " ", "Blog", "Shop" });
+
+				list.SelectTagByIndex(1);
+
+				Assert.Equal("Blog", list.SelectedTag);
+				form.Close();
+			}
+		}
 	}
 }
