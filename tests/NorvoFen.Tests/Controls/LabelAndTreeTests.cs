@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraTreeList.Nodes;
 using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomLabelEdit;
@@ -64,6 +66,37 @@ namespace NorvoFen.Tests.Controls
 
 				Assert.Contains(plus, c => c != plus[0]);
 				Assert.NotEqual(plus, minus);
+			}
+		}
+
+		[Fact]
+		public void PageTreeHoverIconLeavesWhenThePointerMovesOnToAPageWithoutOne()
+		{
+			using (var form = new Form { ClientSize = new Size(300, 200) })
+			{
+				var tree = new MyMainFormTreeList { Dock = DockStyle.Fill };
+				tree.Columns.AddField("Title").Visible = true;
+				var home = tree.AppendNode(new object[] { "Startseite" }, null);
+				var contact = tree.AppendNode(new object[] { "Kontakt" }, null);
+				form.Controls.Add(tree);
+				var enabler = new MainPageTreeEnabler();
+				enabler.WantShowHoverIcon += (s, e) => e.Show = e.Node == home;
+				enabler.Attach(tree);
+				form.Show();
+				Paint(tree).Dispose();
+
+				Action<TreeListNode> moveOnto = node =>
+				{
+					var r = tree.ViewInfo.RowsInfo[node].Bounds;
+					var args = new MouseEventArgs(MouseButtons.None, 0, r.Left + r.Width / 2, r.Top + r.Height / 2, 0);
+					tree.GetType().GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { args });
+				};
+				moveOnto(home);
+				var icon = tree.Controls.OfType<PictureBox>().Single();
+				Assert.True(icon.Visible);
+
+				moveOnto(contact);
+				Assert.False(icon.Visible);
 			}
 		}
 
