@@ -18,6 +18,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+using NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.BranchSelection;
 using NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.BackendBase;
 using NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.Frontend;
 using Xunit;
@@ -175,6 +176,17 @@ namespace NorvoFen.Tests.Controls
 				Application.DoEvents();
 
 				Assert.Equal(900, header.Width);
+			}
+		}
+
+		[Fact]
+		public void ABranchListWithoutASecondListTakesAllItsBranches()
+		{
+			using (var list = new MyBranchListBoxControl())
+			{
+				list.IntelligentAddItems(Enumerable.Range(1, 12).Select(i => new BranchListItemInfo { Text = "Branche " + i }).ToArray());
+
+				Assert.Equal(12, list.ItemCount);
 			}
 		}
 
