@@ -88,9 +88,9 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomPanel {
             this.Font = SkinningConfiguration.ProducerSkinManager.Instance.Common.DialogNormalControlFont;
             this.BackColor = myBackColor;
             this._enabler.Attach(this, true, false);
-            // This applies the padding that matches ShowBorder, including a value set before the
-            // control was created; it comes after Attach, which sets a one-pixel padding.
-            this.Padding = this._showBorder ? new Padding(1) : Padding.Empty; // We use padding instead of borders to be able to color it.
+            // Reapplying ShowBorder sets the padding that matches it, including a value set before
+            // the control was created; it comes after Attach, which sets a one-pixel padding.
+            this.ShowBorder = this._showBorder;
         }
 
         public bool IsFormMainWindow {
