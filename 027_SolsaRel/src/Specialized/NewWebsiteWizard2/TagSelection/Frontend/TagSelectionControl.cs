@@ -534,7 +534,6 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.TagSelection.Frontend
 					graphics.DrawString(textToDraw3, TagDimensions.ChildFont, b2, new Rectangle(textRect3.Left, textRect3.Top, textRect3.Width + 2, textRect3.Height + 2), sff);
 				}
 			}
-			sff.Dispose();
 
 			doSelfUpdateUI();
 
