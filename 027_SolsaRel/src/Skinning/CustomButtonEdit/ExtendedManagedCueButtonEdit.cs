@@ -222,7 +222,6 @@ namespace SolsaRel.Skinning.CustomButtonEdit
         {
             if (disposing && (_cueLabel != null))
             {
-                _cueLabel.Parent?.Controls.Remove(_cueLabel);
                 _cueLabel.Dispose();
                 _cueLabel = null;
             }

@@ -233,7 +233,6 @@ namespace SolsaRel.Skinning.CustomTextEdit.Normal
         {
             if (disposing && this._cueLabel != null)
             {
-                this._cueLabel.Parent?.Controls.Remove(this._cueLabel);
                 this._cueLabel.Dispose();
                 this._cueLabel = null;
             }
