@@ -203,7 +203,6 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomImageComboBoxEdit
         {
             if (disposing && _cueLabel != null)
             {
-                _cueLabel.Parent?.Controls.Remove(_cueLabel);
                 _cueLabel.Dispose();
                 _cueLabel = null;
             }

@@ -272,7 +272,6 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal
         {
             if (disposing && _cueLabel != null)
             {
-                _cueLabel.Parent?.Controls.Remove(_cueLabel);
                 _cueLabel.Dispose();
                 _cueLabel = null;
             }
