@@ -37,7 +37,7 @@ namespace NorvoFen.Tests.Controls
 			for (var i = 0; i < 20; i++) Application.DoEvents();
 		}
 
-		private static void Invoke(Control control, string method, EventArgs e) =>
+		internal static void Invoke(Control control, string method, EventArgs e) =>
 			control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
 
 		[Fact]

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -289,17 +288,13 @@ namespace NorvoFen.Tests.Controls
 		{
 			using (var form = new Form { ClientSize = new Size(600, 400) })
 			using (var widgets = new WidgetSelectionControl { Dock = DockStyle.Fill, TabIndex = 1 })
-			using (var bitmap = new Bitmap(600, 400))
-			using (var graphics = Graphics.FromImage(bitmap))
 			{
 				form.Controls.Add(widgets);
 				form.Show();
 				var list = widgets.Controls.OfType<WidgetSelectRootControl>().Single();
 
-				void call(string method, EventArgs e) =>
-					list.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(list, new object[] { e });
-				call("OnPaint", new PaintEventArgs(graphics, new Rectangle(0, 0, 600, 400)));
-				call("OnKeyDown", new KeyEventArgs(Keys.Down));
+				LabelAndTreeTests.Paint(list).Dispose();
+				ControlsClickTests.Invoke(list, "OnKeyDown", new KeyEventArgs(Keys.Down));
 
 				Assert.Equal(0, widgets.ElementCount);
 			}
