@@ -12,7 +12,6 @@ using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Conf
 using NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.Frontend;
 using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Configuration;
 using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.CombinedLargeLayoutSelection.Frontend;
-using Wizard = NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew;
 using Xunit;
 using NewLayouts = NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew;
 
@@ -161,9 +160,9 @@ namespace NorvoFen.Tests.Controls
 		[Fact]
 		public void TheWizardsLayoutListTakesLayoutsBeforeItIsPlacedOnAForm()
 		{
-			using (var list = new Wizard.Frontend.CombinedLargeLayoutSelectionControl { Size = new Size(900, 600) })
+			using (var list = new NewLayouts.Frontend.CombinedLargeLayoutSelectionControl { Size = new Size(900, 600) })
 			{
-				list.AddLayouts(new Wizard.Configuration.BaseLayoutInfo { Text = "a" }, new Wizard.Configuration.BaseLayoutInfo { Text = "b" });
+				list.AddLayouts(new NewLayouts.Configuration.BaseLayoutInfo { Text = "a" }, new NewLayouts.Configuration.BaseLayoutInfo { Text = "b" });
 
 				Assert.Equal(2, list.ElementCount);
 				Assert.Equal("a", list.GetSelectedLayout().Text);
