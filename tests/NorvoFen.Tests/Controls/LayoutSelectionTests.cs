@@ -39,6 +39,13 @@ namespace NorvoFen.Tests.Controls
 			root.GetType().GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(root, new object[] { args });
 		}
 
+		private static void pressKey(Control root, Keys key)
+		{
+			// As the message loop hands a key press to the focused control first.
+			var msg = Message.Create(root.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)(int)key, IntPtr.Zero);
+			root.PreProcessMessage(ref msg);
+		}
+
 		[Fact]
 		public void LayoutBarAsksBeforeChangingAndKeepsTheOldOneOnCancel()
 		{
@@ -106,9 +113,7 @@ namespace NorvoFen.Tests.Controls
 				var root = bar.Controls[0];
 				root.Focus();
 
-				// As the message loop hands a key press to the focused control first.
-				var msg = Message.Create(root.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)(int)Keys.Right, IntPtr.Zero);
-				root.PreProcessMessage(ref msg);
+				pressKey(root, Keys.Right);
 
 				Assert.Equal(1, bar.SelectedIndex);
 				Assert.Same(root, form.ActiveControl);
@@ -181,8 +186,7 @@ namespace NorvoFen.Tests.Controls
 				var root = list.Controls.OfType<NewLayouts.BackendBase.LayoutSelectRootControl>().Single();
 
 				LabelAndTreeTests.Paint(root).Dispose();
-				var msg = Message.Create(root.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)(int)Keys.Down, IntPtr.Zero);
-				root.PreProcessMessage(ref msg);
+				pressKey(root, Keys.Down);
 				form.Close();
 			}
 		}
