@@ -88,8 +88,7 @@ namespace NorvoFen.Tests.Controls
 				Action<TreeListNode> moveOnto = node =>
 				{
 					var r = tree.ViewInfo.RowsInfo[node].Bounds;
-					var args = new MouseEventArgs(MouseButtons.None, 0, r.Left + r.Width / 2, r.Top + r.Height / 2, 0);
-					tree.GetType().GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { args });
+					ControlsClickTests.Invoke(tree, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, r.Left + r.Width / 2, r.Top + r.Height / 2, 0));
 				};
 				moveOnto(home);
 				var icon = tree.Controls.OfType<PictureBox>().Single();

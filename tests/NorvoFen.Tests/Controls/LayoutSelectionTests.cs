@@ -151,7 +151,7 @@ namespace NorvoFen.Tests.Controls
 				// No list was set yet: nothing is selected, and a key on the strip changes nothing.
 				Assert.Null(entries.GetSelectedHeaderItem());
 				Assert.Equal(-1, entries.GetSelectedHeaderItemIndex());
-				entries.Controls[0].GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entries.Controls[0], new object[] { new KeyEventArgs(Keys.Right) });
+				ControlsClickTests.Invoke(entries.Controls[0], "OnKeyDown", new KeyEventArgs(Keys.Right));
 
 				entries.AddItem(new BaseHeaderItemInfo { Title = "Eins" });
 				LabelAndTreeTests.Paint(entries.Controls[0]).Dispose();
