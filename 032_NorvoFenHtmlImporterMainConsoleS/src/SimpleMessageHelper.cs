@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO.Pipes;
-using System.Text;
+using System.Text.RegularExpressions;
 
 namespace NorvoFen.HtmlImporter.MainConsole.Shared
 {
@@ -20,7 +20,7 @@ namespace NorvoFen.HtmlImporter.MainConsole.Shared
         {
             if (!string.IsNullOrEmpty(text))
             {
-                text = decodeEscapes(text);
+                text = Regex.Replace(text, @"\\([\\n])", m => m.Groups[1].Value == "n" ? Environment.NewLine : @"\");
             }
             return text;
         }
@@ -32,24 +32,6 @@ namespace NorvoFen.HtmlImporter.MainConsole.Shared
                 text = text.Replace("{rnd}", getRandomNumber().ToString(CultureInfo.InvariantCulture));
             }
             return text;
-        }
-
-        private static string decodeEscapes(string text)
-        {
-            var sb = new StringBuilder(text.Length);
-            for (int i = 0; i < text.Length; i++)
-            {
-                if (text[i] == '\\' && i + 1 < text.Length && (text[i + 1] == 'n' || text[i + 1] == '\\'))
-                {
-                    sb.Append(text[i + 1] == 'n' ? Environment.NewLine : @"\");
-                    i++;
-                }
-                else
-                {
-                    sb.Append(text[i]);
-                }
-            }
-            return sb.ToString();
         }
 
         private static long getRandomNumber()
