@@ -5,7 +5,6 @@ using System.Linq;
 
 using EltaTor.Common.IO;
 
-using RalvenorLongPaths;
 using ZetaLongPaths;
 
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;

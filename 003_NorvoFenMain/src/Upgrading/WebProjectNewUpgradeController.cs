@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RalvenorLongPaths;
 using ZetaLongPaths;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Updating.Layout;

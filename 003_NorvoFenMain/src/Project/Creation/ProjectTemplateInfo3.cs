@@ -9,7 +9,6 @@ using System.Drawing;
 using EltaTor.Common;
 using EltaTor.Common.IO;
 using EltaTor.Tools.Imaging;
-using RalvenorLongPaths;
 using NorvoFen.BaseImaging;
 using NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSelection.Configuration;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;

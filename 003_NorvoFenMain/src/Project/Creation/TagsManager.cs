@@ -6,7 +6,6 @@
  */
 using System.Collections.Generic;
 using System.Linq;
-using RalvenorLongPaths;
 using ZetaLongPaths;
 using EltaTor.Common.Collections;
 using NorvoFen.RuntimeBase.Collections;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using RalvenorLongPaths;
 using ZetaLongPaths;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
 

@@ -27,7 +27,6 @@ using NorvoFen.Main.Updating.Widget;
 using NorvoFen.Main.WebAccess;
 using EltaTor.Common;
 using EltaTor.Common.IO;
-using RalvenorLongPaths;
 using ZetaLongPaths;
 using NorvoFen.RuntimeBase.Configuration;
 using NorvoFen.RuntimeBase.ThreadPooling;

@@ -6,7 +6,7 @@ using NorvoFen.RuntimeGui.ExtendedGrid;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Ralvenor.EnterpriseLibrary.Common.IO;
-using RalvenorLongPaths;
+using ZetaLongPaths;
 
 namespace NorvoFen.Main.UI.Tools
 {

@@ -8,7 +8,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.Articles.Core;
 using NorvoFen.Main.Assets.Images.Other;
 using NorvoFen.Main.AppHost;
 using SolsaRel.General.UIUpdating;
-using RalvenorLongPaths;
+using ZetaLongPaths;
 using System.IO;
 using EltaTor.Tools;
 using NorvoFen.RuntimeBase.Configuration;

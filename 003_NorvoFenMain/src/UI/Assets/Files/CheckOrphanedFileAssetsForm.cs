@@ -17,7 +17,7 @@ namespace NorvoFen.Main.UI.Assets.Files
     using global::SolsaRel.General.Base;
     using global::SolsaRel.General.UIUpdating;
     using global::Ralvenor.EnterpriseLibrary.Windows.Persistance;
-    using global::RalvenorLongPaths;
+    using global::ZetaLongPaths;
     using global::NorvoFen.Main.Code.AppHost;
     using global::NorvoFen.Main.Code.ExternalEditing;
     using global::NorvoFen.Main.Properties;

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Ralvenor.EnterpriseLibrary.Common.Collections;
 using Ralvenor.EnterpriseLibrary.Windows.Common;
-using RalvenorLongPaths;
+using ZetaLongPaths;
 using NorvoFen.LicensingV11;
 using NorvoFen.Main.Code.AppHost;
 using NorvoFen.Main.UI.Html.Advanced;

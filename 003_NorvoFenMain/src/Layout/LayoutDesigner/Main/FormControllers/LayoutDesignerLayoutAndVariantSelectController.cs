@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using RalvenorLongPaths;
 using NorvoFen.BaseImaging;
 using NorvoFen.ExtendedControls.Core.General;
 using NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.VariantSelectionBase;

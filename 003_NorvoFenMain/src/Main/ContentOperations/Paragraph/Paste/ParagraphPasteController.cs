@@ -2,7 +2,6 @@ namespace NorvoFen.Main.Main.ContentOperations.Paragraph.Paste {
   using System.Collections.Generic;
   using System.Linq;
   using System.Windows.Forms;
-  using RalvenorLongPaths;
   using ZetaLongPaths;
   using NorvoFen.ExtendedControls.Core.General.UIUpdating;
   using NorvoFen.Main.AppHost;

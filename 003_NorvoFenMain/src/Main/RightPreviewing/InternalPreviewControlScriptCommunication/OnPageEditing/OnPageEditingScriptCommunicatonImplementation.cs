@@ -10,7 +10,6 @@ using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.BackendBase;
 using TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.Frontend;
 using TellaRa.ColorSelectionNewControlsWithAlpha.FullFeaturedColorSelectControl.ColorPicker;
 using ZetaColorTools;
-using RalvenorLongPaths;
 using ZetaLongPaths;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;

@@ -10,7 +10,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using RalvenorLongPaths;
+using ZetaLongPaths;
 using Ralvenor.EnterpriseLibrary.Common.IO;
 using NorvoFen.Main.Code.AppHost;
 using NorvoFen.Main.Properties;

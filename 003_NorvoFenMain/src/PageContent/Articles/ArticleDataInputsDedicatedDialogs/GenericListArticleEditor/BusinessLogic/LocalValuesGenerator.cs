@@ -1,6 +1,5 @@
 using System.Linq;
 using MoreLinq;
-using RalvenorLongPaths;
 using ZetaLongPaths;
 using NorvoFen.CommonInterfaces;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;

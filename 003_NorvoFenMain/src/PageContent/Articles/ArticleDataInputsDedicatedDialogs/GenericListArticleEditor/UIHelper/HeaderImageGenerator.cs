@@ -8,7 +8,6 @@ using NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.Gener
 using NorvoFen.Main.AppHost;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
-using RalvenorLongPaths;
 using ZetaLongPaths;
 
 namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.GenericListArticleEditor.UIHelper {

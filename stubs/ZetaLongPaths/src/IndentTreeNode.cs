@@ -1,5 +1,5 @@
-// Stand-in for RalvenorLongPaths: one line of an indented text with the lines nested below it.
-namespace RalvenorLongPaths
+// Stand-in for ZetaLongPaths: one line of an indented text with the lines nested below it.
+namespace ZetaLongPaths
 {
     using System.Collections.Generic;
 

@@ -1,5 +1,5 @@
-// Stand-in for RalvenorLongPaths: turns lines whose indentation expresses nesting into a tree.
-namespace RalvenorLongPaths
+// Stand-in for ZetaLongPaths: turns lines whose indentation expresses nesting into a tree.
+namespace ZetaLongPaths
 {
     using System.Collections.Generic;
 
