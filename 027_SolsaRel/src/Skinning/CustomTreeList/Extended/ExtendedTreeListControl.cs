@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Nodes.Operations;
-using RalvenorAsync;
+using ZetaAsync;
 
 namespace SolsaRel.Skinning.CustomTreeList.Extended
 {
