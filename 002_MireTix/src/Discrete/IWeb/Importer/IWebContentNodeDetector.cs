@@ -10,7 +10,7 @@ namespace MireTix.Discrete.IWeb.Importer
 	/// As IWeb pages are generally built only with div tags, it's quite hard to detect the main content node...
 	/// </summary>
 	/// <remarks>Derived from <see cref="GeneralContentNodeDetector"/>.</remarks>
-	partial class IWebContentNodeDetector : GeneralContentNodeDetector
+	internal class IWebContentNodeDetector : GeneralContentNodeDetector
 	{
 		public IWebContentNodeDetector(ImportedPage page, XmlDocument doc) : base(page, doc)
 		{

@@ -10,7 +10,7 @@ namespace MireTix.Discrete.IWeb.Importer
 	/// Splits up nodes into articles.
 	/// </summary>
 	/// <remarks>Derived from <see cref="GeneralFlatArticleSplitter"/>.</remarks>
-	partial class IWebFlatArticleSplitter : GeneralFlatArticleSplitter
+	internal sealed class IWebFlatArticleSplitter : GeneralFlatArticleSplitter
 	{
 		public IWebFlatArticleSplitter(ImportedPage page, XmlDocument doc) : base(page, doc)
 		{

@@ -13,7 +13,7 @@ namespace MireTix.Discrete.IWeb.MenuParser
 	/// <summary>
 	/// My personal simple left side menu parser details class...
 	/// </summary>
-	internal sealed partial class IWebMenuParserDetailsUlLi : GeneralMenuParserDetailsUlLi
+	internal sealed class IWebMenuParserDetailsUlLi : GeneralMenuParserDetailsUlLi
 	{
 		public IWebMenuParserDetailsUlLi(Func<IAdditionalUrlsProvider> additionalUrlsProvider, HtmlImportConfiguration importConfiguration, IParserFollowChecker followChecker) : base(additionalUrlsProvider, importConfiguration, followChecker)
 		{
