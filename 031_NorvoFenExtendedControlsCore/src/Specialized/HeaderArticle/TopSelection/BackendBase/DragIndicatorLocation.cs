@@ -5,7 +5,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.HeaderArticle.TopSelection.
         Front,
         Tail,
 
-        // The names of DragIndicatorLocation.2.cs: the left side of an item is its front.
+        // Side of an item, left or right, where the drag indicator is shown; the left side of an item is its front.
         LeftOfItem = Front,
         RightOfItem = Tail
     }
