@@ -1,216 +1,338 @@
-using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraTab;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core.General;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomGroup;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomTabControl;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
-using DialogResult = System.Windows.Forms.DialogResult;
+using NorvoFen.ExtendedControls.Core.Specialized.Custom;
 
 namespace NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage
 {
-    public sealed class MyArrowImageListBoxAppearanceInfos
-    {
-        public Font Font { get; set; }
-        public Color BackgroundColor { get; set; }
-        public Color GroupBoxBackgroundColor { get; set; }
-        public Color RightSeparatorLineColor { get; set; }
+	public class MyArrowImageListBoxControl : ListBoxControl
+	{
+		public MyArrowImageListBoxControl()
+		{
+			DrawItem += OnDrawItem;
+			MeasureItem += OnMeasureItem;
+			_cacheForSelectedItemImage = ProducerSkinManager.Instance.CurrentSkin.ExternalResources.SkinningResourcesHolder.X03;
+			_cacheForHoverItemImage = ProducerSkinManager.Instance.CurrentSkin.ExternalResources.SkinningResourcesHolder.X04;
+		}
 
-        public Color TextColorNormal { get; set; }
-        public Color TextColorHover { get; set; }
-        public Color TextColorSelected { get; set; }
+		private void OnMeasureItem(object sender, MeasureItemEventArgs e)
+		{
+			e.ItemHeight = _cacheForSelectedItemImage.Height;
+		}
 
-        public Color BackColorNormal { get; set; }
-        public Color BackColorHover { get; set; }
-        public Color BackColorSelected { get; set; }
-    }
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			base.OnMouseMove(e);
+			var viewInfo = (BaseListBoxViewInfo)GetViewInfo();
 
-    public class MyArrowImageListBoxWithPaddingControl : Panel, ISupportInitialize
-    {
-        private readonly Padding _padding;
+			var point = new System.Drawing.Point(e.X, e.Y);
 
-        public MyArrowImageListBoxWithPaddingControl()
-        {
-            var padding = new Padding(3, 19, 0, 19);
-            base.Padding = padding;
-            _padding = padding;
-            base.BackColor = ProducerSkinManager.Instance.CurrentSkin.ArrowImageListBoxAppearanceInfos.BackgroundColor;
-            Dock = DockStyle.Left;
-        }
+			var itemInfo = viewInfo.GetItemInfoByPoint(point);
+			_hoverIndex = itemInfo?.Index ?? -1;
+			Invalidate();
+		}
 
-        protected override void OnHandleCreated( EventArgs e )
-        {
-            base.OnHandleCreated( e );
+		protected override void OnMouseLeave(EventArgs e)
+		{
+			base.OnMouseLeave(e);
 
-            checkCreateChild();
-        }
+			if (_hoverIndex != -1)
+			{
+				_hoverIndex = -1;
+				Invalidate(); // Redraw to remove hover
+			}
+		}
 
-        private void checkCreateChild()
-        {
-            if ( Controls.Count
-                  <= 0 )
-            {
-                SuspendLayout();
+		private void OnDrawItem(object sender, ListBoxDrawItemEventArgs e)
+		{
+			var isSelected = e.State.HasFlag(DrawItemState.Selected);
+			var isHover = (e.Index >= 0 && e.Index == _hoverIndex);
 
-                var ctl = new MyArrowImageListBoxControl();
-                Controls.Add( ctl );
-                ctl.Dock = DockStyle.Fill;
+			if (isSelected)
+			{
+				ScaledImageDrawHelper.DrawImage(e.Graphics, _cacheForSelectedItemImage, new Padding(4, 4, 20, 4), e.Bounds, null);
+			}
+			else if (isHover)
+			{
+				ScaledImageDrawHelper.DrawImage(e.Graphics, _cacheForHoverItemImage, new Padding(4, 4, 20, 4), e.Bounds, null);
+			}
+			else
+			{
+				e.Graphics.FillRectangle(ProducerSkinManager.Instance.GetUntranslatedBrush(BackColor), e.Bounds);
+			}
 
-                ResumeLayout( false );
-            }
-        }
+			var rect = e.Bounds;
+			rect.Offset(16, -10);
+			rect.Width -= 32;
+			rect.Height -= -10;
 
-        public MyArrowImageListBoxControl EffectiveListBox
-        {
-            get
-            {
-                checkCreateChild();
-                return
-                    (MyArrowImageListBoxControl)
-                    ( Controls.Count
-                      <= 0
-                              ? null
-                              : Controls[0] );
-            }
-        }
+			var infos = ProducerSkinManager.Instance.CurrentSkin.ArrowImageListBoxAppearanceInfos;
+			using (var format = new System.Drawing.StringFormat { LineAlignment = System.Drawing.StringAlignment.Center })
+				e.Graphics.DrawString(e.Item.ToString(), infos.Font,
+					ProducerSkinManager.Instance.GetUntranslatedBrush(
+						isSelected
+							? infos.TextColorSelected
+							: isHover
+								? infos.TextColorHover
+								: infos.TextColorNormal),
+					rect,
+					format);
+			e.Handled = true;
+		}
 
-        [Browsable( false )]
-        [EditorBrowsable( EditorBrowsableState.Never )]
-        [DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
-        public override Color BackColor
-        {
-            get
-            {
-                return ProducerSkinManager.Instance.CurrentSkin.ArrowImageListBoxAppearanceInfos.BackgroundColor;
-            }
-            set
-            {
-                base.BackColor = ProducerSkinManager.Instance.CurrentSkin.ArrowImageListBoxAppearanceInfos.BackgroundColor;
-            }
-        }
+		protected override BaseStyleControlViewInfo CreateViewInfo()
+		{
+			return new MyArrowImageListBoxControlViewInfo(this);
+		}
 
-        [Browsable( false )]
-        [EditorBrowsable( EditorBrowsableState.Never )]
-        [DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
-        public new Padding Padding
-        {
-            get
-            {
-                return _padding;
-            }
-            set
-            {
-                base.Padding = _padding;
-            }
-        }
+		protected override BaseControlPainter CreatePainter()
+		{
+			return new MyArrowImageListBoxControlPainter();
+		}
 
-        void System.ComponentModel.ISupportInitialize.BeginInit()
-        {
-        }
+		protected override void OnLoaded()
+		{
+			base.OnLoaded();
+			if (DesignModeHelper.IsDesignMode)
+				return;
+			BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+			BackColor = ProducerSkinManager.Instance.CurrentSkin.ArrowImageListBoxAppearanceInfos.BackgroundColor;
+		}
 
-        void System.ComponentModel.ISupportInitialize.EndInit()
-        {
-        }
+		public override System.Drawing.Color BackColor
+		{
+			get { return ProducerSkinManager.Instance.CurrentSkin.ArrowImageListBoxAppearanceInfos.BackgroundColor; }
+			set
+			{
+				base.BackColor = ProducerSkinManager.Instance.CurrentSkin.ArrowImageListBoxAppearanceInfos.BackgroundColor;
+			}
+		}
 
-        protected override void OnPaintBackground( PaintEventArgs e )
-        {
-            base.OnPaintBackground( e );
-        }
+		private class TabListItemInfo
+		{
+			public XtraTabPage TabPage { get; set; }
 
-        protected override void OnPaint( PaintEventArgs e )
-        {
-            base.OnPaint( e );
+			public override string ToString()
+			{
+				if (TabPage.Controls.Count > 0)
+					if (TabPage.Controls[0] is MyGroupControlForArrowDialogs ||
+						TabPage.Controls[0] is CustomGroup.ScrollableGroupForArrowDialogs.MyScrollableGroupControlForArrowDialogs)
+					{
+						var grp = TabPage.Controls[0];
+						var tag = grp.Tag as string;
+						if (string.IsNullOrEmpty(tag))
+						{
+							tag = grp.Text;
+						}
 
-            ProducerSkinManagerImpl skinManager = ProducerSkinManager.Instance;
-            MyArrowImageListBoxAppearanceInfos appearanceInfos = skinManager
-                .CurrentSkin
-                .ArrowImageListBoxAppearanceInfos;
+						return tag.Replace("&&", "&");
+					}
 
-            e.Graphics.Clear( appearanceInfos.BackgroundColor );
+				return TabPage.Text.Replace("&&", "&");
+			}
+		}
 
-            e.Graphics.DrawLine( skinManager.GetUntranslatedPen( appearanceInfos.RightSeparatorLineColor ),
-                                 ClientRectangle.Right - 1,
-                                 ClientRectangle.Top,
-                                 ClientRectangle.Right - 1, ClientRectangle.Bottom );
-        }
-    }
+		private readonly System.Drawing.Image _cacheForSelectedItemImage;
+		private readonly System.Drawing.Image _cacheForHoverItemImage;
+		private bool _ignoreChange;
+		private bool _ownOrigin;
+		private bool _wasBoundBefore;
 
-    public class MyArrowImageListBoxControlViewInfo : BaseListBoxViewInfo
-    {
-        public MyArrowImageListBoxControlViewInfo( BaseListBoxControl owner )
-            :
-                base( owner )
-        {
-        }
+		private readonly List<XtraTabPage> _shownTabPages = new List<XtraTabPage>();
+		private int _hoverIndex = -1;
 
-        protected override BaseListBoxItemPainter CreateItemPainter()
-        {
-            if ( IsSkinnedHighlightingEnabled )
-            {
-                return new MyArrowImageListBoxControlSkinItemPainter();
-            }
-            else
-            {
-                return new MyArrowImageListBoxControlItemPainter();
-            }
-        }
-    }
+		[Description("Fired before a tab page is added to the list view. Use this event to omit certain pages from being visible in the list.")]
+		public event EventHandler<WantPutTabPageToNavigationListViewEventArgs> WantPutTabPageToNavigationListView;
 
-    public class MyArrowImageListBoxControlPainter : BaseListBoxPainter
-    {
-        protected override void DrawBorder( ControlGraphicsInfoArgs info )
-        {
-            base.DrawBorder( info );
+		private void OnWantPutTabPageToNavigationListView(WantPutTabPageToNavigationListViewEventArgs args)
+		{
+			WantPutTabPageToNavigationListView?.Invoke(this, args);
+		}
 
-            ProducerSkinManagerImpl skinManager = ProducerSkinManager.Instance;
-            MyArrowImageListBoxAppearanceInfos appearanceInfos = skinManager
-                .CurrentSkin
-                .ArrowImageListBoxAppearanceInfos;
+		protected void RefreshTabNavigationFromSelection(XtraTabControl tabControl, ListBoxControl listControl)
+		{
+			_ownOrigin = true;
+			if (listControl.SelectedItem == null)
+			{
+				tabControl.SelectedTabPageIndex = 0;
+			}
+			else
+			{
+				var itemInfo = (TabListItemInfo)listControl.SelectedItem;
+				tabControl.SelectedTabPage = itemInfo.TabPage;
+			}
 
-            info.Graphics.DrawLine( skinManager.GetUntranslatedPen( appearanceInfos.RightSeparatorLineColor ),
-                                    info.Bounds.Right - 1, info.Bounds.Top,
-                                    info.Bounds.Right - 1, info.Bounds.Bottom );
-        }
-    }
+			_ownOrigin = false;
+		}
 
-    public class MyArrowImageListBoxControlItemPainter : ListBoxItemPainter
-    {
-        protected override void DrawItemBar( ListBoxItemObjectInfoArgs e )
-        {
-            e.PaintAppearance.FillRectangle( e.Cache, e.Bounds );
-        }
-    }
+		public void BindToTabControl(MyHelperXtraTabControl tabControl)
+		{
+			using (new ControlRedrawPauser(this))
+			{
+				var previousSelectedIndex = SelectedIndex;
 
-    public class MyArrowImageListBoxControlSkinItemPainter : ListBoxSkinItemPainter
-    {
-        protected override void DrawItemBar( ListBoxItemObjectInfoArgs e )
-        {
-            DrawItemBarCore( e );
-        }
-    }
+				_ignoreChange = true;
+				Items.Clear();
+				SelectedIndex = -1;
+				foreach (var page in tabControl.TabPages.Cast<XtraTabPage>())
+				{
+					var pageVisible = page.PageVisible;
 
-    public class InitializeTabPageEventArgs : EventArgs
-    {
-        public InitializeTabPageEventArgs( XtraTabPage page )
-        {
-            TabPage = page;
-        }
+					var args = new WantPutTabPageToNavigationListViewEventArgs(page);
+					if (pageVisible)
+						OnWantPutTabPageToNavigationListView(args);
 
-        public XtraTabPage TabPage { get; }
-    }
+					if (pageVisible && !args.Cancel)
+					{
+						Items.Add(new TabListItemInfo { TabPage = page });
+					}
+				}
 
-    public class WantPutTabPageToNavigationListViewEventArgs : System.ComponentModel.CancelEventArgs
-    {
-        public WantPutTabPageToNavigationListViewEventArgs( XtraTabPage page )
-        {
-            TabPage = page;
-        }
 
-        public XtraTabPage TabPage { get; }
-    }
+				if (!_wasBoundBefore)
+				{
+					SelectedIndexChanged += (b, c) =>
+					{
+						if (!_ignoreChange)
+							RefreshTabNavigationFromSelection(tabControl, this);
+					};
+					ConnectTabControlInitializingEvents(tabControl);
+				}
+
+
+				tabControl.TabStop = false;
+
+				if (!_wasBoundBefore)
+				{
+					tabControl.KeyDown += (_, e) =>
+					{
+						if (e.KeyCode == Keys.Tab && e.Control)
+						{
+							e.Handled = true; // nicht weiterleiten
+						}
+					};
+				}
+
+				var formToAttachTo = tabControl.FindForm() as MyXtraForm;
+				if (formToAttachTo != null && !_wasBoundBefore)
+				{
+					formToAttachTo.WantProcessDialogKey += (_, e) =>
+					{
+						if (e.KeyData == (Keys.Back | Keys.LButton | Keys.Control))
+						{
+							var index = tabControl.SelectedTabPageIndex + 1;
+
+							if (index >= tabControl.TabPages.Count)
+								index = 0;
+							if (index >= 0 && index < tabControl.TabPages.Count)
+							{
+								tabControl.SelectedTabPageIndex = index;
+								e.Result = true;
+							}
+						}
+						else if (e.KeyData == (Keys.Back | Keys.LButton | Keys.Shift | Keys.Control))
+						{
+							var index = tabControl.SelectedTabPageIndex - 1;
+							if (index < 0)
+								index = tabControl.TabPages.Count - 1;
+							if (index >= 0 && index < tabControl.TabPages.Count)
+							{
+								tabControl.SelectedTabPageIndex = index;
+								e.Result = true;
+							}
+						}
+						else if (e.KeyData >= (Keys.Alt | Keys.D1) && e.KeyData <= (Keys.Alt | Keys.D9))
+						{
+							var index = (int)(e.KeyData & Keys.KeyCode) - ((int)Keys.D0 + 1);
+							if (index >= 0 && index < tabControl.TabPages.Count)
+							{
+								if (index != tabControl.SelectedTabPageIndex)
+								{
+									tabControl.SelectedTabPageIndex = index;
+									e.Result = true;
+								}
+							}
+						}
+					};
+				}
+
+				if (previousSelectedIndex >= 0 && previousSelectedIndex < ItemCount)
+				{
+					SelectedIndex = previousSelectedIndex;
+				}
+				else if (ItemCount > 0)
+				{
+					SelectedIndex = 0;
+				}
+				else
+				{
+					SelectedIndex = -1;
+				}
+
+				if (!_wasBoundBefore)
+				{
+					tabControl.SelectedPageChanged += (_, e) =>
+					{
+						if (!_ownOrigin)
+						{
+							letListFollowTab(e.Page);
+						}
+					};
+				}
+
+
+				_ignoreChange = false;
+
+
+				_wasBoundBefore = true;
+			}
+		}
+
+
+		private void letListFollowTab(XtraTabPage page)
+		{
+			foreach (TabListItemInfo itemInfo in Items)
+				if (itemInfo.TabPage == page)
+				{
+					_ignoreChange = true;
+					SelectedItem = itemInfo;
+					_ignoreChange = false;
+					return;
+				}
+		}
+
+		/// <summary>
+		/// fired for tab pages before they showed up for the 1st time
+		/// </summary>
+		[Description("Fired before a tab page is shown for the very first time.")]
+		public event EventHandler<InitializeTabPageEventArgs> InitializeTabPage;
+
+		private void OnInitializeTabPage(InitializeTabPageEventArgs args)
+		{
+			InitializeTabPage?.Invoke(this, args);
+		}
+
+		protected void ConnectTabControlInitializingEvents(XtraTabControl tabControl)
+		{
+			tabControl.SelectedPageChanging += (_, e) =>
+			{
+				if (!_shownTabPages.Contains(e.Page))
+				{
+					_shownTabPages.Add(e.Page);
+					OnInitializeTabPage(new InitializeTabPageEventArgs(e.Page));
+				}
+			};
+		}
+	}
 }
