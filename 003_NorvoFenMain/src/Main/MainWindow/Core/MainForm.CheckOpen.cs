@@ -13,7 +13,7 @@ using NorvoFen.RuntimeGui.MiscTools;
 
 namespace NorvoFen.Main.Main.MainWindow.Core
 {
-    // Joined from the older main window (Main/MainWindow/MainForm.2.cs): the log-on when a
+    // Joined from the older main window (Main/MainWindow/MainForm.DialogsAndStartup.cs): the log-on when a
     // project opens, on the current project model (the current user is a WebUser).
     public partial class MainForm
     {
