@@ -249,9 +249,9 @@ namespace SolsaRel.Skinning.CustomGroup.ScrollableGroupForArrowDialogs
     /// </summary>
     private bool SetVisibleScrollbars(bool horiz, bool vert)
     {
-      bool flag1 = (((horiz && !hscrollVisible) || (!horiz && hscrollVisible)) || ((vert && !vscrollVisible) || (!vert && vscrollVisible)));
+      bool changed = (((horiz && !hscrollVisible) || (!horiz && hscrollVisible)) || ((vert && !vscrollVisible) || (!vert && vscrollVisible)));
 
-      if (flag1)
+      if (changed)
       {
         int left = displayRect.X;
         int top = displayRect.Y;
@@ -267,7 +267,7 @@ namespace SolsaRel.Skinning.CustomGroup.ScrollableGroupForArrowDialogs
         UpdateStyles();
       }
 
-      return flag1;
+      return changed;
     }
 
     /// <summary>

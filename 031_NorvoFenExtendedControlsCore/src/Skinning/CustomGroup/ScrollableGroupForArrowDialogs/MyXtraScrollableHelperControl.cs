@@ -66,8 +66,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.ScrollableGroupFor
 		#endregion
 
 		/// <summary>
-		/// rectangle is the client area with no bars and rectangle1 the area with both bars, and
-		/// the content starts at rectangle1's size. A bar stays only if the content overflows the
+		/// clientRect is the client area with no bars and reversedClientRect the area with both bars, and
+		/// the content starts at reversedClientRect's size. A bar stays only if the content overflows the
 		/// area without bars, and showing one bar shrinks the other axis, which may then need its
 		/// own bar. Example: with 200x100 free, content 300x90 and a horizontal bar 20 high, 80 is
 		/// left, so the vertical bar turns on too. Returns true if the bars or the content size
@@ -75,21 +75,21 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.ScrollableGroupFor
 		/// </summary>
 		protected override bool ApplyScrollbarChanges(Rectangle display)
 		{
-			var flag = false;
-			var flag1 = false;
-			var flag2 = false;
-			var rectangle = ClientRectangle;
-			var rectangle1 = rectangle;
+			var result = false;
+			var hScrollVisibility = false;
+			var vScrollVisibility = false;
+			var clientRect = ClientRectangle;
+			var reversedClientRect = clientRect;
 			if (hscrollVisible)
-				rectangle.Height += DefaultHScrollBarHeight;
+				clientRect.Height += DefaultHScrollBarHeight;
 			else
-				rectangle1.Height -= DefaultHScrollBarHeight;
+				reversedClientRect.Height -= DefaultHScrollBarHeight;
 			if (vscrollVisible)
-				rectangle.Width += DefaultVScrollBarWidth;
+				clientRect.Width += DefaultVScrollBarWidth;
 			else
-				rectangle1.Width -= DefaultVScrollBarWidth;
-			var userWidth = rectangle1.Width;
-			var userHeight = rectangle1.Height;
+				reversedClientRect.Width -= DefaultVScrollBarWidth;
+			var userWidth = reversedClientRect.Width;
+			var userHeight = reversedClientRect.Height;
 			CalcScrollMargin();
 			// An explicit minimum size replaces the starting size and turns both bars on for now;
 			// the fit checks below can still turn them off.
@@ -97,38 +97,38 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.ScrollableGroupFor
 			{
 				userWidth = userAutoScrollMinSize.Width + scrollMargin.Width;
 				userHeight = userAutoScrollMinSize.Height + scrollMargin.Height;
-				flag1 = true;
-				flag2 = true;
+				hScrollVisibility = true;
+				vScrollVisibility = true;
 			}
 
-			UpdateDisplayRectangleBounds(display, ref flag1, ref flag2, ref userWidth, ref userHeight);
-			if (userWidth <= rectangle.Width)
-				flag1 = false;
-			if (userHeight <= rectangle.Height)
-				flag2 = false;
-			if (flag1)
-				rectangle.Height -= DefaultHScrollBarHeight;
-			if (flag2)
-				rectangle.Width -= DefaultVScrollBarWidth;
-			if (flag1 && userHeight > rectangle.Height)
-				flag2 = true;
-			if (flag2 && userWidth > rectangle.Width)
-				flag1 = true;
-			if (!flag1)
-				userWidth = rectangle.Width;
-			if (!flag2)
-				userHeight = rectangle.Height;
+			UpdateDisplayRectangleBounds(display, ref hScrollVisibility, ref vScrollVisibility, ref userWidth, ref userHeight);
+			if (userWidth <= clientRect.Width)
+				hScrollVisibility = false;
+			if (userHeight <= clientRect.Height)
+				vScrollVisibility = false;
+			if (hScrollVisibility)
+				clientRect.Height -= DefaultHScrollBarHeight;
+			if (vScrollVisibility)
+				clientRect.Width -= DefaultVScrollBarWidth;
+			if (hScrollVisibility && userHeight > clientRect.Height)
+				vScrollVisibility = true;
+			if (vScrollVisibility && userWidth > clientRect.Width)
+				hScrollVisibility = true;
+			if (!hScrollVisibility)
+				userWidth = clientRect.Width;
+			if (!vScrollVisibility)
+				userHeight = clientRect.Height;
 			// A bar disabled through HorizontalScroll or VerticalScroll is never shown, whatever
 			// the content needs.
-			flag1 &= HorizontalScroll.Visible;
-			flag2 &= VerticalScroll.Visible;
-			flag = SetVisibleScrollbars(flag1, flag2) || flag;
+			hScrollVisibility &= HorizontalScroll.Visible;
+			vScrollVisibility &= VerticalScroll.Visible;
+			result = SetVisibleScrollbars(hScrollVisibility, vScrollVisibility) || result;
 			if (hscrollVisible || vscrollVisible)
-				flag = SetDisplayRectangleSize(userWidth, userHeight) || flag;
+				result = SetDisplayRectangleSize(userWidth, userHeight) || result;
 			else
 				SetDisplayRectangleSize(userWidth, userHeight);
 			SyncScrollbars();
-			return flag;
+			return result;
 		}
 
 		/// <summary>
@@ -190,27 +190,27 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.ScrollableGroupFor
 		/// </summary>
 		protected override bool SetDisplayRectangleSize(int width, int height)
 		{
-			var flag = false;
+			var result = false;
 			if (displayRect.Width != width || displayRect.Height != height)
 			{
 				displayRect = new Rectangle(displayRect.Location, new Size(width, height));
-				flag = true;
+				result = true;
 			}
 
-			var num = ClientRectangle.Width - width;
-			var num1 = ClientRectangle.Height - height;
-			if (num > 0)
-				num = 0;
-			if (num1 > 0)
-				num1 = 0;
+			var minDisplayRectLeft = ClientRectangle.Width - width;
+			var minDisplayRectTop = ClientRectangle.Height - height;
+			if (minDisplayRectLeft > 0)
+				minDisplayRectLeft = 0;
+			if (minDisplayRectTop > 0)
+				minDisplayRectTop = 0;
 			var x = displayRect.X;
 			var y = displayRect.Y;
-			if (x < num)
-				x = num;
-			if (y < num1)
-				y = num1;
+			if (x < minDisplayRectLeft)
+				x = minDisplayRectLeft;
+			if (y < minDisplayRectTop)
+				y = minDisplayRectTop;
 			SetDisplayRectLocation(x, y);
-			return flag;
+			return result;
 		}
 		
 		/// <summary>
@@ -219,9 +219,9 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.ScrollableGroupFor
 		/// </summary>
 		private bool SetVisibleScrollbars(bool horiz, bool vert)
 		{
-			var flag = !horiz && hscrollVisible || horiz && !hscrollVisible ||
-			           !vert && vscrollVisible || vert && !vscrollVisible;
-			if (flag)
+			var changed = !horiz && hscrollVisible || horiz && !hscrollVisible ||
+			              !vert && vscrollVisible || vert && !vscrollVisible;
+			if (changed)
 			{
 				var x = displayRect.X;
 				var y = displayRect.Y;
@@ -235,7 +235,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.ScrollableGroupFor
 				UpdateStyles();
 			}
 
-			return flag;
+			return changed;
 		}
 
 		/// <summary>
@@ -258,18 +258,18 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGroup.ScrollableGroupFor
 					UpdateScrollsVisibility(ref hscroll, ref vscroll, child);
 					if (hscroll || vscroll)
 					{
-						var num = -display.X + child.Bounds.X + child.Bounds.Width + scrollMargin.Width;
-						var num1 = -display.Y + child.Bounds.Y + child.Bounds.Height + scrollMargin.Height;
-						if (num > width && hscroll)
+						var childRight = -display.X + child.Bounds.X + child.Bounds.Width + scrollMargin.Width;
+						var childBottom = -display.Y + child.Bounds.Y + child.Bounds.Height + scrollMargin.Height;
+						if (childRight > width && hscroll)
 						{
 							hScrollVisible = true;
-							width = num;
+							width = childRight;
 						}
 
-						if (num1 > height && vscroll)
+						if (childBottom > height && vscroll)
 						{
 							vScrollVisible = true;
-							height = num1;
+							height = childBottom;
 						}
 					}
 				}
