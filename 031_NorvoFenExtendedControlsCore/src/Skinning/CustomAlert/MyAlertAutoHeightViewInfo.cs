@@ -59,16 +59,16 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomAlert
 
         protected int GetTopTextPosition()
         {
-            int num = Owner.ClientRectangle.Y + topElementHeight + MyTopIndent;
+            int result = Owner.ClientRectangle.Y + topElementHeight + MyTopIndent;
             if (Owner.Buttons != null && Owner.ControlBoxPosition == AlertFormControlBoxPosition.Top)
             {
                 AlertButton alertButton = ReflectionHelpers.CallMethod<AlertButton>(Owner.Buttons, "GetFirstPredefinedButton");
                 if (alertButton != null)
                 {
-                    num = Math.Max(num, alertButton.Bounds.Bottom);
+                    result = Math.Max(result, alertButton.Bounds.Bottom);
                 }
             }
-            return num;
+            return result;
         }
 
         public override int RealFormHeight
@@ -153,11 +153,11 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomAlert
 
         private int GetImageTop(Rectangle clientRect, Image img)
         {
-            int num = (clientRect.Y + clientRect.Height - img.Height) / 2;
+            int topPos = (clientRect.Y + clientRect.Height - img.Height) / 2;
             int topOffset = clientRect.Y + MyTopIndent + ReflectionHelpers.GetField<Point>(this, "topElementOffset").Y;
-            if (topOffset > num)
+            if (topOffset > topPos)
             {
-                topOffset = num;
+                topOffset = topPos;
             }
 
             return topOffset;

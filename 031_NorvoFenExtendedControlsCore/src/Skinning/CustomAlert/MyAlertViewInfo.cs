@@ -23,11 +23,11 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomAlert
 
         private int GetImageTop(Rectangle clientRect, Image img)
         {
-            int num = (clientRect.Y + clientRect.Height - img.Height) / 2;
+            int topPos = (clientRect.Y + clientRect.Height - img.Height) / 2;
             int topOffset = clientRect.Y + Indent + ReflectionHelpers.GetField<Point>(this, "topElementOffset").Y;
-            if (topOffset > num)
+            if (topOffset > topPos)
             {
-                topOffset = num;
+                topOffset = topPos;
             }
 
             return topOffset;
