@@ -378,23 +378,23 @@ namespace SolsaRel.Skinning.CustomTreeList.Extended
 			if (treeNodeThatWasMoved != null)
 			{
 				TreeListNodes nodes = treeNodeThatWasMoved.ParentNode == null ? treeNodeThatWasMoved.TreeList.Nodes : treeNodeThatWasMoved.ParentNode.Nodes;
-				int num = 0;
-				foreach (TreeListNode node2 in nodes)
+				int tIndex = 0;
+				foreach (TreeListNode tTreeNodeChild in nodes)
 				{
-					IOrderPosition dataRecord = node2.Tag as IOrderPosition;
+					IOrderPosition dataRecord = tTreeNodeChild.Tag as IOrderPosition;
 					if (dataRecord == null)
 					{
 						if (((ExtendedTreeListControl)treeNodeThatWasMoved.TreeList).WantExtendedMode || ((ExtendedTreeListControl)treeNodeThatWasMoved.TreeList).AllowGetDataRecordByNode)
 						{
-							dataRecord = treeNodeThatWasMoved.TreeList.GetDataRecordByNode(node2) as IOrderPosition;
+							dataRecord = treeNodeThatWasMoved.TreeList.GetDataRecordByNode(tTreeNodeChild) as IOrderPosition;
 						}
 					}
-					if (dataRecord != null && (dataRecord.OrderPosition != num) | force)
+					if (dataRecord != null && (dataRecord.OrderPosition != tIndex) | force)
 					{
-						dataRecord.OrderPosition = num;
+						dataRecord.OrderPosition = tIndex;
 						dataRecord.StoreOrderPosition(new OrderPositionStoreInformation { AsynchronousMode = AsynchronousMode.Synchronous, UserValue = userState });
 					}
-					num++;
+					tIndex++;
 				}
 			}
 		}
