@@ -475,9 +475,9 @@ namespace SolsaRel.Skinning
 				return brush;
 			}
 
-			var brush2 = new SolidBrush(color);
-			Brushs[color] = brush2;
-			return brush2;
+			var res = new SolidBrush(color);
+			Brushs[color] = res;
+			return res;
 		}
 
 		public static Pen GetUntranslatedPen(Color color)
@@ -487,9 +487,9 @@ namespace SolsaRel.Skinning
 				return pen;
 			}
 
-			var pen2 = new Pen(color);
-			Pens[color] = pen2;
-			return pen2;
+			var res = new Pen(color);
+			Pens[color] = res;
+			return res;
 		}
 
 		public static readonly Color LayoutSelectionTextColorSelected = Color.FromArgb(54, 59, 67);

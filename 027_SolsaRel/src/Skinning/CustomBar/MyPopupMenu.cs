@@ -52,11 +52,11 @@ namespace SolsaRel.Skinning.CustomBar
         {
             var item = link.Item;
             item.Caption = item.Caption + new string(' ', BlankCount);
-            foreach (object obj in link.VisibleLinks)
+            foreach (object visibleLink in link.VisibleLinks)
             {
-                if (!(obj is BarSubItemLink link1))
+                if (!(visibleLink is BarSubItemLink subLink))
                     continue;
-                doAddBlanksToSubMenus(link1);
+                doAddBlanksToSubMenus(subLink);
             }
         }
     }

@@ -98,10 +98,10 @@ namespace SolsaRel.Skinning.CustomRibbon
                 return;
             }
 
-            Rectangle rectangle2 = rect;
-            rectangle2.Height = this.DrawParameters.Constants.SubMenuSeparatorHeight;
-            SkinElementInfo info2 = new SkinElementInfo(Skin[BarSkins.SkinPopupMenuSeparator], rectangle2);
-            ObjectPainter.DrawObject(e.Cache, SkinElementPainter.Default, info2);
+            Rectangle r = rect;
+            r.Height = this.DrawParameters.Constants.SubMenuSeparatorHeight;
+            SkinElementInfo info = new SkinElementInfo(Skin[BarSkins.SkinPopupMenuSeparator], r);
+            ObjectPainter.DrawObject(e.Cache, SkinElementPainter.Default, info);
         }
     }
 }

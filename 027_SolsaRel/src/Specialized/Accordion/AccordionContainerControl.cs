@@ -188,7 +188,7 @@ namespace SolsaRel.Specialized.Accordion
 
             newButton.Left = (ClientSize.Width - newButton.Width)/2;
             newButton.Click +=
-                (param0, param1) =>
+                (sender, e) =>
                     {
 
                         var newInfo = notifyAddNew();
@@ -259,7 +259,7 @@ namespace SolsaRel.Specialized.Accordion
                                            };
             Controls.Add(panel);
 
-            panel.Click += (param0, param1) =>
+            panel.Click += (sender, e) =>
                                {
                                    toogleExpandCollapse(panel);
                                };
@@ -267,18 +267,18 @@ namespace SolsaRel.Specialized.Accordion
             // Add the collapsed panel to the whole thing:
             panel.Controls.Add(item.CollapsedControl);
             item.CollapsedControl.Dock = DockStyle.Fill;
-            item.CollapsedControl.Click += (param0, param1) =>
+            item.CollapsedControl.Click += (sender, e) =>
                                                {
                                                    toogleExpandCollapse(panel);
                                                };
 
             // Event for mouse move on control:
-            item.CollapsedControl.MouseEnter += (param0, param1) =>
+            item.CollapsedControl.MouseEnter += (sender, e) =>
                                                     {
                                                         checkShowHover(panel);
                                                     };
 
-            item.CollapsedControl.MouseLeave += (param0, param1) =>
+            item.CollapsedControl.MouseLeave += (sender, e) =>
                                                     {
                                                         checkRemoveHover(panel);
                                                     };

@@ -37,7 +37,7 @@ namespace SolsaRel.Specialized.Accordion
                                                 BackColor = Color.Transparent,
                                             };
 
-            editButton.Click += (param0, param1) =>
+            editButton.Click += (sender, e) =>
                                     {
                                         handleEdit();
                                     };
@@ -59,7 +59,7 @@ namespace SolsaRel.Specialized.Accordion
                                                 BackColor = Color.Transparent
                                             };
 
-            deleteButton.Click += (param0, param1) =>
+            deleteButton.Click += (sender, e) =>
                                       {
                                           handleDelete();
                                       };

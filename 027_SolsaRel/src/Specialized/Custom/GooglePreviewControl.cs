@@ -106,32 +106,32 @@ namespace SolsaRel.Specialized.Custom
                 e.Graphics.DrawRectangle(pen, rect);
             }
 
-            var b = ClientRectangle;
-            b.Inflate(-8, -8);
+            var bounds = ClientRectangle;
+            bounds.Inflate(-8, -8);
 
             if (DesignModeHelper.IsDesignMode)
             {
-                drawLines(e.Graphics, b, DummyLine1, DummyLine2, DummyLine3And4);
+                drawLines(e.Graphics, bounds, DummyLine1, DummyLine2, DummyLine3And4);
             }
             else
             {
-                drawLines(e.Graphics, b, _line1, _line2, _line3And4);
+                drawLines(e.Graphics, bounds, _line1, _line2, _line3And4);
             }
         }
 
-        private static void drawLines(IDeviceContext graphics, Rectangle b2, string line1, string line2, string line3And4)
+        private static void drawLines(IDeviceContext graphics, Rectangle bounds, string line1, string line2, string line3And4)
         {
             if (!string.IsNullOrWhiteSpace(line1))
             {
-                drawLine(graphics, ref b2, line1, Color.FromArgb(30, 15, 190), new Font("Segoe UI", 17f, FontStyle.Underline, GraphicsUnit.Pixel), false, -5, -6);
+                drawLine(graphics, ref bounds, line1, Color.FromArgb(30, 15, 190), new Font("Segoe UI", 17f, FontStyle.Underline, GraphicsUnit.Pixel), false, -5, -6);
             }
             if (!string.IsNullOrWhiteSpace(line2))
             {
-                drawLine(graphics, ref b2, line2, Color.FromArgb(0, 102, 33), new Font("Segoe UI", 14f, GraphicsUnit.Pixel), false, 0, 1);
+                drawLine(graphics, ref bounds, line2, Color.FromArgb(0, 102, 33), new Font("Segoe UI", 14f, GraphicsUnit.Pixel), false, 0, 1);
             }
             if (!string.IsNullOrWhiteSpace(line3And4))
             {
-                drawLine(graphics, ref b2, line3And4, Color.FromArgb(68, 68, 68), new Font("Segoe UI", 13f, GraphicsUnit.Pixel), true, 0, 0);
+                drawLine(graphics, ref bounds, line3And4, Color.FromArgb(68, 68, 68), new Font("Segoe UI", 13f, GraphicsUnit.Pixel), true, 0, 0);
             }
         }
 

@@ -75,11 +75,11 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon
 		{
 			Skin ribbonSkin = RibbonSkins.GetSkin(UserLookAndFeel.Default.ActiveLookAndFeel);
 
-			SkinElement skinElement0 = ribbonSkin[RibbonSkins.SkinTabPanel];
+			SkinElement tabPanelElement = ribbonSkin[RibbonSkins.SkinTabPanel];
 
 			// Red indent from left and right margins of Ribbon content area
-			skinElement0.Info.ContentMargins.Left = MyMainFormRibbonAppearanceInfos.ContentMarginLeft;
-			skinElement0.Info.ContentMargins.Right = MyMainFormRibbonAppearanceInfos.ContentMarginRight;
+			tabPanelElement.Info.ContentMargins.Left = MyMainFormRibbonAppearanceInfos.ContentMarginLeft;
+			tabPanelElement.Info.ContentMargins.Right = MyMainFormRibbonAppearanceInfos.ContentMarginRight;
 
 			MethodInfo theMethod = ribbonSkin.Properties.GetType().GetMethod("SetProperty", BindingFlags.NonPublic | BindingFlags.Instance);
 

@@ -121,34 +121,34 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Custom
 				e.Graphics.DrawRectangle(borderPen, r);
 			}
 
-			Rectangle b2 = ClientRectangle;
-			b2.Inflate(-8, -8);
+			Rectangle bounds = ClientRectangle;
+			bounds.Inflate(-8, -8);
 
 			if(DesignModeHelper.IsDesignMode)
 			{
-				drawLines(e.Graphics, b2, DummyLine1, DummyLine2, DummyLine3And4);
+				drawLines(e.Graphics, bounds, DummyLine1, DummyLine2, DummyLine3And4);
 			}
 			else
 			{
-				drawLines(e.Graphics, b2, _line1, _line2, _line3And4);
+				drawLines(e.Graphics, bounds, _line1, _line2, _line3And4);
 			}
 		}
 
-		private static void drawLines(IDeviceContext graphics, Rectangle b2, string line1, string line2, string line3And4)
+		private static void drawLines(IDeviceContext graphics, Rectangle bounds, string line1, string line2, string line3And4)
 		{
 			if(!string.IsNullOrWhiteSpace(line1))
 			{
-				drawLine(graphics, ref b2, line1, ProducerSkinManager.Instance.CurrentSkin.GoogleAppearanceInfos.GoogleTitleColor, new Font("Segoe UI", 17, FontStyle.Underline, GraphicsUnit.Pixel), false, -5, -6);
+				drawLine(graphics, ref bounds, line1, ProducerSkinManager.Instance.CurrentSkin.GoogleAppearanceInfos.GoogleTitleColor, new Font("Segoe UI", 17, FontStyle.Underline, GraphicsUnit.Pixel), false, -5, -6);
 			}
 
 			if(!string.IsNullOrWhiteSpace(line2))
 			{
-				drawLine(graphics, ref b2, line2, ProducerSkinManager.Instance.CurrentSkin.GoogleAppearanceInfos.GoogleLinkColor, new Font("Segoe UI", 14, GraphicsUnit.Pixel), false, 0, 1);
+				drawLine(graphics, ref bounds, line2, ProducerSkinManager.Instance.CurrentSkin.GoogleAppearanceInfos.GoogleLinkColor, new Font("Segoe UI", 14, GraphicsUnit.Pixel), false, 0, 1);
 			}
 
 			if(!string.IsNullOrWhiteSpace(line3And4))
 			{
-				drawLine(graphics, ref b2, line3And4, ProducerSkinManager.Instance.CurrentSkin.GoogleAppearanceInfos.GoogleTextColor, new Font("Segoe UI", 13, GraphicsUnit.Pixel), true, 0, 0);
+				drawLine(graphics, ref bounds, line3And4, ProducerSkinManager.Instance.CurrentSkin.GoogleAppearanceInfos.GoogleTextColor, new Font("Segoe UI", 13, GraphicsUnit.Pixel), true, 0, 0);
 			}
 		}
 

@@ -48,10 +48,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
                 return checkForm(Form.ActiveForm);
             }
 
-            Form owner2 = owner as Form;
-            if (owner2 != null)
+            Form ownerForm = owner as Form;
+            if (ownerForm != null)
             {
-                return checkForm(owner2);
+                return checkForm(ownerForm);
             }
 
             Control control = Control.FromHandle(owner.Handle);

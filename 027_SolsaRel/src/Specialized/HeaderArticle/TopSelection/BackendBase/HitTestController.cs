@@ -237,10 +237,10 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
                 {
                     if (!_previousSelectedLayout.IsEqualTo(hitInfo.Layout))
                     {
-                        SelectedHeaderItemChangingEventArgs args1 = new SelectedHeaderItemChangingEventArgs(_previousSelectedLayout?.Index ?? -1, _previousSelectedLayout?.UnderlyingInfo, hitInfo.Layout.Index, hitInfo.Layout.UnderlyingInfo, buttons, pos);
-                        OnSelectedHeaderItemChanging(args1);
+                        SelectedHeaderItemChangingEventArgs changing_args = new SelectedHeaderItemChangingEventArgs(_previousSelectedLayout?.Index ?? -1, _previousSelectedLayout?.UnderlyingInfo, hitInfo.Layout.Index, hitInfo.Layout.UnderlyingInfo, buttons, pos);
+                        OnSelectedHeaderItemChanging(changing_args);
 
-                        if (args1.Cancel)
+                        if (changing_args.Cancel)
                         {
                             return;
                         }
@@ -253,8 +253,8 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
                 // event is raised.
                 if (!_previousSelectedLayout.IsEqualTo(_currentSelectedLayout))
                 {
-                    SelectedHeaderItemChangedEventArgs args1 = new SelectedHeaderItemChangedEventArgs(_previousSelectedLayout?.Index ?? -1, _previousSelectedLayout?.UnderlyingInfo, hitInfo.Layout.Index, hitInfo.Layout.UnderlyingInfo, buttons, pos);
-                    OnSelectedHeaderItemChanged(args1);
+                    SelectedHeaderItemChangedEventArgs changed_args = new SelectedHeaderItemChangedEventArgs(_previousSelectedLayout?.Index ?? -1, _previousSelectedLayout?.UnderlyingInfo, hitInfo.Layout.Index, hitInfo.Layout.UnderlyingInfo, buttons, pos);
+                    OnSelectedHeaderItemChanged(changed_args);
 
                     handleSelectedChanged(true);
                 }
