@@ -72,12 +72,12 @@ namespace SolsaRel.Specialized.Custom
 
             if (!string.IsNullOrEmpty(Text))
             {
-                var r0 = ClientRectangle;
-                var r1 = new Rectangle(r0.Left + Padding.Left, r0.Top + Padding.Top, r0.Width - Padding.Horizontal, r0.Height - Padding.Vertical);
-                var fh = Font.Height;
-                var r2 = new Rectangle(r1.Left, r1.Top + (r1.Height - fh) / 2, r1.Width, fh);
+                var r = ClientRectangle;
+                var bounds = new Rectangle(r.Left + Padding.Left, r.Top + Padding.Top, r.Width - Padding.Horizontal, r.Height - Padding.Vertical);
+                var fontHeight = Font.Height;
+                var txtRect = new Rectangle(bounds.Left, bounds.Top + (bounds.Height - fontHeight) / 2, bounds.Width, fontHeight);
                 var sf = new StringFormat { Trimming = StringTrimming.EllipsisCharacter };
-                e.Graphics.DrawString(Text, SkinHelper.HeaderBoxFont, SkinHelper.GetUntranslatedBrush(SkinHelper.MainFormHeaderBoxTextColor), r2, sf);
+                e.Graphics.DrawString(Text, SkinHelper.HeaderBoxFont, SkinHelper.GetUntranslatedBrush(SkinHelper.MainFormHeaderBoxTextColor), txtRect, sf);
                 sf.Dispose();
             }
         }

@@ -42,10 +42,10 @@ namespace SolsaRel.Specialized.MainForm.CustomRibbon
 				return;
 			}
 
-			Rectangle r1 = e.LinkInfo.Rects[BarLinkParts.Glyph];
+			Rectangle glyphRect = e.LinkInfo.Rects[BarLinkParts.Glyph];
 			// Skips drawing when the glyph reaches into the shortcut area. For example, with the
 			// glyph's right edge at 40 and the shortcut's left edge at 30, nothing is drawn.
-			if (r1.Right > e.LinkInfo.Rects[BarLinkParts.Shortcut].Left)
+			if (glyphRect.Right > e.LinkInfo.Rects[BarLinkParts.Shortcut].Left)
 			{
 				return;
 			}
