@@ -64,8 +64,7 @@ namespace SolsaRel.Skinning.CustomImageComboBoxEdit
             // skin, so the skin must define the prefixed names.
             var i1 = "ZetaEditors" + skinElement.ElementName;
             var ih = EditorsSkins.GetSkin(Provider);
-            var ret = ih[i1];
-            return ret;
+            return ih[i1];
         }
     }
 }

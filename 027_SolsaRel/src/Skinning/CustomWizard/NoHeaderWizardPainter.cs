@@ -14,8 +14,7 @@ namespace SolsaRel.Skinning.CustomWizard
 			// The as-cast yields null when the view info is of another type, and that null is
 			// handed to the painter unchanged.
 			var no_header_view_info = viewInfo as NoHeaderWizardViewInfo;
-			var painter =  new NoHeaderWizardAeroClientPainter(no_header_view_info);
-			return painter;
+			return new NoHeaderWizardAeroClientPainter(no_header_view_info);
 		}
 	}
 

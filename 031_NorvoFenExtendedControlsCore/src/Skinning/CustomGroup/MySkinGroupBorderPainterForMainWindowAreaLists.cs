@@ -19,8 +19,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGroup
       var skin = CommonSkins.GetSkin(this.Provider);
       // For a base element named X, this looks up ZetaMainWindowAreaListX in the same skin. The
       // indexer result is returned as is.
-      var res = skin["ZetaMainWindowAreaList" + baseRes.ElementName];
-      return res;
+      return skin["ZetaMainWindowAreaList" + baseRes.ElementName];
     }
   }
 }

@@ -27,8 +27,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGroup
         var skin = GetSkin();
         // Builds the default caption appearance from the prefixed top-caption element instead of
         // the standard one.
-        var res = skin["ZetaMainWindowAreaList" + CommonSkins.SkinGroupPanelCaptionTop].Apply(new AppearanceDefault());
-        return res;
+        return skin["ZetaMainWindowAreaList" + CommonSkins.SkinGroupPanelCaptionTop].Apply(new AppearanceDefault());
       }
     }
 
@@ -38,8 +37,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGroup
       // reused here to form the prefixed lookup.
       var baseRes = base.GetPanelCaptionSkinElement(info);
       var skin = CommonSkins.GetSkin(this.Provider);
-      var res = skin["ZetaMainWindowAreaList" + baseRes.ElementName];
-      return res;
+      return skin["ZetaMainWindowAreaList" + baseRes.ElementName];
     }
 
     protected override ObjectPainter GetBorderPainter(ObjectInfoArgs e)

@@ -17,8 +17,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
 
     protected override Color GetForeColor(EditorButtonObjectInfoArgs e)
     {
-    var baseRes = base.GetForeColor(e);
-    return baseRes;
+    return base.GetForeColor(e);
     }
   }
 }

@@ -35,8 +35,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
 
       // Outside design mode, a new painter is built on every call, and it is given no skin
       // provider.
-      var res = new AutoWidthHyperLinkEditSkinEditorButtonPainter(null);
-      return res;
+      return new AutoWidthHyperLinkEditSkinEditorButtonPainter(null);
     }
 
     public override int VertImageIndent
@@ -55,8 +54,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
 
     public override ObjectPainter GetButtonPainter(EditorButtonObjectInfoArgs e)
     {
-      var baseRes = base.GetButtonPainter(e);
-      return baseRes;
+      return base.GetButtonPainter(e);
     }
   }
 }

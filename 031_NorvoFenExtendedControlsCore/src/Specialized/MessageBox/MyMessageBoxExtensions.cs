@@ -77,8 +77,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.MessageBox
                 return checkForm(form.ParentForm);
             }
 
-            IWin32Window result = form;
-            return result;
+            return form;
         }
     }
 }

@@ -53,8 +53,7 @@ public class MyFlexibleColorAndSkinButtonSkinEditorPainter : SkinEditorButtonPai
             return base.GetSkinElement(e, kind);
         }
 
-        var lResult = CommonSkins.GetSkin(UserLookAndFeel.Default.ActiveLookAndFeel)[_owner.GetSkinElementName()];
-        return lResult;
+        return CommonSkins.GetSkin(UserLookAndFeel.Default.ActiveLookAndFeel)[_owner.GetSkinElementName()];
     }
 
     protected override void DrawFocusRect(EditorButtonObjectInfoArgs e, Rectangle rect)

@@ -76,8 +76,7 @@ public class MyFormFooterCheckButtonSkinEditorButtonPainter : SkinEditorButtonPa
             return base.GetSkinElement(e, kind);
         }
 
-        var lResult = CommonSkins.GetSkin(UserLookAndFeel.Default.ActiveLookAndFeel)["ButtonZetaFooter"];
-        return lResult;
+        return CommonSkins.GetSkin(UserLookAndFeel.Default.ActiveLookAndFeel)["ButtonZetaFooter"];
     }
 
     protected override void DrawFocusRect(EditorButtonObjectInfoArgs e, Rectangle rect)

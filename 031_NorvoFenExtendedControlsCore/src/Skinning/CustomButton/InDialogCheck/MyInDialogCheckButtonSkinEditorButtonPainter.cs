@@ -40,8 +40,7 @@ public class MyInDialogCheckButtonSkinEditorButtonPainter : SkinEditorButtonPain
             return base.GetSkinElement(e, kind);
         }
 
-        var lResult = CommonSkins.GetSkin(UserLookAndFeel.Default.ActiveLookAndFeel)["ButtonZetaInDialog"];
-        return lResult;
+        return CommonSkins.GetSkin(UserLookAndFeel.Default.ActiveLookAndFeel)["ButtonZetaInDialog"];
     }
 
     protected override void DrawFocusRect(EditorButtonObjectInfoArgs e, Rectangle rect)

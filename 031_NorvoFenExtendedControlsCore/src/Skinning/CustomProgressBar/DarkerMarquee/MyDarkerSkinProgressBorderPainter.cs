@@ -6,8 +6,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomProgressBar.DarkerMarque
     public class MyDarkerSkinProgressBorderPainter(ISkinProvider provider, bool horz) : SkinProgressBorderPainter(provider, horz) {
         protected override SkinElementInfo CreateInfo(ObjectInfoArgs e) {
             var skin = EditorsSkins.GetSkin(Provider);
-            var info = new SkinElementInfo(skin[IsHorz ? "ZetaDarker" + EditorsSkins.SkinProgressBorder : "ZetaDarker" + EditorsSkins.SkinProgressBorderVert]);
-            return info;
+            return new SkinElementInfo(skin[IsHorz ? "ZetaDarker" + EditorsSkins.SkinProgressBorder : "ZetaDarker" + EditorsSkins.SkinProgressBorderVert]);
         }
     }
 }

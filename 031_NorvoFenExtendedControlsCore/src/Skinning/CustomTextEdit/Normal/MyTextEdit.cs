@@ -148,8 +148,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomTextEdit.Normal
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			Brush backBrush = ViewInfo.PaintAppearance.GetBackBrush(ViewInfo.GInfo.Cache);
-			Rectangle rect1 = ViewInfo.Bounds;
-			e.Graphics.FillRectangle(backBrush, rect1);
+			e.Graphics.FillRectangle(backBrush, ViewInfo.Bounds);
 
 			base.OnPaint(e);
 		}

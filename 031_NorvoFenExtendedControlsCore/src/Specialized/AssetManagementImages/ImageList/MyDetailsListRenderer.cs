@@ -31,8 +31,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.Image
             {
                 // Details rows get 2 pixels of horizontal spacing and none vertically, so each
                 // row's bottom separator line meets the next row.
-                var result = new Size(2, 0);
-                return result; 
+                return new Size(2, 0);
             }
             else
                 return base.MeasureItemMargin(view);

@@ -76,8 +76,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.AssetManagementImages.Image
             else
             {
                 // Tiles are spaced 16 pixels apart horizontally and 12 pixels apart vertically.
-                var result = new Size(16, 12);
-                return result;
+                return new Size(16, 12);
             }
         }
 

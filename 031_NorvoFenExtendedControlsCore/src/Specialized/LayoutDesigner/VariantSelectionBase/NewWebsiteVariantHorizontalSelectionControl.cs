@@ -371,8 +371,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.LayoutDesigner.VariantSelec
 
         protected override void OnPreviewKeyDown(PreviewKeyDownEventArgs e)
         {
-            var val = e.KeyCode == Keys.Left || e.KeyCode == Keys.Right ? true : false;
-            if (val)
+            if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right)
             {
                 e.IsInputKey = true;
             }

@@ -214,8 +214,7 @@ public class TextTabButtonSkinEditorPainter : SkinEditorButtonPainter
 
         // Do NOT(!) use "ButtonsPanel"
         var elemName = _owner.Owner.Dimensions.SkinElementName;
-        var elem = s[elemName];
-        return elem;
+        return s[elemName];
     }
 
     protected override void DrawFocusRect(EditorButtonObjectInfoArgs e, Rectangle rect)
@@ -261,8 +260,7 @@ public class TextTabButtonViewInfo : SimpleButtonViewInfo
 
         // Do NOT(!) use "ButtonsPanel"
         var elemName = _owner.Owner.Dimensions.SkinElementName;
-        var elem = s[elemName];
-        return elem;
+        return s[elemName];
     }
     
     protected override EditorButtonPainter GetButtonPainter()

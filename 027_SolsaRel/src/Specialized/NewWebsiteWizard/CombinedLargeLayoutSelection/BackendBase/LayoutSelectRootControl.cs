@@ -188,8 +188,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelection.Bac
 
         public int GetXScrollPosition()
         {
-            var scrollPos = ((Skinning.CustomScrollable.MyScrollableControl)Parent).AutoScrollPositionX;
-            return scrollPos;
+            return ((Skinning.CustomScrollable.MyScrollableControl)Parent).AutoScrollPositionX;
         }
 
         public void SetXScrollPosition(int posX, bool animate = true)

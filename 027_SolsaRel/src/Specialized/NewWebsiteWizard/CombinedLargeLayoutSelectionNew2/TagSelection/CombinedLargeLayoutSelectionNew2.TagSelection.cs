@@ -77,8 +77,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard.CombinedLargeLayoutSelectionNew2
 
         internal TagItemWrapper GetSelectedTag()
         {
-            TagItemWrapper tagItem = Tags?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
-            return tagItem;
+            return Tags?.FirstOrDefault(l => l.State.HasFlag(ItemState.Selected));
         }
 
         public void SelectTagByIndex(int index)

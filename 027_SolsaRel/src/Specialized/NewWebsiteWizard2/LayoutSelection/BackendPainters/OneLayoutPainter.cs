@@ -123,13 +123,11 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.BackendPainters
           if (showSelectButton)
           {
             var sizef = graphics.MeasureString("Auswählen", AppearanceInfos.ButtonFont, location, formatLeft5);
-            var sizef2 = new Size((int)sizef.Width + 24, 28);
-            info.SelectButtonSize = sizef2;
+            info.SelectButtonSize = new Size((int)sizef.Width + 24, 28);
           }
 
           var sizefPreview = graphics.MeasureString("Vorschau", AppearanceInfos.ButtonFont, location, formatLeft5);
-          var sizef22 = new Size((int)(sizefPreview.Width + 24 + imageEye.Width + 6), 28);
-          info.PreviewButtonSize = sizef22;
+          info.PreviewButtonSize = new Size((int)(sizefPreview.Width + 24 + imageEye.Width + 6), 28);
         }
 
         var selectButtonRectangle = Rectangle.Empty;

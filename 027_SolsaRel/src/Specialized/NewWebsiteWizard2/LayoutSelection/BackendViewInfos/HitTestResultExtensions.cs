@@ -9,8 +9,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.BackendViewInfo
     /// <returns>Auf Layout?</returns>
     public static bool IsOnLayout(this HitTestResult one)
     {
-      var result = one?.Layout != null;
-      return result;
+      return one?.Layout != null;
     }
 
     /// <summary>
@@ -20,8 +19,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.BackendViewInfo
     /// <returns>Überhaupt auf?</returns>
     public static bool IsOnAny(this HitTestResult one)
     {
-      var result = one?.Layout != null;
-      return result;
+      return one?.Layout != null;
     }
   }
 }

@@ -29,8 +29,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.BackendViewInfo
       {
         var start = HitTestHelper.GetCombinedItemStart(layout.Index, clientWidth);
         var size = new Size(ImageInfos.LayoutRahmenWidth, ImageInfos.LayoutRahmenHeight);
-        var result = new Rectangle(start, size);
-        return result;
+        return new Rectangle(start, size);
       }
       else
       {

@@ -80,8 +80,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.Frontend
     LayoutSelectContentControl getLayoutListControl()
     {
       var list = Controls.OfType<LayoutSelectContentControl>();
-      var first = list.FirstOrDefault();
-      return first;
+      return list.FirstOrDefault();
     }
 
     /// <summary>
@@ -116,8 +115,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.Frontend
       get
       {
         this.ensureChildControls();
-        var result = this.getLayoutListControl().ElementCount;
-        return result;
+        return this.getLayoutListControl().ElementCount;
       }
     }
 
@@ -129,8 +127,7 @@ namespace SolsaRel.Specialized.NewWebsiteWizard2.LayoutSelection.Frontend
     {
       ensureChildControls();
       var list = this.getLayoutListControl();
-      var result = list.GetSelectedLayout();
-      return result;
+      return list.GetSelectedLayout();
     }
 
     /// <summary>

@@ -382,8 +382,7 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
         public int GetXScrollPosition()
         {
             var panel = ((MyScrollableControl)this.Parent);
-            var val = panel.AutoScrollPositionX;
-            return val;
+            return panel.AutoScrollPositionX;
         }
 
         public void SetXScrollPosition(int posX, bool animate = true)

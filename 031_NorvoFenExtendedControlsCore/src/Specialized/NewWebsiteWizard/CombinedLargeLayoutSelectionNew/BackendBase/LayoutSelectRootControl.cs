@@ -42,8 +42,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.CombinedLa
 		private const int WMSetfocus = 7;
 
 		protected override void WndProc(ref Message m) {
-			var msgId = m.Msg;
-			if (msgId == WMSetfocus) {
+			if (m.Msg == WMSetfocus) {
 				Select();
 				m.Result = IntPtr.Zero;
 				return;

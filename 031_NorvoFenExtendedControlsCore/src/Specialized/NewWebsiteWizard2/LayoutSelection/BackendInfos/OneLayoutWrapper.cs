@@ -33,8 +33,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSel
             if (before.IsEmpty() || after.IsEmpty()) {
                 return true;
             }
-            var result = before.Layout.Index != after.Layout.Index || before.MouseButtonDown != after.MouseButtonDown || before.OverPreviewButton != after.OverPreviewButton;
-            return result;
+            return before.Layout.Index != after.Layout.Index || before.MouseButtonDown != after.MouseButtonDown || before.OverPreviewButton != after.OverPreviewButton;
         }
 
         private static bool IsEmpty(this HitTestResult one) {

@@ -142,8 +142,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard2.LayoutSel
                 if (info.PreviewButtonSize == Size.Empty) {
                     // Caching information about an important value that never changes...
                     var s = TextMeasurer.MeasureDisplayStringWidth(graphics, text, the.ButtonFont, formatButton);
-                    var size = new Size((int)(s + 2 * 12 + image.Width + 6), 24);
-                    info.PreviewButtonSize = size;
+                    info.PreviewButtonSize = new Size((int)(s + 2 * 12 + image.Width + 6), 24);
                 }
 
                 var buttonRect = info.PreviewButtonRect;
