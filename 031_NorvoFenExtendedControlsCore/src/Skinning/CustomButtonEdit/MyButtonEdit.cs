@@ -304,7 +304,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomButtonEdit
 
         private int calcHeight()
         {
-            return (int)ProducerSkinManager.Instance.Common.TextBoxSingleLineHeightPixel - (BorderStyle == BorderStyles.NoBorder ? 2 : 0);
+            return ProducerSkinManager.Instance.Common.TextBoxSingleLineHeightPixel - (BorderStyle == BorderStyles.NoBorder ? 2 : 0);
         }
 
         //~ when form with this control is printing 
