@@ -62,9 +62,9 @@ namespace SolsaRel.Skinning.CustomImageComboBoxEdit
             var skinElement = base.GetSkinElement(e, kind);
             // A base element named X is replaced by the element named "ZetaEditorsX" in the same
             // skin, so the skin must define the prefixed names.
-            var i1 = "ZetaEditors" + skinElement.ElementName;
-            var ih = EditorsSkins.GetSkin(Provider);
-            return ih[i1];
+            var newSkinElementName = "ZetaEditors" + skinElement.ElementName;
+            var skin = EditorsSkins.GetSkin(Provider);
+            return skin[newSkinElementName];
         }
     }
 }
