@@ -77,27 +77,26 @@ namespace NorvoFen.Main.Updating.Widget
 			{
 				progressAction();
 			}
-			bool flag = false;
-			bool flag2 = false;
-			bool flag3 = false;
+			bool someForbidden = false;
+			bool any = false;
+			bool mustRebuild = false;
 			OnlineWidgetLibrarySingleWidgetResult[] widgetResults = onlineWidgetLibraryDownloadWidgetResult.WidgetResults;
 			if (widgetResults != null && widgetResults.Length != 0)
 			{
 				WhatHappenedUpdateInfo whatHappenedUpdateInfo = new WhatHappenedUpdateInfo();
 				// The forbidden check is raised only after all permitted updates are unpacked and
 				// logged, so a single forbidden widget does not block the others.
-				WidgetDownloadController.ProcessResults(cancelable, webProject.Context.GlobalFolderEnvironment, onlineWidgetLibraryDownloadWidgetResult.AdditionalInfos, onlineWidgetLibraryDownloadWidgetResult.WidgetResults, out flag, out flag2, out flag3, whatHappenedUpdateInfo, webProject);
+				WidgetDownloadController.ProcessResults(cancelable, webProject.Context.GlobalFolderEnvironment, onlineWidgetLibraryDownloadWidgetResult.AdditionalInfos, onlineWidgetLibraryDownloadWidgetResult.WidgetResults, out someForbidden, out any, out mustRebuild, whatHappenedUpdateInfo, webProject);
 				whatHappenedUpdateInfo.LogAll();
-				if (flag3)
+				if (mustRebuild)
 				{
 					WidgetDownloadController.NotifyNeedRebuildWebsite("Notifying to need rebuild website after widget downloading.");
 				}
-				if (flag)
+				if (someForbidden)
 				{
-					Exception ex = new ZpMainException("Sie können einige Widgets nicht downloaden.");
-					throw ex;
+					throw new ZpMainException("Sie können einige Widgets nicht downloaden.");
 				}
-				return flag2;
+				return any;
 			}
 			return false;
 		}
@@ -127,8 +126,7 @@ namespace NorvoFen.Main.Updating.Widget
 						}
 						// The flag is read from the shared additionalInfos, not from this result,
 						// so it is the same for every forbidden widget in the batch.
-						bool @bool = WidgetDownloadController.getBool(additionalInfos, "__widgetExists");
-						if (@bool)
+						if (WidgetDownloadController.getBool(additionalInfos, "__widgetExists"))
 						{
 							someForbidden = true;
 						}
@@ -138,36 +136,35 @@ namespace NorvoFen.Main.Updating.Widget
 						if (!onlineWidgetLibrarySingleWidgetResult.YourVersionIsUpToDate)
 						{
 							ZlpDirectoryInfo widgetsFolder = MainHost.Instance.FolderScopeSearchContext.GlobalFolderEnvironment.FolderStorageManager.WidgetsFolder;
-							ZlpDirectoryInfo text = widgetsFolder.CombineDirectory(onlineWidgetLibrarySingleWidgetResult.ContentFolderName);
+							ZlpDirectoryInfo widgetFolder = widgetsFolder.CombineDirectory(onlineWidgetLibrarySingleWidgetResult.ContentFolderName);
 							// Must run before SafeDeleteContents, otherwise a hostile
 							// ContentFolderName could wipe a folder outside the widgets folder.
-							if (!WidgetDownloadController.isSubFolderOf(widgetsFolder, text))
+							if (!WidgetDownloadController.isSubFolderOf(widgetsFolder, widgetFolder))
 							{
-								((Logger)LogCentral.Current).Info("[Widget download] Skipping widget with invalid folder name „" + onlineWidgetLibrarySingleWidgetResult.ContentFolderName + "“.", Array.Empty<object>());
+								LogCentral.Current.Info("[Widget download] Skipping widget with invalid folder name „" + onlineWidgetLibrarySingleWidgetResult.ContentFolderName + "“.", Array.Empty<object>());
 								continue;
 							}
 							// Old contents are cleared first so files dropped from the new version
 							// do not linger next to the unpacked update.
-							ZlpSafeFileExtensions.SafeDeleteContents(text);
-							string text2 = "[Widget download] Decompressing into folder „" + text.FullName + "“.";
-							((Logger)LogCentral.Current).Info(text2, Array.Empty<object>());
-							whatHappened.AddLine(text2);
-							DecompressionHelper.DecompressFiles(onlineWidgetLibrarySingleWidgetResult.ContentBytes, text.FullName);
+							ZlpSafeFileExtensions.SafeDeleteContents(widgetFolder);
+							string message = "[Widget download] Decompressing into folder „" + widgetFolder.FullName + "“.";
+							LogCentral.Current.Info(message, Array.Empty<object>());
+							whatHappened.AddLine(message);
+							DecompressionHelper.DecompressFiles(onlineWidgetLibrarySingleWidgetResult.ContentBytes, widgetFolder.FullName);
 							any = true;
 							// mustRebuild is sticky: once any updated widget reports it, it stays
 							// true for the rest of the loop.
-							bool bool2 = WidgetDownloadController.getBool(additionalInfos, "__mustRebuildWebsite");
-							mustRebuild = mustRebuild || bool2;
+							mustRebuild = mustRebuild || WidgetDownloadController.getBool(additionalInfos, "__mustRebuildWebsite");
 							// Only pages using this widget are marked dirty; the whole-site
 							// rebuild is requested separately by the caller when mustRebuild is
 							// set.
-							WidgetDownloadController.markWidgetPagesDirty(text, webProject);
+							WidgetDownloadController.markWidgetPagesDirty(widgetFolder, webProject);
 						}
 					}
 				}
 				if (mustRebuild)
 				{
-					((Logger)LogCentral.Current).Info("[Widget download] Alle Seiten wurden Server-gesteuert als dirty markiert.", Array.Empty<object>());
+					LogCentral.Current.Info("[Widget download] Alle Seiten wurden Server-gesteuert als dirty markiert.", Array.Empty<object>());
 				}
 			}
 			// categories.json is written whenever the server sends non-empty content, even if no
@@ -175,12 +172,12 @@ namespace NorvoFen.Main.Updating.Widget
 			if (additionalInfos != null)
 			{
 				InfoValue infoValue = additionalInfos.FirstOrDefault((InfoValue av) => av.Key.EqualsNoCase("_categories.json-content"));
-				string text3 = ((infoValue != null) ? infoValue.Value : null);
-				if (!string.IsNullOrEmpty(text3))
+				string categoriesJson = ((infoValue != null) ? infoValue.Value : null);
+				if (!string.IsNullOrEmpty(categoriesJson))
 				{
 					ZlpFileInfo zlpFileInfo = folderEnvironment.FolderStorageManager.WidgetsFolder.CombineFile("categories.json");
-					zlpFileInfo.WriteAllText(text3, null);
-					((Logger)LogCentral.Current).Info(string.Format("[Widget download] 'categories.json' wurde aktualisiert („{0}“).", zlpFileInfo), Array.Empty<object>());
+					zlpFileInfo.WriteAllText(categoriesJson, null);
+					LogCentral.Current.Info(string.Format("[Widget download] 'categories.json' wurde aktualisiert („{0}“).", zlpFileInfo), Array.Empty<object>());
 					any = true;
 				}
 			}
@@ -196,9 +193,9 @@ namespace NorvoFen.Main.Updating.Widget
 			List<WebArticle> articlesByArticleStyleName = webProject.ArticleManager.GetArticlesByArticleStyleName(widgetName);
 			// A page can hold several articles of the same widget, so page IDs are de-duplicated
 			// to mark each page only once.
-			IEnumerable<int> enumerable = (from a in articlesByArticleStyleName
+			IEnumerable<int> pageIds = (from a in articlesByArticleStyleName
 			select a.PageID).Distinct<int>();
-			MoreEnumerable.ForEach<int>(enumerable, delegate(int id)
+			MoreEnumerable.ForEach<int>(pageIds, delegate(int id)
 			{
 				webProject.DependencyManager.SetPageDirty(webProject.PageManager.GetPageByID(id), StoreInformation.All, "Widget „" + widgetName + "“, das auf dieser Seite verwendet wird, wurde vom Server aktualisiert.", WebDependencyManager.MenuCacheRelevance.Final);
 			});
