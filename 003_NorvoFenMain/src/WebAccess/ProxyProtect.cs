@@ -93,10 +93,10 @@ namespace NorvoFen.Main.WebAccess
       // A null d1 returns without calling anything and without an error.
       if (d1 == null)
         return;
-      int num = 0;
+      int retryCount = 0;
       while (true)
       {
-        ++num;
+        ++retryCount;
         try
         {
           d1();
@@ -104,17 +104,17 @@ namespace NorvoFen.Main.WebAccess
         }
         catch (WebException ex)
         {
-          LogCentral.Current.Warn("{0}. time caught web exception „{1}“ (Status {2}).", (object) num, (object) ex.Message, (object) ex.Status);
-          // num runs 1..11 here, so d1 can run up to eleven times before the exception is
-          // rethrown; MaxRetryCount is not used by this check.
-          if (num > 10)
+          LogCentral.Current.Warn("{0}. time caught web exception „{1}“ (Status {2}).", (object) retryCount, (object) ex.Message, (object) ex.Status);
+          // retryCount runs 1..11 here, so d1 can run up to eleven times before the exception is
+          // rethrown.
+          if (retryCount > MaxRetryCount)
           {
-            LogCentral.Current.Warn("Caught 407 for the {0}th time. canceling.", (object) num);
+            LogCentral.Current.Warn("Caught 407 for the {0}th time. canceling.", (object) retryCount);
             throw;
           }
           else
           {
-            ProxyProtect.WantShowTestResult res = ProxyProtect.WantShowProxyDialog(ex, num);
+            ProxyProtect.WantShowTestResult res = ProxyProtect.WantShowProxyDialog(ex, retryCount);
             switch (res)
             {
               case ProxyProtect.WantShowTestResult.ShowProxyDialog:
@@ -154,10 +154,10 @@ namespace NorvoFen.Main.WebAccess
     {
       if (d1 == null)
         return;
-      int num = 0;
+      int retryCount = 0;
       while (true)
       {
-        ++num;
+        ++retryCount;
         try
         {
           d1();
@@ -165,15 +165,15 @@ namespace NorvoFen.Main.WebAccess
         }
         catch (WebException ex)
         {
-          LogCentral.Current.Warn("{0}. time caught web exception {1} (Status {2}).", (object) num, (object) ex.Message, (object) ex.Status);
-          if (num > 10)
+          LogCentral.Current.Warn("{0}. time caught web exception {1} (Status {2}).", (object) retryCount, (object) ex.Message, (object) ex.Status);
+          if (retryCount > MaxRetryCount)
           {
-            LogCentral.Current.Warn("Caught 407 for the {0}th time. canceling.", (object) num);
+            LogCentral.Current.Warn("Caught 407 for the {0}th time. canceling.", (object) retryCount);
             throw;
           }
           else
           {
-            ProxyProtect.WantShowTestResult res = ProxyProtect.WantShowProxyDialog(ex, num);
+            ProxyProtect.WantShowTestResult res = ProxyProtect.WantShowProxyDialog(ex, retryCount);
             switch (res)
             {
               case ProxyProtect.WantShowTestResult.ShowProxyDialog:

@@ -105,7 +105,7 @@ namespace NorvoFen.Main.WebAccess
 						// After the 11th failure the exception is rethrown, whatever
 						// WantShowProxyDialog would decide. This caps retries and dialog prompts
 						// at 10.
-						if (count > 10)
+						if (count > ProxyProtect.MaxRetryCount)
 							{
 							LogCentral.Current.Warn("Caught 407 for the {0}th time. canceling.", count);
 							throw;
