@@ -59,19 +59,18 @@ namespace NorvoFen.Main.Updating.ArticleGroup
 
 
       bool isConnected;
-      bool requestError;
+      bool isServerAvailable;
       isConnected = InternetConnectionCheckerHelper.CheckOrThrowIfNotConnected("Für den Artikelgruppen-Download müssen Sie mit dem Internet verbunden sein.", false, false);
       if (!isConnected)
         return false;
 
-      // Despite its name, requestError is true when the server is reachable, so a false result
-      // ends the check.
-      requestError = InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable("Für den Artikelgruppen-Download müssen Sie mit dem Internet verbunden sein.", false, false);
-      if (!requestError)
+      // isServerAvailable is true when the server is reachable, so a false result ends the check.
+      isServerAvailable = InternetConnectionCheckerHelper.CheckOrThrowRalvenorWebServerNotAvailable("Für den Artikelgruppen-Download müssen Sie mit dem Internet verbunden sein.", false, false);
+      if (!isServerAvailable)
         return false;
 
-      OnlineArticleGroupLibraryDownloadArticleGroupInformation r1;
-      r1 = getDownloadInfoOne(articleGroup);
+      OnlineArticleGroupLibraryDownloadArticleGroupInformation downloadInfo;
+      downloadInfo = getDownloadInfoOne(articleGroup);
 
       // progressAction lets the caller cancel between the two slow steps, once after the request
       // is built and once after the web service replies.
@@ -80,12 +79,12 @@ namespace NorvoFen.Main.Updating.ArticleGroup
       OnlineArticleGroupLibrary.OnlineArticleGroupLibrary ws;
       ws = WebServiceManager.Current.OnlineArticleGroupLibraryWS;
 
-      OnlineArticleGroupLibraryDownloadArticleGroupResult r2;
-      r2 = ws.CheckDownloadArticleGroup(r1);
+      OnlineArticleGroupLibraryDownloadArticleGroupResult downloadResult;
+      downloadResult = ws.CheckDownloadArticleGroup(downloadInfo);
 
       progressAction?.Invoke();
 
-      if (r2.ArticleGroupResults == null || r2.ArticleGroupResults.Length == 0)
+      if (downloadResult.ArticleGroupResults == null || downloadResult.ArticleGroupResults.Length == 0)
         return false;
 
       bool someForbidden;
@@ -94,7 +93,7 @@ namespace NorvoFen.Main.Updating.ArticleGroup
       WhatHappenedUpdateInfo whatHappened = new WhatHappenedUpdateInfo();
       // mustRebuild is only raised after a group was really unpacked, so an up-to-date result
       // never queues a rebuild.
-      ProcessResults(cancelable, r2.AdditionalInfos, r2.ArticleGroupResults, beforeDownloading, out someForbidden, out any, out mustRebuild, whatHappened);
+      ProcessResults(cancelable, downloadResult.AdditionalInfos, downloadResult.ArticleGroupResults, beforeDownloading, out someForbidden, out any, out mustRebuild, whatHappened);
       whatHappened.LogAll();
       if (mustRebuild)
         notifyNeedRebuildWebsite();
@@ -103,9 +102,8 @@ namespace NorvoFen.Main.Updating.ArticleGroup
       // updates are kept even though the call fails.
       if (someForbidden)
       {
-        string s =
-@"Sie können einige Artikelgruppen nicht downloaden.";
-        throw new ZpMainException(s);
+        throw new ZpMainException(
+@"Sie können einige Artikelgruppen nicht downloaden.");
       }
 
       return any;
@@ -118,8 +116,7 @@ namespace NorvoFen.Main.Updating.ArticleGroup
     private static OnlineArticleGroupLibraryDownloadArticleGroupInformation getDownloadInfoAll(WebProject project, ArticleGroup agToDownload)
     {
       var agsInfo = project.StyleManager.GetAllArticleGroups(false);
-      OnlineArticleGroupLibraryDownloadArticleGroupInformation r1;
-      r1 = new OnlineArticleGroupLibraryDownloadArticleGroupInformation()
+      return new OnlineArticleGroupLibraryDownloadArticleGroupInformation()
       {
         EnvironmentInfo = GetUpdateCheckInfo(),
         ArticleGroupInfos = agsInfo.Select(articleGroup => new OnlineArticleGroupLibrarySingleArticleGroupInfo()
@@ -131,8 +128,6 @@ namespace NorvoFen.Main.Updating.ArticleGroup
         }).ToArray(),
         DoNotAddOthers = false
       };
-
-      return r1;
     }
 
     /// <summary>
@@ -141,10 +136,10 @@ namespace NorvoFen.Main.Updating.ArticleGroup
     /// </summary>
     private static OnlineArticleGroupLibraryDownloadArticleGroupInformation getDownloadInfoOne(ArticleGroup articleGroup)
     {
-      OnlineArticleGroupLibraryDownloadArticleGroupInformation r1;
-      r1 = new OnlineArticleGroupLibraryDownloadArticleGroupInformation();
-      r1.EnvironmentInfo = GetUpdateCheckInfo();
-      r1.ArticleGroupInfos = new[]{ new OnlineArticleGroupLibrarySingleArticleGroupInfo()
+      OnlineArticleGroupLibraryDownloadArticleGroupInformation info;
+      info = new OnlineArticleGroupLibraryDownloadArticleGroupInformation();
+      info.EnvironmentInfo = GetUpdateCheckInfo();
+      info.ArticleGroupInfos = new[]{ new OnlineArticleGroupLibrarySingleArticleGroupInfo()
       {
         ArticleGroupFolderName = new ZlpDirectoryInfo(articleGroup.LoadedFromJsonFolderPath).Name,
         HaveArticleGroupVersionNumber = articleGroup.Version.ToString(),
@@ -153,9 +148,9 @@ namespace NorvoFen.Main.Updating.ArticleGroup
       }} ;
 
       // this one is like the other one but contains only the information about the single ArticleGroup to download
-      r1.DoNotAddOthers = true;
+      info.DoNotAddOthers = true;
 
-      return r1;
+      return info;
     }
 
     /// <summary>
@@ -196,15 +191,15 @@ namespace NorvoFen.Main.Updating.ArticleGroup
             // -> Artikelgruppe laden
             if (!wr.YourVersionIsUpToDate)
             {
-              ZlpDirectoryInfo localArticleGroup1Folder;
-              localArticleGroup1Folder =
+              ZlpDirectoryInfo articleGroupsFolder;
+              articleGroupsFolder =
                   MainHost.Instance.FolderScopeSearchContext.GlobalFolderEnvironment.FolderStorageManager.ArticleGroupsFolder;
 
-              var destFolder = localArticleGroup1Folder.CombineDirectory(wr.ContentFolderName);
+              var destFolder = articleGroupsFolder.CombineDirectory(wr.ContentFolderName);
               // ContentFolderName comes from the server. A value like "..\x" or an empty name
               // would resolve to the base folder or outside it, and the contents would then be
               // deleted below.
-              if (!isInsideFolder(localArticleGroup1Folder.FullName, destFolder.FullName))
+              if (!isInsideFolder(articleGroupsFolder.FullName, destFolder.FullName))
                 throw new ZpMainException("Ungültiger Ordnername für die Artikelgruppe: „" + wr.ContentFolderName + "“.");
               // This clears the old files first so that files dropped from the new package do not
               // stay behind.
@@ -267,8 +262,8 @@ namespace NorvoFen.Main.Updating.ArticleGroup
     {
       if (additionalInfos == null)
         return false;
-      var i = additionalInfos.FirstOrDefault(i2 => i2.Key == key);
-      return i != null && ConvertHelper.ToBoolean(i.Value);
+      var infoValue = additionalInfos.FirstOrDefault(i => i.Key == key);
+      return infoValue != null && ConvertHelper.ToBoolean(infoValue.Value);
     }
 
     /// <summary>

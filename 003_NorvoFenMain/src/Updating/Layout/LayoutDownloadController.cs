@@ -96,7 +96,7 @@ namespace NorvoFen.Main.Updating.Layout
 			if (progressAction != null)
 				progressAction();  // Verhindert einen Timeout element 00675f3
 			OnlineLayoutLibrary.OnlineLayoutLibrary ws = WebServiceManager.Current.OnlineLayoutLibraryWS;
-			OnlineLayoutLibraryDownloadLayoutResult r = ws.CheckDownloadLayout(info);
+			OnlineLayoutLibraryDownloadLayoutResult downloadResult = ws.CheckDownloadLayout(info);
 
 			if (progressAction != null)
 				progressAction(); // Verhindert einen Timeout element 00675f3
@@ -107,7 +107,7 @@ namespace NorvoFen.Main.Updating.Layout
 			bool mustRebuild;
 			// Überprüfen
 
-			if (r.LayoutResults == null || r.LayoutResults.Length <= 0)
+			if (downloadResult.LayoutResults == null || downloadResult.LayoutResults.Length <= 0)
 			{
 				// Alles gut, nichts zu tun.
 				return false;
@@ -118,7 +118,7 @@ namespace NorvoFen.Main.Updating.Layout
 
 				// The rebuild notice and the log are written before the forbidden exception is
 				// thrown, so layouts that did download still trigger a rebuild.
-				ProcessResults(cancelable, r.AdditionalInfos, r.LayoutResults, beforeDownloading, out someForbidden,
+				ProcessResults(cancelable, downloadResult.AdditionalInfos, downloadResult.LayoutResults, beforeDownloading, out someForbidden,
 					out any, out mustRebuild, whatHappened);
 				whatHappened.LogAll();
 
@@ -279,7 +279,7 @@ namespace NorvoFen.Main.Updating.Layout
 				MainHost.Instance.FolderScopeSearchHelper.GetFolders(FolderKind.WorkAndGlobal, FolderSortOrder.GlobalThanWorkFolders),
 				true);
 
-			var ret = new OnlineLayoutLibraryDownloadLayoutInformation()
+			return new OnlineLayoutLibraryDownloadLayoutInformation()
 			{
 				EnvironmentInfo = GetUpdateCheckInfo(),
 				LayoutInfos = layouts.Where(l => l.Scope == FolderScope.Global).Select(
@@ -291,8 +291,6 @@ namespace NorvoFen.Main.Updating.Layout
 						UseOnlyWhileCheckingForNewLayouts = false,
 					}).ToArray()
 			};
-
-			return ret;
 		}
 
 		/// <summary>
