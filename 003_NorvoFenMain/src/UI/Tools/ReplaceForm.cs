@@ -2383,8 +2383,7 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 					regexOptions = RegexOptions.Singleline | RegexOptions.IgnoreCase;
 				}
 
-				Regex re = new Regex(searchForExact, regexOptions);
-				return re;
+				return new Regex(searchForExact, regexOptions);
 			}
 
 			public string GetReplacementString(string originalSearchFor)

@@ -58,8 +58,7 @@ internal sealed class ProgramUpdateChecker
         get
         {
             var restoredValue = PersistanceHelper.RestoreValue("UseAutomaticUpdateCheck");
-            var useAuto = ConvertHelper.ToBoolean(restoredValue, true);
-            return useAuto;
+            return ConvertHelper.ToBoolean(restoredValue, true);
         }
     }
 
@@ -70,8 +69,7 @@ internal sealed class ProgramUpdateChecker
             if (UseAutomaticUpdateCheck)
             {
                 var checkPerformAfterDate = lastUpdateCheckDate.AddDays(AutomaticUpdateCheckIntervalDays);
-                var doPerformUpdateCheck = checkPerformAfterDate <= DateTime.Now;
-                return doPerformUpdateCheck;
+                return checkPerformAfterDate <= DateTime.Now;
             }
 
             return false;
@@ -178,8 +176,7 @@ internal sealed class ProgramUpdateChecker
 
     private static Version GetUpdateCheckVersion()
     {
-        var updateCheckVersion = typeof(ProgramUpdateChecker).Assembly.GetName().Version;
-        return updateCheckVersion;
+        return typeof(ProgramUpdateChecker).Assembly.GetName().Version;
     }
 
     private static SafeApplicationEnvironmentInformation GetUpdateCheckInfo()
