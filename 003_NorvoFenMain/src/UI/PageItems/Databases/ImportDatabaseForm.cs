@@ -92,7 +92,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 		}
 
 		/// <summary>
-		/// Sets Next/Finish for the current page; a null flag or val leaves that button as it is.
+		/// Sets Next/Finish for the current page; a null canGoNext or canFinish leaves that button as it is.
 		/// On the file page, Next needs an existing file with an accepted extension. On the table
 		/// page, Next needs a selected name. On the field page, Finish needs at least one
 		/// association.
@@ -102,36 +102,36 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 			if (UuiController.ShouldProcess(information))
 			{
 				base.DoUpdateUI(information);
-				bool? flag = null;
-				bool? val = null;
+				bool? canGoNext = null;
+				bool? canFinish = null;
 				if (wizardControl.SelectedPage == fileSelectionWizardPage)
 				{
-					flag = ((sourceFilePath != null) && sourceFilePath.Exists && isValidImportExtension(sourceFilePath.Extension));
-					val = false;
-					buttonOpenFile.Enabled = flag.Value;
+					canGoNext = ((sourceFilePath != null) && sourceFilePath.Exists && isValidImportExtension(sourceFilePath.Extension));
+					canFinish = false;
+					buttonOpenFile.Enabled = canGoNext.Value;
 				}
 				else if (wizardControl.SelectedPage == tableSelectionWizardPage)
 				{
-					flag = (tableListView.SelectedItems.Count > 0);
-					val = false;
+					canGoNext = (tableListView.SelectedItems.Count > 0);
+					canFinish = false;
 				}
 				else if (wizardControl.SelectedPage == fieldAssociationsWizardPage)
 				{
-					flag = false;
-					val = (associationsListView.Items.Count > 0);
+					canGoNext = false;
+					canFinish = (associationsListView.Items.Count > 0);
 					// Connect pairs exactly one source with one destination, so it needs a single
 					// selection in each list.
 					buttonConnect.Enabled = ((fieldsToImportListView.SelectedItems.Count == 1) && (databaseStyleFieldsListView.SelectedItems.Count == 1));
 					buttonRemove.Enabled = (associationsListView.SelectedItems.Count > 0);
 					buttonSuggestion.Enabled = ((fieldsToImportListView.SelectedItems.Count > 0) && (databaseStyleFieldsListView.SelectedItems.Count > 0));
 				}
-				if (flag.HasValue)
+				if (canGoNext.HasValue)
 				{
-					wizardControl.SelectedPage.NextButtonEnabled = (flag.Value ? eWizardButtonState.True : eWizardButtonState.False);
+					wizardControl.SelectedPage.NextButtonEnabled = (canGoNext.Value ? eWizardButtonState.True : eWizardButtonState.False);
 				}
-				if (val.HasValue)
+				if (canFinish.HasValue)
 				{
-					wizardControl.SelectedPage.FinishButtonEnabled = (val.Value ? eWizardButtonState.True : eWizardButtonState.False);
+					wizardControl.SelectedPage.FinishButtonEnabled = (canFinish.Value ? eWizardButtonState.True : eWizardButtonState.False);
 				}
 			}
 		}
