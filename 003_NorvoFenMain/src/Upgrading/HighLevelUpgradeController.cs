@@ -292,7 +292,7 @@ namespace NorvoFen.Main.Upgrading
                                         }
                                         catch(Exception ex)
                                         {
-                                            ((Logger)LogCentral.Current).LogError("Exception during upgrading.", ex);
+                                            LogCentral.Current.LogError("Exception during upgrading.", ex);
 
                                             if(CancelHelper.IsOperationCanceledException(ex) == false)
                                             {

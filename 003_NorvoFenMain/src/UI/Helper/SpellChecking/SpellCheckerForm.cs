@@ -454,9 +454,8 @@ namespace NorvoFen.Main.UI.Helper.SpellChecking
             }
             else
             {
-                string str2 = Regex.Replace(
+                this.TextToSpellCheckControl.Text = Regex.Replace(
                     this._htmlTextToCheck, "<[^>]+>", string.Empty, RegexOptions.Singleline);
-                this.TextToSpellCheckControl.Text = str2;
             }
         }
 

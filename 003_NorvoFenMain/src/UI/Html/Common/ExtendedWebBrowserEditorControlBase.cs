@@ -574,16 +574,16 @@ namespace NorvoFen.Main.UI.Html.Common
         {
             string end = txt.text;
 
-            string s2 = txt.text;
+            string fullText = txt.text;
 
             if (end == null) end = string.Empty;
-            if (s2 == null) s2 = string.Empty;
+            if (fullText == null) fullText = string.Empty;
 
             end = end.TrimEnd();
 
-            if (s2 != end)
+            if (fullText != end)
             {
-                txt.moveEnd("character", end.Length - s2.Length);
+                txt.moveEnd("character", end.Length - fullText.Length);
             }
 
 
