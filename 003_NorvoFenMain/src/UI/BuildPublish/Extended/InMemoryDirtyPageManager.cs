@@ -118,7 +118,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
           string sqlUpdateCommand2 = string.Format(
               @"UPDATE [Page] 
 							SET [BuildState]={0}, [PreviewBuildState]={0} 
-							WHERE [ID] IN ({1})", (int)0, strAvailablePageIDs);
+							WHERE [ID] IN ({1})", (int)PageBuildState.NoBuildRequired, strAvailablePageIDs);
 
           if (strAvailablePageIDs.Length > 0)
             MainHost.Current.WebProject.DataQuerier.ExecuteNonQuery(sqlUpdateCommand2, new Ralvenor.EnterpriseLibrary.Data.Caching.DataCacheInformation("Page"));
@@ -130,7 +130,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
           string sqlUpdateCommand = string.Format(
               @"UPDATE [Page] 
 							SET [BuildState]={0}, [PreviewBuildState]={0} 
-							WHERE [ID] IN ({1})", (int)1, strIDsToUpdateAsDirty);
+							WHERE [ID] IN ({1})", (int)PageBuildState.BuildRequired, strIDsToUpdateAsDirty);
 
           MainHost.Current.WebProject.DataQuerier.ExecuteNonQuery(sqlUpdateCommand, new Ralvenor.EnterpriseLibrary.Data.Caching.DataCacheInformation("Page"));
 
@@ -138,7 +138,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
           string sqlUpdateCommand2 = string.Format(
               @"UPDATE [Page] 
 							SET [BuildState]={0}, [PreviewBuildState]={0} 
-							WHERE ([ID] NOT IN ({1})) AND ([ID] IN ({2}))", (int)0, strIDsToUpdateAsDirty, strAvailablePageIDs);
+							WHERE ([ID] NOT IN ({1})) AND ([ID] IN ({2}))", (int)PageBuildState.NoBuildRequired, strIDsToUpdateAsDirty, strAvailablePageIDs);
 
           if (strAvailablePageIDs.Length > 0)
             MainHost.Current.WebProject.DataQuerier.ExecuteNonQuery(sqlUpdateCommand2, new Ralvenor.EnterpriseLibrary.Data.Caching.DataCacheInformation("Page"));
