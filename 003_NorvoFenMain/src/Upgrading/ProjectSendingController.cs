@@ -168,8 +168,7 @@ namespace NorvoFen.Main.Upgrading
 
             CoreBackupController controller = new CoreBackupController(project, MainHost.Instance, MainHost.Instance, MainHost.Instance, MainHost.Instance.LayoutAndVariantLocator, new ZipFileBackupTargetWriter(MainHost.Instance, project, null));
 
-            CoreBackupResult backupResult = controller.CreateBackup(bi);
-            return backupResult;
+            return controller.CreateBackup(bi);
         }
 
         private static string[] getLogFiles()

@@ -40,8 +40,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Central
             get
             {
                 MainForm hostForm = (MainForm)NorvoFen.Main.Code.AppHost.MainHost.Current.ApplicationContext.MainForm;
-                BuildPublishUIController result = hostForm.BuildPublishUIController;
-                return result;
+                return hostForm.BuildPublishUIController;
             }
         }
 

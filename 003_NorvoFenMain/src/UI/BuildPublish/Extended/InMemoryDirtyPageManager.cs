@@ -374,8 +374,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
     EditorBrowsable(EditorBrowsableState.Never)]
     public IntCollection GetAllProjectFolderDirtyPageIDs(int projectFolderID)
     {
-      IntCollection collection = new IntCollection(_allDirtyPageIDs.Intersection(_allProjectFolderPageIDs[projectFolderID]));
-      return collection;
+      return new IntCollection(_allDirtyPageIDs.Intersection(_allProjectFolderPageIDs[projectFolderID]));
     }
 
 
@@ -384,8 +383,7 @@ namespace NorvoFen.Main.UI.BuildPublish.Extended
     EditorBrowsable(EditorBrowsableState.Never)]
     public IntCollection GetAllProjectFolderPageIDsToBuild(int projectFolderID)
     {
-      IntCollection collection = new IntCollection(_allPageIDsToBuild.Intersection(_allProjectFolderPageIDs[projectFolderID]));
-      return collection;
+      return new IntCollection(_allPageIDsToBuild.Intersection(_allProjectFolderPageIDs[projectFolderID]));
     }
 
     #endregion

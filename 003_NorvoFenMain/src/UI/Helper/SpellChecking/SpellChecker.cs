@@ -355,8 +355,7 @@ namespace NorvoFen.Main.UI.Helper.SpellChecking
                     twoLetterLanguageName="en";
                     }
 
-                CultureInfo culture=CultureHelper.GetSupportedSpellCheckerCultureFromTwoLetterWindowsLanguageName(twoLetterLanguageName);
-                return culture;
+                return CultureHelper.GetSupportedSpellCheckerCultureFromTwoLetterWindowsLanguageName(twoLetterLanguageName);
                 }
             }
 

@@ -1814,8 +1814,7 @@ namespace NorvoFen.Main.UI.Main.PageSection
       var dragInfoType = typeof(DragScrollInfo);
       asField = dragInfoType.GetField("dragInsertDirection", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
       value = asField.GetValue(stateData.DragInfo);
-      var dragInsertDirection = (DragInsertDirection)(value);
-      return dragInsertDirection;
+      return (DragInsertDirection)(value);
     }
 
     private void treeView_CalcNodeDragImageIndex(object sender, CalcNodeDragImageIndexEventArgs e)

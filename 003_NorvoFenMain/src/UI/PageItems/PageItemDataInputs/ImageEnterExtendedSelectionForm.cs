@@ -249,8 +249,7 @@ namespace NorvoFen.Main.UI.PageItems.PageItemDataInputs
                 size.Width.ToString(), size.Height.ToString(),
                 Zeta.EnterpriseLibrary.Tools.StringHelper.FormatFileSize(fileSize));
 
-            var imageHasPerfectlyCorrectDimensions = size.Width == EXPECTED_WIDTH && size.Height == EXPECTED_HEIGHT;
-            return imageHasPerfectlyCorrectDimensions;
+            return size.Width == EXPECTED_WIDTH && size.Height == EXPECTED_HEIGHT;
         }
 
 
@@ -335,8 +334,7 @@ namespace NorvoFen.Main.UI.PageItems.PageItemDataInputs
 
             var stockImage = new LayoutStockImage(new ZlpFileInfo(destinationFilePath));
 
-            var relativePathToImage = stockImage.RelativeFilePath;
-            return relativePathToImage;
+            return stockImage.RelativeFilePath;
         }
 
 

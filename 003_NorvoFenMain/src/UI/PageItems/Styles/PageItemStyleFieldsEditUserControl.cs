@@ -827,8 +827,7 @@ namespace NorvoFen.Main.UI.PageItems.Styles
             fieldInfo = typeof(DragScrollInfo).GetField(@"dragInsertDirection",
                 BindingFlags.Instance | BindingFlags.NonPublic);
 
-            var insertDirection = (DragInsertDirection) fieldInfo.GetValue(stateData.DragInfo);
-            return insertDirection;
+            return (DragInsertDirection) fieldInfo.GetValue(stateData.DragInfo);
         }
 
         protected override void Dispose(bool disposing)

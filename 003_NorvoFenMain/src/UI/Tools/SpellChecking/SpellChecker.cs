@@ -370,8 +370,7 @@ namespace NorvoFen.Main.UI.Tools.SpellChecking
 					twoLetterIsoLanguageName = "en";
 				}
 
-				CultureInfo result = CultureHelper.GetSupportedSpellCheckerCultureFromTwoLetterIsoLanguageName(twoLetterIsoLanguageName);
-				return result;
+				return CultureHelper.GetSupportedSpellCheckerCultureFromTwoLetterIsoLanguageName(twoLetterIsoLanguageName);
 			}
 		}
 

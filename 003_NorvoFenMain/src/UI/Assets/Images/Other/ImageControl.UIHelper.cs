@@ -45,8 +45,7 @@ namespace NorvoFen.Main.UI.Assets.Images.Other {
 			if (wid == null) LogCentral.Current.LogWarn(String.Format(Properties.Resources.LookupImageDimensions_Error04, widthLookupUniqueID));
 			var hei = intelligentGetTextTemplate(tp, heightLookupUniqueID, false);
 			if (hei == null) LogCentral.Current.LogWarn(String.Format(Properties.Resources.LookupImageDimensions_Error05, heightLookupUniqueID));
-			var sz = new Size(wid == null ? 0 : ConvertHelper.ToInt32(wid.Value), hei == null ? 0 : ConvertHelper.ToInt32(hei.Value));
-			return sz;
+			return new Size(wid == null ? 0 : ConvertHelper.ToInt32(wid.Value), hei == null ? 0 : ConvertHelper.ToInt32(hei.Value));
 		}
 		private static TextTemplate intelligentGetTextTemplate(TemplateProject tpl, string name, bool isWidth) {
 			var lst = new List<string> {name, name + (isWidth ? "-width" : "-height")};

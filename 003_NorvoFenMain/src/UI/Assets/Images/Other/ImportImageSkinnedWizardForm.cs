@@ -124,8 +124,7 @@ namespace NorvoFen.Main.UI.Assets.Images.Other
             {
                 var controller = new WebImageAssetController(imageAsset);
 
-                string resultPath = controller.AutoGenerateImageFileName(info.RunningImportIndex, fileName, info.PrefixText, info.VariableText, info.PostfixText);
-                return resultPath;
+                return controller.AutoGenerateImageFileName(info.RunningImportIndex, fileName, info.PrefixText, info.VariableText, info.PostfixText);
             }
             else
             {

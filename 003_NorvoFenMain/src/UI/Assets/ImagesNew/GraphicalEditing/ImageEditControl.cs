@@ -785,8 +785,7 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.GraphicalEditing
                 var displayPoint = TranslateRealPointToDisplayPoint(realPoint);
                 var displaySize = TranslateRealPointToDisplayPoint(realSize);
 
-                var displayRectangle = new Rectangle(displayPoint.X, displayPoint.Y, displaySize.X, displaySize.Y);
-                return displayRectangle;
+                return new Rectangle(displayPoint.X, displayPoint.Y, displaySize.X, displaySize.Y);
             }
         }
 
@@ -1036,8 +1035,7 @@ namespace NorvoFen.Main.UI.Assets.ImagesNew.GraphicalEditing
 
         private Point TranslateRealPointToDisplayPoint(Point realPoint)
         {
-            var displayPoint = new Point((int) (realPoint.X*ZoomFactor), (int) (realPoint.Y*ZoomFactor));
-            return displayPoint;
+            return new Point((int) (realPoint.X*ZoomFactor), (int) (realPoint.Y*ZoomFactor));
         }
 
         public void PerformCancelCrop()

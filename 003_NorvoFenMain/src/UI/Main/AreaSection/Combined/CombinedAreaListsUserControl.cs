@@ -181,8 +181,7 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 
 		private static bool checkHasTeaserList()
 		{
-			bool hasTeaserList = ConvertHelper.ToBoolean(MainHost.Current.WebProject.AttributeManager.LookupGlobalAttributeValue("show_teaser_list"), true);
-			return hasTeaserList;
+			return ConvertHelper.ToBoolean(MainHost.Current.WebProject.AttributeManager.LookupGlobalAttributeValue("show_teaser_list"), true);
 		}
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

@@ -769,8 +769,7 @@ namespace NorvoFen.Main.UI.Main.AreaSection.General
 		{
 			if ((this.Visible == true) || (force == true))
 			{
-				PreviewUpdateResult result = this.ShowPage(page);
-				return result;
+				return this.ShowPage(page);
 			}
 
 			return PreviewUpdateResult.PreviewNotUpdated;

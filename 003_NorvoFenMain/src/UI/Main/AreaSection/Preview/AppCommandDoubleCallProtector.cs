@@ -69,8 +69,7 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Preview
 
                     if(allmatch == true)
                     {
-                        var result = r;
-                        return result;
+                        return r;
                     }
                 }
             }

@@ -119,8 +119,7 @@ namespace NorvoFen.Main.UI.Project.PublishingSettings.WebSettingsPublishingWizar
                 notifyAboutValidationError(Resources.SR_WSPConnectionDetailsFileCopyPage_PleaseEnterDestinationFolder);
                 }
 
-            bool result = wwwResult && folderResult;
-            return result;
+            return wwwResult && folderResult;
             }
 
         [Browsable(false)]
