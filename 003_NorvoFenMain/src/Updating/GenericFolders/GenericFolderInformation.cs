@@ -77,9 +77,7 @@ namespace NorvoFen.Main.Updating.GenericFolders
 
 			// Only existing folders are read. ToArray reads every file listing now rather than on
 			// each enumeration.
-			var res = folders.Where(a => a.Exists).Select(a => processFolder(environment, a)).ToArray();
-
-			return res;
+			return folders.Where(a => a.Exists).Select(a => processFolder(environment, a)).ToArray();
 		}
 
 		private static GenericFolderInformation processFolder(IGlobalFolderEnvironment environment, ZlpDirectoryInfo folder)
@@ -98,14 +96,13 @@ namespace NorvoFen.Main.Updating.GenericFolders
 			// Covers all subfolders. The relative folder path of a file directly in the root is
 			// the root made relative to itself.
 			var relevantFileInfos = folder.GetFiles(SearchOption.AllDirectories);
-			var res = relevantFileInfos.Select(file => new GenericSingleFileInfo()
+			return relevantFileInfos.Select(file => new GenericSingleFileInfo()
 			{
 				FileLastModified = file.LastWriteTime,
 				FileSize = file.Length,
 				RelativeFolderPath = file.Directory.MakeRelativeTo(folder),
 				FileName = file.Name,
 			});
-			return res;
 		}
 
 		/// <summary>
