@@ -63,8 +63,8 @@ namespace NorvoFen.Main.UriSchemeHandling
                         Form form = (Form)MainHost.GetIntelligentActiveForm();
                         form.SyncOrAsyncInvoke(() =>
                         {
-                            var x = new SupportInformationCollector(MainHost.Instance).GetText();
-                            using (TextBoxForm frm = new TextBoxForm(x, "Support-Informationen"))
+                            var supportText = new SupportInformationCollector(MainHost.Instance).GetText();
+                            using (TextBoxForm frm = new TextBoxForm(supportText, "Support-Informationen"))
                             {
                                 frm.ShowDialog(form);
                             }

@@ -97,12 +97,12 @@ namespace NorvoFen.Main.WebAccess
 			private set
 				{
 				// häng die neue local Einstellung an
-				string s = StringHelper.SerializeToString(new WebProxySerializator(value));
+				string serializedProxy = StringHelper.SerializeToString(new WebProxySerializator(value));
 				// Only saved in memory here. SetProxySettings calls Flush to write it to disk.
-				PersistanceHelper.SaveValue("WebServiceProxy", s);
+				PersistanceHelper.SaveValue("WebServiceProxy", serializedProxy);
 
 				// Gib den seriallisierten Wert dem TaskbarBuddy weiter, wird an diesen von Norvofen durchgereicht
-				TbbGlobalHelper.SerializedProxy = s;
+				TbbGlobalHelper.SerializedProxy = serializedProxy;
 
 
 				// Wenn was schiefgeht, wird's neu gemacht
