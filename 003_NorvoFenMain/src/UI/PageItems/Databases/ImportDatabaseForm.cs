@@ -279,12 +279,11 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 			{
 				return false;
 			}
-			string a = extension.ToLowerInvariant().Trim(new char[]
+			string normalizedExtension = extension.ToLowerInvariant().Trim(new char[]
 			{
 				'.'
 			});
-			string text = a;
-			if (text != null && (text == "mdb" || text == "accdb" || text == "xlsx" || text == "xlc" || text == "xls"))
+			if (normalizedExtension != null && (normalizedExtension == "mdb" || normalizedExtension == "accdb" || normalizedExtension == "xlsx" || normalizedExtension == "xlc" || normalizedExtension == "xls"))
 			{
 				return true;
 			}
@@ -340,17 +339,16 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 					// range option.
 					if (ConnectionMode == ImportDatabasePreviewControl.ConnectionModeType.MSExcel && tableNames != null)
 					{
-						string[] array = tableNames;
-						for (int i = 0; i < array.Length; i++)
+						for (int i = 0; i < tableNames.Length; i++)
 						{
-							string str = array[i];
-							if (str.EndsWith("$"))
+							string tableName = tableNames[i];
+							if (tableName.EndsWith("$"))
 							{
-								_tableNames.Add(str);
+								_tableNames.Add(tableName);
 							}
 							else
 							{
-								_viewNames.Add(str);
+								_viewNames.Add(tableName);
 							}
 						}
 					}
@@ -528,17 +526,16 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 				{
 					return ImportDatabasePreviewControl.ConnectionModeType.Unknown;
 				}
-				string a = sourceFilePath.Extension.ToLowerInvariant().Trim(new char[]
+				string normalizedExtension = sourceFilePath.Extension.ToLowerInvariant().Trim(new char[]
 				{
 					'.'
 				});
-				string text = a;
-				if (text != null)
+				if (normalizedExtension != null)
 				{
 					ImportDatabasePreviewControl.ConnectionModeType result;
-					if (!(text == "mdb") && !(text == "accdb"))
+					if (!(normalizedExtension == "mdb") && !(normalizedExtension == "accdb"))
 					{
-						if (text != "xlsx" && text != "xlc" && text != "xls")
+						if (normalizedExtension != "xlsx" && normalizedExtension != "xlc" && normalizedExtension != "xls")
 						{
 							return ImportDatabasePreviewControl.ConnectionModeType.Unknown;
 						}
@@ -565,10 +562,10 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 			{
 				PersistanceHelper.RestoreState(this);
 				base.CenterToParent();
-				string text = PersistanceHelper.RestoreValue("SourceFilePath") as string;
-				if (!string.IsNullOrEmpty(text))
+				string savedPath = PersistanceHelper.RestoreValue("SourceFilePath") as string;
+				if (!string.IsNullOrEmpty(savedPath))
 				{
-					sourceFilePath = new FileInfo(text);
+					sourceFilePath = new FileInfo(savedPath);
 				}
 				InitiallyFillLists();
 				FillItemToControls();
@@ -644,11 +641,11 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 			{
 				// The first filter entry joins the Excel and Access patterns so every accepted
 				// type shows at once.
-				string str = string.Format("{0};{1}", "*.xls;*.xlc;*.xlsx", "*.mdb;*.accdb");
+				string allImportablePatterns = string.Format("{0};{1}", "*.xls;*.xlc;*.xlsx", "*.mdb;*.accdb");
 				openFileDialog.Filter = string.Format("{0}|{1}|{2}|{3}|{4}|{5}||", new object[]
 				{
 					Resources.SR_ImportDatabaseForm_buttonBrowseForFileClick_AllImportableFiles,
-					str,
+					allImportablePatterns,
 					Resources.SR_ImportDatabaseForm_buttonBrowseForFileClick_MicrosoftExcelDocuments,
 					"*.xls;*.xlc;*.xlsx",
 					Resources.SR_ImportDatabaseForm_buttonBrowseForFileClick_MicrosoftAccessDatabases,
