@@ -297,9 +297,7 @@ namespace NorvoFen.Main.UI.PageItems.Databases
 
 					foreach ( ColumnAssociation association in info.AssociatedItems )
 					{
-						ColumnAssociation columnTagInformation = association;
-						object obj = row[columnTagInformation.SourceColumnIndex];
-						item.Values[columnTagInformation.DestinationColumnName] = obj;
+						item.Values[association.DestinationColumnName] = row[association.SourceColumnIndex];
 					}
 
 					item.Store(OutputInformation.All);

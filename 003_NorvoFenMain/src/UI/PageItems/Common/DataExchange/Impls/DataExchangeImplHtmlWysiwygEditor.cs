@@ -38,9 +38,9 @@ namespace NorvoFen.Main.UI.PageItems.Common.DataExchange.Impls {
                         exchangeContext.Host.ElementValues[this.FieldDefinition.Name] = DataExchangeController.CheckValidateValue(getSetValue.ControlValue, this.FieldDefinition, wantValidate);
                     }
                 } else {
-                    object obj = exchangeContext.Host.ElementValues[this.FieldDefinition.Name];
-                    LogCentral.Current.LogInfo(obj == null ? string.Empty : obj.ToString());
-                    getSetValue.ControlValue = obj;
+                    object storedValue = exchangeContext.Host.ElementValues[this.FieldDefinition.Name];
+                    LogCentral.Current.LogInfo(storedValue == null ? string.Empty : storedValue.ToString());
+                    getSetValue.ControlValue = storedValue;
                 }
             }
 
