@@ -18,7 +18,7 @@ namespace NorvoFen.Main.WebAccess
     private static void syncInvoke(ISynchronizeInvoke control, MethodInvoker del)
     {
       if (control != null && control.InvokeRequired)
-        control.Invoke((Delegate) del, null);
+        control.Invoke(del, null);
       else
         del();
     }
@@ -28,20 +28,20 @@ namespace NorvoFen.Main.WebAccess
       Control currentForm,
       ProxyProtect.ProxyMethodToProtectDelegate d1)
     {
-      ProxyProtect.DoProxyProtect(client, d1, (ProxyProtect.ConfigureProxyDelegate) (client1 =>
+      ProxyProtect.DoProxyProtect(client, d1, client1 =>
       {
         bool result = false;
         // The dialog must be created and shown on the UI thread; when currentForm is null or
         // already on that thread it runs inline. Invoke blocks, so result is set before it is
         // returned.
-        syncInvoke(currentForm, (MethodInvoker) (() =>
+        syncInvoke(currentForm, () =>
         {
           using (ConfigureWebServiceProxyServerForm proxyServerForm = new ConfigureWebServiceProxyServerForm())
           {
             proxyServerForm.SetProxySettings(WebServiceManager.Current.WebProxy);
             // Any result other than OK counts as cancel and leaves both the stored and the client
             // proxy unchanged.
-            if (proxyServerForm.ShowDialog((IWin32Window) currentForm) == DialogResult.OK)
+            if (proxyServerForm.ShowDialog(currentForm) == DialogResult.OK)
             {
               WebServiceManager.Current.SetProxySettings(proxyServerForm.WebProxy);
               // The client's proxy is set from the manager after saving, so this client and later
@@ -52,22 +52,22 @@ namespace NorvoFen.Main.WebAccess
             else
               result = false;
           }
-        }));
+        });
         return result;
-      }));
+      });
     }
 
     public static void DoProxyProtect(WebClient client, Control currentForm, ProxyProtect.ProxyMethodToProtectDelegate d1)
     {
-      ProxyProtect.DoProxyProtect(client, d1, (ProxyProtect.ConfigureProxyDelegate2) (client1 =>
+      ProxyProtect.DoProxyProtect(client, d1, client1 =>
       {
         bool result = false;
-        syncInvoke(currentForm, (MethodInvoker) (() =>
+        syncInvoke(currentForm, () =>
         {
           using (ConfigureWebServiceProxyServerForm proxyServerForm = new ConfigureWebServiceProxyServerForm())
           {
             proxyServerForm.SetProxySettings(WebServiceManager.Current.WebProxy);
-            if (proxyServerForm.ShowDialog((IWin32Window) currentForm) == DialogResult.OK)
+            if (proxyServerForm.ShowDialog(currentForm) == DialogResult.OK)
             {
               WebServiceManager.Current.SetProxySettings(proxyServerForm.WebProxy);
               client1.Proxy = WebServiceManager.Current.WebProxy;
@@ -76,9 +76,9 @@ namespace NorvoFen.Main.WebAccess
             else
               result = false;
           }
-        }));
+        });
         return result;
-      }));
+      });
     }
 
     /// <summary>
@@ -104,12 +104,12 @@ namespace NorvoFen.Main.WebAccess
         }
         catch (WebException ex)
         {
-          LogCentral.Current.Warn("{0}. time caught web exception „{1}“ (Status {2}).", (object) retryCount, (object) ex.Message, (object) ex.Status);
+          LogCentral.Current.Warn("{0}. time caught web exception „{1}“ (Status {2}).", retryCount, ex.Message, ex.Status);
           // retryCount runs 1..11 here, so d1 can run up to eleven times before the exception is
           // rethrown.
           if (retryCount > MaxRetryCount)
           {
-            LogCentral.Current.Warn("Caught 407 for the {0}th time. canceling.", (object) retryCount);
+            LogCentral.Current.Warn("Caught 407 for the {0}th time. canceling.", retryCount);
             throw;
           }
           else
@@ -140,7 +140,7 @@ namespace NorvoFen.Main.WebAccess
                 break;
               default:
                 // Reached only if WantShowTestResult gains a member this switch does not handle.
-                throw new ArgumentOutOfRangeException("res", (object) res, null);
+                throw new ArgumentOutOfRangeException("res", res, null);
             }
           }
         }
@@ -165,10 +165,10 @@ namespace NorvoFen.Main.WebAccess
         }
         catch (WebException ex)
         {
-          LogCentral.Current.Warn("{0}. time caught web exception {1} (Status {2}).", (object) retryCount, (object) ex.Message, (object) ex.Status);
+          LogCentral.Current.Warn("{0}. time caught web exception {1} (Status {2}).", retryCount, ex.Message, ex.Status);
           if (retryCount > MaxRetryCount)
           {
-            LogCentral.Current.Warn("Caught 407 for the {0}th time. canceling.", (object) retryCount);
+            LogCentral.Current.Warn("Caught 407 for the {0}th time. canceling.", retryCount);
             throw;
           }
           else
@@ -193,7 +193,7 @@ namespace NorvoFen.Main.WebAccess
                 ProxyProtect.SleepAndCleanup();
                 break;
               default:
-                throw new ArgumentOutOfRangeException("res", (object) res, null);
+                throw new ArgumentOutOfRangeException("res", res, null);
             }
           }
         }

@@ -118,10 +118,10 @@ namespace NorvoFen.Main.Project.Moving
 
     public void RestoreSettings()
     {
-      serverNameComboBox.Text = PersistanceHelper.RestoreValue(Parent.Name + "MoveWizard.Sql.ServerName", serverNameComboBox.Text) as string;
+      serverNameComboBox.Text = PersistanceHelper.RestoreValue(Parent.Name + "MoveWizard.Sql.ServerName", serverNameComboBox.Text);
       authenticationComboBox.SelectedIndex = ConvertHelper.ToInt32(PersistanceHelper.RestoreValue(Parent.Name + "MoveWizard.Sql.Authentication", 0));
-      userNameTextBox.Text = PersistanceHelper.RestoreValue(Parent.Name + "MoveWizard.Sql.UserName", userNameTextBox.Text) as string;
-      passwordTextBox.Text = StringHelper.DecryptString(PersistanceHelper.RestoreValue(Parent.Name + "MoveWizard.Sql.Password", StringHelper.EncryptString(passwordTextBox.Text)) as string);
+      userNameTextBox.Text = PersistanceHelper.RestoreValue(Parent.Name + "MoveWizard.Sql.UserName", userNameTextBox.Text);
+      passwordTextBox.Text = StringHelper.DecryptString(PersistanceHelper.RestoreValue(Parent.Name + "MoveWizard.Sql.Password", StringHelper.EncryptString(passwordTextBox.Text)));
       PerformUpdateUI(null);
       if (databaseComboBox.Enabled)
       {
