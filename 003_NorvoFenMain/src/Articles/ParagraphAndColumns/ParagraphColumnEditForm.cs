@@ -101,27 +101,27 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       if (this.Style == null)
       {
         this.tempControl.Visible = false;
-        int num1 = this.paragraphColumnCssClassTextEdit.Top - this.tempControl.Top;
-        this.Height -= num1;
+        int removedHeight = this.paragraphColumnCssClassTextEdit.Top - this.tempControl.Top;
+        this.Height -= removedHeight;
         this.CenterToParent();
         this.MinimumSize = this.Size;
         this.InitialMinimumSize = this.Size;
         this.MaximumSize = new Size(16384, this.Height);
-        this.paragraphColumnCssClassTextEdit.Top = this.paragraphColumnCssClassTextEdit.Top - num1;
-        this.paragraphColumnInlineCssTextEdit.Top = this.paragraphColumnInlineCssTextEdit.Top - num1;
-        this.paragraphColumnCssClassLabel.Top = this.paragraphColumnCssClassLabel.Top - num1;
-        this.paragraphColumnInlineCssLabel.Top = this.paragraphColumnInlineCssLabel.Top - num1;
+        this.paragraphColumnCssClassTextEdit.Top = this.paragraphColumnCssClassTextEdit.Top - removedHeight;
+        this.paragraphColumnInlineCssTextEdit.Top = this.paragraphColumnInlineCssTextEdit.Top - removedHeight;
+        this.paragraphColumnCssClassLabel.Top = this.paragraphColumnCssClassLabel.Top - removedHeight;
+        this.paragraphColumnInlineCssLabel.Top = this.paragraphColumnInlineCssLabel.Top - removedHeight;
       }
       var layout = ((WebEntityBase) paragraphColumn).WebProject.GetLayout(false);
       if (!(layout?.Configuration.CanParagraphColumnCss ?? false))
       {
-        int num2 = this.tempControl.Top - this.paragraphColumnCssClassTextEdit.Top;
+        int freedHeight = this.tempControl.Top - this.paragraphColumnCssClassTextEdit.Top;
         this.paragraphColumnCssClassTextEdit.Visible = false;
         this.paragraphColumnInlineCssTextEdit.Visible = false;
         this.paragraphColumnCssClassLabel.Visible = false;
         this.paragraphColumnInlineCssLabel.Visible = false;
         this.tempControl.Top = this.paragraphColumnCssClassTextEdit.Top;
-        this.tempControl.Height = this.tempControl.Height + num2;
+        this.tempControl.Height = this.tempControl.Height + freedHeight;
       }
       if (!this.tempControl.HasEverConnected)
         this.tempControl.Connect((IDynamicDialogPartOwner) this, (IDynamicDialogPartProvider) this._paragraphColumn, null);
@@ -131,12 +131,12 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
         if (e.DidAdjust)
           return;
         Control control = (Control) sender;
-        int num1 = control.Height - e.SuggestedValue;
-        control.Height -= num1;
-        this.paragraphColumnCssClassTextEdit.Top -= num1;
-        this.paragraphColumnInlineCssTextEdit.Top -= num1;
-        this.paragraphColumnCssClassLabel.Top -= num1;
-        this.paragraphColumnInlineCssLabel.Top -= num1;
+        int excessHeight = control.Height - e.SuggestedValue;
+        control.Height -= excessHeight;
+        this.paragraphColumnCssClassTextEdit.Top -= excessHeight;
+        this.paragraphColumnInlineCssTextEdit.Top -= excessHeight;
+        this.paragraphColumnCssClassLabel.Top -= excessHeight;
+        this.paragraphColumnInlineCssLabel.Top -= excessHeight;
       });
       if (this.QuickPreviewPageRenderer != null)
         DisposeExtensions.CheckDispose(this.QuickPreviewPageRenderer);
@@ -194,20 +194,20 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
         if (value <= 0)
         {
           this.paragraphColumnCssClassLabel.Visible = false;
-          int num = this.paragraphColumnCssClassTextEdit.Left - this.paragraphColumnCssClassLabel.Left;
+          int labelColumnWidth = this.paragraphColumnCssClassTextEdit.Left - this.paragraphColumnCssClassLabel.Left;
           this.paragraphColumnCssClassTextEdit.Left = this.paragraphColumnCssClassLabel.Left;
-          this.paragraphColumnCssClassTextEdit.Width = this.paragraphColumnCssClassTextEdit.Width + num;
+          this.paragraphColumnCssClassTextEdit.Width = this.paragraphColumnCssClassTextEdit.Width + labelColumnWidth;
           this.paragraphColumnInlineCssLabel.Visible = false;
           this.paragraphColumnInlineCssTextEdit.Left = this.paragraphColumnInlineCssLabel.Left;
-          this.paragraphColumnInlineCssTextEdit.Width = this.paragraphColumnInlineCssTextEdit.Width + num;
+          this.paragraphColumnInlineCssTextEdit.Width = this.paragraphColumnInlineCssTextEdit.Width + labelColumnWidth;
         }
         else
         {
-          int num = value - this.paragraphColumnCssClassLabel.Width - this.paragraphColumnCssClassTextEdit.Margin.Left - this.paragraphColumnCssClassTextEdit.Margin.Right - 8;
-          this.paragraphColumnCssClassTextEdit.Left += num;
-          this.paragraphColumnCssClassTextEdit.Width -= num;
-          this.paragraphColumnInlineCssTextEdit.Left += num;
-          this.paragraphColumnInlineCssTextEdit.Width -= num;
+          int shift = value - this.paragraphColumnCssClassLabel.Width - this.paragraphColumnCssClassTextEdit.Margin.Left - this.paragraphColumnCssClassTextEdit.Margin.Right - 8;
+          this.paragraphColumnCssClassTextEdit.Left += shift;
+          this.paragraphColumnCssClassTextEdit.Width -= shift;
+          this.paragraphColumnInlineCssTextEdit.Left += shift;
+          this.paragraphColumnInlineCssTextEdit.Width -= shift;
         }
       }
     }
@@ -312,9 +312,9 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
 
     string ISimpleLiveNameValueStorage.GetValueForKey(string key, string fallBack)
     {
-      string str;
-      this.tempControl.ReadControlData(key, out str, false, false, new AdditionalExchangeOptions());
-      return str;
+      string value;
+      this.tempControl.ReadControlData(key, out value, false, false, new AdditionalExchangeOptions());
+      return value;
     }
 
     private void buttonOK_Click(object sender, EventArgs e)

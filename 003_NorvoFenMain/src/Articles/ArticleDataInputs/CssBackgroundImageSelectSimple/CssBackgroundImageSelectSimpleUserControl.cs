@@ -106,11 +106,11 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.CssBackgroundImageSelectSimpl
 		private void refreshGuiFields()
 		{
 			NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images.WebImageAsset selectedImage = cssBackgroundImageSelectSimpleUserControlContentControl1.SelectedImage;
-			bool flag = !EmptyHelper.IsNullOrEmpty(selectedImage) && selectedImage.DoesFileExist(NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images.ImageFileVersion.Processed);
-			imageTextBox.BackgroundImage = (flag ? ImageHelper.LoadImage(selectedImage.GetFilePath(NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images.ImageFileVersion.Processed)) : LogoImageDrawingResourcesHolder.Checkerboard);
+			bool hasProcessedImage = !EmptyHelper.IsNullOrEmpty(selectedImage) && selectedImage.DoesFileExist(NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images.ImageFileVersion.Processed);
+			imageTextBox.BackgroundImage = (hasProcessedImage ? ImageHelper.LoadImage(selectedImage.GetFilePath(NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images.ImageFileVersion.Processed)) : LogoImageDrawingResourcesHolder.Checkerboard);
 			imageTextBox.BackColor = Color.Transparent;
 			imageTextBox.Text = string.Empty;
-			imageTextBox.BackgroundImageLayout = (flag ? ImageLayout.Center : ImageLayout.Tile);
+			imageTextBox.BackgroundImageLayout = (hasProcessedImage ? ImageLayout.Center : ImageLayout.Tile);
 			PerformUpdateUI(null);
 		}
 

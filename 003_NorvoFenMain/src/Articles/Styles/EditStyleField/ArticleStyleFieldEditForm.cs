@@ -90,10 +90,10 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyleField {
 
         protected override void FillItemToControls() {
             base.FillItemToControls();
-            var obj = _fieldDef.PropertyGridProvider;
-            propertyGrid1.SelectedObject = obj;
-            propertyGrid1.OptionsView.ShowRootCategories = obj.ShowGroups;
-            checkSetInfoToolTip(obj.InternalInformation);
+            var gridProvider = _fieldDef.PropertyGridProvider;
+            propertyGrid1.SelectedObject = gridProvider;
+            propertyGrid1.OptionsView.ShowRootCategories = gridProvider.ShowGroups;
+            checkSetInfoToolTip(gridProvider.InternalInformation);
             setBestSize();
             CenterToParent();
         }

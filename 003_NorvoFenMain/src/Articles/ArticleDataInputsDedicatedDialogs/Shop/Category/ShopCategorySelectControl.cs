@@ -154,15 +154,15 @@ public class ShopCategorySelectControl : DevExpressXtraUserControlBase, IGetSetV
                 return;
             }
             List<string> list = new List<string>();
-            var shopCategoryModel2 = shopCategoryModel;
+            var currentCategory = shopCategoryModel;
             // Climbs from the selected category to the root, inserting each name at the front so
             // the root comes first; a root's ParentId is 0, which finds no category. Example: "Shoes" with
             // parent "Clothing" gives ["Shoes"], then ["Clothing", "Shoes"], shown as "Clothing »
             // Shoes".
-            while (shopCategoryModel2 != null)
+            while (currentCategory != null)
             {
-                list.Insert(0, shopCategoryModel2.GetLanguage(shopLegalEntityModel.LanguageCode, shopContext).Name);
-                shopCategoryModel2 = shopCategoryController.GetCategoryById(shopCategoryModel2.ParentId);
+                list.Insert(0, currentCategory.GetLanguage(shopLegalEntityModel.LanguageCode, shopContext).Name);
+                currentCategory = shopCategoryController.GetCategoryById(currentCategory.ParentId);
             }
             nameTextBox.Enabled = true;
             buttonEditCategory.Visibility = BarItemVisibility.Always;

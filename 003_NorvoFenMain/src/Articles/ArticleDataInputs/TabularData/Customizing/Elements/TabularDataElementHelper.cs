@@ -18,8 +18,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Custo
         }
         public static ComboBoxEdit SelectType(this ComboBoxEdit comboBox, TabularDataColumnType type) {
             foreach (var item in comboBox.Properties.Items) {
-                var item2 = (MyTuple<string, TabularDataColumnType>)item;
-                if (item2.Item2 == type) {
+                var tuple = (MyTuple<string, TabularDataColumnType>)item;
+                if (tuple.Item2 == type) {
                     comboBox.SelectedItem = item;
                     return comboBox;
                 }
