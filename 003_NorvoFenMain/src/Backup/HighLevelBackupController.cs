@@ -86,12 +86,12 @@ namespace NorvoFen.Main.Backup
 										return;
 									}
 
-									using (var f4 = new BackupConfigurationForm())
+									using (var configurationForm = new BackupConfigurationForm())
 									{
 										// Taken before the dialog so it can be compared with the
 										// saved choice afterwards.
 										bool wantScheduledBackupBefore = bs.WantScheduledBackup;
-										if (f4.ShowDialog(_form) == DialogResult.OK)
+										if (configurationForm.ShowDialog(_form) == DialogResult.OK)
 										{
 											// Re-read after OK so the comparison sees what the
 											// dialog saved. Because bs is captured, later clicks

@@ -151,24 +151,24 @@ namespace NorvoFen.Main.ColorSelection
 
             // Null and Color.Empty both show as Transparent over the checkerboard, so alpha can be
             // seen.
-            var c1 = _selectedColor ?? Color.Transparent;
+            var color = _selectedColor ?? Color.Transparent;
 
-            if (c1 == Color.Empty)
-                c1 = Color.Transparent;
+            if (color == Color.Empty)
+                color = Color.Transparent;
 
             nameTextBox.BackgroundImage = ProducerSkinManager.Instance
                 .CurrentSkin.ExternalResources.LogoImageDrawingResourcesHolder.Checkerboard;
-            nameTextBox.Text = ColorConvertingHelper.Instance.GetColorText(c1);
+            nameTextBox.Text = ColorConvertingHelper.Instance.GetColorText(color);
 
-            var colorGrey = c1.MakeGrayScale();
+            var colorGrey = color.MakeGrayScale();
             // White text only when the gray value is dark (R below 128) and the color is more than
             // half opaque (A above 128); e.g. ARGB 255,20,20,20 gives white, while a dark color
             // with A 100 gives black, because the checkerboard shows through.
-            var color5 = (colorGrey.R < 128) && (c1.A > 128) ? Color.White : Color.Black;
+            var textColor = (colorGrey.R < 128) && (color.A > 128) ? Color.White : Color.Black;
 
             nameTextBox.Enabled = true;
-            nameTextBox.ForeColor = color5;
-            nameTextBox.BackColor = c1;
+            nameTextBox.ForeColor = textColor;
+            nameTextBox.BackColor = color;
         }
 
         /// <summary>

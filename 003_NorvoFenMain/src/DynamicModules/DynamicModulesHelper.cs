@@ -26,8 +26,8 @@ namespace NorvoFen.Main.DynamicModules
 			}
 
 			var exes = result.GetFiles("*.exe");
-			var result2 = exes.FirstOrDefault(e => !e.Name.EndsWithNoCase(".vshost.exe"));
-			return result2?.FullName;
+			var exe = exes.FirstOrDefault(e => !e.Name.EndsWithNoCase(".vshost.exe"));
+			return exe?.FullName;
 		}
 	}
 }

@@ -17,11 +17,11 @@ namespace NorvoFen.Main.ErrorHandling {
 		protected override void AskPerformRepairAction(Func<bool> coreRepairAction) {
 			Control form = MainHost.GetIntelligentActiveForm();
 			FormHelper.SyncOrAsyncInvoke(form,AsyncMode.Asynchronous,new Action(()=>{
-				string s1=Resources.MdbNotifyNeedRepairShort;
+				string text=Resources.MdbNotifyNeedRepairShort;
 
 				MyMessageBoxInformation mbi=new MyMessageBoxInformation();
 				mbi.Owner=form;
-				mbi.Text=s1;
+				mbi.Text=text;
 				mbi.Caption=RuntimeBaseConfiguration.ApplicationTitle;
 				mbi.Buttons=MessageBoxButtons.YesNo;
 				mbi.Icon=MessageBoxIcon.Hand;

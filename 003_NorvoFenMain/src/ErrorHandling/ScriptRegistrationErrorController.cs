@@ -88,16 +88,16 @@ namespace NorvoFen.Main.ErrorHandling
 
             // ToString is checked first; the trace message is a second attempt on the same
             // exception.
-            string s1 = x.ToString();
-            if (s1.ContainsNoCase("B54F3741-5B07-11CF-A4B0-00AA004A55E8") &&
-                s1.ContainsNoCase("8007007e"))
+            string fullText = x.ToString();
+            if (fullText.ContainsNoCase("B54F3741-5B07-11CF-A4B0-00AA004A55E8") &&
+                fullText.ContainsNoCase("8007007e"))
             {
                 return true;
             }
 
-            string s2 = Logger.MakeTraceMessage(x);
-            if (s2.ContainsNoCase("B54F3741-5B07-11CF-A4B0-00AA004A55E8") &&
-                s2.ContainsNoCase("8007007e"))
+            string traceMessage = Logger.MakeTraceMessage(x);
+            if (traceMessage.ContainsNoCase("B54F3741-5B07-11CF-A4B0-00AA004A55E8") &&
+                traceMessage.ContainsNoCase("8007007e"))
             {
                 return true;
             }

@@ -108,14 +108,14 @@ namespace NorvoFen.Main.Assets.Images
                     {
                         case DialogResult.OK:
                             {
-                                var parameters2 = new BackgroundWorkerLongProgressGuiParameters();
-                                parameters2.OwnerForm = owner;
+                                var deleteParameters = new BackgroundWorkerLongProgressGuiParameters();
+                                deleteParameters.OwnerForm = owner;
                                 // The 5-asset threshold is based on imageAssetsToDelete, not
                                 // convertedImageAssets.
-                                parameters2.CallAsynchronWithGui = (imageAssetsToDelete.Count >= 5);
-                                parameters2.ShowIfWorksLongerThan = BackgroundWorkerLongProgressGuiParameters.DefaultShowDelay;
-                                parameters2.CancellationMode = ProgressCancellationMode.NoCancel;
-                                parameters2.Worker = (a, b) =>
+                                deleteParameters.CallAsynchronWithGui = (imageAssetsToDelete.Count >= 5);
+                                deleteParameters.ShowIfWorksLongerThan = BackgroundWorkerLongProgressGuiParameters.DefaultShowDelay;
+                                deleteParameters.CancellationMode = ProgressCancellationMode.NoCancel;
+                                deleteParameters.Worker = (a, b) =>
                                 {
                                     MainHost.Instance.ApplyCulture();
 
@@ -128,7 +128,7 @@ namespace NorvoFen.Main.Assets.Images
                                         deletedCountHelper++;
                                     }
                                 };
-                                using (new BackgroundWorkerLongProgressGui(parameters2))
+                                using (new BackgroundWorkerLongProgressGui(deleteParameters))
                                 {
                                 }
                                 deleteResult = DeleteResult.Success;

@@ -195,12 +195,12 @@ namespace NorvoFen.Main.Backup.Configure
       var ignoreNormal = !storeNormalLocationCheckEdit.Checked;  // if... then they can have different settings
       var areLocationsCorrect =
         _cloudCheckBoxes.All(cb => cb.CheckBox.Checked == PersistanceHelper.RestoreValue($"DefaultBackupToCloudStorage-{cb.CheckBox.Tag}").ToBoolean());
-      var ignore3 = BackupDestinationFolderPathControl.Tag as string != AppHost.MainHost.Instance.FolderStorageManager.BackupFolder.FullName;
+      var folderDiffers = BackupDestinationFolderPathControl.Tag as string != AppHost.MainHost.Instance.FolderStorageManager.BackupFolder.FullName;
 
       var ftpThingDefault = publishToFtpCheckBox.Checked == PersistanceHelper.RestoreValue("DefaultBackupToOwnFtpStorage").ToBoolean(true);
       var ignoreFtpThing = _forbidFtpPublish;
 
-      var isDefault = !ignoreNormal && areLocationsCorrect && !ignore3 && (ignoreFtpThing || ftpThingDefault);
+      var isDefault = !ignoreNormal && areLocationsCorrect && !folderDiffers && (ignoreFtpThing || ftpThingDefault);
       return !isDefault;
     }
 

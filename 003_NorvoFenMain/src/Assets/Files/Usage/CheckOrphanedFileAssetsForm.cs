@@ -113,18 +113,18 @@ public class CheckOrphanedFileAssetsForm : DevExpressXtraFormBase
         {
             var bw = (BackgroundWorkerLongProgress)sender;
             FileAssetUsageDeterminationController.CheckForOrphans(
-                MainHost.Instance.Project, bw.GetCancelable(), obj =>
+                MainHost.Instance.Project, bw.GetCancelable(), orphanCheck =>
                 {
-                    if (obj.ProgressAsset != null)
+                    if (orphanCheck.ProgressAsset != null)
                     {
-                        bw.SetProgressText(string.Format(Resources.Str_UIAssets_ImageIsBeingChecked, obj.ProgressAsset.Name));
+                        bw.SetProgressText(string.Format(Resources.Str_UIAssets_ImageIsBeingChecked, orphanCheck.ProgressAsset.Name));
                     }
-                    if (obj.MatchAsset != null)
+                    if (orphanCheck.MatchAsset != null)
                     {
                         // Matches are handed to the UI thread through ReportProgress rather than
                         // added here, because the grid's list must only be touched on the UI
                         // thread; the percentage argument is unused and always 0.
-                        bw.ReportProgress(0, obj.MatchAsset);
+                        bw.ReportProgress(0, orphanCheck.MatchAsset);
                     }
                 });
         };

@@ -584,8 +584,8 @@ namespace NorvoFen.Main.Assets.Images.Main
 
                 return;
             System.Drawing.Point point = Control.MousePosition;
-            var point2 = listBox.PointToClient(point);
-            TreeListHitInfo hitTest = listBox.CalcHitInfo(point2);
+            var clientPoint = listBox.PointToClient(point);
+            TreeListHitInfo hitTest = listBox.CalcHitInfo(clientPoint);
             switch (hitTest.HitInfoType)
             {
                 case HitInfoType.Cell:

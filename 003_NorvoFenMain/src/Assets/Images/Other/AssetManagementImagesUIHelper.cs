@@ -366,8 +366,8 @@ namespace NorvoFen.Main.Assets.Images.Other
             {
                 f.Initialize(fis.Select(fi => fi.SelectedFilePath).ToArray());
 
-                var er1 = f.ShowDialog(MainHost.GetIntelligentActiveForm());
-                if (er1 == DialogResult.Cancel)
+                var dialogResult = f.ShowDialog(MainHost.GetIntelligentActiveForm());
+                if (dialogResult == DialogResult.Cancel)
                     return null;
                 var ii = f.GetImportInformation();
 

@@ -86,19 +86,19 @@ namespace NorvoFen.Main.Assets.Images.Usage
                 ImageAssetUsageDeterminationController.CheckForOrphans(
                     MainHost.Instance.Project,
                     bw.GetCancelable(),
-                    obj =>
+                    orphanCheck =>
                     {
-                        if (obj.ProgressAsset != null)
+                        if (orphanCheck.ProgressAsset != null)
                         {
-                            bw.SetProgressText(string.Format(Resources.Str_UIAssets_ImageIsBeingChecked, obj.ProgressAsset.Name));
+                            bw.SetProgressText(string.Format(Resources.Str_UIAssets_ImageIsBeingChecked, orphanCheck.ProgressAsset.Name));
                         }
 
-                        if (obj.MatchAsset != null)
+                        if (orphanCheck.MatchAsset != null)
                         {
                             // Found assets go through ReportProgress so that ProgressChanged adds
                             // them to the grid list on the UI thread; the percentage of 0 is not
                             // used.
-                            bw.ReportProgress(0, obj.MatchAsset);
+                            bw.ReportProgress(0, orphanCheck.MatchAsset);
                         }
                     });
             };
