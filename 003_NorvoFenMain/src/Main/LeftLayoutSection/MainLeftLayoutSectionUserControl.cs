@@ -511,15 +511,15 @@ namespace NorvoFen.Main.Main.LeftLayoutSection
             try
             {
                 var id = container?.ID ?? 0;
-                var id3 = justDeletedContainer?.ID ?? 0;
-                if (id <= 0 && id3 > 0) id = id3;
-                var id2 = paragraph.ID;
+                var deletedContainerId = justDeletedContainer?.ID ?? 0;
+                if (id <= 0 && deletedContainerId > 0) id = deletedContainerId;
+                var paragraphId = paragraph.ID;
                 var jsonString = JsonConvert.SerializeObject(new
                     {
                         direction = isNewContainerStart ? "startContainer" : "removeContainer",
                         id,
-                        id2 = id3,
-                        id3 = id2
+                        id2 = deletedContainerId,
+                        id3 = paragraphId
                     },
                     Formatting.Indented);
                 PreviewJavaScriptCaller.NotifyInlineEditingScript("layoutUIContainerChanged", jsonString);

@@ -508,18 +508,18 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp
                     WebProject project = MainHost.Instance.Project;
                     if (project != null && !project.IsEmpty)
                     {
-                        string base1 = project.CompletePaths("$(WebPreviewBaseFolder)").ToLowerInvariant();
-                        string url1 = urlTrimmedLower;
+                        string previewBase = project.CompletePaths("$(WebPreviewBaseFolder)").ToLowerInvariant();
+                        string pageUrl = urlTrimmedLower;
                         // Paths under the preview folder are made relative and use forward
                         // slashes. For example, "c:\\prev\\sub\\a.html" under the base "c:\\prev"
                         // becomes "sub/a.html" for GetPageByUrl.
-                        if (url1.IndexOf(base1, StringComparison.Ordinal) == 0)
+                        if (pageUrl.IndexOf(previewBase, StringComparison.Ordinal) == 0)
                         {
-                            url1 = url1.Substring(base1.Length);
-                            url1 = url1.Trim('\\', '/');
-                            url1 = url1.Replace('\\', '/');
+                            pageUrl = pageUrl.Substring(previewBase.Length);
+                            pageUrl = pageUrl.Trim('\\', '/');
+                            pageUrl = pageUrl.Replace('\\', '/');
                         }
-                        WebPage page = project.PageManager.GetPageByUrl(url1);
+                        WebPage page = project.PageManager.GetPageByUrl(pageUrl);
                         if (!EmptyHelper.IsNullOrEmpty(page) && page != null)
                         {
                             if (form.PageTreeControl.TreeView.SelectPage(new PageSelectInformation {PageID = page.ID, AnchorName = anchorName, Source = pageSelectSource}))

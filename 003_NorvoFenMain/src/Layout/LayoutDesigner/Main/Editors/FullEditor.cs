@@ -511,13 +511,13 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors
                 // element "x1" in area "Header" gives "zple:x1#header". With no element the filter
                 // becomes null, which clears the box.
                 var zpLeEl = _currentJsonFromChromium?["zpLeEl"]?.ValueLazy<string>();
-                var zpLeEl2 = string.IsNullOrEmpty(zpLeEl) ? null : "zple:" + zpLeEl;
-                if (!string.IsNullOrEmpty(zpLeEl2))
+                var elementFilter = string.IsNullOrEmpty(zpLeEl) ? null : "zple:" + zpLeEl;
+                if (!string.IsNullOrEmpty(elementFilter))
                 {
                     var area = _currentJsonFromChromium?["areaName"]?.ValueLazy<string>()?.ToLowerInvariant();
                     if (!string.IsNullOrEmpty(area))
                     {
-                        zpLeEl2 += "#" + area;
+                        elementFilter += "#" + area;
                     }
                 }
 
@@ -525,9 +525,9 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors
                 // The tick handler is called directly rather than waiting for the debounce timer,
                 // so the list is filtered at once. The comparison ignores case, which keeps a
                 // repeat of the same selection from refiltering.
-                if (!filterTextBox.Text.EqualsNoCase(zpLeEl2))
+                if (!filterTextBox.Text.EqualsNoCase(elementFilter))
                 {
-                    filterTextBox.Text = zpLeEl2;
+                    filterTextBox.Text = elementFilter;
                     this.filterTimer_Tick(null, null);
                 }
             }

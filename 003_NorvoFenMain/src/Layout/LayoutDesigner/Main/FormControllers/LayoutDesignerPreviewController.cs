@@ -170,7 +170,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
                 if ( zpIncFilePath.Exists )
                 {
                     string content = zpIncFilePath.ReadAllText();
-                    string content1 = content;
+                    string originalContent = content;
 
                     ZlpFileInfo localShopDbFilePath = new ShopLocalStorageController (_information.WebProject.CreateShopContext()).GetDbFilePath();
                     content = content.Replace("{LocalShopDbFilePath}", localShopDbFilePath.FullName);
@@ -181,7 +181,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
 
                     // Write changes to preview-folder.
                     //
-                    if ( content1 != content )
+                    if ( originalContent != content )
                     {
                         ZlpFileInfo destinationFilePath = _previewOutputBaseFolderPath.CombineDirectory(@"preview\assets\php\shop").CombineFile(zpIncFilePath.Name);
                         destinationFilePath.Directory.CheckCreate();

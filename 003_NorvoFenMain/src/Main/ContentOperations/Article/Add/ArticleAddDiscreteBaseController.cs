@@ -194,11 +194,11 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 		{
 			WebProject webProject = addInformation.WebProject;
 			WebArticle webArticleByID = webProject.ArticleManager.GetArticleByID(addInformation.ContextArticleID);
-			var collection = new System.Collections.Generic.List<WebArticle>();
-			var collection2 = new System.Collections.Generic.List<WebArticle>();
-			WebArticleParagraphColumnHelper.GetArticlesBeforeAndAfterInColumn(webArticleByID, ref collection, ref collection2);
+			var articlesBefore = new System.Collections.Generic.List<WebArticle>();
+			var articlesAfter = new System.Collections.Generic.List<WebArticle>();
+			WebArticleParagraphColumnHelper.GetArticlesBeforeAndAfterInColumn(webArticleByID, ref articlesBefore, ref articlesAfter);
 
-			if (collection.Count > 0)
+			if (articlesBefore.Count > 0)
 			{
 				var list = webArticleByID.Container?.Paragraphs;
 				var webParagraph = new WebParagraph(addInformation.WebProject)
@@ -206,8 +206,8 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 					AreaName = addInformation.AreaName,
 					OrderPosition = 0,
 					Page = addInformation.Page,
-					ContainerID = collection.First().ContainerID,
-					EditingMode = collection.First().EditingMode
+					ContainerID = articlesBefore.First().ContainerID,
+					EditingMode = articlesBefore.First().EditingMode
 				};
 				
 				list.InsertBefore(paragraph, webParagraph);
@@ -227,7 +227,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 				// are reassigned.
 				webParagraphColumn.Store();
 				
-				foreach (WebArticle webArticle in collection)
+				foreach (WebArticle webArticle in articlesBefore)
 				{
 					webArticle.ContainerID = webParagraph.ContainerID;
 					webArticle.ParagraphID = webParagraph.ID;
@@ -236,7 +236,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 				}
 			}
 
-			if (collection2.Count > 0)
+			if (articlesAfter.Count > 0)
 			{
 				var list = webArticleByID.Container?.Paragraphs;
 				var webParagraph = new WebParagraph(addInformation.WebProject)
@@ -244,8 +244,8 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 					AreaName = addInformation.AreaName,
 					OrderPosition = 0,
 					Page = addInformation.Page,
-					ContainerID = collection2.First().ContainerID,
-					EditingMode = collection2.First().EditingMode
+					ContainerID = articlesAfter.First().ContainerID,
+					EditingMode = articlesAfter.First().EditingMode
 				};
 				
 				list.InsertAfter(paragraph, webParagraph);
@@ -261,7 +261,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 				};
 				webParagraphColumn.Store();
 				
-				foreach (WebArticle webArticle in collection2)
+				foreach (WebArticle webArticle in articlesAfter)
 				{
 					webArticle.ContainerID = webParagraph.ContainerID;
 					webArticle.ParagraphID = webParagraph.ID;
@@ -519,17 +519,17 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 
 		private static void insertArticleToArea(WebArticle article, ArticleAddInformation addInformation)
 		{
-			int num;
+			int orderPosition;
 			switch (addInformation.Direction)
 			{
 				case ArticleAddDirection.None:
-					num = 0;
+					orderPosition = 0;
 					break;
 				case ArticleAddDirection.Top:
-					num = 0;
+					orderPosition = 0;
 					break;
 				case ArticleAddDirection.Right:
-					num = 0;
+					orderPosition = 0;
 					break;
 				case ArticleAddDirection.Bottom:
 					{
@@ -538,11 +538,11 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 						// positions 0, 2 and 5 this gives 6. In an empty area, DefaultIfEmpty
 						// yields one null, which maps to 0, so the result is 1. The other
 						// directions use 0 and do not renumber the existing containers.
-						num = containers.DefaultIfEmpty().Max(c => c?.OrderPosition ?? 0) + 1;
+						orderPosition = containers.DefaultIfEmpty().Max(c => c?.OrderPosition ?? 0) + 1;
 						break;
 					}
 				case ArticleAddDirection.Left:
-					num = 0;
+					orderPosition = 0;
 					break;
 				default:
 					throw new System.ArgumentOutOfRangeException("Direction", addInformation.Direction, null);
@@ -550,7 +550,7 @@ namespace NorvoFen.Main.Main.ContentOperations.Article.Add
 			var newWebContainer = new WebContainer(addInformation.WebProject)
 			{
 				AreaName = addInformation.AreaName,
-				OrderPosition = num,
+				OrderPosition = orderPosition,
 				Page = addInformation.Page,
 				EditingMode = article.EditingMode
 			};

@@ -98,18 +98,18 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
                 case 0:
                     return false;
                 case 1:
-                    AreaSingleListItem item1 = (AreaSingleListItem)nodes.First().Tag;
-                    return !item1.IsImplicitSymlink;
+                    AreaSingleListItem onlyItem = (AreaSingleListItem)nodes.First().Tag;
+                    return !onlyItem.IsImplicitSymlink;
                 default:
                     // All selected nodes must be items of the same parent and derived from the same type.
                     ICollection <TreeListNode> selectedClone = nodes;
                     TreeListNode firstNode = selectedClone.First();
 
-                    AreaSingleListItem item2 = (AreaSingleListItem)firstNode.Tag;
-                    if (item2.IsImplicitSymlink) return false;
+                    AreaSingleListItem firstItem = (AreaSingleListItem)firstNode.Tag;
+                    if (firstItem.IsImplicitSymlink) return false;
                     // The type of the first node's entity is the reference that all other nodes
                     // are compared against.
-                    Type t = item2.Entity.GetType();
+                    Type t = firstItem.Entity.GetType();
                     TreeListNode parent = firstNode.ParentNode;
 
                     foreach (TreeListNode currNode in selectedClone.Skip(1))

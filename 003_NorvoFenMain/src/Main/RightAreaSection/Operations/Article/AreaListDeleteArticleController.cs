@@ -36,13 +36,13 @@ namespace NorvoFen.Main.Main.RightAreaSection.Operations.Article
                                                   ArticleDeleteInformation info = null)
         {
             // The input is materialised once, so a lazy sequence is enumerated only a single time.
-            WebArticle[] array = articles.ToArray();
+            WebArticle[] articleArray = articles.ToArray();
 
             // An empty input skips the controller and the refill, and returns None.
-            if (array.Any())
+            if (articleArray.Any())
             {
                 ArticleDeleteResultInformation resultInfo = new ArticleDeleteController(_owner).
-                    DeleteArticles(array, info);
+                    DeleteArticles(articleArray, info);
 
                 // Refill comes before any Goto, so navigation works against the updated list.
                 _owner.Refill(null, true);

@@ -36,13 +36,13 @@ namespace NorvoFen.Main.Main.RightAreaSection.Operations.Paragraph
         public void DeleteParagraphs(IEnumerable<WebParagraph>    paragraphs,
                                      ParagraphDeleteInformation   info = null)
         {
-            WebParagraph[] array = paragraphs.ToArray();
+            WebParagraph[] paragraphArray = paragraphs.ToArray();
 
             // An empty input does not call the delete controller at all.
-            if (array.Any())
+            if (paragraphArray.Any())
             {
                 new ParagraphDeleteController(_owner).
-                    DeleteParagraphs(array, info);
+                    DeleteParagraphs(paragraphArray, info);
             }
         }
 

@@ -15,9 +15,9 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
     {
         public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
         {
-            BaseLayoutConfigurationDesignerGridProvider obj = (BaseLayoutConfigurationDesignerGridProvider) context.Instance;
+            BaseLayoutConfigurationDesignerGridProvider gridProvider = (BaseLayoutConfigurationDesignerGridProvider) context.Instance;
             LayoutConfigurationItemUniqueIDAttribute attr = LayoutConfigurationItemUniqueIDAttribute.GetAttribute(context.PropertyDescriptor?.Attributes);
-            LayoutConfigurationItem item = obj.GetItemByUniqueID(attr.UniqueID);
+            LayoutConfigurationItem item = gridProvider.GetItemByUniqueID(attr.UniqueID);
 
             // Exclusive (list only) unless the item exists and has a text field; an unknown item
             // gives list only.
@@ -31,9 +31,9 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 
         public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
         {
-            BaseLayoutConfigurationDesignerGridProvider obj = (BaseLayoutConfigurationDesignerGridProvider) context.Instance;
+            BaseLayoutConfigurationDesignerGridProvider gridProvider = (BaseLayoutConfigurationDesignerGridProvider) context.Instance;
             
-            List<string> list = new List<string>(obj.Layout.Configuration.PresetFontNames);
+            List<string> list = new List<string>(gridProvider.Layout.Configuration.PresetFontNames);
 
             // With free text allowed, a typed font missing from the presets is put first so the
             // current value still shows in the list.

@@ -25,9 +25,9 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
             {
                 // A null context or category leaves item null, and the range then falls back to
                 // 0..100.
-                LayoutConfigurationCategoryDesignerGridProvider obj = (LayoutConfigurationCategoryDesignerGridProvider) context?.Instance;
+                LayoutConfigurationCategoryDesignerGridProvider gridProvider = (LayoutConfigurationCategoryDesignerGridProvider) context?.Instance;
                 LayoutConfigurationItemUniqueIDAttribute attr = LayoutConfigurationItemUniqueIDAttribute.GetAttribute(context?.PropertyDescriptor?.Attributes);
-                LayoutConfigurationItem item = obj?.Category?.GetItemByUniqueID(attr.UniqueID);
+                LayoutConfigurationItem item = gridProvider?.Category?.GetItemByUniqueID(attr.UniqueID);
                 
                 using (OpacitySelectionControl opacity = new OpacitySelectionControl())
                 {

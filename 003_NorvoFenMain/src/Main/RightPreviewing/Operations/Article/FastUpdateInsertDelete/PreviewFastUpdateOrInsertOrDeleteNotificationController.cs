@@ -133,8 +133,8 @@ internal static class PreviewFastUpdateOrInsertOrDeleteNotificationController
 
 		data["kind"] = "article-delete";
 
-		var data2    = JsonConvert.SerializeObject(data, Formatting.Indented);
-		PreviewJavaScriptCaller.NotifyInlineEditingScript("pageContentChanged", data2);
+		var rawData    = JsonConvert.SerializeObject(data, Formatting.Indented);
+		PreviewJavaScriptCaller.NotifyInlineEditingScript("pageContentChanged", rawData);
 
 		return true;
 	}
@@ -217,9 +217,9 @@ internal static class PreviewFastUpdateOrInsertOrDeleteNotificationController
 
 			if (container != null)
 			{
-				var renderResult2 = SingleContainerRenderController.RenderSingleContainer(container);
-				data["renderedContainer"] = renderResult2.Text;
-				data["renderedContainerHead"] = renderResult2.HeadElements;
+				var containerRenderResult = SingleContainerRenderController.RenderSingleContainer(container);
+				data["renderedContainer"] = containerRenderResult.Text;
+				data["renderedContainerHead"] = containerRenderResult.HeadElements;
 
 				// auch die Artikel der Geschwister ergänzen.
 				neededArticleStyles.AddRange(container.GetArticles(ArticleActiveMode.Active).Select(a => a.GetStyle()));
