@@ -58,7 +58,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       base.FillItemToControls();
       this.paragraphColumnCssClassTextEdit.Text = this._paragraphColumn.CssClass;
       this.paragraphColumnInlineCssTextEdit.Text = this._paragraphColumn.InlineCss;
-      this.tempControl.ExchangeControlsData(DataExchangeDirection.ToControlFromItem, false, true, (ISimpleLiveNameValueStorage) this);
+      this.tempControl.ExchangeControlsData(DataExchangeDirection.ToControlFromItem, false, true, this);
       this.buttonQuickPreview.Visible = QuickPreviewPageRenderer.IsEnabled;
     }
 
@@ -67,7 +67,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       base.FillControlsToItem();
       this._paragraphColumn.CssClass = this.paragraphColumnCssClassTextEdit.Text.Trim();
       this._paragraphColumn.InlineCss = this.paragraphColumnInlineCssTextEdit.Text.Trim();
-      this.tempControl.ExchangeControlsData(DataExchangeDirection.FromControlToItem, false, true, (ISimpleLiveNameValueStorage) this);
+      this.tempControl.ExchangeControlsData(DataExchangeDirection.FromControlToItem, false, true, this);
     }
 
     void IDynamicDialogPartOwnerForm.NotifyNeedUpdatePreview()
@@ -124,10 +124,10 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
         this.tempControl.Height = this.tempControl.Height + freedHeight;
       }
       if (!this.tempControl.HasEverConnected)
-        this.tempControl.Connect((IDynamicDialogPartOwner) this, (IDynamicDialogPartProvider) this._paragraphColumn, null);
-      this.tempControl.MinHeightOfHostControlSet += (EventHandler<MinHeightOfHostControlSetEventArgs>) ((sender, e) =>
+        this.tempControl.Connect(this, this._paragraphColumn, null);
+      this.tempControl.MinHeightOfHostControlSet += (sender, e) =>
       {
-        LogCentral.Current.Info(string.Format("MinHeightOfHostControlSet for column called. Suggested height is '{0}', did ajust is '{1}'.", (object) e.SuggestedValue, (object) e.DidAdjust));
+        LogCentral.Current.Info(string.Format("MinHeightOfHostControlSet for column called. Suggested height is '{0}', did ajust is '{1}'.", e.SuggestedValue, e.DidAdjust));
         if (e.DidAdjust)
           return;
         Control control = (Control) sender;
@@ -137,7 +137,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
         this.paragraphColumnInlineCssTextEdit.Top -= excessHeight;
         this.paragraphColumnCssClassLabel.Top -= excessHeight;
         this.paragraphColumnInlineCssLabel.Top -= excessHeight;
-      });
+      };
       if (this.QuickPreviewPageRenderer != null)
         DisposeExtensions.CheckDispose(this.QuickPreviewPageRenderer);
       this.QuickPreviewPageRenderer = null;
@@ -148,7 +148,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
 
     private void ParagraphColumnEditForm_Load(object sender, EventArgs e)
     {
-      this.PerformUpdateUI((object) null);
+      this.PerformUpdateUI(null);
     }
 
     DynamicDialogPartConfigurationInformation IDynamicDialogPartOwner.AdditionalConfigurationInformation
@@ -171,7 +171,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
     {
       get
       {
-        return (IDynamicDialogPartOwnerForm) this;
+        return this;
       }
     }
 
@@ -179,7 +179,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
     {
       get
       {
-        return (Control) this;
+        return this;
       }
     }
 
@@ -264,7 +264,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
     {
       get
       {
-        return (ISimpleLiveNameValueStorage) this;
+        return this;
       }
     }
 
@@ -272,7 +272,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
     {
       get
       {
-        return (Form) this;
+        return this;
       }
     }
 
@@ -298,7 +298,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
     {
       get
       {
-        return (ISimpleLiveNameValueStorage) null;
+        return null;
       }
     }
 
@@ -306,7 +306,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
     {
       get
       {
-        return (ISimpleLiveNameValueStorage[]) null;
+        return null;
       }
     }
 
@@ -395,9 +395,9 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       ((System.ComponentModel.ISupportInitialize) (this.paragraphColumnCssClassTextEdit)).BeginInit();
       ((System.ComponentModel.ISupportInitialize) (this.paragraphColumnCssClassTextEdit.Properties)).BeginInit();
       this.SuspendLayout();
-      this.formBottomPanel1.Controls.Add((Control) this.buttonQuickPreview);
-      this.formBottomPanel1.Controls.Add((Control) this.buttonCancel);
-      this.formBottomPanel1.Controls.Add((Control) this.buttonOK);
+      this.formBottomPanel1.Controls.Add(this.buttonQuickPreview);
+      this.formBottomPanel1.Controls.Add(this.buttonCancel);
+      this.formBottomPanel1.Controls.Add(this.buttonOK);
       this.formBottomPanel1.Dock = DockStyle.Bottom;
       this.formBottomPanel1.Font = new Font("Segoe UI", 17f, FontStyle.Regular, GraphicsUnit.Pixel);
       this.formBottomPanel1.Location = new Point(0, 407);
@@ -449,11 +449,11 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       this.panelControl1.Appearance.BackColor = Color.Transparent;
       this.panelControl1.Appearance.Options.UseBackColor = true;
       this.panelControl1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-      this.panelControl1.Controls.Add((Control) this.paragraphColumnInlineCssTextEdit);
-      this.panelControl1.Controls.Add((Control) this.paragraphColumnCssClassTextEdit);
-      this.panelControl1.Controls.Add((Control) this.paragraphColumnInlineCssLabel);
-      this.panelControl1.Controls.Add((Control) this.paragraphColumnCssClassLabel);
-      this.panelControl1.Controls.Add((Control) this.tempControl);
+      this.panelControl1.Controls.Add(this.paragraphColumnInlineCssTextEdit);
+      this.panelControl1.Controls.Add(this.paragraphColumnCssClassTextEdit);
+      this.panelControl1.Controls.Add(this.paragraphColumnInlineCssLabel);
+      this.panelControl1.Controls.Add(this.paragraphColumnCssClassLabel);
+      this.panelControl1.Controls.Add(this.tempControl);
       this.panelControl1.Dock = DockStyle.Fill;
       this.panelControl1.Location = new Point(0, 0);
       this.panelControl1.Name = "panelControl1";
@@ -461,7 +461,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       this.panelControl1.Size = new Size(544, 407);
       this.panelControl1.TabIndex = 0;
       this.paragraphColumnInlineCssTextEdit.Anchor = AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
-      this.paragraphColumnInlineCssTextEdit.CueText = (string) null;
+      this.paragraphColumnInlineCssTextEdit.CueText = null;
       this.paragraphColumnInlineCssTextEdit.Location = new Point(93, 354);
       this.paragraphColumnInlineCssTextEdit.Name = "paragraphColumnInlineCssTextEdit";
       this.paragraphColumnInlineCssTextEdit.Properties.Appearance.Font = new Font("Segoe UI", 14f, FontStyle.Regular, GraphicsUnit.Pixel);
@@ -471,11 +471,11 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       this.paragraphColumnInlineCssTextEdit.Properties.AppearanceDisabled.ForeColor = Color.FromArgb(189, 191, 193);
       this.paragraphColumnInlineCssTextEdit.Properties.AppearanceDisabled.Options.UseForeColor = true;
       this.paragraphColumnInlineCssTextEdit.Properties.AutoHeight = false;
-      this.paragraphColumnInlineCssTextEdit.Properties.NullValuePrompt = (string) null;
+      this.paragraphColumnInlineCssTextEdit.Properties.NullValuePrompt = null;
       this.paragraphColumnInlineCssTextEdit.Size = new Size(435, 30);
       this.paragraphColumnInlineCssTextEdit.TabIndex = 4;
       this.paragraphColumnCssClassTextEdit.Anchor = AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
-      this.paragraphColumnCssClassTextEdit.CueText = (string) null;
+      this.paragraphColumnCssClassTextEdit.CueText = null;
       this.paragraphColumnCssClassTextEdit.Location = new Point(93, 317);
       this.paragraphColumnCssClassTextEdit.Name = "paragraphColumnCssClassTextEdit";
       this.paragraphColumnCssClassTextEdit.Properties.Appearance.Font = new Font("Segoe UI", 14f, FontStyle.Regular, GraphicsUnit.Pixel);
@@ -485,7 +485,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       this.paragraphColumnCssClassTextEdit.Properties.AppearanceDisabled.ForeColor = Color.FromArgb(189, 191, 193);
       this.paragraphColumnCssClassTextEdit.Properties.AppearanceDisabled.Options.UseForeColor = true;
       this.paragraphColumnCssClassTextEdit.Properties.AutoHeight = false;
-      this.paragraphColumnCssClassTextEdit.Properties.NullValuePrompt = (string) null;
+      this.paragraphColumnCssClassTextEdit.Properties.NullValuePrompt = null;
       this.paragraphColumnCssClassTextEdit.Size = new Size(435, 30);
       this.paragraphColumnCssClassTextEdit.TabIndex = 2;
       this.paragraphColumnInlineCssLabel.Appearance.Font = new Font("Segoe UI", 14f, FontStyle.Regular, GraphicsUnit.Pixel);
@@ -516,17 +516,17 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       this.tempControl.Name = "tempControl";
       this.tempControl.Size = new Size(512, 294);
       this.tempControl.TabIndex = 0;
-      this.AcceptButton = (IButtonControl) this.buttonOK;
+      this.AcceptButton = this.buttonOK;
       this.Appearance.BackColor = Color.FromArgb(247, 247, 247);
       this.Appearance.ForeColor = Color.FromArgb(54, 59, 67);
       this.Appearance.Options.UseBackColor = true;
       this.Appearance.Options.UseFont = true;
       this.Appearance.Options.UseForeColor = true;
       this.AutoScaleMode = AutoScaleMode.None;
-      this.CancelButton = (IButtonControl) this.buttonCancel;
+      this.CancelButton = this.buttonCancel;
       this.ClientSize = new Size(544, 451);
-      this.Controls.Add((Control) this.panelControl1);
-      this.Controls.Add((Control) this.formBottomPanel1);
+      this.Controls.Add(this.panelControl1);
+      this.Controls.Add(this.formBottomPanel1);
       this.MaximizeBox = false;
       this.MinimizeBox = false;
       this.MinimumSize = new Size(560, 490);

@@ -84,7 +84,7 @@ namespace NorvoFen.Main.Html.Advanced
         {
             if ((!DesignMode) && (_barManager == null))
             {
-                _barManager = new MyBarManager {Form = (Control) FindForm()};
+                _barManager = new MyBarManager {Form = FindForm()};
 
                 _mainPopupMenu = new MyPopupMenu(_barManager);
 

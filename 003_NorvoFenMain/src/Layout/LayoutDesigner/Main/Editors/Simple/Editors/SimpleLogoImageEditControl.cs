@@ -315,7 +315,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
 
                         if (height > originalSize.Height)
                         {
-                            height = (int)originalSize.Height;
+                            height = originalSize.Height;
                         }
 
                         width = (int)(height * scaleX);
