@@ -30,7 +30,7 @@ namespace NorvoFen.Main.Html.CefSharpSimple.Browser
 							CefEventFlags modifiers, bool isSystemKey)
 		{
 			// Only the raw key-down counts, as a typed '{' carries 123 in its char event.
-			if (type == KeyType.RawKeyDown && windowsKeyCode == 123)	// F12
+			if (type == KeyType.RawKeyDown && windowsKeyCode == (int)System.Windows.Forms.Keys.F12)
 				_control.BrowserInfo.Browser.ShowDeveloperTools(BrowserHelper.DevToolsKey);
 
 			return false;

@@ -19,7 +19,7 @@ namespace NorvoFen.Main.Main.MainWindow.FirstStartIntroduction.Browser
 		{
 			var key = windowsKeyCode;
 
-			if (type == KeyType.RawKeyDown && key == 0x7B) // F12
+			if (type == KeyType.RawKeyDown && key == (int)System.Windows.Forms.Keys.F12)
 				DevToolsUIController.ShowDeveloperTools(_control.BrowserInfo.Browser, BrowserHelper.DevToolsKey);
 
 			// False lets the key go on to the page.

@@ -21,7 +21,7 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromUnsplash.SelectBrowse
             CefEventFlags modifiers,
             bool isSystemKey)
         {
-            if (type == KeyType.RawKeyDown && windowsKeyCode == 0x7B) /* F12 */
+            if (type == KeyType.RawKeyDown && windowsKeyCode == (int)System.Windows.Forms.Keys.F12)
             {
                 DevToolsUIController.ShowDeveloperTools(_control.BrowserInfo.Browser, UnsplashBrowserHelper.DevToolsKey);
             }
