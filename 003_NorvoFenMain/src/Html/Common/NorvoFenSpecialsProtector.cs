@@ -29,8 +29,7 @@ namespace NorvoFen.Main.Html.Common {
                 return html;
             }
 
-            string retVal=coreProtect(html);
-            return retVal;
+            return coreProtect(html);
         }
 
         string ISpecialsProtector.Unprotect(string html) {
@@ -42,8 +41,7 @@ namespace NorvoFen.Main.Html.Common {
                 return html;
             }
 
-            string retVal=coreUnprotect(html);
-            return retVal;
+            return coreUnprotect(html);
         }
 
         private bool allowProtect {

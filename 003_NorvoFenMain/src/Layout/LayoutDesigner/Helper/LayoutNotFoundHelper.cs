@@ -50,7 +50,6 @@ internal static class LayoutNotFoundHelper
       MainHost.Instance.MessageBoxShow(MainHost.GetIntelligentActiveForm(), Resources.SR_LayoutNotFoundHelper_HandleLayoutNotFoundException_NewLayoutApplied, RuntimeBaseConfiguration.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
-    var got = true;
-    return got;
+    return true;
   }
 }

@@ -173,8 +173,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp
 							   bool isSystemKey)
 		{
 			// Never handles keys after rendering.
-			var result = false;
-			return result;
+			return false;
 		}
 	}
 }

@@ -282,8 +282,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
                     throw new ZpMainException(String.Concat("Unknown command „", cmd, "“ to check during 'get' JSON call."));
             }
 
-            var rslt = makeBoolString(stateResult);
-            return rslt;
+            return makeBoolString(stateResult);
         }
 
         private static bool handleIsControlKeyPressed()

@@ -10,8 +10,7 @@ namespace NorvoFen.Main.Main.ContentOperations.ParagraphColumn.Paste {
 
 			// Two nulls compare equal here, so with no target and no page the result is true.
 			if (pageOfParagraphOrContainer?.ID == information.Page?.ID) {
-				var result = true;
-				return result;
+				return true;
 			}
 			else {
 				return false;

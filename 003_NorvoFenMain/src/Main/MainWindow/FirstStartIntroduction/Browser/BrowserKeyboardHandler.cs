@@ -17,9 +17,7 @@ namespace NorvoFen.Main.Main.MainWindow.FirstStartIntroduction.Browser
 		/// </summary>
 		bool IKeyboardHandler.OnKeyEvent(IWebBrowser browserControl, IBrowser browser, KeyType type, int windowsKeyCode, int nativeKeyCode, CefEventFlags modifiers, bool isSystemKey)
 		{
-			var key = windowsKeyCode;
-
-			if (type == KeyType.RawKeyDown && key == (int)System.Windows.Forms.Keys.F12)
+			if (type == KeyType.RawKeyDown && windowsKeyCode == (int)System.Windows.Forms.Keys.F12)
 				DevToolsUIController.ShowDeveloperTools(_control.BrowserInfo.Browser, BrowserHelper.DevToolsKey);
 
 			// False lets the key go on to the page.

@@ -51,8 +51,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
                 }
             }
 
-            StandardValuesCollection standardValuesCollection = new StandardValuesCollection(list);
-            return standardValuesCollection;
+            return new StandardValuesCollection(list);
         }
     }
 }
