@@ -67,7 +67,7 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 		// hidden.
 		if (!DesignModeHelper.IsDesignMode && !LicenseManager.Instance.HasFeature(FeatureTypes.RssExport))
 		{
-			((Control)generateRssFeedCheckEdit).Visible = false;
+			generateRssFeedCheckEdit.Visible = false;
 		}
 	}
 
@@ -89,24 +89,19 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 		base.DoUpdateUI(information);
 		if (LicenseManager.Instance.HasFeature(FeatureTypes.AutoAuthenticate))
 		{
-			NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit myCheckEdit = autoLoginUserCheckBox;
-			bool enabled;
 			// Both controls are enabled only when the admin list has entries. The combo box is
 			// then narrowed to the checkbox state, so this last assignment decides the combo box.
-			bool enabled2 = (enabled = ((RepositoryItemComboBox)((BaseEdit)autoLoginUserComboBox).Properties).Items.Count > 0);
-			((Control)autoLoginUserComboBox).Enabled = enabled;
-			((Control)myCheckEdit).Enabled = enabled2;
-			((Control)autoLoginUserComboBox).Enabled = ((CheckEdit)autoLoginUserCheckBox).Checked;
+			bool enabled = autoLoginUserComboBox.Properties.Items.Count > 0;
+			autoLoginUserComboBox.Enabled = enabled;
+			autoLoginUserCheckBox.Enabled = enabled;
+			autoLoginUserComboBox.Enabled = autoLoginUserCheckBox.Checked;
 		}
 		else
 		{
-			NorvoFen.ExtendedControls.Core.Skinning.CustomCheckEdit.MyCheckEdit myCheckEdit2 = autoLoginUserCheckBox;
-			bool visible;
 			// Without the auto-authenticate license the option is hidden completely rather than
 			// disabled.
-			bool visible2 = (visible = false);
-			((Control)autoLoginUserComboBox).Visible = visible;
-			((Control)myCheckEdit2).Visible = visible2;
+			autoLoginUserComboBox.Visible = false;
+			autoLoginUserCheckBox.Visible = false;
 		}
 	}
 
@@ -127,17 +122,17 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 		foreach (NorvoFen.RuntimeBusinessLogic.Webbing.UserManagement.WebUser item in usersByRole)
 		{
 			WebUserWrapper wrapper = new WebUserWrapper(item);
-			((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)((BaseEdit)autoLoginUserComboBox).Properties).Items.Add((object)wrapper);
+			autoLoginUserComboBox.Properties.Items.Add(wrapper);
 			if (item.SamName == webProject.SettingsGeneral.AutoLogonUserName)
 			{
-				((ComboBoxEdit)autoLoginUserComboBox).SelectedItem = wrapper;
+				autoLoginUserComboBox.SelectedItem = wrapper;
 			}
 		}
 		// If the stored logon name matched no active admin, the first admin is preselected so the
 		// combo box never opens empty.
-		if (((ComboBoxEdit)autoLoginUserComboBox).SelectedItem == null && ((RepositoryItemComboBox)((BaseEdit)autoLoginUserComboBox).Properties).Items.Count > 0)
+		if (autoLoginUserComboBox.SelectedItem == null && autoLoginUserComboBox.Properties.Items.Count > 0)
 		{
-			((ComboBoxEdit)autoLoginUserComboBox).SelectedIndex = 0;
+			autoLoginUserComboBox.SelectedIndex = 0;
 		}
 	}
 
@@ -145,27 +140,27 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 	{
 		base.FillControlsToItem();
 		// Ticking automatic login turns user management off for the project.
-		webProject.SettingsGeneral.UserManagementDisabled = ((CheckEdit)autoLoginUserCheckBox).Checked;
-		WebUserWrapper obj = (WebUserWrapper)((ComboBoxEdit)autoLoginUserComboBox).SelectedItem;
+		webProject.SettingsGeneral.UserManagementDisabled = autoLoginUserCheckBox.Checked;
+		WebUserWrapper obj = (WebUserWrapper)autoLoginUserComboBox.SelectedItem;
 		// With no selection the stored logon name becomes null.
 		webProject.SettingsGeneral.AutoLogonUserName = ((obj == null || EmptyHelper.IsNullOrEmpty(obj.User)) ? null : obj.User.SamName);
-		webProject.SettingsGeneral.RssGenerationOption = (((CheckEdit)generateRssFeedCheckEdit).Checked ? ProjectRssGenerationOption.Export : ProjectRssGenerationOption.None);
+		webProject.SettingsGeneral.RssGenerationOption = (generateRssFeedCheckEdit.Checked ? ProjectRssGenerationOption.Export : ProjectRssGenerationOption.None);
 		// The delete request is raised only when the feed was on at load and is now off.
 		// Re-enabling the feed clears the request. A feed that stays off leaves any earlier
 		// request unchanged.
-		if (_initialRssActive && !((CheckEdit)generateRssFeedCheckEdit).Checked)
+		if (_initialRssActive && !generateRssFeedCheckEdit.Checked)
 		{
 			RssHelper.SetWantDeleteRss(webProject, wantDelete: true);
 		}
-		else if (((CheckEdit)generateRssFeedCheckEdit).Checked)
+		else if (generateRssFeedCheckEdit.Checked)
 		{
 			RssHelper.SetWantDeleteRss(webProject, wantDelete: false);
 		}
 		// Monitoring is registered or removed only when the checkbox differs from its state at
 		// load, so saving without touching it does nothing here.
-		if (_initialMonitorProject != ((CheckEdit)monitorProjectCheckEdit).Checked)
+		if (_initialMonitorProject != monitorProjectCheckEdit.Checked)
 		{
-			if (((CheckEdit)monitorProjectCheckEdit).Checked)
+			if (monitorProjectCheckEdit.Checked)
 			{
 				TbbWebProjectHelper.EnsureProjectMonitored(webProject.BaseFolderPath.FullName);
 				// The monitoring process is started only when it is configured to start
@@ -185,10 +180,10 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 		ShopSettingsController shopSettingsController = new ShopSettingsController(shopContext);
 		// The controller still holds the stored shop setting, so comparing it with the checkbox
 		// tells the owner whether this save turns the shop on or off.
-		_owner.ShopWasActivated = !shopSettingsController.WantOnlineShop && ((CheckEdit)useShopCheckEdit).Checked;
-		_owner.ShopWasDeactivated = shopSettingsController.WantOnlineShop && !((CheckEdit)useShopCheckEdit).Checked;
+		_owner.ShopWasActivated = !shopSettingsController.WantOnlineShop && useShopCheckEdit.Checked;
+		_owner.ShopWasDeactivated = shopSettingsController.WantOnlineShop && !useShopCheckEdit.Checked;
 		string arg = string.Join(",", shopSettingsController.WantOnlineShop);
-		webProject.SettingsGeneral.AllowChangingOfLayout = ((CheckEdit)userCanChangeLayoutCheckEdit).Checked;
+		webProject.SettingsGeneral.AllowChangingOfLayout = userCanChangeLayoutCheckEdit.Checked;
 		string arg2 = string.Join(",", shopSettingsController.WantOnlineShop);
 		if (arg != arg2)
 		{
@@ -198,27 +193,27 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 		// object.
 		new UrlRewritingSettings(webProject)
 		{
-			IsActive = ((CheckEdit)urlRewriteCheckBox).Checked
+			IsActive = urlRewriteCheckBox.Checked
 		}.Store();
 	}
 
 	public override void FillItemToControls()
 	{
 		base.FillItemToControls();
-		((CheckEdit)autoLoginUserCheckBox).Checked = webProject.SettingsGeneral.UserManagementDisabled;
-		((ComboBoxEdit)autoLoginUserComboBox).SelectedIndex = MyXtraForm.FindListControlIndex((ComboBoxEdit)autoLoginUserComboBox, (object o) => string.Equals(webProject.SettingsGeneral.AutoLogonUserName, ((WebUserWrapper)o).User.SamName, StringComparison.OrdinalIgnoreCase));
-		((CheckEdit)generateRssFeedCheckEdit).Checked = webProject.SettingsGeneral.RssGenerationOption == ProjectRssGenerationOption.Export;
+		autoLoginUserCheckBox.Checked = webProject.SettingsGeneral.UserManagementDisabled;
+		autoLoginUserComboBox.SelectedIndex = MyXtraForm.FindListControlIndex(autoLoginUserComboBox, (object o) => string.Equals(webProject.SettingsGeneral.AutoLogonUserName, ((WebUserWrapper)o).User.SamName, StringComparison.OrdinalIgnoreCase));
+		generateRssFeedCheckEdit.Checked = webProject.SettingsGeneral.RssGenerationOption == ProjectRssGenerationOption.Export;
 		// Compared in FillControlsToItem to detect whether the feed was switched off.
-		_initialRssActive = ((CheckEdit)generateRssFeedCheckEdit).Checked;
+		_initialRssActive = generateRssFeedCheckEdit.Checked;
 		webProject.SettingsDynamic.Reload();
-		((CheckEdit)monitorProjectCheckEdit).Checked = TbbWebProjectHelper.IsProjectMonitored(webProject.BaseFolderPath.FullName);
+		monitorProjectCheckEdit.Checked = TbbWebProjectHelper.IsProjectMonitored(webProject.BaseFolderPath.FullName);
 		// Baseline for the change check when saving.
-		_initialMonitorProject = ((CheckEdit)monitorProjectCheckEdit).Checked;
-		((CheckEdit)userCanChangeLayoutCheckEdit).Checked = webProject.SettingsGeneral.AllowChangingOfLayout;
-		((Control)useShopCheckEdit).Enabled = LicenseManager.Instance.HasFeature(FeatureTypes.Shopping);
-		((CheckEdit)useShopCheckEdit).Checked = ((Control)useShopCheckEdit).Enabled && new ShopSettingsController(shopContext).WantOnlineShop;
+		_initialMonitorProject = monitorProjectCheckEdit.Checked;
+		userCanChangeLayoutCheckEdit.Checked = webProject.SettingsGeneral.AllowChangingOfLayout;
+		useShopCheckEdit.Enabled = LicenseManager.Instance.HasFeature(FeatureTypes.Shopping);
+		useShopCheckEdit.Checked = useShopCheckEdit.Enabled && new ShopSettingsController(shopContext).WantOnlineShop;
 		UrlRewritingSettings urlRewritingSettings = new UrlRewritingSettings(webProject);
-		((CheckEdit)urlRewriteCheckBox).Checked = urlRewritingSettings.IsActive;
+		urlRewriteCheckBox.Checked = urlRewritingSettings.IsActive;
 	}
 
 	/// <summary>
@@ -228,10 +223,10 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 	{
 		if (!DesignModeHelper.IsDesignMode)
 		{
-			((DevExpressXtraUserControlBase)this).PerformUpdateUI(null);
-			if (((CheckEdit)autoLoginUserCheckBox).Checked)
+			PerformUpdateUI(null);
+			if (autoLoginUserCheckBox.Checked)
 			{
-				((ComboBoxEdit)autoLoginUserComboBox).SelectedIndex = 0;
+				autoLoginUserComboBox.SelectedIndex = 0;
 			}
 		}
 	}
@@ -244,7 +239,7 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 
 	private void autoLoginUserCheckBox_CheckedChanged_1(object sender, EventArgs e)
 	{
-		((DevExpressXtraUserControlBase)this).PerformUpdateUI(null);
+		PerformUpdateUI(null);
 	}
 
 	protected override void Dispose(bool disposing)
