@@ -336,7 +336,7 @@ namespace NorvoFen.Main.PageContent.Articles.Selection
 			// Takes the last tier whose minimum width fits the screen; tiers must stay sorted by
 			// ascending width. A 1550 px working area picks the 1500 tier (99% width cap, 75%
 			// suggested zoom); below 1200 px no tier matches and the first one is used.
-			var (item1,item2, zoomForSuggestPercent) = candidates.LastOrDefault(t => t.Item1 <= size.Width) ?? candidates.First();
+			var (minScreenWidth,maxWidthFactor, zoomForSuggestPercent) = candidates.LastOrDefault(t => t.Item1 <= size.Width) ?? candidates.First();
 
 			var ri = new RestoreInformation
 			{
@@ -344,7 +344,7 @@ namespace NorvoFen.Main.PageContent.Articles.Selection
 				SuggestZoomPercentHorizontal = zoomForSuggestPercent,
 				SuggestZoomPercentVertical = 90,
 				ZoomOrientation = ZoomOrientation.Ratio,
-				MaxZoomPixelHorizontal = (int)(size.Width * item2),
+				MaxZoomPixelHorizontal = (int)(size.Width * maxWidthFactor),
 				MaxZoomPixelVertical = (int)(size.Height * (float)0.95)
 			};
 

@@ -119,8 +119,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MultiplePageSelec
                         // Each entry is split at '~' into an ID and a flag. For example, "12~1"
                         // gives ID "12" and flag part "1", and the flag part goes to
                         // ConvertHelper.ToBoolean.
-                        var item2 = item.Split('~');
-                        tuples.Add(new MyTuple<int, bool>(ConvertHelper.ToInt32(item2[0]), ConvertHelper.ToBoolean(item2[1])));
+                        var parts = item.Split('~');
+                        tuples.Add(new MyTuple<int, bool>(ConvertHelper.ToInt32(parts[0]), ConvertHelper.ToBoolean(parts[1])));
                     }
                 }
             }

@@ -125,19 +125,19 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding2Lr
             {
                 base.DoUpdateUI(information);
 
-                bool c1 = imageTextBox.Properties.Buttons.First(b => b.Kind == ButtonPredefines.Delete).Visible;
+                bool isVisible = imageTextBox.Properties.Buttons.First(b => b.Kind == ButtonPredefines.Delete).Visible;
 
                 // The reset button shows only when a reset value was given and the trimmed text
                 // differs from it, so it hides once the text matches the default.
-                bool c2 = _allowReset && !Padding4UserControl.DoValuesEqual(_resetValue, imageTextBox.Text.Trim());
+                bool wantButtonVisible = _allowReset && !Padding4UserControl.DoValuesEqual(_resetValue, imageTextBox.Text.Trim());
 
                 // The button is touched only when its visibility must change, which avoids a
                 // needless refresh on every UI update pass.
-                if (c1 != c2)
+                if (isVisible != wantButtonVisible)
                 {
                     imageTextBox.Properties.BeginUpdate();
 
-                    imageTextBox.Properties.Buttons.First(b => b.Kind == ButtonPredefines.Delete).Visible = c2;
+                    imageTextBox.Properties.Buttons.First(b => b.Kind == ButtonPredefines.Delete).Visible = wantButtonVisible;
 
                     // CancelUpdate ends the batch without the repaint that EndUpdate would cause;
                     // Refresh then repaints once.

@@ -67,13 +67,13 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
             // Validation runs in a fixed order: the open edit control first, then every other
             // element, then the recipient address, then the subject. With no field selected the
             // hidden edit control of an earlier field is not consulted, so that first check passes.
-            bool flag = _elementEditControl == null || elementsListBox.SelectedItem == null || ((IFormElementControl) _elementEditControl).IsValidToStore();
-            flag = flag && areAllElementsValid();
+            bool isValid = _elementEditControl == null || elementsListBox.SelectedItem == null || ((IFormElementControl) _elementEditControl).IsValidToStore();
+            isValid = isValid && areAllElementsValid();
             // The address is trimmed for this check, as emailComboBox_EditValueChanged trims it
             // for Model.EmailAddress.
-            flag = flag && StringHelper.IsValidEMailAddress(emailComboBox.Text.Trim());
-            flag = flag && !string.IsNullOrWhiteSpace(subjectTextBox.Text);
-            return flag;
+            isValid = isValid && StringHelper.IsValidEMailAddress(emailComboBox.Text.Trim());
+            isValid = isValid && !string.IsNullOrWhiteSpace(subjectTextBox.Text);
+            return isValid;
         }
 
         private bool areAllElementsValid()

@@ -7,10 +7,10 @@ internal static class JavaScriptToCSharpCallerAsyncBoundObjectRegistration
 {
 	public static void Register(ChromiumWebBrowser browser, SyntaxEditorGetSetScriptCommunicator communicator)
 	{
-		var obj = new JavaScriptToCSharpCallerAsyncBoundObject(communicator);
+		var boundObject = new JavaScriptToCSharpCallerAsyncBoundObject(communicator);
 		// Exposed to the page under this name; the true flag registers the object for asynchronous
 		// calls.
 		browser.JavascriptObjectRepository.Register(
-			"norvoFenCallerAsync", obj, true, BindingOptions.DefaultBinder);
+			"norvoFenCallerAsync", boundObject, true, BindingOptions.DefaultBinder);
 	}
 }

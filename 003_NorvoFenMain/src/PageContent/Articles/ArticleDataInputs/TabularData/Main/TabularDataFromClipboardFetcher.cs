@@ -110,11 +110,11 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Main
 					hasTh = true;
 					MatchCollection thm = Regex.Matches(m.Value, @"<th[^>]*>(.*?)</th>", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Multiline);
 
-					foreach (Match r4 in thm)
+					foreach (Match headerCellMatch in thm)
 					{
 						// A duplicate header text gets a column of its own under a generated name,
 						// so every header cell keeps its column.
-						string colName = r4.Groups[1].ToString().Replace("&nbsp;", string.Empty);
+						string colName = headerCellMatch.Groups[1].ToString().Replace("&nbsp;", string.Empty);
 						if (!dt.Columns.Contains(colName))
 						{
 							dt.Columns.Add(colName);
@@ -152,14 +152,14 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Main
 
 						MatchCollection mrow = Regex.Matches(r.Value, @"<td[^>]*>(.*?)</td>", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Multiline);
 
-						foreach (Match r1 in mrow)
+						foreach (Match cellMatch in mrow)
 						{
 							// Cells past the column count are dropped, and missing cells stay
 							// DBNull.
 							if (cellcount < dt.Columns.Count)
 							{
 								//If too many columns, then don't add
-								row[cellcount] = Convert.ToString(Convert.ToString(r1.Groups[1]).Replace("&nbsp;", string.Empty));
+								row[cellcount] = Convert.ToString(Convert.ToString(cellMatch.Groups[1]).Replace("&nbsp;", string.Empty));
 							}
 							cellcount++;
 						}

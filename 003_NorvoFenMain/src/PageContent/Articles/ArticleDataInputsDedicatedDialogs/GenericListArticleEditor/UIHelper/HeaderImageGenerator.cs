@@ -38,13 +38,13 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
                 else {
                     string key = headerElementContentFieldName;
                     // Needs localValues to hold the key, or to return null for a missing key.
-                    string obj = localValues[key]?.ToString();
-                    if (string.IsNullOrEmpty(obj)) {
+                    string content = localValues[key]?.ToString();
+                    if (string.IsNullOrEmpty(content)) {
                         showDefault = true;
                     }
-                    else if (obj.StartsWith("oid://image/")) {
+                    else if (content.StartsWith("oid://image/")) {
                         // Missing assets fall back to the numbered thumbnail rather than failing.
-                        var imageAsset = MainHost.Instance.Project.AssetManager.GetImageAssetByObjectID(obj);
+                        var imageAsset = MainHost.Instance.Project.AssetManager.GetImageAssetByObjectID(content);
                         if (imageAsset == null) {
                             showDefault = true;
                         }
@@ -57,7 +57,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
                             }
                         }
                     }
-                    else if (obj.StartsWith("oid://")) {
+                    else if (content.StartsWith("oid://")) {
                         showDefault = true;
                     }
                     else {
@@ -66,7 +66,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
                         // Text is cut to 30 chars with an ellipsis before drawing, and GDI trims
                         // again if it still doesn't fit.
                         using (var format = new StringFormat { LineAlignment = System.Drawing.StringAlignment.Center, Alignment = System.Drawing.StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter }) {
-                            g.DrawString(obj.Trim().First(MaxCharsInTitle, addEllipsis: true),
+                            g.DrawString(content.Trim().First(MaxCharsInTitle, addEllipsis: true),
                                                                             ProducerSkinManager.Instance.Common.DialogNormalControlFont,
                                                                             ProducerSkinManager.Instance.GetUntranslatedBrush(ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DialogElementTextColor),
                                                                             imageRectangle, format);

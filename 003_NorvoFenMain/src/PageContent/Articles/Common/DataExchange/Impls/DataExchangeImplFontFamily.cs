@@ -44,8 +44,8 @@ public class DataExchangeImplFontFamily : DataExchangeImplBase
 		else
 		{
 			// A stored value that is not a string reaches the control as null.
-			string value1 = exchangeContext.Host.ElementValues[FieldDefinition.Name] as string;
-			theControl.SetData(value1);
+			string value = exchangeContext.Host.ElementValues[FieldDefinition.Name] as string;
+			theControl.SetData(value);
 		}
 		return result;
 	}

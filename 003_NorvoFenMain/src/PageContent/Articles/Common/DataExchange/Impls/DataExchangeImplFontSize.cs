@@ -39,8 +39,8 @@ public class DataExchangeImplFontSize : DataExchangeImplBase
 		else
 		{
 			// A stored value that is not a string reaches the control as null.
-			string value1 = exchangeContext.Host.ElementValues[FieldDefinition.Name] as string;
-			theControl.SetData(value1);
+			string value = exchangeContext.Host.ElementValues[FieldDefinition.Name] as string;
+			theControl.SetData(value);
 		}
 		return result;
 	}
