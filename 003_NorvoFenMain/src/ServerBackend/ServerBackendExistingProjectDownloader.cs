@@ -131,9 +131,9 @@ namespace NorvoFen.Main.ServerBackend
                         {
                             BackgroundWorkerLongProgress bw =
                                 (BackgroundWorkerLongProgress)sender;
-                            string str = args.UserState as string;
-                            if (!string.IsNullOrEmpty(str))
-                                bw.SetProgressText(str);
+                            string progressText = args.UserState as string;
+                            if (!string.IsNullOrEmpty(progressText))
+                                bw.SetProgressText(progressText);
                         };
 
                         param.RunWorkerCompleted = delegate (object sender,

@@ -237,9 +237,9 @@ namespace NorvoFen.Main.ServerBackend
             }
 
             var message = "Das Projekt kann zurzeit nicht hochgeladen werden.";
-            var s2 = res.Value<O>("message", null);
-            if (!string.IsNullOrEmpty(s2))
-                message += Environment.NewLine + Environment.NewLine + s2;
+            var serverMessage = res.Value<O>("message", null);
+            if (!string.IsNullOrEmpty(serverMessage))
+                message += Environment.NewLine + Environment.NewLine + serverMessage;
             throw new ZpMainException(message);
         }
 
@@ -419,9 +419,9 @@ namespace NorvoFen.Main.ServerBackend
             }
 
             var message = "Projekt kann zurzeit nicht heruntergeladen werden.";
-            var s2 = res.Value<O>("message", null);
-            if (!string.IsNullOrEmpty(s2))
-                message += " " + s2;
+            var serverMessage = res.Value<O>("message", null);
+            if (!string.IsNullOrEmpty(serverMessage))
+                message += " " + serverMessage;
             throw new ZpMainException(message);
         }
 

@@ -86,10 +86,10 @@ namespace NorvoFen.Main.Pages.Counting {
 		/// rather than the editor itself.
 		/// </summary>
 		private static bool isFocused(TextEdit attachedControl) {
-			var x = attachedControl != null;
-			x = x && attachedControl.IsHandleCreated;
-			x = x && (attachedControl.Focused || attachedControl.MaskBox.Focused || attachedControl.ContainsFocus || attachedControl.MaskBox.ContainsFocus);
-			return x;
+			var focused = attachedControl != null;
+			focused = focused && attachedControl.IsHandleCreated;
+			focused = focused && (attachedControl.Focused || attachedControl.MaskBox.Focused || attachedControl.ContainsFocus || attachedControl.MaskBox.ContainsFocus);
+			return focused;
 		}
 
 		private void checkAttachEvents() {

@@ -121,9 +121,9 @@ namespace NorvoFen.Main.Pages.ProjectFolder
         this.folderNameComboBox.Properties.Items.AddRange((object[]) ((IEnumerable<string>) this._cacheForDistinctFolderNames).Cast<object>().ToArray<object>());
       // Suggestion from the name typed in the owner form, made ID-safe and lower-cased; it is
       // rebuilt on every open because the name can change while the form is open.
-      string str1 = ProducerStringHelper.MakeValidObjectID(this._owner.GetNameTextBoxText(), "-").ToLowerInvariant();
-      if (!string.IsNullOrEmpty(str1))
-        this.folderNameComboBox.Properties.Items.Add((object) str1);
+      string nameSuggestion = ProducerStringHelper.MakeValidObjectID(this._owner.GetNameTextBoxText(), "-").ToLowerInvariant();
+      if (!string.IsNullOrEmpty(nameSuggestion))
+        this.folderNameComboBox.Properties.Items.Add((object) nameSuggestion);
       if (this._cacheForParentFolderNameHierarchy == null)
       {
         List<string> stringList = new List<string>();
@@ -131,9 +131,9 @@ namespace NorvoFen.Main.Pages.ProjectFolder
         // first and are reversed below.
         for (WebPage webPage = (WebPage) this._elementToEdit.ParentPage; !EmptyHelper.IsNullOrEmpty((IEmpty) webPage); webPage = webPage.ParentPage)
         {
-          string str2 = ProducerStringHelper.MakeValidObjectID(webPage.Name, "-").ToLowerInvariant();
-          if (!string.IsNullOrEmpty(str2))
-            stringList.Add(str2);
+          string parentFolderName = ProducerStringHelper.MakeValidObjectID(webPage.Name, "-").ToLowerInvariant();
+          if (!string.IsNullOrEmpty(parentFolderName))
+            stringList.Add(parentFolderName);
         }
         stringList.Reverse();
         // Parents whose name turns into an empty ID are skipped, so no empty segments appear. With
@@ -150,9 +150,9 @@ namespace NorvoFen.Main.Pages.ProjectFolder
       // The parent path is only offered when it is non-empty, and the combined path only when the
       // name suggestion is too.
       this.folderNameComboBox.Properties.Items.Add((object) this._cacheForParentFolderNameHierarchy);
-      if (string.IsNullOrEmpty(str1))
+      if (string.IsNullOrEmpty(nameSuggestion))
         return;
-      this.folderNameComboBox.Properties.Items.Add((object) ZlpPathHelper.CombineVirtual(this._cacheForParentFolderNameHierarchy, str1));
+      this.folderNameComboBox.Properties.Items.Add((object) ZlpPathHelper.CombineVirtual(this._cacheForParentFolderNameHierarchy, nameSuggestion));
     }
 
     private void updatePath()

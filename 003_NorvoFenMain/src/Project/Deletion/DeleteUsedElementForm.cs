@@ -177,10 +177,10 @@ namespace NorvoFen.Main.Project.Deletion
             {
                 // The count picks singular or plural wording. Images are kept as a collection
                 // rather than as object IDs, so their count is used when no IDs were collected.
-                var num = _objectIDs.Count;
+                var elementCount = _objectIDs.Count;
 
-                if (num <= 0 && _images != null)
-                    num = _images.Count;
+                if (elementCount <= 0 && _images != null)
+                    elementCount = _images.Count;
 
                 var confirmDeleteSingular = _allowGoto?.AlternateConfirmMessageSingle;
                 var confirmDeleteMultiple = _allowGoto?.AlternateConfirmMessageMultiple;
@@ -202,11 +202,11 @@ namespace NorvoFen.Main.Project.Deletion
 
                 // The resource texts take the element noun as argument {0}; an alternate message
                 // from the delete information replaces the default only when it is non-empty.
-                var messageText = num == 1
+                var messageText = elementCount == 1
                     ? string.Format(confirmDeleteSingular, _singular)
                     : string.Format(confirmDeleteMultiple, _plural);
 
-                var buttonYesText = num == 1
+                var buttonYesText = elementCount == 1
                     ? string.Format(buttonCaptionSingle, makeShort(_singular))
                     : string.Format(buttonCaptionMultiple, makeShort(_plural));
 

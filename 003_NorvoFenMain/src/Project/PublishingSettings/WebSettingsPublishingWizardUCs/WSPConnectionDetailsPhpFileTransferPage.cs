@@ -267,13 +267,13 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 		{
 			if (!e.Cancelled && e.Error == null && e.Result is bool)
 			{
-				bool flag = (bool) e.Result;
+				bool addressIsValid = (bool) e.Result;
 				// Apply the result only if the box still holds the address this lookup was started
 				// for; a lookup that finishes after the user typed on must not colour the new
 				// text.
 				if (IsHandleCreated && wwwAddressTextBox.Text.Trim().ToLowerInvariant() == _initialWwwServer)
 				{
-					if (flag)
+					if (addressIsValid)
 					{
 						wwwAddressStateIndicator.SetState(wwwAddressTextBox, Counting.RedGreenLabelControl.RedGreenState.Green, string.Empty);
 					}
@@ -281,7 +281,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 					{
 						wwwAddressStateIndicator.SetState(wwwAddressTextBox, Counting.RedGreenLabelControl.RedGreenState.Red, "Die Web-Adresse ist ungültig");
 					}
-					wwwAddressTextBox.Properties.Buttons[0].Visible = flag;
+					wwwAddressTextBox.Properties.Buttons[0].Visible = addressIsValid;
 				}
 			}
 			PerformUpdateUI();

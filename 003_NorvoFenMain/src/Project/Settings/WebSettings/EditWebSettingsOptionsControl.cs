@@ -141,9 +141,9 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 		base.FillControlsToItem();
 		// Ticking automatic login turns user management off for the project.
 		webProject.SettingsGeneral.UserManagementDisabled = autoLoginUserCheckBox.Checked;
-		WebUserWrapper obj = (WebUserWrapper)autoLoginUserComboBox.SelectedItem;
+		WebUserWrapper selectedUser = (WebUserWrapper)autoLoginUserComboBox.SelectedItem;
 		// With no selection the stored logon name becomes null.
-		webProject.SettingsGeneral.AutoLogonUserName = ((obj == null || EmptyHelper.IsNullOrEmpty(obj.User)) ? null : obj.User.SamName);
+		webProject.SettingsGeneral.AutoLogonUserName = ((selectedUser == null || EmptyHelper.IsNullOrEmpty(selectedUser.User)) ? null : selectedUser.User.SamName);
 		webProject.SettingsGeneral.RssGenerationOption = (generateRssFeedCheckEdit.Checked ? ProjectRssGenerationOption.Export : ProjectRssGenerationOption.None);
 		// The delete request is raised only when the feed was on at load and is now off.
 		// Re-enabling the feed clears the request. A feed that stays off leaves any earlier
@@ -182,10 +182,10 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 		// tells the owner whether this save turns the shop on or off.
 		_owner.ShopWasActivated = !shopSettingsController.WantOnlineShop && useShopCheckEdit.Checked;
 		_owner.ShopWasDeactivated = shopSettingsController.WantOnlineShop && !useShopCheckEdit.Checked;
-		string arg = string.Join(",", shopSettingsController.WantOnlineShop);
+		string shopSettingTextBefore = string.Join(",", shopSettingsController.WantOnlineShop);
 		webProject.SettingsGeneral.AllowChangingOfLayout = userCanChangeLayoutCheckEdit.Checked;
-		string arg2 = string.Join(",", shopSettingsController.WantOnlineShop);
-		if (arg != arg2)
+		string shopSettingTextAfter = string.Join(",", shopSettingsController.WantOnlineShop);
+		if (shopSettingTextBefore != shopSettingTextAfter)
 		{
 			_owner.MarkAsNeedRebuild("Kodierungs-Einstellungen wurden geändert.");
 		}
