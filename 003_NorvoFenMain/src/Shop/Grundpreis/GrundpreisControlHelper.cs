@@ -93,22 +93,22 @@ public static class GrundpreisControlHelper
                 });
             }
         }
-        bool flag = false;
+        bool defaultsApplied = false;
         // Only a fresh choice of package unit replaces the reference unit and value with the
         // group's defaults, so loading a stored product never overwrites its saved reference
         // settings.
         if (originator == control.GrundpreisMasseinheitUnitControl)
         {
-            ShopGrundpreisUnitGroup[] groups2 = ShopGrundpreisHelper.GetGroups();
-            ShopGrundpreisUnitGroup? shopGrundpreisUnitGroup2 = groups2.FirstOrDefault((ShopGrundpreisUnitGroup g) => g.Units.Any((ShopGrundpreisUnit u) => u.Unit.EqualsNoCase(control.GrundpreisMasseinheitUnitControl.Text)));
-            if (shopGrundpreisUnitGroup2 != null)
+            ShopGrundpreisUnitGroup[] groups = ShopGrundpreisHelper.GetGroups();
+            ShopGrundpreisUnitGroup? shopGrundpreisUnitGroup = groups.FirstOrDefault((ShopGrundpreisUnitGroup g) => g.Units.Any((ShopGrundpreisUnit u) => u.Unit.EqualsNoCase(control.GrundpreisMasseinheitUnitControl.Text)));
+            if (shopGrundpreisUnitGroup != null)
             {
-                control.GrundpreisBasiseinheitUnitControl.Text = shopGrundpreisUnitGroup2.DefaultSelectBasiseinheitUnit;
-                control.GrundpreisBasiseinheitValueControl.Value = shopGrundpreisUnitGroup2.DefaultSelectBasiseinheitValue;
-                flag = true;
+                control.GrundpreisBasiseinheitUnitControl.Text = shopGrundpreisUnitGroup.DefaultSelectBasiseinheitUnit;
+                control.GrundpreisBasiseinheitValueControl.Value = shopGrundpreisUnitGroup.DefaultSelectBasiseinheitValue;
+                defaultsApplied = true;
             }
         }
-        if (!flag)
+        if (!defaultsApplied)
         {
             // The old reference unit is kept only if it belongs to the new group; otherwise it is
             // cleared, and CanCalcGrundpreis then returns false until a new one is chosen.

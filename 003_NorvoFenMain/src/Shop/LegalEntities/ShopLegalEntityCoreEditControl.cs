@@ -235,7 +235,7 @@ public class ShopLegalEntityCoreEditControl : DevExpressXtraUserControlBase
 
     private void buttonRemoveVatFactor_Click(object sender, EventArgs e)
     {
-        var x = new MyMessageBoxInformation
+        var messageBoxInformation = new MyMessageBoxInformation
         {
             Owner = this,
             Text = "Möchten Sie den MwSt.-Satz wirklich löschen?",
@@ -247,9 +247,9 @@ public class ShopLegalEntityCoreEditControl : DevExpressXtraUserControlBase
         .SetButtonText(DialogResult.Yes, "MwSt.-Satz löschen")
         .SetButtonText(DialogResult.No, Properties.Resources.SR_Cancel)
         ;
-        var z = MainHost.Instance.MessageBoxShow(x);
+        var dialogResult = MainHost.Instance.MessageBoxShow(messageBoxInformation);
 
-        if (z == DialogResult.Yes)
+        if (dialogResult == DialogResult.Yes)
         {
             // Removes the current selection. The button is enabled only while an item is selected,
             // so the index is valid here.

@@ -85,8 +85,8 @@ namespace NorvoFen.Main.Shop.PaymentMethods
                 .Cast<DescriptionEnabledEnumInComboBox>())
             {
                 Enum val = (Enum) (object) value.GetValueOrDefault();
-                Enum text = item.Value;
-                if (!object.Equals((object) val, (object) text))
+                Enum itemValue = item.Value;
+                if (!object.Equals((object) val, (object) itemValue))
                     continue;
                 this.SelectedItem = (object) item;
                 break;

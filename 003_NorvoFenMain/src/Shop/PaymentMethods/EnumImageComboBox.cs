@@ -48,10 +48,10 @@ namespace NorvoFen.Main.Shop.PaymentMethods
                 DevExpress.Utils.ImageCollection images = (DevExpress.Utils.ImageCollection)Properties.LargeImages;
                 // Images are looked up by the lower-cased enum name, so for a value named Cash the
                 // key is "cash"; a missing key yields the index from IndexOf(null).
-                int num = images.Images.IndexOf(images.Images[e.ToString().ToLower()]);
+                int imageIndex = images.Images.IndexOf(images.Images[e.ToString().ToLower()]);
                 // Each item shows the value's description and keeps the boxed enum as its value,
                 // which GetValue unboxes.
-                Properties.Items.Add(new ImageComboBoxItem(e.GetEnumDescription(true), e, num));
+                Properties.Items.Add(new ImageComboBoxItem(e.GetEnumDescription(true), e, imageIndex));
             }
         }
 
@@ -88,8 +88,8 @@ namespace NorvoFen.Main.Shop.PaymentMethods
                 .Cast<ImageComboBoxItem>())
             {
                 Enum val = (Enum)(object)value.GetValueOrDefault();
-                var text = item.Value;
-                if (!object.Equals((object)val, text))
+                var itemValue = item.Value;
+                if (!object.Equals((object)val, itemValue))
                     continue;
                 this.SelectedItem = (object)item;
                 break;

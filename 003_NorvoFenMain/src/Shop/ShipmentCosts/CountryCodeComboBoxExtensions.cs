@@ -29,11 +29,11 @@ namespace NorvoFen.Main.Shop.ShipmentCosts
 			{
 				foreach (var item in comboBox.Properties.Items)
 				{
-					var item2 = (EltaTor.Common.Collections.MyTuple<string, string>)item;
+					var countryTuple = (EltaTor.Common.Collections.MyTuple<string, string>)item;
 
-					if (item2.Item2.EqualsNoCase(countryCode))
+					if (countryTuple.Item2.EqualsNoCase(countryCode))
 					{
-						comboBox.SelectedItem = item2;
+						comboBox.SelectedItem = countryTuple;
 						return;
 					}
 				}

@@ -49,9 +49,9 @@ namespace NorvoFen.Main.Tools.ImagesListViewing {
         } );
         for ( int i = 0; i < widths.Length; ++i ) {
           if ( i < this.Columns.Count ) {
-            var x = EltaTor.Common.ConvertHelper.ToInt32( widths[i] );
-            if ( x > 0 ) {
-              this.Columns[i].Width = x;
+            var width = EltaTor.Common.ConvertHelper.ToInt32( widths[i] );
+            if ( width > 0 ) {
+              this.Columns[i].Width = width;
             }
           }
         }
@@ -102,12 +102,12 @@ namespace NorvoFen.Main.Tools.ImagesListViewing {
           if ( current > min )
             min = current;
           else {
-            var x = min + 1;
-            if ( slide.OrderPosition != x ) {
-              slide.OrderPosition = x;
+            var nextPosition = min + 1;
+            if ( slide.OrderPosition != nextPosition ) {
+              slide.OrderPosition = nextPosition;
               slide.StoreOrderPosition( information );
             }
-            min = x;
+            min = nextPosition;
           }
         }
       }
