@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using O=System.String;
 using EltaTor.Common;
 using EltaTor.Tools.Storage;
 using EltaTor.WinForms.Common;
@@ -194,7 +193,7 @@ namespace NorvoFen.Main.ServerBackend
                                 ProgressChanged = (sender, args) =>
                                 {
                                     var w = (BackgroundWorkerLongProgress)sender;
-                                    var s = args.UserState as O;
+                                    var s = args.UserState as string;
                                     if (!string.IsNullOrEmpty(s)) 
                                         w.SetProgressText(s);
                                 },
@@ -237,7 +236,7 @@ namespace NorvoFen.Main.ServerBackend
             }
 
             var message = "Das Projekt kann zurzeit nicht hochgeladen werden.";
-            var serverMessage = res.Value<O>("message", null);
+            var serverMessage = res.Value<string>("message", null);
             if (!string.IsNullOrEmpty(serverMessage))
                 message += Environment.NewLine + Environment.NewLine + serverMessage;
             throw new ZpMainException(message);
@@ -318,7 +317,7 @@ namespace NorvoFen.Main.ServerBackend
                 switch (d)
                 {
                     case DialogResult.Cancel:
-                        return new EnsureResult {Success = false, WasCancelled = true, ClientInfo = res.Value<O>("clientInfo", null)};
+                        return new EnsureResult {Success = false, WasCancelled = true, ClientInfo = res.Value<string>("clientInfo", null)};
 
                     case DialogResult.No:
                     case DialogResult.Retry:
@@ -376,7 +375,7 @@ namespace NorvoFen.Main.ServerBackend
                                 ProgressChanged = (sender, args) =>
                                 {
                                     var w = (BackgroundWorkerLongProgress)sender;
-                                    var s = args.UserState as O;
+                                    var s = args.UserState as string;
                                     if (!string.IsNullOrEmpty(s)) 
                                         w.SetProgressText(s);
                                 },
@@ -419,7 +418,7 @@ namespace NorvoFen.Main.ServerBackend
             }
 
             var message = "Projekt kann zurzeit nicht heruntergeladen werden.";
-            var serverMessage = res.Value<O>("message", null);
+            var serverMessage = res.Value<string>("message", null);
             if (!string.IsNullOrEmpty(serverMessage))
                 message += " " + serverMessage;
             throw new ZpMainException(message);
