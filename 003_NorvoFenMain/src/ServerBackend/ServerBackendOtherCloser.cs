@@ -36,9 +36,8 @@ namespace NorvoFen.Main.ServerBackend
         /// <param name="owner">The <see cref="Control"/> which is the owner for dialogs, progress windows etc.</param>
         public ServerBackendOtherCloser(ServerBackendWebApiCallerInformation information, Control owner)
         {
-            var information2 = information;
             _owner = owner;
-            _nsc = new NotifyServerController(information2.Project, information2);
+            _nsc = new NotifyServerController(information.Project, information);
         }
 
 

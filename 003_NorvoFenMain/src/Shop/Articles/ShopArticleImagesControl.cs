@@ -253,8 +253,7 @@ namespace NorvoFen.Main.Shop.Articles
                 // The view mode is restored under the given prefix, with thumbnails when nothing
                 // is saved, and the Details check item is synced to it.
                 this._viewInfoController.RestoreViewInfo(@"imageAlbum.", ViewInfoMode.Thumbnails);
-                var obj = _viewInfoController.IsMode(ViewInfoMode.ThumbnailsDetails);
-                this.buttonShowDetails.Checked = obj;
+                this.buttonShowDetails.Checked = _viewInfoController.IsMode(ViewInfoMode.ThumbnailsDetails);
             }
         }
 

@@ -121,8 +121,7 @@ public static class GrundpreisControlHelper
                 control.GrundpreisBasiseinheitUnitControl.Text = null;
             }
         }
-        bool flag2 = CanCalcGrundpreis(control);
-        if (flag2)
+        if (CanCalcGrundpreis(control))
         {
             ShopCalculatedGrundpreis shopCalculatedGrundpreis = ShopGrundpreisCalculator.CalculateGrundpreis(control.Preis, control.CurrencyCode, control.GrundpreisMasseinheitValueControl.Value, control.GrundpreisMasseinheitUnitControl.Text, control.GrundpreisBasiseinheitValueControl.Value, control.GrundpreisBasiseinheitUnitControl.Text);
             // A blank formatted result shows the dash instead of "Grundpreis: " with nothing after
