@@ -106,19 +106,19 @@ namespace NorvoFen.Main.Shop.Categories
 		{
 			using (new TreeListSelectionPreserver(categoriesTreeList))
 			{
-				((TreeList)categoriesTreeList).DataSource = new ShopCategoryViewViewModelCollection((from m in new ShopCategoryInListController(MainHost.Instance.ShopContext).GetRootCategories()
+				categoriesTreeList.DataSource = new ShopCategoryViewViewModelCollection((from m in new ShopCategoryInListController(MainHost.Instance.ShopContext).GetRootCategories()
 					select new ShopCategoryViewViewModel(m)).ToList());
-				((TreeList)categoriesTreeList).KeyFieldName = "ID";
-				((TreeList)categoriesTreeList).ParentFieldName = "ParentID";
-				((TreeList)categoriesTreeList).ExpandAll();
+				categoriesTreeList.KeyFieldName = "ID";
+				categoriesTreeList.ParentFieldName = "ParentID";
+				categoriesTreeList.ExpandAll();
 				// Marking categories in advance sets IsSelected on the view model. ResetItem then
 				// notifies the bound list, so the tree picks up the new value for that row.
 				int[] categoriesToCheck = _categoriesToCheck;
 				if (categoriesToCheck != null && categoriesToCheck.Length > 0)
 				{
-					((ExtendedTreeListControl)categoriesTreeList).Traverse(delegate(ExtendedTreeTraverseInfo ti)
+					categoriesTreeList.Traverse(delegate(ExtendedTreeTraverseInfo ti)
 					{
-						ShopCategoryViewViewModel viewModel2 = (ShopCategoryViewViewModel)((TreeList)categoriesTreeList).GetDataRecordByNode(ti.Node);
+						ShopCategoryViewViewModel viewModel2 = (ShopCategoryViewViewModel)categoriesTreeList.GetDataRecordByNode(ti.Node);
 						// This is a linear scan of the preset IDs for each node, so the cost is
 						// nodes times IDs. IDs not present in the tree are ignored.
 						if (_categoriesToCheck.Any((int c) => c == viewModel2.ID))
@@ -139,34 +139,34 @@ namespace NorvoFen.Main.Shop.Categories
 		/// <summary>
 		/// Reads CheckedNodes as a List, so an empty list gives false.
 		/// </summary>
-		public bool HasCheckedItems => ((List<TreeListNode>)(object)((ExtendedTreeListControl)categoriesTreeList).CheckedNodes).Count > 0;
+		public bool HasCheckedItems => categoriesTreeList.CheckedNodes.Count > 0;
 
 		public int[] GetCheckedGroupIDs()
 		{
 			// Returns the category IDs of the checked nodes. The result is an empty array when
 			// nothing is checked, and in single-check mode it holds at most one ID after user
 			// interaction.
-			return ((IEnumerable<TreeListNode>)((ExtendedTreeListControl)categoriesTreeList).CheckedNodes).Select((TreeListNode n) => ((ShopCategoryViewViewModel)((TreeList)categoriesTreeList).GetDataRecordByNode(n)).ID).ToArray();
+			return categoriesTreeList.CheckedNodes.Select((TreeListNode n) => ((ShopCategoryViewViewModel)categoriesTreeList.GetDataRecordByNode(n)).ID).ToArray();
 		}
 
 		private void applyFilter()
 		{
-			string text = ((Control)(object)filterTextBox).Text.Trim();
+			string text = filterTextBox.Text.Trim();
 			if (string.IsNullOrEmpty(text))
 			{
-				((TreeList)categoriesTreeList).OptionsBehavior.EnableFiltering = false;
-				((CollectionBase)(object)((TreeList)categoriesTreeList).ActiveFilter).Clear();
+				categoriesTreeList.OptionsBehavior.EnableFiltering = false;
+				categoriesTreeList.ActiveFilter.Clear();
 				_filter = null;
-				((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)(object)filterTextBox.Properties).Buttons[0].Visible = false;
+				filterTextBox.Properties.Buttons[0].Visible = false;
 			}
 			else
 			{
-				((TreeList)categoriesTreeList).OptionsBehavior.EnableFiltering = true;
-				((CollectionBase)(object)((TreeList)categoriesTreeList).ActiveFilter).Clear();
+				categoriesTreeList.OptionsBehavior.EnableFiltering = true;
+				categoriesTreeList.ActiveFilter.Clear();
 				_filter = text;
-				((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)(object)filterTextBox.Properties).Buttons[0].Visible = true;
+				filterTextBox.Properties.Buttons[0].Visible = true;
 			}
-			((TreeList)categoriesTreeList).FilterNodes();
+			categoriesTreeList.FilterNodes();
 		}
 
 		private void CategoriesTreeList_CustomRowFilter(object sender, CustomRowFilterEventArgs e)
@@ -198,8 +198,8 @@ namespace NorvoFen.Main.Shop.Categories
 
 		private void filterTextBox_Properties_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
 		{
-			((Control)(object)filterTextBox).Text = string.Empty;
-			((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)(object)filterTextBox.Properties).Buttons[0].Visible = false;
+			filterTextBox.Text = string.Empty;
+			filterTextBox.Properties.Buttons[0].Visible = false;
 			// The filter is applied at once here, and the pending tick is dropped so it does not
 			// filter a second time.
 			filterTimer.Stop();
@@ -210,7 +210,7 @@ namespace NorvoFen.Main.Shop.Categories
 		private void filterTimer_Tick(object sender, EventArgs e)
 		{
 			filterTimer.Stop();
-			string text = ((Control)(object)filterTextBox).Text.Trim().ToLowerInvariant();
+			string text = filterTextBox.Text.Trim().ToLowerInvariant();
 			// The filter is reapplied only when the trimmed, lower-cased text changed, so "Shoe "
 			// followed by "shoe" does not filter the tree again.
 			if (_previousFilter != text)
@@ -224,7 +224,7 @@ namespace NorvoFen.Main.Shop.Categories
 
 		private void categoriesTreeList_NodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
 		{
-			ShopCategoryViewViewModel viewModel = (ShopCategoryViewViewModel)((TreeList)categoriesTreeList).GetDataRecordByNode(e.Node);
+			ShopCategoryViewViewModel viewModel = (ShopCategoryViewViewModel)categoriesTreeList.GetDataRecordByNode(e.Node);
 			e.Appearance.ForeColor = (viewModel.Model.IsActive ? _normalForeColor : _grayForeColor);
 		}
 
@@ -247,7 +247,7 @@ namespace NorvoFen.Main.Shop.Categories
 				// Single-check mode: unchecking the other nodes raises AfterCheckNode again, and
 				// the flag stops those nested calls from running this loop a second time. Nested
 				// calls only ever uncheck, so they fail the Checked test anyway.
-				IEnumerable<TreeListNode> allOtherCheckedNodes = ((IEnumerable<TreeListNode>)((ExtendedTreeListControl)categoriesTreeList).CheckedNodes).Where((TreeListNode n) => n != e.Node);
+				IEnumerable<TreeListNode> allOtherCheckedNodes = categoriesTreeList.CheckedNodes.Where((TreeListNode n) => n != e.Node);
 				allOtherCheckedNodes.ForEach(delegate(TreeListNode n)
 				{
 					n.Checked = false;
