@@ -19,7 +19,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.HtmlWysiwygEditor
             // 0x7B is the Windows virtual-key code for F12. This catches the key while focus is
             // inside the browser, where the form does not receive it. Only the raw key-down counts,
             // as a typed '{' carries 0x7B in its char event.
-            if (type == KeyType.RawKeyDown && windowsKeyCode == 0x7B /*F12*/)
+            if (type == KeyType.RawKeyDown && windowsKeyCode == (int)System.Windows.Forms.Keys.F12)
             {
                 NorvoFen.Main.Html.CefSharp.DevToolsUIController.ShowDeveloperTools(_control.BrowserInfo.Browser, "HtmlEditorSelect");
             }
