@@ -86,9 +86,9 @@ namespace NorvoFen.Main.Shop.PaymentMethods
             {
                 Enum val = (Enum) (object) value.GetValueOrDefault();
                 Enum itemValue = item.Value;
-                if (!object.Equals((object) val, (object) itemValue))
+                if (!object.Equals(val, itemValue))
                     continue;
-                this.SelectedItem = (object) item;
+                this.SelectedItem = item;
                 break;
             }
         }

@@ -89,9 +89,9 @@ namespace NorvoFen.Main.Shop.PaymentMethods
             {
                 Enum val = (Enum)(object)value.GetValueOrDefault();
                 var itemValue = item.Value;
-                if (!object.Equals((object)val, itemValue))
+                if (!object.Equals(val, itemValue))
                     continue;
-                this.SelectedItem = (object)item;
+                this.SelectedItem = item;
                 break;
             }
         }

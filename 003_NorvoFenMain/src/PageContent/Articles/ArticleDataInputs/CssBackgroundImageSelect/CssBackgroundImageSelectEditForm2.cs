@@ -439,7 +439,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
         /// </summary>
         private void showHideMovePanels()
         {
-            bool showSizes = ((string)sizeComboBox.Text).Trim().EqualsNoCase("size");
+            bool showSizes = sizeComboBox.Text.Trim().EqualsNoCase("size");
 
             using (new ControlRedrawPauser(this, true))
             {
