@@ -113,11 +113,11 @@ namespace NorvoFen.Main.Shop.Articles
 			}
 			else
 			{
-				string fs2 = fs;
-				fs2 = fs2.Replace("%", "[%]");
-				fs2 = fs2.Replace("_", "[_]");
-				fs2 = fs2.Replace("'", "''");
-                articlesGridView.ActiveFilterString = "[" + "FilterSearchString" + "]" + " LIKE '%" + fs2 + "%'";
+				string escaped = fs;
+				escaped = escaped.Replace("%", "[%]");
+				escaped = escaped.Replace("_", "[_]");
+				escaped = escaped.Replace("'", "''");
+                articlesGridView.ActiveFilterString = "[" + "FilterSearchString" + "]" + " LIKE '%" + escaped + "%'";
 				articlesGridView.ActiveFilterEnabled = true;
 				filterTextBox.Properties.Buttons[0].Visible = true;
 			}

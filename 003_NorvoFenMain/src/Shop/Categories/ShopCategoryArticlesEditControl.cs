@@ -209,11 +209,11 @@ namespace NorvoFen.Main.Shop.Categories
 
             // Escapes the LIKE wildcards and the quote so that the typed text matches literally.
             // For example, 50%_off's becomes 50[%][_]off''s inside '%...%'.
-            string filterValue2 = filterValue;
-            filterValue2 = filterValue2.Replace("%", "[%]");
-            filterValue2 = filterValue2.Replace("_", "[_]");
-            filterValue2 = filterValue2.Replace("'", "''");
-            this.gridView.ActiveFilterString = "[FilterSearchString] LIKE '%" + filterValue2 + "%'";
+            string escaped = filterValue;
+            escaped = escaped.Replace("%", "[%]");
+            escaped = escaped.Replace("_", "[_]");
+            escaped = escaped.Replace("'", "''");
+            this.gridView.ActiveFilterString = "[FilterSearchString] LIKE '%" + escaped + "%'";
             this.gridView.ActiveFilterEnabled = true;
             this.filterTextBox.Properties.Buttons[0].Visible = true;
         }

@@ -137,7 +137,7 @@ namespace NorvoFen.Main.Project.Settings.WebSettings
             // Snapshot of all eight settings as one comma-joined string, taken before the controls
             // are written back, e.g. "True,False,True,True,False,True,False,utf-8". A null
             // encoding name joins as an empty field.
-            var dbg = string.Join(",", new[]
+            var settingsTextBefore = string.Join(",", new[]
                                            {
                                                webProject.SettingsGeneral.CleanupArticleTextsHtml.ToString(),
                                                webProject.SettingsGeneral.CompressCssFiles.ToString(),
@@ -163,7 +163,7 @@ namespace NorvoFen.Main.Project.Settings.WebSettings
             // Second snapshot after the write-back. It must list the same settings in the same
             // order as the first one; a setting added to only one list would make the strings
             // always differ.
-            var dbg2 = string.Join(",", new[]
+            var settingsTextAfter = string.Join(",", new[]
                                             {
                                                 webProject.SettingsGeneral.CleanupArticleTextsHtml.ToString(),
                                                 webProject.SettingsGeneral.CompressCssFiles.ToString(),
@@ -177,7 +177,7 @@ namespace NorvoFen.Main.Project.Settings.WebSettings
 
             // Marks a rebuild only when at least one value actually changed, so confirming the
             // panel without edits leaves the site as it was.
-            if (dbg != dbg2)
+            if (settingsTextBefore != settingsTextAfter)
                 _owner.MarkAsNeedRebuild("Kodierungs-Einstellungen wurden geändert.");
         }
 
