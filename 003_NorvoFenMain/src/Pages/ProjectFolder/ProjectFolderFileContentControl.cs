@@ -118,12 +118,12 @@ namespace NorvoFen.Main.Pages.ProjectFolder
       if (this._cacheForDistinctFolderNames == null)
         this._cacheForDistinctFolderNames = MainHost.Instance.Project.PageManager.GetDistinctEnteredFolderNames();
       if (this._cacheForDistinctFolderNames != null && this._cacheForDistinctFolderNames.Length != 0)
-        this.folderNameComboBox.Properties.Items.AddRange((object[]) ((IEnumerable<string>) this._cacheForDistinctFolderNames).Cast<object>().ToArray<object>());
+        this.folderNameComboBox.Properties.Items.AddRange(this._cacheForDistinctFolderNames.Cast<object>().ToArray<object>());
       // Suggestion from the name typed in the owner form, made ID-safe and lower-cased; it is
       // rebuilt on every open because the name can change while the form is open.
       string nameSuggestion = ProducerStringHelper.MakeValidObjectID(this._owner.GetNameTextBoxText(), "-").ToLowerInvariant();
       if (!string.IsNullOrEmpty(nameSuggestion))
-        this.folderNameComboBox.Properties.Items.Add((object) nameSuggestion);
+        this.folderNameComboBox.Properties.Items.Add(nameSuggestion);
       if (this._cacheForParentFolderNameHierarchy == null)
       {
         List<string> stringList = new List<string>();
@@ -149,10 +149,10 @@ namespace NorvoFen.Main.Pages.ProjectFolder
         return;
       // The parent path is only offered when it is non-empty, and the combined path only when the
       // name suggestion is too.
-      this.folderNameComboBox.Properties.Items.Add((object) this._cacheForParentFolderNameHierarchy);
+      this.folderNameComboBox.Properties.Items.Add(this._cacheForParentFolderNameHierarchy);
       if (string.IsNullOrEmpty(nameSuggestion))
         return;
-      this.folderNameComboBox.Properties.Items.Add((object) ZlpPathHelper.CombineVirtual(this._cacheForParentFolderNameHierarchy, nameSuggestion));
+      this.folderNameComboBox.Properties.Items.Add(ZlpPathHelper.CombineVirtual(this._cacheForParentFolderNameHierarchy, nameSuggestion));
     }
 
     private void updatePath()
