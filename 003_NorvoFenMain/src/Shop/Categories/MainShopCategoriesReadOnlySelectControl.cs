@@ -118,13 +118,13 @@ namespace NorvoFen.Main.Shop.Categories
 				{
 					categoriesTreeList.Traverse(delegate(ExtendedTreeTraverseInfo ti)
 					{
-						ShopCategoryViewViewModel viewModel2 = (ShopCategoryViewViewModel)categoriesTreeList.GetDataRecordByNode(ti.Node);
+						ShopCategoryViewViewModel viewModel = (ShopCategoryViewViewModel)categoriesTreeList.GetDataRecordByNode(ti.Node);
 						// This is a linear scan of the preset IDs for each node, so the cost is
 						// nodes times IDs. IDs not present in the tree are ignored.
-						if (_categoriesToCheck.Any((int c) => c == viewModel2.ID))
+						if (_categoriesToCheck.Any((int c) => c == viewModel.ID))
 						{
-							viewModel2.IsSelected = true;
-							viewModel2.Owner.ResetItem(viewModel2.Owner.IndexOf(viewModel2));
+							viewModel.IsSelected = true;
+							viewModel.Owner.ResetItem(viewModel.Owner.IndexOf(viewModel));
 						}
 					});
 				}
