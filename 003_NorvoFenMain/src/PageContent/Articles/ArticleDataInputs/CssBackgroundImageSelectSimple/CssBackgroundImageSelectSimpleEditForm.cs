@@ -62,8 +62,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssBackgroundImag
             
             if (myXtraForm.ShowDialog(owner) == DialogResult.OK)
             {
-                CssBackgroundImageSelectSimpleModel result = myXtraForm.GetModel();
-                return result;
+                return myXtraForm.GetModel();
             }
             else
             {

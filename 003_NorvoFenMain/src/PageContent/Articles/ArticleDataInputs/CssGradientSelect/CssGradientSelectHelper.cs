@@ -24,8 +24,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.CssGradientSelect
 
             if (form.ShowDialog(owner) == DialogResult.OK)
             {
-                var result = CssGradientController.GetModel(values, fieldName);
-                return result;
+                return CssGradientController.GetModel(values, fieldName);
             }
 
             return null;

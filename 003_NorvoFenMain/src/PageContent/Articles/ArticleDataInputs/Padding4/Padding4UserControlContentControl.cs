@@ -207,8 +207,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding4 {
         /// <returns>DasModel.</returns>
         public Padding4SelectModel GetModel() {
             this.fillToModel();
-            var m = Padding4SelectController.GetModel(this._values, this._fieldName);
-            return m;
+            return Padding4SelectController.GetModel(this._values, this._fieldName);
         }
 
         /// <summary>
