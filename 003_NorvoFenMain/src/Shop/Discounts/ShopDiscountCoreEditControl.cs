@@ -180,14 +180,14 @@ namespace NorvoFen.Main.Shop.Discounts
                 if (DesignModeHelper.IsDesignMode)
                     return false;
                 
-                bool q = (
+                bool canStore = (
                     this.codeTextBox.Text.Trim().Length>0 &&
                     this.valueControl.Value>0 &&
                     (!this.limitedAmountRadioButton.Checked || this.amountControl.Value>=1)
                 );
                 
                 // check date fields
-                if (q)
+                if (canStore)
                 {
                     // check date fields.
                     if (!this.validUntilCheckBox.Checked)
@@ -196,23 +196,23 @@ namespace NorvoFen.Main.Shop.Discounts
                         // DateTime.MinValue counts as unset, and equal start and end dates are
                         // rejected.
                         if (this.validFromControl.DateTime<=DateTime.MinValue)
-                            q = false;
+                            canStore = false;
                         else if (this.validUntilControl.DateTime<=DateTime.MinValue)
-                            q = false;
+                            canStore = false;
                         else if (this.validFromControl.DateTime>=this.validUntilControl.DateTime)
-                            q = false;
+                            canStore = false;
                     }
                 }
                 
                 // re-check for unique code gen code
-                if (q)
+                if (canStore)
                 {
                     // The uniqueness check excludes this discount's own Id, so saving unchanged
                     // does not clash with itself. An unsaved model passes 0.
-                    q = !DiscountCertCodeGenerator.ExistsDiscountCode(this.codeTextBox.Text.Trim(), MainHost.Instance.ShopContext, this._model.Id.GetValueOrDefault());
+                    canStore = !DiscountCertCodeGenerator.ExistsDiscountCode(this.codeTextBox.Text.Trim(), MainHost.Instance.ShopContext, this._model.Id.GetValueOrDefault());
                 }
                 
-                return q;
+                return canStore;
             }
         }
         

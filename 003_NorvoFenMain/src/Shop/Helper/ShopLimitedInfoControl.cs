@@ -276,8 +276,8 @@ namespace NorvoFen.Main.Shop.Helper
 
             // Moves the text down so a single line sits vertically centred in the 4 pixel inset
             // area.
-            int yy = (rect.Height - font.Height) / 2;
-            rect = new Rectangle(rect.X, rect.Y + yy, rect.Width, rect.Height - yy);
+            int dy = (rect.Height - font.Height) / 2;
+            rect = new Rectangle(rect.X, rect.Y + dy, rect.Width, rect.Height - dy);
 
             TextRenderer.DrawText(e.Graphics, text, font, rect, _myForeColor, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.SingleLine | TextFormatFlags.PreserveGraphicsClipping | TextFormatFlags.NoPadding);
         }
