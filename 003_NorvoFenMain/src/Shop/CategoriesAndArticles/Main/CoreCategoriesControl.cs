@@ -258,10 +258,10 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main {
         private void categoriesTreeList_DragEnter(object sender, DragEventArgs e) {
             var dragEventArgs = categoriesTreeList.GetDXDragEventArgs(e);
             if(e.Data.GetDataPresent(typeof(DevExpress.XtraTreeList.Nodes.TreeListNode))) {
-                Point downPoint2 = this.PointToClient(new Point(e.X, e.Y));
-                var hitInfo2 = categoriesTreeList.CalcHitInfo(downPoint2);
-                LogCentral.Current.Info($"[D&D Shop-Cat-Tree] - OnDragEnter - Hit type = „{hitInfo2.HitInfoType}“ ({DateTime.Now.Ticks})");
-                var destinationNode = hitInfo2.Node;
+                Point downPoint = this.PointToClient(new Point(e.X, e.Y));
+                var hitInfo = categoriesTreeList.CalcHitInfo(downPoint);
+                LogCentral.Current.Info($"[D&D Shop-Cat-Tree] - OnDragEnter - Hit type = „{hitInfo.HitInfoType}“ ({DateTime.Now.Ticks})");
+                var destinationNode = hitInfo.Node;
                 // destinationModel may be null when nothing is hit, which is why CanDropOntoMe is
                 // called through ?. and falls back to None.
                 var destinationModel = (ShopCategoryViewViewModel)categoriesTreeList.GetDataRecordByNode(destinationNode);
@@ -484,16 +484,16 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main {
             // Only a plain right click on an idle tree opens the menu. Clicking on a row moves the
             // selection to that row first, so the menu acts on it.
             if(e.Button==MouseButtons.Right && Control.ModifierKeys == 0 && tree.State == DevExpress.XtraTreeList.TreeListState.Regular) {
-                Point downPoint2 = tree.PointToClient(MousePosition);
-                var hInfo2 = tree.CalcHitInfo(downPoint2);
-                switch(hInfo2.HitInfoType) {
+                Point downPoint = tree.PointToClient(MousePosition);
+                var hitInfo = tree.CalcHitInfo(downPoint);
+                switch(hitInfo.HitInfoType) {
                 case DevExpress.XtraTreeList.HitInfoType.Cell:
                 case DevExpress.XtraTreeList.HitInfoType.Row:
                 case DevExpress.XtraTreeList.HitInfoType.RowIndent:
                 case DevExpress.XtraTreeList.HitInfoType.SelectImage:
                 case DevExpress.XtraTreeList.HitInfoType.StateImage: {
-                    if(hInfo2.Node != null) {
-                        categoriesTreeList.SelectedNode = hInfo2.Node;
+                    if(hitInfo.Node != null) {
+                        categoriesTreeList.SelectedNode = hitInfo.Node;
                     }
                     break;
                 }
