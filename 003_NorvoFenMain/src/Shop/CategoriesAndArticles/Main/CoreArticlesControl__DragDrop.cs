@@ -126,8 +126,7 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main
             {
                 var firstVm = (IOrderPositionFloat)articlesGridView.GetRow(0);
 
-                double o = firstVm.OrderPosition;
-                vmSource.OrderPosition = o - 1;
+                vmSource.OrderPosition = firstVm.OrderPosition - 1;
             }
             else
             {
