@@ -43,7 +43,7 @@ namespace NorvoFen.Tests.MainProgram
         private static readonly TimeSpan Limit = TimeSpan.FromSeconds(60);
 
         private static string ProgramFolder => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "..", "..", "..", "..", "003_NorvoFenMain", "bin", "Debug"));
+            "..", "..", "..", "..", "NorvoFen.Main", "bin", "Debug"));
 
         /// <summary>
         /// Runs the program on the project until it ends by itself ("-quit") or <paramref name="done"/> holds

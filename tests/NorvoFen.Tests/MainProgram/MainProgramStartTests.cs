@@ -20,7 +20,7 @@ namespace NorvoFen.Tests.MainProgram
     public class MainProgramStartTests
     {
         private static string ProgramFolder => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "..", "..", "..", "..", "003_NorvoFenMain", "bin", "Debug"));
+            "..", "..", "..", "..", "NorvoFen.Main", "bin", "Debug"));
 
         [Fact]
         public void StartsToItsMainWindowWithoutAnError()

@@ -21,7 +21,7 @@ namespace NorvoFen.Tests.MainProgram
 	public sealed class OpenWebsiteTests : IDisposable, IGlobalFolderEnvironment
 	{
 		private static string ProgramFolder => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-			"..", "..", "..", "..", "003_NorvoFenMain", "bin", "Debug"));
+			"..", "..", "..", "..", "NorvoFen.Main", "bin", "Debug"));
 
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), "open-website-" + Guid.NewGuid().ToString("N"));
 

@@ -99,7 +99,7 @@ namespace NorvoFen.Tests.RalroVik
             Directory.CreateDirectory(tempFolder);
             var info = new ProcessStartInfo("mono", "producer-core.exe -AutoStartTaskBarBuddy false -SeoReleatedStatistics.StartCount 5")
             {
-                WorkingDirectory = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "003_NorvoFenMain", "bin", "Debug")),
+                WorkingDirectory = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "NorvoFen.Main", "bin", "Debug")),
                 UseShellExecute = false,
             };
             info.EnvironmentVariables["HOME"] = folder;
