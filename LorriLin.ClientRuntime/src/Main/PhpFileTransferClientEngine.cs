@@ -245,11 +245,11 @@ namespace LorriLin.ClientRuntime.Main
                 result = JsonConvert.DeserializeObject<Dictionary<string, object>>(rawResult);
             });
 
-            Dictionary<string, object> result2 = result ?? new Dictionary<string, object>();
+            Dictionary<string, object> serverResult = result ?? new Dictionary<string, object>();
 
-            doHandleException(result2);
+            doHandleException(serverResult);
 
-            return result2;
+            return serverResult;
 
         }
 
@@ -311,11 +311,11 @@ namespace LorriLin.ClientRuntime.Main
                             .Where(pair => pair.Key.StartsWith("phpExtensionVersion."))
                             .Select(pair =>
                             {
-                                var result2 = new ExtensionVersion();
-                                result2.Name = pair.Key.Substring("phpExtensionVersion.".Length);
-                                result2.Version = checkGetVersion(pair.Value.ToString());
-                                result2.VersionRaw = pair.Value.ToString();
-                                return result2;
+                                var extensionVersion = new ExtensionVersion();
+                                extensionVersion.Name = pair.Key.Substring("phpExtensionVersion.".Length);
+                                extensionVersion.Version = checkGetVersion(pair.Value.ToString());
+                                extensionVersion.VersionRaw = pair.Value.ToString();
+                                return extensionVersion;
                             }).ToArray();
                 });
 

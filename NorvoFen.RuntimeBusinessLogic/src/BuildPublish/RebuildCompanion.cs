@@ -29,12 +29,12 @@ namespace NorvoFen.RuntimeBusinessLogic.BuildPublish
 
 		public bool GetAndResetNextBuildHasRebuildAllFlag()
 		{
-			var flag = GetNextBuildHasRebuildAllFlag();
-			if (flag)
+			var rebuildAll = GetNextBuildHasRebuildAllFlag();
+			if (rebuildAll)
 			{
 				_project.WriteSetting(SettingName, null);
 			}
-			return flag;
+			return rebuildAll;
 		}
 	}
 }

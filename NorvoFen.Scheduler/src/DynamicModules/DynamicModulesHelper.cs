@@ -16,18 +16,18 @@ namespace NorvoFen.Scheduler.DynamicModules
 			return findExe(moduleName, result);
 		}
 
-		private static string findExe(string moduleName, ZlpDirectoryInfo result)
+		private static string findExe(string moduleName, ZlpDirectoryInfo moduleFolder)
 		{
 			if (moduleName.EqualsNoCase("upgrade"))
 			{
-				var updaters = result.GetFiles("zpupgrader.exe");
+				var updaters = moduleFolder.GetFiles("zpupgrader.exe");
 				var updater = updaters.FirstOrDefault(e => !e.Name.EndsWithNoCase(".vshost.exe"));
 				return updater?.FullName;
 			}
 
-			var exes = result.GetFiles("*.exe");
-			var result2 = exes.FirstOrDefault(e => !e.Name.EndsWithNoCase(".vshost.exe"));
-			return result2?.FullName;
+			var exes = moduleFolder.GetFiles("*.exe");
+			var exe = exes.FirstOrDefault(e => !e.Name.EndsWithNoCase(".vshost.exe"));
+			return exe?.FullName;
 		}
 	}
 }

@@ -64,8 +64,8 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
                 var webProxy = WebProxyHelper.SafeGetSystemWebProxy();
 
                 var str = TbbSettings.GetValue("proxy", null);
-                var dictionary = StringHelper.DeserializeFromString(str, true) as WebProxySerializator;
-                if (dictionary?.WebProxy?.Credentials is NetworkCredential credential)
+                var stored = StringHelper.DeserializeFromString(str, true) as WebProxySerializator;
+                if (stored?.WebProxy?.Credentials is NetworkCredential credential)
                 {
                     // Builds a new credential, so the returned proxy does not hold the
                     // deserialized object.

@@ -31,10 +31,10 @@ namespace MireTix.Discrete.Base
 		public static Int32 GetUnknownTryCount(this HtmlImportConfiguration options)
 		{
 			// A missing key or a null entry counts as zero.
-			Object obj = (options.InternalStore.ContainsKey("UnknownCmsTypeTryCount") ? options.InternalStore["UnknownCmsTypeTryCount"] : null);
-			if (obj != null)
+			Object tryCount = (options.InternalStore.ContainsKey("UnknownCmsTypeTryCount") ? options.InternalStore["UnknownCmsTypeTryCount"] : null);
+			if (tryCount != null)
 			{
-				return (Convert.ToInt32(obj));
+				return (Convert.ToInt32(tryCount));
 			}
 			return (0);
 		}
