@@ -122,7 +122,7 @@ namespace NorvoFen.ImageEditing.UI.HeaderContainers
                 Left = _headerTabControl.ClientRectangle.Left,
                 Top = _headerTabControl.ClientRectangle.Top,
                 Width = _headerTabControl.ClientRectangle.Width,
-                Height = _headerTabControl.ClientRectangle.Height + (int)(_headerEditControl.Height)
+                Height = _headerTabControl.ClientRectangle.Height + _headerEditControl.Height
             };
 
             // Added to the header's parent rather than the header itself, so it can also cover the

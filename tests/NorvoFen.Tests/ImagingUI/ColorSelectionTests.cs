@@ -70,7 +70,7 @@ namespace NorvoFen.Tests.ImagingUI
                 form.Controls.Add(editor);
                 form.Show();
 
-                ((Control)editor.Controls.Find("htmlTextBox", true)[0]).Text = "#123456";
+                editor.Controls.Find("htmlTextBox", true)[0].Text = "#123456";
 
                 Assert.Equal(Color.FromArgb(255, 0x12, 0x34, 0x56).ToArgb(), editor.SelectedColor.ToArgb());
             }
@@ -87,7 +87,7 @@ namespace NorvoFen.Tests.ImagingUI
                 editor.SelectedColor = Color.FromArgb(255, 0x12, 0x34, 0x56);
 
                 // The user deletes the last digit of the code shown, to type another.
-                ((Control)editor.Controls.Find("htmlTextBox", true)[0]).Text = "#12345";
+                editor.Controls.Find("htmlTextBox", true)[0].Text = "#12345";
 
                 Assert.Equal(Color.FromArgb(255, 0x12, 0x34, 0x56).ToArgb(), editor.SelectedColor.ToArgb());
             }

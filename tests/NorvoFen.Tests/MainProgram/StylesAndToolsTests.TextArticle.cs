@@ -147,7 +147,7 @@ namespace NorvoFen.Tests.MainProgram
 				{
 					var surface = all<TextBox>(form).FirstOrDefault(t => t.Parent is ChromiumWebBrowser);
 					if (surface?.Text != "<p>Alt</p>") return false;
-					((MainApplicationContext)MainHost.Instance.ApplicationContext).MainForm = mainForm;
+					MainHost.Instance.ApplicationContext.MainForm = mainForm;
 					surface.Text = "<p>Neu</p>";
 					preview(form, surface);
 					for (var until = DateTime.Now.AddSeconds(60); !queue.IsIdle && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
@@ -164,7 +164,7 @@ namespace NorvoFen.Tests.MainProgram
 				};
 				close = form => form.Close();
 				stored = editArticle("Text", "Text", "<p>Alt</p>", user);
-				((MainApplicationContext)MainHost.Instance.ApplicationContext).MainForm = null;
+				MainHost.Instance.ApplicationContext.MainForm = null;
 			}
 
 			Assert.Null(stored);

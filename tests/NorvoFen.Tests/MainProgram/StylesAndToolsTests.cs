@@ -426,7 +426,7 @@ namespace NorvoFen.Tests.MainProgram
 					ticker.Tick += (s, e) =>
 					{
 						if (!form.Visible) return;
-						if (wizard.SelectedTabPage == (object)field(form, "welcomeWizardPage")) wizard.NextButton.PerformClick();
+						if (wizard.SelectedTabPage == field(form, "welcomeWizardPage")) wizard.NextButton.PerformClick();
 						else if (wizard.SelectedTabPage == success || DateTime.Now > until)
 						{
 							ticker.Stop();

@@ -159,8 +159,7 @@ namespace DevExpress.XtraEditors.Drawing
 					if (a.TextOptions.HAlignment == HorzAlignment.Default) f.Alignment = StringAlignment.Center;
 					var arrow = e.DrawDropDownArrow ? CalcDropDownArrowSize(e).Width + 6 : 0;
 					var tr = Rectangle.FromLTRB(r.Left, r.Top, r.Right - arrow, r.Bottom);
-					var caption = fButtonPainter as ObjectPainter;
-					(caption ?? this).DrawCaption(e, text, a.Font, e.Cache.GetSolidBrush(GetForeColor(e)), tr, f);
+					(fButtonPainter ?? this).DrawCaption(e, text, a.Font, e.Cache.GetSolidBrush(GetForeColor(e)), tr, f);
 				}
 				if (e.DrawDropDownArrow) { var s = CalcDropDownArrowSize(e); DrawDropDownArrow(e, new Rectangle(r.Right - s.Width - 4, r.Y + (r.Height - s.Height) / 2, s.Width, s.Height)); }
 			}
