@@ -15,9 +15,7 @@ namespace NorvoFen.HtmlImporter.MainConsole.Shared
             }
 
             SoapHexBinary hex = new SoapHexBinary(value);
-            var res = hex.ToString();
-
-            return res;
+            return hex.ToString();
         }
 
         public static byte[] HexStringToByteArray(string value)
@@ -41,8 +39,7 @@ namespace NorvoFen.HtmlImporter.MainConsole.Shared
                 return fallBack;
             }
 
-            var retVal = SimpleMessageHelper.ReplaceRandom(result);
-            return retVal;
+            return SimpleMessageHelper.ReplaceRandom(result);
         }
 
         public static string[] GetStrings(

@@ -50,8 +50,7 @@ namespace MireTix.Helper
 			if (me.Success)
 			{
 				var style = getEffectiveMatchGroups(me)[1].Value;
-				var result = Encoding.GetEncoding(style.ToLowerInvariant());
-				return result;
+				return Encoding.GetEncoding(style.ToLowerInvariant());
 			}
 			return null;
 		}

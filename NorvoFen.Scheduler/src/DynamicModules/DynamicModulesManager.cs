@@ -100,8 +100,7 @@ namespace NorvoFen.Scheduler.DynamicModules
 			var key = "dynModulePath." + moduleName;
 			var path = ConfigurationManager.AppSettings[key];
 			if (string.IsNullOrEmpty(path)) return null;
-			var result = new ZlpDirectoryInfo(SchedulerHost.Current.HighLevelExpandParameters(path));
-			return result;
+			return new ZlpDirectoryInfo(SchedulerHost.Current.HighLevelExpandParameters(path));
 		}
 
 		private static SafeApplicationEnvironmentInformation GetUpdateCheckInfo()

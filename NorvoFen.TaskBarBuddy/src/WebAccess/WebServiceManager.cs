@@ -69,15 +69,13 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
                 {
                     // Builds a new credential, so the returned proxy does not hold the
                     // deserialized object.
-                    var cred2 = new NetworkCredential(credential.UserName, credential.Password, credential.Domain);
-                    webProxy.Credentials = cred2;
+                    webProxy.Credentials = new NetworkCredential(credential.UserName, credential.Password, credential.Domain);
                 }
                 return webProxy;
             }
             private set
             {
-                var obj = new WebProxySerializator(value);
-                var str = StringHelper.SerializeToString(obj);
+                var str = StringHelper.SerializeToString(new WebProxySerializator(value));
                 TbbSettings.SetValue("proxy", str);
 
                 // Both fields are cleared because each cached client keeps the proxy it was given

@@ -48,8 +48,7 @@ namespace MireTix.Discrete.NorvoFen
 
 		public override HtmlParserBase CreateHtmlParser()
 		{
-			NorvoFenHtmlParser htmlParser = new NorvoFenHtmlParser();
-			return htmlParser;
+			return new NorvoFenHtmlParser();
 		}
 
 		public override bool WantFollowUri(Uri absoluteUri, UriType linkType)

@@ -48,8 +48,7 @@ namespace MireTix.Discrete.WordPress
 
 		public override HtmlParserBase CreateHtmlParser()
 		{
-			WordPressHtmlParser htmlParser = new WordPressHtmlParser();
-			return htmlParser;
+			return new WordPressHtmlParser();
 		}
 
 		public override bool WantFollowUri(Uri absoluteUri, UriType linkType)

@@ -48,8 +48,7 @@ namespace MireTix.Discrete.Yola
 
 		public override HtmlParserBase CreateHtmlParser()
 		{
-			YolaHtmlParser htmlParser = new YolaHtmlParser();
-			return htmlParser;
+			return new YolaHtmlParser();
 		}
 
 		public override bool WantFollowUri(Uri absoluteUri, UriType linkType)

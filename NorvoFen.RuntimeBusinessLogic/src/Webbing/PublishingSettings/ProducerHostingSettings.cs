@@ -26,8 +26,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PublishingSettings
 
 		public ProducerHostingSettings Clone()
 		{
-			var result = (ProducerHostingSettings) MemberwiseClone();
-			return result;
+			return (ProducerHostingSettings) MemberwiseClone();
 		}
 	}
 }
