@@ -724,15 +724,15 @@ public sealed partial class TaskBarBuddyHost : RuntimeAppBaseHost, IMessageBoxPr
 
     private bool externalValueRetriever(string key, out object value)
     {
-        string value2;
-        if (_commandLineClientSettingsController.GetValue(key, out value2))
+        string text;
+        if (_commandLineClientSettingsController.GetValue(key, out text))
         {
-            value = value2;
+            value = text;
             return true;
         }
-        if (appConfigRetrieve(key, out value2))
+        if (appConfigRetrieve(key, out text))
         {
-            value = value2;
+            value = text;
             return true;
         }
         value = null;

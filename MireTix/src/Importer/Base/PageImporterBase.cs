@@ -142,10 +142,10 @@ namespace MireTix.Importer.Base
 				if (string.IsNullOrEmpty(Page.Title))
 				{
 					// Headline
-					var node2 = Page.Document.SelectSingleNode(@".//h1 | .//h2 | .//h3 | .//h4 | .//h5 | .//h6");
-					if (node2 != null)
+					var headlineNode = Page.Document.SelectSingleNode(@".//h1 | .//h2 | .//h3 | .//h4 | .//h5 | .//h6");
+					if (headlineNode != null)
 					{
-						Page.Title = getPageTitleIntelli(node2);
+						Page.Title = getPageTitleIntelli(headlineNode);
 					}
 				}
 			}

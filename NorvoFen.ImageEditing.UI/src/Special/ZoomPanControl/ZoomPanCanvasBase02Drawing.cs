@@ -82,17 +82,17 @@ namespace NorvoFen.ImageEditing.UI.Special.ZoomPanControl
 
                 }
 
-                var rect1 = new RectangleF(0, 0, ClientSize.Width, cropScreenBounds.Top);
-                var rect2 = new RectangleF(0, cropScreenBounds.Top, cropScreenBounds.Left, cropScreenBounds.Height);
-                var rect3 = new RectangleF(cropScreenBounds.Right, cropScreenBounds.Top, ClientSize.Width - cropScreenBounds.Right, cropScreenBounds.Height);
-                var rect4 = new RectangleF(0, cropScreenBounds.Bottom, ClientSize.Width, ClientSize.Height - cropScreenBounds.Bottom);
+                var topStrip = new RectangleF(0, 0, ClientSize.Width, cropScreenBounds.Top);
+                var leftStrip = new RectangleF(0, cropScreenBounds.Top, cropScreenBounds.Left, cropScreenBounds.Height);
+                var rightStrip = new RectangleF(cropScreenBounds.Right, cropScreenBounds.Top, ClientSize.Width - cropScreenBounds.Right, cropScreenBounds.Height);
+                var bottomStrip = new RectangleF(0, cropScreenBounds.Bottom, ClientSize.Width, ClientSize.Height - cropScreenBounds.Bottom);
 
                 using (var shadeBrush = new SolidBrush(Color.FromArgb(128, 0, 0, 0)))
                 {
-                    gr.FillRectangle(shadeBrush, rect1);
-                    gr.FillRectangle(shadeBrush, rect2);
-                    gr.FillRectangle(shadeBrush, rect3);
-                    gr.FillRectangle(shadeBrush, rect4);
+                    gr.FillRectangle(shadeBrush, topStrip);
+                    gr.FillRectangle(shadeBrush, leftStrip);
+                    gr.FillRectangle(shadeBrush, rightStrip);
+                    gr.FillRectangle(shadeBrush, bottomStrip);
                 }
 
                 using (var p = new Pen(Color.FromArgb(200, Color.Gray), 2)

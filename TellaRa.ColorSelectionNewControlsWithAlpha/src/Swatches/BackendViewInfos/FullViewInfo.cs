@@ -39,17 +39,17 @@ namespace TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.BackendViewInfos
                 const int SquareSizeWithFrame = SquareSizeWithoutFrame + 4;
 
                 Size maxSwatchesSize = coreCalcMaxSwatches(clientSize);
-                int y1 = location.X / SquareSizeWithFrame;
-                int x1 = location.Y / SquareSizeWithFrame;
+                int column = location.X / SquareSizeWithFrame;
+                int row = location.Y / SquareSizeWithFrame;
 
-                if (y1 >= maxSwatchesSize.Width || !(x1 < maxSwatchesSize.Height))
+                if (column >= maxSwatchesSize.Width || !(row < maxSwatchesSize.Height))
                 {
                     hit.Index = -1;
                     hit.HitLocation = HitLocation.None;
                 }
                 else
                 {
-                    int index = y1 + maxSwatchesSize.Width * x1;
+                    int index = column + maxSwatchesSize.Width * row;
 
                     if (!(index < colors.Length))
                     {
@@ -58,9 +58,9 @@ namespace TellaRa.ColorSelectionNewControlsWithAlpha.Swatches.BackendViewInfos
                     }
                     else
                     {
-                        int x2 = y1 * SquareSizeWithFrame;
-                        int y2 = x1 * SquareSizeWithFrame;
-                        Rectangle swatchArea = new Rectangle(x2, y2, SquareSizeWithoutFrame, SquareSizeWithoutFrame);
+                        int left = column * SquareSizeWithFrame;
+                        int top = row * SquareSizeWithFrame;
+                        Rectangle swatchArea = new Rectangle(left, top, SquareSizeWithoutFrame, SquareSizeWithoutFrame);
                         if (swatchArea.Contains(location))
                         {
                             hit.Index = index;
