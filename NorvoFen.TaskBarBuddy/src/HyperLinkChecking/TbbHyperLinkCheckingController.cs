@@ -53,7 +53,7 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
         private bool mustBeUpgraded(
             [NotNull] WebProject project)
         {
-            var i = new NeedConvertInputParameter()
+            var input = new NeedConvertInputParameter()
             {
                 MainVersion = ProducerAssemblyInformation.EntryAssemblyVersion,
                 // as the main program asks: no project writes a "ProducerVersion" setting
@@ -61,8 +61,8 @@ namespace NorvoFen.TaskBarBuddy.HyperLinkChecking
                 ProjectDynamicSettings =
                     project.SettingsDynamic.GetAll().ToStringStringDictionary()
             };
-            var o = WebProjectUpgrader.CheckNeedConvert(i);
-            return o.NeedConvert || o.NeedLegacyConverter || o.IsMajorVersionUpgrade;
+            var result = WebProjectUpgrader.CheckNeedConvert(input);
+            return result.NeedConvert || result.NeedLegacyConverter || result.IsMajorVersionUpgrade;
         }
         #endregion code validation
         #endregion private methods

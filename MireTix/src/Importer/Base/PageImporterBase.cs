@@ -121,11 +121,11 @@ namespace MireTix.Importer.Base
 
 		protected virtual void ParseMetaInfos()
 		{
-			var temp = PageMetaInfoParser.Parse(Page.Document);
+			var metaInfos = PageMetaInfoParser.Parse(Page.Document);
 
-			Page.Description = temp.Description;
-			Page.Keywords = temp.Keywords;
-			Page.Generator = temp.Generator;
+			Page.Description = metaInfos.Description;
+			Page.Keywords = metaInfos.Keywords;
+			Page.Generator = metaInfos.Generator;
 		}
 
 		protected virtual void ParseTitle()
