@@ -49,9 +49,9 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
         /// form's thread and yields false, so a proxy-authentication error takes the declined
         /// branch and is rethrown.
         /// </summary>
-        public static void DoProxyProtect(HttpWebClientProtocol client, Control currentForm, ProxyMethodToProtectDelegate d1)
+        public static void DoProxyProtect(HttpWebClientProtocol client, Control currentForm, ProxyMethodToProtectDelegate methodToProtect)
         {
-            DoProxyProtect(client, d1, delegate(HttpWebClientProtocol client1)
+            DoProxyProtect(client, methodToProtect, delegate(HttpWebClientProtocol client1)
             {
                  var result = false;
                  syncInvoke(currentForm, delegate
@@ -65,9 +65,9 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
         /// <summary>
         /// Works the same way as the SOAP overload, but for a WebClient.
         /// </summary>
-        public static void DoProxyProtect(WebClient client, Control currentForm, ProxyMethodToProtectDelegate d1)
+        public static void DoProxyProtect(WebClient client, Control currentForm, ProxyMethodToProtectDelegate methodToProtect)
         {
-            DoProxyProtect(client, d1, delegate(WebClient client1)
+            DoProxyProtect(client, methodToProtect, delegate(WebClient client1)
             {
                 var result = false;
                 syncInvoke(currentForm, delegate
@@ -90,15 +90,15 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
         public delegate void ProxyMethodToProtectDelegate();
 
         /// <summary>
-        /// A null d1 returns at once. Only WebException is caught; any other exception leaves the
-        /// loop immediately. The loop ends when d1 returns normally or when an exception is
+        /// A null methodToProtect returns at once. Only WebException is caught; any other exception leaves the
+        /// loop immediately. The loop ends when methodToProtect returns normally or when an exception is
         /// rethrown. Example: the first call fails with ReceiveFailure, count 1 gives TryAgain, a
-        /// collection runs and d1 is called again; if that fails the same way, count 2 skips the
+        /// collection runs and methodToProtect is called again; if that fails the same way, count 2 skips the
         /// first-attempt rule and, with no 407 response, gives Throw.
         /// </summary>
-        private static void DoProxyProtect(HttpWebClientProtocol client, ProxyMethodToProtectDelegate d1, ConfigureProxyDelegate d2)
+        private static void DoProxyProtect(HttpWebClientProtocol client, ProxyMethodToProtectDelegate methodToProtect, ConfigureProxyDelegate configureProxy)
         {
-            if (d1 != null)
+            if (methodToProtect != null)
             {
                 int retryCount = 0;
                 while (true)
@@ -106,7 +106,7 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
                     retryCount++;
                     try
                     {
-                        d1();
+                        methodToProtect();
                         break;
                     }
                     catch (WebException x)
@@ -126,8 +126,8 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
                             case WantShowTestResult.ShowProxyDialog:
                                 LogCentral.Current.Warn("HTTP 407 returned. Showing proxy dialog now.");
                                 // A null callback counts as declined. A true result leaves the
-                                // switch, and the while loop then runs d1 again.
-                                if (d2 != null && d2(client))
+                                // switch, and the while loop then runs methodToProtect again.
+                                if (configureProxy != null && configureProxy(client))
                                 {
                                     // should retry!
                                 }
@@ -162,9 +162,9 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
         /// Mirrors the SOAP loop step for step, but passes a WebClient to the callback; the two
         /// loops must be changed together.
         /// </summary>
-        private static void DoProxyProtect(WebClient client, ProxyMethodToProtectDelegate d1, ConfigureProxyDelegate2 d2)
+        private static void DoProxyProtect(WebClient client, ProxyMethodToProtectDelegate methodToProtect, ConfigureProxyDelegate2 configureProxy)
         {
-            if (d1 != null)
+            if (methodToProtect != null)
             {
                 int retryCount = 0;
                 while (true)
@@ -172,7 +172,7 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
                     retryCount++;
                     try
                     {
-                        d1();
+                        methodToProtect();
                         break;
                     }
                     catch (WebException x)
@@ -189,7 +189,7 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
                         {
                             case WantShowTestResult.ShowProxyDialog:
                                 LogCentral.Current.Warn("HTTP 407 returned. Showing proxy dialog now.");
-                                if (d2 != null && d2(client))
+                                if (configureProxy != null && configureProxy(client))
                                 {
                                     // should retry!
                                 }

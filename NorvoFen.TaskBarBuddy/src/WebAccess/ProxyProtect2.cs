@@ -33,9 +33,9 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
             }
         }
 
-        public static void DoProxyProtect(Form currentForm, ProxyMethodToProtectDelegate d1)
+        public static void DoProxyProtect(Form currentForm, ProxyMethodToProtectDelegate methodToProtect)
         {
-            DoProxyProtect(d1, delegate
+            DoProxyProtect(methodToProtect, delegate
             {
                 var result = false;
                 syncInvoke(currentForm, delegate
@@ -54,13 +54,13 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
         public delegate void ProxyMethodToProtectDelegate();
 
         /// <summary>
-        /// A null d1 does nothing, and exceptions other than WebException pass straight out. The
+        /// A null methodToProtect does nothing, and exceptions other than WebException pass straight out. The
         /// operation is called at most 11 times. TryAgain can follow only the first failure,
         /// because WantShowProxyDialog grants it only when retryCount is 1.
         /// </summary>
-        private static void DoProxyProtect(ProxyMethodToProtectDelegate d1, ConfigureProxyDelegate d2)
+        private static void DoProxyProtect(ProxyMethodToProtectDelegate methodToProtect, ConfigureProxyDelegate configureProxy)
         {
-            if (d1 != null)
+            if (methodToProtect != null)
             {
                 int retryCount = 0;
                 while (true)
@@ -68,7 +68,7 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
                     retryCount++;
                     try
                     {
-                        d1();
+                        methodToProtect();
                         break;
                     }
                     catch (WebException x)
@@ -85,7 +85,7 @@ namespace NorvoFen.TaskBarBuddy.WebAccess
                         {
                             case ProxyProtect.WantShowTestResult.ShowProxyDialog:
                                 LogCentral.Current.Warn("HTTP 407 returned. Showing proxy dialog now.");
-                                if (d2 != null && d2())
+                                if (configureProxy != null && configureProxy())
                                 {
                                     // should retry!
                                 }
