@@ -155,8 +155,8 @@ using System;
 							// remove only the headline with the same text
 							if (!string.IsNullOrEmpty(headlineText))
 							{
-								var headlineText2 = childNodeToBeRemoved.InnerText;
-								if (headlineText2 != headlineText)
+								var childHeadlineText = childNodeToBeRemoved.InnerText;
+								if (childHeadlineText != headlineText)
 								{
 									// NOT REMOVED
 									continue;

@@ -67,15 +67,15 @@ namespace TellaRa.ColorSelectionNewControlsWithAlpha.ColorAreaAndSliders.Backend
                 _bitmap = drawColorBitmap(selectedColor);
             }
 
-            var b1 = _bitmap;
+            var bitmap = _bitmap;
 
-            var rectangle = new Rectangle(0, 0, b1.Width, b1.Height);
+            var rectangle = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
 
             // Nearest-neighbour scaling stretches the 361×101 image without blending neighbouring
             // hues. The setting stays on this Graphics for whatever is drawn after it.
             graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
 
-            graphics.DrawImage(b1, totalRectangle, rectangle, GraphicsUnit.Pixel);
+            graphics.DrawImage(bitmap, totalRectangle, rectangle, GraphicsUnit.Pixel);
 
             var borderRectangle = new Rectangle(totalRectangle.Left, totalRectangle.Top, totalRectangle.Width - 1,
                 totalRectangle.Height - 1);
