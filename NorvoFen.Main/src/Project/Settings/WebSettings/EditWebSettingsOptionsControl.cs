@@ -210,8 +210,8 @@ public class EditWebSettingsOptionsControl : DevExpressXtraUserControlBase
 		// Baseline for the change check when saving.
 		_initialMonitorProject = monitorProjectCheckEdit.Checked;
 		userCanChangeLayoutCheckEdit.Checked = webProject.SettingsGeneral.AllowChangingOfLayout;
-		useShopCheckEdit.Enabled = LicenseManager.Instance.HasFeature(FeatureTypes.Shopping);
-		useShopCheckEdit.Checked = useShopCheckEdit.Enabled && new ShopSettingsController(shopContext).WantOnlineShop;
+		((Control)useShopCheckEdit).Enabled = LicenseManager.Instance.HasFeature(FeatureTypes.Shopping);
+		((CheckEdit)useShopCheckEdit).Checked = ((Control)useShopCheckEdit).Enabled && new ShopSettingsController(shopContext).WantOnlineShop;
 		UrlRewritingSettings urlRewritingSettings = new UrlRewritingSettings(webProject);
 		urlRewriteCheckBox.Checked = urlRewritingSettings.IsActive;
 	}
