@@ -256,7 +256,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
 
             // The stored count is clamped to the spin edit's MinValue..MaxValue range (MaxValue
             // 10000), so an out-of-range value cannot reach the control.
-            numberOfArticlesToShowControl.Value = Math.Min(numberOfArticlesToShowControl.Properties.MaxValue, Math.Max(numberOfArticlesToShowControl.Properties.MinValue, (decimal)ConvertHelper.ToInt32(valuesToReadFrom[name + "Count"])));
+            numberOfArticlesToShowControl.Value = Math.Min(numberOfArticlesToShowControl.Properties.MaxValue, Math.Max(numberOfArticlesToShowControl.Properties.MinValue, ConvertHelper.ToInt32(valuesToReadFrom[name + "Count"])));
 
             string[] ss = ConvertHelper.ToString(valuesToReadFrom[name + "Pages"], string.Empty).Split(';');
             string[] ss2 = ConvertHelper.ToString(valuesToReadFrom[name + "EnhancedPages"], string.Empty).Split(';');

@@ -74,8 +74,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
 
             // Runs only after all three tabs have written their values, because the calculator
             // reads its inputs from this same dictionary.
-            var calc = new WebArticleOverviewFilterCalculator(MainHost.Instance.Project, (WebStyleFieldDefinitionBase)FieldDef, valuesToWriteTo);
-            var baseName = ((WebStyleFieldDefinitionBase)FieldDef).Name;
+            var calc = new WebArticleOverviewFilterCalculator(MainHost.Instance.Project, FieldDef, valuesToWriteTo);
+            var baseName = FieldDef.Name;
             // The keys are derived from the field definition's name, so a field named "News"
             // stores "NewsFilter" and "NewsSort" next to the tab values.
             valuesToWriteTo[baseName + "Filter"] = calc.GetSqlFilterCode(null);
@@ -106,9 +106,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
             _listsInitiallyFilled = true;
             base.InitiallyFillLists();
 
-            ((MyUserControl)filterContent).InitiallyFillLists();
-            ((MyUserControl)sortingContent).InitiallyFillLists();
-            ((MyUserControl)sqlContent).InitiallyFillLists();
+            filterContent.InitiallyFillLists();
+            sortingContent.InitiallyFillLists();
+            sqlContent.InitiallyFillLists();
         }
 
         /// <summary>

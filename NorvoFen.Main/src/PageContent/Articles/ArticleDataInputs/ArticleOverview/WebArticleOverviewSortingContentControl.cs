@@ -76,7 +76,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
         /// </summary>
         public void GetValues(StringObjectDictionary valuesToWriteTo)
         {
-            var sortNameDict = ((WebStyleFieldDefinitionBase) _owner.FieldDef).Name;
+            var sortNameDict = _owner.FieldDef.Name;
 
             var t = (MyTuple<string, string>) sortArticlesByComboBox.SelectedItem;
             valuesToWriteTo[sortNameDict + "SortField"] = t.Item2;
@@ -85,7 +85,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
 
         public void SetValues(StringObjectDictionary valuesToReadFrom)
         {
-            var sortNameDict = ((WebStyleFieldDefinitionBase) _owner.FieldDef).Name;
+            var sortNameDict = _owner.FieldDef.Name;
 
             // A missing, empty or unknown key keeps the first item (creation date); matching is
             // case-insensitive, so "name" selects the Name item.

@@ -43,7 +43,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
 
         public void GetValues(StringObjectDictionary valuesToWriteTo)
         {
-            var name = ((WebStyleFieldDefinitionBase)_owner.FieldDef).Name;
+            var name = _owner.FieldDef.Name;
 
             valuesToWriteTo[name + "SqlFilter"] = sqlFilterTextBox.Text;
             valuesToWriteTo[name + "SqlSort"] = sqlSortTextBox.Text;
@@ -51,7 +51,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ArticleOverview
 
         public void SetValues(StringObjectDictionary valuesToReadFrom)
         {
-            var name = ((WebStyleFieldDefinitionBase)_owner.FieldDef).Name;
+            var name = _owner.FieldDef.Name;
 
             valuesToReadFrom.TryGetValue(name + "SqlFilter", out var filter);
             valuesToReadFrom.TryGetValue(name + "SqlSort", out var sort);

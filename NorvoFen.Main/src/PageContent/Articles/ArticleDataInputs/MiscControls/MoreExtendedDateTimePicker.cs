@@ -13,10 +13,10 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls
 
         public object ControlValue
         {
-            get => EditValue is DateTime ? (object) DateTime : null;
+            get => EditValue is DateTime ? DateTime : null;
             set => EditValue = value == null || value is string s && string.IsNullOrWhiteSpace(s)
                 ? null
-                : (object) Convert.ToDateTime(value, System.Globalization.CultureInfo.InvariantCulture);
+                : Convert.ToDateTime(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         protected override void OnEditValueChanged()

@@ -14,7 +14,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MiscControls
 
         public object ControlValue
         {
-            get => string.IsNullOrWhiteSpace(Text) ? null : (object) Value;
+            get => string.IsNullOrWhiteSpace(Text) ? null : Value;
             set
             {
                 if (value == null || value is string s && string.IsNullOrWhiteSpace(s))

@@ -62,7 +62,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MultiplePageSelec
         /// </summary>
         public void GetValues(StringObjectDictionary valuesToWriteTo)
         {
-            var fieldBaseName = ((WebStyleFieldDefinitionBase)_owner.FieldDef).Name;
+            var fieldBaseName = _owner.FieldDef.Name;
 
             string pageIDs = string.Empty;
             string enhancedPageIDs = string.Empty;
@@ -88,7 +88,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MultiplePageSelec
 
             // The calculator is built only after the three page keys are stored, because it is
             // given valuesToWriteTo and so sees the new page lists.
-            var calculator = new WebArticleOverviewFilterCalculator(MainHost.Instance.Project, (WebStyleFieldDefinitionBase)_owner.FieldDef, valuesToWriteTo);
+            var calculator = new WebArticleOverviewFilterCalculator(MainHost.Instance.Project, _owner.FieldDef, valuesToWriteTo);
 
             // Extended field definitions are reset before the SQL filter is generated, so the
             // filter follows the page lists just written.
@@ -98,7 +98,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.MultiplePageSelec
 
         public void SetValues(StringObjectDictionary valuesToReadFrom)
         {
-            var fieldBaseName = ((WebStyleFieldDefinitionBase)_owner.FieldDef).Name;
+            var fieldBaseName = _owner.FieldDef.Name;
 
             // Splitting an empty or missing value gives one empty entry, which the filters below
             // skip.

@@ -159,7 +159,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
         }
 
         protected override RuntimeBusinessLogic.Layouts.Styles.Articles.WebArticleStyle Style =>
-            (WebArticleStyle) Article?.ArticleStyle;
+            Article?.ArticleStyle;
 
         RuntimeBusinessLogic.Webbing.PageContent.Articles.Core.WebArticle
             IAdvancedArticleSettingsHolder.Article => Article;
@@ -419,7 +419,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
         {
             base.FillItemToControls();
 
-            var style = (WebArticleStyle) Article.ArticleStyle;
+            var style = Article.ArticleStyle;
             Text = style?.UINameIntelligent ?? string.Empty;
 
             // A missing or unreadable count is treated as one entry.

@@ -91,7 +91,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
             // lookup still takes the first match.
             HashSet<string> scripts = new HashSet<string>();
 
-            var style = (WebArticleStyle) _article.ArticleStyle;
+            var style = _article.ArticleStyle;
             foreach (MyTuple<string, string> t in StyleDefaultHelper.GetDefaultList(style, "_action_url_values"))
                 scripts.Add(t.Item1);
             // Must be added last; the selection handler treats the final index as this entry.
@@ -171,7 +171,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
             if (string.IsNullOrEmpty(url))
                 return url;
 
-            var style = (WebArticleStyle) _article.ArticleStyle;
+            var style = _article.ArticleStyle;
             // Maps a stored action URL back to its display name by case-insensitive match on the
             // URL column. A URL with no match is shown as is, so a typed script round-trips as its
             // own text.
@@ -187,7 +187,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
             if (string.IsNullOrEmpty(userReadableName))
                 return userReadableName;
 
-            var style = (WebArticleStyle) _article.ArticleStyle;
+            var style = _article.ArticleStyle;
             // Reverse of the mapping above: a display name matching a style default becomes its
             // URL; any other text, including a typed script, is stored unchanged.
             return

@@ -70,7 +70,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.H
 			}
 		}
 
-		protected override WebArticleStyle Style => (WebArticleStyle)Article?.ArticleStyle;
+		protected override WebArticleStyle Style => Article?.ArticleStyle;
 
 		protected override bool CanChangeDialogSizeByCode => false;
 

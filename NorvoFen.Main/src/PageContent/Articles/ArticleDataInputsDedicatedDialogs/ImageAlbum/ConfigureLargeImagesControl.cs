@@ -66,7 +66,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.I
 
       // The cast throws if the article's style is not a WebArticleStyle; FillItemToControls relies
       // on the same cast.
-      WebArticleStyle style = (WebArticleStyle)_article.ArticleStyle;
+      WebArticleStyle style = _article.ArticleStyle;
 
       // Clearing first keeps repeated calls from appending duplicate entries to each list.
       this.descriptionComboBox.Properties.Items.Clear();
@@ -92,7 +92,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.I
     {
       base.FillItemToControls();
 
-      WebArticleStyle style = (WebArticleStyle)_article.ArticleStyle;
+      WebArticleStyle style = _article.ArticleStyle;
 
       // The selected values must match pair values in the lists filled by InitiallyFillLists, so
       // that method has to run first; Initialize calls it before PerformUpdateUI for this reason.

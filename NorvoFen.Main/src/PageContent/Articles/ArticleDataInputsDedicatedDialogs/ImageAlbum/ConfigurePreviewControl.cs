@@ -56,7 +56,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.I
 			// The lists depend on _article and its style, so they must be filled after the field
 			// is set and before FillItemToControls selects entries in them.
 			this.InitiallyFillLists();
-			var style = (WebArticleStyle)_article.ArticleStyle;
+			var style = _article.ArticleStyle;
 			// Captured once here, before FillItemToControls runs, so WasThumbnailSizeChanged
 			// compares against the stored size and not against edits made in this panel. The style
 			// supplies the value when the article has none.
@@ -70,7 +70,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.I
 			base.InitiallyFillLists();
 			this.itemTemplateControl.Initialize(_article);
 			
-			var style = (WebArticleStyle)_article.ArticleStyle;
+			var style = _article.ArticleStyle;
 
 			// fill description positions
 			{
@@ -111,7 +111,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.I
 		public override void FillItemToControls()
 		{
 			base.FillItemToControls();
-			var style = (WebArticleStyle)_article.ArticleStyle;
+			var style = _article.ArticleStyle;
 
 			// Selects the item whose pair value matches; the value comes from the style when the
 			// article has none.

@@ -69,7 +69,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.I
             base.InitiallyFillLists();
             
             // Requires Initialize to have set _article first, otherwise this dereferences null.
-            var style = (WebArticleStyle)_article.ArticleStyle;
+            var style = _article.ArticleStyle;
                 // Clearing before adding keeps a repeated fill from duplicating entries.
                 templateComboBox.Properties.Items.Clear();
                 // Template entries come from the article style, so the list depends on the style
@@ -82,7 +82,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.I
         public override void FillItemToControls()
         {
         
-            var style = (WebArticleStyle)_article.ArticleStyle;
+            var style = _article.ArticleStyle;
             base.FillItemToControls();
 
                 // SelectByPairValue expects MyTuple items, so the style list entries must be pairs

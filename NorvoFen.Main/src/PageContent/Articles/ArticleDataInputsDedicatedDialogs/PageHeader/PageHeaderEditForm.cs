@@ -157,7 +157,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
 
         protected override WebArticleStyle Style
         {
-            get { return (WebArticleStyle)Article?.ArticleStyle; }
+            get { return Article?.ArticleStyle; }
         }
 
         protected override bool CanChangeDialogSizeByCode
@@ -247,7 +247,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
 
         public override DialogResult DoShowDialog(IWin32Window owner)
         {
-            WebArticleStyle style = (WebArticleStyle)Article.ArticleStyle;
+            WebArticleStyle style = Article.ArticleStyle;
 
             // The target image size is looked up from the layout. It is kept in _size and reused
             // for sizing the form, for every import and for the forced crop size when editing.
@@ -378,7 +378,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
         {
             base.FillItemToControls();
 
-            WebArticleStyle style = (WebArticleStyle)Article.ArticleStyle;
+            WebArticleStyle style = Article.ArticleStyle;
 
             // Duration is stored in milliseconds but edited in whole seconds. Integer division
             // drops the remainder, so 2500 ms shows as 2 and is saved back as 2000.

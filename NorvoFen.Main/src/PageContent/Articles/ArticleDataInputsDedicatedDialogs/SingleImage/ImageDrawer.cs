@@ -36,7 +36,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
 		public static Image AddBorderWithExactImageDimensions(this Image image, Size exactDimensions, int borderWidth, Color borderColor, bool useEmbeddedColorManagement)
 		{
 			// Height to width ratio; it scales the border allowance in the vertical direction.
-			double factor = (double) image.Height / (double) image.Width;
+			double factor = image.Height / (double) image.Width;
 
 			// The vertical allowance is scaled by the aspect ratio. For a 4 pixel border and a 200
 			// by 100 image, the factor is 0.5, so 4 pixels are subtracted rather than 8.
@@ -71,7 +71,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
 			Color borderColor = ProducerSkinManager.Instance.CurrentSkin.AssetManagementImagesAppearanceInfos.ImageEditorContentHeaderBackgroundColor;
 
 			// Here 8 is twice the 4 pixel border that is passed below.
-			double factor = (double) image.Height / (double) image.Width;
+			double factor = image.Height / (double) image.Width;
 
 			if (image.Width > maxDimensions.Width - 8 ||
 				image.Height > maxDimensions.Height - 8 * factor)

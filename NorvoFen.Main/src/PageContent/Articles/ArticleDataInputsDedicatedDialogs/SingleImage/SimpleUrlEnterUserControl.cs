@@ -144,7 +144,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
             // no-follow becomes false. Otherwise the target is "_blank" for a new window and an
             // empty string for none.
             _result.Url = _result.ClosedWithNoUrl ? null : _result.Url;
-            _result.Target = _result.ClosedWithNoUrl ? (string)null : _result.NewWindow ? "_blank" : string.Empty;
+            _result.Target = _result.ClosedWithNoUrl ? null : _result.NewWindow ? "_blank" : string.Empty;
             _result.NoFollow = _result.ClosedWithNoUrl ? false : _result.NoFollow;
             return _result;
         }

@@ -91,7 +91,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.T
             set => base.Article = value;
         }
 
-        protected override WebArticleStyle Style => (WebArticleStyle)Article?.ArticleStyle;
+        protected override WebArticleStyle Style => Article?.ArticleStyle;
 
         protected override bool CanChangeDialogSizeByCode => false;
 
@@ -290,7 +290,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.T
                 {
                     // The completion event may be raised off the UI thread, so the control updates
                     // are marshalled back to the form.
-                    FormHelper.SyncOrAsyncInvoke(this, AsyncMode.Auto, (Action)delegate
+                    FormHelper.SyncOrAsyncInvoke(this, AsyncMode.Auto, delegate
                     {
                         enableAnchors();
                         optionsPanel.Visible = false;
@@ -311,7 +311,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.T
                 t.add(this, "Height", _initialCollapsedHeight + _expandCollapseHeight);
                 t.TransitionCompletedEvent += delegate(object a, Transition.Args b)
                 {
-                    FormHelper.SyncOrAsyncInvoke(this, AsyncMode.Auto, (Action)delegate
+                    FormHelper.SyncOrAsyncInvoke(this, AsyncMode.Auto, delegate
                     {
                         enableAnchors();
                         buttonOptions.Checked = true;

@@ -140,7 +140,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyle
 					d.Filter += ";*.svg";
 
 				d.FilterIndex = 0;
-				d.InitialDirectory = (string) PersistanceHelper.RestoreValue("PageItemStyleEditForm.InitialDirectory." + small,
+				d.InitialDirectory = PersistanceHelper.RestoreValue("PageItemStyleEditForm.InitialDirectory." + small,
 					System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyPictures));
 				if (d.ShowDialog(owner) == System.Windows.Forms.DialogResult.OK)
 				{

@@ -93,7 +93,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.EditStyle
                 case OpenFor.Copy:
                     // Copies every file of the source style folder, and the JSON file keeps its
                     // original file name.
-                    LayoutCloneController.CopyFolderContent(new ZlpDirectoryInfo(style.LoadedFromJsonFolderPath), folder, (Cancelable)null, 0);
+                    LayoutCloneController.CopyFolderContent(new ZlpDirectoryInfo(style.LoadedFromJsonFolderPath), folder, null, 0);
                     var newJsonFile = folder.CombineFile(ZlpPathHelper.GetFileNameFromFilePath(style.LoadedFromJsonFilePath));
                     prepareName(style, openFor);
                     style.StoreToJsonFile(newJsonFile.FullName, false);

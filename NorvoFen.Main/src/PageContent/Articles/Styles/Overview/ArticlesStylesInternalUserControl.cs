@@ -192,8 +192,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Overview
 
             //restore settings
             filterTextBox.Text =
-                PersistanceHelper.RestoreValue("PageItemStylesForm.filterTextBox.Text", filterTextBox.Text.Trim()) as
-                    string;
+                PersistanceHelper.RestoreValue("PageItemStylesForm.filterTextBox.Text", filterTextBox.Text.Trim());
 
             InitiallyFillLists();
             FillItemToControls();

@@ -209,7 +209,7 @@ namespace NorvoFen.Main.PageContent.Articles.Styles.Overview
                 this.filterTextBox.Properties.Buttons[0].Visible = false;
                 // The stored filter is restored before InitiallyFillLists, so the first
                 // applyFilter call already uses it.
-                this.filterTextBox.Text = PersistanceHelper.RestoreValue("PageItemStylesForm.filterTextBox.Text.Own", this.filterTextBox.Text.Trim()) as string;
+                this.filterTextBox.Text = PersistanceHelper.RestoreValue("PageItemStylesForm.filterTextBox.Text.Own", this.filterTextBox.Text.Trim());
 
                 this.InitiallyFillLists();
                 this.FillItemToControls();

@@ -29,7 +29,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Custo
                 // Set while handlers run so that a handler which writes back into a text box does
                 // not raise ChangedByUser again from inside itself.
                 _ignore = true;
-                ChangedByUser((object)this, EventArgs.Empty);
+                ChangedByUser(this, EventArgs.Empty);
                 // Not in a finally block: if a handler throws, the flag stays set and later edits
                 // are no longer reported.
                 _ignore = false;

@@ -972,7 +972,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.TabularData.Main
             // Otherwise it is drawn at the top edge of the following row, which is the insertion
             // point after dropTargetRowHandle.
             bool isPastEnd = dropTargetRowHandle >= gridView.DataRowCount - 1;
-            GridViewInfo info = (GridViewInfo)gridView.GetViewInfo();
+            GridViewInfo info = gridView.GetViewInfo();
             GridRowInfo rowInfo = info.GetGridRowInfo(isPastEnd ? dropTargetRowHandle : dropTargetRowHandle + 1);
 
             // The target row can be scrolled out of view and then has no row info. In that case no

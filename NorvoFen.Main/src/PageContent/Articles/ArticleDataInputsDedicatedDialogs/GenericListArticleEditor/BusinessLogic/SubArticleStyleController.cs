@@ -11,7 +11,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
             var info = ConfigurationSettingsController.Read(articleStyle);
 
             // Standardkonformen Artikel instanzieren
-            var result = (WebArticleStyle)articleStyle.Clone();
+            var result = articleStyle.Clone();
             result.ChangeFieldDefinitions(info?.LocalFields);
 
             return result;

@@ -26,9 +26,9 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.G
             _localTempControl = localTempControl;
             // The sub-style is built from the parent block's style, so an article without a style
             // fails inside CreateSubStyle.
-            _subArticleStyle = BusinessLogic.SubArticleStyleController.CreateSubStyle((WebArticleStyle)_article?.ArticleStyle);
+            _subArticleStyle = BusinessLogic.SubArticleStyleController.CreateSubStyle(_article?.ArticleStyle);
             // Snapshot of the sub-style as first built, kept apart from the live one.
-            _initialSubArticleStyle = (WebArticleStyle)_subArticleStyle.Clone();
+            _initialSubArticleStyle = _subArticleStyle.Clone();
 
             // Erste Anpassungen
             adjustArticleStyleFields(0);

@@ -354,12 +354,12 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.S
             // entity's currency.
             if (firstVariant is null)
             {
-                price = string.Concat(NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure.ShopHelper.FormatCurrency((decimal)(language?.Price ?? 0)), " ", defaultEntity.CurrencyCode);
+                price = string.Concat(NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure.ShopHelper.FormatCurrency(language?.Price ?? 0), " ", defaultEntity.CurrencyCode);
             }
             else
             {
                 RuntimeBusinessLogic.Shop.Models.Primary.ShopArticleVariantLanguageModel language1 = firstVariant.GetLanguage(defaultEntity.LanguageCode, shopContext);
-                price = string.Concat(NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure.ShopHelper.FormatCurrency((decimal)(language1?.Price ?? 0)), " ", defaultEntity.CurrencyCode);
+                price = string.Concat(NorvoFen.RuntimeBusinessLogic.Shop.Infrastructure.ShopHelper.FormatCurrency(language1?.Price ?? 0), " ", defaultEntity.CurrencyCode);
             }
 
             // The preview image is always requested here, because only non-null articles reach

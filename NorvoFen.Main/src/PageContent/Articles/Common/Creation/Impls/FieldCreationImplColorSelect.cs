@@ -50,11 +50,11 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Creation.Impls
 
                     // The casts to the base type reach AllowReset and Defaults through
                     // WebStyleFieldDefinitionBase.
-                    if (((WebStyleFieldDefinitionBase) def).AllowReset == true)
+                    if (def.AllowReset == true)
                     {
                         // Only the first default is used. With no defaults, or a null value, v is
                         // null and SetAllowReset gets null.
-                        StyleDefault sd = ((WebStyleFieldDefinitionBase) def).Defaults.FirstOrDefault();
+                        StyleDefault sd = def.Defaults.FirstOrDefault();
                         object        v  = sd?.Value?.ValueLazy<object>();
                         loc.SetAllowReset(v);
                     }
@@ -84,7 +84,7 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Creation.Impls
             {
                 // Cast to Control because the stored control may be either the popup or the form
                 // variant.
-                control = (Control) creationContext.FindControl(FieldDefinition.ID);
+                control = creationContext.FindControl(FieldDefinition.ID);
             }
             return new CreationResult { Control = control };
         }

@@ -65,10 +65,10 @@ namespace NorvoFen.Main.PageContent.Articles.Common.Creation.Impls
                         labelControl = (def.Bold == false) ? (LabelControl) new MyLabelControl() { IsGrayed = def.IsGrayed } : new MyLabelBoldControl() { IsGrayed = def.IsGrayed };
                         break;
                     case WebStyleFieldDefinitionLabel.LabelSize.Small:
-                        labelControl = (def.Bold == false) ? (LabelControl) new MyLabelSmallControl() { IsGrayed = def.IsGrayed } : new MyLabelSmallBoldControl() { IsGrayed = def.IsGrayed };
+                        labelControl = (def.Bold == false) ? new MyLabelSmallControl() { IsGrayed = def.IsGrayed } : new MyLabelSmallBoldControl() { IsGrayed = def.IsGrayed };
                         break;
                     case WebStyleFieldDefinitionLabel.LabelSize.Large:
-                        labelControl = (def.Bold == false) ? (LabelControl) new MyLargeLabelControl() { IsGrayed = def.IsGrayed } : new MyLargeBoldLabelControl() { IsGrayed = def.IsGrayed };
+                        labelControl = (def.Bold == false) ? new MyLargeLabelControl() { IsGrayed = def.IsGrayed } : new MyLargeBoldLabelControl() { IsGrayed = def.IsGrayed };
                         break;
                     default:
                         // A LabelSize value added without a matching case lands here, so new sizes
