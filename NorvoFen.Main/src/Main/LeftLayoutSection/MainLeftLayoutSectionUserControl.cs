@@ -611,7 +611,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection
                 v => new
                 {
                     key = v.Key,
-                    value = (object)NorvoFenJsonHelper.GetRealTypedForJson(
+                    value = NorvoFenJsonHelper.GetRealTypedForJson(
                         ValueExpander.ExpandImageOidsAndTheLike(v.Value?.ToString()))
                 }).ToList();
             tempList.Add(new { key = "CssClass", value = (object)container.CssClass });
@@ -633,7 +633,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection
                 v => new
                 {
                     key = v.Key,
-                    value = (object)NorvoFenJsonHelper.GetRealTypedForJson(
+                    value = NorvoFenJsonHelper.GetRealTypedForJson(
                         ValueExpander.ExpandImageOidsAndTheLike(v.Value?.ToString()))
                 }).ToList();
             tempList.Add(new { key = "CssClass", value = (object)paragraph.CssClass });
@@ -655,7 +655,7 @@ namespace NorvoFen.Main.Main.LeftLayoutSection
                 v => new
                 {
                     key = v.Key,
-                    value = (object)NorvoFenJsonHelper.GetRealTypedForJson(
+                    value = NorvoFenJsonHelper.GetRealTypedForJson(
                         ValueExpander.ExpandImageOidsAndTheLike(v.Value?.ToString()))
                 }).ToList();
             tempList.Add(new { key = "CssClass", value = (object)column.CssClass });

@@ -951,7 +951,7 @@ namespace NorvoFen.Main.Main.LeftPageSection
                                 });
                             ((NodeTagWrapper)treeNode.Tag).ConnectedNode = treeNode;
 
-                            var w = page as VisualPageInfo;
+                            var w = page;
                             if (w!=null && w.HasChildPages)
                             {
                                 AddDynamicChildDummyNode(treeNode);
@@ -1021,7 +1021,7 @@ namespace NorvoFen.Main.Main.LeftPageSection
 				if (OmittableNodeInsertChecker == null || (!OmittableNodeInsertChecker(page.ID)))
 				{
 					var newTreeNode = InsertChildPage(args.Node, page);
-					var w = page as VisualPageInfo;
+					var w = page;
 					if (w != null && w.HasChildPages)
 					{
 						AddDynamicChildDummyNode(newTreeNode);
@@ -1074,7 +1074,7 @@ namespace NorvoFen.Main.Main.LeftPageSection
 	    {
 	        // The effect is centred on the row: bounds of 100 by 20 at (10, 40) give the point
 	        // (60, 50), then converted to screen coordinates.
-	        var rect = ((GraphicsInfoArgs) treeNode.TreeList.ViewInfo.RowsInfo[treeNode]).Bounds;
+	        var rect = treeNode.TreeList.ViewInfo.RowsInfo[treeNode].Bounds;
 	        Point point = new Point(rect.Left + rect.Width/2, rect.Top + rect.Height/2);
 	        point = treeNode.TreeList.PointToScreen(point);
 

@@ -43,7 +43,7 @@ namespace NorvoFen.Main.Main.ContentOperations.General
 					}
 					catch (Exception ex)
 					{
-						((Logger)LogCentral.Current).Error(ex);
+						LogCentral.Current.Error(ex);
 						// After logging, the exception is rethrown so it reaches
 						// RunWorkerCompleted as args.Error.
 						throw;

@@ -144,7 +144,7 @@ public class MainTreeAddPageController
                             var storeInformation = StoreInformation.All;
 
                             // The folder is cast to WebPage to reach the child position lookup.
-                            page.OrderPosition = project.PageManager.GetMaxChildPosition((WebPage)parentPage) + 1;
+                            page.OrderPosition = project.PageManager.GetMaxChildPosition(parentPage) + 1;
 
                             page.Store(storeInformation);
 

@@ -80,7 +80,7 @@ internal sealed class MainTreeEditPageController
                 {
                     // The clone is taken with StoreInformation.All so that the dialog can edit
                     // every stored part without touching the original.
-                    var clone = (WebPage)page.Clone(StoreInformation.All);
+                    var clone = page.Clone(StoreInformation.All);
                     f.PageToEdit = clone;
                     if (f.ShowDialog(_owner.ParentForm) == DialogResult.OK)
                     {

@@ -92,7 +92,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                                                                        .SetValue("page", page)
                                                                        .SetValue("outputFlavor", isExternalCall ? OutputFlavor.Output : OutputFlavor.Preview)
                                                                        .SetValue("finishedAction",
-                                                                           (Action) (() => finished.Set())));
+                                                                           () => finished.Set()));
             const int maxWaitTimeMS = 5 * 1000;
             finished.SafeWaitOne(maxWaitTimeMS);
         }

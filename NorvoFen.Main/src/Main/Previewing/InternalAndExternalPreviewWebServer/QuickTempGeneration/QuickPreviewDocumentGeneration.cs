@@ -90,7 +90,7 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.Quic
             UICommandRoutingEngine.Current.ExecuteCommand(AppCommandTypes.BuildWebsiteCurrentPage, new UICommandArgs()
                                                                        .SetValue("article", article)
                                                                        .SetValue("outputFlavor", OutputFlavor.Temp)
-                                                                       .SetValue("finishedAction", (Action) (() => _finished.Reset())));
+                                                                       .SetValue("finishedAction", () => _finished.Reset()));
         }
 
         public void EnqueueGenerate(WebProject project)
@@ -110,7 +110,7 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.Quic
             _finished.Set();
             UICommandRoutingEngine.Current.ExecuteCommand(AppCommandTypes.BuildWebsiteCurrentPage, new UICommandArgs()
                                                                        .SetValue("outputFlavor", OutputFlavor.Temp)
-                                                                       .SetValue("finishedAction", (Action) (() => _finished.Reset())));
+                                                                       .SetValue("finishedAction", () => _finished.Reset()));
         }
 
         public void EnqueueGenerate(WebPage page)
@@ -130,7 +130,7 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.Quic
             _finished.Set();
             UICommandRoutingEngine.Current.ExecuteCommand(AppCommandTypes.BuildWebsiteCurrentPage, new UICommandArgs()
                                                                        .SetValue("outputFlavor", OutputFlavor.Temp)
-                                                                       .SetValue("finishedAction", (Action) (() => _finished.Reset())));
+                                                                       .SetValue("finishedAction", () => _finished.Reset()));
         }
 
         public void EnqueueGenerate(WebParagraph paragraph)
@@ -151,7 +151,7 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.Quic
             UICommandRoutingEngine.Current.ExecuteCommand(AppCommandTypes.BuildWebsiteCurrentPage, new UICommandArgs()
                                                                        .SetValue("article", paragraph.GetArticles(ArticleActiveMode.OnlyActive).FirstOrDefault())
                                                                        .SetValue("outputFlavor", OutputFlavor.Temp)
-                                                                       .SetValue("finishedAction", (Action) (() => _finished.Reset())));
+                                                                       .SetValue("finishedAction", () => _finished.Reset()));
         }
 
         public void EnqueueGenerate(WebParagraphColumn column)
@@ -172,7 +172,7 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer.Quic
             UICommandRoutingEngine.Current.ExecuteCommand(AppCommandTypes.BuildWebsiteCurrentPage, new UICommandArgs()
                                                                        .SetValue("article", column.GetArticles(ArticleActiveMode.OnlyActive).FirstOrDefault())
                                                                        .SetValue("outputFlavor", OutputFlavor.Temp)
-                                                                       .SetValue("finishedAction", (Action) (() => _finished.Reset())));
+                                                                       .SetValue("finishedAction", () => _finished.Reset()));
         }
 
         public void KeepTemporaryRenderedPageFile()

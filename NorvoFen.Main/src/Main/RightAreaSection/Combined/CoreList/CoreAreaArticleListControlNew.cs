@@ -610,7 +610,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
             });
             cols.ForEach(a =>
             {
-                WebParagraphColumn column = (WebParagraphColumn)a;
+                WebParagraphColumn column = a;
                 WebParagraph para = a.Paragraph;
 
                 if (ParagraphColumnDeletionController.CheckDeleteEmptyColumn(column)) anythingDeleted = true;
@@ -621,14 +621,14 @@ namespace NorvoFen.Main.Main.RightAreaSection.Combined.CoreList
             });
             paras.ForEach(a =>
             {
-                WebParagraph para = (WebParagraph)a;
+                WebParagraph para = a;
 
                 if (ParagraphDeletionController.CheckDeleteEmptyParagraph(para)) anythingDeleted = true;
                 if (ParagraphSanityController.EnsureHierachy(si, para)) anythingDeleted = true;
             });
             containers.ForEach(a =>
             {
-                WebContainer container = (WebContainer)a;
+                WebContainer container = a;
 
                 if (ContainerDeletionController.CheckDeleteEmptyContainer(container)) anythingDeleted = true;
                 if (ParagraphSanityController.EnsureHierachy(si, container)) anythingDeleted = true;

@@ -35,7 +35,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.Operations.Container
             }
             else
             {
-               _owner.Refill((Action<MyTreeList>?)null, true);
+               _owner.Refill(null, true);
             }
          }
       }

@@ -35,7 +35,7 @@ namespace NorvoFen.Main.Main.RightAreaSection.Operations.ParagraphColumn
             }
             else
             {
-               _owner.Refill((Action<MyTreeList>?)null, true);
+               _owner.Refill(null, true);
             }
          }
       }

@@ -760,7 +760,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
 						{
 							// Editing happens on a clone. Cancel leaves the page untouched, and
 							// changes are copied back and stored only on OK.
-							var clone = (WebPage) page.Clone(StoreInformation.All);
+							var clone = page.Clone(StoreInformation.All);
 							pef.PageToEdit = clone;
 							pef.WantStartAtPage = PageEditForm.StartAtPage.OpenGraph;
 							if (pef.ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK)
@@ -849,7 +849,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
 					{
 						using (var pef = new PageEditForm())
 						{
-							var clone = (WebPage) page.Clone(StoreInformation.All);
+							var clone = page.Clone(StoreInformation.All);
 							pef.PageToEdit = clone;
 							pef.WantStartAtPage = PageEditForm.StartAtPage.Seo;
 							if (pef.ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK)

@@ -42,7 +42,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.Operations.Article
         /// </summary>
         internal static void CheckArticleExists(int articleID, WebArticle article)
         {
-            if (EmptyHelper.IsNullOrEmpty((IEmpty)article))
+            if (EmptyHelper.IsNullOrEmpty(article))
             {
                 throw new ZpMainException(string.Format(Resources.ArticleNotFound, articleID));
             }

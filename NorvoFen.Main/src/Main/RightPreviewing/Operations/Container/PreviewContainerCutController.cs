@@ -54,7 +54,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.Operations.Container
         /// </summary>
         internal static void CheckContainerExists(int containerID, WebContainer container)
         {
-            if (EmptyHelper.IsNullOrEmpty((IEmpty)container))
+            if (EmptyHelper.IsNullOrEmpty(container))
             {
                 throw new ZpMainException(string.Format(Resources.ContainerNotFound, containerID));
             }

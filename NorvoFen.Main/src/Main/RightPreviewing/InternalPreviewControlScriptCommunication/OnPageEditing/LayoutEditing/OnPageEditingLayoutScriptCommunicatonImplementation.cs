@@ -127,8 +127,8 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
 
                 // Each value is turned into a string and typed for JSON. A null value stays null
                 // instead of throwing.
-                var firstTimeParsingEverything = cValues.Select(v => new { key = v.Key, value = (object)(v.Value?.ToString()).ExpandImageOidsAndTheLike().GetRealTypedForJson() }).ToList();
-                var secondTimeParsingCssStuff = cValues.Select(v => new { key = v.Key, value = (object)(v.Value?.ToString()).GetRealTypedForJson() }).ToList();
+                var firstTimeParsingEverything = cValues.Select(v => new { key = v.Key, value = (v.Value?.ToString()).ExpandImageOidsAndTheLike().GetRealTypedForJson() }).ToList();
+                var secondTimeParsingCssStuff = cValues.Select(v => new { key = v.Key, value = (v.Value?.ToString()).GetRealTypedForJson() }).ToList();
                 // CssClass and InlineCss are stored as properties, not in Values. They are
                 // appended here so the editor sees them next to the other values.
                 firstTimeParsingEverything.Add(new { key = "CssClass", value = (object)container.CssClass });
@@ -156,8 +156,8 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
                     joinValues(rValues, selectedObject.AdditionalValuesForSerialization);
                 }
 
-                var firstTimeParsingEverything = rValues.Select(v => new { key = v.Key, value = (object)(v.Value?.ToString()).ExpandImageOidsAndTheLike().GetRealTypedForJson() }).ToList();
-                var secondTimeParsingCssStuff = rValues.Select(v => new { key = v.Key, value = (object)(v.Value?.ToString()).GetRealTypedForJson() }).ToList();
+                var firstTimeParsingEverything = rValues.Select(v => new { key = v.Key, value = (v.Value?.ToString()).ExpandImageOidsAndTheLike().GetRealTypedForJson() }).ToList();
+                var secondTimeParsingCssStuff = rValues.Select(v => new { key = v.Key, value = (v.Value?.ToString()).GetRealTypedForJson() }).ToList();
                 firstTimeParsingEverything.Add(new { key = "CssClass", value = (object)paragraph.CssClass });
                 firstTimeParsingEverything.Add(new { key = "InlineCss", value = (object)paragraph.InlineCss });
                 secondTimeParsingCssStuff.Add(new { key = "CssClass", value = (object)paragraph.CssClass });
@@ -183,8 +183,8 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
                     joinValues(pValues, selectedObject.AdditionalValuesForSerialization);
                 }
 
-                var firstTimeParsingEverything = pValues.Select(v => new { key = v.Key, value = (object)(v.Value?.ToString()).ExpandImageOidsAndTheLike().GetRealTypedForJson() }).ToList();
-                var secondTimeParsingCssStuff = pValues.Select(v => new { key = v.Key, value = (object)(v.Value?.ToString()).GetRealTypedForJson() }).ToList();
+                var firstTimeParsingEverything = pValues.Select(v => new { key = v.Key, value = (v.Value?.ToString()).ExpandImageOidsAndTheLike().GetRealTypedForJson() }).ToList();
+                var secondTimeParsingCssStuff = pValues.Select(v => new { key = v.Key, value = (v.Value?.ToString()).GetRealTypedForJson() }).ToList();
                 firstTimeParsingEverything.Add(new { key = "CssClass", value = (object)column.CssClass });
                 firstTimeParsingEverything.Add(new { key = "InlineCss", value = (object)column.InlineCss });
                 secondTimeParsingCssStuff.Add(new { key = "CssClass", value = (object)column.CssClass });
@@ -211,8 +211,8 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
                     joinValues(aValues, selectedObject.AdditionalValuesForSerialization);
                 }
 
-                var firstTimeParsingEverything = aValues.Select(v => new { key = v.Key, value = (object)(v.Value?.ToString()).ExpandImageOidsAndTheLike().GetRealTypedForJson() }).ToList();
-                var secondTimeParsingCssStuff = aValues.Select(v => new { key = v.Key, value = (object)(v.Value?.ToString()).GetRealTypedForJson() }).ToList();
+                var firstTimeParsingEverything = aValues.Select(v => new { key = v.Key, value = (v.Value?.ToString()).ExpandImageOidsAndTheLike().GetRealTypedForJson() }).ToList();
+                var secondTimeParsingCssStuff = aValues.Select(v => new { key = v.Key, value = (v.Value?.ToString()).GetRealTypedForJson() }).ToList();
                 firstTimeParsingEverything.Add(new { key = "CssClass", value = (object)article.CssClass });
                 firstTimeParsingEverything.Add(new { key = "InlineCss", value = (object)article.InlineCss });
                 secondTimeParsingCssStuff.Add(new { key = "CssClass", value = (object)article.CssClass });
@@ -502,7 +502,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
             }
             else
             {
-                var info = _tempContainer == null ? container : (WebContainer)_tempContainer;
+                var info = _tempContainer == null ? container : _tempContainer;
 
                 // Without a previous container nothing is moved or deleted, so the first container
                 // on the page can never be merged away.
