@@ -58,7 +58,7 @@ namespace NorvoFen.Main.Attributes
             _owner = owner;
             _attributeOriginal = attribute;
             _attributeToWork =
-                (WebAttribute) attribute.Clone(RuntimeBusinessLogic.Rendering.Flavoring.StoreInformation.All);
+                attribute.Clone(RuntimeBusinessLogic.Rendering.Flavoring.StoreInformation.All);
             // Taken from the clone, not the original, and handed back to the clone's field style in
             // initializeDynamicPart before connecting.
             _fieldStyleDef = _attributeToWork.FieldStyle.FieldDefinitions[0];

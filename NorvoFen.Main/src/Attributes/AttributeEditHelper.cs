@@ -43,7 +43,7 @@ namespace NorvoFen.Main.Attributes
 			else {
 				// An existing attribute is edited on a full clone, so Cancel leaves the stored one
 				// untouched.
-				attribute = (WebAttribute) oldAttribute.Clone (StoreInformation.All);
+				attribute = oldAttribute.Clone (StoreInformation.All);
 				isNewAttribute = false;
 				// Entailed means the value is defined elsewhere, either on another page or as a
 				// template attribute; saving it must create a separate copy for this context.

@@ -454,7 +454,7 @@ namespace NorvoFen.Main.Attributes
             PerformUpdateUI();
             // The saved filter text is restored and applied immediately, without waiting for the
             // debounce timer.
-            filterTextBox.Text = PersistanceHelper.RestoreValue("AttributesEditUserControl.filterTextBox.Text", filterTextBox.Text.Trim()) as string;
+            filterTextBox.Text = PersistanceHelper.RestoreValue("AttributesEditUserControl.filterTextBox.Text", filterTextBox.Text.Trim());
             applyFilter();
         }
 
@@ -507,7 +507,7 @@ namespace NorvoFen.Main.Attributes
             var rowHandle = attributeGridView.GetSelectedRows()[0];
             var attribute = (WebAttribute)attributeGridView.GetRow(rowHandle);
             // The dialog edits a clone, so the grid row is left untouched if the user cancels.
-            var originalAttributeClone = (WebAttribute)attribute.Clone(StoreInformation.All);
+            var originalAttributeClone = attribute.Clone(StoreInformation.All);
 
             // && binds tighter than ||. Template attributes are always a templating situation.
             // Non-template attributes count only when inherited ones are shown and the row belongs
@@ -627,7 +627,7 @@ namespace NorvoFen.Main.Attributes
                         {
                             if (importedAttribute != null)
                             {
-                                var attribute = (WebAttribute)importedAttribute.Clone(StoreInformation.All);
+                                var attribute = importedAttribute.Clone(StoreInformation.All);
                                 // A fresh ID and unique key make Store insert a new record instead
                                 // of changing the source project's attribute.
                                 attribute.ResetID();

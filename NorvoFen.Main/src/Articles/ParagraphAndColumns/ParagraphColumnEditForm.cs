@@ -112,7 +112,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
         this.paragraphColumnCssClassLabel.Top = this.paragraphColumnCssClassLabel.Top - removedHeight;
         this.paragraphColumnInlineCssLabel.Top = this.paragraphColumnInlineCssLabel.Top - removedHeight;
       }
-      var layout = ((WebEntityBase) paragraphColumn).WebProject.GetLayout(false);
+      var layout = paragraphColumn.WebProject.GetLayout(false);
       if (!(layout?.Configuration.CanParagraphColumnCss ?? false))
       {
         int freedHeight = this.tempControl.Top - this.paragraphColumnCssClassTextEdit.Top;
@@ -224,7 +224,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
     {
       get
       {
-        return ((WebEntityBase) this._paragraphColumn).WebProject;
+        return this._paragraphColumn.WebProject;
       }
     }
 
@@ -240,7 +240,7 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
     {
       get
       {
-        return (WebArticle) null;
+        return null;
       }
     }
 

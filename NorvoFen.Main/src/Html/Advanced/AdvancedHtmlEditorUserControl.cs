@@ -288,7 +288,7 @@ namespace NorvoFen.Main.Html.Advanced {
                                 button.Checked = true;
                                 if (webBrowserEditor.CanFontSize) {
                                   string text = size.Item2;
-                                  webBrowserEditor.FontSize = !string.IsNullOrEmpty(text) ? Convert.ToInt32(text) : (int?) null;
+                                  webBrowserEditor.FontSize = !string.IsNullOrEmpty(text) ? Convert.ToInt32(text) : null;
                                 }
 
                                 PerformUpdateUI(null);

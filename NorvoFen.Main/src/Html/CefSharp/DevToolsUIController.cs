@@ -30,7 +30,7 @@ namespace NorvoFen.Main.Html.CefSharp
             // prefixes the form's saved placement.
             if (string.IsNullOrEmpty(key)) throw new System.ArgumentOutOfRangeException(nameof(key), key, null);
             var iForm = MainHost.GetIntelligentActiveForm();
-            FormHelper.SyncOrAsyncInvoke((Control)iForm, AsyncMode.WaitForCompletion, () => {
+            FormHelper.SyncOrAsyncInvoke(iForm, AsyncMode.WaitForCompletion, () => {
                 NorvoFenCefSharpDevToolsForm inst = Application.OpenForms.OfType<NorvoFenCefSharpDevToolsForm>().FirstOrDefault(f => f.IsHandleCreated && !f.IsDisposed && f.Key == key);
                 if (inst != null) {
                     FormHelper.Restore(inst);

@@ -82,7 +82,7 @@ namespace NorvoFen.Main.Html.Common
 
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-			while((decimal)Table.rows.length < this.rowsUpDown.Value)
+			while(Table.rows.length < this.rowsUpDown.Value)
 			{
 				Table.insertRow(-1);
 			}

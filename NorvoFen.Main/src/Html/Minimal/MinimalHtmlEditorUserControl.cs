@@ -233,7 +233,7 @@ namespace NorvoFen.Main.Html.Minimal
 
         private void MinimalHtmlEditorUserControl_SizeChanged(object sender, EventArgs e)
         {
-            this.mainToolBar.OptionsBar.MultiLine = ((float)this.Height / (float)_screenSize.Height > 0.6 || this.Height > 300) && ((float)this.Width / (float)_screenSize.Width > 0.7 || this.Width > 600);
+            this.mainToolBar.OptionsBar.MultiLine = (this.Height / (float)_screenSize.Height > 0.6 || this.Height > 300) && (this.Width / (float)_screenSize.Width > 0.7 || this.Width > 600);
         }
 
         private void showHideSourceButton_ItemClick(object sender, ItemClickEventArgs e)

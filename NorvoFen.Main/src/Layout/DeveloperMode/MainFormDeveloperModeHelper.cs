@@ -21,7 +21,7 @@ namespace NorvoFen.Main.Layout.DeveloperMode
 
         public static void HideDeveloperModeNotifyBar()
         {
-            var mainForm = (System.Windows.Forms.Form)MainHost.Instance.ApplicationContext.MainForm;
+            var mainForm = MainHost.Instance.ApplicationContext.MainForm;
             var locationInfo = ((MainForm)mainForm).GetNotifyBarLocationInfo();
             NotifyBarController.HideBar(locationInfo, UniqueID);
         }
@@ -30,7 +30,7 @@ namespace NorvoFen.Main.Layout.DeveloperMode
         {
             // Hiding first keeps a repeated show from stacking a second bar with the same ID.
             HideDeveloperModeNotifyBar();
-            var mainForm = (System.Windows.Forms.Form)MainHost.Instance.ApplicationContext.MainForm;
+            var mainForm = MainHost.Instance.ApplicationContext.MainForm;
             var locationInfo = ((MainForm)mainForm).GetNotifyBarLocationInfo();
             NotifyBarController.ShowNotificationBar(locationInfo, new NotifyBarContentInformation
             {

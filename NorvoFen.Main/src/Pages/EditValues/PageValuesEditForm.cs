@@ -192,7 +192,7 @@ namespace NorvoFen.Main.Pages.EditValues
                 // Values are copied from the controls into the page before it is stored. Otherwise
                 // Store would save the values from before editing.
                 this.FillControlsToItem();
-                _page.Store((StoreInformation)null);
+                _page.Store(null);
 
                 // The web-font usage check only runs when an edited field has set FontsChanged
                 // through the owner form interface.

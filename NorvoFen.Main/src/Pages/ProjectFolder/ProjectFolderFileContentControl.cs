@@ -67,7 +67,7 @@ namespace NorvoFen.Main.Pages.ProjectFolder
       string[] folderNames = MainHost.Instance.Project.PageManager.GetDistinctEnteredFolderNames();
       if (folderNames == null || folderNames.Length <= 0)
         return;
-      this.folderNameComboBox.Properties.Items.AddRange((object[]) ((IEnumerable<string>) folderNames).Cast<object>().ToArray<object>());
+      this.folderNameComboBox.Properties.Items.AddRange(folderNames.Cast<object>().ToArray<object>());
     }
 
     public override void FillItemToControls()
@@ -87,7 +87,7 @@ namespace NorvoFen.Main.Pages.ProjectFolder
         Target = this._elementToEdit.BadUrlTarget,
         NoFollow = this._elementToEdit.BadUrlNoFollow
       });
-      this.folderNameComboBox.Text = ((WebPage) this._elementToEdit).FolderName;
+      this.folderNameComboBox.Text = this._elementToEdit.FolderName;
     }
 
     public override void FillControlsToItem()
@@ -98,7 +98,7 @@ namespace NorvoFen.Main.Pages.ProjectFolder
       this._elementToEdit.BadUrlAddress = (result.Url == null ? "" : result.Url.Trim()) ?? string.Empty;
       this._elementToEdit.BadUrlTarget = result.Target == null ? "" : result.Target.Trim();
       this._elementToEdit.BadUrlNoFollow = result.NoFollow;
-      ((WebPage) this._elementToEdit).FolderName = this.folderNameComboBox.Text.Trim().TrimStart('/');
+      this._elementToEdit.FolderName = this.folderNameComboBox.Text.Trim().TrimStart('/');
     }
 
     /// <summary>
@@ -129,7 +129,7 @@ namespace NorvoFen.Main.Pages.ProjectFolder
         List<string> stringList = new List<string>();
         // Walks up from the direct parent to the root, so the collected names come out innermost
         // first and are reversed below.
-        for (WebPage webPage = (WebPage) this._elementToEdit.ParentPage; !EmptyHelper.IsNullOrEmpty((IEmpty) webPage); webPage = webPage.ParentPage)
+        for (WebPage webPage = this._elementToEdit.ParentPage; !EmptyHelper.IsNullOrEmpty(webPage); webPage = webPage.ParentPage)
         {
           string parentFolderName = ProducerStringHelper.MakeValidObjectID(webPage.Name, "-").ToLowerInvariant();
           if (!string.IsNullOrEmpty(parentFolderName))
@@ -159,7 +159,7 @@ namespace NorvoFen.Main.Pages.ProjectFolder
     {
       string folderName = this.folderNameComboBox.Text.Trim().TrimStart('/');
       // The path always ends with exactly one slash, whatever the page manager returns.
-      string str = MainHost.Instance.Project.PageManager.GetVirtualPageFolderPath(this._elementToEdit, ((WebPage) this._elementToEdit).RootFolderName, folderName).TrimEnd('/') + "/";
+      string str = MainHost.Instance.Project.PageManager.GetVirtualPageFolderPath(this._elementToEdit, this._elementToEdit.RootFolderName, folderName).TrimEnd('/') + "/";
       this.completePathTextBox.Text = str;
     }
 

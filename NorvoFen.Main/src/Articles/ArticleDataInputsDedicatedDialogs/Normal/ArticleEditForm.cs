@@ -117,7 +117,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
 
     protected override WebArticleStyle Style
     {
-      get { return (WebArticleStyle) Article?.ArticleStyle; }
+      get { return Article?.ArticleStyle; }
     }
 
 
@@ -375,7 +375,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
     protected override void FillItemToControls()
     {
       base.FillItemToControls();
-      var wes = (WebArticleStyle)Article.ArticleStyle;
+      var wes = Article.ArticleStyle;
       Text = wes.UINameIntelligent;
       coreFillItemToControls();
       buttonQuickPreview.Visible = !IsNew && !_ghostIndicatorController.IsActive;
@@ -384,7 +384,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
 
     private void checkDoHideHeadlineAndCo()
     {
-      var wes = (WebArticleStyle) Article.ArticleStyle;
+      var wes = Article.ArticleStyle;
       if (!wes.ShowHeadlineControl)
       {
         var deltaHeight = tempControl.Top - nameTextBox.Top;
@@ -423,7 +423,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.N
       if (!_isDuringAutoSaveOrRestore)
       {
         var article = Article;
-        var style = (WebArticleStyle) article.ArticleStyle;
+        var style = article.ArticleStyle;
         if (style.HeadlineRequired && nameTextBox.Text.Trim().Length <= 0)
         {
           throw new ValidationException(Resources.NameMissing, null);

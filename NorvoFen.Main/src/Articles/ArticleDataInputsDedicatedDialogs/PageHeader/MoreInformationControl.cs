@@ -115,7 +115,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputsDedicatedDialogs.P
                 if (!DesignMode)
                 {
                     ensureEffects();
-                    foreach (MyTuple<String, String> item in ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)effectComboBox.Properties).Items)
+                    foreach (MyTuple<String, String> item in effectComboBox.Properties.Items)
                     {
                         if (item.Item2 == value)
                         {

@@ -625,7 +625,7 @@ namespace NorvoFen.Main.Assets.Files.Main {
 			WebAssetCategory selectedCategory = (WebAssetCategory)node.Tag;
 			// The dialog edits a clone. Cancelling leaves the stored category untouched, and only
 			// OK copies the changes back.
-			WebAssetCategory changedCategory = (WebAssetCategory)selectedCategory.Clone(StoreInformation.All);
+			WebAssetCategory changedCategory = selectedCategory.Clone(StoreInformation.All);
 			// Names are taken from the siblings of the renamed node, leaving out the node itself.
 			TreeListNodes siblingNodes = node.ParentNode == null
 				? categoriesTreeView.Nodes

@@ -496,7 +496,7 @@ namespace NorvoFen.Main.Assets.Images.Main
         private void buttonRename_Click(object sender, ItemClickEventArgs e)
         {
             var folder = (WebAssetCategory) categoriesListBox.EffectiveListBox.SelectedItems[0];
-            var folderBefore = (WebAssetCategory) folder.Clone(StoreInformation.All);
+            var folderBefore = folder.Clone(StoreInformation.All);
             var forbiddenNames = getForbiddenNames(folder.UINameIntelligent);
 
             using (var frm = new EditNameForm())

@@ -632,7 +632,7 @@ namespace NorvoFen.Main.Assets.Images.Main
         {
             TreeListNode node = categoriesTreeView.SelectedNode;
             var categoryBefore = node.Tag as WebAssetCategory;
-            var newCategory = (WebAssetCategory)categoryBefore.Clone(StoreInformation.All);
+            var newCategory = categoryBefore.Clone(StoreInformation.All);
             string[] forbiddenNames = getForbiddenNames(categoryBefore.UINameIntelligent);
             using (var form = new EditNameForm())
             {

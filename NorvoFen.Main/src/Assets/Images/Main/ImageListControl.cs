@@ -734,8 +734,7 @@ public class ImageListControl : DevExpressXtraUserControlBase
                 SelectedPath =
                         PersistanceHelper
                             .RestoreValue("LastImageExportFolderPath",
-                                folderToImportFrom) as
-                        string,
+                                folderToImportFrom),
                 ShowNewFolderButton = false,
                 Description =
                         Properties.Resources

@@ -44,7 +44,7 @@ namespace NorvoFen.Main.Assets.Images.Other
 
         public static WebImageAsset QuickImportImageNew(bool allowAssetOidReturnValue = true, WebAssetCategory importIntoCategory = null)
         {
-            var lastFolderPath = (string)PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            var lastFolderPath = PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             var fis = BrowseForFiles(new GenericImageSelectionParameters
             {
                 InitialFolderPath = lastFolderPath,
@@ -73,7 +73,7 @@ namespace NorvoFen.Main.Assets.Images.Other
 
         public static WebImageAsset QuickImportInlineImageFromWithinHtmlEditor(bool allowAssetOidReturnValue = true)
         {
-            var lastFolderPath = (string)PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            var lastFolderPath = PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             var fis = BrowseForFiles(new GenericImageSelectionParameters
             {
                 InitialFolderPath = lastFolderPath,
@@ -141,7 +141,7 @@ namespace NorvoFen.Main.Assets.Images.Other
 
         public static WebImageAsset QuickImportImageSized(Size maxDimensions, bool allowAssetOidReturnValue = true)
         {
-            var lastFolderPath = (string)PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            var lastFolderPath = PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             var fis = BrowseForFiles(new GenericImageSelectionParameters
             {
                 InitialFolderPath = lastFolderPath,
@@ -196,7 +196,7 @@ namespace NorvoFen.Main.Assets.Images.Other
 
         public static WebAssetCategory QuickImportAlbum(bool canAskResize = true)
         {
-            var lastFolderPath = (string)PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            var lastFolderPath = PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             var fis = BrowseForFiles(new GenericImageSelectionParameters
             {
                 InitialFolderPath = lastFolderPath,
@@ -301,7 +301,7 @@ namespace NorvoFen.Main.Assets.Images.Other
 
         public static WebImageAsset[] QuickImportImagesIntoAlbum(WebAssetCategory importIntoAlbum, GenericImageSelectionTab firstTab = GenericImageSelectionTab.Computer, GenericImageSelectionTab visibleTabs = GenericImageSelectionTab.All, bool allowAssetOidReturnValue = true)
         {
-            var lastFolderPath = (string)PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            var lastFolderPath = PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             var fis = BrowseForFiles(new GenericImageSelectionParameters
             {
                 InitialFolderPath = lastFolderPath,
@@ -350,7 +350,7 @@ namespace NorvoFen.Main.Assets.Images.Other
 
         public static ImportResult FullImportImagesIntoAlbum(WebAssetCategory importIntoAlbum)
         {
-            var lastFolderPath = (string)PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            var lastFolderPath = PersistanceHelper.RestoreValue("QuickImportImage-LastFolderPath", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             var fis = BrowseForFiles(new GenericImageSelectionParameters
             {
                 InitialFolderPath = lastFolderPath,

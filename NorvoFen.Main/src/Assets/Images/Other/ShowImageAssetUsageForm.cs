@@ -50,7 +50,7 @@ namespace NorvoFen.Main.Assets.Images.Other
 
         public override void DoUpdateUI(NorvoFen.ExtendedControls.Core.General.UIUpdating.UpdateUIInformation information)
         {
-            if (DesignMode || ((RuntimeBaseHost)MainHost.Current).IsExiting || !UuiController.ShouldProcess(information))
+            if (DesignMode || MainHost.Current.IsExiting || !UuiController.ShouldProcess(information))
             {
                 return;
             }

@@ -178,7 +178,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
                 if (_information.EditingContext.WorkingCopyOfVariant?.Value != null && _information.EditingContext.WorkingCopyOfVariant.Value.CanNormalUserEdit(_information.EditingContext.WorkingCopyOfLayout.Value))
                 {
                     _information.EditingContext.WorkingCopyOfVariant.Value.BaseFolderPath.SafeDeleteContents();
-                    _information.EditingContext.WorkingCopyOfVariant.Value.ReplaceValues((IEnumerable<LayoutVariantValue>)null);
+                    _information.EditingContext.WorkingCopyOfVariant.Value.ReplaceValues(null);
                     _information.EditingContext.WorkingCopyOfVariant.Value = null;
                 }
             } else {
@@ -262,7 +262,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers
                     // button without an image.
                     ZlpFileInfo bannerFile = firstLayoutVariant != null ? firstLayoutVariant.GetPreviewLargeImageFilePath() : l.GetPreviewLargeImageFilePath();
 
-                    buttons.Add(new GuiLayoutInfo(l) { Text = l.Name, LayoutImage = bannerFile == null ? null : new ZetaImagingLoaderSaver().LoadImage(bannerFile, _information.WebProject.SettingsImages.LoadImagesWithColorProfile, (SvgHelperRenderInformation)null) });
+                    buttons.Add(new GuiLayoutInfo(l) { Text = l.Name, LayoutImage = bannerFile == null ? null : new ZetaImagingLoaderSaver().LoadImage(bannerFile, _information.WebProject.SettingsImages.LoadImagesWithColorProfile, null) });
                     // If no layout matches the working one, indexOfPreferred stays 0, and the
                     // first layout gets selected.
                     if (l.FolderNameIntelligent.EqualsNoCase(_information.EditingContext.WorkingCopyOfLayout.Value.FolderNameIntelligent))

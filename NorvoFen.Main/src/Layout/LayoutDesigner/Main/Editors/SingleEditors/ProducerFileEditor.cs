@@ -48,7 +48,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
                     GetVariant(context).Value,
                     ConvertHelper.ToString(value));
                 // Cancelling returns the incoming value unchanged, so the grid sees no edit.
-                return ((XtraForm) form).ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK
+                return form.ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK
                            ?
                                form.FileUrl
                            : value;
@@ -331,7 +331,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 
                 // Cancelling returns the old value, or an empty string if it was null, so a cancel
                 // on an unset property stores "" rather than null.
-                if (((XtraForm)form).ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK)
+                if (form.ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK)
                 {
                     return form.ImageUrl;
                 }

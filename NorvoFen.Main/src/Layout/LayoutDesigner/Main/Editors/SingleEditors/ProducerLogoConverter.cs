@@ -133,7 +133,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
                             MultiSelect = false,
                             AllowSvg = ConvertHelper.ToBoolean(item?.GetAdditionalPropertyByName("allowSvg"))
                         }));
-                if (((XtraForm) form).ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK)
+                if (form.ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK)
                 {
                     using (var f = new LogoSelectionForm())
                     {
@@ -174,7 +174,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.SingleEditors
 
                                 return LogoSelectionForm.DoCopyImage(layout, webVariant.Value, selectedFilePath.FullName);
                             }
-                            else if (((XtraForm)f).ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK)
+                            else if (f.ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK)
                             {
                                 LogoCopyAndSelectionHelper.LastImportSourceFolderPath = selectedFilePath.Directory;
 
