@@ -877,7 +877,7 @@ namespace NorvoFen.Main.AppHost
 
 			{
 
-				return new SystemCache((IGlobalFolderEnvironment)this);
+				return new SystemCache(this);
 
 			}
 
@@ -1598,7 +1598,7 @@ namespace NorvoFen.Main.AppHost
 			CefSettingsExtensions.DisableFeatures(settings, new[] { "NetworkService", "WinUseBrowserSpellChecker" });
 
 			// Initialize must run on the main thread before any browser control is created.
-			Cef.Initialize(settings, false, (IApp)null);
+			Cef.Initialize(settings, false, null);
 		}
 
 		/// <summary>

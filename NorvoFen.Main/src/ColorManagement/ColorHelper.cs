@@ -25,14 +25,14 @@ namespace NorvoFen.Main.ColorManagement
         {
             get
             {
-                string sColorCodeDisplay = ((RuntimeBaseHost) MainHost.Current).RuntimeBaseConfiguration.ReadConfigurationValue("ColorSelection.ColorCodeDisplayMode");
+                string sColorCodeDisplay = MainHost.Current.RuntimeBaseConfiguration.ReadConfigurationValue("ColorSelection.ColorCodeDisplayMode");
                 var cColorCodeDisplay = (ColorCodeDisplayMode) ConvertHelper.ToInt32(sColorCodeDisplay, (int) ColorCodeDisplayMode.Hex);
                 return cColorCodeDisplay;
             }
 
             set
             {
-                ((RuntimeBaseHost) MainHost.Current).RuntimeBaseConfiguration.PersistConfigurationValue("ColorSelection.ColorCodeDisplayMode", ((int)value).ToString(CultureInfo.InvariantCulture));
+                MainHost.Current.RuntimeBaseConfiguration.PersistConfigurationValue("ColorSelection.ColorCodeDisplayMode", ((int)value).ToString(CultureInfo.InvariantCulture));
             }
         }
 

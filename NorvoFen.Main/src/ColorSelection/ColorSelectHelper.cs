@@ -46,7 +46,7 @@ namespace NorvoFen.Main.ColorSelection
                     return new ColorSelectionDialogResult
                     {
                         ClosedWithOK = true,
-                        SelectedColor = color == Color.Empty ? (Color?)null : color,
+                        SelectedColor = color == Color.Empty ? null : color,
                     };
                 }
                 else

@@ -60,7 +60,7 @@ namespace NorvoFen.Main.ErrorHandling
                         {
                             // Other exceptions from the test are ignored here; only the recognized
                             // registration fault prompts the user.
-                            Exception? ex = state.Exception as Exception;
+                            Exception? ex = state.Exception;
                             if (IsBrokenVBScriptRegistration(ex))
                             {
                                 DoHandleVBScriptRegistrationException(ex, false);

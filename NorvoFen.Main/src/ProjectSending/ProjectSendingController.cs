@@ -141,7 +141,7 @@ namespace NorvoFen.Main.ProjectSending
                 // Rounded down to whole megabytes but never below 1, so a 300 KB archive reports
                 // "1 MB" and the progress maths never works with a size of zero; 5,500,000 bytes
                 // gives 5.
-                var sizeMB = Math.Max(1, (long)ZlpIOHelper.GetFileLength(zetaTemporaryFileCreator.FilePath) / 1024L / 1024L);
+                var sizeMB = Math.Max(1, ZlpIOHelper.GetFileLength(zetaTemporaryFileCreator.FilePath) / 1024L / 1024L);
 
                 guiNotifyLog?.GuiNotifyLog?.Invoke(string.Format("Sende {0} MB…", sizeMB));
                 var start = DateTime.Now;

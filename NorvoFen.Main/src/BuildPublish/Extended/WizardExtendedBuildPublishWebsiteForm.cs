@@ -621,7 +621,7 @@ namespace NorvoFen.Main.BuildPublish.Extended
 
         // Warnings block the automatic close only if either parameter set asks for warnings to be
         // treated as errors.
-        var treatWarningsAsErrors = ((BuildParameterInfo)BuildParameters)?.TreatWarningsAsErrors == true || PublishParameters?.TreatWarningsAsErrors == true;
+        var treatWarningsAsErrors = BuildParameters?.TreatWarningsAsErrors == true || PublishParameters?.TreatWarningsAsErrors == true;
         if (!loggingControl.LoggingControl.HasErrors && (!loggingControl.LoggingControl.HasWarnings || !treatWarningsAsErrors))
         {
           var user = _logTargetUser;

@@ -55,7 +55,7 @@ namespace NorvoFen.Main.BuildPublish.StatusIndicator
         static bool getPersistDismiss(BuildPublishAlertKind alertKind)
         {
             // A missing key is expected to convert to false, so alerts show until dismissed.
-            return ConvertHelper.ToBoolean((object)MainHost.Instance.UserPersistentStorage.RetrieveValue(makeDismissKey(alertKind)));
+            return ConvertHelper.ToBoolean(MainHost.Instance.UserPersistentStorage.RetrieveValue(makeDismissKey(alertKind)));
         }
 
         public void CheckShowAlert(BuildPublishAlertKind alert)

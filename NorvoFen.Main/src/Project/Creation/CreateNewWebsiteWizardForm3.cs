@@ -1134,7 +1134,7 @@ namespace NorvoFen.Main.Project.Creation
                 return false;
             }
             var ov = new MyOverlayFormHolderConfiguration();
-            ov.Owner = (Form)this;
+            ov.Owner = this;
             using (var holder = new MyOverlayFormHolder(ov))
             {
                 if (_loadProject(this, fp, holder))

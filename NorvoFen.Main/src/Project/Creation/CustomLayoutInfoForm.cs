@@ -34,7 +34,7 @@ namespace NorvoFen.Main.Project.Creation
 		private void myLargeHyperLinkEdit1_OpenLink(object sender, OpenLinkEventArgs e)
 		{
 			e.Handled = true;
-			MainHost.Instance.ExecuteOnlineCommand("CustomLayout", (IDictionary<string, string>)null);
+			MainHost.Instance.ExecuteOnlineCommand("CustomLayout", null);
 			this.Close();
 		}
 

@@ -48,7 +48,7 @@ namespace NorvoFen.Main.Project.PublishingSettings
 
                 // Passing null as the Cancelable means this check has no cancel hook and runs
                 // until the tester returns.
-                WebServerAvailableCapabilities results = tester.Test(publishingServer.ServerFolder, publisher, (Cancelable)null);
+                WebServerAvailableCapabilities results = tester.Test(publishingServer.ServerFolder, publisher, null);
 
                 // The returned items carry the current skin's small OK and error images, so they
                 // are taken when the check runs, not when the result is shown.

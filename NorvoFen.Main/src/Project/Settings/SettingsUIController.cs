@@ -63,7 +63,7 @@ namespace NorvoFen.Main.Project.Settings
         /// <summary>
         /// The cast to WebFileOperationJobInfo is where ID is read from.
         /// </summary>
-        public long ID => ((WebFileOperationJobInfo)Job).ID;
+        public long ID => Job.ID;
         public string Type => Job.OperationType.ToString();
         public DateTime Date => Job.Date;
         public string Path => Job.RelativePath;
@@ -81,7 +81,7 @@ namespace NorvoFen.Main.Project.Settings
 
         public RenderFileOperationJobInfo Job { get; }
 
-        public long ID => ((WebFileOperationJobInfo)Job).ID;
+        public long ID => Job.ID;
         public string Type => Job.OperationType.ToString();
         public DateTime Date => Job.Date;
 

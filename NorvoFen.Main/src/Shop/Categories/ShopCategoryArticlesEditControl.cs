@@ -1045,7 +1045,7 @@ namespace NorvoFen.Main.Shop.Categories
             GridView gridView = (GridView)grid.MainView;
 
             Boolean bAtEnd = this.dropTargetRowHandle >= gridView.DataRowCount - 1;
-            GridViewInfo gridViewInfo = (GridViewInfo)gridView.GetViewInfo();
+            GridViewInfo gridViewInfo = gridView.GetViewInfo();
             GridRowInfo dropTargetRowInfo = gridViewInfo.GetGridRowInfo(bAtEnd ? this.dropTargetRowHandle : this.dropTargetRowHandle + 1);
             if (dropTargetRowInfo == null)
                 return;

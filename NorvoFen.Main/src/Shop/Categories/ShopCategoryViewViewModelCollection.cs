@@ -62,7 +62,7 @@ namespace NorvoFen.Main.Shop.Categories
         return;
 
       parentNode.EnsureChildrenPresent();
-      info.Children = (IList)parentNode.Children;
+      info.Children = parentNode.Children;
     }
 
     void DevExpress.XtraTreeList.TreeList.IVirtualTreeListData.VirtualTreeSetCellValue(

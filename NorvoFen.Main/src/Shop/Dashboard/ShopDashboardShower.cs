@@ -59,7 +59,7 @@ namespace NorvoFen.Main.Shop.Dashboard
                                     Cancelable = worker.GetCancelable(),
                                     Project = shopContext,
                                     ShopWebApiCallingExecutor = WebServiceManager.Current,
-                                    LocalWebServerEnvironment = (IPreviewOutputWebServerEnvironment) MainHost.Instance
+                                    LocalWebServerEnvironment = MainHost.Instance
                                 });
                             // Authenticate observes the worker's cancelable; a cancel from the
                             // progress dialog surfaces as OperationCanceledException and is caught

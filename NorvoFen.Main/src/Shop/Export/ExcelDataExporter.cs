@@ -24,7 +24,7 @@ internal static class ExcelDataExporter
         {
             Filter = "Excel-Dateien|*.xlsx",
             FilterIndex = 0,
-            InitialDirectory = (string)PersistanceHelper.RestoreValue(saveValueKey,
+            InitialDirectory = PersistanceHelper.RestoreValue(saveValueKey,
                 Environment.GetFolderPath(Environment.SpecialFolder.Personal)),
             FileName = string.Format("ZP-Shop-Datenexport {0:dd.MM.yyyy} # {1}.xlsx", DateTime.Now, DateTime.Now.Ticks)
         };

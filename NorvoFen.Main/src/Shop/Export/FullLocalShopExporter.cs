@@ -24,7 +24,7 @@ public static class FullLocalShopExporter
         // Falls back to a null path when the stored value is missing or is not a string.
         FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog
         {
-            SelectedPath = PersistanceHelper.RestoreValue(saveValueKey, initialFolder) as string,
+            SelectedPath = PersistanceHelper.RestoreValue(saveValueKey, initialFolder),
             ShowNewFolderButton = false,
             Description = Resources.SelectFolderToExportTo,
         };

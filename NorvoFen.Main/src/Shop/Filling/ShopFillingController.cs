@@ -106,7 +106,7 @@ public static class ShopFillingController
 
     private static ZlpDirectoryInfo getSourceBaseFolderPath(ShopFillingInformation information)
     {
-        return (ZlpDirectoryInfo)information.Context.Project.Context.GlobalFolderEnvironment.FolderStorageManager.ShopFilesFolder.
+        return information.Context.Project.Context.GlobalFolderEnvironment.FolderStorageManager.ShopFilesFolder.
                 CombineDirectory("BoilerPlate", "NewShop");
     }
 
@@ -123,11 +123,11 @@ public static class ShopFillingController
         if (sourceDbFilePath.Exists)
         {
             ShopConnectionPoolGuard.CloseAll();
-            ZlpFileInfo destDbFilePath = (ZlpFileInfo)new ShopLocalStorageController(information.Context).GetDbFilePath();
+            ZlpFileInfo destDbFilePath = new ShopLocalStorageController(information.Context).GetDbFilePath();
             if (destDbFilePath.SafeExists())
             {
                 ZlpFileInfo destBackupDbFilePath = new ZlpFileInfo(destDbFilePath.FullName);
-                destBackupDbFilePath = (ZlpFileInfo)destBackupDbFilePath.ChangeExtension(string.Format(@".{0}.backup.db", DateTime.Now.Ticks));
+                destBackupDbFilePath = destBackupDbFilePath.ChangeExtension(string.Format(@".{0}.backup.db", DateTime.Now.Ticks));
                 LogCentral.Current.Info(string.Format("Sichere vorhandene Shop-DB von „{0}“ nach „{1}“.", destDbFilePath, destBackupDbFilePath));
                 destDbFilePath.CopyTo(destBackupDbFilePath, true);
             }

@@ -53,7 +53,7 @@ namespace NorvoFen.Main.Shop.Helper
                 Controls.Add(new MyLabelControl { Text = field.Label + ":", Location = new Point(0, top + 6), AutoSize = true });
                 Control edit = field.MultiLine
                     ? new MyMemoEdit { Location = new Point(160, top), Size = new Size(220, 88) }
-                    : (Control)new MyTextEdit { Location = new Point(160, top), Width = 220 };
+                    : new MyTextEdit { Location = new Point(160, top), Width = 220 };
                 edit.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                 Controls.Add(edit);
                 _editControls.Add(edit);

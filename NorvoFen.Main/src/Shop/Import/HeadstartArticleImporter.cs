@@ -46,7 +46,7 @@ namespace NorvoFen.Main.Shop.Import
             openFileDialog.Filter = "Excel-Dateien|*.xlsx";
             openFileDialog.FilterIndex = 0;
             // Falls back to the user's documents folder when no folder was stored yet.
-            openFileDialog.InitialDirectory = (string)PersistanceHelper.RestoreValue(importDirectoryMemory, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            openFileDialog.InitialDirectory = PersistanceHelper.RestoreValue(importDirectoryMemory, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             using (openFileDialog)
             {
                 if (openFileDialog.ShowDialog(MainHost.GetIntelligentActiveForm()) == DialogResult.OK)

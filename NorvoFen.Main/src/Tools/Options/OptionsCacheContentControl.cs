@@ -40,7 +40,7 @@ namespace NorvoFen.Main.Tools.Options {
             // reclaimed in the same pass.
             using (new WaitCursor(this)) {
                 ((ICachingEnvironment)MainHost.Instance).SqlCacheManager.InvalidateData();
-                ((ICachingEnvironment)MainHost.Instance).MemCacheManager.InvalidateData((System.Func<string, bool>)null);
+                ((ICachingEnvironment)MainHost.Instance).MemCacheManager.InvalidateData(null);
                 CommonInterfaces.GCHelper.FullCollect(true);
                 ThreadPoolManager.Instance.ClearQueueItemLog();
                 // Each button disables itself after one use while the panel stays open.

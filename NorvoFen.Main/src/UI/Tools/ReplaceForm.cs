@@ -1849,7 +1849,7 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 
 			if (pi is WebArticle)
 			{
-				var wa = pi as WebArticle;
+				var wa = pi;
 				var style = wa.GetStyle();
 				foreach (var sfd in style.FieldDefinitions)
 				{

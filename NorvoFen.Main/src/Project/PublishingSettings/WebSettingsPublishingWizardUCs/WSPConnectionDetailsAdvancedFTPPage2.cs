@@ -272,7 +272,7 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
                     // The entered path is resolved through the project's CompletePaths before the
                     // existence check, so a path the project can complete is accepted as well as a
                     // full one.
-                    if (!ZlpIOHelper.FileExists(((NorvoFen.RuntimeBusinessLogic.Webbing.Base.WebEntityBase)_currentPublishingServer).WebProject.CompletePaths(textEditCertKeyFilePath.Text.Trim())))
+                    if (!ZlpIOHelper.FileExists(_currentPublishingServer.WebProject.CompletePaths(textEditCertKeyFilePath.Text.Trim())))
                     {
                         notifyAboutValidationError(global::NorvoFen.Main.Properties.Resources.CertFileNotFound);
                         textEditCertKeyFilePath.Focus();

@@ -58,8 +58,8 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 
     public void Initialize()
     {
-      ((MyUserControl)this).InitiallyFillLists();
-      ((MyUserControl)this).FillItemToControls();
+      this.InitiallyFillLists();
+      this.FillItemToControls();
       PerformUpdateUI();
 
       textBoxSendFolderAppFilename.Focus();

@@ -144,7 +144,7 @@ public sealed class RecyclerRestoreHelper
 			if (parentNode == null)
 				mptuc.Refill();
 			else
-				((ExtendedTreeListControl) mptuc.TreeView).ReloadChildren(parentNode);
+				mptuc.TreeView.ReloadChildren(parentNode);
 
 			// Selection runs only after the reload, since before that the new page has no tree
 			// node to select.
