@@ -116,7 +116,7 @@ namespace NorvoFen.RuntimeBusinessLogic.BackupAndRestore.Backup
 			get
 			{
 				var text = read(nameof(LastScheduledBackupDate));
-				return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out var date) ? date : (DateTime?)null;
+				return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out var date) ? date : null;
 			}
 			set => write(nameof(LastScheduledBackupDate), value?.ToString(@"o", CultureInfo.InvariantCulture));
 		}

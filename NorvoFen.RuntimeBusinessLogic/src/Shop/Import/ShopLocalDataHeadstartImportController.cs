@@ -84,7 +84,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.Import
 						return decimal.TryParse(value, NumberStyles.Number, CultureInfo.CurrentCulture, out var d) ||
 							   decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d)
 							? d
-							: (decimal?)null;
+							: null;
 					}
 
 					var articleName = text(@"Name");

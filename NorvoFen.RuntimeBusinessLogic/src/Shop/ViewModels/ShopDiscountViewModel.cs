@@ -33,7 +33,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Shop.ViewModels
 			}
 		}
 
-		public DateTime? From => Model.LimitValidFrom ? Model.ValidFrom : (DateTime?)null;
-		public DateTime? Until => Model.LimitValidUntil ? Model.ValidUntil : (DateTime?)null;
+		public DateTime? From => Model.LimitValidFrom ? Model.ValidFrom : null;
+		public DateTime? Until => Model.LimitValidUntil ? Model.ValidUntil : null;
 	}
 }

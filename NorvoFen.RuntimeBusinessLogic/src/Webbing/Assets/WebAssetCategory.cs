@@ -79,7 +79,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets
 			var parameters = new Dictionary<string, object>
 			{
 				{ @"@ObjectID", ObjectID },
-				{ @"@ParentID", ParentID > 0 ? (object) ParentID : null },
+				{ @"@ParentID", ParentID > 0 ? ParentID : null },
 				{ @"@Type", (int) Type },
 				{ @"@Name", Name },
 				{ @"@UIName", UIName }

@@ -119,18 +119,18 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.LinkChecking
 					{
 						return inTemplate ? InternalLinkFailure.TemplatePageNotFound : InternalLinkFailure.PageNotFound;
 					}
-					return WebPageManager.IsPageActive(page) ? (InternalLinkFailure?)null : inTemplate ? InternalLinkFailure.TemplatePageInactive : InternalLinkFailure.PageInactive;
+					return WebPageManager.IsPageActive(page) ? null : inTemplate ? InternalLinkFailure.TemplatePageInactive : InternalLinkFailure.PageInactive;
 				case @"image" when !inTemplate:
-					return project.AssetManager.GetImageAssetByObjectID(objectID) == null ? InternalLinkFailure.ImageNotFound : (InternalLinkFailure?)null;
+					return project.AssetManager.GetImageAssetByObjectID(objectID) == null ? InternalLinkFailure.ImageNotFound : null;
 				case @"file" when !inTemplate:
-					return project.AssetManager.GetFileAssetByObjectID(objectID) == null ? InternalLinkFailure.FileNotFound : (InternalLinkFailure?)null;
+					return project.AssetManager.GetFileAssetByObjectID(objectID) == null ? InternalLinkFailure.FileNotFound : null;
 				case @"article" when !inTemplate:
 					var article = project.ArticleManager.GetArticleByObjectID(objectID);
 					if (article == null)
 					{
 						return InternalLinkFailure.ArticleNotFound;
 					}
-					return WebArticleManager.IsItemActive(article) ? (InternalLinkFailure?)null : InternalLinkFailure.ArticleInactive;
+					return WebArticleManager.IsItemActive(article) ? null : InternalLinkFailure.ArticleInactive;
 				default:
 					return null;
 			}

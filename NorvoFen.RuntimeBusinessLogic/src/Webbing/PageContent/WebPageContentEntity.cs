@@ -77,7 +77,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent
 		{
 			var columns = new Dictionary<string, object>
 			{
-				{ @"PageID", PageID > 0 ? (object) PageID : null },
+				{ @"PageID", PageID > 0 ? PageID : null },
 				{ @"AreaName", AreaName },
 				{ @"OrderPosition", OrderPosition },
 				{ @"CssClass", CssClass },
@@ -86,7 +86,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent
 			};
 			foreach (var pair in ParentIDs)
 			{
-				columns[pair.Key] = pair.Value > 0 ? (object) pair.Value : null;
+				columns[pair.Key] = pair.Value > 0 ? pair.Value : null;
 			}
 
 			var parameters = columns.ToDictionary(p => @"@" + p.Key, p => p.Value);

@@ -150,8 +150,8 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Pages
 			var parameters = new Dictionary<string, object>
 			{
 				{ @"@ObjectID", ObjectID },
-				{ @"@ParentID", ParentID > 0 ? (object) ParentID : null },
-				{ @"@ProjectFolderID", ProjectFolderID > 0 ? (object) ProjectFolderID : null },
+				{ @"@ParentID", ParentID > 0 ? ParentID : null },
+				{ @"@ProjectFolderID", ProjectFolderID > 0 ? ProjectFolderID : null },
 				{ @"@Type", (int) Type },
 				{ @"@Name", Name },
 				{ @"@Title", Title },

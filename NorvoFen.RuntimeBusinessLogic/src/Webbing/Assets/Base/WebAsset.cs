@@ -109,7 +109,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base
 			{
 				{ @"@ObjectID", ObjectID },
 				{ @"@Type", (int) Type },
-				{ @"@CategoryID", CategoryID > 0 ? (object) CategoryID : null },
+				{ @"@CategoryID", CategoryID > 0 ? CategoryID : null },
 				{ @"@Name", Name },
 				{ @"@Description", Description },
 				{ @"@FileName", FileName },

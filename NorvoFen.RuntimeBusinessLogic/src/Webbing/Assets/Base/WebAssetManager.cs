@@ -197,7 +197,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Base
 			foreach (DataRow row in table.Rows)
 			{
 				WebAsset asset = (AssetType) DBHelper.ReadFieldInteger(row[@"Type"]) == AssetType.File
-					? (WebAsset) new WebFileAsset(WebProject)
+					? new WebFileAsset(WebProject)
 					: new WebImageAsset(WebProject);
 				asset.Read(row);
 				result.Add(asset);

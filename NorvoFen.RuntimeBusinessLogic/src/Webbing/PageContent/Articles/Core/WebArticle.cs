@@ -197,10 +197,10 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 			var parameters = new Dictionary<string, object>
 			{
 				{ @"@ObjectID", ObjectID },
-				{ @"@PageID", PageID > 0 ? (object) PageID : null },
-				{ @"@ParagraphID", ParagraphID > 0 ? (object) ParagraphID : null },
-				{ @"@ParagraphColumnID", ParagraphColumnID > 0 ? (object) ParagraphColumnID : null },
-				{ @"@ContainerID", ContainerID > 0 ? (object) ContainerID : null },
+				{ @"@PageID", PageID > 0 ? PageID : null },
+				{ @"@ParagraphID", ParagraphID > 0 ? ParagraphID : null },
+				{ @"@ParagraphColumnID", ParagraphColumnID > 0 ? ParagraphColumnID : null },
+				{ @"@ContainerID", ContainerID > 0 ? ContainerID : null },
 				{ @"@AreaName", AreaName },
 				{ @"@Name", Name },
 				{ @"@Active", IsActive ? 1 : 0 },
@@ -365,7 +365,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core
 		{
 			var text = DBHelper.ReadFieldString(field);
 			return text.Length == 0
-				? (DateTime?) null
+				? null
 				: DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
 		}
 

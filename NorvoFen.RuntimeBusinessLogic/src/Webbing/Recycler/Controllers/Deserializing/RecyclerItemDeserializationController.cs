@@ -44,7 +44,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Deserializi
 		{
 			var always = new Dictionary<string, object>
 			{
-				{ @"ProjectFolderID", parentPage.IsProjectFolder ? parentPage.ID : parentPage.ProjectFolderID > 0 ? (object) parentPage.ProjectFolderID : null }
+				{ @"ProjectFolderID", parentPage.IsProjectFolder ? parentPage.ID : parentPage.ProjectFolderID > 0 ? parentPage.ProjectFolderID : null }
 			};
 			var unmapped = new Dictionary<string, object> { { @"ParentID", parentPage.ID } };
 			// Pasted under another page than its own, it goes after that page's children, as a copied page does.
@@ -74,7 +74,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Deserializi
 		public WebParagraphColumn ImportColumn(RecyclerDeletedItemModel item, WebPage page, string areaName, WebParagraph paragraph)
 		{
 			var unmapped = content(page, areaName);
-			unmapped[@"ContainerID"] = paragraph?.ContainerID > 0 ? (object) paragraph.ContainerID : null;
+			unmapped[@"ContainerID"] = paragraph?.ContainerID > 0 ? paragraph.ContainerID : null;
 			unmapped[@"ParagraphID"] = paragraph?.ID;
 			return _project.ParagraphColumnManager.GetParagraphColumnByID(import(item, @"ParagraphColumn", content(page, areaName), unmapped));
 		}
@@ -83,7 +83,7 @@ namespace NorvoFen.RuntimeBusinessLogic.Webbing.Recycler.Controllers.Deserializi
 			WebParagraphColumn column)
 		{
 			var unmapped = content(page, areaName);
-			unmapped[@"ContainerID"] = paragraph?.ContainerID > 0 ? (object) paragraph.ContainerID : null;
+			unmapped[@"ContainerID"] = paragraph?.ContainerID > 0 ? paragraph.ContainerID : null;
 			unmapped[@"ParagraphID"] = paragraph?.ID;
 			unmapped[@"ParagraphColumnID"] = column?.ID;
 			return _project.ArticleManager.GetArticleByID(import(item, @"PageItem", content(page, areaName), unmapped));
