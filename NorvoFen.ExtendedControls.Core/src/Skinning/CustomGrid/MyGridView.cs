@@ -338,7 +338,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomGrid {
                     MyGridView mygrid = this;
                     GridHitInfo info = mygrid.CalcHitInfo(e.Location);
                     if(info.InRowCell) {
-                        Rectangle cellRectangle = ((GridViewInfo)mygrid.GetViewInfo()).GetGridCellInfo(e.RowHandle, e.Column).Bounds;
+                        Rectangle cellRectangle = mygrid.GetViewInfo().GetGridCellInfo(e.RowHandle, e.Column).Bounds;
                         int height = ProducerSkinManager.Instance.CurrentSkin.ExternalResources.GridResourcesHolder.BearbeitenHover.Height;
                         Size imageSize = ProducerSkinManager.Instance.CurrentSkin.ExternalResources.GridResourcesHolder.BearbeitenHover.Size;
                         Rectangle imageZoneRect = new Rectangle(cellRectangle.Right - imageSize.Width, cellRectangle.Top + 1 + (cellRectangle.Height - height) / 2, imageSize.Width,

@@ -21,8 +21,8 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomHyperLinkEdit
         {
             base.OnCreateControl();
 
-            ((DevExpress.XtraEditors.ViewInfo.BaseControlViewInfo)this.ViewInfo).Appearance.Font = ProducerSkinManager.Instance.Common.DialogSmallControlFont;
-            ((DevExpress.XtraEditors.ViewInfo.BaseControlViewInfo)this.ViewInfo).Appearance.Options.UseFont = true;
+            this.ViewInfo.Appearance.Font = ProducerSkinManager.Instance.Common.DialogSmallControlFont;
+            this.ViewInfo.Appearance.Options.UseFont = true;
 
             // Do not underline by default ... that is how DevEx treats pseudo links (that are InfoText=True), and it sucks
             Properties.Appearance.Font = new Font(Properties.Appearance.Font, Properties.Appearance.Font.Style & ~FontStyle.Underline);

@@ -72,12 +72,12 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomImageComboBoxEdit
         {
             base.OnCreateControl();
 
-            ((BaseControlViewInfo)ViewInfo).Appearance.Font = ProducerSkinManager.Instance.Common
+            ViewInfo.Appearance.Font = ProducerSkinManager.Instance.Common
                 .DialogNormalControlFont;
 
-            ((BaseEditViewInfo)ViewInfo).AppearanceDisabled.ForeColor =
+            ViewInfo.AppearanceDisabled.ForeColor =
                 ProducerSkinManager.Instance.CurrentSkin.DialogElementAppearanceInfos.DisabledTextColor;
-            ((BaseEditViewInfo)ViewInfo).AppearanceDisabled.Options.UseForeColor = true;
+            ViewInfo.AppearanceDisabled.Options.UseForeColor = true;
 
             Properties.AllowFocused = false;
         }

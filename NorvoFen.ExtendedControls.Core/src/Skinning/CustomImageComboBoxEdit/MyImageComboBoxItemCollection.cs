@@ -29,7 +29,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomImageComboBoxEdit
             
             // The owner is found through the repository item; an owner of another type, or an
             // unset DisplayMember, falls back to the base.
-            var cbe = ((RepositoryItemComboBox)Properties).OwnerEdit as MyImageComboBoxEdit;
+            var cbe = Properties.OwnerEdit as MyImageComboBoxEdit;
             if (string.IsNullOrEmpty(cbe?.DisplayMember))
                 return base.GetItemDescription(item);
 

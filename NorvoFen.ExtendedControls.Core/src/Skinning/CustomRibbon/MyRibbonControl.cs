@@ -31,7 +31,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon
 			var barItemLink = e.RibbonItemInfo?.Item as BarCheckItemLink;
 			if (barItemLink != null)
 			{
-				var barItem = barItemLink.Item as BarCheckItem;
+				var barItem = barItemLink.Item;
 				if (barItem != null)
 				{
 					var appInfos = ProducerSkinManager.Instance.CurrentSkin.MainFormRibbonAppearanceInfos;

@@ -43,7 +43,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon
 		{
 			var barItem = ((BarItemLink)item.Item).Item;
 			var barItemGlyphInfo = base.GetLargeGlyphInfo(item, state);
-			barItemGlyphInfo.Glyph = barItem.ImageOptions.GetImage(new Size(NewLargeImageSize, NewLargeImageSize), true, (ISvgPaletteProvider)null);
+			barItemGlyphInfo.Glyph = barItem.ImageOptions.GetImage(new Size(NewLargeImageSize, NewLargeImageSize), true, null);
 			return barItemGlyphInfo;
 		}
 

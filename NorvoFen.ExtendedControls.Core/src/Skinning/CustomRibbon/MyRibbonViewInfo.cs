@@ -7,11 +7,11 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomRibbon {
             return new MyRibbonItemViewInfoCalculator(this);
         }
         protected override RibbonPanelViewInfo CreatePanelInfo() {
-            return DesignModeHelper.IsDesignMode ? base.CreatePanelInfo() : (RibbonPanelViewInfo)new MyRibbonPanelViewInfo(this);
+            return DesignModeHelper.IsDesignMode ? base.CreatePanelInfo() : new MyRibbonPanelViewInfo(this);
         }
 
         protected override RibbonPageHeaderViewInfo CreateHeaderInfo() {
-            return DesignModeHelper.IsDesignMode ? base.CreateHeaderInfo() : (RibbonPageHeaderViewInfo)new MyRibbonPageHeaderViewInfo(this);
+            return DesignModeHelper.IsDesignMode ? base.CreateHeaderInfo() : new MyRibbonPageHeaderViewInfo(this);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomSpinEdit
 
 		protected override void CalcContentRect(Rectangle bounds)
 		{
-			bool sideIsEmpty = ((RepositoryItemButtonEdit)Item).Buttons.Count <= 0;
+			bool sideIsEmpty = Item.Buttons.Count <= 0;
 			int topIndent = sideIsEmpty ? MyTextSideIndentTopNoButtons : MyTextSideIndentTopHasButtons;
 			int sideIndent = sideIsEmpty ? MyTextSideIndentNoButtons : MyTextSideIndentHasButtons;
 			bounds.Location = new Point(bounds.Location.X + MyTextSideIndent, bounds.Location.Y + topIndent);

@@ -408,7 +408,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NotifyBar {
 				using (Graphics g = button.CreateGraphics()) {
 					SizeF stringSize = g.MeasureString(button.Text, ProducerSkinManager.Instance.Common?.DialogNormalControlFont);
 					double dPadding = button.Height * 0.5;
-					if ((double)button.Width - 2 * dPadding - (double)stringSize.Width < 0.0) {
+					if (button.Width - 2 * dPadding - (double)stringSize.Width < 0.0) {
 						button.Width = (int)(stringSize.Width + 2 * dPadding);
 					}
 				}

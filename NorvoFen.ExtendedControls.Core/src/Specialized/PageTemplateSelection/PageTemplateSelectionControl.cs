@@ -176,7 +176,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.PageTemplateSelection
                 if (ctl is not Button.PageTemplateButton button)
                     continue;
                 buttonIndex++;
-                if (ignore != null && ignore == (object)ctl)
+                if (ignore != null && ignore == ctl)
                     continue;
                 button.Checked = (buttonIndex == this._selectedIndex);
             }

@@ -34,7 +34,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
-			var viewInfo = (BaseListBoxViewInfo)GetViewInfo();
+			var viewInfo = GetViewInfo();
 
 			var point = new System.Drawing.Point(e.X, e.Y);
 

@@ -50,7 +50,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Normal
             // here.
             if (((MyListBoxControl)this.OwnerControl).WantHideFocusRectangle)
             {
-                return IsSkinnedHighlightingEnabled ? (BaseListBoxItemPainter)new ListBoxWithoutFocusRectangleSkinItemPainter() : new ListBoxWithoutFocusRectangleItemPainter();
+                return IsSkinnedHighlightingEnabled ? new ListBoxWithoutFocusRectangleSkinItemPainter() : new ListBoxWithoutFocusRectangleItemPainter();
             }
             
             return base.CreateItemPainter();

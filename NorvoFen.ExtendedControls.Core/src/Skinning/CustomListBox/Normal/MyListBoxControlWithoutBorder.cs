@@ -26,7 +26,7 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.Normal
 		{
 			// IsSkinnedHighlightingEnabled chooses between the skin-aware painter and the flat
 			// fill.
-			return IsSkinnedHighlightingEnabled ? (BaseListBoxItemPainter)new ListBoxWithoutFocusRectangleSkinItemPainter() : new ListBoxWithoutFocusRectangleItemPainter();
+			return IsSkinnedHighlightingEnabled ? new ListBoxWithoutFocusRectangleSkinItemPainter() : new ListBoxWithoutFocusRectangleItemPainter();
 		}
 	}
 

@@ -60,7 +60,7 @@ public class MyMainFormTreeListPaintHelper : TreeListPaintHelper
         if (treeListEx is not null)
         {
             var elementInfo = GridSkins.GetSkin(e.Painter.GetProperty<ISkinProvider>("provider"))[GridSkins.SkinPlusMinus];
-            var buttonEventArgs = (OpenCloseButtonInfoArgs)e.ObjectArgs;
+            var buttonEventArgs = e.ObjectArgs;
             var elementInfo1 = new SkinElementInfo(elementInfo, e.Bounds)
             {
                 State = e.ObjectArgs.State,

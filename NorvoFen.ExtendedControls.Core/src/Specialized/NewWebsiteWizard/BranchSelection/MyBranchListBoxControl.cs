@@ -241,7 +241,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.BranchSele
 		{
 			base.OnMouseMove(e);
 
-			var info = (BaseListBoxViewInfo) GetViewInfo();
+			var info = GetViewInfo();
 			var p = new Point(e.X, e.Y);
 			var item = info.GetItemInfoByPoint(p);
 			_hoverIndex = item?.Index ?? -1;
@@ -469,7 +469,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.BranchSele
 		{
 			return IsSkinnedHighlightingEnabled
 				? new MyBranchListBoxControlSkinItemPainter()
-				: (BaseListBoxItemPainter) new MyBranchListBoxControlItemPainter();
+				: new MyBranchListBoxControlItemPainter();
 		}
 	}
 }

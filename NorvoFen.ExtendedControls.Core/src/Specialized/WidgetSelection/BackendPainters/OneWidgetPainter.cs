@@ -68,7 +68,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.BackendPain
 
             LogCentral
                 .Current
-                .Info($"[One Widget Painter, Bitmap] Widget '{info.UnderlyingInfo.Text}': Scaling image from {image.Width}x{image.Height}px to {destRect.Width}x{destRect.Height}px. Reducing by {(int)((1d - (((float)destRect.Width) / ((float)image.Width))) * 100d)}%.");
+                .Info($"[One Widget Painter, Bitmap] Widget '{info.UnderlyingInfo.Text}': Scaling image from {image.Width}x{image.Height}px to {destRect.Width}x{destRect.Height}px. Reducing by {(int)((1d - (destRect.Width / ((float)image.Width))) * 100d)}%.");
 
             var borderRect = new Rectangle(destRect.Left, destRect.Top, destRect.Width - 1, destRect.Height - 1);
             graphics.DrawRectangle(ProducerSkinManager.Instance.GetUntranslatedPen(appearance.BitmapThinBorderAlways), borderRect);
@@ -141,7 +141,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.BackendPain
             graphics.CompositingMode = oldCompMode;
             LogCentral
                 .Current
-                .Info($"[One Widget Painter, SVG] Widget '{info.UnderlyingInfo.Text}': Scaling image from {svgImage.Width}x{svgImage.Height}px to {destRect.Width}x{destRect.Height}px. Reducing by {(int)((1d - (((double)image.Width) / ((double)svgImage.Width))) * 100d)}%.");
+                .Info($"[One Widget Painter, SVG] Widget '{info.UnderlyingInfo.Text}': Scaling image from {svgImage.Width}x{svgImage.Height}px to {destRect.Width}x{destRect.Height}px. Reducing by {(int)((1d - (image.Width / ((double)svgImage.Width))) * 100d)}%.");
 
             if (!string.IsNullOrWhiteSpace(info.UnderlyingInfo.Text))
             {

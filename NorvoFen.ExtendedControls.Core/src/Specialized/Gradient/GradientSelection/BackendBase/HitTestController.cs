@@ -222,7 +222,7 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.Gradient.GradientSelection.
             int clickedX = hitInfo.Location.X - DimensionInfos.GradientAreaPaddingLeft;
             int totalWidth = _owner.Width - DimensionInfos.GradientAreaPaddingLeft - DimensionInfos.GradientAreaPaddingRight;
 
-            float percentagePositionClick = ((float)clickedX / (float)totalWidth) * 100;
+            float percentagePositionClick = (clickedX / (float)totalWidth) * 100;
 
             return percentagePositionClick;
         }

@@ -25,7 +25,7 @@ internal static class BackendNodeHelper
     for (var check = node.Parent;
          check != null;
          check = check.Parent)
-      if (!((ItemState) check.State).HasFlag(ItemState.Expanded))
+      if (!check.State.HasFlag(ItemState.Expanded))
         return false;
 
     return true;

@@ -187,7 +187,7 @@ public class TagSelectionControl : Control
             e.Handled = e.KeyCode == Keys.Return;
          };
          _filterTextBox.MouseMove += (_, args) => {
-            var viewInfo         = (ButtonEditViewInfo)_filterTextBox.GetViewInfo();
+            var viewInfo         = _filterTextBox.GetViewInfo();
             EditHitInfo hitInfo  = viewInfo.CalcHitInfo(args.Location);
             _filterTextBox.Cursor = hitInfo.HitTest == EditHitTest.MaskBox ? Cursors.IBeam : Cursors.Default;
          };
