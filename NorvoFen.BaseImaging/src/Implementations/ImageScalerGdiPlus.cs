@@ -16,49 +16,49 @@ namespace NorvoFen.BaseImaging.Implementations
 
     bool IImageScaler.NeedReduceSizeProportionally(Bitmap image, int maxWidth, int maxHeight)
     {
-      return (ImageScaler.NeedReduceSizeProportionally((Image)image, maxWidth, maxHeight));
+      return (ImageScaler.NeedReduceSizeProportionally(image, maxWidth, maxHeight));
     }
 
 
 
     bool IImageScaler.NeedReduceSizeProportionallyX(Bitmap image, int maxWidth)
     {
-      return (ImageScaler.NeedReduceSizeProportionallyX((Image)image, maxWidth));
+      return (ImageScaler.NeedReduceSizeProportionallyX(image, maxWidth));
     }
 
 
 
     bool IImageScaler.NeedReduceSizeProportionallyY(Bitmap image, int maxHeight)
     {
-      return (ImageScaler.NeedReduceSizeProportionallyY((Image)image, maxHeight));
+      return (ImageScaler.NeedReduceSizeProportionallyY(image, maxHeight));
     }
 
 
 
     Bitmap IImageScaler.ReduceSizeProportionally(Bitmap image, int maxWidth, int maxHeight)
     {
-      return (Bitmap)(ImageScaler.ReduceSizeProportionally((Image)image, maxWidth, maxHeight));
+      return (Bitmap)(ImageScaler.ReduceSizeProportionally(image, maxWidth, maxHeight));
     }
 
 
 
     Bitmap IImageScaler.ReduceSizeProportionallyX(Bitmap image, int maxWidth)
     {
-      return (Bitmap)(ImageScaler.ReduceSizeProportionallyX((Image)image, maxWidth));
+      return (Bitmap)(ImageScaler.ReduceSizeProportionallyX(image, maxWidth));
     }
 
 
 
     Bitmap IImageScaler.ReduceSizeProportionallyY(Bitmap image, int maxHeight)
     {
-      return (Bitmap)(ImageScaler.ReduceSizeProportionallyY((Image)image, maxHeight));
+      return (Bitmap)(ImageScaler.ReduceSizeProportionallyY(image, maxHeight));
     }
 
 
 
     Bitmap IImageScaler.ScaleImage(Bitmap image, int width, int height)
     {
-      return (Bitmap)(ImageScaler.ScaleImage((Image)image, width, height));
+      return (Bitmap)(ImageScaler.ScaleImage(image, width, height));
     }
 
     #endregion Explicit Interface Methods 

@@ -26,8 +26,8 @@ namespace NorvoFen.BaseImaging.ImplementationsCore
     {
       if (NeedReduceSizeProportionally(image, maxWidth, maxHeight))
       {
-        double scaleX = (double)maxWidth / (double)image.Width;
-        double scaleY = (double)maxHeight / (double)image.Height;
+        double scaleX = maxWidth / (double)image.Width;
+        double scaleY = maxHeight / (double)image.Height;
         double scale = scaleX < scaleY ? scaleX : scaleY;
         return ScaleImage(image, (int)Math.Round(image.Width * scale), (int)Math.Round(image.Height * scale));
       }

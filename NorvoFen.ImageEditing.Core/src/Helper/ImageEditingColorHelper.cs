@@ -65,7 +65,7 @@ namespace NorvoFen.ImageEditing.Core.Helper
             }
 
             var named = Color.FromName(html);
-            return named.IsKnownColor && !named.IsSystemColor ? Color.FromArgb(named.ToArgb()) : (Color?)null;
+            return named.IsKnownColor && !named.IsSystemColor ? Color.FromArgb(named.ToArgb()) : null;
         }
 
         /// <summary>Whether the colour has an HTML colour name (e.g. "red").</summary>

@@ -914,8 +914,8 @@ namespace NorvoFen.ImageEditing.UI.HeaderEditControls.Crop
 
         public RectangleF TranslateRatio(CropRatio ratio)
         {
-            float maxWidth = (float)_canvasControl.CanvasPictureBox.Width * 0.6f;
-            float maxHeight = (float)_canvasControl.CanvasPictureBox.Height * 0.6f;
+            float maxWidth = _canvasControl.CanvasPictureBox.Width * 0.6f;
+            float maxHeight = _canvasControl.CanvasPictureBox.Height * 0.6f;
 
             float ratioFactor;
             switch (ratio)
