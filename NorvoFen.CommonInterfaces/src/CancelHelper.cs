@@ -16,7 +16,7 @@ namespace NorvoFen.CommonInterfaces
 		/// </summary>
 		public static void CheckThrowCancel(this BackgroundWorker worker)
 		{
-			CheckThrowCancel((object)worker, null);
+			CheckThrowCancel(worker, null);
 		}
 
 		public static void CheckThrowCancel(object cancelable)

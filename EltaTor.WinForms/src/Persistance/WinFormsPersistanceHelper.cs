@@ -162,7 +162,7 @@ namespace EltaTor.WinForms.Persistance
 					return i;
 				default:
 					int result;
-					return int.TryParse(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture), out result) ? result : (int?)null;
+					return int.TryParse(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture), out result) ? result : null;
 			}
 		}
 

@@ -323,7 +323,7 @@ namespace NorvoFen.RuntimeGui.ExtendedWebBrowser
 			get
 			{
 				var font = _isLoaded ? FindEnclosing("font") : null;
-				return int.TryParse(getAttribute(font?.Attributes, "size"), out var size) ? size : (int?) null;
+				return int.TryParse(getAttribute(font?.Attributes, "size"), out var size) ? size : null;
 			}
 			set
 			{

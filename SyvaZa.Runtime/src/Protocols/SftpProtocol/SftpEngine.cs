@@ -46,7 +46,7 @@ namespace SyvaZa.Runtime.Protocols.SftpProtocol
             _sftp.Traversing += sftpTraversing;
             _sftp.DeleteProgressChanged += sftpDeleteProgressChanged;
             _sftp.ProblemDetected += sftpProblemDetected;
-            ((NetworkSession) _sftp).LogWriter = CheckSetLogWriter(new FtpLogWriter(this));
+            _sftp.LogWriter = CheckSetLogWriter(new FtpLogWriter(this));
         }
 
         protected SftpConfiguration Configuration
