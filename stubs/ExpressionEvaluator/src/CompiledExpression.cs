@@ -260,7 +260,7 @@ namespace ExpressionEvaluator
                 }
 
                 _pos++;
-                return quote == '\'' && sb.Length == 1 ? (object)sb[0] : sb.ToString();
+                return quote == '\'' && sb.Length == 1 ? sb[0] : sb.ToString();
             }
 
             private string parseIdentifier()

@@ -284,7 +284,7 @@ namespace Manina.Windows.Forms
 
             if (IsHandleCreated && InvokeRequired)
             {
-                BeginInvoke((Action)raise);
+                BeginInvoke(raise);
             }
             else
             {

@@ -131,7 +131,7 @@ namespace Transitions
         {
             var type = target.Property.PropertyType;
             object converted = type == typeof(int)
-                ? (object)(int)Math.Round(value)
+                ? (int)Math.Round(value)
                 : type == typeof(float) ? (object)(float)value : value;
 
             onOwnerThread(target.Object, () => target.Property.SetValue(target.Object, converted, null));

@@ -77,7 +77,7 @@ namespace ZetaAsync
                     var form = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
                     if (form != null && form.IsHandleCreated)
                     {
-                        form.BeginInvoke((Action)run);
+                        form.BeginInvoke(run);
                     }
                     else
                     {

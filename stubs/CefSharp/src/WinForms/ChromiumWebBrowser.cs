@@ -102,7 +102,7 @@ namespace CefSharp.WinForms
             setLoading(true);
             AddressChanged?.Invoke(this, new AddressChangedEventArgs(_browser, url));
             Invalidate();
-            BeginInvoke((Action)(() =>
+            BeginInvoke(() =>
             {
                 TitleChanged?.Invoke(this, new TitleChangedEventArgs(url));
                 setLoading(false);
@@ -110,7 +110,7 @@ namespace CefSharp.WinForms
                 {
                     (_reading = Task.Run(() => EditorPageSurface.ReadEditableArea(url))).ContinueWith(read => showSurface(url, read.Result), TaskContinuationOptions.OnlyOnRanToCompletion);
                 }
-            }));
+            });
         }
 
         internal void StopLoading()
@@ -124,7 +124,7 @@ namespace CefSharp.WinForms
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
-            BeginInvoke((Action)(() =>
+            BeginInvoke(() =>
             {
                 if (IsDisposed || IsBrowserInitialized)
                 {
@@ -137,7 +137,7 @@ namespace CefSharp.WinForms
                 {
                     Load(Address);
                 }
-            }));
+            });
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -162,7 +162,7 @@ namespace CefSharp.WinForms
 
             try
             {
-                BeginInvoke((Action)(() =>
+                BeginInvoke(() =>
                 {
                     if (IsDisposed || Address != url || _surface != null)
                     {
@@ -175,7 +175,7 @@ namespace CefSharp.WinForms
                     _surface.ContextMenuStrip = new ContextMenuStandIn(this, _surface);
                     Controls.Add(_surface);
                     _surface.ReportShown();
-                }));
+                });
             }
             catch (InvalidOperationException)
             {

@@ -151,7 +151,7 @@ namespace CefSharp.WinForms
             _text = text;
             if (InvokeRequired)
             {
-                BeginInvoke((Action)(() => show(text)));
+                BeginInvoke(() => show(text));
             }
             else
             {

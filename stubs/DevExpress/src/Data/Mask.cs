@@ -25,7 +25,7 @@ namespace DevExpress.Data.Mask
 		{
 			decimal d;
 			if (decimal.TryParse(DisplayText, NumberStyles.Any, culture, out d)) return d;
-			return allowNull ? null : (object)0m;
+			return allowNull ? null : 0m;
 		}
 		public override bool IsMatch { get { decimal d; return DisplayText.Length == 0 || decimal.TryParse(DisplayText, NumberStyles.Any, culture, out d); } }
 	}
@@ -78,7 +78,7 @@ namespace DevExpress.Data.Mask
 		{
 			KillCurrentElementEditor();
 			DateTime d;
-			SetInitialEditValue(DateTime.TryParse(initialEditText, culture, DateTimeStyles.None, out d) ? d : (DateTime?)null);
+			SetInitialEditValue(DateTime.TryParse(initialEditText, culture, DateTimeStyles.None, out d) ? d : null);
 		}
 		public void SetInitialEditValue(DateTime? initialEditValue)
 		{
@@ -86,7 +86,7 @@ namespace DevExpress.Data.Mask
 			DisplayText = value.HasValue ? value.Value.ToString(string.IsNullOrEmpty(Mask) ? "d" : Mask, culture) : string.Empty;
 		}
 		public override void SetInitialEditValue(object initialEditValue) { SetInitialEditValue(initialEditValue as DateTime?); }
-		public override object GetCurrentEditValue() { return value.HasValue ? (object)value.Value : allowNull ? null : (object)DateTime.MinValue; }
+		public override object GetCurrentEditValue() { return value.HasValue ? value.Value : allowNull ? null : DateTime.MinValue; }
 	}
 
 	/// <summary>Wraps a mask manager (the wrapper passes everything on to it).</summary>

@@ -168,7 +168,7 @@ namespace DevExpress.Utils.DragDrop
 
 		void onMouseDown(object sender, MouseEventArgs e)
 		{
-			mouseDownAt = e.Button == MouseButtons.Left && view.CalcHitInfo(e.Location).InRow ? e.Location : (Point?)null;
+			mouseDownAt = e.Button == MouseButtons.Left && view.CalcHitInfo(e.Location).InRow ? e.Location : null;
 		}
 
 		void onMouseUp(object sender, MouseEventArgs e) { mouseDownAt = null; }

@@ -118,7 +118,7 @@ namespace DevExpress.Utils.Svg
 			}
 			return bmp;
 		}
-		public Image Render() { return Render((Size?)null, null); }
+		public Image Render() { return Render(null, null); }
 		public Image Render(ISvgPaletteProvider palette, double scale) { return Render(new Size((int)(image.Width * scale), (int)(image.Height * scale)), palette); }
 	}
 }

@@ -135,7 +135,7 @@ namespace DevExpress.Utils
 
 		protected virtual ToolTipViewInfoBase CreateViewInfo()
 		{
-			return CurrentToolTipType == ToolTipType.SuperTip ? (ToolTipViewInfoBase)new ToolTipViewInfoSuperTip(SuperTooltip) : new ToolTipViewInfo();
+			return CurrentToolTipType == ToolTipType.SuperTip ? new ToolTipViewInfoSuperTip(SuperTooltip) : new ToolTipViewInfo();
 		}
 
 		protected virtual void DrawString(GraphicsCache cache, string text, AppearanceObject appearance, Rectangle bounds)

@@ -424,7 +424,7 @@ namespace DevExpress.XtraBars
 			if (form == null || IsLoading) return;
 			if (bar.Strip == null)
 			{
-				bar.Strip = bar == MainMenu ? new MenuStrip() : bar == StatusBar ? (ToolStrip)new StatusStrip() : new ToolStrip();
+				bar.Strip = bar == MainMenu ? new MenuStrip() : bar == StatusBar ? new StatusStrip() : new ToolStrip();
 				bar.Strip.Dock = bar.DockStyle == BarDockStyle.Bottom || bar == StatusBar ? DockStyle.Bottom : bar.DockStyle == BarDockStyle.Left ? DockStyle.Left : bar.DockStyle == BarDockStyle.Right ? DockStyle.Right : DockStyle.Top;
 				bar.Strip.Text = bar.Text;
 				form.Controls.Add(bar.Strip);
@@ -461,10 +461,10 @@ namespace DevExpress.XtraBars
 					dd.DropDownClosed += (s, e) => container.RaiseCloseUp();
 					ti = dd;
 				}
-				else if (item is BarStaticItem) ti = toolBar ? (ToolStripItem)new ToolStripLabel(link.Caption) : new ToolStripMenuItem(link.Caption) { Enabled = false };
+				else if (item is BarStaticItem) ti = toolBar ? new ToolStripLabel(link.Caption) : new ToolStripMenuItem(link.Caption) { Enabled = false };
 				else
 				{
-					ti = toolBar ? (ToolStripItem)new ToolStripButton(link.Caption) : new ToolStripMenuItem(link.Caption);
+					ti = toolBar ? new ToolStripButton(link.Caption) : new ToolStripMenuItem(link.Caption);
 					var check = item as BarCheckItem;
 					if (check != null) SetChecked(ti, check.Checked);
 					var l = link;

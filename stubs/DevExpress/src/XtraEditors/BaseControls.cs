@@ -154,7 +154,7 @@ namespace DevExpress.XtraEditors
 		readonly Control owner;
 		Image image; ImageLocation location;
 		internal SimpleButtonImageOptions(Control owner) { this.owner = owner; }
-		public override Image Image { get { return image ?? (SvgImage == null ? null : new DevExpress.Utils.Svg.SvgBitmap(SvgImage).Render(SvgImageSize.IsEmpty ? (Size?)null : SvgImageSize, null)); } set { image = value; owner.Invalidate(); } }
+		public override Image Image { get { return image ?? (SvgImage == null ? null : new DevExpress.Utils.Svg.SvgBitmap(SvgImage).Render(SvgImageSize.IsEmpty ? null : SvgImageSize, null)); } set { image = value; owner.Invalidate(); } }
 		public ImageLocation Location { get { return location; } set { location = value; owner.Invalidate(); } }
 		public ImageList ImageList { get; set; }
 		public int ImageToTextIndent { get; set; }

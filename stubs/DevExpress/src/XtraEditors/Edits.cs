@@ -467,7 +467,7 @@ namespace DevExpress.XtraEditors
 			{
 				var s = value as string;
 				DateTime d;
-				if (s != null) base.EditValue = DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) ? (object)d : s.Length == 0 ? null : base.EditValue;
+				if (s != null) base.EditValue = DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) ? d : s.Length == 0 ? null : base.EditValue;
 				else base.EditValue = value;
 			}
 		}

@@ -45,7 +45,7 @@ namespace DevExpress.XtraEditors.Popup
 			Activate();
 		}
 		public virtual void HidePopupForm() { Hide(); }
-		protected override void OnDeactivate(EventArgs e) { base.OnDeactivate(e); if (Visible) BeginInvoke((Action)(() => OwnerEdit.ClosePopupCore(false))); }
+		protected override void OnDeactivate(EventArgs e) { base.OnDeactivate(e); if (Visible) BeginInvoke(() => OwnerEdit.ClosePopupCore(false)); }
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
