@@ -26,9 +26,9 @@ namespace NorvoFen.Main.WebAccess
     public static void DoProxyProtect(
       this HttpWebClientProtocol client,
       Control currentForm,
-      ProxyProtect.ProxyMethodToProtectDelegate d1)
+      ProxyProtect.ProxyMethodToProtectDelegate methodToProtect)
     {
-      ProxyProtect.DoProxyProtect(client, d1, client1 =>
+      ProxyProtect.DoProxyProtect(client, methodToProtect, client1 =>
       {
         bool result = false;
         // The dialog must be created and shown on the UI thread; when currentForm is null or
@@ -57,9 +57,9 @@ namespace NorvoFen.Main.WebAccess
       });
     }
 
-    public static void DoProxyProtect(WebClient client, Control currentForm, ProxyProtect.ProxyMethodToProtectDelegate d1)
+    public static void DoProxyProtect(WebClient client, Control currentForm, ProxyProtect.ProxyMethodToProtectDelegate methodToProtect)
     {
-      ProxyProtect.DoProxyProtect(client, d1, client1 =>
+      ProxyProtect.DoProxyProtect(client, methodToProtect, client1 =>
       {
         bool result = false;
         syncInvoke(currentForm, () =>
@@ -82,16 +82,16 @@ namespace NorvoFen.Main.WebAccess
     }
 
     /// <summary>
-    /// Calls d1 until it returns, handling only WebException; any other exception escapes on the
+    /// Calls methodToProtect until it returns, handling only WebException; any other exception escapes on the
     /// first throw.
     /// </summary>
     private static void DoProxyProtect(
       HttpWebClientProtocol client,
-      ProxyProtect.ProxyMethodToProtectDelegate d1,
-      ProxyProtect.ConfigureProxyDelegate d2)
+      ProxyProtect.ProxyMethodToProtectDelegate methodToProtect,
+      ProxyProtect.ConfigureProxyDelegate configureProxy)
     {
-      // A null d1 returns without calling anything and without an error.
-      if (d1 == null)
+      // A null methodToProtect returns without calling anything and without an error.
+      if (methodToProtect == null)
         return;
       int retryCount = 0;
       while (true)
@@ -99,13 +99,13 @@ namespace NorvoFen.Main.WebAccess
         ++retryCount;
         try
         {
-          d1();
+          methodToProtect();
           break;
         }
         catch (WebException ex)
         {
           LogCentral.Current.Warn("{0}. time caught web exception „{1}“ (Status {2}).", retryCount, ex.Message, ex.Status);
-          // retryCount runs 1..11 here, so d1 can run up to eleven times before the exception is
+          // retryCount runs 1..11 here, so methodToProtect can run up to eleven times before the exception is
           // rethrown.
           if (retryCount > MaxRetryCount)
           {
@@ -119,10 +119,10 @@ namespace NorvoFen.Main.WebAccess
             {
               case ProxyProtect.WantShowTestResult.ShowProxyDialog:
                 LogCentral.Current.Warn("HTTP 407 returned. Showing proxy dialog now.");
-                // A false result from d2 (dialog cancelled) or no d2 at all rethrows the original
-                // WebException with its stack intact; true loops back to call d1 again with the
+                // A false result from configureProxy (dialog cancelled) or no configureProxy at all rethrows the original
+                // WebException with its stack intact; true loops back to call methodToProtect again with the
                 // new proxy.
-                if (d2 == null || !d2(client))
+                if (configureProxy == null || !configureProxy(client))
                 {
                   Trace.TraceInformation("Proxy dialog canceled. Finish.");
                   throw;
@@ -149,10 +149,10 @@ namespace NorvoFen.Main.WebAccess
     
     private static void DoProxyProtect(
       WebClient client,
-      ProxyProtect.ProxyMethodToProtectDelegate d1,
-      ProxyProtect.ConfigureProxyDelegate2 d2)
+      ProxyProtect.ProxyMethodToProtectDelegate methodToProtect,
+      ProxyProtect.ConfigureProxyDelegate2 configureProxy)
     {
-      if (d1 == null)
+      if (methodToProtect == null)
         return;
       int retryCount = 0;
       while (true)
@@ -160,7 +160,7 @@ namespace NorvoFen.Main.WebAccess
         ++retryCount;
         try
         {
-          d1();
+          methodToProtect();
           break;
         }
         catch (WebException ex)
@@ -178,7 +178,7 @@ namespace NorvoFen.Main.WebAccess
             {
               case ProxyProtect.WantShowTestResult.ShowProxyDialog:
                 LogCentral.Current.Warn("HTTP 407 returned. Showing proxy dialog now.");
-                if (d2 == null || !d2(client))
+                if (configureProxy == null || !configureProxy(client))
                 {
                   Trace.TraceInformation("Proxy dialog canceled. Finish.");
                   throw;

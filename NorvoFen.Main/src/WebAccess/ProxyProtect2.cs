@@ -31,12 +31,12 @@ namespace NorvoFen.Main.WebAccess
 		/// d.h. solange etwas geholt werden kann solange wird kein Proxy-Dialog angezeigt.
 		/// </summary>
 		/// <param name="currentForm">Aktuelle Form. kann null sein.</param>
-		/// <param name="d1">Die Methode, die angerufen wird</param>
-		public static void DoProxyProtect(Form currentForm, ProxyMethodToProtectDelegate d1)
+		/// <param name="methodToProtect">Die Methode, die angerufen wird</param>
+		public static void DoProxyProtect(Form currentForm, ProxyMethodToProtectDelegate methodToProtect)
 			{
 			// Versuche erstmal die DoProwyProtect-Methode, zeigt den Dialog erst gar nicht an, bzw wenn die Bedingungen stimmen.
 
-			DoProxyProtect(d1, delegate
+			DoProxyProtect(methodToProtect, delegate
 				{
 				// Der Benutzer bricht ab.
 				bool ret = false;
@@ -72,17 +72,17 @@ namespace NorvoFen.Main.WebAccess
 		/// Führt die angegebene Methode aus, solange die WebProxy-Authentifizierungsthemen
 		/// auftreten.
 		/// </summary>
-		/// <param name="d1"></param>
-		/// <param name="d2">Wird gerufen wenn der Proxy konfiguriert werden muss</param>
+		/// <param name="methodToProtect"></param>
+		/// <param name="configureProxy">Wird gerufen wenn der Proxy konfiguriert werden muss</param>
 		/// <remarks>
-		/// Achtung, die d2-Methode wird schon im
+		/// Achtung, die configureProxy-Methode wird schon im
 		/// Client-Thread gerufen, d.h. irgendwelche blockierenden Dinge
 		/// wie showDialog bitte vorher aufrufen.
 		/// </remarks>
-		private static void DoProxyProtect(ProxyMethodToProtectDelegate d1, ConfigureProxyDelegate d2)
+		private static void DoProxyProtect(ProxyMethodToProtectDelegate methodToProtect, ConfigureProxyDelegate configureProxy)
 			{
-			// A null d1 returns at once without calling d2.
-			if (d1 != null)
+			// A null methodToProtect returns at once without calling configureProxy.
+			if (methodToProtect != null)
 				{
 				// Das System läuft in einer Schleife. Im Erfolgsfall läuft es einmalig
 				// und fertig.
@@ -96,7 +96,7 @@ namespace NorvoFen.Main.WebAccess
 					count++;
 					try
 						{
-						d1();
+						methodToProtect();
 						}
 					catch (WebException ex)
 						{
@@ -117,9 +117,9 @@ namespace NorvoFen.Main.WebAccess
 							case ProxyProtect.WantShowTestResult.ShowProxyDialog:
 								{
 								LogCentral.Current.Warn("HTTP 407 returned. Showing proxy dialog now.");
-								// A missing d2 or a cancelled dialog ends the loop by rethrowing
+								// A missing configureProxy or a cancelled dialog ends the loop by rethrowing
 								// the original WebException, so its stack trace is kept.
-								if (d2 == null || !d2())
+								if (configureProxy == null || !configureProxy())
 									{
 									// abbrechen
 									Trace.TraceInformation("Proxy dialog canceled. Finish.");
