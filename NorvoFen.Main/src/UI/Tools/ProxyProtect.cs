@@ -33,11 +33,11 @@ namespace NorvoFen.Main.UI.Tools
             del.Invoke();
         }
 
-        public static void DoProxyProtect(HttpWebClientProtocol client, Control currentForm, ProxyMethodToProtectDelegate d1)
+        public static void DoProxyProtect(HttpWebClientProtocol client, Control currentForm, ProxyMethodToProtectDelegate methodToProtect)
         {
             // The dialog delegate returns true only when the user confirms with OK, which makes
             // the loop retry; Cancel makes the loop rethrow.
-            DoProxyProtect(client, d1, delegate(HttpWebClientProtocol client1)
+            DoProxyProtect(client, methodToProtect, delegate(HttpWebClientProtocol client1)
             {
                 bool retval = false;
 
@@ -70,11 +70,11 @@ namespace NorvoFen.Main.UI.Tools
         public delegate bool ConfigureProxyDelegate(HttpWebClientProtocol client);
 
 
-        private static void DoProxyProtect(HttpWebClientProtocol client, ProxyMethodToProtectDelegate d1,
-            ConfigureProxyDelegate d2)
+        private static void DoProxyProtect(HttpWebClientProtocol client, ProxyMethodToProtectDelegate methodToProtect,
+            ConfigureProxyDelegate configureProxy)
         {
             // With no work delegate the method returns at once and nothing runs.
-            if (d1 != null)
+            if (methodToProtect != null)
             {
                 // count is the number of attempts so far. The first failure sees 1 and the
                 // eleventh sees 11, which is over 10 and rethrows, so the work runs at most eleven
@@ -85,7 +85,7 @@ namespace NorvoFen.Main.UI.Tools
                     count++;
                     try
                     {
-                        d1();
+                        methodToProtect();
                         break;
                     }
                     catch (WebException ex)
@@ -116,7 +116,7 @@ namespace NorvoFen.Main.UI.Tools
                             // With no dialog delegate, or when it returns false, the caught
                             // exception is rethrown; throw without an operand keeps its stack
                             // trace.
-                            if (d2 == null || !d2(client))
+                            if (configureProxy == null || !configureProxy(client))
                             {
                                 Trace.TraceInformation("Proxy dialog canceled. Finish.");
                                 throw;
@@ -144,12 +144,12 @@ namespace NorvoFen.Main.UI.Tools
             del.Invoke();
         }
 
-        public static void DoProxyProtect(Form currentForm, ProxyMethodToProtectDelegate d1)
+        public static void DoProxyProtect(Form currentForm, ProxyMethodToProtectDelegate methodToProtect)
         {
             // Unlike ProxyProtect there is no client to update. The settings are only saved in
             // WebServiceManager, so the work delegate has to read the proxy again on each attempt
             // to use them.
-            DoProxyProtect(d1, delegate
+            DoProxyProtect(methodToProtect, delegate
             {
                 bool retval = false;
 
@@ -182,10 +182,10 @@ namespace NorvoFen.Main.UI.Tools
         /// Same rules as the loop in ProxyProtect: at most eleven attempts, only the three
         /// proxy-like failures retried, and a false from the dialog delegate rethrows.
         /// </summary>
-        private static void DoProxyProtect(ProxyMethodToProtectDelegate d1,
-            ConfigureProxyDelegate d2)
+        private static void DoProxyProtect(ProxyMethodToProtectDelegate methodToProtect,
+            ConfigureProxyDelegate configureProxy)
         {
-            if (d1 != null)
+            if (methodToProtect != null)
             {
                 int count = 0;
                 while (true)
@@ -193,7 +193,7 @@ namespace NorvoFen.Main.UI.Tools
                     count++;
                     try
                     {
-                        d1();
+                        methodToProtect();
                         break;
                     }
                     catch (WebException ex)
@@ -219,7 +219,7 @@ namespace NorvoFen.Main.UI.Tools
                         {
                             Trace.TraceWarning("HTTP 407 returned. Showing proxy dialog now.");
 
-                            if (d2 == null || !d2())
+                            if (configureProxy == null || !configureProxy())
                             {
                                 Trace.TraceInformation("Proxy dialog canceled. Finish.");
                                 throw;
