@@ -249,6 +249,33 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void ThePictureBrowsersImportedPicturesOfferNoOKWithoutASelectedPicture()
+		{
+			// As above, but the user then clicks beside the album's pictures, so that none is selected: OK is off.
+			var helper = typeof(GenericImageSelectionForm).Assembly.GetType("NorvoFen.Main.Assets.Images.Other.AssetManagementImagesUIHelper");
+			var file = Path.Combine(Path.GetTempPath(), "wald-" + Guid.NewGuid().ToString("N") + ".png");
+			using (var picture = new System.Drawing.Bitmap(40, 30)) picture.Save(file);
+			helper.GetMethods().Single(m => m.Name == "QuickImportImageNew" && m.GetParameters()[0].ParameterType == typeof(ZlpFileInfo)).Invoke(null, new object[] { new ZlpFileInfo(file), null });
+			File.Delete(file);
+			bool? okEnabled = null;
+			whilePictureBrowserShows((form, tick) =>
+			{
+				var header = all<MyInDialogTabHeaderControl>(form).Single();
+				var click = typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				for (var x = header.Width - 1; x >= 0 && header.GetSelectedHeaderItemIndex() != header.ItemCount - 1; x -= 4)
+					click.Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, header.Height / 2, 0) });
+				var list = (ImageSelectionListControl)field(field(form, "imageSelectionFromImportedControl1"), "imageListView");
+				if (list.SelectedItemsCount == 0 && tick < 50) return false;
+				((Manina.Windows.Forms.ImageListView)field(list, "thumbnailListView")).ClearSelection();
+				okEnabled = form.CanOK;
+				return true;
+			});
+			helper.GetMethods().Single(m => m.Name == "QuickImportImageSized").Invoke(null, new object[] { System.Drawing.Size.Empty, true });
+
+			Assert.False(okEnabled);
+		}
+
+		[Fact]
 		public void APictureBrowserCancelledFromAnotherPictureKeepsThePicture()
 		{
 			using (var control = new NorvoFen.Main.PageContent.Articles.ArticleDataInputs.ImageSelect.ImageEnterUserControlNew())

@@ -207,9 +207,9 @@ namespace NorvoFen.Main.Assets.Images.GenericSelection.FromImported
         public int ItemsCount => categoriesListBox.Items.Count;
 
         /// <summary>
-        /// OK depends on an album being selected, not on any image being selected.
+        /// OK depends on an image being selected in the shown album, as FillResult hands back only those.
         /// </summary>
-        public bool CanOK => SelectedItemsCount > 0;
+        public bool CanOK => imageListView.SelectedItemsCount > 0;
 
         private void Initialize()
         {
