@@ -589,10 +589,10 @@ namespace NorvoFen.Main.Backup
 				{
 					var file = new ZlpFileInfo(ofd.FileName);
 
+					this.checkStopFillBackgroundWorker();
+
 					addFileToArchiveList(file);
 					this.fillFilesGrid();
-
-					this.checkStopFillBackgroundWorker();
 
 					PerformUpdateUI(null);
 

@@ -411,6 +411,58 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void AnArchivePickedWhileTheRestoreWizardStillSearchesStaysListedAndChecked()
+		{
+			// The user opens the restore wizard and, while it still searches for archives, picks one with "Öffnen" in the
+			// file dialog; the search is held until then (its list's lock is taken on this thread, which the pick passes).
+			DesignModeHelper.TurnOffDesignMode();
+			var archive = Path.Combine(Path.GetTempPath(), "sicherung-" + Guid.NewGuid().ToString("N") + ".zip");
+			File.WriteAllBytes(archive, new byte[0]);
+			string[] listed = null;
+			using (var form = new NorvoFen.Main.Backup.RestoreBackupSkinnedWizardForm())
+			{
+				var list = field(form, "_backupArchiveFiles");
+				var step = 0;
+				var picked = false;
+				var until = DateTime.Now.AddSeconds(30);
+				Monitor.Enter(list);
+				using (var ticker = new System.Windows.Forms.Timer { Interval = 200 })
+				{
+					ticker.Tick += (s, e) =>
+					{
+						var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+						if (step == 0 && form.Visible)
+						{
+							step = 1;
+							form.BeginInvoke((Action)(() => { ((Control)field(form, "CmdOpen")).GetType().GetMethod("PerformClick").Invoke(field(form, "CmdOpen"), null); picked = true; }));
+						}
+						else if (step == 1 && dialog != null)
+						{
+							step = 2;
+							var fileDialog = dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+							((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fileDialog)).Text = archive;
+							((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fileDialog)).PerformClick();
+						}
+						else if (step == 2 && Monitor.IsEntered(list)) Monitor.Exit(list);
+						else if (picked || DateTime.Now > until)
+						{
+							ticker.Stop();
+							var selection = (NorvoFen.RuntimeGui.ExtendedGrid.GridCheckMarksSelection)field(form, "_selection");
+							listed = Enumerable.Range(0, selection.SelectedCount).Select(i => ((NorvoFen.Main.Backup.BackupArchiveFileInfo)selection.GetSelectedRow(i)).File.FullName).ToArray();
+							form.Close();
+						}
+					};
+					ticker.Start();
+					form.ShowDialog();
+				}
+				if (Monitor.IsEntered(list)) Monitor.Exit(list);
+			}
+			File.Delete(archive);
+
+			Assert.Equal(new[] { archive }, listed);
+		}
+
+		[Fact]
 		public void TheLinkCheckOfAProjectWithoutBrokenLinksEndsOnItsSuccessPage()
 		{
 			DesignModeHelper.TurnOffDesignMode();

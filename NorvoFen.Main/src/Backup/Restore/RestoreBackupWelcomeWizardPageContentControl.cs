@@ -259,13 +259,13 @@ namespace NorvoFen.Main.Backup.Restore
                 {
                     var backupArchiveFile = new ZlpFileInfo(opfi.FileName);
 
+                    // The worker is stopped before the manual file is added and shown, so a search
+                    // still running in the background cannot outlive this click and clear or
+                    // repaint over the new pick later.
+                    CheckStopFillBackgroundWorker();
+
                     addFileToArchiveList(backupArchiveFile);
                     fillFilesGrid();
-
-                    // The worker is stopped only after the manual file is added and shown, so a
-                    // search still running in the background cannot outlive this click and repaint
-                    // over the new pick later.
-                    CheckStopFillBackgroundWorker();
 
                     PerformUpdateUI(null);
 
