@@ -1220,15 +1220,15 @@ namespace NorvoFen.Main.AppHost
 
 									{
 
-										// Rethrowing from the handler lets a cancelled thread pool
-										// operation unwind instead of carrying on as if handled.
+										// A cancelled operation is ended quietly: no dialog, and nothing is
+										// thrown out of the handler.
 										case OperationCanceledException _:
 
 											{
 
-												// in case a thread pool operation is cancelled we must terminate the thread pool operation
+												doShowBugDialog = false;
 
-												throw e;
+												break;
 
 											}
 

@@ -463,6 +463,13 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void ACancelledOperationReachingTheProgramsErrorHandlerEndsQuietly()
+		{
+			// As the program's handler of the UI thread's exceptions gets a cancelled operation: it ends there, thrown no further.
+			Assert.Null(Record.Exception(() => MainHost.Instance.NotifyAboutException(new OperationCanceledException())));
+		}
+
+		[Fact]
 		public void TheLinkCheckOfAProjectWithoutBrokenLinksEndsOnItsSuccessPage()
 		{
 			DesignModeHelper.TurnOffDesignMode();

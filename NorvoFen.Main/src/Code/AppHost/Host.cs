@@ -914,7 +914,7 @@ namespace NorvoFen.Main.Code.AppHost
             }
             else if (e is CancelOperationException)
             {
-                throw e;
+                displayErrorForm = 0;
             }
             else if (e is DBConcurrencyException)
             {
