@@ -669,6 +669,22 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheDeveloperModeWatchesASiblingFolderWithTheSameNameStartAndAParentFolderGivenAfterItsSubFolder()
+		{
+			var watcher = Activator.CreateInstance(typeof(MainForm).Assembly.GetType("NorvoFen.Main.Layout.DeveloperMode.DeveloperModeFileChangeWatcher"), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { null, _project }, null);
+			var create = watcher.GetType().GetMethod("createWatcher", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string) }, null);
+			var add = watcher.GetType().GetMethod("addWatcher", BindingFlags.Instance | BindingFlags.NonPublic);
+			foreach (var name in new[] { "Data", "Data2", Path.Combine("Other", "Sub"), "Other" })
+			{
+				add.Invoke(watcher, new[] { create.Invoke(watcher, new object[] { Directory.CreateDirectory(Path.Combine(_folder, name)).FullName }), FolderScope.Pool, FolderKind.Data });
+			}
+
+			var watched = ((System.Collections.IEnumerable)field(watcher, "_watchers")).Cast<object>().Select(w => ((FileSystemWatcher)w.GetType().GetProperty("Watcher").GetValue(w)).Path);
+			Assert.Equal(new[] { "Data", "Data2", "Other" }, watched.Select(Path.GetFileName).OrderBy(n => n));
+			watcher.GetType().GetMethod("Shutdown").Invoke(watcher, null);
+		}
+
+		[Fact]
 		public void AFieldOfAWidgetIsRenamedInItsEditDialogAndKept()
 		{
 			var style = new WebArticleStyle("Teaser") { UIName = "Anreißer" };

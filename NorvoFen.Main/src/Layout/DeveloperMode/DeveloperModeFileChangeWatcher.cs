@@ -95,15 +95,16 @@ namespace NorvoFen.Main.Layout.DeveloperMode
         {
             if (watcher == null)
                 return;
-            // Watchers include subdirectories, so a path inside or containing an existing one
-            // would report the same change twice. The prefix test is textual, so a sibling such as
-            // "Data2" next to "Data" also counts as covered.
-            if (_watchers.Any(w => w.Watcher.Path.StartsWithNoCase(watcher.Path)) || _watchers.Any(w => watcher.Path.StartsWithNoCase(w.Watcher.Path)))
+            // Watchers include subdirectories, so a path inside an existing one would report the
+            // same change twice, and existing ones inside the new path give way to it. The prefix
+            // test ends at a separator, so a sibling such as "Data2" next to "Data" is not covered.
+            if (_watchers.Any(w => ZlpPathHelper.SetBackSlashEnd(watcher.Path).StartsWithNoCase(ZlpPathHelper.SetBackSlashEnd(w.Watcher.Path))))
             {
                 // Already covered by another watcher
                 watcher.Dispose();
                 return;
             }
+            _watchers.Where(w => ZlpPathHelper.SetBackSlashEnd(w.Watcher.Path).StartsWithNoCase(ZlpPathHelper.SetBackSlashEnd(watcher.Path))).ToList().ForEach(w => { _watchers.Remove(w); w.Watcher.Dispose(); });
             _watchers.Add(new FileSystemWatcherInfo { Watcher = watcher, FolderScope = fs, FolderKind = fk });
         }
 
