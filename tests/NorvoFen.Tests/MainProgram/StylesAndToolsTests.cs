@@ -669,6 +669,19 @@ namespace NorvoFen.Tests.MainProgram
 		}
 
 		[Fact]
+		public void TheSimpleEditorsLogoOffersNoEditingOfAPictureThatIsGone()
+		{
+			// The logo names a picture of the project that was deleted since.
+			var variant = new NorvoFen.RuntimeBase.Sys.Ref<NorvoFen.RuntimeBusinessLogic.Layouts.Variants.LayoutVariant>(_project.GetVariant(true));
+			using (var control = new NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors.SimpleLogoImageEditControl(_project.GetLayout(true), variant))
+			{
+				control.GetType().GetField("_relativeFilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, "oid://image/" + Guid.NewGuid().ToString("N"));
+				control.GetType().GetMethod("popupMenu_BeforePopup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+				Assert.False(((DevExpress.XtraBars.BarItem)field(control, "buttonEditImage")).Enabled);
+			}
+		}
+
+		[Fact]
 		public void TheDeveloperModeWatchesASiblingFolderWithTheSameNameStartAndAParentFolderGivenAfterItsSubFolder()
 		{
 			var watcher = Activator.CreateInstance(typeof(MainForm).Assembly.GetType("NorvoFen.Main.Layout.DeveloperMode.DeveloperModeFileChangeWatcher"), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { null, _project }, null);

@@ -269,22 +269,20 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
                 {
                     int newWidth = logoWidth;
                     int newHeight = logoHeight;
-                    if (newWidth <= 0 || newHeight <= 0)
+                    if (newWidth > 0 && newHeight > 0)
                     {
-                        return;
+                        var oldRes = (SizeF) newImage.Size;
+                        float ration = oldRes.Width/oldRes.Height;
+
+                        newWidth = (int) (newHeight*ration);
+                        using (Image newImage2 = ImageScaler.ReduceSizeProportionally(newImage, newWidth, newHeight))
+                        {
+                            ImageHelper.SaveImage(newImage2, tempPath);
+                        }
+
+                        logoWidth = newWidth;
+                        logoHeight = newHeight;
                     }
-
-                    var oldRes = (SizeF) newImage.Size;
-                    float ration = oldRes.Width/oldRes.Height;
-
-                    newWidth = (int) (newHeight*ration);
-                    using (Image newImage2 = ImageScaler.ReduceSizeProportionally(newImage, newWidth, newHeight))
-                    {
-                        ImageHelper.SaveImage(newImage2, tempPath);
-                    }
-
-                    logoWidth = newWidth;
-                    logoHeight = newHeight;
 
                     ZlpSafeFileOperations.SafeDeleteFile(imagePath);
                     imagePath =
@@ -431,7 +429,7 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
             bool hasImageThenTrue = !string.IsNullOrEmpty(((IGetSetValue) this).ControlValue as string);
 
             buttonNoImage.Visibility = hasImageThenTrue ? BarItemVisibility.Always : BarItemVisibility.Never;
-            buttonEditImage.Enabled = hasImageThenTrue;
+            buttonEditImage.Enabled = hasImageThenTrue && getImageFilePath() != null;
         }
 
         protected override void Dispose(bool disposing)

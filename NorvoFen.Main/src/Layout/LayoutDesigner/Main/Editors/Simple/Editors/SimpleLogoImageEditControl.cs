@@ -185,22 +185,20 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
                     int width = logoWidth;
                     int height = logoHeight;
 
-                    if (width <= 0 || height <= 0)
+                    if (width > 0 && height > 0)
                     {
-                        return;
+                        var originalSize = image.Size;
+                        float scaleX = originalSize.Width / (float)originalSize.Height;
+                        width = (int)(height * scaleX);
+
+                        using (Image newImage = ImageScaler.ReduceSizeProportionally(image, width, height))
+                        {
+                            ImageHelper.SaveImage(newImage, tempFilePath, 0L);
+                        }
+
+                        logoWidth = width;
+                        logoHeight = height;
                     }
-
-                    var originalSize = image.Size;
-                    float scaleX = originalSize.Width / (float)originalSize.Height;
-                    width = (int)(height * scaleX);
-
-                    using (Image newImage = ImageScaler.ReduceSizeProportionally(image, width, height))
-                    {
-                        ImageHelper.SaveImage(newImage, tempFilePath, 0L);
-                    }
-
-                    logoWidth = width;
-                    logoHeight = height;
 
                     ZlpSafeFileOperations.SafeDeleteFile(imageFilePath);
                     imageFilePath = ZlpPathHelper.Combine(_owner.Variant.Value.AssetsFolderPath.FullName, ZlpPathHelper.GetFileNameFromFilePath(tempFilePath));
@@ -365,7 +363,7 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
             bool assigned = !String.IsNullOrEmpty(v);
 
             buttonNoImage.Visibility = assigned ? BarItemVisibility.Always : BarItemVisibility.Never;
-            buttonEditImage.Enabled = assigned;
+            buttonEditImage.Enabled = assigned && getImageFilePath() != null;
             buttonEditImage.SetVisible(buttonEditImage.Enabled && !SvgHelper.IsSvgImage(v));
         }
 
