@@ -115,12 +115,11 @@ namespace NorvoFen.Main.PageContent.ParagraphColumns
       var layout = paragraphColumn.WebProject.GetLayout(false);
       if (!(layout?.Configuration.CanParagraphColumnCss ?? false))
       {
-        int freedHeight = this.tempControl.Top - this.paragraphColumnCssClassTextEdit.Top;
+        int freedHeight = this.paragraphColumnInlineCssTextEdit.Bottom - this.tempControl.Bottom;
         this.paragraphColumnCssClassTextEdit.Visible = false;
         this.paragraphColumnInlineCssTextEdit.Visible = false;
         this.paragraphColumnCssClassLabel.Visible = false;
         this.paragraphColumnInlineCssLabel.Visible = false;
-        this.tempControl.Top = this.paragraphColumnCssClassTextEdit.Top;
         this.tempControl.Height = this.tempControl.Height + freedHeight;
       }
       if (!this.tempControl.HasEverConnected)
