@@ -23,6 +23,7 @@ namespace NorvoFen.Main.Articles.Styles
       switch (style.LoadedFromScope)
       {
         case FolderScope.ReadOnlyLayout:
+        case FolderScope.Global:
           return false;
 
         case FolderScope.LocalLayout:
