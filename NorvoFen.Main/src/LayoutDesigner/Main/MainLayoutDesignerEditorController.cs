@@ -116,6 +116,15 @@ namespace NorvoFen.Main.LayoutDesigner.Main
                 }
             }
 
+            if (_configurationInformation.HasFilter)
+            {
+                if (_editorMode == EditorMode.Full)
+                {
+                    _fullEditor.ApplyFilter(_configurationInformation.Filter, true);
+                    return;
+                }
+            }
+
             if (_configurationInformation.HasInitialCategory)
             {
                 if (_editorMode == EditorMode.Simple)
