@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
 using NorvoFen.Main.AppHost;
 using NorvoFen.Main.Project.Import;
+using NorvoFen.RuntimeBusinessLogic.Webbing.Assets;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Attributes;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Projects.Create;
@@ -115,6 +116,48 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Equal("red", _project.AttributeManager.GetAttributeByID(own.ID).Value);
 			var imported = _project.PageManager.GetPageByObjectID("other$team");
 			Assert.Equal("blue", _project.AttributeManager.GetAttributeByName(imported, "team_color")?.Value);
+		}
+
+		[Fact]
+		public void AProjectImportedAsAProjectFolderKeepsItsPagesLinkToItsAlbum()
+		{
+			// Another website with ten albums and then the one its page links to, which is imported first, so that its new ID is another album's old ID.
+			var sourcePath = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
+				.CreateProject(new WebProjectCreateInformation2 { WebName = "Other " + Guid.NewGuid().ToString("N"), GlobalFolderEnvironment = MainHost.Instance })
+				.ProjectFileOrFolderPath;
+			var source = new WebProject(new WebProjectContext());
+			source.Load(sourcePath);
+			var sourceFolder = source.BaseFolderPath.FullName;
+			foreach (var i in Enumerable.Range(0, 10))
+			{
+				new WebAssetCategory(source) { Type = AssetType.Image, Name = "Galerie " + i }.Store();
+			}
+			var album = new WebAssetCategory(source) { Type = AssetType.Image, Name = "Album" };
+			album.Store();
+			var sourcePage = source.PageManager.FactorNewPage();
+			sourcePage.Name = "Team";
+			sourcePage.ObjectID = "team";
+			sourcePage.IsActive = true;
+			sourcePage.IsVisible = true;
+			sourcePage.TargetUrl = "oid://assetcategory/" + album.ID;
+			sourcePage.Store();
+			source.Close();
+
+			try
+			{
+				var controller = Activator.CreateInstance(typeof(MainHost).Assembly.GetType("NorvoFen.Main.Project.Import.WebProjectImportController"), true);
+				controller.GetType().GetMethod("DoImport").Invoke(controller, new object[] { _project, sourcePath.FullName, "other", null });
+			}
+			finally
+			{
+				Directory.Delete(sourceFolder, true);
+			}
+
+			// The page sits below the new project folder, and its link leads to the album's new ID.
+			var folder = _project.PageManager.GetAllProjectFolders().Single(f => f.ObjectID == "other");
+			Assert.Equal(new[] { "other$team" }, _project.PageManager.GetPageChildPages(folder).Select(p => p.ObjectID));
+			var importedAlbum = _project.AssetManager.GetAllAssetCategories().Single(c => c.Name == "(other)_Album");
+			Assert.Equal("oid://assetcategory/" + importedAlbum.ID, _project.PageManager.GetPageByObjectID("other$team").TargetUrl);
 		}
 	}
 }

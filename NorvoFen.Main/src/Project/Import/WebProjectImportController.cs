@@ -404,7 +404,7 @@ namespace NorvoFen.Main.Project.Import
 			// otherwise it will not be added into the webprojects pagemanager dictionary and rendering will fail
 			source.ResetID();
 			source.ParentPage = destinationParentPage;
-			source.ProjectFolder = destinationParentPage.ProjectFolder;
+			source.ProjectFolder = destinationParentPage as WebProjectFolder ?? destinationParentPage.ProjectFolder;
 			// Each imported page is appended after the last existing child of its new parent.
 			source.OrderPosition = destinationParentPage.WebProject.PageManager.GetMaxChildPosition(destinationParentPage) +
 								   1;
@@ -656,8 +656,8 @@ namespace NorvoFen.Main.Project.Import
 		}
 
 		/// <summary>
-		/// Replaces every old object ID found in the text with its new one, one mapping entry at a
-		/// time. Cost grows with the number of mappings times the number of texts.
+		/// Replaces every old object ID found in the text with its new one, all mapping entries in
+		/// one pass. Cost grows with the number of mappings times the number of texts.
 		/// </summary>
 		private string DoAdjustObjectIDRefs(string text)
 		{
@@ -668,19 +668,15 @@ namespace NorvoFen.Main.Project.Import
 				return text;
 			}
 
-			// Texts without any object ID are returned unchanged, which skips one regex pass per
-			// mapping entry for each of them.
-			if (text.Contains("oid://"))
+			// Texts without any object ID are returned unchanged, which skips the regex pass over
+			// all mapping entries for each of them.
+			if (text.Contains("oid://") && _oldNewExpandedObjectID.Count > 0)
 			{
 				checkThrowCancel();
-				// now run all ObjectIDs through our text and replace those found with new values
-				foreach (string oid in _oldNewExpandedObjectID.Keys)
-				{
-					string pattern = StringHelper.EscapeRXPattern(oid);
-					string replacement = StringHelper.EscapeRXReplacement(_oldNewExpandedObjectID[oid]);
-					string rex = "\\b" + pattern + "\\b";
-					text = Regex.Replace(text, rex, replacement, RegexOptions.IgnoreCase);
-				}
+				// now run all ObjectIDs through our text in one pass and replace those found with new values,
+				// so that a new value that equals another entry's old ID is not replaced again
+				string rex = "\\b(?:" + string.Join("|", _oldNewExpandedObjectID.Keys.Select(oid => StringHelper.EscapeRXPattern(oid))) + ")\\b";
+				text = Regex.Replace(text, rex, m => _oldNewExpandedObjectID[m.Value], RegexOptions.IgnoreCase);
 			}
 
 			return text;
