@@ -703,26 +703,28 @@ namespace NorvoFen.Main.UI.Project.Import
         return text;
       }
 
-      if (text.Contains("oid://"))
+      if (text.Contains("oid://") && _oldNewExpandedObjectID.Count > 0)
       {
         checkThrowCancel();
 
+        // All old object IDs in one pass, so that a new object ID that equals another old one is
+        // not replaced again.
+        List<string> oldObjectIDsEscaped = new List<string>();
         foreach (string oldObjectID in _oldNewExpandedObjectID.Keys)
         {
-          string oldObjectIDEscaped = StringHelper.EscapeRXCharacters(oldObjectID);
-          string newObjectID = _oldNewExpandedObjectID[oldObjectID];
-
-          string oldObjectIDEscapedRx = string.Format(@"\b{0}\b", oldObjectIDEscaped);
-
-          text =
-            Regex.Replace
-              (
-              text,
-              oldObjectIDEscapedRx,
-              newObjectID.Replace("$", "$$"),
-              RegexOptions.IgnoreCase
-              );
+          oldObjectIDsEscaped.Add(StringHelper.EscapeRXCharacters(oldObjectID));
         }
+
+        string oldObjectIDEscapedRx = string.Format(@"\b(?:{0})\b", string.Join("|", oldObjectIDsEscaped.ToArray()));
+
+        text =
+          Regex.Replace
+            (
+            text,
+            oldObjectIDEscapedRx,
+            delegate(Match match) { return _oldNewExpandedObjectID[match.Value]; },
+            RegexOptions.IgnoreCase
+            );
       }
 
       return text;
