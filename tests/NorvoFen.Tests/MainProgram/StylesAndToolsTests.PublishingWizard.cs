@@ -86,5 +86,24 @@ namespace NorvoFen.Tests.MainProgram
 			var page = new WSPConnectionDetailsAdvancedFTPPage2 { PublishingServer = server };
 			Assert.False(clickTest(page, page.Initialize, "buttonTestConnection"));
 		}
+
+		[Fact]
+		public void ProducerHostingPageTestsTheSubdomainAsTheCheckAdjustedIt()
+		{
+			// The subdomain typed with capitals; the check lowers it to "teamsite" in the field.
+			var page = new WSPConnectionDetailsProducerHostingPage { PublishingServer = new WebPublishingServer(_project) { WebPublishingProtocol = WebPublishingProtocolType.ProducerHosting } };
+			string tested = null;
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				var dialog = Application.OpenForms.OfType<TestConnectionForm>().FirstOrDefault(f => f.Visible);
+				if (dialog == null) return;
+				Application.Idle -= idle;
+				tested = ((WebPublishingServer)field(dialog, "_publishingServer")).ProducerHostingSettings.DesiredSubdomain;
+			};
+			Application.Idle += idle;
+			clickTest(page, () => { page.Initialize(); ((Control)field(page, "subdomainTextEdit")).Text = "TeamSite"; }, "buttonTestFtpConnection");
+			Assert.Equal("teamsite", tested);
+		}
 	}
 }

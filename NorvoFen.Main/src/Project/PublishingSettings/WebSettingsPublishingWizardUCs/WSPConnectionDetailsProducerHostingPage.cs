@@ -278,10 +278,9 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
 
       private void buttonTestFtpConnection_Click(object sender, EventArgs e)
       {
-         // This object is filled before doValidateSubdomain runs.
+         // This object is filled after doValidateSubdomain runs, which may adjust the subdomain.
          WebPublishingServer ps =
             new WebPublishingServer(MainHost.Instance.Project);
-         storeToPublishingServerObject(ps);
 
          // The hosting form must implement IWwwAddressHolder, or this cast throws.
          IWwwAddressHolder ah =
@@ -291,6 +290,8 @@ namespace NorvoFen.Main.Project.PublishingSettings.WebSettingsPublishingWizardUC
          {
             return;
          }
+
+         storeToPublishingServerObject(ps);
 
          using (TestConnectionForm t = new TestConnectionForm())
          {
