@@ -174,10 +174,10 @@ namespace NorvoFen.Main.ServerBackend
                                                 _nsc.NotifyRaw("AskCloseOthers", null);
                                             }
                                             w.GetCancelable().SleepIntelligent(TimeSpan.FromSeconds(10));
-                                            var res2 = _nsc.NotifyRaw("CanDownload", null);
-                                            var canDownload = res2.Value(
+                                            var res2 = _nsc.NotifyRaw("CanUpload", null);
+                                            var canUpload = res2.Value(
                                                 "can", false);
-                                            if (canDownload)
+                                            if (canUpload)
                                             {
                                                 r = new EnsureResult {Success = true};
                                                 break;
