@@ -306,12 +306,12 @@ namespace NorvoFen.Main.UI.Assets.FormsNew.Main
             // the first two fixed combo items.
             CacheForScriptListFromWS.Add( new FormMailerScriptUrlInformation()
                                           {
-                                              Text = Resources.FormEditForm_addPhpScriptUrls_Via_PHP,
+                                              Text = Resources.FormEditForm_addPhpScriptUrls_Via_PHP_with_security_check,
                                               Url = "../_media/../media/Scripting/ServerSideScripting/PHP/formmailer/SendEmail.php?sc",
                                           } );
             CacheForScriptListFromWS.Add( new FormMailerScriptUrlInformation()
                                           {
-                                              Text = Resources.FormEditForm_addPhpScriptUrls_Via_PHP_with_security_check,
+                                              Text = Resources.FormEditForm_addPhpScriptUrls_Via_PHP,
                                               Url = "../_media/../media/Scripting/ServerSideScripting/PHP/formmailer/SendEmail.php",
                                           } );
         }
