@@ -153,6 +153,29 @@ namespace NorvoFen.Tests.MainProgram
         }
 
         [Fact]
+        public void PreviewGetFileRouteHandsOutAFileOfTheProjectButNotOneBesideIt()
+        {
+            using (var site = new SchedulerProject())
+            {
+                // A file of the project and one beside it, each asked for by its file URL on the get-file route.
+                var inside = Path.Combine(site.Project.BaseFolderPath.FullName, "note.html");
+                var outside = Path.Combine(site.Folder, "note.html");
+                File.WriteAllText(inside, "in the project");
+                File.WriteAllText(outside, "beside the project");
+                string served = null, besides = null;
+                Func<int, string, string> get = (port, file) => tryGet($"http://127.0.0.1:{port}/get-file/" + new Uri(file).AbsoluteUri);
+                runProgram(site, string.Empty, p => listeningPorts(p.Id).Any(port =>
+                {
+                    besides = get(port, outside);
+                    return (served = get(port, inside)) != null;
+                }));
+
+                Assert.Equal("in the project", served);
+                Assert.Null(besides);
+            }
+        }
+
+        [Fact]
         public void PreviewPaneGetsThePageWithItsAddedTagsInTheHeadOnly()
         {
             using (var site = new SchedulerProject())

@@ -492,13 +492,17 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
             return filePath;
         }
 
-        public static string ResolveUriEx(string uri)
+        /// <summary>The file that the URL names; with a base folder, null unless the file lies inside it.</summary>
+        public static string ResolveUriEx(string uri, string baseFolderPath = null)
         {
             if (uri.StartsWith("/"))
                 uri = uri.Substring(1);
             var filePath = PathHelper.ConvertFileUrlToFilePath(uri);
 
-            return filePath;
+            return baseFolderPath == null || !string.IsNullOrEmpty(filePath) &&
+                   ZlpPathHelper.GetFullPath(filePath).StartsWithNoCase(ZlpPathHelper.SetBackSlashEnd(ZlpPathHelper.GetFullPath(baseFolderPath), true))
+                ? filePath
+                : null;
         }
 
         internal void AddUrlHandler(IPreviewWebServerUrlHandler urlHandler)
@@ -668,7 +672,7 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalAndExternalPreviewWebServer
                     }
                     if (urlAbsolute.StartsWith("/get-file"))
                     {
-                        var localPath = ResolveUriEx(CleanUriEnd(RemoveUriStart(new[] { "/get-file" }, urlAbsolute)));
+                        var localPath = ResolveUriEx(CleanUriEnd(RemoveUriStart(new[] { "/get-file" }, urlAbsolute)), _owner._project.BaseFolderPath.FullName);
                         PreviewWebServer.CheckSendFilePath(this._owner.InstanceName, request, response, localPath,
                             false, modifyHtml);
                         return true;
