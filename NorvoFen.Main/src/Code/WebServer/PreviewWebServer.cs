@@ -32,6 +32,7 @@ namespace NorvoFen.Main.Code.WebServer {
         string _previewBaseFolderPath;
         string _outputBaseFolderPath;
         string _inlineEditingBaseFolderPath;
+        string _projectFolderPath;
 
         #region Base Impl
         protected override HttpModule CreateModule() {
@@ -46,6 +47,7 @@ namespace NorvoFen.Main.Code.WebServer {
             _previewBaseFolderPath = PathHelper.SetBackSlashEnd(ProducerFileHelper.CheckCreateFolder(webProject.SettingsOutput.GetPreviewBaseFolder()).FullName, addFolderSepToBS:true);
             _outputBaseFolderPath = PathHelper.SetBackSlashEnd(ProducerFileHelper.CheckCreateFolder(webProject.SettingsOutput.GetOutputBaseFolder()).FullName, addFolderSepToBS:true);
             _inlineEditingBaseFolderPath = PathHelper.Combine(MainHost.Current.LanguageDependentApplicationResourcesFolder.FullName, "_inline-editing\\");
+            _projectFolderPath = PathHelper.SetBackSlashEnd(webProject.ProjectFolderPath.FullName, addFolderSepToBS:true);
 
             SwitchBetweenPreviewAndOutput(webProject.SettingsGeneral.UseInlineEditing);
             
@@ -118,6 +120,9 @@ namespace NorvoFen.Main.Code.WebServer {
                     
                 } else if (requestPath.StartsWith("/_getlocalfile")) {
                     string requestFilePath = ResolveUriEx(CleanUriEnd(RemoveUriStart(new string[] { "/_getlocalfile" }, requestPath)));
+                    if (string.IsNullOrEmpty(requestFilePath) || !ZlpPathHelper.GetFullPath(requestFilePath).StartsWith(_owner._projectFolderPath, StringComparison.OrdinalIgnoreCase)) {
+                        requestFilePath = null;
+                    }
                     CheckSendFilePath(request, response, requestFilePath, allowTextEdit: false, needModifyHtmlBeforeSending : _needModifyHtmlBeforeSending);
                     
                 } else {

@@ -796,6 +796,12 @@ namespace NorvoFen.Main.Main.Previewing.InternalAndExternalPreviewWebServer
                 if (urlAbsolute.StartsWith("/get-file"))
                 {
                     string filePath = ResolveUriEx(CleanUriEnd(RemoveUriStart(new[] { "/get-file" }, urlAbsolute)));
+                    if (string.IsNullOrEmpty(filePath) ||
+                        !ZlpPathHelper.GetFullPath(filePath).StartsWithNoCase(ZlpPathHelper.SetBackSlashEnd(ZlpPathHelper.GetFullPath(_owner._webProject.BaseFolderPath.FullName))))
+                    {
+                        Send404(_owner.InstanceName, response, urlAbsolute);
+                        return true;
+                    }
 
                     if (SvgHelper.IsSvgImage(filePath))
                     {

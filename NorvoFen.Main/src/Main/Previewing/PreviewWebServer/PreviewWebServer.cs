@@ -23,6 +23,7 @@ namespace NorvoFen.Main.Main.Previewing.PreviewWebServer
         string _inlineEditingBaseFolderPath;
         string _outputBaseFolderPath;
         string _previewBaseFolderPath;
+        string _projectFolderPath;
 
         public string PreviewBaseUrl
         {
@@ -58,6 +59,8 @@ namespace NorvoFen.Main.Main.Previewing.PreviewWebServer
                 webProject.SettingsOutput.GetOutputBaseFolder()).FullName, true);
 
             _inlineEditingBaseFolderPath = ZlpPathHelper.Combine(MainHost.Current.ApplicationResourcesFolder.FullName, "_inline-editing\\");
+
+            _projectFolderPath = webProject.BaseFolderPath.FullName;
 
             SwitchBetweenPreviewAndOutput(webProject.SettingsGeneral.UseInlineEditing);
 
@@ -350,6 +353,10 @@ namespace NorvoFen.Main.Main.Previewing.PreviewWebServer
                 else if (urlAbsolute.StartsWith("/_getlocalfile"))
                 {
                     string filePath = ResolveUriEx(CleanUriEnd(RemoveUriStart(new[] { "/_getlocalfile" }, urlAbsolute)));
+                    if (string.IsNullOrEmpty(filePath) || !IsInsideFolder(_owner._projectFolderPath, filePath))
+                    {
+                        filePath = null;
+                    }
 
                     CheckSendFilePath(request, response, filePath, false, needModifyHtmlBeforeSending);
                     return true;
