@@ -1220,6 +1220,18 @@ namespace NorvoFen.Tests.MainProgram
 			}
 		}
 
+		[Fact]
+		public void APseudoCookieThatThePreviewPageSetsIsWhatItGetsBack()
+		{
+			// As the preview page's script calls the host: it sets a value by name, then asks for it by that name.
+			var type = typeof(MainHost).Assembly.GetType("NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommunication.PreviewGetSetScriptCommunicator");
+			var communicator = type.GetConstructors().Single().Invoke(new object[3]);
+			Func<string, string, string> call = (function, key) => (string)type.GetMethod("DispatchScriptCall").Invoke(communicator, new object[] { function, key });
+
+			Assert.Null(call("setPseudoCookie", "{\"name\":\"lastTab\",\"value\":\"images\"}"));
+			Assert.Equal("images", call("getPseudoCookie", "lastTab"));
+		}
+
 		internal static System.Collections.Generic.IEnumerable<T> all<T>(Control parent) where T : Control
 		{
 			foreach (Control c in parent.Controls)

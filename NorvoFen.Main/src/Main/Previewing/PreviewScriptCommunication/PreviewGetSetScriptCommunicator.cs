@@ -77,11 +77,11 @@ namespace NorvoFen.Main.Main.Previewing.PreviewScriptCommunication
                     return handleGetClipboardArticleID();
 
 
-                case "setPseudoCookie":
+                case "getPseudoCookie":
                     return handleGetPseudoCookie(key);
 
 
-                case "getPseudoCookie":
+                case "setPseudoCookie":
                     handleSetPseudoCookie(key);
                     return null;
 

@@ -95,9 +95,9 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlScriptCommuni
                     handleResetLayoutUI();
                     return null;
 
-                case "setPseudoCookie":
-                    return handleGetPseudoCookie(key);
                 case "getPseudoCookie":
+                    return handleGetPseudoCookie(key);
+                case "setPseudoCookie":
                     handleSetPseudoCookie(key);
                     return null;
 
