@@ -348,6 +348,51 @@ namespace NorvoFen.Tests.MainProgram
         }
 
         [Fact]
+        public void ALinkToAnotherPageInThePreviewPaneSelectsThatPageInsteadOfLoadingIt()
+        {
+            StylesAndToolsTests.EnsureHost();
+            DesignModeHelper.TurnOffDesignMode();
+            if (ProducerSkinManager.Instance.CurrentSkin == null)
+            {
+                ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
+            }
+            typeof(MainHost).GetProperty(nameof(MainHost.MruController)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new NorvoFen.Main.Main.MainWindow.Mru.MruController(PersistanceHelper.Storage, "MRU") });
+            using (var site = new SchedulerProject())
+            {
+                var contact = site.AddPage(site.Project.PageManager.FactorNewPage(), "Kontakt", "Schreiben Sie uns");
+                inMainWindow(site, (form, page, runUntilIdle) =>
+                {
+                    MainHost.Instance.PreviewWebServer.Initialize(page.WebProject);
+                    try
+                    {
+                        form.Initialize(new ZlpFileOrDirectoryInfo(site.ProjectPath), false);
+                        form.Show();
+                        runUntilIdle();
+                        var pane = form.AreaTabControl.PreviewControl;
+
+                        // As the browser asks before each navigation: the pane's own load of the page, then the user's
+                        // click on a link to the page "Kontakt", which the tree shows, so the browser does not load it.
+                        pane.CheckOnStartNavigate(pane.Browser.Address, null, false, false, null);
+                        Assert.True(pane.CheckOnStartNavigate(MainHost.Instance.PreviewWebServer.InternalPreviewBaseFullAbsoluteUrl + "/kontakt.html?page-id=" + contact.ID, null, false, false, null));
+                        Assert.Equal(contact.ID, form.PageTreeControl.TreeView.SelectedPageID);
+                        runUntilIdle();
+                        form.Close();
+                    }
+                    finally
+                    {
+                        MainHost.Instance.PreviewWebServer.Uninitialize();
+                        var events = MainHost.Instance.Project.Events;
+                        foreach (var handler in new[] { "Loaded", "Closing", "Closed" })
+                        {
+                            var ev = (WebProjectEvent<EventArgs>)events.GetType().GetProperty(handler).GetValue(events);
+                            ev.Remove((EventHandler<EventArgs>)Delegate.CreateDelegate(typeof(EventHandler<EventArgs>), form, "webProject_" + handler));
+                        }
+                    }
+                });
+            }
+        }
+
+        [Fact]
         public void ThePreviewPaneKeepsItsPageAfterPreviewInTheBrowser()
         {
             // As the program runs: its controls made for use (the preview pane with its browser), in its skin; the host

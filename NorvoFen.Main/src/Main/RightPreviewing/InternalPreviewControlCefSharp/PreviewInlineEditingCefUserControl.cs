@@ -968,11 +968,12 @@ namespace NorvoFen.Main.Main.RightPreviewing.InternalPreviewControlCefSharp
             {
                 var form = (MainForm) MainHost.Instance.ApplicationContext.MainForm;
                 LogCentral.Current.Info($"Before async on start navigate with URL '{url}'.");
-                // The tree sync is posted to the main form's UI thread. The callback here runs on
-                // a CEF thread and the tree must only be changed on the UI thread.
+                // The tree sync runs on the main form's UI thread and is waited for, as its result
+                // decides the navigation. The callback here runs on a CEF thread and the tree must
+                // only be changed on the UI thread.
                 FormHelper.SyncOrAsyncInvoke(
                     form,
-                    AsyncMode.Asynchronous,
+                    AsyncMode.Synchronous,
                     () => {
                         LogCentral.Current.Info($"Inside async on start navigate with URL '{url}'.");
                         // The selection is copied locally, because it can be replaced before the
