@@ -350,50 +350,42 @@ namespace NorvoFen.Tests.MainProgram
         [Fact]
         public void ALinkToAnotherPageInThePreviewPaneSelectsThatPageInsteadOfLoadingIt()
         {
-            StylesAndToolsTests.EnsureHost();
-            DesignModeHelper.TurnOffDesignMode();
-            if (ProducerSkinManager.Instance.CurrentSkin == null)
+            inPreviewingMainWindow((form, contact, runUntilIdle) =>
             {
-                ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
-            }
-            typeof(MainHost).GetProperty(nameof(MainHost.MruController)).GetSetMethod(true).Invoke(MainHost.Instance, new object[] { new NorvoFen.Main.Main.MainWindow.Mru.MruController(PersistanceHelper.Storage, "MRU") });
-            using (var site = new SchedulerProject())
-            {
-                var contact = site.AddPage(site.Project.PageManager.FactorNewPage(), "Kontakt", "Schreiben Sie uns");
-                inMainWindow(site, (form, page, runUntilIdle) =>
-                {
-                    MainHost.Instance.PreviewWebServer.Initialize(page.WebProject);
-                    try
-                    {
-                        form.Initialize(new ZlpFileOrDirectoryInfo(site.ProjectPath), false);
-                        form.Show();
-                        runUntilIdle();
-                        var pane = form.AreaTabControl.PreviewControl;
+                var pane = form.AreaTabControl.PreviewControl;
 
-                        // As the browser asks before each navigation: the pane's own load of the page, then the user's
-                        // click on a link to the page "Kontakt", which the tree shows, so the browser does not load it.
-                        pane.CheckOnStartNavigate(pane.Browser.Address, null, false, false, null);
-                        Assert.True(pane.CheckOnStartNavigate(MainHost.Instance.PreviewWebServer.InternalPreviewBaseFullAbsoluteUrl + "/kontakt.html?page-id=" + contact.ID, null, false, false, null));
-                        Assert.Equal(contact.ID, form.PageTreeControl.TreeView.SelectedPageID);
-                        runUntilIdle();
-                        form.Close();
-                    }
-                    finally
-                    {
-                        MainHost.Instance.PreviewWebServer.Uninitialize();
-                        var events = MainHost.Instance.Project.Events;
-                        foreach (var handler in new[] { "Loaded", "Closing", "Closed" })
-                        {
-                            var ev = (WebProjectEvent<EventArgs>)events.GetType().GetProperty(handler).GetValue(events);
-                            ev.Remove((EventHandler<EventArgs>)Delegate.CreateDelegate(typeof(EventHandler<EventArgs>), form, "webProject_" + handler));
-                        }
-                    }
-                });
-            }
+                // As the browser asks before each navigation: the pane's own load of the page, then the user's
+                // click on a link to the page "Kontakt", which the tree shows, so the browser does not load it.
+                pane.CheckOnStartNavigate(pane.Browser.Address, null, false, false, null);
+                Assert.True(pane.CheckOnStartNavigate(MainHost.Instance.PreviewWebServer.InternalPreviewBaseFullAbsoluteUrl + "/kontakt.html?page-id=" + contact.ID, null, false, false, null));
+                Assert.Equal(contact.ID, form.PageTreeControl.TreeView.SelectedPageID);
+                runUntilIdle();
+            });
         }
 
         [Fact]
         public void ThePreviewPaneKeepsItsPageAfterPreviewInTheBrowser()
+        {
+            inPreviewingMainWindow((form, contact, runUntilIdle) =>
+            {
+                // The user clicks a page in the tree: the preview pane builds it into the project's "Preview" folder
+                // and opens its frame page, which shows it.
+                Assert.True(form.PageTreeControl.TreeView.SelectPage(new PageSelectInformation { PageID = contact.ID }));
+                runUntilIdle();
+                var pane = form.AreaTabControl.PreviewControl.Browser;
+                var shown = pane.Address;
+                Assert.Contains("/inline-editing/zp-internal-preview.html", shown);
+
+                previewInTheBrowser(runUntilIdle);
+
+                // The pane still shows the page, not a page telling that its file was not found.
+                Assert.True(shown == pane.Address, tryGet(pane.Address));
+            });
+        }
+
+        /// <summary>The main window shown with a project that has a page "Kontakt", its preview server running, as the
+        /// program opens a project at its start.</summary>
+        private static void inPreviewingMainWindow(Action<MainForm, WebPage, Action> use)
         {
             // As the program runs: its controls made for use (the preview pane with its browser), in its skin; the host
             // with its list of recent projects, which an opened one joins.
@@ -412,22 +404,10 @@ namespace NorvoFen.Tests.MainProgram
                     MainHost.Instance.PreviewWebServer.Initialize(page.WebProject);
                     try
                     {
-                        // The window opens the project as at the program's start; the user clicks a page in the tree:
-                        // the preview pane builds it into the project's "Preview" folder and opens its frame page, which
-                        // shows it.
                         form.Initialize(new ZlpFileOrDirectoryInfo(site.ProjectPath), false);
                         form.Show();
                         runUntilIdle();
-                        Assert.True(form.PageTreeControl.TreeView.SelectPage(new PageSelectInformation { PageID = contact.ID }));
-                        runUntilIdle();
-                        var pane = form.AreaTabControl.PreviewControl.Browser;
-                        var shown = pane.Address;
-                        Assert.Contains("/inline-editing/zp-internal-preview.html", shown);
-
-                        previewInTheBrowser(runUntilIdle);
-
-                        // The pane still shows the page, not a page telling that its file was not found.
-                        Assert.True(shown == pane.Address, tryGet(pane.Address));
+                        use(form, contact, runUntilIdle);
                         form.Close();
                     }
                     finally

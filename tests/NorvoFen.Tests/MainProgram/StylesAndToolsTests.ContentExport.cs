@@ -79,39 +79,24 @@ namespace NorvoFen.Tests.MainProgram
 		[Fact]
 		public void AProjectImportedAsAProjectFolderBringsItsPageAttributesAndKeepsTheProjectsOwn()
 		{
-			// Another website, made like the open one, whose page holds an attribute.
-			var sourcePath = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
-				.CreateProject(new WebProjectCreateInformation2 { WebName = "Other " + Guid.NewGuid().ToString("N"), GlobalFolderEnvironment = MainHost.Instance })
-				.ProjectFileOrFolderPath;
-			var source = new WebProject(new WebProjectContext());
-			source.Load(sourcePath);
-			var sourceFolder = source.BaseFolderPath.FullName;
-			var sourcePage = source.PageManager.FactorNewPage();
-			sourcePage.Name = "Team";
-			sourcePage.ObjectID = "team";
-			sourcePage.IsActive = true;
-			sourcePage.IsVisible = true;
-			sourcePage.Store();
-			new WebAttribute(sourcePage) { Name = "team_color", Value = "blue" }.Store();
-			source.Close();
-
-			// The open website's own page attribute, stored as the other website's was.
+			// The open website's own page attribute.
 			var ownPage = _project.PageManager.FactorNewPage();
 			ownPage.Name = "Shop";
 			ownPage.Store();
 			var own = new WebAttribute(ownPage) { Name = "shop_color", Value = "red" };
 			own.Store();
 
-			// The page tree's "Vorhandene Website als neuen Projektordner importieren", with the prefix "other".
-			try
+			// Another website, made like the open one, whose page holds an attribute, imported as a project folder.
+			importAnotherWebsiteAsProjectFolder(source =>
 			{
-				var controller = Activator.CreateInstance(typeof(MainHost).Assembly.GetType("NorvoFen.Main.Project.Import.WebProjectImportController"), true);
-				controller.GetType().GetMethod("DoImport").Invoke(controller, new object[] { _project, sourcePath.FullName, "other", null });
-			}
-			finally
-			{
-				Directory.Delete(sourceFolder, true);
-			}
+				var sourcePage = source.PageManager.FactorNewPage();
+				sourcePage.Name = "Team";
+				sourcePage.ObjectID = "team";
+				sourcePage.IsActive = true;
+				sourcePage.IsVisible = true;
+				sourcePage.Store();
+				new WebAttribute(sourcePage) { Name = "team_color", Value = "blue" }.Store();
+			});
 
 			Assert.Equal("red", _project.AttributeManager.GetAttributeByID(own.ID).Value);
 			var imported = _project.PageManager.GetPageByObjectID("other$team");
@@ -122,25 +107,41 @@ namespace NorvoFen.Tests.MainProgram
 		public void AProjectImportedAsAProjectFolderKeepsItsPagesLinkToItsAlbum()
 		{
 			// Another website with ten albums and then the one its page links to, which is imported first, so that its new ID is another album's old ID.
+			importAnotherWebsiteAsProjectFolder(source =>
+			{
+				foreach (var i in Enumerable.Range(0, 10))
+				{
+					new WebAssetCategory(source) { Type = AssetType.Image, Name = "Galerie " + i }.Store();
+				}
+				var album = new WebAssetCategory(source) { Type = AssetType.Image, Name = "Album" };
+				album.Store();
+				var sourcePage = source.PageManager.FactorNewPage();
+				sourcePage.Name = "Team";
+				sourcePage.ObjectID = "team";
+				sourcePage.IsActive = true;
+				sourcePage.IsVisible = true;
+				sourcePage.TargetUrl = "oid://assetcategory/" + album.ID;
+				sourcePage.Store();
+			});
+
+			// The page sits below the new project folder, and its link leads to the album's new ID.
+			var folder = _project.PageManager.GetAllProjectFolders().Single(f => f.ObjectID == "other");
+			Assert.Equal(new[] { "other$team" }, _project.PageManager.GetPageChildPages(folder).Select(p => p.ObjectID));
+			var importedAlbum = _project.AssetManager.GetAllAssetCategories().Single(c => c.Name == "(other)_Album");
+			Assert.Equal("oid://assetcategory/" + importedAlbum.ID, _project.PageManager.GetPageByObjectID("other$team").TargetUrl);
+		}
+
+		/// <summary>Another website, made like the open one and filled by <paramref name="fill"/>, imported by the page
+		/// tree's "Vorhandene Website als neuen Projektordner importieren" with the prefix "other".</summary>
+		private void importAnotherWebsiteAsProjectFolder(Action<WebProject> fill)
+		{
 			var sourcePath = new WebProjectCreationController(new WebProjectCreateContext { Context = new WebProjectContext() })
 				.CreateProject(new WebProjectCreateInformation2 { WebName = "Other " + Guid.NewGuid().ToString("N"), GlobalFolderEnvironment = MainHost.Instance })
 				.ProjectFileOrFolderPath;
 			var source = new WebProject(new WebProjectContext());
 			source.Load(sourcePath);
 			var sourceFolder = source.BaseFolderPath.FullName;
-			foreach (var i in Enumerable.Range(0, 10))
-			{
-				new WebAssetCategory(source) { Type = AssetType.Image, Name = "Galerie " + i }.Store();
-			}
-			var album = new WebAssetCategory(source) { Type = AssetType.Image, Name = "Album" };
-			album.Store();
-			var sourcePage = source.PageManager.FactorNewPage();
-			sourcePage.Name = "Team";
-			sourcePage.ObjectID = "team";
-			sourcePage.IsActive = true;
-			sourcePage.IsVisible = true;
-			sourcePage.TargetUrl = "oid://assetcategory/" + album.ID;
-			sourcePage.Store();
+			fill(source);
 			source.Close();
 
 			try
@@ -152,12 +153,6 @@ namespace NorvoFen.Tests.MainProgram
 			{
 				Directory.Delete(sourceFolder, true);
 			}
-
-			// The page sits below the new project folder, and its link leads to the album's new ID.
-			var folder = _project.PageManager.GetAllProjectFolders().Single(f => f.ObjectID == "other");
-			Assert.Equal(new[] { "other$team" }, _project.PageManager.GetPageChildPages(folder).Select(p => p.ObjectID));
-			var importedAlbum = _project.AssetManager.GetAllAssetCategories().Single(c => c.Name == "(other)_Album");
-			Assert.Equal("oid://assetcategory/" + importedAlbum.ID, _project.PageManager.GetPageByObjectID("other$team").TargetUrl);
 		}
 	}
 }
