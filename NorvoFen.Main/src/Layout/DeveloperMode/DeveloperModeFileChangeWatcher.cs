@@ -40,8 +40,9 @@ namespace NorvoFen.Main.Layout.DeveloperMode
             Shutdown();
             var scopeContext = _project.Context.GetFolderScopeSearchContext(_project);
             var controller = new FolderScopeController(scopeContext);
-            // Duplicate or nested folders across these calls are dropped in addWatcher, so the
-            // first registration for a path wins its scope and kind.
+            // A folder that repeats or lies inside an earlier one is dropped in addWatcher, so the
+            // first registration for a path wins its scope and kind; a folder that holds an
+            // earlier one takes that one's place.
             createAndAddWatchter(controller, FolderScope.Pool, FolderKind.Data);
             createAndAddWatchter(controller, FolderScope.Pool, FolderKind.VariantCommon);
             createAndAddWatchter(controller, FolderScope.Image, FolderKind.Data);
@@ -98,13 +99,14 @@ namespace NorvoFen.Main.Layout.DeveloperMode
             // Watchers include subdirectories, so a path inside an existing one would report the
             // same change twice, and existing ones inside the new path give way to it. The prefix
             // test ends at a separator, so a sibling such as "Data2" next to "Data" is not covered.
-            if (_watchers.Any(w => ZlpPathHelper.SetBackSlashEnd(watcher.Path).StartsWithNoCase(ZlpPathHelper.SetBackSlashEnd(w.Watcher.Path))))
+            var path = ZlpPathHelper.SetBackSlashEnd(watcher.Path);
+            if (_watchers.Any(w => path.StartsWithNoCase(ZlpPathHelper.SetBackSlashEnd(w.Watcher.Path))))
             {
                 // Already covered by another watcher
                 watcher.Dispose();
                 return;
             }
-            _watchers.Where(w => ZlpPathHelper.SetBackSlashEnd(w.Watcher.Path).StartsWithNoCase(ZlpPathHelper.SetBackSlashEnd(watcher.Path))).ToList().ForEach(w => { _watchers.Remove(w); w.Watcher.Dispose(); });
+            _watchers.Where(w => ZlpPathHelper.SetBackSlashEnd(w.Watcher.Path).StartsWithNoCase(path)).ToList().ForEach(w => { _watchers.Remove(w); w.Watcher.Dispose(); });
             _watchers.Add(new FileSystemWatcherInfo { Watcher = watcher, FolderScope = fs, FolderKind = fk });
         }
 
