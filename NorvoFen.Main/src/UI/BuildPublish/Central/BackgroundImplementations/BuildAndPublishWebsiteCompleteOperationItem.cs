@@ -11,8 +11,8 @@ namespace NorvoFen.Main.UI.BuildPublish.Central.BackgroundImplementations
     {
         protected override void Run()
         {
-            var buildParameters = new MainBuildParameterInfo(MainHost.Current.WebProject, new OutputInformation(OutputFlavor.WebDesigner));
-            var publishParameters = new PublishParameterInfo(MainHost.Current.WebProject, new OutputInformation(OutputFlavor.Preview));
+            var buildParameters = new MainBuildParameterInfo(MainHost.Current.WebProject, new OutputInformation(OutputFlavor.Browsable));
+            var publishParameters = new PublishParameterInfo(MainHost.Current.WebProject, new OutputInformation(OutputFlavor.Deploy));
             Performer.Initialize(buildParameters, publishParameters);
             Performer.Initialize(new SimpleBuildPublishAction(() =>
                                                              {
