@@ -1042,10 +1042,12 @@ namespace NorvoFen.Main.UI.Main.AreaSection.Combined
 
 					this.listViewControl.Invalidate(listViewItem.Bounds);
 					this.listViewControl.Update();
-				}
 
-				return webArticle;
+					return webArticle;
+				}
 			}
+
+			return null;
 		}
 
 		private ListViewItem insert(WebPageItem pageItem, bool simpleStoreOnly, bool forceInsertAtBottom, bool isMultiInsert)
