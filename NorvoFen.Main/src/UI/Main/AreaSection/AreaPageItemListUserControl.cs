@@ -307,7 +307,7 @@ namespace NorvoFen.Main.UI.Main.AreaSection
                             WorkflowPerformReason reason;
                             if (Host.Current.WebProject.WorkflowManager.CanPerform(
                                 pageItem,
-                                UserPagePermission.CanWorkflowForwardForEditingAfterDuplication,
+                                UserPagePermission.CanWorkflowForwardForReleasing,
                                 out reason))
                             {
                                 canForwardForReleasing = true;
