@@ -171,7 +171,7 @@ namespace NorvoFen.Main.UI.Main
       this.buttonReadInSelectedElements.AccessibleName = null;
       resources.ApplyResources(this.buttonReadInSelectedElements, "buttonReadInSelectedElements");
       this.buttonReadInSelectedElements.BackgroundImage = null;
-      this.buttonReadInSelectedElements.DialogResult = System.Windows.Forms.DialogResult.OK;
+      this.buttonReadInSelectedElements.DialogResult = System.Windows.Forms.DialogResult.None;
       this.buttonReadInSelectedElements.Name = "buttonReadInSelectedElements";
       this.buttonReadInSelectedElements.UseVisualStyleBackColor = true;
       this.buttonReadInSelectedElements.Click += new System.EventHandler(this.buttonReadInSelectedElements_Click);
