@@ -374,7 +374,7 @@ namespace EltaTor.Data.Caching
 
 				lock (_thisLock)
 				{
-					var key = sql.GetHashCode();
+					var key = sql;
                     if (_storage.GetDataTable(key, out var holder))
 					{
 						var dataTable = (T)holder.Item;
@@ -411,7 +411,7 @@ namespace EltaTor.Data.Caching
 
 				lock (_thisLock)
 				{
-					var key = sql.GetHashCode();
+					var key = sql;
 					var item = new DataItemHolder<object>(data, relatedObjectNames);
 
 					_storage.SetDataTable(key, item);

@@ -50,14 +50,14 @@ namespace EltaTor.Data.Caching.BackendStorage
 		/// <param name="key">The key.</param>
 		/// <param name="result">The result.</param>
 		/// <returns><c>true</c> if there was a hit</returns>
-		public abstract bool GetDataTable(int key, out DataItemHolder<object> result);
+		public abstract bool GetDataTable(string key, out DataItemHolder<object> result);
 
 		/// <summary>
 		/// Sets the data table.
 		/// </summary>
 		/// <param name="key">The key.</param>
 		/// <param name="dataItemHolder">The data item holder.</param>
-		public abstract void SetDataTable(int key, DataItemHolder<object> dataItemHolder);
+		public abstract void SetDataTable(string key, DataItemHolder<object> dataItemHolder);
 
 		/// <summary>
 		/// Cleans up old entries. This method should in general be called in a thread safe method.

@@ -10,7 +10,7 @@ namespace EltaTor.Data.Caching.BackendStorage
 	/// </summary>
 	public class DefaultDataCacheBackendStorage : DataCacheBackendStorageBase
 	{
-		private readonly ConcurrentDictionary<int, DataItemHolder<object>> _dataTableCache = new ConcurrentDictionary<int, DataItemHolder<object>>();
+		private readonly ConcurrentDictionary<string, DataItemHolder<object>> _dataTableCache = new ConcurrentDictionary<string, DataItemHolder<object>>();
 
 		/// <summary>
 		///  Gets the total item count in cache.
@@ -55,7 +55,7 @@ namespace EltaTor.Data.Caching.BackendStorage
 		public override int InvalidateData(IList<string> relatedObjectNames)
 		{
 			var itemsInvalidatedCount = 0;
-			var keysToInvalidate = new List<int>();
+			var keysToInvalidate = new List<string>();
 			foreach (var relatedObjectName in relatedObjectNames)
 			{
 				foreach (var key in _dataTableCache.Keys)
@@ -91,7 +91,7 @@ namespace EltaTor.Data.Caching.BackendStorage
 		/// <param name="key">The key.</param>
 		/// <param name="result">The result.</param>
 		/// <returns><c>true</c> if there was a hit</returns>
-		public override bool GetDataTable(int key, out DataItemHolder<object> result)
+		public override bool GetDataTable(string key, out DataItemHolder<object> result)
 		{
 			if (_dataTableCache.TryGetValue(key, out result))
 			{
@@ -107,7 +107,7 @@ namespace EltaTor.Data.Caching.BackendStorage
 		/// </summary>
 		/// <param name="key">The key.</param>
 		/// <param name="dataItemHolder">The data item holder.</param>
-		public override void SetDataTable(int key, DataItemHolder<object> dataItemHolder)
+		public override void SetDataTable(string key, DataItemHolder<object> dataItemHolder)
 		{
 			_dataTableCache[key] = dataItemHolder;
 		}

@@ -68,7 +68,7 @@ namespace EltaTor.Data.Caching.BackendStorage
 		/// <param name="key">The key.</param>
 		/// <param name="result">The result.</param>
 		/// <returns><c>true</c> if there was a hit</returns>
-		public override bool GetDataTable(int key, out DataItemHolder<object> result)
+		public override bool GetDataTable(string key, out DataItemHolder<object> result)
 		{
 			var fullKey = $@"{_keyPrefix}{key}";
 			result = _cache.Get(fullKey) as DataItemHolder<object>;
@@ -80,7 +80,7 @@ namespace EltaTor.Data.Caching.BackendStorage
 		/// </summary>
 		/// <param name="key">The key.</param>
 		/// <param name="dataItemHolder">The data item holder.</param>
-		public override void SetDataTable(int key, DataItemHolder<object> dataItemHolder)
+		public override void SetDataTable(string key, DataItemHolder<object> dataItemHolder)
 		{
             CacheItemPolicy policy = new CacheItemPolicy
             {

@@ -91,6 +91,35 @@ namespace NorvoFen.Tests.EltaTor
         }
 
         [Fact]
+        public void TwoSqlStatementsWithTheSameHashCodeKeepTheirOwnResults()
+        {
+            // Two statements that differ but whose string hash codes are the same.
+            Func<int, string> sql = n => "SELECT " + n + " AS [N]";
+            var seen = new System.Collections.Generic.Dictionary<int, int>();
+            int first, second = 0;
+            while (!seen.TryGetValue(sql(second).GetHashCode(), out first))
+            {
+                seen[sql(second).GetHashCode()] = second++;
+            }
+
+            var dbPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sqlite");
+            using (var cacheManager = new DataCacheManager())
+            {
+                cacheManager.Initialize(new DataCacheManagerConfiguration());
+                var querier = new AdoNetQuerier(DbProviderFactories.GetFactory("Mono.Data.Sqlite"), "Data Source=" + dbPath, cacheManager);
+                try
+                {
+                    querier.ExecuteTable(sql(first));
+                    Assert.Equal(second.ToString(), querier.ExecuteTable(sql(second)).Rows[0][0].ToString());
+                }
+                finally
+                {
+                    File.Delete(dbPath);
+                }
+            }
+        }
+
+        [Fact]
         public void SqlResults_AreScavengedWhenOutdated()
         {
             var dbPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sqlite");
