@@ -50,7 +50,14 @@ namespace MireTix.Helper
 			if (me.Success)
 			{
 				var style = getEffectiveMatchGroups(me)[1].Value;
-				return Encoding.GetEncoding(style.ToLowerInvariant());
+				try
+				{
+					return Encoding.GetEncoding(style.ToLowerInvariant());
+				}
+				catch (ArgumentException)
+				{
+					// An unknown charset name: the caller detects the encoding from the bytes.
+				}
 			}
 			return null;
 		}

@@ -117,6 +117,17 @@ namespace NorvoFen.Tests.HtmlImporter
         }
 
         [Fact]
+        public void APageDeclaringAMisspelledCharsetIsReadByItsBytes()
+        {
+            var result = import(new Dictionary<string, string>
+            {
+                ["index.html"] = "<html><head><meta charset=\"uft-8\"><title>Bäckerei Müller</title></head><body><p>Home text.</p></body></html>",
+            });
+
+            Assert.Equal("Bäckerei Müller", result.RootPages.Single().Title);
+        }
+
+        [Fact]
         public void AFolderWithoutIndexPageFailsNamingTheFolder()
         {
             using (var site = new SiteFolder(new Dictionary<string, string> { ["page.html"] = SiteFolder.Page("", "<p>x</p>") }))
