@@ -2,11 +2,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using NorvoFen.Main.FaviconsEtAl;
 using NorvoFen.Main.Project.Configuration.Configure;
+using NorvoFen.Main.Project.Moving;
 using Xunit;
 
 namespace NorvoFen.Tests.MainProgram
 {
-	/// <summary>The "Icons" page of the website's Einstellungen.</summary>
+	/// <summary>The "Icons" page of the website's Einstellungen; the move-database wizard's SQL Server settings.</summary>
 	public sealed partial class StylesAndToolsTests
 	{
 		[Fact]
@@ -30,6 +31,36 @@ namespace NorvoFen.Tests.MainProgram
 				for (var x = 0; x < shown.Width; x += 2)
 				for (var y = 0; y < shown.Height; y += 2)
 					Assert.Equal(noPicture.GetPixel(x, y), shown.GetPixel(x, y));
+			}
+		}
+
+		[Fact]
+		public void TheMoveWizardSelectsTheSqlServerDatabaseLastUsedByItsNameWhenTheServerListsAnotherBeforeIt()
+		{
+			// The user picks "Shop" on the wizard's SQL Server page and goes on; the page's settings are saved.
+			using (var form = new MoveProjectFromToSqlServerSkinnedWizardForm())
+			{
+				form.Show();
+				var page = (ConfigureSqlServerConnectionUserControl)field(form, "configureSqlServerConnectionControl");
+				((Control)field(page, "serverNameComboBox")).Text = "db-host";
+				var databases = (DevExpress.XtraEditors.ComboBoxEdit)field(page, "databaseComboBox");
+				databases.Properties.Items.AddRange(new object[] { "Kunden", "Shop" });
+				databases.SelectedIndex = 1;
+				page.SaveSettings();
+				form.Close();
+			}
+
+			// Next time the server lists "Neu", made meanwhile, before it; the welcome page's Next restores the settings.
+			using (var form = new MoveProjectFromToSqlServerSkinnedWizardForm())
+			{
+				form.Show();
+				var page = (ConfigureSqlServerConnectionUserControl)field(form, "configureSqlServerConnectionControl");
+				((Control)field(page, "serverNameComboBox")).Text = "db-host";
+				var databases = (DevExpress.XtraEditors.ComboBoxEdit)field(page, "databaseComboBox");
+				databases.Properties.Items.AddRange(new object[] { "Kunden", "Neu", "Shop" });
+				page.RestoreSettings();
+				Assert.Equal("Shop", databases.Text);
+				form.Close();
 			}
 		}
 	}

@@ -113,7 +113,7 @@ namespace NorvoFen.Main.Project.Moving
       PersistanceHelper.SaveValue(Parent.Name + "MoveWizard.Sql.Authentication", authenticationComboBox.SelectedIndex);
       PersistanceHelper.SaveValue(Parent.Name + "MoveWizard.Sql.UserName", userNameTextBox.Text);
       PersistanceHelper.SaveValue(Parent.Name + "MoveWizard.Sql.Password", StringHelper.EncryptString(passwordTextBox.Text));
-      PersistanceHelper.SaveValue(Parent.Name + "MoveWizard.Sql.Database", databaseComboBox.SelectedIndex);
+      PersistanceHelper.SaveValue(Parent.Name + "MoveWizard.Sql.Database", databaseComboBox.Text);
     }
 
     public void RestoreSettings()
@@ -127,8 +127,8 @@ namespace NorvoFen.Main.Project.Moving
       {
         databaseComboBox_DropDown(null, null);
       }
-      var database = ConvertHelper.ToInt32(PersistanceHelper.RestoreValue(Parent.Name + "MoveWizard.Sql.Database", databaseComboBox.SelectedIndex));
-      if (database < databaseComboBox.Properties.Items.Count)
+      var database = databaseComboBox.Properties.Items.IndexOf(PersistanceHelper.RestoreValue(Parent.Name + "MoveWizard.Sql.Database", databaseComboBox.Text));
+      if (database >= 0)
       {
         databaseComboBox.SelectedIndex = database;
       }
