@@ -1,13 +1,19 @@
+using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.Main.FaviconsEtAl;
 using NorvoFen.Main.Project.Configuration.Configure;
 using NorvoFen.Main.Project.Moving;
+using NorvoFen.Main.Tools.SearchAndReplace;
+using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using Xunit;
 
 namespace NorvoFen.Tests.MainProgram
 {
-	/// <summary>The "Icons" page of the website's Einstellungen; the move-database wizard's SQL Server settings.</summary>
+	/// <summary>The "Icons" page of the website's Einstellungen; the settings that the replace dialog and the move-database wizard take.</summary>
 	public sealed partial class StylesAndToolsTests
 	{
 		[Fact]
@@ -62,6 +68,48 @@ namespace NorvoFen.Tests.MainProgram
 				Assert.Equal("Shop", databases.Text);
 				form.Close();
 			}
+		}
+
+		[Fact]
+		public void ReplaceInArticlesOnlyLeavesTheNameOfTheArticlesPageAsItIs()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Team";
+			page.Store();
+			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true, Name = "Team Info" };
+			article.Values["Text"] = "Unser Team";
+			article.Store();
+
+			withPageTree(tree =>
+			{
+				using (var form = new ReplaceForm())
+				{
+					form.Show();
+					Application.DoEvents();
+					// "Team" by "Gruppe", searched in "Nur Artikel"; the user confirms the replace button's question.
+					((Control)field(form, "searchForComboBox")).Text = "Team";
+					((Control)field(form, "replaceWithComboBox")).Text = "Gruppe";
+					((DevExpress.XtraEditors.ComboBoxEdit)field(form, "searchWhatComboBox")).SelectedIndex = 1;
+					EventHandler idle = null;
+					idle = (s, e) =>
+					{
+						var box = Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault(f => f.Visible);
+						if (box == null) return;
+						Application.Idle -= idle;
+						all<MySimpleButton>(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
+					};
+					Application.Idle += idle;
+					((MySimpleButton)field(form, "buttonSearch")).PerformClick();
+					for (var until = DateTime.Now.AddSeconds(20); field(form, "_state").ToString() != "Finished" && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+					{
+						Application.DoEvents();
+					}
+					form.Close();
+				}
+			});
+
+			Assert.Equal("Unser Gruppe", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+			Assert.Equal("Team", _project.PageManager.GetPageByID(page.ID).Name);
 		}
 	}
 }

@@ -1824,9 +1824,12 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 		private static void postProcessResultItemPage(ReplaceResultItem resultItem, System.ComponentModel.BackgroundWorker bw, string originalSearchFor, SearchAndReplaceInfo searchAndReplaceInfo)
 		{
 			var p = MainHost.Instance.Project.PageManager.GetPageByID(resultItem.PageID);
-			p.Name = doReplace(p.Name, resultItem, originalSearchFor, searchAndReplaceInfo);
-			p.Description = doReplace(p.Description, resultItem, originalSearchFor, searchAndReplaceInfo);
-			p.Title = doReplace(p.Title, resultItem, originalSearchFor, searchAndReplaceInfo);
+			if (searchAndReplaceInfo.SearchWhat != SearchWhatType.Articles)
+			{
+				p.Name = doReplace(p.Name, resultItem, originalSearchFor, searchAndReplaceInfo);
+				p.Description = doReplace(p.Description, resultItem, originalSearchFor, searchAndReplaceInfo);
+				p.Title = doReplace(p.Title, resultItem, originalSearchFor, searchAndReplaceInfo);
+			}
 
 			if (searchAndReplaceInfo.SearchMoreFields)
 			{
