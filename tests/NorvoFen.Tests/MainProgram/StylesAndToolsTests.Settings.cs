@@ -1,13 +1,8 @@
-using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
-using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
-using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.Main.FaviconsEtAl;
 using NorvoFen.Main.Project.Configuration.Configure;
 using NorvoFen.Main.Project.Moving;
-using NorvoFen.Main.Tools.SearchAndReplace;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Core;
 using Xunit;
 
@@ -80,33 +75,8 @@ namespace NorvoFen.Tests.MainProgram
 			article.Values["Text"] = "Unser Team";
 			article.Store();
 
-			withPageTree(tree =>
-			{
-				using (var form = new ReplaceForm())
-				{
-					form.Show();
-					Application.DoEvents();
-					// "Team" by "Gruppe", searched in "Nur Artikel"; the user confirms the replace button's question.
-					((Control)field(form, "searchForComboBox")).Text = "Team";
-					((Control)field(form, "replaceWithComboBox")).Text = "Gruppe";
-					((DevExpress.XtraEditors.ComboBoxEdit)field(form, "searchWhatComboBox")).SelectedIndex = 1;
-					EventHandler idle = null;
-					idle = (s, e) =>
-					{
-						var box = Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault(f => f.Visible);
-						if (box == null) return;
-						Application.Idle -= idle;
-						all<MySimpleButton>(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
-					};
-					Application.Idle += idle;
-					((MySimpleButton)field(form, "buttonSearch")).PerformClick();
-					for (var until = DateTime.Now.AddSeconds(20); field(form, "_state").ToString() != "Finished" && DateTime.Now < until; System.Threading.Thread.Sleep(50))
-					{
-						Application.DoEvents();
-					}
-					form.Close();
-				}
-			});
+			// "Team" by "Gruppe", searched in "Nur Artikel".
+			replace("Team", "Gruppe", 1, form => { });
 
 			Assert.Equal("Unser Gruppe", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
 			Assert.Equal("Team", _project.PageManager.GetPageByID(page.ID).Name);

@@ -245,18 +245,35 @@ namespace NorvoFen.Tests.MainProgram
 			other.Values["Text"] = "Schreiben Sie dem Team";
 			other.Store();
 
-			// The replace dialog is opened from the main window (the options form's action), its page tree filled as the program fills it.
+			// Neither "Groß-/Kleinschreibung" nor "Ganze Wörter" ticked: the case of the text searched for does not count.
+			replace("team", "Gruppe", 0, form =>
+			{
+				// Each result row's values under their columns (the project-folder column is taken out for the simple page tree).
+				var results = (DevExpress.XtraTreeList.TreeList)field(form, "searchAndReplaceResultListView");
+				var rows = results.Nodes.Select(n => string.Join(" | ", new[] { "Anzahl", "Seite", "Element", "Pfad" }.Select(c => n.GetDisplayText(results.Columns.Single(k => k.Caption == c))))).OrderBy(r => r);
+				Assert.Equal(new[] { "1 | Home | Kontakt | Home", "2 | Home | Team Info | Home" }, rows);
+			});
+
+			Assert.Equal("Unser Gruppe ist ein gutes Gruppe", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+			Assert.Equal("Schreiben Sie dem Gruppe", _project.ArticleManager.GetArticleByID(other.ID).Values["Text"]);
+		}
+
+		/// <summary>
+		/// The replace dialog opened from the main window (the options form's action), its page tree filled as the program fills it:
+		/// the user types both texts, picks the "Elemente" entry at this place and confirms the question the replace button asks.
+		/// </summary>
+		private static void replace(string searchFor, string replaceWith, int elements, Action<ReplaceForm> check)
+		{
 			withPageTree(tree =>
 			{
 				using (var form = new ReplaceForm())
 				{
 					form.Show();
 					Application.DoEvents();
-					// Neither "Groß-/Kleinschreibung" nor "Ganze Wörter" ticked: the case of the text searched for does not count.
-					((Control)field(form, "searchForComboBox")).Text = "team";
-					((Control)field(form, "replaceWithComboBox")).Text = "Gruppe";
+					((Control)field(form, "searchForComboBox")).Text = searchFor;
+					((Control)field(form, "replaceWithComboBox")).Text = replaceWith;
+					((DevExpress.XtraEditors.ComboBoxEdit)field(form, "searchWhatComboBox")).SelectedIndex = elements;
 
-					// The user confirms the question the replace button asks.
 					EventHandler idle = null;
 					idle = (s, e) =>
 					{
@@ -275,16 +292,10 @@ namespace NorvoFen.Tests.MainProgram
 						System.Threading.Thread.Sleep(50);
 					}
 
-					// Each result row's values under their columns (the project-folder column is taken out for the simple page tree).
-					var results = (DevExpress.XtraTreeList.TreeList)field(form, "searchAndReplaceResultListView");
-					var rows = results.Nodes.Select(n => string.Join(" | ", new[] { "Anzahl", "Seite", "Element", "Pfad" }.Select(c => n.GetDisplayText(results.Columns.Single(k => k.Caption == c))))).OrderBy(r => r);
-					Assert.Equal(new[] { "1 | Home | Kontakt | Home", "2 | Home | Team Info | Home" }, rows);
+					check(form);
 					form.Close();
 				}
 			});
-
-			Assert.Equal("Unser Gruppe ist ein gutes Gruppe", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
-			Assert.Equal("Schreiben Sie dem Gruppe", _project.ArticleManager.GetArticleByID(other.ID).Values["Text"]);
 		}
 
 		[Fact]
