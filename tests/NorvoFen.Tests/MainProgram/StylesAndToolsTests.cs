@@ -1243,6 +1243,20 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Equal("images", call("getPseudoCookie", "lastTab"));
 		}
 
+		[Fact]
+		public void ADeveloperModeFileEventThatArrivesAfterTheWatchersStoppedIsDropped()
+		{
+			var type = typeof(MainForm).Assembly.GetType("NorvoFen.Main.Layout.DeveloperMode.DeveloperModeFileChangeWatcher");
+			var owner = type.Assembly.GetType("NorvoFen.Main.Layout.DeveloperMode.DeveloperModeMainManager").GetProperty("Instance").GetValue(null);
+			var watcher = Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { owner, _project }, null);
+			var folder = (FileSystemWatcher)type.GetMethod("createWatcher", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string) }, null).Invoke(watcher, new object[] { _folder });
+			type.GetMethod("addWatcher", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(watcher, new object[] { folder, FolderScope.Pool, FolderKind.Data });
+			type.GetMethod("Shutdown").Invoke(watcher, null);
+
+			// The folder's watcher raised the event just before the stop; its handler runs on a worker thread after it.
+			type.GetMethod("OnChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(watcher, new object[] { folder, new FileSystemEventArgs(WatcherChangeTypes.Created, _folder, "style.css") });
+		}
+
 		internal static System.Collections.Generic.IEnumerable<T> all<T>(Control parent) where T : Control
 		{
 			foreach (Control c in parent.Controls)

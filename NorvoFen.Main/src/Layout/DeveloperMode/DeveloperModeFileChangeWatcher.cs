@@ -100,14 +100,18 @@ namespace NorvoFen.Main.Layout.DeveloperMode
             // same change twice, and existing ones inside the new path give way to it. The prefix
             // test ends at a separator, so a sibling such as "Data2" next to "Data" is not covered.
             var path = ZlpPathHelper.SetBackSlashEnd(watcher.Path);
-            if (_watchers.Any(w => path.StartsWithNoCase(ZlpPathHelper.SetBackSlashEnd(w.Watcher.Path))))
+            // The list is locked while it changes, as the handlers read it on worker threads.
+            lock (_watchers)
             {
-                // Already covered by another watcher
-                watcher.Dispose();
-                return;
+                if (_watchers.Any(w => path.StartsWithNoCase(ZlpPathHelper.SetBackSlashEnd(w.Watcher.Path))))
+                {
+                    // Already covered by another watcher
+                    watcher.Dispose();
+                    return;
+                }
+                _watchers.Where(w => ZlpPathHelper.SetBackSlashEnd(w.Watcher.Path).StartsWithNoCase(path)).ToList().ForEach(w => { _watchers.Remove(w); w.Watcher.Dispose(); });
+                _watchers.Add(new FileSystemWatcherInfo { Watcher = watcher, FolderScope = fs, FolderKind = fk });
             }
-            _watchers.Where(w => ZlpPathHelper.SetBackSlashEnd(w.Watcher.Path).StartsWithNoCase(path)).ToList().ForEach(w => { _watchers.Remove(w); w.Watcher.Dispose(); });
-            _watchers.Add(new FileSystemWatcherInfo { Watcher = watcher, FolderScope = fs, FolderKind = fk });
         }
 
         private FileSystemWatcher createWatcher(string folderPath)
@@ -137,12 +141,15 @@ namespace NorvoFen.Main.Layout.DeveloperMode
         /// </summary>
         public void Shutdown()
         {
-            _watchers.ForEach(w => w.Watcher.EnableRaisingEvents = false);
-            while (_watchers.Count > 0)
+            lock (_watchers)
             {
-                var w = _watchers[0];
-                _watchers.RemoveAt(0);
-                w.Watcher.Dispose();
+                _watchers.ForEach(w => w.Watcher.EnableRaisingEvents = false);
+                while (_watchers.Count > 0)
+                {
+                    var w = _watchers[0];
+                    _watchers.RemoveAt(0);
+                    w.Watcher.Dispose();
+                }
             }
         }
 
@@ -160,9 +167,11 @@ namespace NorvoFen.Main.Layout.DeveloperMode
             // never reported.
             if (FileLockHelper.IsFileLocked(e.FullPath))
             	return;
-            // First throws if the sender is no longer listed, which can happen for an event racing
-            // Shutdown.
-            var w = _watchers.First(wi => source == wi.Watcher);
+            // An event racing Shutdown finds its sender no longer listed and is dropped.
+            FileSystemWatcherInfo w;
+            lock (_watchers) w = _watchers.FirstOrDefault(wi => source == wi.Watcher);
+            if (w == null)
+                return;
             _owner.NotifyChanged(new FileChangedNotifyInfo
             {
                 FullPath = e.FullPath,
@@ -185,7 +194,10 @@ namespace NorvoFen.Main.Layout.DeveloperMode
         	LogCentral.Current.Info("File „{0}“ was {1}.", e.Name, e.ChangeType);
             if (FileLockHelper.IsFileLocked(e.FullPath))
             	return;
-            var w = _watchers.First(wi => source == wi.Watcher);
+            FileSystemWatcherInfo w;
+            lock (_watchers) w = _watchers.FirstOrDefault(wi => source == wi.Watcher);
+            if (w == null)
+                return;
             _owner.NotifyChanged(new FileChangedNotifyInfo
             {
                 FullPath = e.FullPath,
