@@ -1257,6 +1257,45 @@ namespace NorvoFen.Tests.MainProgram
 			type.GetMethod("OnChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(watcher, new object[] { folder, new FileSystemEventArgs(WatcherChangeTypes.Created, _folder, "style.css") });
 		}
 
+		[Fact]
+		public void ALogoThatNamesAPictureOfTheImageManagerLeavesThatPictureWhenAnotherLogoIsChosen()
+		{
+			var file = Path.Combine(_folder, "sonne.png");
+			using (var picture = new System.Drawing.Bitmap(40, 30)) picture.Save(file);
+			var helper = typeof(MainForm).Assembly.GetType("NorvoFen.Main.Assets.Images.Other.AssetManagementImagesUIHelper");
+			var asset = (NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images.WebImageAsset)helper.GetMethods().Single(m => m.Name == "QuickImportImageNew" && m.GetParameters()[0].ParameterType == typeof(ZlpFileInfo)).Invoke(null, new object[] { new ZlpFileInfo(file), null });
+			// The untouched original that the image editor starts from.
+			var original = asset.GetFilePath(NorvoFen.RuntimeBusinessLogic.Webbing.Assets.Images.ImageFileVersion.Original);
+			var layout = _project.GetLayout(true);
+			var contextType = typeof(MainForm).Assembly.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.FormControllers.LayoutEditingTemporaryContext");
+			var context = contextType.GetMethod("Create").Invoke(Activator.CreateInstance(contextType, _project, layout, _project.GetVariant(true)), null);
+			var information = Activator.CreateInstance(contextType.Assembly.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.LayoutEditorInformation"));
+			information.GetType().GetProperty("EditingContext").SetValue(information, context);
+			information.GetType().GetProperty("ModificationController").SetValue(information, Activator.CreateInstance(contextType.Assembly.GetType("NorvoFen.Main.Layout.LayoutDesigner.Main.Helper.ModificationController"), BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { information }, null));
+			try
+			{
+				using (var editor = new NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.SimpleEditor())
+				using (var control = new NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors.SimpleLogoImageEditControl(layout, (NorvoFen.RuntimeBase.Sys.Ref<NorvoFen.RuntimeBusinessLogic.Layouts.Variants.LayoutVariant>)contextType.GetProperty("WorkingCopyOfVariant").GetValue(context)))
+				{
+					editor.GetType().GetField("_information", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(editor, information);
+					var edit = (ISimpleEditControl)control;
+					edit.SetOwner(editor);
+					edit.SetItem(layout.Configuration.GetItemByUniqueID("color-background"));
+					((global::EltaTor.WinForms.Common.IGetSetValue)control).ControlValue = NorvoFen.RuntimeBusinessLogic.Webbing.Misc.WebHelper.BuildObjectIDString(asset);
+
+					// The user picks another picture for the logo (the logo has no size set).
+					var other = Path.Combine(_folder, "mond.png");
+					using (var picture = new System.Drawing.Bitmap(40, 30)) picture.Save(other);
+					control.GetType().GetMethod("doFetchImage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new NorvoFen.Main.Assets.Images.GenericSelection.GenericImageSelectionResultItem { SelectedFilePath = new ZlpFileInfo(other) } });
+				}
+				Assert.True(File.Exists(original));
+			}
+			finally
+			{
+				contextType.GetMethod("Destroy").Invoke(context, null);
+			}
+		}
+
 		internal static System.Collections.Generic.IEnumerable<T> all<T>(Control parent) where T : Control
 		{
 			foreach (Control c in parent.Controls)

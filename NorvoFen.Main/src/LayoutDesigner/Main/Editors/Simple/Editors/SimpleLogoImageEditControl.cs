@@ -284,7 +284,11 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
                         logoHeight = newHeight;
                     }
 
-                    ZlpSafeFileOperations.SafeDeleteFile(imagePath);
+                    // A picture of the image manager stays for its other users.
+                    if (WebHelper.DetectObjectType(_filePath, out _) != ObjectType.ImageAsset)
+                    {
+                        ZlpSafeFileOperations.SafeDeleteFile(imagePath);
+                    }
                     imagePath =
                         ZlpPathHelper.Combine(layout.StockImagesFolderPath.FullName,
                             ZlpPathHelper.GetFileNameFromFilePath(tempPath));
@@ -334,7 +338,8 @@ namespace NorvoFen.Main.LayoutDesigner.Main.Editors.Simple.Editors
         {
             var layout = _item.Group.Category.Layout;
 
-            var imageFile = getImageFilePath();
+            // A picture of the image manager stays for its other users.
+            var imageFile = WebHelper.DetectObjectType(_filePath, out _) == ObjectType.ImageAsset ? null : getImageFilePath();
             string imagePath = imageFile == null ? null : imageFile.FullName;
             int newWidth = logoWidth;
             int newHeight = logoHeight;

@@ -200,7 +200,11 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
                         logoHeight = height;
                     }
 
-                    ZlpSafeFileOperations.SafeDeleteFile(imageFilePath);
+                    // Only the variant's own picture is replaced; one of the image manager or of the layout stays for its other users.
+                    if (_variant.Value?.GetStockImageByRelativeFilePath(_relativeFilePath) != null)
+                    {
+                        ZlpSafeFileOperations.SafeDeleteFile(imageFilePath);
+                    }
                     imageFilePath = ZlpPathHelper.Combine(_owner.Variant.Value.AssetsFolderPath.FullName, ZlpPathHelper.GetFileNameFromFilePath(tempFilePath));
                     ZlpSafeFileOperations.SafeCopyFile(tempFilePath, imageFilePath, true);
 
@@ -253,7 +257,8 @@ namespace NorvoFen.Main.Layout.LayoutDesigner.Main.Editors.Simple.Editors
 
         private void doFetchImage(Assets.Images.GenericSelection.GenericImageSelectionResultItem resultItem)
         {
-            ZlpFileInfo imageFilePath = getImageFilePath();
+            // Only the variant's own picture is replaced; one of the image manager or of the layout stays for its other users.
+            ZlpFileInfo imageFilePath = _variant.Value?.GetStockImageByRelativeFilePath(_relativeFilePath)?.FilePath;
             string filePath = imageFilePath?.FullName;
 
             int width = logoWidth;
