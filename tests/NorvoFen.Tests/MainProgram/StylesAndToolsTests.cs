@@ -1296,6 +1296,20 @@ namespace NorvoFen.Tests.MainProgram
 			}
 		}
 
+		[Fact]
+		public void ALeftAndRightPaddingThatItsEditorLoadsCountsAsUnchangedUntilTheUserChangesIt()
+		{
+			using (var control = new NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding2Lr.Padding2LrUserControl())
+			{
+				control.SetInformation(new NorvoFen.CommonInterfaces.StringObjectDictionary { ["padding"] = "10px 20px" }, "padding", null, false, null);
+				Assert.False(((NorvoFen.RuntimeGui.MiscControls.IModifyAware)control).IsModified);
+
+				// The user types another padding into its box.
+				((Control)field(control, "imageTextBox")).Text = "5px 20px";
+				Assert.True(((NorvoFen.RuntimeGui.MiscControls.IModifyAware)control).IsModified);
+			}
+		}
+
 		internal static System.Collections.Generic.IEnumerable<T> all<T>(Control parent) where T : Control
 		{
 			foreach (Control c in parent.Controls)

@@ -121,7 +121,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding2Lr
 
             }
 
-            ((IModifyAware)this).IsModified = true;
+            // Loaded values are unchanged; a user edit marks them in handleChangeTimerFinished.
+            ((IModifyAware)this).IsModified = false;
 
             // _duringFill is true while the controls are filled, so the change handlers skip the
             // mirroring and the timer. Otherwise loading would look like a user edit.
@@ -386,6 +387,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding2Lr
 
         private void handleChangeTimerFinished()
         {
+            ((IModifyAware)this).IsModified = true;
             fillToModel();
             notifyEditControlValueChanged();
         }
