@@ -22,6 +22,7 @@ using NorvoFen.RuntimeBusinessLogic.Rendering.Flavoring;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.ExpressionEvaluation;
 using NorvoFen.Main.WebNotifications;
+using NorvoFen.RuntimeGui.MiscTools;
 
 namespace NorvoFen.Main.Main.ArticleContentOperations.ArticleEdit
 {
@@ -48,6 +49,10 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.ArticleEdit
 
             WebArticle origArticle = (WebArticle)article.Clone(StoreInformation.All);
             WebArticleStyle styleForInheritDefaults = origArticle.WebProject.StyleManager.GetArticleStyleByName(origArticle.StyleName);
+            if (styleForInheritDefaults == null)
+            {
+               throw new MessageBoxException("Sie können das Element nicht bearbeiten, weil der Stil „" + origArticle.StyleName + "“ nicht gefunden wurde.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
             WebArticleManager.FillDefaultValuesFromStyle(origArticle, styleForInheritDefaults);
 
             ArticleEditFormBase frm;

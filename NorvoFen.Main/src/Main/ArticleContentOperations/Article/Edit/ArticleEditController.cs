@@ -11,6 +11,7 @@ using NorvoFen.RuntimeBusinessLogic.Webbing.AccessControl;
 using NorvoFen.RuntimeBusinessLogic.Webbing.Base;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Common;
 using NorvoFen.RuntimeBusinessLogic.Webbing.PageContent.Articles.Inheritance.Helper;
+using NorvoFen.RuntimeGui.MiscTools;
 using SolsaRel.General.UIUpdating;
 
 namespace NorvoFen.Main.Main.ArticleContentOperations.Article.Edit
@@ -55,6 +56,11 @@ namespace NorvoFen.Main.Main.ArticleContentOperations.Article.Edit
 				    || style != null && style.Zone == StyleZone.Shop)
 				{
 					ShopArticleEditFormBase.CheckThrowCannotEdit();
+				}
+
+				if (style == null)
+				{
+					throw new MessageBoxException("Sie können das Element nicht bearbeiten, weil der Stil „" + articleClone.StyleName + "“ nicht gefunden wurde.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 
 				WebArticleManager.FillDefaultValuesFromStyle(articleClone, style);
