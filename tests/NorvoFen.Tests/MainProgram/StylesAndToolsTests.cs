@@ -1308,6 +1308,16 @@ namespace NorvoFen.Tests.MainProgram
 				((Control)field(control, "imageTextBox")).Text = "5px 20px";
 				Assert.True(((NorvoFen.RuntimeGui.MiscControls.IModifyAware)control).IsModified);
 			}
+
+			// The top/bottom and the four-sided padding editors load alike.
+			using (var topBottom = new NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding2Tb.Padding2TbUserControl())
+			using (var fourSides = new NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding4.Padding4UserControl())
+			{
+				topBottom.SetInformation(new NorvoFen.CommonInterfaces.StringObjectDictionary { ["padding"] = "10px 20px" }, "padding", null, false, null);
+				fourSides.SetInformation(new NorvoFen.CommonInterfaces.StringObjectDictionary { ["padding"] = "10px 20px 10px 20px" }, "padding", null, false, null);
+				Assert.False(((NorvoFen.RuntimeGui.MiscControls.IModifyAware)topBottom).IsModified);
+				Assert.False(((NorvoFen.RuntimeGui.MiscControls.IModifyAware)fourSides).IsModified);
+			}
 		}
 
 		internal static System.Collections.Generic.IEnumerable<T> all<T>(Control parent) where T : Control

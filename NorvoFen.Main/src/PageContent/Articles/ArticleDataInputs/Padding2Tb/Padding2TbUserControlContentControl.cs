@@ -105,7 +105,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding2Tb
                 Padding2TbSelectController.PutModel(_values, _fieldName, model);
             }
 
-            ((IModifyAware)this).IsModified = true;
+            // Loaded values are unchanged; a user edit marks them in handleChangeTimerFinished.
+            ((IModifyAware)this).IsModified = false;
             FillItemToControls();
             notifyEditControlValueChanged();
         }
@@ -313,6 +314,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding2Tb
         }
 
         private void handleChangeTimerFinished() {
+            ((IModifyAware)this).IsModified = true;
             fillToModel();
             notifyEditControlValueChanged();
         }

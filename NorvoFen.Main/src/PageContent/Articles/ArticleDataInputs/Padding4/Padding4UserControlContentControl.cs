@@ -164,7 +164,8 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding4 {
             } else {
                 // absichtlich leer...
             }
-            ((IModifyAware)this).IsModified = true;
+            // Loaded values are unchanged; a user edit marks them in handleChangeTimerFinished.
+            ((IModifyAware)this).IsModified = false;
 
             this.FillItemToControls();
             // The owner is notified once per SetInformation, even when no value differs.
@@ -504,6 +505,7 @@ namespace NorvoFen.Main.PageContent.Articles.ArticleDataInputs.Padding4 {
         /// Handles the change timer finished.
         /// </summary>
         private void handleChangeTimerFinished() {
+            ((IModifyAware)this).IsModified = true;
             this.fillToModel();
             this.notifyEditControlValueChanged();
         }
