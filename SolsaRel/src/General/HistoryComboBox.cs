@@ -82,8 +82,8 @@ namespace SolsaRel.General
       }
 
       object oldItem = null;
-      // The match is case-insensitive and is found before the insert, so the earlier entry can be
-      // removed afterwards and the text is not listed twice.
+      // The match is case-insensitive and is removed before the insert, so the text is not listed
+      // twice and an equal new entry is not the one removed.
       foreach (string item in Properties.Items)
       {
         if (string.Compare(item, text, StringComparison.OrdinalIgnoreCase) == 0)
@@ -93,17 +93,17 @@ namespace SolsaRel.General
         }
       }
 
+      if (oldItem != null)
+      {
+        Properties.Items.Remove(oldItem);
+      }
+
       // Null or empty text adds nothing. A matching empty item is still removed, and the list is
       // still trimmed.
       if (!string.IsNullOrEmpty(text))
       {
         text = text.Trim();
         Properties.Items.Insert(0, text);
-      }
-
-      if (oldItem != null)
-      {
-        Properties.Items.Remove(oldItem);
       }
 
       // Trimming removes the last item repeatedly; for example, 11 items lose their oldest one and

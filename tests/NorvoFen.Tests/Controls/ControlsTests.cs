@@ -10,6 +10,7 @@ using DevExpress.XtraTab;
 using EltaTor.Tools.Storage;
 using NorvoFen.ExtendedControls.Core;
 using NorvoFen.ExtendedControls.Core.General.UIUpdating;
+using NorvoFen.ExtendedControls.Core.Skinning.CustomComboBoxEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomDateEdit;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomForm;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomSplitContainer;
@@ -175,6 +176,19 @@ namespace NorvoFen.Tests.Controls
 				Application.DoEvents();
 
 				Assert.Equal(900, header.Width);
+			}
+		}
+
+		[Fact]
+		public void AHistoryEntryUsedAgainMovesToTheTop()
+		{
+			using (var box = new HistoryComboBox())
+			{
+				box.AddHistoryItem("Kontakt");
+				box.AddHistoryItem("Team");
+				box.AddHistoryItem("Kontakt");
+
+				Assert.Equal(new object[] { "Kontakt", "Team" }, box.Properties.Items);
 			}
 		}
 

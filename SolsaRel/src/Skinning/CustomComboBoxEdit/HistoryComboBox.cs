@@ -81,20 +81,20 @@ namespace SolsaRel.Skinning.CustomComboBoxEdit
         selStart = 0;
         selLen = 0;
       }
-      // The match is case-insensitive and is found before the insert. Adding "A" to ["b","a"]
-      // gives ["A","b","a"], and removing the older "a" leaves ["A","b"].
+      // The match is case-insensitive and is removed before the insert, so that an equal new entry
+      // is not the one removed. Adding "A" to ["b","a"] removes "a" and gives ["A","b"].
       var existingHistoryItem = Properties.Items.Cast<string>().FirstOrDefault( hi => string.Compare( hi, text, StringComparison.OrdinalIgnoreCase ) == 0 );
-      // Null or empty text inserts nothing, but the old match is still removed and the list is
-      // still trimmed below.
+      if( existingHistoryItem != null )
+      {
+        Properties.Items.Remove( existingHistoryItem );
+      }
+
+      // Null or empty text inserts nothing, but the old match is still removed above and the list
+      // is still trimmed below.
       if( !string.IsNullOrEmpty( text ) )
       {
         text = text.Trim();
         Properties.Items.Insert( 0, text );
-      }
-
-      if( existingHistoryItem != null )
-      {
-        Properties.Items.Remove( existingHistoryItem );
       }
 
       // The oldest entries sit at the end, so an eleventh item is dropped from there.
