@@ -17,6 +17,7 @@ using NorvoFen.ExtendedControls.Core.Skinning.CustomSplitContainer;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomUserControl;
 using NorvoFen.ExtendedControls.Core.Skinning.CustomWizardHandMade;
 using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+using NorvoFen.ExtendedControls.Core.Specialized.GeneralChildTabHeaderControl;
 using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
 using NorvoFen.ExtendedControls.Core.Specialized.NewWebsiteWizard.BranchSelection;
 using NorvoFen.ExtendedControls.Core.Specialized.WidgetSelection.BackendBase;
@@ -176,6 +177,17 @@ namespace NorvoFen.Tests.Controls
 				Application.DoEvents();
 
 				Assert.Equal(900, header.Width);
+			}
+		}
+
+		[Fact]
+		public void ATabHeaderTakesAnItemAddedBeforeItsItemsWereSet()
+		{
+			using (var header = new MyGeneralChildTabHeaderControl())
+			{
+				header.AddItem(new BaseHeaderItemInfo { Title = "Bilder" });
+
+				Assert.Equal(1, header.ItemCount);
 			}
 		}
 

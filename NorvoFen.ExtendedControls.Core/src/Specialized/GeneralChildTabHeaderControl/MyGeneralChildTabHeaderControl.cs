@@ -232,10 +232,10 @@ namespace NorvoFen.ExtendedControls.Core.Specialized.GeneralChildTabHeaderContro
             var wrapper = new BackendHeaderItemWrapper
             {
                 UnderlyingInfo = info,
-                Index = WrapperItems!.Length,
+                Index = WrapperItems?.Length ?? 0,
                 State = ItemState.None,
             };
-            List<BackendHeaderItemWrapper> x = WrapperItems.ToList();
+            List<BackendHeaderItemWrapper> x = WrapperItems?.ToList() ?? new List<BackendHeaderItemWrapper>();
             x.Add(wrapper);
             WrapperItems = x.ToArray();
             CheckRepositionRedrawChildAfterCountChange();
