@@ -38,31 +38,34 @@ namespace NorvoFen.Tests.MainProgram
 		[Fact]
 		public void TheMoveWizardSelectsTheSqlServerDatabaseLastUsedByItsNameWhenTheServerListsAnotherBeforeIt()
 		{
-			// The user picks "Shop" on the wizard's SQL Server page and goes on; the page's settings are saved.
-			using (var form = new MoveProjectFromToSqlServerSkinnedWizardForm())
+			// The wizard's SQL Server page on server "db-host", the server listing these databases.
+			void onSqlServerPage(object[] listed, System.Action<ConfigureSqlServerConnectionUserControl, DevExpress.XtraEditors.ComboBoxEdit> step)
 			{
-				form.Show();
-				var page = (ConfigureSqlServerConnectionUserControl)field(form, "configureSqlServerConnectionControl");
-				((Control)field(page, "serverNameComboBox")).Text = "db-host";
-				var databases = (DevExpress.XtraEditors.ComboBoxEdit)field(page, "databaseComboBox");
-				databases.Properties.Items.AddRange(new object[] { "Kunden", "Shop" });
-				databases.SelectedIndex = 1;
-				page.SaveSettings();
-				form.Close();
+				using (var form = new MoveProjectFromToSqlServerSkinnedWizardForm())
+				{
+					form.Show();
+					var page = (ConfigureSqlServerConnectionUserControl)field(form, "configureSqlServerConnectionControl");
+					((Control)field(page, "serverNameComboBox")).Text = "db-host";
+					var databases = (DevExpress.XtraEditors.ComboBoxEdit)field(page, "databaseComboBox");
+					databases.Properties.Items.AddRange(listed);
+					step(page, databases);
+					form.Close();
+				}
 			}
 
-			// Next time the server lists "Neu", made meanwhile, before it; the welcome page's Next restores the settings.
-			using (var form = new MoveProjectFromToSqlServerSkinnedWizardForm())
+			// The user picks "Shop" on the wizard's SQL Server page and goes on; the page's settings are saved.
+			onSqlServerPage(new object[] { "Kunden", "Shop" }, (page, databases) =>
 			{
-				form.Show();
-				var page = (ConfigureSqlServerConnectionUserControl)field(form, "configureSqlServerConnectionControl");
-				((Control)field(page, "serverNameComboBox")).Text = "db-host";
-				var databases = (DevExpress.XtraEditors.ComboBoxEdit)field(page, "databaseComboBox");
-				databases.Properties.Items.AddRange(new object[] { "Kunden", "Neu", "Shop" });
+				databases.SelectedIndex = 1;
+				page.SaveSettings();
+			});
+
+			// Next time the server lists "Neu", made meanwhile, before it; the welcome page's Next restores the settings.
+			onSqlServerPage(new object[] { "Kunden", "Neu", "Shop" }, (page, databases) =>
+			{
 				page.RestoreSettings();
 				Assert.Equal("Shop", databases.Text);
-				form.Close();
-			}
+			});
 		}
 
 		[Fact]
