@@ -39,11 +39,15 @@ namespace MireTix.Importer
 
         private void processAsyncBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
         {
-            e.Result = Import();
+            var worker = (BackgroundWorker)sender;
+            e.Result = doImport(worker);
+            // doImport gives null only when it stopped on a cancel.
+            e.Cancel = e.Result == null;
         }
 
         /// <summary>
-        /// Runs after Import returns or throws; any exception from the run is carried in e.Error.
+        /// Runs after Import returns, throws or stops on CancelImportAsync; any exception from the
+        /// run is carried in e.Error, a cancelled run sets e.Cancelled.
         /// </summary>
         private void processAsyncBackgroundWorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -77,15 +81,16 @@ namespace MireTix.Importer
 
         public HtmlImportResult Import()
         {
-            return doImport();
+            return doImport(null);
         }
 
         /// <summary>
         /// Breadth-first scan: each dequeued page is parsed for links, and each link becomes a
         /// page, a resource or nothing. Only new, non-dummy pages are queued, so every file is
-        /// parsed at most once.
+        /// parsed at most once. A cancel of the asynchronous run stops it before the next page and
+        /// gives null.
         /// </summary>
-        private HtmlImportResult doImport()
+        private HtmlImportResult doImport(BackgroundWorker worker)
         {
             var result = new HtmlImportResult(_configuration);
             var entryUri = getEntrySourceFileUri();
@@ -100,6 +105,10 @@ namespace MireTix.Importer
 
             while (pagesToScanQueue.Count > 0)
             {
+                if (worker != null && worker.CancellationPending)
+                {
+                    return null;
+                }
                 var importedPage = pagesToScanQueue.Dequeue();
 
                 // A page whose links cannot be read is skipped, because protectedExecute then
@@ -122,6 +131,10 @@ namespace MireTix.Importer
             // are known before any page is transformed.
             foreach (var page in result.AllPages)
             {
+                if (worker != null && worker.CancellationPending)
+                {
+                    return null;
+                }
                 page.Transform();
                 page.Import();
             }
