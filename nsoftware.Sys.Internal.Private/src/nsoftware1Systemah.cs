@@ -67,14 +67,14 @@ namespace nsoftware.Sys.Internal.Private
 		private static extern bool QOSCloseHandle2(IntPtr qosHandle);
 
 		[DllImport(QwaveDll, EntryPoint="QOSAddSocketToFlow", CharSet=CharSet.Auto)] //unmanaged
-		private static extern bool QOSAddSocketToFlowNT(IntPtr qosHandle, Socket socket, SocketAddress destAddr, short trafficType, int flags, ref Int32 flowId);
+		private static extern bool QOSAddSocketToFlowNT(IntPtr qosHandle, IntPtr socket, byte[] destAddr, short trafficType, int flags, ref Int32 flowId);
 		[DllImport(CoreDll, EntryPoint="QOSAddSocketToFlow", CharSet=CharSet.Auto)] //unmanaged
-		private static extern bool QOSAddSocketToFlow2(IntPtr qosHandle, Socket socket, SocketAddress destAddr, short trafficType, int flags, ref Int32 flowId);
+		private static extern bool QOSAddSocketToFlow2(IntPtr qosHandle, IntPtr socket, byte[] destAddr, short trafficType, int flags, ref Int32 flowId);
 
 		[DllImport(QwaveDll, EntryPoint="QOSRemoveSocketFromFlow", CharSet=CharSet.Auto)] //unmanaged
-		private static extern bool QOSRemoveSocketFromFlowNT(IntPtr qosHandle, Socket socket, Int32 flowId, int flags);
+		private static extern bool QOSRemoveSocketFromFlowNT(IntPtr qosHandle, IntPtr socket, Int32 flowId, int flags);
 		[DllImport(CoreDll, EntryPoint="QOSRemoveSocketFromFlow", CharSet=CharSet.Auto)] //unmanaged
-		private static extern bool QOSRemoveSocketFromFlow2(IntPtr qosHandle, Socket socket, Int32 flowId, int flags);
+		private static extern bool QOSRemoveSocketFromFlow2(IntPtr qosHandle, IntPtr socket, Int32 flowId, int flags);
 		
 		[DllImport(User32Dll, EntryPoint="RegisterWindowMessage", CharSet=CharSet.Auto)] //unmanaged
 		internal static extern int RegisterWindowMessage(string message);
@@ -286,12 +286,21 @@ namespace nsoftware.Sys.Internal.Private
 
 		private static bool QOSAddSocketToFlow(IntPtr qosHandle, Socket socket, SocketAddress destAddr, short trafficType, int flags, ref Int32 flowId)
 		{
+			// The native call takes the socket's handle and a pointer to the sockaddr bytes (null
+			// for a connected socket), not the managed objects.
+			byte[] destAddrBytes = null;
+			if (destAddr != null)
+			{
+				destAddrBytes = new byte[destAddr.Size];
+				for (int i = 0; i < destAddr.Size; i++)
+					destAddrBytes[i] = destAddr[i];
+			}
 			switch(Environment.OSVersion.Platform)
 			{
 				case PlatformID.Win32NT:
-					return QOSAddSocketToFlowNT(qosHandle, socket, destAddr, trafficType, flags, ref flowId);			
+					return QOSAddSocketToFlowNT(qosHandle, socket.Handle, destAddrBytes, trafficType, flags, ref flowId);			
 				case PlatformID.WinCE: 
-					return QOSAddSocketToFlow2(qosHandle, socket, destAddr, trafficType, flags, ref flowId);
+					return QOSAddSocketToFlow2(qosHandle, socket.Handle, destAddrBytes, trafficType, flags, ref flowId);
 				default: 
 					string msg = string.Format("QOSAddSocketToFlow not supported on current operating system ({0}).", Environment.OSVersion.ToString());
 					throw new SystemException(msg);
@@ -303,9 +312,9 @@ namespace nsoftware.Sys.Internal.Private
 			switch(Environment.OSVersion.Platform)
 			{
 				case PlatformID.Win32NT:
-					return QOSRemoveSocketFromFlowNT(qosHandle, socket, flowId, flags);			
+					return QOSRemoveSocketFromFlowNT(qosHandle, socket.Handle, flowId, flags);			
 				case PlatformID.WinCE: 
-					return QOSRemoveSocketFromFlow2(qosHandle, socket, flowId, flags);
+					return QOSRemoveSocketFromFlow2(qosHandle, socket.Handle, flowId, flags);
 				default: 
 					string msg = string.Format("QOSRemoveSocketFromFlow not supported on current operating system ({0}).", Environment.OSVersion.ToString());
 					throw new SystemException(msg);
