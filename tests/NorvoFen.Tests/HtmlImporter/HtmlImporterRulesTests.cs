@@ -52,6 +52,21 @@ namespace NorvoFen.Tests.HtmlImporter
         }
 
         [Fact]
+        public void AnIWebPageTakesItsMenuFromTheMenuZone()
+        {
+            string nav = "<div id=\"menuzone\"><ul><li><a href=\"index.html\">Start</a></li><li><a href=\"shop.html\">Laden</a></li></ul></div>";
+            string head = "<meta name=\"generator\" content=\"iWeb 3.0.4\">";
+            var result = import(new Dictionary<string, string>
+            {
+                ["index.html"] = SiteFolder.Page(head, nav + "<div id=\"content\"><p>Start text.</p></div>"),
+                ["shop.html"] = SiteFolder.Page(head, nav + "<div id=\"content\"><p>Laden text.</p></div>"),
+            });
+
+            Assert.Equal("IWeb", result.SourceCmsType);
+            Assert.Equal(new[] { "Start", "Laden" }, result.Menu.RootItems.Select(item => item.Info.LinkName));
+        }
+
+        [Fact]
         public void ABareListOfLinksIsNoMenuSoItsPagesStayBelowThePageThatLinksThem()
         {
             string list = "<ul><li><a href=\"a.html\">A</a></li><li><a href=\"b.html\">B</a></li></ul>";

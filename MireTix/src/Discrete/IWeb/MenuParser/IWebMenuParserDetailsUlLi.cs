@@ -22,7 +22,7 @@ namespace MireTix.Discrete.IWeb.MenuParser
 		/// <inheritdoc />
 		public override Menu CheckDoHandle(UriResourceInformation pageInformation, XmlDocument doc)
 		{
-			var container = doc.SelectSingleNode("//*[@id='mainNav1' or @data-container='navigation' or @id='navigation' or @id='menu']");
+			var container = doc.SelectSingleNode("//*[@id='mainNav1' or @data-container='navigation' or @id='navigation' or @id='menu' or @id='menuzone' or @id='menuWrapper' or @class='menu']");
 			if (container == null)
 			{
 				return base.CheckDoHandle(pageInformation, doc);
