@@ -206,6 +206,8 @@ namespace NorvoFen.Main.ServerBackend
                             }))
                             {
                             }
+                        if (exception != null && !canceled)
+                            throw exception;
                         if (timeOut)
                         {
                             d = MainHost.Instance.MessageBoxShow(new MyMessageBoxInformation
@@ -388,6 +390,8 @@ namespace NorvoFen.Main.ServerBackend
                             }))
                             {
                             }
+                        if (exception != null && !canceled)
+                            throw exception;
                         if (timeOut)
                         {
                             d = MainHost.Instance.MessageBoxShow(new MyMessageBoxInformation

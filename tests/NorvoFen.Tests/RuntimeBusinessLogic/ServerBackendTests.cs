@@ -2,7 +2,15 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 {
 	using System;
 	using System.IO;
+	using System.Linq;
 	using System.Net;
+	using System.Windows.Forms;
+	using global::EltaTor.Tools.Storage;
+	using NorvoFen.ExtendedControls.Core.Skinning.CustomButton.Normal;
+	using NorvoFen.ExtendedControls.Core.SkinningConfiguration;
+	using NorvoFen.ExtendedControls.Core.Specialized.MessageBox;
+	using NorvoFen.Main.ServerBackend;
+	using NorvoFen.Tests.MainProgram;
 	using NorvoFen.RuntimeBusinessLogic.ServerBackend.Controllers;
 	using NorvoFen.RuntimeBusinessLogic.ServerBackend.Helper;
 	using NorvoFen.RuntimeBusinessLogic.ServerBackend.Models;
@@ -58,6 +66,42 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 
 				var x = Assert.Throws<ServerBackendException>(() => new ServerBackendWebApiCaller(information).Call("Unknown", null));
 				Assert.Contains("Unknown", x.Message);
+			}
+		}
+
+		[Fact]
+		public void AServerThatFailsWhileTheOtherClientIsAskedToCloseIsReportedAsFailure()
+		{
+			if (ProducerSkinManager.Instance.CurrentSkin == null)
+				ProducerSkinManager.Instance.Initialize(new PersistentInMemoryPairStorage(), ProducerSkinType.Light);
+			StylesAndToolsTests.EnsureHost();
+			Directory.CreateDirectory(_folder);
+			using (new ThisThreadsLoop())
+			using (var owner = new Form())
+			{
+				owner.CreateControl();
+				foreach (var upload in new[] { true, false })
+				{
+					// Another client of the project pinged a moment ago.
+					var server = new ServerBackendServer(_folder);
+					File.WriteAllText(Path.Combine(_folder, "clients", "other.txt"), DateTime.UtcNow.ToString("o"));
+					var closer = new ServerBackendOtherCloser(new ServerBackendWebApiCallerInformation { WwwAddressWithProtocol = server.BaseUri.ToString(), ServerBackendWebApiCallingExecutor = this }, owner);
+
+					// The user asks to close the other project; then the server can no longer be reached.
+					EventHandler idle = null;
+					idle = (s, e) =>
+					{
+						var box = Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault(f => f.Visible);
+						if (box == null) return;
+						Application.Idle -= idle;
+						server.Dispose();
+						StylesAndToolsTests.all<MySimpleButton>(box).Single(b => b.DialogResult == DialogResult.Yes).PerformClick();
+					};
+					Application.Idle += idle;
+
+					var x = Assert.Throws<ServerBackendException>(() => upload ? closer.EnsureMyClientIsExclusiveForUpload(true) : closer.EnsureMyClientIsExclusiveForDownload());
+					Assert.Contains("cannot be reached", x.Message);
+				}
 			}
 		}
 
