@@ -45,7 +45,7 @@ namespace NorvoFen.Main.UI.Main.MainWindow
                             break;
                         }
 
-                    if (ignore)
+                    if (ignore && i + 1 < _retryCount)
                     {
                         Thread.Sleep(100);
                         LogCentral.Current.LogWarn(
