@@ -735,6 +735,10 @@ namespace NorvoFen.Main.Main.AreaSection.Combined {
 			// 
 			this.pageItemsImagesLarge.ImageSize = new System.Drawing.Size(32, 32);
 			this.pageItemsImagesLarge.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("pageItemsImagesLarge.ImageStream")));
+			this.pageItemsImagesLarge.Images.SetKeyName(0, "article_active");
+			this.pageItemsImagesLarge.Images.SetKeyName(1, "article_inactive");
+			this.pageItemsImagesLarge.Images.SetKeyName(2, "database_active");
+			this.pageItemsImagesLarge.Images.SetKeyName(3, "database_inactive");
 			// 
 			// CoreAreaArticleListControl
 			// 

@@ -517,6 +517,10 @@ namespace NorvoFen.Main.Main.AreaSection.Combined
             // 
             pageItemsImagesLarge.ImageSize = new Size(32, 32);
             pageItemsImagesLarge.ImageStream = (ImageCollectionStreamer) (resources.GetObject("pageItemsImagesLarge.ImageStream"));
+            pageItemsImagesLarge.Images.SetKeyName(0, "article_active");
+            pageItemsImagesLarge.Images.SetKeyName(1, "article_inactive");
+            pageItemsImagesLarge.Images.SetKeyName(2, "database_active");
+            pageItemsImagesLarge.Images.SetKeyName(3, "database_inactive");
 
             AllowDrop = true;
             AllowReorder = true;
