@@ -482,10 +482,10 @@ namespace NorvoFen.Main.LayoutDesigner.Main
                 )
                 {
                     indicateStopPreviewGeneration();
-
-                    waitUntilBackgroundPreviewGenerationFinished();
                 }
             }
+
+            waitUntilBackgroundPreviewGenerationFinished();
         }
 
         bool

@@ -200,9 +200,9 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main
                 if (isPreviewGenerationRunning)
                 {
                     indicateStopPreviewGeneration();
-                    waitUntilBackgroundPreviewGenerationFinished();
                 }
             }
+            waitUntilBackgroundPreviewGenerationFinished();
         }
 
         private void waitUntilBackgroundPreviewGenerationFinished()
