@@ -258,11 +258,36 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Equal("Schreiben Sie dem Gruppe", _project.ArticleManager.GetArticleByID(other.ID).Values["Text"]);
 		}
 
+		[Fact]
+		public void ReplaceWithARegularExpressionChangesWhatItMatchesAndListsOnlyThatArticle()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Home";
+			page.Store();
+			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true, Name = "Info" };
+			article.Values["Text"] = "Hier arbeiten nette Leute";
+			article.Store();
+			var other = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true, Name = "Kontakt" };
+			other.Values["Text"] = "Schreiben Sie uns";
+			other.Store();
+
+			// "Suchen mit: Reguläre Ausdrücke": the text the expression matches is replaced, and only its article is listed.
+			replace("Leu+te", "Menschen", 0, form =>
+			{
+				var results = (DevExpress.XtraTreeList.TreeList)field(form, "searchAndReplaceResultListView");
+				var rows = results.Nodes.Select(n => string.Join(" | ", new[] { "Anzahl", "Seite", "Element", "Pfad" }.Select(c => n.GetDisplayText(results.Columns.Single(k => k.Caption == c)))));
+				Assert.Equal(new[] { "1 | Home | Info | Home" }, rows);
+			}, regularExpression: true);
+
+			Assert.Equal("Hier arbeiten nette Menschen", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+			Assert.Equal("Schreiben Sie uns", _project.ArticleManager.GetArticleByID(other.ID).Values["Text"]);
+		}
+
 		/// <summary>
 		/// The replace dialog opened from the main window (the options form's action), its page tree filled as the program fills it:
-		/// the user types both texts, picks the "Elemente" entry at this place and confirms the question the replace button asks.
+		/// the user types both texts, picks the "Elemente" entry at this place (and the match mode) and confirms the question the replace button asks.
 		/// </summary>
-		private static void replace(string searchFor, string replaceWith, int elements, Action<ReplaceForm> check)
+		private static void replace(string searchFor, string replaceWith, int elements, Action<ReplaceForm> check, bool regularExpression = false)
 		{
 			withPageTree(tree =>
 			{
@@ -273,6 +298,8 @@ namespace NorvoFen.Tests.MainProgram
 					((Control)field(form, "searchForComboBox")).Text = searchFor;
 					((Control)field(form, "replaceWithComboBox")).Text = replaceWith;
 					((DevExpress.XtraEditors.ComboBoxEdit)field(form, "searchWhatComboBox")).SelectedIndex = elements;
+					var with = (DevExpress.XtraEditors.ComboBoxEdit)field(form, "searchWithComboBox");
+					with.SelectedIndex = regularExpression ? 1 : 0;
 
 					EventHandler idle = null;
 					idle = (s, e) =>
@@ -293,6 +320,8 @@ namespace NorvoFen.Tests.MainProgram
 					}
 
 					check(form);
+					// The dialog keeps its match mode for the next one.
+					with.SelectedIndex = 0;
 					form.Close();
 				}
 			});

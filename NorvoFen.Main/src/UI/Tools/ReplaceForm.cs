@@ -1693,6 +1693,9 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 				throw new Exception();
 			}
 
+			// The query has no text condition; the pattern filters the rows, so it reads all of them.
+			sqlQuery = sqlQuery.Replace("SELECT TOP 50", "SELECT");
+
 			var r = MainHost.Instance.Project.DataQuerier.ExecuteTable(prepareSql(sqlQuery), new EltaTor.Data.Caching.DataCacheInformation("Page", "PageItem"));
 			fillTableToResultList(bw, r, originalSearchFor, searchAndReplaceInfo);
 		}
@@ -1712,15 +1715,18 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 		{
 			string searchForExact = string.Empty;
 			RegexOptions regexOptions = RegexOptions.None;
-			if (searchAndReplaceInfo.SearchCaseSensitive || searchAndReplaceInfo.SearchWholeWords)
+			// A regular expression is taken as typed (grouped, so the word borders apply to all its alternatives).
+			bool isRegEx = searchAndReplaceInfo.SearchWith == SearchWithType.RegEx;
+			string pattern = isRegEx ? "(?:" + originalSearchFor + ")" : EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor);
+			if (isRegEx || searchAndReplaceInfo.SearchCaseSensitive || searchAndReplaceInfo.SearchWholeWords)
 			{
 				if (searchAndReplaceInfo.SearchWholeWords)
 				{
-					searchForExact = @"\b" + EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor) + @"\b";
+					searchForExact = @"\b" + pattern + @"\b";
 				}
 				else
 				{
-					searchForExact = EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor);
+					searchForExact = pattern;
 				}
 
 				if (searchAndReplaceInfo.SearchCaseSensitive)
@@ -1745,7 +1751,7 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 					}
 
 					bool include = true;
-					if (searchAndReplaceInfo.SearchCaseSensitive || searchAndReplaceInfo.SearchWholeWords)
+					if (isRegEx || searchAndReplaceInfo.SearchCaseSensitive || searchAndReplaceInfo.SearchWholeWords)
 					{
 						string textToParseExact = string.Empty;
 						for (int index = 1; index <= 11; index++)
@@ -2360,15 +2366,17 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			{
 				string searchForExact;
 				RegexOptions regexOptions = RegexOptions.None;
+				// A regular expression is taken as typed (grouped, so the word borders apply to all its alternatives).
+				string pattern = (this.SearchWith == SearchWithType.RegEx) ? "(?:" + originalSearchFor + ")" : EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor);
 				if (this.SearchCaseSensitive || this.SearchWholeWords)
 				{
 					if (this.SearchWholeWords)
 					{
-						searchForExact = @"\b" + EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor) + @"\b";
+						searchForExact = @"\b" + pattern + @"\b";
 					}
 					else
 					{
-						searchForExact = EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor);
+						searchForExact = pattern;
 					}
 
 					if (this.SearchCaseSensitive)
@@ -2382,7 +2390,7 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 				}
 				else
 				{
-					searchForExact = EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor);
+					searchForExact = pattern;
 					regexOptions = RegexOptions.Singleline | RegexOptions.IgnoreCase;
 				}
 
