@@ -279,6 +279,41 @@ namespace NorvoFen.Tests.ImagingUI
         }
 
         [Fact]
+        public void CropControlSavesAPictureGivenDirectlyUnderANewNameAndLeavesTheLoadedFile()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "imagingui-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                var sourcePath = Path.Combine(folder, "logo.png");
+                using (var source = Pattern(200, 100)) source.Save(sourcePath, ImageFormat.Png);
+
+                using (var form = new Form { Size = new Size(700, 500) })
+                using (var control = new ImageCropControlNew { Dock = DockStyle.Fill })
+                {
+                    form.Controls.Add(control);
+                    form.Show();
+                    // A picture given to the canvas after one was loaded from a file, saved into that file's folder.
+                    control.Canvas.ComfortableLoadInMemoryContentImage(sourcePath, 50, 50);
+                    control.Canvas.ComfortableSetInMemoryContentImage(Pattern(120, 80), 50, 50);
+                    Pump();
+                    var savedPath = control.Canvas.SaveCroppedImage(folder, name => name, false);
+
+                    Assert.Equal(folder, Path.GetDirectoryName(savedPath));
+                    Assert.NotEqual(sourcePath, savedPath);
+                    using (var saved = new Bitmap(savedPath))
+                        Assert.Equal(new Size(50, 50), saved.Size);
+                    using (var loaded = new Bitmap(sourcePath))
+                        Assert.Equal(new Size(200, 100), loaded.Size);
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void CropControlPaintsBeforeAPictureIsLoaded()
         {
             // The logo dialog shows the control without a picture when the layout gives no logo size.

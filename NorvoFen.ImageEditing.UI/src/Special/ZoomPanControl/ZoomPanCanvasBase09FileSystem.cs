@@ -19,6 +19,17 @@ namespace NorvoFen.ImageEditing.UI.Special.ZoomPanControl
 
         #region Methods
 
+        public override Image InMemoryContentImage
+        {
+            get => base.InMemoryContentImage;
+            set
+            {
+                base.InMemoryContentImage = value;
+                // An image given directly comes from no file; LoadInMemoryContentImage names its file after this.
+                _imageLoadedFromFilePath = null;
+            }
+        }
+
         public void LoadInMemoryContentImage(string filePath)
         {
             if (!File.Exists(filePath))
@@ -46,7 +57,8 @@ namespace NorvoFen.ImageEditing.UI.Special.ZoomPanControl
             {
                 using (var img = GetCroppedImage(out var wantPng, out localTransformationXml, useEmbeddedColorManagement))
                 {
-                    var newFileName = Path.GetFileName(_imageLoadedFromFilePath) ?? string.Empty;
+                    // An image that was not loaded from a file is saved under a new name.
+                    var newFileName = Path.GetFileName(_imageLoadedFromFilePath) ?? Guid.NewGuid().ToString("N");
 
                     if (wantPng)
                     {
