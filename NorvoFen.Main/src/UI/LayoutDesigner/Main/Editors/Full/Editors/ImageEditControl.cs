@@ -545,13 +545,18 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 
 		public void PerformZoomIn()
 		{
+			// Cropping that was on starts again at the new zoom; zooming alone does not start it.
+			bool wasCropping = IsCroppingActive;
 			PerformCancelCrop();
 
 			ZoomFactor += MinAvailableZoomFactor;
 
 			PerformUpdateUI();
 
-			PerformCrop();
+			if (wasCropping)
+			{
+				PerformCrop();
+			}
 		}
 
 		public void PerformZoom100Percent()
@@ -567,13 +572,18 @@ namespace NorvoFen.Main.UI.LayoutDesigner.Main.Editors.Full.Editors
 
 		public void PerformZoomOut()
 		{
+			// Cropping that was on starts again at the new zoom; zooming alone does not start it.
+			bool wasCropping = IsCroppingActive;
 			PerformCancelCrop();
 
 			ZoomFactor -= MinAvailableZoomFactor;
 
 			PerformUpdateUI();
 
-			PerformCrop();
+			if (wasCropping)
+			{
+				PerformCrop();
+			}
 		}
 
 		private void PicturePanel_SizeChanged(object sender, EventArgs e)
