@@ -1174,9 +1174,11 @@ namespace NorvoFen.Main.UI.Web
 						continue;
 					}
 
-					String outputName = combineWithinFolder(destinationInfo.WebProjectBaseFolderPath,
+					// The template's own base prefix is cut off and the rest is placed under that
+					// template's folder, as web files are placed under the web folder.
+					String outputName = combineWithinFolder(templateInfo.BaseFolderPath,
 											     itemInfo.FileName.Substring(
-													sourceInfo.WebProjectBaseFolderPath.Length));
+													templateInfo.BaseFolderPath.Length));
 
 					LogCentral.Current.LogInfo(
 						String.Format("About to save template file to '{0}'.", outputName));
