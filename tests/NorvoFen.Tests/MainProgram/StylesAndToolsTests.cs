@@ -283,6 +283,21 @@ namespace NorvoFen.Tests.MainProgram
 			Assert.Equal("Schreiben Sie uns", _project.ArticleManager.GetArticleByID(other.ID).Values["Text"]);
 		}
 
+		[Fact]
+		public void ReplaceTakesAnUnderscoreAsItself()
+		{
+			var page = _project.PageManager.FactorNewPage();
+			page.Name = "Home";
+			page.Store();
+			var article = new WebArticle(_project) { PageID = page.ID, AreaName = "Content", StyleName = "Text", IsActive = true, Name = "Preise" };
+			article.Values["Text"] = "Siehe Preis_Liste";
+			article.Store();
+
+			replace("Preis_Liste", "Preisliste", 0, form => { });
+
+			Assert.Equal("Siehe Preisliste", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+		}
+
 		/// <summary>
 		/// The replace dialog opened from the main window (the options form's action), its page tree filled as the program fills it:
 		/// the user types both texts, picks the "Elemente" entry at this place (and the match mode) and confirms the question the replace button asks.

@@ -720,8 +720,8 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 			string originalSearchFor = searchAndReplaceInfo.SearchFor;
 
 			searchAndReplaceInfo.SearchFor = searchAndReplaceInfo.SearchFor.Replace("'", "''");
-			searchAndReplaceInfo.SearchFor = searchAndReplaceInfo.SearchFor.Replace("%", "%%");
-			searchAndReplaceInfo.SearchFor = searchAndReplaceInfo.SearchFor.Replace("_", "__");
+			searchAndReplaceInfo.SearchFor = searchAndReplaceInfo.SearchFor.Replace("%", "[%]");
+			searchAndReplaceInfo.SearchFor = searchAndReplaceInfo.SearchFor.Replace("_", "[_]");
 
 			bool searchForIsInteger = ConvertHelper.IsInteger(searchAndReplaceInfo.SearchFor);
 
