@@ -43,7 +43,12 @@ namespace NorvoFen.ExtendedControls.Core.General
         #pragma warning disable S4027
         ~ControlRedrawPauser()
         {
-            this.release();
+            // The finalizer thread may not touch the control: the release goes to the control's own thread
+            // while its window is there.
+            if (this._enabled && !this._released && this._parent.IsHandleCreated)
+            {
+                this._parent.BeginInvoke(new Action(this.release));
+            }
         }
         #pragma warning restore S1048
         #pragma warning restore S4027

@@ -46,7 +46,12 @@ namespace SolsaRel.General
 
         ~ControlRedrawPauser()
         {
-            release();
+            // The finalizer thread may not touch the control: the release goes to the control's own thread
+            // while its window is there.
+            if (_enabled && !_released && _parent.IsHandleCreated)
+            {
+                _parent.BeginInvoke(new Action(release));
+            }
         }
 
         private void release()

@@ -325,5 +325,29 @@ namespace NorvoFen.Tests.Controls
 				Assert.Equal(0, widgets.ElementCount);
 			}
 		}
+
+		[Fact]
+		public void ARedrawPauserThatIsNotDisposedResumesDrawingOnTheControlsThread()
+		{
+			using (var form = new Form())
+			{
+				form.Show();
+				var resumedOn = -1;
+				pauseWithoutDisposing(form, () => resumedOn = Thread.CurrentThread.ManagedThreadId);
+
+				// The garbage collector finalizes the pauser on its own thread; the release reaches the form's thread.
+				GC.Collect();
+				GC.WaitForPendingFinalizers();
+				Application.DoEvents();
+
+				Assert.Equal(Thread.CurrentThread.ManagedThreadId, resumedOn);
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static void pauseWithoutDisposing(Control control, Action onResume)
+		{
+			new NorvoFen.ExtendedControls.Core.General.ControlRedrawPauser(control, true, null, onResume);
+		}
 	}
 }
