@@ -333,6 +333,13 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage
 					OnInitializeTabPage(new InitializeTabPageEventArgs(e.Page));
 				}
 			};
+
+			// The page selected at binding is shown without a page change.
+			if (tabControl.SelectedTabPage != null && !_shownTabPages.Contains(tabControl.SelectedTabPage))
+			{
+				_shownTabPages.Add(tabControl.SelectedTabPage);
+				OnInitializeTabPage(new InitializeTabPageEventArgs(tabControl.SelectedTabPage));
+			}
 		}
 	}
 }

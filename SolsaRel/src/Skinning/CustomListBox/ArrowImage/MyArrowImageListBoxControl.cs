@@ -276,6 +276,14 @@ namespace SolsaRel.Skinning.CustomListBox.ArrowImage
                         OnInitializeTabPage( new InitializeTabPageEventArgs( e.Page ) );
                     }
                 };
+
+            // The page selected at binding is shown without a page change.
+            if ( tabControl.SelectedTabPage != null && !_shownTabPages.Contains( tabControl.SelectedTabPage ) )
+            {
+                _shownTabPages.Add( tabControl.SelectedTabPage );
+
+                OnInitializeTabPage( new InitializeTabPageEventArgs( tabControl.SelectedTabPage ) );
+            }
         }
 
         public MyArrowImageListBoxControl()
