@@ -143,8 +143,8 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
               int diffRight = hitRect.Right - pt.X;
 
               this.DragIndicatorInformation.IndicatorLocation = diffLeft < diffRight
-                                     ? DragIndicatorLocation.Left
-                                     : DragIndicatorLocation.Right;
+                                     ? DragIndicatorLocation.LeftOfItem
+                                     : DragIndicatorLocation.RightOfItem;
 
               var allInfosList = infos.ToList();
               // Moving rightward, removal shifts later items down one, so -1 compensates: in 0..4,
@@ -158,7 +158,7 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
               allInfosList.Remove(movingItem);
 
               int newTargetIndex;
-              if (this.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.Left)
+              if (this.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.LeftOfItem)
                   newTargetIndex = positionModify + hitInfo.Layout.Index;
               else 
                   newTargetIndex = positionModify + hitInfo.Layout.Index + 1;
@@ -248,8 +248,8 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
         int diffRight = hitRect.Right - pt.X;
 
         this.DragIndicatorInformation.IndicatorLocation = diffLeft < diffRight
-                               ? DragIndicatorLocation.Left
-                               : DragIndicatorLocation.Right;
+                               ? DragIndicatorLocation.LeftOfItem
+                               : DragIndicatorLocation.RightOfItem;
 
         this._owner.Refresh();
       }

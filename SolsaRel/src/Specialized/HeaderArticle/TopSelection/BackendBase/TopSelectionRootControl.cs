@@ -424,7 +424,7 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
           // last pixel for a right drop.
           var x = HitTestHelper.GetCombinedItemStartX(_dragAndDropController.DragIndicatorInformation
             .ShowIndicatorBesideItem.Index);
-          if (_dragAndDropController.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.Left)
+          if (_dragAndDropController.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.LeftOfItem)
           {
             x -= 2;
           }
