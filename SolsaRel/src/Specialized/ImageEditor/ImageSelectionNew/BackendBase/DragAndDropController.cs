@@ -83,7 +83,7 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
                     int leftDist = localPos.X - hitItemRect.Left;
                     int rightDist = hitItemRect.Right - localPos.X;
 
-                    this.DragIndicatorInformation.IndicatorLocation = (leftDist < rightDist) ? (DragIndicatorLocation.Left) : (DragIndicatorLocation.Right);
+                    this.DragIndicatorInformation.IndicatorLocation = (leftDist < rightDist) ? (DragIndicatorLocation.LeftOfItem) : (DragIndicatorLocation.RightOfItem);
 
                     List<BackendHeaderItemWrapper> backendList = infos.ToList();
                     int correctionMove = (this._draggingItem.Index > hitInfo.Layout.Index) ? (0) : (-1);
@@ -91,7 +91,7 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
                     BackendHeaderItemWrapper removedItem = backendList[this._draggingItem.Index];
                     backendList.Remove(removedItem);
 
-                    int targetIndex = ((this.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.Left) ? (correctionMove + hitInfo.Layout.Index) : (correctionMove + hitInfo.Layout.Index + 1));
+                    int targetIndex = ((this.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.LeftOfItem) ? (correctionMove + hitInfo.Layout.Index) : (correctionMove + hitInfo.Layout.Index + 1));
                     backendList.Insert(targetIndex, removedItem);
 
                     for (int miop = 0; miop < backendList.Count; miop++)
@@ -148,7 +148,7 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
                 int leftDist = localPos.X - hitItemRect.Left;
                 int rightDist = hitItemRect.Right - localPos.X;
 
-                this.DragIndicatorInformation.IndicatorLocation = (leftDist < rightDist) ? (DragIndicatorLocation.Left) : (DragIndicatorLocation.Right);
+                this.DragIndicatorInformation.IndicatorLocation = (leftDist < rightDist) ? (DragIndicatorLocation.LeftOfItem) : (DragIndicatorLocation.RightOfItem);
 
                 // yes, even called in each mouse move
                 this._owner.Refresh();

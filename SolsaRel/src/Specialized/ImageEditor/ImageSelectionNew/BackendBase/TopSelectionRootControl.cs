@@ -563,7 +563,7 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
                     _dragAndDropController.DragIndicatorInformation.ShowIndicatorBesideItem.Index);
                 // A Left indicator is drawn 2 pixels before the item's start. A Right
                 // indicator is drawn at the item's last pixel column, start + block width − 1.
-                if (_dragAndDropController.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.Left)
+                if (_dragAndDropController.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.LeftOfItem)
                 {
                     // one left
                     dragIndicatorStartX -= 2;

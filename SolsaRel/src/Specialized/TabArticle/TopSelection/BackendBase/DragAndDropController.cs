@@ -86,11 +86,11 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
                     int relativePosRight = ourItemRect.Right - mouseDropPoint.X;
                     if (relativePosLeft < relativePosRight)
                     {
-                        DragIndicatorInformation.IndicatorLocation = DragIndicatorLocation.Left;
+                        DragIndicatorInformation.IndicatorLocation = DragIndicatorLocation.LeftOfItem;
                     }
                     else
                     {
-                        DragIndicatorInformation.IndicatorLocation = DragIndicatorLocation.Right;
+                        DragIndicatorInformation.IndicatorLocation = DragIndicatorLocation.RightOfItem;
                     }
 
                     var itemsNew = infos.ToList();
@@ -100,7 +100,7 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
                     var draggingLayoutItem = itemsNew[_draggingItem.Index];
                     itemsNew.Remove(draggingLayoutItem);
                     int indexHit;
-                    if (DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.Left)
+                    if (DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.LeftOfItem)
                     {
                         indexHit = indexOffset + hitInfo.Layout.Index;
                     }
@@ -167,11 +167,11 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
                     int relativePosRight = ourItemRect.Right - mouseDropPoint.X;
                     if (relativePosLeft < relativePosRight)
                     {
-                        DragIndicatorInformation.IndicatorLocation = DragIndicatorLocation.Left;
+                        DragIndicatorInformation.IndicatorLocation = DragIndicatorLocation.LeftOfItem;
                     }
                     else
                     {
-                        DragIndicatorInformation.IndicatorLocation = DragIndicatorLocation.Right;
+                        DragIndicatorInformation.IndicatorLocation = DragIndicatorLocation.RightOfItem;
                     }
 
                     _owner.Refresh();

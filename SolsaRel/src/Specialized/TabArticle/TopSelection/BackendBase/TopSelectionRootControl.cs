@@ -359,7 +359,7 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
             {
                 var x = HitTestHelper.GetCombinedItemStartX(this._dragAndDropController.DragIndicatorInformation.ShowIndicatorBesideItem.Index);
 
-                if (this._dragAndDropController.DragIndicatorInformation.IndicatorLocation == InformationAdd.eIndicatorLocation.BeforeItem)
+                if (this._dragAndDropController.DragIndicatorInformation.IndicatorLocation == DragIndicatorLocation.LeftOfItem)
                 {
                     x -= 2;
                 }
