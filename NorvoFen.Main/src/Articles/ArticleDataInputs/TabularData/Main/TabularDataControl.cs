@@ -254,7 +254,7 @@ namespace NorvoFen.Main.Articles.ArticleDataInputs.TabularData.Main {
                     break;
                 case TabularDataColumnType.Currency: {
                     RepositoryItemSpinEdit repositoryItemSpinEdit
-                        = new RepositoryItemSpinEdit { AutoHeight = true, IsFloatValue = false };
+                        = new RepositoryItemSpinEdit { AutoHeight = true, IsFloatValue = true };
                     gridControl.RepositoryItems.Add(repositoryItemSpinEdit);
                     result.ColumnEdit = repositoryItemSpinEdit;
                     break;
