@@ -21,7 +21,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
             {
                 myControl.Initialize();
             }
-            if (exchangeDirection == DataExchangeDirection.FromControlToStorage)
+            if (exchangeDirection == DataExchangeDirection.FromControlToItem)
             {
                 myControl.GetInformation(exchangeContext.Host.ElementValues, FieldDefinition.Name);
             }
