@@ -562,6 +562,39 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void ACategoryRenamedInTheCategoriesDialogShowsItsNewNameAtOnce()
+		{
+			fill();
+			Func<TreeListNode, string> name = n => n.GetDisplayText(n.TreeList.Columns.ColumnByFieldName("Name"));
+			using (var form = new ShopCategoriesEditForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				var control = (MainShopCategoriesControl)field(form, "_categoriesControl");
+				var tree = (ExtendedTreeListControl)field(control, "categoriesTreeList");
+				// "Bearbeiten" on the chosen "Produkte": the user renames it "Waren" and clicks OK.
+				tree.SelectedNode = tree.Nodes[0];
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					var edit = Application.OpenForms.OfType<ShopCategoryEditForm>().FirstOrDefault(f => f.Visible);
+					if (edit == null) return;
+					Application.Idle -= idle;
+					((Control)field(edit, "categoryControl")).Controls.OfType<MyTextEdit>().First().Text = "Waren";
+					Application.DoEvents();
+					var ok = (MySimpleButton)field(edit, "CmdOK");
+					if (ok.Enabled) ok.PerformClick(); else edit.DialogResult = DialogResult.Cancel;
+				};
+				Application.Idle += idle;
+				typeof(MainShopCategoriesControl).GetMethod("buttonEdit_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { null, null });
+
+				Assert.Equal("Waren", name(tree.Nodes[0]));
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void GrundpreisDropsDownItsInputsWhichTakeKeysAndTheArticleKeepsItsUnitPrice()
 		{
 			fill();

@@ -318,8 +318,9 @@ namespace NorvoFen.Main.Shop.Categories
                         ac.SetArticlesForCategory(cm, articles);
                     });
 
-                    // The edited values live in cm, a fresh load by id, not in vm.Model; resetting
-                    // the item only re-reads whatever vm exposes.
+                    // The edited values live in cm, a fresh load by id; the name is copied into
+                    // vm.Model so that resetting the item shows it.
+                    vm.Model.CopyNameFrom(cm, ic);
                     vm.Owner.ResetItem(vm.Owner.IndexOf(vm));
                     PerformUpdateUI();
                 }
