@@ -595,6 +595,30 @@ namespace NorvoFen.Tests.Shop
 		}
 
 		[Fact]
+		public void ACategoryDraggedOntoTheEmptySpaceBelowTheTreesNodesMayNotBeDroppedThere()
+		{
+			fill();
+			using (var form = new CombinedCategoryArticleManagementForm())
+			{
+				form.Initialize(null, false);
+				form.Show();
+				Application.DoEvents();
+				var control = (CoreCategoriesControl)field(form, "categoriesControl");
+				var tree = (ExtendedTreeListControl)field(control, "categoriesTreeList");
+				tree.SelectedNode = tree.Nodes[1];
+				// "Produkte" is dragged in at the foot of the tree, where no node is.
+				var data = new DataObject();
+				data.SetData(typeof(TreeListNode), tree.Nodes[1]);
+				var foot = control.PointToScreen(new System.Drawing.Point(5, control.Height - 5));
+				var drag = new DragEventArgs(data, 0, foot.X, foot.Y, DragDropEffects.Move, DragDropEffects.Move);
+				typeof(CoreCategoriesControl).GetMethod("categoriesTreeList_DragEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { tree, drag });
+
+				Assert.Equal(DragDropEffects.None, drag.Effect);
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void GrundpreisDropsDownItsInputsWhichTakeKeysAndTheArticleKeepsItsUnitPrice()
 		{
 			fill();

@@ -245,10 +245,10 @@ namespace NorvoFen.Main.Shop.CategoriesAndArticles.Main {
         /// <summary>
         /// This checks position, not data: only the first root node counts as the filter node. It
         /// stays correct only while fillGrid inserts the filter view model at index 0 and nothing
-        /// is added before it.
+        /// is added before it. No node (nothing hit) is no filter node.
         /// </summary>
         private bool IsFilterNode(DevExpress.XtraTreeList.Nodes.TreeListNode node) {
-            return node.ParentNode == null && node.PrevNode == null;
+            return node != null && node.ParentNode == null && node.PrevNode == null;
         }
         /// <summary>
         /// DragEnter checks every selected node. If any of them is the filter node or an ancestor
