@@ -333,21 +333,26 @@ namespace NorvoFen.Tests.Controls
 			{
 				form.Show();
 				var resumedOn = -1;
-				pauseWithoutDisposing(form, () => resumedOn = Thread.CurrentThread.ManagedThreadId);
+				var pauser = new NorvoFen.ExtendedControls.Core.General.ControlRedrawPauser(form, true, null, () => resumedOn = Thread.CurrentThread.ManagedThreadId);
 
-				// The garbage collector finalizes the pauser on its own thread; the release reaches the form's thread.
-				GC.Collect();
-				GC.WaitForPendingFinalizers();
+				// The pauser is never disposed: its finalizer runs on another thread; the release reaches the form's thread.
+				GC.SuppressFinalize(pauser);
+				var finalizer = new Thread(() =>
+				{
+					try
+					{
+						pauser.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pauser, null);
+					}
+					catch (System.Reflection.TargetInvocationException)
+					{
+					}
+				});
+				finalizer.Start();
+				finalizer.Join();
 				Application.DoEvents();
 
 				Assert.Equal(Thread.CurrentThread.ManagedThreadId, resumedOn);
 			}
-		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static void pauseWithoutDisposing(Control control, Action onResume)
-		{
-			new NorvoFen.ExtendedControls.Core.General.ControlRedrawPauser(control, true, null, onResume);
 		}
 	}
 }
