@@ -1713,33 +1713,9 @@ namespace NorvoFen.Main.Tools.SearchAndReplace
 
 		private static void fillTableToResultList(System.ComponentModel.BackgroundWorker bw, DataTable table, string originalSearchFor, SearchAndReplaceInfo searchAndReplaceInfo)
 		{
-			string searchForExact = string.Empty;
-			RegexOptions regexOptions = RegexOptions.None;
-			// A regular expression is taken as typed (grouped, so the word borders apply to all its alternatives).
+			// A row is checked against the pattern that the replace uses; a plain substring search needs no check, as its query matched it.
 			bool isRegEx = searchAndReplaceInfo.SearchWith == SearchWithType.RegEx;
-			string pattern = isRegEx ? "(?:" + originalSearchFor + ")" : EltaTor.Tools.Text.StringHelper.EscapeRXPattern(originalSearchFor);
-			if (isRegEx || searchAndReplaceInfo.SearchCaseSensitive || searchAndReplaceInfo.SearchWholeWords)
-			{
-				if (searchAndReplaceInfo.SearchWholeWords)
-				{
-					searchForExact = @"\b" + pattern + @"\b";
-				}
-				else
-				{
-					searchForExact = pattern;
-				}
-
-				if (searchAndReplaceInfo.SearchCaseSensitive)
-				{
-					regexOptions = RegexOptions.Singleline;
-				}
-				else
-				{
-					regexOptions = RegexOptions.IgnoreCase | RegexOptions.Singleline;
-				}
-			}
-
-			Regex regex = new Regex(searchForExact, regexOptions);
+			Regex regex = searchAndReplaceInfo.GetReplaceRegex(originalSearchFor);
 
 			if (table != null)
 			{
