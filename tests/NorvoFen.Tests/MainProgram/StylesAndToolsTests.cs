@@ -248,10 +248,7 @@ namespace NorvoFen.Tests.MainProgram
 			// Neither "Groß-/Kleinschreibung" nor "Ganze Wörter" ticked: the case of the text searched for does not count.
 			replace("team", "Gruppe", 0, form =>
 			{
-				// Each result row's values under their columns (the project-folder column is taken out for the simple page tree).
-				var results = (DevExpress.XtraTreeList.TreeList)field(form, "searchAndReplaceResultListView");
-				var rows = results.Nodes.Select(n => string.Join(" | ", new[] { "Anzahl", "Seite", "Element", "Pfad" }.Select(c => n.GetDisplayText(results.Columns.Single(k => k.Caption == c))))).OrderBy(r => r);
-				Assert.Equal(new[] { "1 | Home | Kontakt | Home", "2 | Home | Team Info | Home" }, rows);
+				Assert.Equal(new[] { "1 | Home | Kontakt | Home", "2 | Home | Team Info | Home" }, replaceResultRows(form).OrderBy(r => r));
 			});
 
 			Assert.Equal("Unser Gruppe ist ein gutes Gruppe", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
@@ -274,9 +271,7 @@ namespace NorvoFen.Tests.MainProgram
 			// "Suchen mit: Reguläre Ausdrücke": the text the expression matches is replaced, and only its article is listed.
 			replace("Leu+te", "Menschen", 0, form =>
 			{
-				var results = (DevExpress.XtraTreeList.TreeList)field(form, "searchAndReplaceResultListView");
-				var rows = results.Nodes.Select(n => string.Join(" | ", new[] { "Anzahl", "Seite", "Element", "Pfad" }.Select(c => n.GetDisplayText(results.Columns.Single(k => k.Caption == c)))));
-				Assert.Equal(new[] { "1 | Home | Info | Home" }, rows);
+				Assert.Equal(new[] { "1 | Home | Info | Home" }, replaceResultRows(form));
 			}, regularExpression: true);
 
 			Assert.Equal("Hier arbeiten nette Menschen", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
@@ -296,6 +291,13 @@ namespace NorvoFen.Tests.MainProgram
 			replace("Preis_Liste", "Preisliste", 0, form => { });
 
 			Assert.Equal("Siehe Preisliste", _project.ArticleManager.GetArticleByID(article.ID).Values["Text"]);
+		}
+
+		/// <summary>Each result row's values under their columns (the project-folder column is taken out for the simple page tree).</summary>
+		private static System.Collections.Generic.IEnumerable<string> replaceResultRows(ReplaceForm form)
+		{
+			var results = (DevExpress.XtraTreeList.TreeList)field(form, "searchAndReplaceResultListView");
+			return results.Nodes.Select(n => string.Join(" | ", new[] { "Anzahl", "Seite", "Element", "Pfad" }.Select(c => n.GetDisplayText(results.Columns.Single(k => k.Caption == c))))).ToList();
 		}
 
 		/// <summary>
