@@ -24,6 +24,8 @@ namespace NorvoFen.Tests.RuntimeBusinessLogic
 	using Xunit;
 
 	/// <summary>Ping and notifications of two clients against the server backend stand-in on loopback.</summary>
+	// The other-closer case sets up the skin and the host, which the dialog tests of this collection share.
+	[Collection("Skin")]
 	public sealed class ServerBackendTests : IDisposable, IServerBackendWebApiCallingExecutor, IGlobalFolderEnvironment
 	{
 		public FolderStorageManager FolderStorageManager => new FolderStorageManager(new ZlpDirectoryInfo(Path.Combine(_folder, "user")));
