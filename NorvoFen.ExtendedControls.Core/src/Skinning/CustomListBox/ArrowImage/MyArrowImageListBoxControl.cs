@@ -325,20 +325,21 @@ namespace NorvoFen.ExtendedControls.Core.Skinning.CustomListBox.ArrowImage
 
 		protected void ConnectTabControlInitializingEvents(XtraTabControl tabControl)
 		{
-			tabControl.SelectedPageChanging += (_, e) =>
-			{
-				if (!_shownTabPages.Contains(e.Page))
-				{
-					_shownTabPages.Add(e.Page);
-					OnInitializeTabPage(new InitializeTabPageEventArgs(e.Page));
-				}
-			};
+			tabControl.SelectedPageChanging += (_, e) => initializeTabPageOnce(e.Page);
 
 			// The page selected at binding is shown without a page change.
-			if (tabControl.SelectedTabPage != null && !_shownTabPages.Contains(tabControl.SelectedTabPage))
+			if (tabControl.SelectedTabPage != null)
 			{
-				_shownTabPages.Add(tabControl.SelectedTabPage);
-				OnInitializeTabPage(new InitializeTabPageEventArgs(tabControl.SelectedTabPage));
+				initializeTabPageOnce(tabControl.SelectedTabPage);
+			}
+		}
+
+		private void initializeTabPageOnce(XtraTabPage page)
+		{
+			if (!_shownTabPages.Contains(page))
+			{
+				_shownTabPages.Add(page);
+				OnInitializeTabPage(new InitializeTabPageEventArgs(page));
 			}
 		}
 	}

@@ -269,20 +269,23 @@ namespace SolsaRel.Skinning.CustomListBox.ArrowImage
             tabControl.SelectedPageChanging +=
                 delegate ( object sender, TabPageChangingEventArgs e )
                 {
-                    if ( !_shownTabPages.Contains( e.Page ) )
-                    {
-                        _shownTabPages.Add( e.Page );
-
-                        OnInitializeTabPage( new InitializeTabPageEventArgs( e.Page ) );
-                    }
+                    initializeTabPageOnce( e.Page );
                 };
 
             // The page selected at binding is shown without a page change.
-            if ( tabControl.SelectedTabPage != null && !_shownTabPages.Contains( tabControl.SelectedTabPage ) )
+            if ( tabControl.SelectedTabPage != null )
             {
-                _shownTabPages.Add( tabControl.SelectedTabPage );
+                initializeTabPageOnce( tabControl.SelectedTabPage );
+            }
+        }
 
-                OnInitializeTabPage( new InitializeTabPageEventArgs( tabControl.SelectedTabPage ) );
+        private void initializeTabPageOnce( XtraTabPage page )
+        {
+            if ( !_shownTabPages.Contains( page ) )
+            {
+                _shownTabPages.Add( page );
+
+                OnInitializeTabPage( new InitializeTabPageEventArgs( page ) );
             }
         }
 
