@@ -24,7 +24,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
         xControl.Initialize();
       }
 
-      if (exchangeDirection == DataExchangeDirection.ToItemFromControl)
+      if (exchangeDirection == DataExchangeDirection.FromControlToItem)
       {
         xControl.GetInformation(exchangeContext.Host.ElementValues, FieldDefinition.Name);
       }

@@ -29,7 +29,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
         xControl.Initialize(fieldDefinitionFontFamily.EditorHasTextField);
       }
 
-      if (exchangeDirection == DataExchangeDirection.ToItemFromControl)
+      if (exchangeDirection == DataExchangeDirection.FromControlToItem)
       {
         string val;
         xControl.GetData(out val);

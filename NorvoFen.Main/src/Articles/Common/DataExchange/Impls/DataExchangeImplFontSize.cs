@@ -28,7 +28,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
         xControl.Initialize();
       }
 
-      if (exchangeDirection == DataExchangeDirection.ToItemFromControl)
+      if (exchangeDirection == DataExchangeDirection.FromControlToItem)
       {
         string val;
         xControl.GetData(out val);

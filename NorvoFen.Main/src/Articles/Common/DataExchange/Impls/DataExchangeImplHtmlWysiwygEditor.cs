@@ -19,7 +19,7 @@ namespace NorvoFen.Main.Articles.Common.DataExchange.Impls
       EltaTor.WinForms.Common.IGetSetValue xControl = control as EltaTor.WinForms.Common.IGetSetValue;
       if (xControl != null)
       {
-        if (exchangeDirection == DataExchangeDirection.ToItemFromControl)
+        if (exchangeDirection == DataExchangeDirection.FromControlToItem)
         {
           if (string.IsNullOrEmpty(FieldDefinition.Name))
           {

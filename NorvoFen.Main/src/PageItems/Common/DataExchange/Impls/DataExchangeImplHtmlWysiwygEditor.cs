@@ -25,7 +25,7 @@ namespace NorvoFen.Main.PageItems.Common.DataExchange.Impls
 
       if (v_GSV != null)
       {
-        if (exchangeDirection == DataExchangeDirection.ToItemFromControl)
+        if (exchangeDirection == DataExchangeDirection.FromControlToItem)
         {
           if (string.IsNullOrEmpty(this.FieldDefinition.Name))
           {

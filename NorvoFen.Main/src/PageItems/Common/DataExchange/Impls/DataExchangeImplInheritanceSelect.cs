@@ -25,7 +25,7 @@ namespace NorvoFen.Main.PageItems.Common.DataExchange.Impls
       var v_IsValueControl = (IGetSetValue) control;
       var v_Host = (WebArticle) exchangeContext.Host.PageItem;
 
-      if (exchangeDirection == DataExchangeDirection.ToItemFromControl)
+      if (exchangeDirection == DataExchangeDirection.FromControlToItem)
       {
         if (v_Host.InheritedFromPageItemID > 0)
         {
