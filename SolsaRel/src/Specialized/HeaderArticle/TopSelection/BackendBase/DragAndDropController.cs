@@ -264,12 +264,12 @@ namespace SolsaRel.Specialized.HeaderArticle.TopSelection.BackendBase
 
     public void NotifyDragLeave()
     {
-      // OverMyself becomes DropSourceOther on leaving, any other state goes back to Normal.
+      // OverMyself becomes AwayFromMyself on leaving, any other state goes back to Untouched.
       if (this._draggingItem != null)
       {
         this._draggingItem.DragState = this._draggingItem.DragState == DragState.OverMyself 
-                                         ? DragState.DropSourceOther 
-                                         : DragState.Normal;
+                                         ? DragState.AwayFromMyself
+                                         : DragState.Untouched;
       }
 
       this.DragIndicatorInformation.DragIndicatorVisible = false;

@@ -168,7 +168,7 @@ namespace SolsaRel.Specialized.ImageEditor.ImageSelectionNew.BackendBase
         {
             if (this._owner.AllowDragAndDrop && this._draggingItem != null)
             {
-                this._draggingItem.DragState = this._draggingItem.DragState == DragState.OverMyself ? DragState.OverMyself : DragState.Normal;
+                this._draggingItem.DragState = this._draggingItem.DragState == DragState.OverMyself ? DragState.OverMyself : DragState.Untouched;
                 this.DragIndicatorInformation.DragIndicatorVisible = false;
             }
         }

@@ -193,7 +193,7 @@ namespace SolsaRel.Specialized.TabArticle.TopSelection.BackendBase
             {
                 _draggingItem.DragState = _draggingItem.DragState == DragState.OverMyself
                     ? DragState.OverMyself
-                    : DragState.Normal;
+                    : DragState.Untouched;
             }
 
             DragIndicatorInformation.DragIndicatorVisible = false;
